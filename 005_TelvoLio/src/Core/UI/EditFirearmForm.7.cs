@@ -1,0 +1,88 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using TelvoLio.Data.Model;
+using TelvoLio.Utility;
+using TelvoLio.Core.Business;
+using System.Collections.Generic;
+using DevComponents.Editors;
+using static TelvoLio.Global;  // Import the global variables
+using DevComponents.DotNetBar;
+using TelvoLio.Data;
+using TelvoLio.Inquire;
+using TelvoLio.Reporting;
+using CDiglsDataSet = TelvoLio.Data.Model.CDiglsDataSet;
+
+namespace TelvoLio.Core.UI
+{
+    public partial class EditFirearmForm
+    {
+        /// <summary>
+        /// Confirms a firearm edit; nothing changes unless the user answers Yes, and No is the
+        /// default button, so pressing Enter cancels.
+        /// </summary>
+        private void OnConfirmClick(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(Strings.DoYouWishToPrintASalesReceipt, Strings.ConfirmationRequired, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+            {
+                return;
+            }
+            ResetFormValues();
+            UpdateImages();
+            // Disabled after the reset so the same confirmation cannot be applied twice until the
+            // form enables it again.
+            ActionButton.Enabled = false;
+            RefreshOpenForms();
+        }
+
+        /// <summary>
+        /// Two separate passes over the open forms, so every Inquiry window is handled before any
+        /// VendorReferenceReport window.
+        /// </summary>
+        private static void RefreshOpenForms()
+        {
+            IEnumerator enumerator = System.Windows.Forms.Application.OpenForms.GetEnumerator();
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    Form current = (Form)enumerator.Current;
+                    // Exact type match, so forms derived from Inquiry are skipped.
+                    if (current.GetType() == typeof(Inquiry))
+                    {
+                        Inquiry inquiry = new Inquiry(Global.Connection, Global.Transaction, global::TelvoLio.Seller.Data.Seller.SellerId);
+                        (current as Inquiry).PrintSaleReceipt(true);
+                    }
+                }
+            }
+            finally
+            {
+                // IEnumerator has no Dispose of its own; this mirrors what foreach does and only
+                // disposes enumerators that implement IDisposable.
+                IDisposable disposable = enumerator as IDisposable;
+                disposable?.Dispose();
+            }
+            // A fresh enumerator is needed because the first one has been run to its end and
+            // disposed.
+            enumerator = System.Windows.Forms.Application.OpenForms.GetEnumerator();
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    Form current2 = (Form)enumerator.Current;
+                    if (current2.GetType() == typeof(VendorReferenceReport))
+                    {
+                        VendorReferenceReport vendorReferenceReport = new VendorReferenceReport(Global.Connection, Global.Transaction, Form.ModifierKeys);
+                        (current2 as VendorReferenceReport).PrintSaleReceipt(true);
+                    }
+                }
+            }
+            finally
+            {
+                IDisposable disposable2 = enumerator as IDisposable;
+                disposable2?.Dispose();
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using DevComponents.DotNetBar;
+
+namespace TelvoLio.License
+{
+    public partial class PurchaseSoftware : OfficeForm
+    {
+    }
+}

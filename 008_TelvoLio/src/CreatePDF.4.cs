@@ -1,0 +1,362 @@
+using DebenuPDFLibraryDLL1011;
+using Dapper;
+using TelvoLio.Models;
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace TelvoLio
+{
+	public partial class CreatePDF : IDisposable
+	{
+		/// <summary>
+		/// Builds the transfer application PDF for one transaction and returns the saved path with
+		/// the form serial number. For an entity transferee it also writes responsible-person
+		/// continuation pages and calls createResponsiblePersonForm once per person. If the
+		/// template does not load, the returned exportName stays empty.
+		/// </summary>
+		public Form4Return createForm4(F4473 current4473, TempFirearm_Model nfaItem, NFA_Info_Model nfa_Info, List<Responsible_Person_Model> responsiblePersons, int formNumber)
+		{
+			Store_Model csMain;
+			FFL_List_Model current_FFL;
+			Firearms_NFA_Model nfaInfom;
+			Leos_Model leo;
+			State_Model nfaState = new State_Model();
+
+			if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TelvoLio"))
+			{
+				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TelvoLio");
+			}
+
+			string dw = AppDomain.CurrentDomain.BaseDirectory + ".pdf";
+
+			string responsiblePersonCertification = string.Empty;
+
+			{
+				DataAccess database = new DataAccess();
+				// The try/finally disposes the data access object even when a lookup throws. Any
+				// exception still propagates out of createForm4.
+				try
+				{
+					csMain = Utility.getCurrentStoreDetail(database);
+
+					var csSingle = csMain.Store_Address_Zip.Split('-');
+
+					// Store_Address_Zip is split on '-' and its first three parts are passed to
+					// the lookup. Fewer than three parts throws IndexOutOfRangeException.
+					current_FFL = Utility.getFFLBySplit(database, csSingle[0], csSingle[1], csSingle[2]);
+
+					// A TempFirearm_ID selects the NFA record by ID. Without one, the lookup falls
+					// back to the firearm's Firearm_ID.
+					if (!string.IsNullOrEmpty(nfaItem.TempFirearm_ID))
+					{
+						nfaInfom = Utility.getNFArmByID(database, nfaItem.TempFirearm_ID);
+					}
+					else
+					{
+						nfaInfom = Utility.getNFArmByType(database, nfaItem.Firearm_ID);
+					}
+					leo = Utility.getLeoByID(database, nfa_Info.Responsible_Person_ID);
+
+					if (!string.IsNullOrEmpty(current4473.FFL_Licensee_Address))
+					{
+						// The last two characters of the licensee address are taken as the state
+						// key for the lookup. nfaState keeps its empty default when the address is
+						// null or empty, and is later used for the residence state.
+						nfaState = Utility.getStateByName(database, current4473.FFL_Licensee_Address.Substring(current4473.FFL_Licensee_Address.Length - 2));
+					}
+				}
+				finally
+				{
+					if ((database != null))
+					{
+						database.Dispose();
+					}
+				}
+			}
+
+			string xKChkApplyDt = string.Empty;
+
+			int indentPixels = 40;
+
+			int responsibleRow = 25;
+
+			// A null License_Name means no licensee was found, and the placeholder text is written
+			// to the transferor address instead. The Business_Name, when present, takes the place
+			// of License_Name on the first line.
+			if (current_FFL.License_Name != null)
+			{
+				string licenseeAddress;
+				if (string.IsNullOrEmpty(current_FFL.Business_Name))
+				{
+					licenseeAddress = current_FFL.License_Name + "\n" + current_FFL.Premise_Street + "\n" + current_FFL.Premise_City + ", " + current_FFL.Premise_State + "      " + current_FFL.Premise_Zip_Code;
+				}
+				else
+				{
+					licenseeAddress = current_FFL.Business_Name + "\n" + current_FFL.Premise_Street + "\n" + current_FFL.Premise_City + ", " + current_FFL.Premise_State + "      " + current_FFL.Premise_Zip_Code;
+				}
+				xKChkApplyDt = licenseeAddress;
+			}
+			else
+			{
+				xKChkApplyDt = "NO_LICENSEE_ON_FILE";
+			}
+
+			if (apdfLib.LoadFromFile(dw, "") == 1)
+			{
+				// The output path is built from the transaction number, last name and formNumber,
+				// then cleaned as a file name. Two calls with the same three values write to the
+				// same file.
+				responsiblePersonCertification = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TelvoLio" + Utility.cleanFileName(string.Format(@"\Form4_{0}_{1}_{2}.pdf", current4473.Transaction_Number, current4473.Last_Name, formNumber));
+
+				apdfLib.SetFormFieldValueByTitle("FIREARM_TYPE_CHECK", nfaItem.Firearm_Type == "FIREARM_TYPE_VALUE" ? "CHECKED" : "UNCHECKED");
+				apdfLib.SetFormFieldValueByTitle("TRANSFEREE_NAME_ADDRESS", nfa_Info._Form4_Serial_Number + "\n" + nfa_Info._Form4Street + "\n" + nfa_Info.Mailing_City + ", " + nfa_Info._Form4State + "      " + nfa_Info.Mailing_Zip);
+				apdfLib.SetFormFieldValueByTitle("TRANSFEREE_TYPE_CHECK", nfa_Info.Transferee_Type == "ENTITY_TYPE_VALUE" ? "ENTITY_CHECKED" : "ENTITY_UNCHECKED");
+				apdfLib.SetFormFieldValueByTitle("TRANSFEREE_PHONE", nfa_Info.Private_Phone);
+				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_NAME", csMain.Store_Name);
+				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_TRADE_NAME", csMain.Store_Trade_Name);
+				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_ADDRESS", xKChkApplyDt);
+				apdfLib.SetFormFieldValueByTitle("SERIAL_NUMBER", nfaItem.Serial_Number);
+
+				string makerTradeName = !string.IsNullOrEmpty(nfaInfom.Maker_Trade_Name) ? " " + nfaInfom.Maker_Trade_Name : string.Empty;
+				string makeAndImporter = string.IsNullOrEmpty(nfaItem.Importer) ? nfaItem.Make : nfaItem.Make + "  /  " + nfaItem.Importer;
+				string makerDetails = makeAndImporter.ToUpper() + "\n" + nfaInfom.Maker_Name + makerTradeName + "\n" + nfaInfom.Maker_Street + " " + nfaInfom.Maker_City + "      " + nfaInfom.Maker_State;
+
+				apdfLib.SetFormFieldValueByTitle("MAKER_NAME_ADDRESS", makerDetails);
+				apdfLib.SetFormFieldValueByTitle("FIREARM_TYPE", nfaItem.Firearm_Type);
+				apdfLib.SetFormFieldValueByTitle("FIREARM_MODEL", nfaItem.Model);
+				apdfLib.SetFormFieldValueByTitle("FIREARM_CALIBER", nfaItem.Caliber);
+				apdfLib.SetFormFieldValueByTitle("BARREL_LENGTH", nfaInfom.Barrel_Length);
+				apdfLib.SetFormFieldValueByTitle("OVERALL_LENGTH", nfaInfom.Overall_Length);
+				apdfLib.SetFormFieldValueByTitle("ADDITIONAL_DESCRIPTION", nfaInfom.Additional_Description);
+
+				string[] licenseParts = nfa_Info.Transferee_FFL_Number.Split('-');
+				// The transferee licence fields are only filled when the number has at least six
+				// dash-separated parts. Otherwise all four boxes, the EIN and the SOT class stay
+				// as they are in the template.
+				if (licenseParts.Length > 5)
+				{
+					apdfLib.SetFormFieldValueByTitle("TRANSFEREE_FFL_1", licenseParts[0] + licenseParts[1] + licenseParts[2]);
+					apdfLib.SetFormFieldValueByTitle("TRANSFEREE_FFL_2", licenseParts[3]);
+					apdfLib.SetFormFieldValueByTitle("TRANSFEREE_FFL_3", licenseParts[4]);
+					apdfLib.SetFormFieldValueByTitle("TRANSFEREE_FFL_4", licenseParts[5]);
+					apdfLib.SetFormFieldValueByTitle("TRANSFEREE_EIN", nfa_Info.Transferee_EIN);
+					if (nfa_Info.Is_SOT == "SOT_FLAG_VALUE")
+					{
+						// Licence types map to three class values. An unlisted type leaves the
+						// class field unset, and so does the transferor switch below.
+						switch (licenseParts[3].Trim())
+						{
+							case "TYPE_A":
+								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_1");
+								break;
+							case "TYPE_B":
+								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_1");
+								break;
+							case "TYPE_C":
+								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_2");
+								break;
+							case "TYPE_D":
+								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_3");
+								break;
+							case "TYPE_E":
+								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_1");
+								break;
+							case "TYPE_F":
+								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_2");
+								break;
+							case "TYPE_G":
+								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_3");
+								break;
+						}
+					}
+				}
+
+				// The same split is reused for the transferor licence fields and needs at least
+				// six parts. The first three parts are joined with no separator into the first
+				// box.
+				licenseParts = csMain.Store_Address_Zip.Split('-');
+				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_FFL_1", licenseParts[0] + licenseParts[1] + licenseParts[2]);
+				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_FFL_2", licenseParts[3]);
+				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_FFL_3", licenseParts[4]);
+				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_FFL_4", licenseParts[5]);
+				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_PHONE", csMain.Store_Phone);
+
+				switch (Utility.getCurrentLicenseType())
+				{
+					case "TYPE_A":
+						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_1");
+						break;
+					case "TYPE_B":
+						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_1");
+						break;
+					case "TYPE_C":
+						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_2");
+						break;
+					case "TYPE_D":
+						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_3");
+						break;
+					case "TYPE_E":
+						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_1");
+						break;
+					case "TYPE_F":
+						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_2");
+						break;
+					case "TYPE_G":
+						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_3");
+						break;
+				}
+
+				apdfLib.SetFormFieldValueByTitle("TRANSFEREE_EMAIL", nfa_Info.Email_Address);
+				apdfLib.SetFormFieldValueByTitle("LEO_NOTIFIED", nfa_Info.Name_to_LEO);
+				// Without a LEO name all three LEO fields are written empty, so template contents
+				// never show through.
+				if (leo.Leo_Name != null)
+				{
+					apdfLib.SetFormFieldValueByTitle("LEO_NAME", leo.Leo_Name);
+					apdfLib.SetFormFieldValueByTitle("LEO_TITLE_AGENCY", leo.Leo_Title + ", " + leo.Leo_Agency);
+					apdfLib.SetFormFieldValueByTitle("LEO_ADDRESS", leo.Leo_Street + "\n" + leo.Leo_City + ", " + leo.Leo_State + "      " + leo.Leo_Zip);
+				}
+				else
+				{
+					apdfLib.SetFormFieldValueByTitle("LEO_NAME", string.Empty);
+					apdfLib.SetFormFieldValueByTitle("LEO_TITLE_AGENCY", string.Empty);
+					apdfLib.SetFormFieldValueByTitle("LEO_ADDRESS", string.Empty);
+				}
+				apdfLib.SetFormFieldValueByTitle("FORM_SERIAL_NUMBER", nfa_Info._Form4_Serial_Number);
+				apdfLib.SetFormFieldValueByTitle("FIXED_FIELD", "FIXED_TEXT");
+				// Dates are written as dd/MM/yy.
+				apdfLib.SetFormFieldValueByTitle("SIGNED_DATE", current4473.Signed_Date.ToString("dd/MM/yy"));
+				apdfLib.SetFormFieldValueByTitle("APPROVED_TITLE", nfa_Info.Title_of_Approved);
+				apdfLib.SetFormFieldValueByTitle("JOB_TITLE", nfa_Info.Job_Title);
+				apdfLib.SetFormFieldValueByTitle("PERSON_TO_RECEIVE", nfa_Info.Responsible_Person_to_Receive);
+				apdfLib.SetFormFieldValueByTitle("RESPONSIBLE_PHONE", nfa_Info.Responsible_Person_Phone);
+				apdfLib.SetFormFieldValueByTitle("EFILE_TRANSACTION_ID", nfa_Info.E_File_Transaction_ID);
+				apdfLib.SetFormFieldValueByTitle("ACKNOWLEDGEMENT_DATE", nfa_Info._Acknowledgement_Date);
+				apdfLib.SetFormFieldValueByTitle("APPROVED_DATE", nfa_Info._Approved_Date);
+				apdfLib.SetFormFieldValueByTitle("APPROVED_ID_EXPIRATION", nfa_Info.Approved_ID_Exp);
+				apdfLib.SetFormFieldValueByTitle("FIREARM_TYPE_CHECK_2", nfaItem.Firearm_Type == "FIREARM_TYPE_VALUE" ? "CHECKED" : "UNCHECKED");
+				apdfLib.SetFormFieldValueByTitle("CURRENT_DATE", DateTime.Today.ToString("dd/MM/yy"));
+
+				if (nfa_Info.Transferee_Type == "ENTITY_TYPE_VALUE")
+				{
+					apdfLib.SetFormFieldValueByTitle("RESPONSIBLE_COUNT", responsiblePersons.Count.ToString());
+					int responsibleCount = responsiblePersons.Count;
+					int fieldIndex = 0;
+					foreach (Responsible_Person_Model person in responsiblePersons)
+					{
+						// Entity rows go to fields named f0, f1, ... in list order, so the list
+						// order decides which person appears in which slot.
+						apdfLib.SetFormFieldValueByTitle("f" + fieldIndex, person.Responsible_Person_Name + "      " + person.Responsible_Person_Title_of_Authority + "      " + person.Responsible_Person_Phone + "      " + person.Responsible_Person_SSN);
+						fieldIndex += 1;
+					}
+					// The entity form is saved before the continuation pages are appended to that
+					// same file, so this save must come first.
+					apdfLib.SaveToFile(responsiblePersonCertification);
+
+					// indentPixels is used here as the number of persons that fit on the main form
+					// (40) and responsibleRow as persons per continuation page (25). Continuation
+					// pages are only built past 40.
+					if (responsibleCount > indentPixels)
+					{
+						int overflow = responsibleCount - indentPixels;
+						int continuationPages = Convert.ToInt32(Math.Floor(Convert.ToDouble((responsibleCount - indentPixels) / responsibleRow)));
+						// Rounds the page count up when a partial page remains. With 90 persons:
+						// overflow 50 gives 2 full pages, remainder 0, so 2 pages; with 91 it
+						// becomes 3.
+						if (overflow % responsibleRow >= 1)
+						{
+							continuationPages += 1;
+						}
+						string[] continuationTemplates = new string[] { "CONTINUATION_TEMPLATE_1", "CONTINUATION_TEMPLATE_2", "CONTINUATION_TEMPLATE_3" };
+						// Every template gets the full run of continuation pages, and startIndex
+						// restarts at 40 for each. With 3 templates and 2 pages, 6 pages are
+						// appended.
+						for (int templateIndex = 0; templateIndex < continuationTemplates.Length; templateIndex++)
+						{
+							string template = continuationTemplates[templateIndex];
+							int startIndex = indentPixels;
+							for (int page = 1; page <= continuationPages; page++)
+							{
+								appendPDF(createContinuationPage(responsibleRow, responsiblePersons, startIndex, nfa_Info._Form4_Serial_Number, page, template, continuationPages), responsiblePersonCertification, false);
+								startIndex += responsibleRow;
+							}
+						}
+					}
+				}
+				else
+				{
+					apdfLib.SetFormFieldValueByTitle("HEIGHT_FEET", current4473.Height_Feet.ToString());
+					apdfLib.SetFormFieldValueByTitle("HEIGHT_INCHES", current4473.Height_Inches.ToString());
+					apdfLib.SetFormFieldValueByTitle("WEIGHT", current4473.Weight.ToString());
+					apdfLib.SetFormFieldValueByTitle("SEX", current4473.Sex.ToString());
+					apdfLib.SetFormFieldValueByTitle("ETHNICITY", current4473.Ethnicity.ToString());
+					apdfLib.SetFormFieldValueByTitle("RACE_AMERICAN_INDIAN", current4473.Race_American_Indian.ToString());
+					apdfLib.SetFormFieldValueByTitle("RACE_ASIAN", current4473.Race_Asian.ToString());
+					apdfLib.SetFormFieldValueByTitle("RACE_BLACK", current4473.Race_Black.ToString());
+					apdfLib.SetFormFieldValueByTitle("BIRTH_CITY", current4473.Birth_City);
+					apdfLib.SetFormFieldValueByTitle("BIRTH_DATE", current4473.Birth_Date.ToString("dd/MM/yy"));
+					apdfLib.SetFormFieldValueByTitle("RACE_PACIFIC_ISLANDER", current4473.Race_Pacific_Islander.ToString());
+					apdfLib.SetFormFieldValueByTitle("RACE_PACIFIC_ISLANDER_2", current4473.Race_Pacific_Islander.ToString());
+					apdfLib.SetFormFieldValueByTitle("QUESTION_21A", current4473.Question_21a.ToString());
+					apdfLib.SetFormFieldValueByTitle("QUESTION_21B", current4473.Question_21b.ToString());
+					apdfLib.SetFormFieldValueByTitle("QUESTION_21C", current4473.Question_21c.ToString());
+					apdfLib.SetFormFieldValueByTitle("QUESTION_21D", current4473.Question_21d.ToString());
+					apdfLib.SetFormFieldValueByTitle("QUESTION_21E", current4473.Question_21e.ToString());
+					apdfLib.SetFormFieldValueByTitle("QUESTION_21F", current4473.Question_21f.ToString());
+					apdfLib.SetFormFieldValueByTitle("QUESTION_21G", current4473.Question_21g.ToString());
+					apdfLib.SetFormFieldValueByTitle("RESIDENCE_ADDRESS", current4473.Residence_Address);
+					apdfLib.SetFormFieldValueByTitle("RESIDENCE_STATE", nfaState.State_Name);
+					apdfLib.SetFormFieldValueByTitle("RESIDENCE_COUNTY", current4473.Residence_County);
+					apdfLib.SetFormFieldValueByTitle("QUESTION_21H", current4473.Question_21h.ToString());
+					apdfLib.SetFormFieldValueByTitle("QUESTION_21I", current4473.Question_21i.ToString());
+					apdfLib.SetFormFieldValueByTitle("CITIZENSHIP_STATUS", current4473.Citizenship_Status.ToString());
+					// A Citizenship_Status of 1 only sets the check. Any other value writes the
+					// trimmed country, which throws if Citizenship_Country is null.
+					if (current4473.Citizenship_Status == 1)
+					{
+						apdfLib.SetFormFieldValueByTitle("CITIZENSHIP_CHECK", "VALUE_3");
+					}
+					else
+					{
+						apdfLib.SetFormFieldValueByTitle("CITIZENSHIP_COUNTRY", current4473.Citizenship_Country.Trim());
+					}
+					apdfLib.SetFormFieldValueByTitle("SOCIAL_SECURITY_NUMBER", current4473.Social_Security_Number);
+					// The alien number check is set explicitly off when no number exists.
+					if (!string.IsNullOrEmpty(current4473.Alien_Number))
+					{
+						apdfLib.SetFormFieldValueByTitle("ALIEN_NUMBER", current4473.Alien_Number);
+						apdfLib.SetFormFieldValueByTitle("ALIEN_NUMBER_CHECK", "VALUE_3");
+					}
+					else
+					{
+						apdfLib.SetFormFieldValueByTitle("ALIEN_NUMBER_CHECK", "VALUE_OFF");
+					}
+					apdfLib.SaveToFile(responsiblePersonCertification);
+				}
+
+				// Runs after both branches have saved, so it always acts on the file already on
+				// disk.
+				finalizePDF(responsiblePersonCertification);
+
+				if (nfa_Info.Transferee_Type == "ENTITY_TYPE_VALUE")
+				{
+					int formIndex = 1;
+					foreach (Responsible_Person_Model person in responsiblePersons)
+					{
+						createResponsiblePersonForm(person, nfa_Info, nfaItem, leo, xKChkApplyDt, current4473, makerDetails, nfaState.State_Name, formIndex, formNumber);
+						formIndex += 1;
+					}
+				}
+			}
+
+			Form4Return rtn = new Form4Return();
+
+			rtn.exportName = responsiblePersonCertification;
+
+			rtn.Serial_Number = nfa_Info._Form4_Serial_Number;
+
+			return rtn;
+		}
+	}
+}

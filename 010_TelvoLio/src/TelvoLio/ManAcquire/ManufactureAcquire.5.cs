@@ -1,0 +1,108 @@
+using System;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using System.Data;
+using System.Data.SqlClient;
+using TelvoLio.Dapper;
+using TelvoLio.Utility;
+using DevComponents.DotNetBar;
+using System.Data.OleDb;
+using DYMO.Label.Framework;
+using Excel;
+using DevComponents.DotNetBar.SuperGrid;
+using GenericParsing;
+using TelvoLio.NFA;
+using DYMO.Label;
+
+namespace TelvoLio.ManAcquire
+{
+    public partial class ManufactureAcquire : OfficeForm
+    {
+        private void WriteDR(DataRow dr)
+        {
+            // With no label loaded there is nothing to fill.
+            if (ce3ec0ffe9b9e02885c9749d3f13a6063 == null)
+                return;
+            foreach (string l in ce3ec0ffe9b9e02885c9749d3f13a6063.ObjectNames)
+            {
+                if (!string.IsNullOrEmpty(l))
+                {
+                    // The "inv"-prefixed and plain names take the same column. Objects with any
+                    // other name keep their text.
+                    switch (l)
+                    {
+                        case "invManufTime":
+                        case "ManufTime":
+                            // A null column becomes an empty string, which clears the field.
+                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Manufact_Delivery"]));
+                            break;
+                        case "invDistributor":
+                        case "Distributor":
+                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Distributor"]));
+                            break;
+                        case "invManufacturer":
+                        case "Manufacturer":
+                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Manufacture"]));
+                            break;
+                        case "invCaliber":
+                        case "Caliber":
+                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Cartridge_0"]));
+                            break;
+                        case "invType":
+                        case "Type":
+                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["PTypeA_Desc"]));
+                            break;
+                        case "Name":
+                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Description_0"]));
+                            break;
+                    }
+                }
+            }
+        }
+        void AddFirearmDetailFromGrid(DataTable dt)
+        {
+            int itemRow = 0;
+            foreach (DataRow dr in dt.Rows)
+            {
+                // Disposed entries and serial numbers not already on record are skipped. A null
+                // IsDisposed cannot be converted and throws.
+                if (!Convert.ToBoolean(dr["IsDisposed"]))
+                {
+                    if (DisposalRecords.CheckExists(Convert.ToString(dr["SerialNo"])))
+                    {
+                        DisposalRecords.TryUpdateRow(dr);
+                        c9714aac4130145ad17f07c92b04b6071 = DisposalRecords.SearchPage("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
+                        c9714aac4130145ad17f07c92b04b6071.TableName = "FirearmSearch";
+                        // Uses the first row of the search; an empty result throws here. Details
+                        // are stored only when the check fails.
+                        if (!ValidateRow(c9714aac4130145ad17f07c92b04b6071.Rows[0], Convert.ToString(dr["SerialNo"])))
+                        {
+                            using (NFAFirearmData fad = NFAManager.GetFirearmsData(c9714aac4130145ad17f07c92b04b6071, false, false, false))
+                                AddManfFirearmsDetails(fad);
+                        }
+                        // Searched again after the details are stored so that Description, Model
+                        // and Importer below come from the updated record.
+                        c9714aac4130145ad17f07c92b04b6071 = DisposalRecords.SearchPage("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
+
+                        // Each matched entry is inserted at the top in input order, so this batch
+                        // lands ahead of rows already in the grid. itemRow counts only inserted
+                        // rows, which keeps the batch's own order.
+                        c19c7b7c815db73fb8d0fa8795a11c646.Rows.InsertAt(c19c7b7c815db73fb8d0fa8795a11c646.NewRow(), itemRow);
+                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["ItemID"] = Convert.ToInt32(dr["ItemID"]);
+                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["SerialNo"] = Convert.ToString(dr["SerialNo"]);
+                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["Description_0"] = Convert.ToString(c9714aac4130145ad17f07c92b04b6071.Rows[0]["Description"]);
+                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["Manufacture"] = Convert.ToString(dr["Manufacture"]);
+                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["PTypeA_Desc"] = Convert.ToString(dr["PTypeA_Desc"]);
+                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["Model"] = Convert.ToString(c9714aac4130145ad17f07c92b04b6071.Rows[0]["Model"]);
+                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["Importer"] = Convert.ToString(c9714aac4130145ad17f07c92b04b6071.Rows[0]["Importer"]);
+                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["Manufact_Delivery"] = Convert.ToString(dr["Manufact_Delivery"]);
+                        // Marks the inserted row as unchanged, so it is not reported as an added
+                        // row.
+                        c19c7b7c815db73fb8d0fa8795a11c646.AcceptChanges();
+                        itemRow += 1;
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Data;
+using TelvoLio.Remotable;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace TelvoLio.Generator
+{
+    public class RandomGen : IDisposable
+    {
+        #region Variables
+        private bool disposed = false;
+        System.Random random = new System.Random();
+        DBConnect conn = new DBConnect("telvolio");
+        #endregion
+        public RandomGen()
+        {
+            InitializeComponent();
+        }
+        public string RandomString
+        {
+            get
+            {
+                // Get random string
+                DataTable dt = TelvoLio.Core.Sql.SelectFromSQL(conn, "SELECT randomvalue FROM randomvalues", "", false);
+                // Only the first row's first column is read; a missing table or no rows gives an
+                // empty pool string.
+                return dt != null && dt.Rows.Count > 0 ? DBConvert.ToStr(dt.Rows[0][0]) : "";
+            }
+        }
+        private void InitializeComponent()
+        {
+
+        }       
+        protected virtual void Dispose(bool disposing)
+        {
+            if (!this.disposed)
+            {
+                // If disposing equals true, dispose all managed
+                // and unmanaged resources.
+                if (disposing)
+                {                 
+                  
+                }
+            }  
+            disposed = true;         
+        }
+        public void Dispose()
+        {
+            // Dispose of unmanaged resources.
+            Dispose(true);
+            // Suppress finalization.
+            GC.SuppressFinalize(this);           
+        }
+        public int Generate()
+        {
+            string str = "";
+            bool complete = false;
+            string allchars = this.RandomString;
+            // Get nonunique random values
+
+            char[] randomvalue = new char[] { (char)13 };
+            // The stored pool is split on carriage return only, so any line feeds stay attached to
+            // the entries.
+            List<string> words = allchars.Split(randomvalue).ToList();
+            // Blank entries and repeats are dropped, so each candidate appears once.
+            List<string> distinctWords = words.Where(x => string.IsNullOrEmpty(x) == false).Distinct().ToList();
+            // The loop ends only when the drawn number is the first entry of the pool; with an
+            // empty pool, or a first entry outside 0 to 999999 or written another way, it never
+            // ends.
+            while (complete == false)
+            {
+                // Random value                            
+                int ran = random.Next(0, 1000000);
+                str = ran.ToString();
+                // First
+                if (distinctWords.IndexOf(str) == 0)
+                {
+                    complete = true;
+                    distinctWords.Remove(str);
+                    // The rest is joined with comma and space, not carriage return, so the next
+                    // split sees the whole saved pool as one entry.
+                    string str1 = string.Join(", ", distinctWords.ToArray());
+                    // The update result is ignored; the number is returned even if saving the pool
+                    // fails.
+                    bool update = conn.Update("randomvalues", str1);
+                }
+            }
+            // Return value
+            return RandomVal.ToInt(str);
+        }
+        public void DeGenerate(string random)
+        {
+            string allchars = this.RandomString;
+            // Get all non unuique random values
+            char[] randomvalue = new char[] { (char)13 };
+            List<string> words = allchars.Split(randomvalue).ToList();
+            List<string> distinctWords = words.Where(x => string.IsNullOrEmpty(x) == false).Distinct().ToList();
+            // The lookup result is not used; the pool is saved back whether or not the value is
+            // present.
+            bool find = distinctWords.Contains(random);            
+            string str = string.Join(", ", distinctWords.ToArray());           
+            bool update = conn.Update("randomvalues", str);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using DevComponents.DotNetBar;
+
+namespace TelvoLio.LEEP
+{
+	public partial class PistolFormWA : OfficeForm
+	{
+	}
+}

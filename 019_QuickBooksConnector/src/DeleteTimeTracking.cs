@@ -1,0 +1,79 @@
+using System;
+
+namespace QuickBooksConnector
+{
+    internal class DeleteTimeTracking : TimeTrackingRequestBase, IRequest
+    {
+
+        /*
+         Execute a DeleteTimeTracking. Deletes a single TimeTracking record from QuickBooks. Not supported when using QuickBooks Online Edition.
+         
+         @param ctx Context for the processing. Includes the request and response objects.
+        */
+        public void Execute( RequestContext3 ctx ) {
+
+            RequestBuilder msgSetObj;
+
+            msgSetObj = new RequestBuilder();
+
+            try {
+	        /*
+	         Do any common processing for all input
+	        */
+	        this.Df( ctx, msgSetObj );
+
+                /*
+                    Validate required and unallowed input.
+                */
+                if ( StringHelpers.mj( ctx.jq( "id" ) ) == false ) {
+	            msgSetObj.wj( ctx.jq( "id" ) );
+                } else {
+                    throw ErrorFactory.CreateError( "500", "Please enter the ID of the {0} you want to delete.", new object[] { "TimeTracking" } );
+                }
+
+	        /*
+	         Log the request
+	        */
+	        LogRequest( ctx, msgSetObj );
+
+	        /*
+		    Send the message set to QuickBooks
+	        */
+	        msgSetObj.sr();
+
+                /*
+                    Return output items.
+                */
+                ctx.Hf( "id", ctx.jq( "id" ) );
+                ctx.Hf( "success", "true" );
+                ctx.XU();
+	    } catch(Exception e) {
+	        throw new AdapterException( e );
+	    }
+
+        }
+
+        /*
+         Describe
+         This method is called by the processor when it wants to get information about a Connector.
+        */
+        public string Describe( ) 
+        {
+            XmlBuilder infoBuilder;
+
+            infoBuilder = new XmlBuilder( );
+
+            infoBuilder.XI( "<rsb:info                   desc='Deletes a single TimeTracking record from QuickBooks. Not supported when using QuickBooks Online Edition.'>" );
+            infoBuilder.XI( QbXmlBuilder.NamespaceDeclaration );
+            infoBuilder.XI( QbXmlBuilder.CommonInputSpec );
+            infoBuilder.XI( "<input name=id              desc='TimeTracking ID. The TimeTracking record must exist in the QuickBooks TimeTracking list.' required=true/>" );
+            infoBuilder.XI( "<output name=id             desc='ID of the deleted TimeTracking record.' />" );
+            infoBuilder.XI( "<output name=success        desc='Boolean indicating that the TimeTracking record has been successfully deleted from QuickBooks.'/>" );
+            infoBuilder.XI( "</rsb:info>" );
+
+            return infoBuilder.ToString( );
+
+        }
+
+    }
+}
