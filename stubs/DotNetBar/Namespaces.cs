@@ -1,0 +1,20 @@
+// Stand-in for DevComponents DotNetBar (not served by any registry): namespace anchors for namespaces the program imports.
+namespace DevComponents { internal static class NamespaceAnchor { } }
+namespace DevComponents.DotNetBar { internal static class NamespaceAnchor { } }
+namespace DevComponents.DotNetBar.Controls { internal static class NamespaceAnchor { } }
+namespace DevComponents.DotNetBar.SuperGrid { internal static class NamespaceAnchor { } }
+namespace DevComponents.DotNetBar.SuperGrid.Style { internal static class NamespaceAnchor { } }
+namespace DevComponents.DotNetBar.Validator { internal static class NamespaceAnchor { } }
+namespace DevComponents.DotNetBar.Rendering { internal static class NamespaceAnchor { } }
+namespace DevComponents.DotNetBar.Metro { internal static class NamespaceAnchor { } }
+namespace DevComponents.DotNetBar.Metro.ColorTables { internal static class NamespaceAnchor { } }
+namespace DevComponents.DotNetBar.Layout { internal static class NamespaceAnchor { } }
+namespace DevComponents.DotNetBar.Ribbon { internal static class NamespaceAnchor { } }
+namespace DevComponents.DotNetBar.Events { internal static class NamespaceAnchor { } }
+namespace DevComponents.DotNetBar.Design { internal static class NamespaceAnchor { } }
+namespace DevComponents.Editors { internal static class NamespaceAnchor { } }
+namespace DevComponents.Editors.DateTimeAdv { internal static class NamespaceAnchor { } }
+namespace DevComponents.Editors.IntegerInput { internal static class NamespaceAnchor { } }
+namespace DevComponents.Editors.ColorPicker { internal static class NamespaceAnchor { } }
+namespace DevComponents.AdvTree { internal static class NamespaceAnchor { } }
+namespace DevComponents.Schedule.Model { internal static class NamespaceAnchor { } }
