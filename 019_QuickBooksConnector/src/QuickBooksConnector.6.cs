@@ -953,7 +953,7 @@ namespace QuickBooksConnector
 		/// </summary>
 		public int GetBillableStatus()
 		{
-			return BillableStatus.J();
+			return BillableStatus.GetValue();
 		}
 		/// <summary>
 		/// Sets the SORequired contents of the BillableStatus field.

@@ -183,7 +183,7 @@ namespace QuickBooksConnector
 
         public int GetValueXml()
         {
-            int z = BillableStatus.J();
+            int z = BillableStatus.GetValue();
             return z; ;
         }
 

@@ -1,0 +1,79 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using Xunit;
+
+namespace TelvoLio.Tests
+{
+    // The 019 provider's own customer record talks to the QuickBooks stand-in (stubs/QuickBooksHost) over HTTP.
+    public class QuickBooksProviderTests
+    {
+        static object Call(object target, string method, params object[] args)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+                foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (m.Name == method && m.GetParameters().Length == args.Length)
+                        return m.Invoke(target, args);
+            throw new MissingMethodException(method);
+        }
+
+        internal static Process StartHost(out int port, out string data)
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            data = Path.Combine(Path.GetTempPath(), "qb-" + Guid.NewGuid().ToString("N") + ".json");
+            string dll = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/QuickBooksHost/bin/Debug/QuickBooksHost.dll"));
+            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" --port " + port + " --data \"" + data + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            var host = Process.Start(psi);
+            Assert.Contains("listening", host.StandardOutput.ReadLine());
+            return host;
+        }
+
+        static object NewCustomer(Type type, int port, string password)
+        {
+            object record = Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { null, new object() }, null);
+            Call(record, "SetRequestXml", "URL=\"http://127.0.0.1:" + port + "\" User=\"qbuser\" Password=\"" + password + "\" CompanyFile=\"C:\\Company\\Sample.QBW\" ApplicationName=\"TelvoLio\"");
+            return record;
+        }
+
+        [Fact]
+        public void AddsACustomerAndReadsItBackByName()
+        {
+            Type customer = Type.GetType("QuickBooksConnector.CustomerRecord, System.Data.CData.QuickBooks", true);
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string name = "Test Customer " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                object add = NewCustomer(customer, port, "qbpassword");
+                Call(add, "SetName", name);
+                Call(add, "SetPhone", "555-0100");
+                Call(add, "AddRequest");
+                string listId = (string)Call(add, "GetListId");
+                Assert.False(string.IsNullOrEmpty(listId));
+
+                object get = NewCustomer(customer, port, "qbpassword");
+                Call(get, "GetByName", name);
+                Assert.Equal(listId, (string)Call(get, "GetListId"));
+                Assert.Equal(name, (string)Call(get, "IsExporting"));
+                Assert.Equal("555-0100", (string)Call(get, "GetPhone"));
+
+                // A wrong password is refused by the host and reported by the provider.
+                object denied = NewCustomer(customer, port, "wrong");
+                var ex = Assert.Throws<TargetInvocationException>(() => Call(denied, "GetByName", name));
+                Assert.Contains("401", ex.InnerException.Message);
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
+    }
+}
