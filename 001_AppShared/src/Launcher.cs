@@ -1,5 +1,6 @@
 using TelvoLio;
 using TelvoLio.UserElevation;
+using TelvoLio.Core.UI;
 using Microsoft.Win32;
 using System;
 using System.Data.SqlClient;
@@ -74,7 +75,7 @@ namespace App.Shared
 								DialogResult dbwResult = dbw.ShowDialog();
 								if (dbw.DBWOK)//sql is running now
 								{
-									FFL4473Seller f4473 = new FFL4473Seller();
+									RibbonFormMain f4473 = new RibbonFormMain(dbw.DBWOK);
 									f4473.ShowDialog();
 									// When the service had to be started, the main form runs here
 									// and the mutex and migration steps are skipped.

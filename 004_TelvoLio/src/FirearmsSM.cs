@@ -1,5 +1,4 @@
 using System;
-using TelvoLio.Utility;
 
 /// <summary>
 /// Plain record for one log entry that reports read. Setters do no validation, so any string,

@@ -1,10 +1,8 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using TelvoLio.Utility;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using TelvoLio.Core.Company;
 
 /// <summary>
 /// One row of the acquisition and disposition record book, filled by matching column names to these

@@ -12,12 +12,6 @@ namespace TelvoLio
 
     public partial class DBConnect : IDisposable
     {
-        /// <summary>
-        /// All methods in this file share this one connection, opening it through TryOpen and
-        /// releasing it through CloseConnection around each call.
-        /// </summary>
-        private SqlConnection connection;
-
         //Paper 4473 Create
         public int Paper4473Create(string last, string first, string middle, string cadence, string street1, 
                                    string street2, string city, string county, string state, string zip, string birthCityState,

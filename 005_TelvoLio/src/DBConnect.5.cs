@@ -2,7 +2,6 @@ namespace TelvoLio {
     using System;
     using System.Data.SqlClient;
     public partial class DBConnect : IDisposable {
-        private SqlConnection connection;
         /// <summary>
         /// Records a disposition through FFLDispose. Returns false when the connection cannot be
         /// opened or the command throws. Errors are shown to the user rather than rethrown, so

@@ -45,7 +45,7 @@ namespace TelvoLio
             }
             catch (SqlException err)
             {
-                Log(err.ToString(), "DBConnect", 0);
+                Log.add(err.ToString(), "DBConnect", 0);
                 return false;
             }
         }
@@ -121,7 +121,7 @@ namespace TelvoLio
             }
             catch (SqlException err)
             {
-                Log(err.Message, "DBConnect", 0);
+                Log.add(err.Message, "DBConnect", 0);
                 return false;
             }
         }
@@ -158,7 +158,7 @@ namespace TelvoLio
                 }
                 catch (SqlException ex)
                 {
-                    Log(ex.ToString(), "DBConnect", 0);
+                    Log.add(ex.ToString(), "DBConnect", 0);
                 }
                 finally
                 {
@@ -187,7 +187,7 @@ namespace TelvoLio
                 }
                 catch (SqlException ex)
                 {
-                    Log(ex.ToString(), "DBConnect", 0);
+                    Log.add(ex.ToString(), "DBConnect", 0);
                 }
                 finally
                 {
@@ -212,7 +212,7 @@ namespace TelvoLio
                 }
                 catch (SqlException ex)
                 {
-                    Log(ex.ToString(), "DBConnect", 0);
+                    Log.add(ex.ToString(), "DBConnect", 0);
                 }
                 finally
                 {
@@ -234,7 +234,7 @@ namespace TelvoLio
                 }
                 catch (SqlException ex)
                 {
-                    Log(ex.ToString(), "DBConnect", 0);
+                    Log.add(ex.ToString(), "DBConnect", 0);
                 }
                 finally
                 {
@@ -264,7 +264,7 @@ namespace TelvoLio
                 }
                 catch (Exception ex)
                 {
-                    Log(ex.ToString(), "DBConnect", 0);
+                    Log.add(ex.ToString(), "DBConnect", 0);
                 }
                 finally
                 {
@@ -292,7 +292,7 @@ namespace TelvoLio
                 }
                 catch (SqlException ex)
                 {
-                    Log(ex.ToString(), "DBConnect", 0);
+                    Log.add(ex.ToString(), "DBConnect", 0);
                 }
                 finally
                 {
@@ -320,7 +320,7 @@ namespace TelvoLio
                 }
                 catch (SqlException ex)
                 {
-                    Log(ex.ToString(), "DBConnect", 0);
+                    Log.add(ex.ToString(), "DBConnect", 0);
                 }
                 finally
                 {
@@ -362,7 +362,7 @@ namespace TelvoLio
                 }
                 catch (Exception ex)
                 {
-                    Log(ex.ToString(), "DBConnect", 0);
+                    Log.add(ex.ToString(), "DBConnect", 0);
                 }
                 finally
                 {

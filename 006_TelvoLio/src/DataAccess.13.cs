@@ -9,7 +9,6 @@ using System.IO;
 using System.Linq;
 using Dapper;
 using TelvoLio.Models;
-using TelvoLio.Dapper;
 
 namespace TelvoLio
 {
@@ -82,7 +81,7 @@ namespace TelvoLio
             }
             catch (SqlTypeException ex)
             {
-                Logging.WriteLogLine("Unable to get DB FULL RECORD at: " + 150 + " SqlTypeException: " + ex.Message);
+                ErrorLogger.AddtoLog("Unable to get DB FULL RECORD at: " + 150 + " SqlTypeException: " + ex.Message);
                 Passed = false;
             }
 
@@ -119,7 +118,7 @@ namespace TelvoLio
             try
             {
 
-                using IDbConnection connection = ConnectionUtil.GetOpenConnection();
+                using IDbConnection connection = OpenConnection();
 
 
                 var eventMod = connection
@@ -148,7 +147,7 @@ namespace TelvoLio
 
             string sql = "SELECT * from [dbo].[Signature] WHERE form_id = @form_id AND type = @type;";
 
-            using IDbConnection connection = ConnectionUtil.GetOpenConnection();
+            using IDbConnection connection = OpenConnection();
             try
             {
                 // First() throws when no row matches, so a missing signature ends in the catch and
@@ -199,7 +198,7 @@ namespace TelvoLio
             try
             {
 
-                using IDbConnection connection = ConnectionUtil.GetOpenConnection();
+                using IDbConnection connection = OpenConnection();
 
 
                 // When several images share a type, the first row returned is used. When there are
@@ -222,7 +221,7 @@ namespace TelvoLio
         {
             string sql = "SELECT * from [dbo].[Id_Type];";
 
-            using IDbConnection connection = ConnectionUtil.GetOpenConnection();
+            using IDbConnection connection = OpenConnection();
 
             // Not wrapped in try, so unlike the other readers here, database errors reach the
             // caller.
@@ -241,7 +240,7 @@ namespace TelvoLio
             param.Add("@databaseName", database);
 
 
-            using IDbConnection conn = ConnectionUtil.GetOpenConnection();
+            using IDbConnection conn = OpenConnection();
             try
             {
                 // Any exception becomes a false return, and callers get no detail about the cause.
@@ -271,7 +270,7 @@ namespace TelvoLio
 
             param.Add("@restoreName", databaseName);
 
-            using IDbConnection conn = ConnectionUtil.GetOpenConnection();
+            using IDbConnection conn = OpenConnection();
             // ChangeDatabase needs an open connection.
             if (conn.State != ConnectionState.Open) conn.Open();
             // SQL Server cannot restore a database while this connection is using it. Switching to

@@ -176,6 +176,24 @@ namespace TelvoLio
             }
         }
 
+        /// <summary>
+        /// Runs a general lookup procedure with a function number, a lookup number and three text
+        /// values, and returns its single text answer (empty when it answers nothing).
+        /// </summary>
+        public string WS_Multidata_string(string procedure, int functionId, int shareId, string value1, string value2, string value3)
+        {
+            var parameters = new DynamicParameters();
+            parameters.Add("@function_id", functionId);
+            parameters.Add("@share_id", shareId);
+            parameters.Add("@value1", value1);
+            parameters.Add("@value2", value2);
+            parameters.Add("@value3", value3);
+            using (IDbConnection cnn = Connection)
+            {
+                return cnn.ExecuteScalar<string>(procedure, parameters, commandType: CommandType.StoredProcedure) ?? string.Empty;
+            }
+        }
+
         public Vendor_Model GetVendor(int id)
         {
             using (IDbConnection cnn = Connection)

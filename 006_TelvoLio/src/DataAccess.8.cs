@@ -14,6 +14,21 @@ namespace TelvoLio
 
         #region CT4473 methods
         /// <summary>
+        /// The last docket sequence given to this FFL in this year, counted as the CT4473 records
+        /// of that FFL started in that year.
+        /// </summary>
+        public int GetLastDocketFFL(string ffl, int year)
+        {
+            var parameters = new DynamicParameters();
+            parameters.Add("@FFL", ffl);
+            parameters.Add("@Year", year);
+            using (IDbConnection cnn = new SqlConnection(ConfigurationManager.ConnectionStrings["conn"].ToString()))
+            {
+                return cnn.ExecuteScalar<int>("SELECT COUNT(1) FROM CT4473 WHERE FFL = @FFL AND YEAR(DateTimeStart) = @Year", parameters);
+            }
+        }
+
+        /// <summary>
         /// Saves a transfer form through a stored procedure and changes the passed record on the
         /// way: it fills in DocketNumber when that is null and may set DateTimeFinish, so the
         /// caller sees both values afterwards.

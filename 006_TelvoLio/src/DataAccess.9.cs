@@ -1,6 +1,5 @@
 using Dapper;
 using TelvoLio;
-using TelvoLio.Helpers;
 using TelvoLio.Models;
 using System;
 using System.Collections.Generic;
@@ -19,7 +18,7 @@ namespace TelvoLio
             // Parameter names must match the placeholders in the command text.
             p.Add("name", record.name);
             p.Add("value_obj", record.value);
-            using (IDbConnection db = new SqlConnection(Helpers_Config.Config_SQL_Constr))
+            using (IDbConnection db = new SqlConnection(ConnectString))
             {
                 try
                 {
@@ -35,7 +34,7 @@ namespace TelvoLio
             var p = new DynamicParameters();
             p.Add("name", record.name);
             p.Add("value_obj", record.value);
-            using (IDbConnection db = new SqlConnection(Helpers_Config.Config_SQL_Constr))
+            using (IDbConnection db = new SqlConnection(ConnectString))
             {
                 db.Execute("call sp_Update_Setting(@name,@value_obj)", p, commandType: CommandType.StoredProcedure);
             }
@@ -45,14 +44,14 @@ namespace TelvoLio
             var p = new DynamicParameters();
             p.Add("name", name);
             p.Add("value_obj", value);
-            using (IDbConnection db = new SqlConnection(Helpers_Config.Config_SQL_Constr))
+            using (IDbConnection db = new SqlConnection(ConnectString))
             {
                 int rows = db.Execute("call sp_Update_Setting(@name,@value_obj)", p, commandType: CommandType.StoredProcedure);
             }
         }
         public List<MachineSetting_Model> GetMachineSettings()
         {
-            using (IDbConnection db = new SqlConnection(Helpers_Config.Config_SQL_Constr))
+            using (IDbConnection db = new SqlConnection(ConnectString))
             {
                 return db.Query<MachineSetting_Model>("select * from machinesetting").ToList();
             }
@@ -62,7 +61,7 @@ namespace TelvoLio
             var p = new DynamicParameters();
             p.Add("machine_id_in", machine_id);
             p.Add("setting_in", setting);
-            using (IDbConnection db = new SqlConnection(Helpers_Config.Config_SQL_Constr))
+            using (IDbConnection db = new SqlConnection(ConnectString))
             {
                 try
                 {
@@ -83,7 +82,7 @@ namespace TelvoLio
             p.Add("machine_id_in", machine_id);
             p.Add("setting_in", setting);
             string output = string.Empty;
-            using (IDbConnection db = new SqlConnection(Helpers_Config.Config_SQL_Constr))
+            using (IDbConnection db = new SqlConnection(ConnectString))
             {
                 try
                 {
@@ -119,7 +118,7 @@ namespace TelvoLio
             p.Add("machine_id", record.machine_id);
             p.Add("setting", record.setting);
             p.Add("setting_value", record.setting_value);
-            using (IDbConnection db = new SqlConnection(Helpers_Config.Config_SQL_Constr))
+            using (IDbConnection db = new SqlConnection(ConnectString))
             {
                 db.Execute("call sp_Insert_MachineSetting(@machine_id,@setting,@setting_value)", p, commandType: CommandType.StoredProcedure);
             }
@@ -130,7 +129,7 @@ namespace TelvoLio
             p.Add("machine_id", machine_id);
             p.Add("setting", setting);
             p.Add("setting_value", setting_value);
-            using (IDbConnection db = new SqlConnection(Helpers_Config.Config_SQL_Constr))
+            using (IDbConnection db = new SqlConnection(ConnectString))
             {
                 db.Execute("call sp_Insert_MachineSetting(@machine_id,@setting,@setting_value)", p, commandType: CommandType.StoredProcedure);
             }
@@ -141,7 +140,7 @@ namespace TelvoLio
             p.Add("machine_id", record.machine_id);
             p.Add("setting", record.setting);
             p.Add("setting_value", record.setting_value);
-            using (IDbConnection db = new SqlConnection(Helpers_Config.Config_SQL_Constr))
+            using (IDbConnection db = new SqlConnection(ConnectString))
             {
                 db.Execute("call sp_Update_MachineSetting(@machine_id,@setting,@setting_value)", p, commandType: CommandType.StoredProcedure);
             }
@@ -152,7 +151,7 @@ namespace TelvoLio
             p.Add("machine_id", machine_id);
             p.Add("setting", setting);
             p.Add("setting_value", setting_value);
-            using (IDbConnection db = new SqlConnection(Helpers_Config.Config_SQL_Constr))
+            using (IDbConnection db = new SqlConnection(ConnectString))
             {
                 int rows = db.Execute("call sp_Update_MachineSetting(@machine_id,@setting,@setting_value)", p, commandType: CommandType.StoredProcedure);
             }
@@ -165,7 +164,7 @@ namespace TelvoLio
             // as a date.
             p.Add("start", DateTime.Now.ToString("yyyy-MM-dd"));
             int count = 0;
-            using (IDbConnection db = new SqlConnection(Helpers_Config.Config_SQL_Constr))
+            using (IDbConnection db = new SqlConnection(ConnectString))
             {
                 // Distinct counts a machine once however many events it logged; only events after
                 // the start of the current local day count.
@@ -183,7 +182,7 @@ namespace TelvoLio
             // this machine; any other text counts as expired.
             string sql = @"select Count(*) from machinesetting where setting='Expired' and setting_value='0' and machine_id=@MachineID_In";
             int count = 0;
-            using (IDbConnection db = new SqlConnection(Helpers_Config.Config_SQL_Constr))
+            using (IDbConnection db = new SqlConnection(ConnectString))
             {
                 count = db.ExecuteScalar<int>(sql, p);
             }

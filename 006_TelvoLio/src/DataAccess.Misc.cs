@@ -199,7 +199,7 @@ namespace TelvoLio
         /// buyer's name, address and licence. A null part joins as empty text, so a missing middle
         /// name gives "John  Smith".
         /// </summary>
-        public void DisposeFirearmFrom4473InTransaction(DateTime disDate, TempFirearm_Model disFirearm, FirearmTransferRecord buyerInfo)
+        public void DisposeFirearmFrom4473InTransaction(DateTime disDate, TempFirearm_Model disFirearm, F4473 buyerInfo)
         {
             // Check if disposition to a education instituion
             string firearmDesc = string.IsNullOrEmpty(buyerInfo.CEI_Name) ? (buyerInfo.Buyer_First_Name + " " +

@@ -58,6 +58,55 @@ namespace TelvoLio
             this.disposed = true;
         }
 
+        /// <summary>
+        /// The same connection string as ConnectString, under the name the query files use.
+        /// </summary>
+        public string ConnectionString
+        {
+            get { return ConnectString; }
+        }
+
+        /// <summary>
+        /// ConnectString with another catalog; null or empty keeps the catalog of ConnectString.
+        /// </summary>
+        private string ConnectionStringHelper(string catalog)
+        {
+            if (string.IsNullOrEmpty(catalog))
+                return ConnectString;
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(ConnectString);
+            builder.InitialCatalog = catalog;
+            return builder.ConnectionString;
+        }
+
+        /// <summary>
+        /// A new, closed connection on ConnectString; Dapper opens it when a query runs. The
+        /// query files name it connection, Connection or Connect().
+        /// </summary>
+        private IDbConnection connection
+        {
+            get { return new SqlConnection(ConnectString); }
+        }
+
+        private IDbConnection Connection
+        {
+            get { return new SqlConnection(ConnectString); }
+        }
+
+        private IDbConnection Connect()
+        {
+            return new SqlConnection(ConnectString);
+        }
+
+        /// <summary>
+        /// A new connection on ConnectString, already open.
+        /// </summary>
+        private IDbConnection OpenConnection()
+        {
+            SqlConnection cnn = new SqlConnection(ConnectString);
+            cnn.Open();
+            return cnn;
+        }
+
         public DataAccess() { }
         public IDbConnection _connection;
         public IDbTransaction _transaction;

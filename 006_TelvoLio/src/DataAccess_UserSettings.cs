@@ -200,7 +200,7 @@ namespace TelvoLio
 
         /// <summary>
         /// Returns the stored value; with insert set, a missing row or empty value is written
-        /// through SetSetting and the default returned. If that write fails, the result is an empty
+        /// through InsertSetting and the default returned. If that write fails, the result is an empty
         /// string.
         /// </summary>
         public string GetSetting(string name, string value, bool insert = false)
@@ -210,7 +210,7 @@ namespace TelvoLio
                 try
                 {
                     string _setting = Dapper.SqlMapper.Query<Setting_Model>(conn, @"SELECT * FROM settings WHERE setting = LOWER(@setting)", new { setting = name }).First().setting_value;
-                    // SetSetting errors are caught here, so the outer catch handles only failures
+                    // InsertSetting errors are caught here, so the outer catch handles only failures
                     // of the read itself.
                     if ((_setting.IsEmpty()) && (insert))
                     {
@@ -219,7 +219,7 @@ namespace TelvoLio
                         setting_model.setting_value = value;
                         try
                         {
-                            SetSetting(setting_model);
+                            InsertSetting(setting_model);
                             return setting_model.setting_value;
                         }
                         catch { return string.Empty; }
@@ -235,7 +235,7 @@ namespace TelvoLio
                         setting_model.setting_value = value;
                         try
                         {
-                            SetSetting(setting_model);
+                            InsertSetting(setting_model);
                             return setting_model.setting_value;
                         }
                         catch { return string.Empty; }

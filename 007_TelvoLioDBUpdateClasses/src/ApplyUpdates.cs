@@ -3,8 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Data;
 
-using TelvoLio.Utility;
-using Holders;
 
 namespace TelvoLio.DBUpdate.Classes
 {

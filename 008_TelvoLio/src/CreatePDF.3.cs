@@ -30,15 +30,15 @@ namespace TelvoLio
             string filePath = string.Concat(applicationDir, folderName, string.Concat(nameParts));
             // A result other than 1 means the template failed to load; nothing is written, yet the
             // path is still returned.
-            if (this.c79a17101138d34c6d319176139f4f311.LoadFromFile(templatePath, "") == 1)
+            if (this.PDFDoc1.LoadFromFile(templatePath, "") == 1)
             {
-                this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle("FFL", OutgoingDisposFFL);
-                this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle("SigMonth", SigDate.Month.ToString("00"));
-                this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle("SigDay", SigDate.Day.ToString("00"));
-                this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle("SigYear", SigDate.Year.ToString());
-                this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle("FFLType", OutgoingDisposFFLType);
-                this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle("Approver", ShowApprover);
-                this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle("PrintName", PrintSig);
+                this.PDFDoc1.SetFormFieldValueByTitle("FFL", OutgoingDisposFFL);
+                this.PDFDoc1.SetFormFieldValueByTitle("SigMonth", SigDate.Month.ToString("00"));
+                this.PDFDoc1.SetFormFieldValueByTitle("SigDay", SigDate.Day.ToString("00"));
+                this.PDFDoc1.SetFormFieldValueByTitle("SigYear", SigDate.Year.ToString());
+                this.PDFDoc1.SetFormFieldValueByTitle("FFLType", OutgoingDisposFFLType);
+                this.PDFDoc1.SetFormFieldValueByTitle("Approver", ShowApprover);
+                this.PDFDoc1.SetFormFieldValueByTitle("PrintName", PrintSig);
 
                 int i;
                 int line;
@@ -49,7 +49,7 @@ namespace TelvoLio
                 {
                     // The row shows the item's 1-based position in the whole list, not its row on
                     // the page: StartPurpose 24 puts "25" on row 1.
-                    this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle(string.Format("LineNo{0}", line), string.Format("{0}", i + 1));
+                    this.PDFDoc1.SetFormFieldValueByTitle(string.Format("LineNo{0}", line), string.Format("{0}", i + 1));
 
                     string manufacturer;
                     if (!string.IsNullOrEmpty(FirearmList[i].Importer))
@@ -60,23 +60,23 @@ namespace TelvoLio
                     {
                         manufacturer = FirearmList[i].Manufacturer.Trim();
                     }
-                    this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle(string.Format("Manufacturer{0}", line), manufacturer);
-                    this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle(string.Format("Model{0}", line), FirearmList[i].Model.Trim());
-                    this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle(string.Format("Serial{0}", line), FirearmList[i].SerialNumber.Trim());
-                    this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle(string.Format("Type{0}", line), FirearmList[i].Type.Trim());
-                    this.c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle(string.Format("Caliber{0}", line), FirearmList[i].Caliber.Trim());
+                    this.PDFDoc1.SetFormFieldValueByTitle(string.Format("Manufacturer{0}", line), manufacturer);
+                    this.PDFDoc1.SetFormFieldValueByTitle(string.Format("Model{0}", line), FirearmList[i].Model.Trim());
+                    this.PDFDoc1.SetFormFieldValueByTitle(string.Format("Serial{0}", line), FirearmList[i].SerialNumber.Trim());
+                    this.PDFDoc1.SetFormFieldValueByTitle(string.Format("Type{0}", line), FirearmList[i].Type.Trim());
+                    this.PDFDoc1.SetFormFieldValueByTitle(string.Format("Caliber{0}", line), FirearmList[i].Caliber.Trim());
                 }
                 // Deletes from the last page down so the numbers of the pages still to delete stay
                 // valid; only page 1 is kept.
-                for (int j = this.c79a17101138d34c6d319176139f4f311.PageCount(); j > 1; j--)
+                for (int j = this.PDFDoc1.PageCount(); j > 1; j--)
                 {
-                    this.c79a17101138d34c6d319176139f4f311.DeletePage(j);
+                    this.PDFDoc1.DeletePage(j);
                 }
 
                 // Encrypts with empty passwords, so the file opens without one while the
                 // permission flags still limit what it allows.
-                this.c79a17101138d34c6d319176139f4f311.Encrypt("", "", 1, this.c79a17101138d34c6d319176139f4f311.EncodePermissions(1, 0, 0, 0, 0, 0, 0, 1));
-                this.c79a17101138d34c6d319176139f4f311.SaveToFile(filePath);
+                this.PDFDoc1.Encrypt("", "", 1, this.PDFDoc1.EncodePermissions(1, 0, 0, 0, 0, 0, 0, 1));
+                this.PDFDoc1.SaveToFile(filePath);
             }
 
             return filePath;

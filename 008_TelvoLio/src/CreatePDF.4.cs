@@ -102,33 +102,33 @@ namespace TelvoLio
 				xKChkApplyDt = "NO_LICENSEE_ON_FILE";
 			}
 
-			if (apdfLib.LoadFromFile(dw, "") == 1)
+			if (PDFDoc1.LoadFromFile(dw, "") == 1)
 			{
 				// The output path is built from the transaction number, last name and formNumber,
 				// then cleaned as a file name. Two calls with the same three values write to the
 				// same file.
 				responsiblePersonCertification = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TelvoLio" + Utility.cleanFileName(string.Format(@"\Form4_{0}_{1}_{2}.pdf", current4473.Transaction_Number, current4473.Last_Name, formNumber));
 
-				apdfLib.SetFormFieldValueByTitle("FIREARM_TYPE_CHECK", nfaItem.Firearm_Type == "FIREARM_TYPE_VALUE" ? "CHECKED" : "UNCHECKED");
-				apdfLib.SetFormFieldValueByTitle("TRANSFEREE_NAME_ADDRESS", nfa_Info._Form4_Serial_Number + "\n" + nfa_Info._Form4Street + "\n" + nfa_Info.Mailing_City + ", " + nfa_Info._Form4State + "      " + nfa_Info.Mailing_Zip);
-				apdfLib.SetFormFieldValueByTitle("TRANSFEREE_TYPE_CHECK", nfa_Info.Transferee_Type == "ENTITY_TYPE_VALUE" ? "ENTITY_CHECKED" : "ENTITY_UNCHECKED");
-				apdfLib.SetFormFieldValueByTitle("TRANSFEREE_PHONE", nfa_Info.Private_Phone);
-				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_NAME", csMain.Store_Name);
-				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_TRADE_NAME", csMain.Store_Trade_Name);
-				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_ADDRESS", xKChkApplyDt);
-				apdfLib.SetFormFieldValueByTitle("SERIAL_NUMBER", nfaItem.Serial_Number);
+				PDFDoc1.SetFormFieldValueByTitle("FIREARM_TYPE_CHECK", nfaItem.Firearm_Type == "FIREARM_TYPE_VALUE" ? "CHECKED" : "UNCHECKED");
+				PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_NAME_ADDRESS", nfa_Info._Form4_Serial_Number + "\n" + nfa_Info._Form4Street + "\n" + nfa_Info.Mailing_City + ", " + nfa_Info._Form4State + "      " + nfa_Info.Mailing_Zip);
+				PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_TYPE_CHECK", nfa_Info.Transferee_Type == "ENTITY_TYPE_VALUE" ? "ENTITY_CHECKED" : "ENTITY_UNCHECKED");
+				PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_PHONE", nfa_Info.Private_Phone);
+				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_NAME", csMain.Store_Name);
+				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_TRADE_NAME", csMain.Store_Trade_Name);
+				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_ADDRESS", xKChkApplyDt);
+				PDFDoc1.SetFormFieldValueByTitle("SERIAL_NUMBER", nfaItem.Serial_Number);
 
 				string makerTradeName = !string.IsNullOrEmpty(nfaInfom.Maker_Trade_Name) ? " " + nfaInfom.Maker_Trade_Name : string.Empty;
 				string makeAndImporter = string.IsNullOrEmpty(nfaItem.Importer) ? nfaItem.Make : nfaItem.Make + "  /  " + nfaItem.Importer;
 				string makerDetails = makeAndImporter.ToUpper() + "\n" + nfaInfom.Maker_Name + makerTradeName + "\n" + nfaInfom.Maker_Street + " " + nfaInfom.Maker_City + "      " + nfaInfom.Maker_State;
 
-				apdfLib.SetFormFieldValueByTitle("MAKER_NAME_ADDRESS", makerDetails);
-				apdfLib.SetFormFieldValueByTitle("FIREARM_TYPE", nfaItem.Firearm_Type);
-				apdfLib.SetFormFieldValueByTitle("FIREARM_MODEL", nfaItem.Model);
-				apdfLib.SetFormFieldValueByTitle("FIREARM_CALIBER", nfaItem.Caliber);
-				apdfLib.SetFormFieldValueByTitle("BARREL_LENGTH", nfaInfom.Barrel_Length);
-				apdfLib.SetFormFieldValueByTitle("OVERALL_LENGTH", nfaInfom.Overall_Length);
-				apdfLib.SetFormFieldValueByTitle("ADDITIONAL_DESCRIPTION", nfaInfom.Additional_Description);
+				PDFDoc1.SetFormFieldValueByTitle("MAKER_NAME_ADDRESS", makerDetails);
+				PDFDoc1.SetFormFieldValueByTitle("FIREARM_TYPE", nfaItem.Firearm_Type);
+				PDFDoc1.SetFormFieldValueByTitle("FIREARM_MODEL", nfaItem.Model);
+				PDFDoc1.SetFormFieldValueByTitle("FIREARM_CALIBER", nfaItem.Caliber);
+				PDFDoc1.SetFormFieldValueByTitle("BARREL_LENGTH", nfaInfom.Barrel_Length);
+				PDFDoc1.SetFormFieldValueByTitle("OVERALL_LENGTH", nfaInfom.Overall_Length);
+				PDFDoc1.SetFormFieldValueByTitle("ADDITIONAL_DESCRIPTION", nfaInfom.Additional_Description);
 
 				string[] licenseParts = nfa_Info.Transferee_FFL_Number.Split('-');
 				// The transferee licence fields are only filled when the number has at least six
@@ -136,11 +136,11 @@ namespace TelvoLio
 				// as they are in the template.
 				if (licenseParts.Length > 5)
 				{
-					apdfLib.SetFormFieldValueByTitle("TRANSFEREE_FFL_1", licenseParts[0] + licenseParts[1] + licenseParts[2]);
-					apdfLib.SetFormFieldValueByTitle("TRANSFEREE_FFL_2", licenseParts[3]);
-					apdfLib.SetFormFieldValueByTitle("TRANSFEREE_FFL_3", licenseParts[4]);
-					apdfLib.SetFormFieldValueByTitle("TRANSFEREE_FFL_4", licenseParts[5]);
-					apdfLib.SetFormFieldValueByTitle("TRANSFEREE_EIN", nfa_Info.Transferee_EIN);
+					PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_FFL_1", licenseParts[0] + licenseParts[1] + licenseParts[2]);
+					PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_FFL_2", licenseParts[3]);
+					PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_FFL_3", licenseParts[4]);
+					PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_FFL_4", licenseParts[5]);
+					PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_EIN", nfa_Info.Transferee_EIN);
 					if (nfa_Info.Is_SOT == "SOT_FLAG_VALUE")
 					{
 						// Licence types map to three class values. An unlisted type leaves the
@@ -148,25 +148,25 @@ namespace TelvoLio
 						switch (licenseParts[3].Trim())
 						{
 							case "TYPE_A":
-								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_1");
+								PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_1");
 								break;
 							case "TYPE_B":
-								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_1");
+								PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_1");
 								break;
 							case "TYPE_C":
-								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_2");
+								PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_2");
 								break;
 							case "TYPE_D":
-								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_3");
+								PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_3");
 								break;
 							case "TYPE_E":
-								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_1");
+								PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_1");
 								break;
 							case "TYPE_F":
-								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_2");
+								PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_2");
 								break;
 							case "TYPE_G":
-								apdfLib.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_3");
+								PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_SOT_CLASS", "VALUE_3");
 								break;
 						}
 					}
@@ -176,83 +176,83 @@ namespace TelvoLio
 				// six parts. The first three parts are joined with no separator into the first
 				// box.
 				licenseParts = csMain.Store_Address_Zip.Split('-');
-				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_FFL_1", licenseParts[0] + licenseParts[1] + licenseParts[2]);
-				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_FFL_2", licenseParts[3]);
-				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_FFL_3", licenseParts[4]);
-				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_FFL_4", licenseParts[5]);
-				apdfLib.SetFormFieldValueByTitle("TRANSFEROR_PHONE", csMain.Store_Phone);
+				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_FFL_1", licenseParts[0] + licenseParts[1] + licenseParts[2]);
+				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_FFL_2", licenseParts[3]);
+				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_FFL_3", licenseParts[4]);
+				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_FFL_4", licenseParts[5]);
+				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_PHONE", csMain.Store_Phone);
 
 				switch (Utility.getCurrentLicenseType())
 				{
 					case "TYPE_A":
-						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_1");
+						PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_1");
 						break;
 					case "TYPE_B":
-						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_1");
+						PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_1");
 						break;
 					case "TYPE_C":
-						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_2");
+						PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_2");
 						break;
 					case "TYPE_D":
-						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_3");
+						PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_3");
 						break;
 					case "TYPE_E":
-						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_1");
+						PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_1");
 						break;
 					case "TYPE_F":
-						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_2");
+						PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_2");
 						break;
 					case "TYPE_G":
-						apdfLib.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_3");
+						PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_3");
 						break;
 				}
 
-				apdfLib.SetFormFieldValueByTitle("TRANSFEREE_EMAIL", nfa_Info.Email_Address);
-				apdfLib.SetFormFieldValueByTitle("LEO_NOTIFIED", nfa_Info.Name_to_LEO);
+				PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_EMAIL", nfa_Info.Email_Address);
+				PDFDoc1.SetFormFieldValueByTitle("LEO_NOTIFIED", nfa_Info.Name_to_LEO);
 				// Without a LEO name all three LEO fields are written empty, so template contents
 				// never show through.
 				if (leo.Leo_Name != null)
 				{
-					apdfLib.SetFormFieldValueByTitle("LEO_NAME", leo.Leo_Name);
-					apdfLib.SetFormFieldValueByTitle("LEO_TITLE_AGENCY", leo.Leo_Title + ", " + leo.Leo_Agency);
-					apdfLib.SetFormFieldValueByTitle("LEO_ADDRESS", leo.Leo_Street + "\n" + leo.Leo_City + ", " + leo.Leo_State + "      " + leo.Leo_Zip);
+					PDFDoc1.SetFormFieldValueByTitle("LEO_NAME", leo.Leo_Name);
+					PDFDoc1.SetFormFieldValueByTitle("LEO_TITLE_AGENCY", leo.Leo_Title + ", " + leo.Leo_Agency);
+					PDFDoc1.SetFormFieldValueByTitle("LEO_ADDRESS", leo.Leo_Street + "\n" + leo.Leo_City + ", " + leo.Leo_State + "      " + leo.Leo_Zip);
 				}
 				else
 				{
-					apdfLib.SetFormFieldValueByTitle("LEO_NAME", string.Empty);
-					apdfLib.SetFormFieldValueByTitle("LEO_TITLE_AGENCY", string.Empty);
-					apdfLib.SetFormFieldValueByTitle("LEO_ADDRESS", string.Empty);
+					PDFDoc1.SetFormFieldValueByTitle("LEO_NAME", string.Empty);
+					PDFDoc1.SetFormFieldValueByTitle("LEO_TITLE_AGENCY", string.Empty);
+					PDFDoc1.SetFormFieldValueByTitle("LEO_ADDRESS", string.Empty);
 				}
-				apdfLib.SetFormFieldValueByTitle("FORM_SERIAL_NUMBER", nfa_Info._Form4_Serial_Number);
-				apdfLib.SetFormFieldValueByTitle("FIXED_FIELD", "FIXED_TEXT");
+				PDFDoc1.SetFormFieldValueByTitle("FORM_SERIAL_NUMBER", nfa_Info._Form4_Serial_Number);
+				PDFDoc1.SetFormFieldValueByTitle("FIXED_FIELD", "FIXED_TEXT");
 				// Dates are written as dd/MM/yy.
-				apdfLib.SetFormFieldValueByTitle("SIGNED_DATE", current4473.Signed_Date.ToString("dd/MM/yy"));
-				apdfLib.SetFormFieldValueByTitle("APPROVED_TITLE", nfa_Info.Title_of_Approved);
-				apdfLib.SetFormFieldValueByTitle("JOB_TITLE", nfa_Info.Job_Title);
-				apdfLib.SetFormFieldValueByTitle("PERSON_TO_RECEIVE", nfa_Info.Responsible_Person_to_Receive);
-				apdfLib.SetFormFieldValueByTitle("RESPONSIBLE_PHONE", nfa_Info.Responsible_Person_Phone);
-				apdfLib.SetFormFieldValueByTitle("EFILE_TRANSACTION_ID", nfa_Info.E_File_Transaction_ID);
-				apdfLib.SetFormFieldValueByTitle("ACKNOWLEDGEMENT_DATE", nfa_Info._Acknowledgement_Date);
-				apdfLib.SetFormFieldValueByTitle("APPROVED_DATE", nfa_Info._Approved_Date);
-				apdfLib.SetFormFieldValueByTitle("APPROVED_ID_EXPIRATION", nfa_Info.Approved_ID_Exp);
-				apdfLib.SetFormFieldValueByTitle("FIREARM_TYPE_CHECK_2", nfaItem.Firearm_Type == "FIREARM_TYPE_VALUE" ? "CHECKED" : "UNCHECKED");
-				apdfLib.SetFormFieldValueByTitle("CURRENT_DATE", DateTime.Today.ToString("dd/MM/yy"));
+				PDFDoc1.SetFormFieldValueByTitle("SIGNED_DATE", current4473.Signed_Date.ToString("dd/MM/yy"));
+				PDFDoc1.SetFormFieldValueByTitle("APPROVED_TITLE", nfa_Info.Title_of_Approved);
+				PDFDoc1.SetFormFieldValueByTitle("JOB_TITLE", nfa_Info.Job_Title);
+				PDFDoc1.SetFormFieldValueByTitle("PERSON_TO_RECEIVE", nfa_Info.Responsible_Person_to_Receive);
+				PDFDoc1.SetFormFieldValueByTitle("RESPONSIBLE_PHONE", nfa_Info.Responsible_Person_Phone);
+				PDFDoc1.SetFormFieldValueByTitle("EFILE_TRANSACTION_ID", nfa_Info.E_File_Transaction_ID);
+				PDFDoc1.SetFormFieldValueByTitle("ACKNOWLEDGEMENT_DATE", nfa_Info._Acknowledgement_Date);
+				PDFDoc1.SetFormFieldValueByTitle("APPROVED_DATE", nfa_Info._Approved_Date);
+				PDFDoc1.SetFormFieldValueByTitle("APPROVED_ID_EXPIRATION", nfa_Info.Approved_ID_Exp);
+				PDFDoc1.SetFormFieldValueByTitle("FIREARM_TYPE_CHECK_2", nfaItem.Firearm_Type == "FIREARM_TYPE_VALUE" ? "CHECKED" : "UNCHECKED");
+				PDFDoc1.SetFormFieldValueByTitle("CURRENT_DATE", DateTime.Today.ToString("dd/MM/yy"));
 
 				if (nfa_Info.Transferee_Type == "ENTITY_TYPE_VALUE")
 				{
-					apdfLib.SetFormFieldValueByTitle("RESPONSIBLE_COUNT", responsiblePersons.Count.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("RESPONSIBLE_COUNT", responsiblePersons.Count.ToString());
 					int responsibleCount = responsiblePersons.Count;
 					int fieldIndex = 0;
 					foreach (Responsible_Person_Model person in responsiblePersons)
 					{
 						// Entity rows go to fields named f0, f1, ... in list order, so the list
 						// order decides which person appears in which slot.
-						apdfLib.SetFormFieldValueByTitle("f" + fieldIndex, person.Responsible_Person_Name + "      " + person.Responsible_Person_Title_of_Authority + "      " + person.Responsible_Person_Phone + "      " + person.Responsible_Person_SSN);
+						PDFDoc1.SetFormFieldValueByTitle("f" + fieldIndex, person.Responsible_Person_Name + "      " + person.Responsible_Person_Title_of_Authority + "      " + person.Responsible_Person_Phone + "      " + person.Responsible_Person_SSN);
 						fieldIndex += 1;
 					}
 					// The entity form is saved before the continuation pages are appended to that
 					// same file, so this save must come first.
-					apdfLib.SaveToFile(responsiblePersonCertification);
+					PDFDoc1.SaveToFile(responsiblePersonCertification);
 
 					// indentPixels is used here as the number of persons that fit on the main form
 					// (40) and responsibleRow as persons per continuation page (25). Continuation
@@ -278,7 +278,7 @@ namespace TelvoLio
 							int startIndex = indentPixels;
 							for (int page = 1; page <= continuationPages; page++)
 							{
-								appendPDF(createContinuationPage(responsibleRow, responsiblePersons, startIndex, nfa_Info._Form4_Serial_Number, page, template, continuationPages), responsiblePersonCertification, false);
+								AddAttachment(SuplimentalRPForm(responsibleRow, responsiblePersons, startIndex, nfa_Info._Form4_Serial_Number, page, template, continuationPages), responsiblePersonCertification, false);
 								startIndex += responsibleRow;
 							}
 						}
@@ -286,65 +286,65 @@ namespace TelvoLio
 				}
 				else
 				{
-					apdfLib.SetFormFieldValueByTitle("HEIGHT_FEET", current4473.Height_Feet.ToString());
-					apdfLib.SetFormFieldValueByTitle("HEIGHT_INCHES", current4473.Height_Inches.ToString());
-					apdfLib.SetFormFieldValueByTitle("WEIGHT", current4473.Weight.ToString());
-					apdfLib.SetFormFieldValueByTitle("SEX", current4473.Sex.ToString());
-					apdfLib.SetFormFieldValueByTitle("ETHNICITY", current4473.Ethnicity.ToString());
-					apdfLib.SetFormFieldValueByTitle("RACE_AMERICAN_INDIAN", current4473.Race_American_Indian.ToString());
-					apdfLib.SetFormFieldValueByTitle("RACE_ASIAN", current4473.Race_Asian.ToString());
-					apdfLib.SetFormFieldValueByTitle("RACE_BLACK", current4473.Race_Black.ToString());
-					apdfLib.SetFormFieldValueByTitle("BIRTH_CITY", current4473.Birth_City);
-					apdfLib.SetFormFieldValueByTitle("BIRTH_DATE", current4473.Birth_Date.ToString("dd/MM/yy"));
-					apdfLib.SetFormFieldValueByTitle("RACE_PACIFIC_ISLANDER", current4473.Race_Pacific_Islander.ToString());
-					apdfLib.SetFormFieldValueByTitle("RACE_PACIFIC_ISLANDER_2", current4473.Race_Pacific_Islander.ToString());
-					apdfLib.SetFormFieldValueByTitle("QUESTION_21A", current4473.Question_21a.ToString());
-					apdfLib.SetFormFieldValueByTitle("QUESTION_21B", current4473.Question_21b.ToString());
-					apdfLib.SetFormFieldValueByTitle("QUESTION_21C", current4473.Question_21c.ToString());
-					apdfLib.SetFormFieldValueByTitle("QUESTION_21D", current4473.Question_21d.ToString());
-					apdfLib.SetFormFieldValueByTitle("QUESTION_21E", current4473.Question_21e.ToString());
-					apdfLib.SetFormFieldValueByTitle("QUESTION_21F", current4473.Question_21f.ToString());
-					apdfLib.SetFormFieldValueByTitle("QUESTION_21G", current4473.Question_21g.ToString());
-					apdfLib.SetFormFieldValueByTitle("RESIDENCE_ADDRESS", current4473.Residence_Address);
-					apdfLib.SetFormFieldValueByTitle("RESIDENCE_STATE", nfaState.State_Name);
-					apdfLib.SetFormFieldValueByTitle("RESIDENCE_COUNTY", current4473.Residence_County);
-					apdfLib.SetFormFieldValueByTitle("QUESTION_21H", current4473.Question_21h.ToString());
-					apdfLib.SetFormFieldValueByTitle("QUESTION_21I", current4473.Question_21i.ToString());
-					apdfLib.SetFormFieldValueByTitle("CITIZENSHIP_STATUS", current4473.Citizenship_Status.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("HEIGHT_FEET", current4473.Height_Feet.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("HEIGHT_INCHES", current4473.Height_Inches.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("WEIGHT", current4473.Weight.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("SEX", current4473.Sex.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("ETHNICITY", current4473.Ethnicity.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("RACE_AMERICAN_INDIAN", current4473.Race_American_Indian.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("RACE_ASIAN", current4473.Race_Asian.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("RACE_BLACK", current4473.Race_Black.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("BIRTH_CITY", current4473.Birth_City);
+					PDFDoc1.SetFormFieldValueByTitle("BIRTH_DATE", current4473.Birth_Date.ToString("dd/MM/yy"));
+					PDFDoc1.SetFormFieldValueByTitle("RACE_PACIFIC_ISLANDER", current4473.Race_Pacific_Islander.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("RACE_PACIFIC_ISLANDER_2", current4473.Race_Pacific_Islander.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("QUESTION_21A", current4473.Question_21a.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("QUESTION_21B", current4473.Question_21b.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("QUESTION_21C", current4473.Question_21c.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("QUESTION_21D", current4473.Question_21d.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("QUESTION_21E", current4473.Question_21e.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("QUESTION_21F", current4473.Question_21f.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("QUESTION_21G", current4473.Question_21g.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("RESIDENCE_ADDRESS", current4473.Residence_Address);
+					PDFDoc1.SetFormFieldValueByTitle("RESIDENCE_STATE", nfaState.State_Name);
+					PDFDoc1.SetFormFieldValueByTitle("RESIDENCE_COUNTY", current4473.Residence_County);
+					PDFDoc1.SetFormFieldValueByTitle("QUESTION_21H", current4473.Question_21h.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("QUESTION_21I", current4473.Question_21i.ToString());
+					PDFDoc1.SetFormFieldValueByTitle("CITIZENSHIP_STATUS", current4473.Citizenship_Status.ToString());
 					// A Citizenship_Status of 1 only sets the check. Any other value writes the
 					// trimmed country, which throws if Citizenship_Country is null.
 					if (current4473.Citizenship_Status == 1)
 					{
-						apdfLib.SetFormFieldValueByTitle("CITIZENSHIP_CHECK", "VALUE_3");
+						PDFDoc1.SetFormFieldValueByTitle("CITIZENSHIP_CHECK", "VALUE_3");
 					}
 					else
 					{
-						apdfLib.SetFormFieldValueByTitle("CITIZENSHIP_COUNTRY", current4473.Citizenship_Country.Trim());
+						PDFDoc1.SetFormFieldValueByTitle("CITIZENSHIP_COUNTRY", current4473.Citizenship_Country.Trim());
 					}
-					apdfLib.SetFormFieldValueByTitle("SOCIAL_SECURITY_NUMBER", current4473.Social_Security_Number);
+					PDFDoc1.SetFormFieldValueByTitle("SOCIAL_SECURITY_NUMBER", current4473.Social_Security_Number);
 					// The alien number check is set explicitly off when no number exists.
 					if (!string.IsNullOrEmpty(current4473.Alien_Number))
 					{
-						apdfLib.SetFormFieldValueByTitle("ALIEN_NUMBER", current4473.Alien_Number);
-						apdfLib.SetFormFieldValueByTitle("ALIEN_NUMBER_CHECK", "VALUE_3");
+						PDFDoc1.SetFormFieldValueByTitle("ALIEN_NUMBER", current4473.Alien_Number);
+						PDFDoc1.SetFormFieldValueByTitle("ALIEN_NUMBER_CHECK", "VALUE_3");
 					}
 					else
 					{
-						apdfLib.SetFormFieldValueByTitle("ALIEN_NUMBER_CHECK", "VALUE_OFF");
+						PDFDoc1.SetFormFieldValueByTitle("ALIEN_NUMBER_CHECK", "VALUE_OFF");
 					}
-					apdfLib.SaveToFile(responsiblePersonCertification);
+					PDFDoc1.SaveToFile(responsiblePersonCertification);
 				}
 
 				// Runs after both branches have saved, so it always acts on the file already on
 				// disk.
-				finalizePDF(responsiblePersonCertification);
+				ProcessPDF(responsiblePersonCertification);
 
 				if (nfa_Info.Transferee_Type == "ENTITY_TYPE_VALUE")
 				{
 					int formIndex = 1;
 					foreach (Responsible_Person_Model person in responsiblePersons)
 					{
-						createResponsiblePersonForm(person, nfa_Info, nfaItem, leo, xKChkApplyDt, current4473, makerDetails, nfaState.State_Name, formIndex, formNumber);
+						createForm23(person, nfa_Info, nfaItem, leo, xKChkApplyDt, current4473, makerDetails, nfaState.State_Name, formIndex, formNumber);
 						formIndex += 1;
 					}
 				}

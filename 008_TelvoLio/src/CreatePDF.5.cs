@@ -35,7 +35,7 @@ namespace TelvoLio
             string finalFFlNaName = Desktop + PathfFileName + string.Concat(parts);
 
             // A load result other than 1 skips all writing and saving.
-            if (c79a17101138d34c6d319176139f4f311.LoadFromFile(sourcePath, "") == 1)
+            if (PDFDoc1.LoadFromFile(sourcePath, "") == 1)
             {
                 
 
@@ -66,7 +66,7 @@ namespace TelvoLio
                     partsNparts[5] = " ";
                     // Empty name parts still leave their separating spaces.
                     partsNparts[6] = rp.Suffix;
-                    int finalNamesText = c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle(fieldName, string.Concat(partsNparts));
+                    int finalNamesText = PDFDoc1.SetFormFieldValueByTitle(fieldName, string.Concat(partsNparts));
 
 
                     pageWriteCount++;
@@ -77,20 +77,20 @@ namespace TelvoLio
 
 
 
-               int finalNamesTextCurr = c79a17101138d34c6d319176139f4f311.SetFormFieldValueByTitle("current", string.Format("supName.0000", copy, xp, extraSupPages));
+               int finalNamesTextCurr = PDFDoc1.SetFormFieldValueByTitle("current", string.Format("supName.0000", copy, xp, extraSupPages));
 
 
                 // Pages are deleted from the last one down so the remaining page numbers stay
                 // valid. Page 1 is never deleted.
-                for (int pgClr = c79a17101138d34c6d319176139f4f311.GetPageCount(); pgClr > 1; pgClr--)
+                for (int pgClr = PDFDoc1.GetPageCount(); pgClr > 1; pgClr--)
                 {
-                    c79a17101138d34c6d319176139f4f311.DeletePage(pgClr);
+                    PDFDoc1.DeletePage(pgClr);
                 }
 
 
-                int encryptResult = c79a17101138d34c6d319176139f4f311.Encrypt("", "", 1, c79a17101138d34c6d319176139f4f311.EncodePermissions(1, 0, 0, 0, 0, 0, 0, 1));
+                int encryptResult = PDFDoc1.Encrypt("", "", 1, PDFDoc1.EncodePermissions(1, 0, 0, 0, 0, 0, 0, 1));
 
-                c79a17101138d34c6d319176139f4f311.SaveToFile(finalFFlNaName);
+                PDFDoc1.SaveToFile(finalFFlNaName);
 
 
 

@@ -36,55 +36,55 @@ namespace TelvoLio
             DateTime now = DateTime.Now;
             // The second-resolution timestamp, the form id and the buyer name go into the file
             // name, so repeated runs for the same buyer get separate files.
-            string final = Path.Combine(blank, folder, GetFilePDF(string.Format(fileFormat, now.ToString("yyyyMMdd HHmmss"), F4473Id, reportModel.BuyerName)));
+            string final = Path.Combine(blank, folder, CleanFileName(string.Format(fileFormat, now.ToString("yyyyMMdd HHmmss"), F4473Id, reportModel.BuyerName)));
             // The library returns 1 on success. The return codes of the field setters below are
             // not checked.
-            if (_pdfEditor.LoadFromFile(blankPath, "") == 1)
+            if (PDFDoc1.LoadFromFile(blankPath, "") == 1)
             {
                 DateTime tempDate = reportModel.ReportDate;
-                int message = _pdfEditor.SetFormFieldValueByTitle($"Report Date", tempDate.ToString("MM/dd/yyyy"));
-                int message2 = _pdfEditor.SetFormFieldValueByTitle($"Your Store Name", reportModel.CompanyName);
-                int message3 = _pdfEditor.SetFormFieldValueByTitle($"License Number", reportModel.LicenseNumber);
+                int message = PDFDoc1.SetFormFieldValueByTitle($"Report Date", tempDate.ToString("MM/dd/yyyy"));
+                int message2 = PDFDoc1.SetFormFieldValueByTitle($"Your Store Name", reportModel.CompanyName);
+                int message3 = PDFDoc1.SetFormFieldValueByTitle($"License Number", reportModel.LicenseNumber);
                 // The two purpose boxes always get opposite values, "Yes" ticking one and "Off"
                 // clearing the other, so exactly one is ticked.
-                int messagei = _pdfEditor.SetFormFieldValueByTitle($"Your Purposes Resale", reportModel.ForPurchase ? $"Yes" : $"Off");
-                int messagej = _pdfEditor.SetFormFieldValueByTitle($"Your Purposes Personal", reportModel.ForPurchase ? $"Off" : $"Yes");
+                int messagei = PDFDoc1.SetFormFieldValueByTitle($"Your Purposes Resale", reportModel.ForPurchase ? $"Yes" : $"Off");
+                int messagej = PDFDoc1.SetFormFieldValueByTitle($"Your Purposes Personal", reportModel.ForPurchase ? $"Off" : $"Yes");
 
                 // With no transfer date the "Your Date" field stays as in the template.
                 DateTime? maxDate = reportModel.TransferDate;
                 if (maxDate.HasValue)
                 {
-                    int messageA = _pdfEditor.SetFormFieldValueByTitle($"Your Date", maxDate.Value.ToString("MM/dd/yyyy"));
+                    int messageA = PDFDoc1.SetFormFieldValueByTitle($"Your Date", maxDate.Value.ToString("MM/dd/yyyy"));
                 }
-                int messagef = _pdfEditor.SetFormFieldValueByTitle($"Your Address", reportModel.BusinessPhysicalAddress1);
-                int messagew = _pdfEditor.SetFormFieldValueByTitle($"Your Address2", reportModel.CompanyPhysicalAddress2);
-                int messaghree = _pdfEditor.SetFormFieldValueByTitle($"Your City", reportModel.BusinessCity);
-                int message5 = _pdfEditor.SetFormFieldValueByTitle($"Your State", reportModel.BusinessState);
+                int messagef = PDFDoc1.SetFormFieldValueByTitle($"Your Address", reportModel.BusinessPhysicalAddress1);
+                int messagew = PDFDoc1.SetFormFieldValueByTitle($"Your Address2", reportModel.CompanyPhysicalAddress2);
+                int messaghree = PDFDoc1.SetFormFieldValueByTitle($"Your City", reportModel.BusinessCity);
+                int message5 = PDFDoc1.SetFormFieldValueByTitle($"Your State", reportModel.BusinessState);
 
                 int? purchaseType = reportModel.PurchaseType;
                 // "Can Purchase?" is ticked only for type 1. "Purchase2" is ticked for every value
                 // except 2, and a null type counts as not 2.
-                int messagethree = _pdfEditor.SetFormFieldValueByTitle($"Can Purchase?", purchaseType == 1 ? $"Yes" : $"Off");
-                int messaged = _pdfEditor.SetFormFieldValueByTitle($"Purchase2", purchaseType == 2 ? $"Off" : $"Yes");
+                int messagethree = PDFDoc1.SetFormFieldValueByTitle($"Can Purchase?", purchaseType == 1 ? $"Yes" : $"Off");
+                int messaged = PDFDoc1.SetFormFieldValueByTitle($"Purchase2", purchaseType == 2 ? $"Off" : $"Yes");
 
-                int messageu = _pdfEditor.SetFormFieldValueByTitle($"Quantity", reportModel.Quantity.ToString());
-                int messagea = _pdfEditor.SetFormFieldValueByTitle($"SalePrice", reportModel.SalePrice.ToString());
-                int messaget = _pdfEditor.SetFormFieldValueByTitle($"MarkedPrice", reportModel.MarkedPrice.ToString());
-                int messageg = _pdfEditor.SetFormFieldValueByTitle($"Your Pictures Page2", reportModel.PicturePage2.ToString());
-                int messageh = _pdfEditor.SetFormFieldValueByTitle($"Your Pictures Page4", reportModel.PicturePage4.ToString());
+                int messageu = PDFDoc1.SetFormFieldValueByTitle($"Quantity", reportModel.Quantity.ToString());
+                int messagea = PDFDoc1.SetFormFieldValueByTitle($"SalePrice", reportModel.SalePrice.ToString());
+                int messaget = PDFDoc1.SetFormFieldValueByTitle($"MarkedPrice", reportModel.MarkedPrice.ToString());
+                int messageg = PDFDoc1.SetFormFieldValueByTitle($"Your Pictures Page2", reportModel.PicturePage2.ToString());
+                int messageh = PDFDoc1.SetFormFieldValueByTitle($"Your Pictures Page4", reportModel.PicturePage4.ToString());
 
-                int messa = _pdfEditor.SetFormFieldValueByTitle($"Your Phone", reportModel.CompanyPhone);
-                int messageo = _pdfEditor.SetFormFieldValueByTitle($"Your BusinessZIP", reportModel.BusinessZIP);
-                int messagee = _pdfEditor.SetFormFieldValueByTitle($"Your Employee", reportModel.BusinessFfl);
+                int messa = PDFDoc1.SetFormFieldValueByTitle($"Your Phone", reportModel.CompanyPhone);
+                int messageo = PDFDoc1.SetFormFieldValueByTitle($"Your BusinessZIP", reportModel.BusinessZIP);
+                int messagee = PDFDoc1.SetFormFieldValueByTitle($"Your Employee", reportModel.BusinessFfl);
 
                 DateTime saleDate = reportModel.SaleDate;
-                int messages = _pdfEditor.SetFormFieldValueByTitle($"Sale Date", saleDate.ToString("MM/dd/yyyy"));
-                int messaczz = _pdfEditor.SetFormFieldValueByTitle($"Additional Info", reportModel.AdditionalInformation);
-                int messagep = _pdfEditor.SetFormFieldValueByTitle($"Sales Price", reportModel.SalesPrice);
-                int messajj = _pdfEditor.SetFormFieldValueByTitle($"Your Requirements", reportModel.Requirements);
+                int messages = PDFDoc1.SetFormFieldValueByTitle($"Sale Date", saleDate.ToString("MM/dd/yyyy"));
+                int messaczz = PDFDoc1.SetFormFieldValueByTitle($"Additional Info", reportModel.AdditionalInformation);
+                int messagep = PDFDoc1.SetFormFieldValueByTitle($"Sales Price", reportModel.SalesPrice);
+                int messajj = PDFDoc1.SetFormFieldValueByTitle($"Your Requirements", reportModel.Requirements);
 
                 tempDate = reportModel.ReportDate;
-                int messagez = _pdfEditor.SetFormFieldValueByTitle($"Report Date 2", tempDate.ToString("MM/dd/yyyy"));
+                int messagez = PDFDoc1.SetFormFieldValueByTitle($"Report Date 2", tempDate.ToString("MM/dd/yyyy"));
 
                 // The first page has row fields indexed 0 to 19, so up to 20 rifles need no extra
                 // pages.
@@ -92,44 +92,44 @@ namespace TelvoLio
                 {
                     for (i = 0; i < count && i <= 19; i += 1)
                     {
-                        _pdfEditor.SetFormFieldValueByTitle($"itemTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).ItemNo}");
-                        _pdfEditor.SetFormFieldValueByTitle($"manufacturerTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).Manufacturer}");
-                        _pdfEditor.SetFormFieldValueByTitle($"modelTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).Model}");
-                        _pdfEditor.SetFormFieldValueByTitle($"serialNumberTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).SerialNumber}");
-                        _pdfEditor.SetFormFieldValueByTitle($"typeTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).FirearmType}");
+                        PDFDoc1.SetFormFieldValueByTitle($"itemTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).ItemNo}");
+                        PDFDoc1.SetFormFieldValueByTitle($"manufacturerTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).Manufacturer}");
+                        PDFDoc1.SetFormFieldValueByTitle($"modelTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).Model}");
+                        PDFDoc1.SetFormFieldValueByTitle($"serialNumberTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).SerialNumber}");
+                        PDFDoc1.SetFormFieldValueByTitle($"typeTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).FirearmType}");
                         DateTime acquireDate = multipleRifleInfo.ElementAt(i).AcquireDate;
-                        _pdfEditor.SetFormFieldValueByTitle($"acquireDateTextBox[{i}]", acquireDate.ToString("MM/dd/yyyy"));
+                        PDFDoc1.SetFormFieldValueByTitle($"acquireDateTextBox[{i}]", acquireDate.ToString("MM/dd/yyyy"));
                     }
-                    _pdfEditor.SaveToFile(final);
+                    PDFDoc1.SaveToFile(final);
                 }
                 else
                 {
                     while (i < count && i < end)
                     {
 
-                        _pdfEditor.SetFormFieldValueByTitle($"itemTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).ItemNo}");
-                        _pdfEditor.SetFormFieldValueByTitle($"manufacturerTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).Manufacturer}");
-                        _pdfEditor.SetFormFieldValueByTitle($"modelTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).Model}");
-                        _pdfEditor.SetFormFieldValueByTitle($"serialNumberTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).SerialNumber}");
-                        _pdfEditor.SetFormFieldValueByTitle($"typeTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).FirearmType}");
+                        PDFDoc1.SetFormFieldValueByTitle($"itemTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).ItemNo}");
+                        PDFDoc1.SetFormFieldValueByTitle($"manufacturerTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).Manufacturer}");
+                        PDFDoc1.SetFormFieldValueByTitle($"modelTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).Model}");
+                        PDFDoc1.SetFormFieldValueByTitle($"serialNumberTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).SerialNumber}");
+                        PDFDoc1.SetFormFieldValueByTitle($"typeTextBox[{i}]", $"{multipleRifleInfo.ElementAt(i).FirearmType}");
                         DateTime acquireDate = multipleRifleInfo.ElementAt(i).AcquireDate;
-                        _pdfEditor.SetFormFieldValueByTitle($"acquireDateTextBox[{i}]", acquireDate.ToString("MM/dd/yyyy"));
+                        PDFDoc1.SetFormFieldValueByTitle($"acquireDateTextBox[{i}]", acquireDate.ToString("MM/dd/yyyy"));
 
                         i += 1;
                     }
                     // These fields are made visible only when rifles spill onto extra pages.
-                    _pdfEditor.SetFormFieldVisible(11, 1);
-                    _pdfEditor.SetFormFieldVisible(12, 1);
-                    _pdfEditor.SetFormFieldVisible(13, 1);
-                    _pdfEditor.SetFormFieldVisible(14, 1);
-                    _pdfEditor.SetFormFieldVisible(15, 1);
-                    _pdfEditor.SetFormFieldVisible(16, 1);
-                    _pdfEditor.SetFormFieldVisible(17, 1);
+                    PDFDoc1.SetFormFieldVisible(11, 1);
+                    PDFDoc1.SetFormFieldVisible(12, 1);
+                    PDFDoc1.SetFormFieldVisible(13, 1);
+                    PDFDoc1.SetFormFieldVisible(14, 1);
+                    PDFDoc1.SetFormFieldVisible(15, 1);
+                    PDFDoc1.SetFormFieldVisible(16, 1);
+                    PDFDoc1.SetFormFieldVisible(17, 1);
                     // This field receives the total number of rifles.
-                    int status = _pdfEditor.SetFormFieldValueByTitle($"pageCountTextBox", string.Format("{0}", count));
+                    int status = PDFDoc1.SetFormFieldValueByTitle($"pageCountTextBox", string.Format("{0}", count));
                     // The first page is saved before the loop so the file at final exists when
                     // extra pages are copied onto it.
-                    _pdfEditor.SaveToFile(final);
+                    PDFDoc1.SaveToFile(final);
 
                     if (count > end)
                     {
@@ -148,14 +148,14 @@ namespace TelvoLio
                         for (int z1 = 0; z1 <= totalpages; z1++)
                         {
                             string outPath = GenerateMultipleRifleFormPage(z, count, totalpages, z1, multipleRifleInfo, reportModel.BuyerName);
-                            CopyPage(outPath, final, false);
+                            AddAttachment(outPath, final, false);
 
                             // z steps by 20 per page and is passed as the first argument.
                             z += 20;
                         }
                     }
                 }
-                Close(final);
+                ProcessPDF(final);
             }
         }
     }

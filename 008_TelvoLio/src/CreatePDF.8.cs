@@ -28,7 +28,7 @@ namespace TelvoLio
             // The timestamp plus the dealer's second address line keeps names apart between runs;
             // CleanFileName is applied to the appended part only, because the folder prefix holds
             // backslashes.
-            newPDFFileFullPath = newPDFFileLocation + newPDFFileName + Utility.CleanFileName(t.ToString("yyyyMMddhhmmss") + "_" + ctFirearm.DealerLine2() + ".pdf");
+            newPDFFileFullPath = newPDFFileLocation + newPDFFileName + CleanFileName(t.ToString("yyyyMMddhhmmss") + "_" + ctFirearm.DealerLine2() + ".pdf");
 
             if (File.Exists(newPDFFileFullPath))
             {
@@ -45,32 +45,32 @@ namespace TelvoLio
 
             // The library reports success from LoadFromFile as 1; on any other result no field is
             // filled and no file is written.
-            if (c79a17101138d34c6d319176139f4f311.LoadFromFile(source, "") == 1)
+            if (PDFDoc1.LoadFromFile(source, "") == 1)
             {
                 // Every field name carries the "[0]" suffix, which selects the first field with
                 // that name in the form.
-                int XferedFromFFL = c79a17101138d34c6d319176139f4f311.SetField("XferedFromFFL" + "[0]", ctFirearm.ManufacturerName());
-                int XferedToFFL = c79a17101138d34c6d319176139f4f311.SetField("XferedToFFL" + "[0]", ctFirearm.DealerName());
-                int XferedToAddress1 = c79a17101138d34c6d319176139f4f311.SetField("XferedToAddress1" + "[0]", ctFirearm.DealerLine1());
-                int XferedToAddress2 = c79a17101138d34c6d319176139f4f311.SetField("XferedToAddress2" + "[0]", ctFirearm.DealerLine2());
-                int CityStateZip = c79a17101138d34c6d319176139f4f311.SetField("CityStateZip" + "[0]", ctFirearm.DealerCSZ());
-                c79a17101138d34c6d319176139f4f311.SetField("Phone" + "[0]", ctFirearm.Phone);
-                int FederalReMe = c79a17101138d34c6d319176139f4f311.SetField("FederalReMe" + "[0]", ctFirearm.DealerLicenseNumber());
+                int XferedFromFFL = PDFDoc1.SetField("XferedFromFFL" + "[0]", ctFirearm.ManufacturerName());
+                int XferedToFFL = PDFDoc1.SetField("XferedToFFL" + "[0]", ctFirearm.DealerName());
+                int XferedToAddress1 = PDFDoc1.SetField("XferedToAddress1" + "[0]", ctFirearm.DealerLine1());
+                int XferedToAddress2 = PDFDoc1.SetField("XferedToAddress2" + "[0]", ctFirearm.DealerLine2());
+                int CityStateZip = PDFDoc1.SetField("CityStateZip" + "[0]", ctFirearm.DealerCSZ());
+                PDFDoc1.SetField("Phone" + "[0]", ctFirearm.Phone);
+                int FederalReMe = PDFDoc1.SetField("FederalReMe" + "[0]", ctFirearm.DealerLicenseNumber());
                 // Only the box matching ReportedTo gets an "X"; the other two are set empty so at
                 // most one is marked.
-                int StateRe = c79a17101138d34c6d319176139f4f311.SetField("StateRe" + "[0]", ctFirearm.ReportedTo() == "State" ? "X".ToString() : String.Empty);
-                int FederalRe = c79a17101138d34c6d319176139f4f311.SetField("FederalRe" + "[0]", ctFirearm.ReportedTo() == "Federal" ? "X".ToString() : String.Empty);
-                int LocalRe = c79a17101138d34c6d319176139f4f311.SetField("LocalRe" + "[0]", ctFirearm.ReportedTo() == "Local" ? "X".ToString() : String.Empty);
-                int Quantity = c79a17101138d34c6d319176139f4f311.SetField("Quantity" + "[0]", ctFirearm.Quantity);
-                int Manufacturer = c79a17101138d34c6d319176139f4f311.SetField("Manufacturer" + "[0]", ctFirearm.Manufacturer);
-                int Caliber = c79a17101138d34c6d319176139f4f311.SetField("Caliber" + "[0]", ctFirearm.Caliber);
-                int Model = c79a17101138d34c6d319176139f4f311.SetField("Model" + "[0]", ctFirearm.Model);
-                int Type = c79a17101138d34c6d319176139f4f311.SetField("Type" + "[0]", ctFirearm.Type);
-                int Other = c79a17101138d34c6d319176139f4f311.SetField("Other" + "[0]", ctFirearm.Other);
-                int Serial = c79a17101138d34c6d319176139f4f311.SetField("Serial" + "[0]", ctFirearm.SerialNumber);
-                int DiscrepancyDesc = c79a17101138d34c6d319176139f4f311.SetField("DiscrepancyDesc" + "[0]", ctFirearm.DiscrepancyDesc);
-                c79a17101138d34c6d319176139f4f311.SetField("SignatureTitle" + "[0]", ctFirearm.SignatureTitle);
-                int createPDF = c79a17101138d34c6d319176139f4f311.SaveToFile(newPDFFileFullPath);
+                int StateRe = PDFDoc1.SetField("StateRe" + "[0]", ctFirearm.ReportedTo() == "State" ? "X".ToString() : String.Empty);
+                int FederalRe = PDFDoc1.SetField("FederalRe" + "[0]", ctFirearm.ReportedTo() == "Federal" ? "X".ToString() : String.Empty);
+                int LocalRe = PDFDoc1.SetField("LocalRe" + "[0]", ctFirearm.ReportedTo() == "Local" ? "X".ToString() : String.Empty);
+                int Quantity = PDFDoc1.SetField("Quantity" + "[0]", ctFirearm.Quantity);
+                int Manufacturer = PDFDoc1.SetField("Manufacturer" + "[0]", ctFirearm.Manufacturer);
+                int Caliber = PDFDoc1.SetField("Caliber" + "[0]", ctFirearm.Caliber);
+                int Model = PDFDoc1.SetField("Model" + "[0]", ctFirearm.Model);
+                int Type = PDFDoc1.SetField("Type" + "[0]", ctFirearm.Type);
+                int Other = PDFDoc1.SetField("Other" + "[0]", ctFirearm.Other);
+                int Serial = PDFDoc1.SetField("Serial" + "[0]", ctFirearm.SerialNumber);
+                int DiscrepancyDesc = PDFDoc1.SetField("DiscrepancyDesc" + "[0]", ctFirearm.DiscrepancyDesc);
+                PDFDoc1.SetField("SignatureTitle" + "[0]", ctFirearm.SignatureTitle);
+                int createPDF = PDFDoc1.SaveToFile(newPDFFileFullPath);
                 openPDF(newPDFFileFullPath);
             }
         }
@@ -87,19 +87,19 @@ namespace TelvoLio
             // application folder used for targ.
             string csvtargPath = Path.Combine("PDFs", fileName);
 
-            if (c79a17101138d34c6d319176139f4f311.LoadFromFile(targ, "") == 1)
+            if (PDFDoc1.LoadFromFile(targ, "") == 1)
             {
-                for (int i = 0; i < c79a17101138d34c6d319176139f4f311.GetFormFieldCount(); ++i)
+                for (int i = 0; i < PDFDoc1.GetFormFieldCount(); ++i)
                 {
                     fieldNames = String.Concat(new string[] {
                         fieldNames,
-                        c79a17101138d34c6d319176139f4f311.GetFormFieldName(i),
+                        PDFDoc1.GetFormFieldName(i),
                         ":",
                         i.ToString(), Environment.NewLine
                     });
                 }
-                int total = c79a17101138d34c6d319176139f4f311.FormFieldCount();
-                int saved = c79a17101138d34c6d319176139f4f311.SaveToFile(csvtargPath);
+                int total = PDFDoc1.FormFieldCount();
+                int saved = PDFDoc1.SaveToFile(csvtargPath);
                 File.WriteAllText("PDFs\\" + fileName + ".txt", fieldNames);
             }
 

@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
 using TelvoLio.Controls;
-using TelvoLio.Dapper;
 
 namespace TelvoLio.NFA
 {

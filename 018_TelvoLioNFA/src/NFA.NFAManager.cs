@@ -3,8 +3,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using TelvoLio.Controls;
 using TelvoLio.Core;
-using TelvoLio.Dapper;
-using TelvoLio.Utility;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -8,7 +8,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Validator;
 using TelvoLio.Controls;
-using TelvoLio.Utilities;
 using TelvoLio.WebHelp;
 using TextBoxBase = TelvoLio.Controls.TextBoxBase;
 

@@ -1,7 +1,6 @@
 using System.Text.RegularExpressions;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Utility;
 using TelvoLio.WebHelp;
 using System;
 using System.Windows.Forms;

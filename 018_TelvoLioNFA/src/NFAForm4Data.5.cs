@@ -3,8 +3,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using TelvoLio.Core;
-using TelvoLio.Dapper;
-using TelvoLio.Utility;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.IO.Compression;

@@ -9,11 +9,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Controls;
 using TelvoLio.Core;
-using TelvoLio.Core.Classes;
-using TelvoLio.Dapper;
-using TelvoLio.Utility;
-using TelvoLio.Utility.Core;
-using TelvoLio.Utility.Mail;
 
 namespace TelvoLio.NFA
 {

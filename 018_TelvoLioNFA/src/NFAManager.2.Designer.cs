@@ -1,5 +1,4 @@
 using App.Singletons;
-using TelvoLio.NFA.Utilities;
 
 namespace TelvoLio.NFA
 {

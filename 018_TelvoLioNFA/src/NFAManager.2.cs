@@ -1,15 +1,9 @@
 using TelvoLio.Controls;
 using TelvoLio.Core;
-using TelvoLio.Extensions;
-using TelvoLio.NFA.Data;
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
-using TelvoLio.Dapper;
-using TelvoLio.Helpers;
-using TelvoLio.NFA.Resources;
-using TelvoLio.Utility;
 using IO = System.IO;
 using OleDb = System.Data.OleDb;
 

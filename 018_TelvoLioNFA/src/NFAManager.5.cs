@@ -1,7 +1,5 @@
 using DevComponents.DotNetBar;
 using TelvoLio.Controls;
-using TelvoLio.Database;
-using TelvoLio.Utility;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.IO;

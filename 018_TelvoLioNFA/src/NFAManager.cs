@@ -7,7 +7,6 @@ using System.Timers;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
-using TelvoLio.Utility;
 using DevComponents.Editors;
 
 using DevComponents.DotNetBar.Controls;

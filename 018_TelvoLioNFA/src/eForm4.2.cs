@@ -1,7 +1,6 @@
 using App.Singletons;
 using DevComponents.DotNetBar;
 using TelvoLio.Core;
-using TelvoLio.Dapper;
 using Microsoft.Reporting.WinForms;
 using Microsoft.Win32;
 using OpenQA.Selenium;

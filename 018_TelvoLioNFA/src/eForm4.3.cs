@@ -1,7 +1,6 @@
 using App.Singletons;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio._DB;
 using TelvoLio.Core;
 using System;
 using System.IO.Compression;

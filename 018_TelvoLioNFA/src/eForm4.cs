@@ -13,7 +13,6 @@ using App.Singletons;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Controls;
-using TelvoLio.Utility;
 using TelvoLio.WebHelp;
 using OpenQA.Selenium;
 using File = System.IO.File;

@@ -4,7 +4,7 @@ using System.Text;
 using System.Security.Cryptography;
 using System.IO;
 using System.Security.Authentication;
-using Embedded;
+using DataAccess;
 
 namespace BackupDB
 {

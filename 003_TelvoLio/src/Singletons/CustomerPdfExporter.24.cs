@@ -8,6 +8,39 @@ namespace Singletons
     internal sealed partial class CustomerPdfExporter : IDisposable
     {
         private PDFLibrary pdfLibrary;
+        private bool disposedValue;
+
+        public CustomerPdfExporter()
+        {
+            // The native library must match the process bitness, as in TelvoLio.CreatePDF.
+            if (Environment.Is64BitProcess)
+            {
+                pdfLibrary = new PDFLibrary(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PDF_LIBRARY_64BIT_PLACEHOLDER"));
+            }
+            else
+            {
+                pdfLibrary = new PDFLibrary(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PDF_LIBRARY_32BIT_PLACEHOLDER"));
+            }
+        }
+
+        public void Dispose()
+        {
+            if (!disposedValue)
+            {
+                pdfLibrary = null;
+                disposedValue = true;
+            }
+        }
+
+        private static string CleanFileName(string filename)
+        {
+            return TelvoLio.CreatePDF.CleanFileName(filename);
+        }
+
+        private static string SanitizeFileName(string filename)
+        {
+            return TelvoLio.CreatePDF.CleanFileName(filename);
+        }
 
         public void ExportFirearmForm(TelvoLio.CTFirearm oFirearm)
         {

@@ -5,9 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using TelvoLio.Core;
-using TelvoLio.Utility;
 using DebenuPDFLibraryDLL1011;
-using TelvoLio.QuickBooks;
 
 namespace Singletons {
     internal sealed partial class CustomerPdfExporter : IDisposable {

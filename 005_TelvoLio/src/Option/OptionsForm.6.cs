@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using TelvoLio.Controls;
+using TextBoxBase = TelvoLio.Controls.TextBoxBase;
 using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using TelvoLio.DataAccess;
 
 namespace TelvoLio.UI
 {
@@ -14,7 +13,7 @@ namespace TelvoLio.UI
         private GridColumn colDate;
         private GridColumn colNote;
         private GridColumn colTag;
-        private DataAccess.DataAccess dataAccess = new DataAccess.DataAccess();
+        private DataAccess dataAccess = new DataAccess();
         public Versions()
         {
             InitializeComponent();
@@ -23,7 +22,7 @@ namespace TelvoLio.UI
         {
             // Newest first depends on how the database sorts the Version column. The grid is
             // filled only when the form loads, so versions added while it is open stay hidden.
-            superGridControl1.PrimaryGrid.DataSource = dataAccess.GetDataTable("SELECT Version, DateReleased, Note, Tag FROM Versions ORDER BY Version DESC");
+            superGridControl1.PrimaryGrid.DataSource = dataAccess.Select("SELECT Version, DateReleased, Note, Tag FROM Versions ORDER BY Version DESC");
         }
         protected override void Dispose(bool disposing)
         {

@@ -15,10 +15,10 @@ namespace TelvoLio.Models
         {
             using (DataAccess a = new DataAccess())
             {
-                Mail_Server = a.GetSetting(Validation.StringTable.ReadString(30309));
-                Mail_Port = Convert.ToInt32(a.GetSetting(Validation.StringTable.ReadString(30332)));
-                Mail_From = a.GetSetting(Validation.StringTable.ReadString(30351));
-                Mail_Pass = Decrypt(a.GetSetting(Validation.StringTable.ReadString(30370)));
+                Mail_Server = a.GetSettingByName(Validation.StringTable.ReadString(30309));
+                Mail_Port = Convert.ToInt32(a.GetSettingByName(Validation.StringTable.ReadString(30332)));
+                Mail_From = a.GetSettingByName(Validation.StringTable.ReadString(30351));
+                Mail_Pass = Decrypt(a.GetSettingByName(Validation.StringTable.ReadString(30370)));
             }
         }
 

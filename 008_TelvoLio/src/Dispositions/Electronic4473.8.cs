@@ -3,8 +3,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using TelvoLio.Core;
 using TelvoLio.General;
-using TelvoLio.Global.Core;
-using TelvoLio.Global.SuperGrid;
 using TelvoLio.Models;
 using TelvoLio.Utility;
 using Microsoft.Reporting.WinForms;

@@ -11,8 +11,6 @@ namespace TelvoLio.Dispositions
 {
     public partial class FFLDispose : UserControl
     {
-        DBConnect dbConnection;
-        DataTable dispositionTable = new DataTable();
 
         /// <summary>
         /// Returns the ReadOnly flag of the grid column under the last status field, positions 2 to

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using TelvoLio.Controls;
+using TextBoxBase = TelvoLio.Controls.TextBoxBase;
 using DevComponents.DotNetBar.Validator;
 using TelvoLio.Utility;
 using DevComponents.Editors;

@@ -140,7 +140,7 @@ namespace TelvoLio.Dispositions
                 hasChanges = ConstantResolver.ReadInt32(33044) != 0;
                 int rowIndex = SingletonHolder131.Invoke(InstanceHolder1354.Invoke(InstanceHolder083.Invoke(entryGrid), ConstantResolver.ReadInt32(33048)));
                 var selectedRow = GridSelectionWrapper.Invoke(CellAccessor.Invoke(entryGrid), rowIndex);
-                int pageId = DialogInfoFactory.Call(CellValueReader.Invoke(FirstItemSelector.Invoke(ColumnReader.Invoke(selectedRow, DefaultValues.GetString(2289)))));
+                int pageId = DialogInfoFactory.Call(CellValueReader.Invoke(FirstItemSelector.Invoke(ColumnReader.Invoke(selectedRow), DefaultValues.GetString(2289))));
                 sourceTable = InstanceHolder0024.Invoke(connection, pageId);
                 var sourceRows = TableRowsAccessor.Invoke(sourceTable);
                 // When the query returns too few rows, nothing below runs and the detail fields

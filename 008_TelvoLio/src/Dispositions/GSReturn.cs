@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using TelvoLio.Controls;
+using TextBoxBase = TelvoLio.Controls.TextBoxBase;
 
 namespace TelvoLio.Dispositions
 {

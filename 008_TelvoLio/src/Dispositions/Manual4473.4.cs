@@ -4,7 +4,6 @@ namespace TelvoLio.Dispositions
 {
     public partial class Manual4473 : System.Windows.Forms.UserControl
     {
-        private string pendingNote;
         /// <summary>
         /// Returns OldNotes, ", ", UserID, then thirteen space-led date stamps; a null OldNotes
         /// concatenates as empty, so the text then starts with ", ".

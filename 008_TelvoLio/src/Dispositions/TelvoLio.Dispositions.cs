@@ -3,7 +3,6 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.DataAccess;
 using TelvoLio.Models;
 using App.Payments.Receipts;
 

@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Utility;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Data.SqlClient;
-using TelvoLio.Utility;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.IO;

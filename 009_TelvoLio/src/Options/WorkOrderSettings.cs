@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 
 namespace TelvoLio.Options
 {

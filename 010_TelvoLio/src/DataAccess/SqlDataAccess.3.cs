@@ -7,7 +7,6 @@ namespace DataAccess
 {
     internal sealed partial class SqlDataAccess : IDisposable
     {
-        private SqlConnection connection;
 
         public void WriteRowTextChunks(DataRow r, string FieldName)
         {

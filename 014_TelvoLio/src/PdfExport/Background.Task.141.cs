@@ -4,14 +4,12 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using AuthorizeNet;
 using TelvoLio;
-using TelvoLio.Utility;
 using TelvoLio.Core;
 using DevComponents.DotNetBar;
 using System.Linq;
 using DevComponents.DotNetBar.Rendering;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Dapper;
 
 namespace PdfExport
 {

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using TelvoLio.Dapper;
 using TelvoLio.NFA;
-using TelvoLio.Utility;
 using GenericParsing;
 using DevComponents.DotNetBar.SuperGrid;
-using TelvoLio.QuickBooks;
 
 namespace TelvoLio.Acquire
 {

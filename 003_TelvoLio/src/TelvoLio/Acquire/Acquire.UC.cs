@@ -1,7 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using TelvoLio.Utility;
 using TelvoLio.Acquire;
 using DevComponents.DotNetBar.SuperGrid;
 

@@ -13,9 +13,7 @@ using DevComponents.DotNetBar.SuperGrid;
 using TelvoLio;
 using TelvoLio.Controls;
 using TelvoLio.Core;
-using TelvoLio.Dapper;
 using TelvoLio.NFA;
-using TelvoLio.QuickBooks;
 using Singletons;
 namespace TelvoLio.Acquire
 {

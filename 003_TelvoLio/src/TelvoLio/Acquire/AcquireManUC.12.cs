@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using TelvoLio;
 using TelvoLio.Controls;
-using TelvoLio.Utility;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;

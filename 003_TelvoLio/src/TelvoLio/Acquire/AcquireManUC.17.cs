@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using TelvoLio;
-using TelvoLio.Utility;
 using LogicNP.CryptoLicensing.Generator;
 using DataGridViewColumn = System.Windows.Forms.DataGridViewColumn;
 using DataGridViewColumnHeaderCell = System.Windows.Forms.DataGridViewColumnHeaderCell;
@@ -18,17 +17,6 @@ namespace TelvoLio.Acquire
 {
     public partial class AcquireManUC : UserControl
     {
-        private DBConnect connection;
-        private DataAccess dataAccess;
-        private DataTable sourceTable;
-        private DataTable itemsTable;
-        private DataTable suppliersTable;
-        private int recordId;
-        private DataGridViewX acquireGrid;
-        private DataGridViewTextBoxColumn contactColumn;
-        private DataGridViewTextBoxColumn addressColumn;
-        private DataGridViewTextBoxColumn detailColumn;
-
         private void ProcessSourceRows()
         {
             foreach (DataRow row in sourceTable.Rows)

@@ -11,7 +11,6 @@ namespace TelvoLio.Acquire
     using TelvoLio.Core;
     using TelvoLio.Models;
     using TelvoLio.NFA;
-    using TelvoLio.Utility;
     using Singletons;
 
     public partial class AcquireManUC : UserControl

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using TelvoLio.Acquire.A;
 using Singletons;
 
 namespace TelvoLio.Acquire

@@ -1,5 +1,3 @@
-using TelvoLio.Data;
-using TelvoLio.Utility;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 
-using TelvoLio.ThreePercent;
 
 using System;
 

@@ -5,20 +5,12 @@ using Dapper;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
-using TelvoLio.Utility.Util;
 using Excel;
-using TelvoLio.BarBell;
-using TelvoLio.Receivers;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using System.Runtime.CompilerServices;
-using TelvoLio.SharedObjects;
-using TelvoLio.Utility.Common;
-using TelvoLio.Utility.DTO;
 using TelvoLio.Properties;
 using System.Windows.Forms.VisualStyles;
-using TelvoLio.NFA.Database;
 using TelvoLio.QBAcquire;
-using Acquisition;
 
 namespace TelvoLio.Acquire
 {

@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
 using TelvoLio.Controls;
-using TelvoLio.Utility;
 using Singletons;
 using System;
 using System.Data;

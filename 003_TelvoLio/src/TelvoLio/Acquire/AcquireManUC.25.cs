@@ -1,5 +1,3 @@
-using TelvoLio.Core.Model.Forms;
-using TelvoLio.Utility;
 using System.Data;
 using System.Media;
 using System.Windows.Forms;
@@ -17,7 +15,7 @@ namespace TelvoLio.Acquire {
         /// Validator whose special-firearm-type check decides row validity; must be assigned before
         /// IsValidSerialRow is called, or that call throws.
         /// </summary>
-        private TextBoxSNValidator serialNumberValidator;
+        private TelvoLio.AssemblyAcquire.TextBoxSNValidator serialNumberValidator;
         /// <summary>
         /// Reads the "sfix_name" column; Field&lt;string&gt; yields null for DBNull and throws if
         /// the column is missing.

@@ -3,12 +3,9 @@ using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using TelvoLio.Core.Classes;
-using TelvoLio.QuickBooks;
 
 namespace TelvoLio.Acquire
 {

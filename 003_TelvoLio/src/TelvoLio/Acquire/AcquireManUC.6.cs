@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using Singletons;
-using TelvoLio.Acquire.Singletons;
 
 
 namespace TelvoLio.Acquire

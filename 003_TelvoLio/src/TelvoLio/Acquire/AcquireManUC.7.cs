@@ -7,12 +7,9 @@ using DevComponents.DotNetBar.SuperGrid.Style;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;
 using TelvoLio.Controls;
-using TelvoLio.Utility;
 using TelvoLio.Inquire;
 using GenericParsing;
 using TelvoLio.NFA;
-using TelvoLio.Reporting;
-using TelvoLio.Maintenance;
 using DevComponents.Editors;
 
 namespace TelvoLio.Acquire

@@ -1,13 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Core.Data;
-using TelvoLio.Core.Firearms;
-using TelvoLio.Core.Forms;
-using TelvoLio.Core.FormUI;
-using TelvoLio.Core.Utils;
-using TelvoLio.DataLoaders.NFA;
-using TelvoLio.Dapper.Models;
-using TelvoLio.QuickBooks;
 using System;
 using System.Windows.Forms;
 

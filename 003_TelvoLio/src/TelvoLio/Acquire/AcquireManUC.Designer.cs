@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace TelvoLio.Acquire
 {
-    public class AcquireManUC : System.Windows.Forms.UserControl
+    public partial class AcquireManUC : System.Windows.Forms.UserControl
     {
         private DBConnect connection;
 
@@ -48,7 +48,7 @@ namespace TelvoLio.Acquire
 
         private System.Drawing.Point dragOrigin;
 
-        private DYMO.Label.Framework.ILabel labelDocument;
+        private global::DYMO.Label.Framework.ILabel labelDocument;
 
         private bool hasSerialNumbers;
 
@@ -152,8 +152,6 @@ namespace TelvoLio.Acquire
         private DevComponents.DotNetBar.LabelX summaryLabel;
 
         private System.Windows.Forms.Panel detailsPanel;
-
-        private TextBoxSNValidator serialNumberValidator;
 
         private ComboBoxFirearms makeCombo;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.Utility;
 using Singletons;
 
 namespace TelvoLio.Acquire

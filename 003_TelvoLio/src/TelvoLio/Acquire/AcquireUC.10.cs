@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Acquire.Singletons;
 using Singletons;
 
 namespace TelvoLio.Acquire

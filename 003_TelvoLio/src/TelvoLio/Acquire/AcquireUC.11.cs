@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Singletons;
-using TelvoLio.Acquire.Singletons;
 
 namespace TelvoLio.Acquire
 {

@@ -4,9 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Linq;
 using TelvoLio;
-using TelvoLio.Maint;
-using TelvoLio.Sale;
-using TelvoLio.ComponentParts;
 using Excel;
 #endregion Using Directives
 

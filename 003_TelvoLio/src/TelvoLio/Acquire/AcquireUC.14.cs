@@ -6,7 +6,6 @@ using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using DevComponents.DotNetBar.Rendering;
-using TelvoLio.Utility;
 using TelvoLio.NFA;
 using Singletons;
 

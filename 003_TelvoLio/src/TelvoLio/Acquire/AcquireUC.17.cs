@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
-using TelvoLio.Utility;
-using TelvoLio.Acquire.Singletons;
 using Singletons;
 using System;
 using System.Data.SqlClient;

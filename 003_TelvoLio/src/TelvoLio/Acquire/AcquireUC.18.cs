@@ -1,6 +1,5 @@
 using TelvoLio;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 using TelvoLio.QBAcquire;
 using System;
 using System.Data;

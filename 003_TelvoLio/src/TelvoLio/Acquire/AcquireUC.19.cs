@@ -1,11 +1,7 @@
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
-using TelvoLio.Acquire.Singletons;
 using TelvoLio.Controls;
-using TelvoLio.Repository;
-using TelvoLio.Repository.Controller;
-using TelvoLio.Utilities;
 using System;
 using System.Windows.Forms;
 

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.QuickBooks;
 using Singletons;
-using TelvoLio.Acquire.Singletons;
 
 namespace TelvoLio.Acquire
 {

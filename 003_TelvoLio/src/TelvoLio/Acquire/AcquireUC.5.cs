@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using TelvoLio.Utility;
 using Singletons;
-using TelvoLio.Acquire.Singletons;
 
 namespace TelvoLio.Acquire
 {

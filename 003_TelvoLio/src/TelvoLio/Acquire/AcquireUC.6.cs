@@ -3,14 +3,9 @@ using System.CodeDom;
 using System.Data;
 using System.Windows.Forms;
 
-using TelvoLio.BusinessLogic;
 using TelvoLio.Controls;
-using TelvoLio.Controls.DBValidators;
 using TelvoLio.Core;
-using TelvoLio.Data;
 using TelvoLio.NFA;
-using TelvoLio.QuickBooks;
-using TelvoLio.Utility;
 
 using DevComponents.DotNetBar;
 using DevComponents.Editors.DateTimeAdv;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Singletons;
-using TelvoLio.Acquire.Singletons;
 
 
 namespace TelvoLio.Acquire

@@ -1,7 +1,5 @@
 using TelvoLio;
-using TelvoLio.Acquire.Singletons;
 using TelvoLio.Controls;
-using Support;
 using System;
 using System.Data;
 using System.Drawing;

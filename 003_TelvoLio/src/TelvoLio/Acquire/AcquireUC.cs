@@ -78,7 +78,7 @@ namespace TelvoLio.Acquire
         private LabelX summaryLabel;
         private bool isLoading;
         private Panel panelDetails;
-        private TextBoxSNValidator serialNumberValidator;
+        private TelvoLio.AssemblyAcquire.TextBoxSNValidator serialNumberValidator;
         private ComboBoxFirearms caliberComboBox;
         private ComboBoxFirearms actionComboBox;
         private ComboBoxFirearms comboFirearm2;
@@ -218,7 +218,7 @@ namespace TelvoLio.Acquire
         /// This holds the DYMO label document used for printing labels. It is a framework
         /// interface, so the object behind it comes from the DYMO Label Framework.
         /// </summary>
-        private DYMO.Label.Framework.ILabel labelDocument;
+        private global::DYMO.Label.Framework.ILabel labelDocument;
         private DateTimeInput dateReceived;
         /// <summary>
         /// This is an OfficeForm reference kept beside the UserControl's own Parent. Changing it

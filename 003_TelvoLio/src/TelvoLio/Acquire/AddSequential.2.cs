@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Media;
 using System.Windows.Forms;
-using TelvoLio.Utility;
 using DevComponents.DotNetBar;
 
 namespace TelvoLio.Acquire

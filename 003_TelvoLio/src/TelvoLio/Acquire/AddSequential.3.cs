@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using TelvoLio.NFA;
-using TelvoLio.Utility;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using TelvoLio.Utility;
 using System.Data.Common;
 using System.Data;
 using TelvoLio.Acquire;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using GenericParsing;
-using TelvoLio.Utils;
 
 namespace TelvoLio.Acquire
 {

@@ -5,12 +5,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using TelvoLio.Utility;
 using TelvoLio.WebHelp;
 
 using DevComponents.DotNetBar;
 
-using Embedded;
 using Microsoft.Reporting.WinForms;
 
 namespace TelvoLio.AlveNia

@@ -7,7 +7,6 @@ using DevComponents.DotNetBar;
 using Microsoft.Reporting.WinForms;
 using System.Data.SqlClient;
 using Dapper;
-using TelvoLio.Utility;
 using DevComponents.DotNetBar.SuperGrid;
 using System.Drawing;
 using TelvoLio.WebHelp;

@@ -1,5 +1,4 @@
 using TelvoLio.Core;
-using TelvoLio.Utility;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.ComponentModel;

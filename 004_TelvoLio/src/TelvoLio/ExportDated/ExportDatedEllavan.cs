@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TelvoLio.Utility;
 using Microsoft.Reporting.WinForms;
-using TelvoLio.Dapper;
 
 namespace TelvoLio.ExportDated
 {

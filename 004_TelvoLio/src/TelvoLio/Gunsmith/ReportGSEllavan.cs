@@ -10,7 +10,6 @@ using DevComponents.DotNetBar.SuperGrid;
 using Microsoft.Reporting.WinForms;
 
 using TelvoLio.WebHelp;
-using TelvoLio.Core.Context;
 
 namespace TelvoLio.Gunsmith
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using TelvoLio.Core;
 using DevComponents.DotNetBar;
-using Embedded;
 using Microsoft.Reporting.WinForms;
 
 namespace TelvoLio.ImportDated

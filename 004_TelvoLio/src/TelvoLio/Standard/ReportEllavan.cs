@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using TelvoLio.Utility;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;

@@ -7,9 +7,6 @@ using Microsoft.Reporting.WinForms;
 using TelvoLio.WebHelp;
 using DevComponents.DotNetBar;
 using Dapper;
-using TelvoLio.StandardEllavan.StandardDated;
-using TelvoLio.StandardDated.Properties;
-using TelvoLio.StandardEllavan.Utility;
 
 namespace TelvoLio.StandardDated
 {

@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Linq;
 using TelvoLio.Controls;
+using TextBoxBase = TelvoLio.Controls.TextBoxBase;
 using TelvoLio.Data;
 using TelvoLio.UI.IDDataSourceTableAdapters;
 using Singletons;

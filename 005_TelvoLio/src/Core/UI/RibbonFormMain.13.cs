@@ -27,7 +27,6 @@ namespace TelvoLio.Core.UI
     {
         #region Variables
 
-        private DevComponents.DotNetBar.ApplicationButton applicationButton;
         private void OpenDisposeBaseForm(object sender, EventArgs e)
         {
             Singletons.SingletonHolder0852.Invoke(Singletons.CurrentSession.Invoke());

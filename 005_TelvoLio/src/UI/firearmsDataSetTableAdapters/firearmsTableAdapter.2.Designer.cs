@@ -10,7 +10,7 @@ namespace TelvoLio.UI.firearmsDataSetTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
         private void InitializeConnection() {
             this.connection = new global::System.Data.SqlClient.SqlConnection();
-            this.connection.ConnectionString = global::TelvoLio.UI.Properties.Settings.Default.ConnectionString;
+            this.connection.ConnectionString = global::TelvoLio.Properties.Settings.Default.telvolioConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

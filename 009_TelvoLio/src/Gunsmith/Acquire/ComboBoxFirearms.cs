@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Utility;
 
 namespace TelvoLio.Gunsmith.Acquire
 {

@@ -8,11 +8,8 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 
 using TelvoLio.Controls;
-using TelvoLio.FormsUtility;
-using TelvoLio.Core.Validators;
 using EASendMail;
 
-using EmbeddedResources;
 
 namespace TelvoLio.Gunsmith.Acquire
 {

@@ -4,8 +4,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
 using TelvoLio.Inquire;
-using TelvoLio.Utility;
-using TelvoLio.Utility.Audit;
 using DYMO.Label.Framework;
 
 namespace TelvoLio.Gunsmith.Acquire

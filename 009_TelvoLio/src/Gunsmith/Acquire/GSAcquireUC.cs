@@ -5,9 +5,7 @@ using DevComponents.DotNetBar;
 using DevComponents.Editors.DateTimeAdv;
 using System.Data;
 using TelvoLio.Core;
-using TelvoLio.Core.Gunsmith;
 using TelvoLio.Gunsmith;
-using EmbeddedResources;
 
 namespace TelvoLio.Gunsmith.Acquire
 {
@@ -28,7 +26,7 @@ namespace TelvoLio.Gunsmith.Acquire
         private int randomKey = new Random().Next(EmbeddedDataReader.ReadInt32(8872), EmbeddedDataReader.ReadInt32(8876));
 
         // Firearms Tab Labels
-        private DYMO.Label.Framework.ILabel labelDesign;
+        private global::DYMO.Label.Framework.ILabel labelDesign;
         private bool isExpanded;
         private bool isDirty;
         private long accumulatedTotal;
@@ -59,7 +57,7 @@ namespace TelvoLio.Gunsmith.Acquire
         private TelvoLio.Controls.ComboBoxBase stateCombo;
         public DevComponents.Editors.DateTimeAdv.DateTimeInput dateAcquire;
         private System.Windows.Forms.Panel serialPanel;
-        private TextBoxSNValidator serialNumberBox;
+        private TelvoLio.AssemblyAcquire.TextBoxSNValidator serialNumberBox;
         private ComboBoxFirearms primaryFirearmCombo;
         private ComboBoxFirearms gripCombo;
         private ComboBoxFirearms barrelCombo;
@@ -91,7 +89,7 @@ namespace TelvoLio.Gunsmith.Acquire
         private DevComponents.DotNetBar.LabelX issueLabel;
         private DevComponents.DotNetBar.LabelX issueDateLabel;
         private System.Windows.Forms.Panel gridPanel;
-        private TextBoxSNValidator gridSerialValidator;
+        private TelvoLio.AssemblyAcquire.TextBoxSNValidator gridSerialValidator;
         private ComboBoxFirearms gridPrimaryFirearmCombo;
         private ComboBoxFirearms gridSecondaryFirearmCombo;
         private ComboBoxFirearms gridThirdFirearmCombo;
@@ -103,7 +101,7 @@ namespace TelvoLio.Gunsmith.Acquire
         private System.Windows.Forms.Panel tablePanel;
         private DevComponents.DotNetBar.Controls.DataGridViewX acquireGrid;
         private DevComponents.DotNetBar.LabelX gridLabel;
-        private TextBoxSNValidator gridValidator;
+        private TelvoLio.AssemblyAcquire.TextBoxSNValidator gridValidator;
         private ComboBoxFirearms gridFirearmCombo1;
         private ComboBoxFirearms gridFirearmCombo2;
         private ComboBoxFirearms gridFirearmCombo3;

@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using EASendMail;
-using TelvoLio.Dapper;
-using TelvoLio.Utility;
 
 namespace TelvoLio.Gunsmith.Acquire
 {

@@ -10,6 +10,7 @@ using TelvoLio.Vendors;
 using System;
 using System.Data;
 using System.Windows.Forms;
+using ResourceStrings = DataAccess.ResourceStrings;
 
 namespace TelvoLio.AssemblyAcquire {
     public partial class AcquireUC : UserControl 

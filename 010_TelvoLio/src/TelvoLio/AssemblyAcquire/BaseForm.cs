@@ -8,7 +8,7 @@ namespace TelvoLio.AssemblyAcquire
     using System.Windows.Forms;
     using DevComponents.DotNetBar;
     using System.Collections.Generic;
-    using DataAccess;
+    using global::DataAccess;
 
     /// <summary>
     /// Main window: stores session settings in Globals, shows an FMask overlay while MainPanel

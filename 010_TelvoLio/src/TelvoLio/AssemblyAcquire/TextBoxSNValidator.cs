@@ -9,6 +9,7 @@ using DevComponents.DotNetBar;
 
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Controls;
+using TextBoxBase = TelvoLio.Controls.TextBoxBase;
 using DataAccess;
 
 namespace TelvoLio.AssemblyAcquire

@@ -6,6 +6,7 @@ namespace TelvoLio.AssemblyDispose
 	using global::DataAccess;
 	using global::DevComponents.DotNetBar;
 	using global::TelvoLio.NFA;
+	using ResourceStrings = global::DataAccess.ResourceStrings;
 
 	public partial class AssemblyDisposition : OfficeForm
 	{

@@ -1,5 +1,6 @@
 namespace TelvoLio.AssemblyDispose
 {
+    using DataAccess = global::DataAccess;
     using DevComponents.DotNetBar;
     using System.Data;
     using System.Windows.Forms;

@@ -6,6 +6,7 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
 using TelvoLio.AssemblyAcquire;
 using TelvoLio.Controls;
+using FFLEventArgs = TelvoLio.AssemblyAcquire.FFLEventArgs;
 using System.Data;
 
 namespace TelvoLio.AssemblyDispose;

@@ -8,12 +8,14 @@ using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using TelvoLio.AssemblyAcquire;
 using TelvoLio.Controls;
+using TextBoxFFLValidator = TelvoLio.AssemblyAcquire.TextBoxFFLValidator;
 using TelvoLio.ManControls;
 using TelvoLio.NFA;
 using TelvoLio.Utility;
 
 namespace TelvoLio.AssemblyDispose
 {
+    using DataAccess = global::DataAccess;
     public partial class AssemblyDisposition : OfficeForm
     {
         private FMask disposeForm;

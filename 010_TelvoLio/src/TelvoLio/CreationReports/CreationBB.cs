@@ -1,6 +1,6 @@
 namespace   TelvoLio.CreationReports
 {
-    using DataAccess;
+    using global::DataAccess;
     using DevComponents.DotNetBar;
     using TelvoLio.Core;
     using TelvoLio.Utility;

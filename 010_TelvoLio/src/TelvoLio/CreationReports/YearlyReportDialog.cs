@@ -78,10 +78,10 @@ namespace TelvoLio.CreationReports
 		public YearlyReportDialog(DataTable StoreInfoDT, DataTable UserInfoDT)
 		{
 			// These values go into shared Core state before the designer code runs, so anything
-			// else that reads Core.StoreInfoDT or Core.UserInfoDT afterwards sees this dialog's
+			// else that reads Global._StoreInfoDT or Global._UserInfoDT afterwards sees this dialog's
 			// tables.
-			Core.StoreInfoDT = StoreInfoDT;		
-			Core.UserInfoDT = UserInfoDT;
+			Global._StoreInfoDT = StoreInfoDT;		
+			Global._UserInfoDT = UserInfoDT;
 			InitializeComponent();
 		}
 
@@ -314,27 +314,27 @@ namespace TelvoLio.CreationReports
 			#region Build Address
 			// When the second address field is empty it is left out entirely, so the separator is
 			// not repeated around a blank part.
-			if (!string.IsNullOrEmpty(Core.StoreInfoDT.Rows[ConfigValues.GetInt32(44952)][ResourceStrings.GetString(92332)].ToString()))
+			if (!string.IsNullOrEmpty(Global._StoreInfoDT.Rows[ConfigValues.GetInt32(44952)][ResourceStrings.GetString(92332)].ToString()))
 			{
-				address = Core.StoreInfoDT.Rows[ConfigValues.GetInt32(44964)][ResourceStrings.GetString(92309)].ToString().Trim()
+				address = Global._StoreInfoDT.Rows[ConfigValues.GetInt32(44964)][ResourceStrings.GetString(92309)].ToString().Trim()
 					+ ResourceStrings.GetString(1199)
-					+ Core.StoreInfoDT.Rows[ConfigValues.GetInt32(44976)][ResourceStrings.GetString(92332)].ToString().Trim()
+					+ Global._StoreInfoDT.Rows[ConfigValues.GetInt32(44976)][ResourceStrings.GetString(92332)].ToString().Trim()
 					+ ResourceStrings.GetString(1199)
-					+ Core.StoreInfoDT.Rows[ConfigValues.GetInt32(44988)][ResourceStrings.GetString(92355)].ToString().Trim()
+					+ Global._StoreInfoDT.Rows[ConfigValues.GetInt32(44988)][ResourceStrings.GetString(92355)].ToString().Trim()
 					+ ResourceStrings.GetString(1199)
-					+ Core.StoreInfoDT.Rows[ConfigValues.GetInt32(45000)][ResourceStrings.GetString(92372)].ToString().Trim()
+					+ Global._StoreInfoDT.Rows[ConfigValues.GetInt32(45000)][ResourceStrings.GetString(92372)].ToString().Trim()
 					+ ResourceStrings.GetString(1196)
-					+ Core.StoreInfoDT.Rows[ConfigValues.GetInt32(45012)][ResourceStrings.GetString(92391)].ToString();
+					+ Global._StoreInfoDT.Rows[ConfigValues.GetInt32(45012)][ResourceStrings.GetString(92391)].ToString();
 			}
 			else
 			{
-				address = Core.StoreInfoDT.Rows[ConfigValues.GetInt32(45024)][ResourceStrings.GetString(92309)].ToString().Trim()
+				address = Global._StoreInfoDT.Rows[ConfigValues.GetInt32(45024)][ResourceStrings.GetString(92309)].ToString().Trim()
 					+ ResourceStrings.GetString(1199)
-					+ Core.StoreInfoDT.Rows[ConfigValues.GetInt32(45036)][ResourceStrings.GetString(92355)].ToString().Trim()
+					+ Global._StoreInfoDT.Rows[ConfigValues.GetInt32(45036)][ResourceStrings.GetString(92355)].ToString().Trim()
 					+ ResourceStrings.GetString(1199)
-					+ Core.StoreInfoDT.Rows[ConfigValues.GetInt32(45048)][ResourceStrings.GetString(92372)].ToString().Trim()
+					+ Global._StoreInfoDT.Rows[ConfigValues.GetInt32(45048)][ResourceStrings.GetString(92372)].ToString().Trim()
 					+ ResourceStrings.GetString(1196)
-					+ Core.StoreInfoDT.Rows[ConfigValues.GetInt32(45060)][ResourceStrings.GetString(92391)].ToString();
+					+ Global._StoreInfoDT.Rows[ConfigValues.GetInt32(45060)][ResourceStrings.GetString(92391)].ToString();
 			}
 			#endregion
 
@@ -342,18 +342,18 @@ namespace TelvoLio.CreationReports
 
 			// The first field is passed through GetDelimitedValue. The third field reads the same
 			// source column unchanged.
-			NewRow[ResourceStrings.GetString(31948)] = DisposalRecords.GetDelimitedValue(Core.StoreInfoDT.Rows[ConfigValues.GetInt32(45064)][ResourceStrings.GetString(30787)].ToString());
-			NewRow[ResourceStrings.GetString(31965)] = Core.StoreInfoDT.Rows[ConfigValues.GetInt32(45068)][ResourceStrings.GetString(30760)].ToString();
-			NewRow[ResourceStrings.GetString(31984)] = Core.StoreInfoDT.Rows[ConfigValues.GetInt32(45072)][ResourceStrings.GetString(30787)].ToString();
-			NewRow[ResourceStrings.GetString(31991)] = Core.StoreInfoDT.Rows[ConfigValues.GetInt32(45076)][ResourceStrings.GetString(34821)].ToString();
+			NewRow[ResourceStrings.GetString(31948)] = DisposalRecords.GetDelimitedValue(Global._StoreInfoDT.Rows[ConfigValues.GetInt32(45064)][ResourceStrings.GetString(30787)].ToString());
+			NewRow[ResourceStrings.GetString(31965)] = Global._StoreInfoDT.Rows[ConfigValues.GetInt32(45068)][ResourceStrings.GetString(30760)].ToString();
+			NewRow[ResourceStrings.GetString(31984)] = Global._StoreInfoDT.Rows[ConfigValues.GetInt32(45072)][ResourceStrings.GetString(30787)].ToString();
+			NewRow[ResourceStrings.GetString(31991)] = Global._StoreInfoDT.Rows[ConfigValues.GetInt32(45076)][ResourceStrings.GetString(34821)].ToString();
 			NewRow[ResourceStrings.GetString(31998)] = address;
 			// The year column starts empty and is filled by btnRun_Click.
 			NewRow[ResourceStrings.GetString(32013)] = string.Empty;
 			NewRow[ResourceStrings.GetString(31764)] = string.Empty;
 			NewRow[ResourceStrings.GetString(32022)] = string.Empty;
-			NewRow[ResourceStrings.GetString(32515)] = Core.UserInfoDT.Rows[ConfigValues.GetInt32(45080)][ResourceStrings.GetString(88993)].ToString();
-			NewRow[ResourceStrings.GetString(32524)] = Core.UserInfoDT.Rows[ConfigValues.GetInt32(45084)][ResourceStrings.GetString(89027)].ToString();
-			NewRow[ResourceStrings.GetString(32535)] = Core.StoreInfoDT.Rows[ConfigValues.GetInt32(45088)][ResourceStrings.GetString(15787)].ToString();
+			NewRow[ResourceStrings.GetString(32515)] = Global._UserInfoDT.Rows[ConfigValues.GetInt32(45080)][ResourceStrings.GetString(88993)].ToString();
+			NewRow[ResourceStrings.GetString(32524)] = Global._UserInfoDT.Rows[ConfigValues.GetInt32(45084)][ResourceStrings.GetString(89027)].ToString();
+			NewRow[ResourceStrings.GetString(32535)] = Global._StoreInfoDT.Rows[ConfigValues.GetInt32(45088)][ResourceStrings.GetString(15787)].ToString();
 			// The date is today's server date, not the client clock, in the short date format of
 			// the current culture.
 			NewRow[ResourceStrings.GetString(32546)] = Core.GetTodaysServerDate().ToShortDateString();

@@ -7,6 +7,7 @@ using DevComponents.DotNetBar;
 
 namespace TelvoLio.ManAcquire
 {
+    using DataAccess = global::DataAccess;
     public partial class ManufactureAcquire : OfficeForm
     {
         #region Private Methods

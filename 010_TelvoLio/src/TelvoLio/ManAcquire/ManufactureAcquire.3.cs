@@ -11,6 +11,7 @@ using TelvoLio.Utility.Security;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
+using ResourceStrings = DataAccess.ResourceStrings;
 
 namespace TelvoLio.ManAcquire
 {

@@ -6,6 +6,7 @@ using DevComponents.DotNetBar.Controls;
 using TelvoLio.Dapper;
 using TelvoLio.Core;
 using TelvoLio.Utility;
+using DataAccess;
 
 
 namespace TelvoLio.ManAcquire

@@ -15,6 +15,7 @@ using TelvoLio.Controls;
 using TelvoLio.Utilities;
 using TelvoLio.NFA;
 using DataAccess;
+using ResourceStrings = DataAccess.ResourceStrings;
 
 namespace TelvoLio.ManAcquire
 {

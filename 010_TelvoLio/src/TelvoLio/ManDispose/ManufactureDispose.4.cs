@@ -3,6 +3,7 @@ using System.Data;
 using DevComponents.DotNetBar;
 using DataAccess;
 using TelvoLio.NFA;
+using ResourceStrings = DataAccess.ResourceStrings;
 
 namespace TelvoLio.ManDispose
 {

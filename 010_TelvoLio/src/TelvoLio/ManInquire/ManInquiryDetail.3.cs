@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Drawing.Printing;
 using DevComponents.DotNetBar;
-using Support;
+using DataAccess;
 
 namespace TelvoLio.ManInquire
 {

@@ -9,6 +9,7 @@ using DevComponents.DotNetBar.SuperGrid;
 
 namespace TelvoLio.ManInventory
 {
+    using DataAccess = global::DataAccess;
     public partial class ManInteractiveInventory : OfficeForm
     {
         private void ShowPrintPreview(object sender, EventArgs e)

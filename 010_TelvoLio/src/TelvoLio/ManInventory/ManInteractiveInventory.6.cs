@@ -1,6 +1,6 @@
 namespace TelvoLio.ManInventory
 {
-    using DataAccess;
+    using global::DataAccess;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using DevComponents.DotNetBar.SuperGrid;

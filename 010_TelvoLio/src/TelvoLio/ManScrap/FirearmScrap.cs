@@ -6,6 +6,7 @@ using DataAccess;
 
 namespace TelvoLio.ManScrap
 {
+    using DataAccess = global::DataAccess;
     public partial class FirearmScrap : DevComponents.DotNetBar.OfficeForm
     {
         private System.ComponentModel.IContainer components;

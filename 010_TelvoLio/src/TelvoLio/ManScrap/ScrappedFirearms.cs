@@ -4,7 +4,7 @@ namespace TelvoLio.ManScrap
     using System.Data;
     using System.Text;
     using System.Windows.Forms;
-    using DataAccess;
+    using global::DataAccess;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using TelvoLio.Utility;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
-using Support;
+using DataAccess;
 
 namespace TelvoLio.OutsideProcesses
 {

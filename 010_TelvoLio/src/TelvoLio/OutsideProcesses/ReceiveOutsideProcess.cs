@@ -14,6 +14,7 @@ using TelvoLio.Core;
 using TelvoLio.NFA.Tasks;
 using TelvoLio.NFA;
 using DataAccess;
+using ResourceStrings = DataAccess.ResourceStrings;
 
 namespace TelvoLio.OutsideProcesses
 {

@@ -1,6 +1,6 @@
 namespace TelvoLio.OutsideProcesses
 {
-    using DataAccess;
+    using global::DataAccess;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using System;

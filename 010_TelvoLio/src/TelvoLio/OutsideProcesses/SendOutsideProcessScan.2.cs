@@ -10,13 +10,9 @@ namespace TelvoLio.OutsideProcesses
 {
 	public partial class SendOutsideProcessScan : OfficeForm
 	{
-		private DateTimeInput scanDateInput;
 
-		private TextBoxBase notesTextBox;
 
-		private DataTable processTable;
 
-		private DatabaseGateway dataReader;
 
 		private void HandleKeyDown(object sender, KeyEventArgs e)
 		{

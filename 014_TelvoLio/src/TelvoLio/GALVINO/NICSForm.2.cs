@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.Utility;
 using Dapper;
 using TelvoLio.Models;
 using DevComponents.DotNetBar.Controls;

@@ -5,10 +5,7 @@ using System.Linq;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;
-using TelvoLio.Utils;
 using Dapper;
-using TelvoLio.Dapper;
-using TelvoLio.Common;
 using TelvoLio.Core;
 
 namespace TelvoLio.GALVINO

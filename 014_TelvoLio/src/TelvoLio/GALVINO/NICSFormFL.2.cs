@@ -4,10 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using TelvoLio.WebHelp;
-using TelvoLio.Backgrounds;
 using TelvoLio.Models;
-using TelvoLio.Forms;
-using TelvoLio.Queues;
 
 namespace TelvoLio.GALVINO
 {

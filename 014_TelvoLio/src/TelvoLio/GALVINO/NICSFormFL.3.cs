@@ -1,16 +1,8 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
-using TelvoLio.Data;
-using TelvoLio.Dapper;
-using TelvoLio.Matrix.Models;
-using TelvoLio.Matrix.Utilities;
 using TelvoLio.Models;
 using TelvoLio.Properties;
-using TelvoLio.Runtime;
-using TelvoLio.Runtime.DataAccess;
-using TelvoLio.Runtime.Runtime.Utilities;
-using TelvoLio.Utility;
 using Microsoft.Win32;
 using PdfExport;
 using System;

@@ -1,11 +1,7 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Backgrounds.Helper;
 using TelvoLio.Controls;
 using TelvoLio.Models;
-using TelvoLio.Utility;
-using TelvoLio.Utility.Dapper;
-using TelvoLio.Utility.Persistance;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
-using TelvoLio.Forms;
-using TelvoLio.Utility;
 
 using PdfExport;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using TelvoLio.GALVINO;
 using TelvoLio.Models;
-using TelvoLio.Utility;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using PdfExport;

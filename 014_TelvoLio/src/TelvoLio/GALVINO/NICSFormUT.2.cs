@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using TelvoLio.ErrorHandling;
 using TelvoLio.Models;
 using System;
 using System.Data;

@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 using System;
 using System.ComponentModel;
 using System.IO;

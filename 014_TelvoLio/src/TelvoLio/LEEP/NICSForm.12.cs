@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Classes;
 using TelvoLio.Models;
 using TelvoLio.Signing;
 using Microsoft.Web.WebView2.Core;

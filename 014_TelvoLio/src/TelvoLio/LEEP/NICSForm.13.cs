@@ -1,9 +1,4 @@
 using DevComponents.DotNetBar;
-using FFL_Bound_2.Class;
-using FFL_Bound_2.DataSets;
-using FFL_Bound_2.DataSets.bound630fflDataSetTableAdapters;
-using FFL_Bound_2.FrontEnd;
-using FFL_Bound_2.Utilities;
 using TelvoLio.Models;
 using Microsoft.Web.WebView2.Core;
 using PdfExport;

@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Dapper;
 using TelvoLio.Models;
-using TelvoLio.Utility;
 using PdfExport;
 using System.Windows.Forms;
 

@@ -5,7 +5,6 @@ using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
 using TelvoLio.Models;
 
-using TelvoLio.Utility;
 using PdfExport;
 
 namespace TelvoLio.LEEP

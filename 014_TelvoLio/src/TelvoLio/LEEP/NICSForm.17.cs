@@ -3,11 +3,7 @@ using System.Data.SqlClient;
 using System.IO.Compression;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.BackgroundMatch;
 using TelvoLio.Core;
-using TelvoLio.Dapper;
-using TelvoLio.Main;
-using TelvoLio.Utility;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 

@@ -1,13 +1,9 @@
 using DevComponents.DotNetBar;
-using TelvoLio.API;
-using TelvoLio.Dapper;
-using TelvoLio.Utility;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using System;
 using System.Linq;
 using Newtonsoft.Json.Linq;
-using TelvoLio.LEEP.DataTypes;
 using System.Resources;
 using System.Runtime.CompilerServices;
 

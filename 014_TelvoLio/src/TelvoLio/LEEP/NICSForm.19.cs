@@ -66,7 +66,7 @@ namespace TelvoLio.LEEP
                     // hit.RowIndex.
                     int id = Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedRows[0].Index].Cells[0].Value);
                     currentForm = dataAccess.GetForm4473(id);
-                    Form4473 form = currentForm;
+                    F4473 form = currentForm;
                     // An unset date (DateTime.MinValue) becomes today's date with no time part; an
                     // existing date is kept. The result is saved on the next line.
                     form.NICS_Date = currentForm.NICS_Date != DateTime.MinValue ? currentForm.NICS_Date : DateTime.Now.Date;

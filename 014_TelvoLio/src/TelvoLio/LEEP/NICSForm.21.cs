@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using TelvoLio.Backgrounds;
 using Newtonsoft.Json;
 
 namespace TelvoLio.LEEP

@@ -26,7 +26,7 @@ namespace TelvoLio.LEEP
         /// <remarks>
         /// This field stores the F4473 form data used for NICS background check processing.
         /// </remarks>
-        private TelvoLio.Models.Form4473 currentForm;
+        private TelvoLio.Models.F4473 currentForm;
 
         /// <summary>
         /// The grid control that displays the items of the transaction.

@@ -188,7 +188,7 @@ namespace TelvoLio.LEEP
 			}
 			// Runs whether or not signatures were captured or the status write succeeded, so a
 			// date is still stamped, the linked form saved and the grids refreshed on those paths.
-			Form4473 form = currentForm;
+			F4473 form = currentForm;
 			DateTime now = Sentinel088.Call();
 			SingletonHolder1010.Invoke(form, Sentinel124.Call(ref now));
 			InstanceHolder066.Invoke(dataAccess, currentForm);

@@ -10,10 +10,7 @@ namespace TelvoLio.LEEP
 {
     public partial class NICSForm : OfficeForm
     {
-        private long alertCount = 0;
-        private Form4473 currentForm;
         private DataGridViewX detailGrid;
-        private DataAccess dataAccess;
 
         /// <summary>
         /// Each path ends at the grid refresh, so the status lists are reloaded even when

@@ -2,11 +2,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.LEEP;
 using TelvoLio.Models;
-using TelvoLio.NICSAutomation.logic;
-using TelvoLio.NICSAutomation.Models;
-using TelvoLio.NICSAutomation.utility;
-using TelvoLio.Utility;
-using FirearmsBrowser;
 using System;
 using System.Windows.Forms;
 
@@ -14,14 +9,6 @@ namespace TelvoLio.LEEP
 {
     public partial class NICSForm : OfficeForm
     {
-        /// <summary>
-        /// Incremented after every action on this form, success or failure, so the number shown in
-        /// each alert counts attempts, not successful updates. It is never reset here.
-        /// </summary>
-        private long alertCount = 0;
-        private Form4473 currentForm;
-        private DataGridViewX detailGrid;
-        private DataAccess dataAccess;
 
         private void ApplyNicsChange(object sender, EventArgs e)
         {

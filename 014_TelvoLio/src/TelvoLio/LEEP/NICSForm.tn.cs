@@ -28,7 +28,7 @@ namespace TelvoLio.LEEP
 				int rowIndex = SharedHolder110.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0063.c65b74b6c807321bdb9bcf4bd96232f9a(dataGrid));
 				int recordId = SelfHolder014.c8cd5423c65935eecadbc313423cb9d11(SelfHolder009.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0082.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder143.c65b74b6c807321bdb9bcf4bd96232f9a(Sentinel104.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0073.c65b74b6c807321bdb9bcf4bd96232f9a(dataGrid), rowIndex)), ResourceBlob.ReadInt32(39896))));
 				currentRecord = SingletonHolder106.c65b74b6c807321bdb9bcf4bd96232f9a(dataAccess, recordId);
-				TelvoLio.Models.Form4473 record = currentRecord;
+				TelvoLio.Models.F4473 record = currentRecord;
 				System.DateTime date;
 				System.DateTime recordDate;
 				// A date that differs from the parsed comparison value is kept. Otherwise it is

@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Core.Classes;
 using TelvoLio.Models;
-using TelvoLio.Utility;
 using PdfExport;
 using System;
 using System.ComponentModel;
@@ -119,7 +117,7 @@ namespace TelvoLio.LEEP
             }
             // This stamp and save run whether or not signing succeeded, so every save attempt
             // records the current date on the loaded record.
-            Form4473 workF4473 = currentRecord;
+            F4473 workF4473 = currentRecord;
             now = Sentinel088.Call();
             // The date is taken fresh here instead of reusing the earlier reading, since the
             // dialog above may have stayed open for some time.

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;
-using TelvoLio.Utility;
 
 
 namespace TelvoLio.LEEP

@@ -4,7 +4,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;
 using TelvoLio.Signing;
-using Utility;
 
 namespace TelvoLio.LEEP
 {

@@ -10,7 +10,7 @@ namespace TelvoLio.LEEP
     {
         long errorCount;
         List<Status_Model> statusList;
-        Form4473 currentRecord;
+        F4473 currentRecord;
 
         private IContainer components;
         private DevComponents.DotNetBar.NavigationPane navigationPane;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using TelvoLio.Core;
 using TelvoLio.Models;
-using TelvoLio.Utilities;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using DevComponents.DotNetBar.Controls;

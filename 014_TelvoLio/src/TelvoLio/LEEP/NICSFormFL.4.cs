@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;
-using TelvoLio.Utility.Models;
-using TelvoLio.Utility.NICS;
 
 namespace TelvoLio.LEEP
 {

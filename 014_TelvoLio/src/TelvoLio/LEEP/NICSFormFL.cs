@@ -24,7 +24,7 @@ namespace TelvoLio.LEEP
             int intRecordID = Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedCells[ResourceBlob.ReadInt32(20032)].RowIndex].Cells[ResourceBlob.ReadInt32(20036)].Value);
             // currentRecord is refreshed from storage so CanSubmitForm checks the stored record
             // rather than a stale copy.
-            currentRecord = dataAccess.Get<Form4473>(intRecordID);
+            currentRecord = dataAccess.Get<F4473>(intRecordID);
 
             if (!CanSubmitForm())
             {
@@ -58,7 +58,7 @@ namespace TelvoLio.LEEP
             {
                 // Loaded again after the prompt so the save below starts from the stored record,
                 // not one held while the dialog was open.
-                currentRecord = dataAccess.Get<Form4473>(intRecordID);
+                currentRecord = dataAccess.Get<F4473>(intRecordID);
 
                 DateTime dtmToday = DateTime.Now;
 
@@ -104,7 +104,7 @@ namespace TelvoLio.LEEP
         private void ComputeLastDateClick(object sender, EventArgs e)
         {
             int intRecordID = Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedCells[ResourceBlob.ReadInt32(20196)].RowIndex].Cells[ResourceBlob.ReadInt32(20200)].Value);
-            currentRecord = dataAccess.Get<Form4473>(intRecordID);
+            currentRecord = dataAccess.Get<F4473>(intRecordID);
 
             DataTable dtSchedule = BuildScheduleTable();
             DateTime dtmLastDate = currentRecord.DateNICSCheck;
@@ -155,7 +155,7 @@ namespace TelvoLio.LEEP
             {
                 // Loaded again after signature capture so the Retry and date changes are applied
                 // to the stored record.
-                currentRecord = dataAccess.Get<Form4473>(intRecordID);
+                currentRecord = dataAccess.Get<F4473>(intRecordID);
 
                 if (dataAccess.UpdateStatus(intRecordID, ResourceBlob.ReadInt32(20292), StringTable.Get(31210), DateTime.Now))
                 {

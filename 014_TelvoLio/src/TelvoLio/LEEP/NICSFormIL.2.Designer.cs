@@ -33,7 +33,7 @@ namespace TelvoLio.LEEP
 				try
 				{
 					DialogResult dialogResult = getNTN.ShowDialog();
-					Form4473 obj = currentRecord;
+					F4473 obj = currentRecord;
 					DateTime val = currentRecord.transfer_date;
 					obj.transfer_date = string.IsNullOrEmpty(val.ToString()) ? DateTime.Now : currentRecord.transfer_date;
 					currentRecord.ntn = getNTN.ntn;

@@ -6,14 +6,9 @@ namespace TelvoLio.LEEP
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
 
-    using TelvoLio.Backgrounds;
     using TelvoLio.Core;
     using TelvoLio.Models;
-    using TelvoLio.SQLite.DataModels;
-    using TelvoLio.SQLite.TableAccess;
-    using TelvoLio.Utility;
 
-    using LEEPTools;
 
     /// <summary>
     /// NICS for existing records

@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;
-using TelvoLio.Services;
-using TelvoLio.Utility;
 using PdfExport;
 using System;
 using System.Data;

@@ -1,13 +1,10 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;
-using TelvoLio.Utility;
 using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static TelvoLio.LEEP.LEEPForm;
-using TelvoLio.Backgrounds;
 using TelvoLio.Core;
 using System.Text;
 using PdfExport;
@@ -34,7 +31,7 @@ namespace TelvoLio.LEEP
 
             // The record is loaded before the sale check because SaleValidated is read from it.
             // Only the unvalidated-sale path writes it back.
-            currentRecord = dataAccess.GetRecord<Form4473>(Id);
+            currentRecord = dataAccess.GetRecord<F4473>(Id);
 
             // For 'sale' only not transfer
             if (LEEP.IsSale())

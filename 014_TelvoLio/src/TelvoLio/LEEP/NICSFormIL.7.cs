@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;
-using TelvoLio.Utility;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -5,8 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Utility;
-using TelvoLio.Dapper;
 using PdfExport;
 
 namespace TelvoLio.LEEP

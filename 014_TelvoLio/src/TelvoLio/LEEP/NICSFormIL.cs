@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Controls;
 using TelvoLio.Models;
-using TelvoLio.Utility;
 using TelvoLio.WebHelp;
 using System;
 using System.Collections.Generic;
@@ -15,7 +14,7 @@ namespace TelvoLio.LEEP
     {
         private long errorCount;
         List<Status_Model> statusModels;
-        Form4473 currentRecord;
+        F4473 currentRecord;
         private IContainer components;
         private NavigationPane navigationPane;
         private NavigationPanePanel navigationPanePanel;

@@ -1,10 +1,4 @@
 using DevComponents.DotNetBar;
-using TelvoLio.Backgrounds;
-using TelvoLio.Backgrounds.ProjectX.databaseLogic;
-using TelvoLio.Backgrounds.ProjectX.Logging;
-using TelvoLio.Backgrounds.ProjectX.xmlLogic;
-using TelvoLio.LEEPRequest;
-using TelvoLio.Utility;
 using PdfExport;
 using System;
 using System.Windows.Forms;

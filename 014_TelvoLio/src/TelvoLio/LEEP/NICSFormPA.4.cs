@@ -27,7 +27,7 @@ namespace TelvoLio.LEEP
 
                 // currentForm is replaced here, before the pending firearms are loaded and before
                 // any element is touched.
-                currentForm = dataAccess.Select_By_ID<Form4473>(id);
+                currentForm = dataAccess.Select_By_ID<F4473>(id);
 
                 LoadPendingFirearms();
 

@@ -84,7 +84,7 @@ namespace TelvoLio.LEEP
 				}
 				int Unique = Convert.ToInt32(grid.Rows[gridRowIndex].Cells[0].Value);
 				currentForm = dataAccess.GetExportWithNICS(Unique);
-				Form4473 f4473 = currentForm;
+				F4473 f4473 = currentForm;
 				DateTime tempTT;
 				if (currentForm.FindingTT != DateTime.Parse("12/31/9999"))
 				{

@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TelvoLio.Utility;
 
 namespace TelvoLio.LEEP
 {
@@ -19,7 +18,7 @@ namespace TelvoLio.LEEP
         private List<TempFirearm_Model> TempFirearms;
         private long alertCount;
         private List<Status_Model> StatusList;
-        private Form4473 currentForm;
+        private F4473 currentForm;
 
         private IContainer components;
         private NavigationPane navigationPane;

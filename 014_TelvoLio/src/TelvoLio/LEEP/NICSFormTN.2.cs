@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using TelvoLio.Models;
-using TelvoLio.SessionManager;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;

@@ -1,13 +1,7 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio;
-using TelvoLio.Backgrounds.Common.PDF;
-using TelvoLio.Core.Data;
-using TelvoLio.LEEP.Data;
 using TelvoLio.Models;
-using TelvoLio.Models.TN;
-using TelvoLio.Utilities;
-using TelvoLio.Utility;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using TelvoLio.Controls;
-using TelvoLio.Utility;
 
 namespace TelvoLio.LEEP
 {

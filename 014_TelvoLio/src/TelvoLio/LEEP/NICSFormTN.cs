@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
-using TelvoLio.Classes;
 using TelvoLio.Controls;
 using TelvoLio.Models;
 using TelvoLio.WebHelp;
@@ -23,7 +22,7 @@ namespace TelvoLio.LEEP
         private long alertCount;
         private List<Status_Model> statusList;
         private List<TempFirearm_Model> tempFirearms;
-        private Form4473 currentRecord;
+        private F4473 currentRecord;
         private SHDocVw.WebBrowser legacyBrowser;
         private IContainer components;
         private NavigationPane navigationPane;

@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
-using FirearmsTransferSystem.Code;
-using FirearmsTransferSystem.Properties;
-using FirearmsTransferSystem.Class;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;
-using TelvoLio.NICS;
 
 namespace TelvoLio.LEEP
 {

@@ -1,13 +1,7 @@
-using TelvoLio.Utilities.NICS;
-using TelvoLio.BackgroundChecks;
-using TelvoLio.Backgrounds.Models.Step_2;
-using TelvoLio.Dapper;
-using TelvoLio.LEEP.Utilities;
 using TelvoLio.Models;
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Models.DTOs.NICS;
 using PdfExport;
 
 namespace TelvoLio.LEEP

@@ -1,9 +1,7 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Backgrounds;
 using TelvoLio.Core;
 using TelvoLio.Models;
-using TelvoLio.Utility;
 using System;
 using System.Windows.Forms;
 
@@ -16,7 +14,7 @@ namespace TelvoLio.LEEP
             // Requires a selected row; SelectedRows[0] throws when the grid has no selection.
             int id = Convert.ToInt32(recordGrid.Rows[recordGrid.SelectedRows[0].Index].Cells["F4473Id"].Value);
 
-            currentRecord = Mapper.Get<Form4473>(dataAccess, id);
+            currentRecord = Mapper.Get<F4473>(dataAccess, id);
 
             // Returning here skips LoadStatusGrids, so the grids keep their current rows until the
             // next refresh.
@@ -35,7 +33,7 @@ namespace TelvoLio.LEEP
                 if (MessageBox.Show(string.Concat(recordGrid.Rows[recordGrid.SelectedRows[0].Index].Cells["F4473Id"].Value, "\r\nThe response on this firearm returned a proceed for an NFF - CJ.\r\n\r\n" +
                     "This is an NSTS response... Do you wish to proceed with the sale?"), "LEEP", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    if (Mapper.Delete<Form4473>(dataAccess, id))
+                    if (Mapper.Delete<F4473>(dataAccess, id))
                     {
                         errorCount += 1;
                         new DesktopAlertMessage(string.Concat("Record ", id.ToString(), " - No response at this time.  Will retry again shortly...!"), errorCount, 3000, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
@@ -72,12 +70,12 @@ namespace TelvoLio.LEEP
                     }
                 }
 
-                var updateF4473 = Mapper.Update<Form4473>(dataAccess, currentRecord);
+                var updateF4473 = Mapper.Update<F4473>(dataAccess, currentRecord);
                 ExportPdf();
 
                 // The delete comes after the update and the export have both run, so the record is
                 // still in place while those two steps use it.
-                if (Mapper.Delete<Form4473>(dataAccess, id))
+                if (Mapper.Delete<F4473>(dataAccess, id))
                 {
                     errorCount += 1;
                     new DesktopAlertMessage(string.Concat("Record ", id.ToString(), " - No response at this time.  Will retry again shortly...!"), errorCount, 3000, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();

@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;
-using TelvoLio.Dapper;
 using TelvoLio.LEEP;
 using System;
 using System.Text;

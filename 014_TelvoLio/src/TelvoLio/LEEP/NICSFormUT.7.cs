@@ -1,18 +1,13 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Backgrounds.Forms;
 using TelvoLio.Core;
-using TelvoLio.Extensions;
-using TelvoLio.LEEP.NICSRetry;
 using TelvoLio.Models;
-using TelvoLio.Utility;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using static TelvoLio.Utility.Helpers;
 
 namespace TelvoLio.LEEP
 {

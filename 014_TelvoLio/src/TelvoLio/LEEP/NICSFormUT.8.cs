@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Controls;
-using TelvoLio.Utility;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.Classes;
 using TelvoLio.WebHelp;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Controls;
@@ -18,7 +17,7 @@ namespace TelvoLio.LEEP
   {
     private long errorCount;
     private List<Status_Model> statusItems;
-    private Form4473 currentRecord;
+    private F4473 currentRecord;
     private IContainer components;
     private WebBrowser browser;
     private ContextMenuStrip pageContextMenu;

@@ -112,7 +112,7 @@ namespace TelvoLio.LEEP
 
             // Runs whether or not signatures were captured, so the fetched date is stamped and the
             // record saved on every path past the gate.
-            Form4473 selectedForm = currentRecord;
+            F4473 selectedForm = currentRecord;
             selectedForm.Form4473FetchedDate = DateTime.Now.Date;
             bool theResult = dataAccess.UpdateForm4473(currentRecord);
             RefreshGrids();

@@ -1,7 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.GlobalSettings;
-using TelvoLio.Utility;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -1,22 +1,12 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.Utility;
 using System.Data.Common;
 using System.Windows;
-using TelvoLio.Utility.Custom_Controls;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Data;
-using TelvoLio.Utility.FFL;
-using TelvoLio.Backgrounds;
-using TelvoLio.Utility.Extension_Methods;
-using TelvoLio.Utility.GunVault;
 using TelvoLio.Models;
 using System.Reflection;
-using TelvoLio.Utility.Electronic_Forms;
 using System.Drawing.Imaging;
-using TelvoLio.Utility.Custom_Controls.Linked_FFLs;
-using TelvoLio.Utility.Electronic_Forms.FFL;
 using System.Net.Mail;
 
 namespace TelvoLio.LEEP

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using TelvoLio.Security;
-using TelvoLio.Utilities;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;

@@ -6,9 +6,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Controls;
 using TelvoLio.License;
-using TelvoLio.Mapping;
 using TelvoLio.Options;
-using TelvoLio.Utility;
 using Newtonsoft.Json;
 using System.Windows.Forms.VisualStyles;
 

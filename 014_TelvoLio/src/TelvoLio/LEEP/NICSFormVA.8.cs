@@ -1,6 +1,5 @@
 using TelvoLio.Models;
 using TelvoLio.Signing;
-using TelvoLio.Utility.FFL_Data_Objects;
 using System;
 using System.Data.Common;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using TelvoLio.Classes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -17,7 +16,7 @@ namespace TelvoLio.LEEP
        
         long alertCode = 0;
         List<Status_Model> statusList;
-        Form4473 currentRecord;
+        F4473 currentRecord;
         private IContainer components;
         private NavigationPane navigationPane;
         private NavigationPanePanel navigationPanePanel;

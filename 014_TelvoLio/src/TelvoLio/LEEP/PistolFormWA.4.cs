@@ -9,7 +9,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Net.NetworkInformation;
 using AuthorizeNet;
-using TelvoLio.Utility;
 using AuthorizeNet.Api.Contracts.V1;
 using AuthorizeNet.Api.Controllers;
 using PdfExport;

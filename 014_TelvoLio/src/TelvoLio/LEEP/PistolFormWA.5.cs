@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.Strings;
 using PdfExport;
 
 namespace TelvoLio.LEEP

@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Classes;
 using TelvoLio.Controls;
 using TelvoLio.Models;
 using TelvoLio.WebHelp;
@@ -22,7 +21,7 @@ namespace TelvoLio.LEEP
         private const string allowedCharacters = "0123456789/";
         List<Status_Model> statusList;
         List<TempFirearm_Model> pistols;
-        Form4473 form4473;
+        F4473 form4473;
         private DataTable resultTable;
         private Int64 accumulatedTotal = 0;
         private int loadLimit = ResourceBlob.ReadInt32(57004);

@@ -5,7 +5,6 @@ using TelvoLio;
 using TelvoLio.Controls;
 using TelvoLio.LEEP;
 using TelvoLio.Models;
-using TelvoLio.Utility;
 using TelvoLio.Signing;
 
 namespace TelvoLio.StateHold

@@ -1,5 +1,4 @@
 using TelvoLio.Models;
-using TelvoLio.StateHold.C;
 using PdfExport;
 using System;
 using System.Data;
@@ -14,7 +13,7 @@ namespace TelvoLio.StateHold {
         private System.Collections.Generic.List<TelvoLio.Models.Status_Model> statuses;
         private long alertCount;
         private bool isActive;
-        private TelvoLio.Models.Form4473 currentRecord;
+        private TelvoLio.Models.F4473 currentRecord;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TableLayoutPanel layoutPanel;
         private DevComponents.DotNetBar.Controls.DataGridViewX grid;

@@ -5,10 +5,7 @@ using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Utility;
-using TelvoLio.AFPL;
 using TelvoLio.LEEP;
-using TelvoLio.eCommerce;
 
 namespace TelvoLio.StateHold
 {

@@ -6,7 +6,7 @@ using TelvoLio;
 
 namespace App.Singletons
 {
-    internal sealed class PdfLoader
+    internal sealed partial class PdfLoader
     {
         public string FirstPath;
         public string SecondPath;

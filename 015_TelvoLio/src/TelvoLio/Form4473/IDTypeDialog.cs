@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 using App.Singletons;
 
 namespace TelvoLio.Form4473

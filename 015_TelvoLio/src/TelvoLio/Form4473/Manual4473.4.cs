@@ -2,7 +2,6 @@ using App.Singletons;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

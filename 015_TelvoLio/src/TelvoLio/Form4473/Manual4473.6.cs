@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TelvoLio.Dapper;
 using DevComponents.Editors;
 using TelvoLio.Core;
 using DevComponents.DotNetBar;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using TelvoLio.Controls;
-using TelvoLio.Utility;
 namespace TelvoLio.Form4473
 {
     /// <summary>

@@ -11,7 +11,6 @@ using DevComponents.DotNetBar.Validator;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using TelvoLio.Controls;
-using TelvoLio.Utility;
 
 namespace TelvoLio.Form4473
 {

@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using TelvoLio.Core;
 using TelvoLio.Form4473;
-using TelvoLio.Utility;
 using System;
 using System.Collections.Generic;
 using System.IO;

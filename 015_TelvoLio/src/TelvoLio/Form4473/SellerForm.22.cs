@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
 using static System.Drawing.Image;
-using TelvoLio.Utility;
 
 namespace TelvoLio.Form4473
 {

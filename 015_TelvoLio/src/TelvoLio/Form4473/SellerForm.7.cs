@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.NFA.EtransferGunSearch;
 
 namespace TelvoLio.Form4473
 {

@@ -4,7 +4,6 @@ namespace TelvoLio.Form4473
     using DevComponents.DotNetBar.Controls;
     using TelvoLio;
     using TelvoLio.Signing;
-    using TelvoLio.Utility;
     using System;
     using System.Collections.Generic;
     using System.Data;

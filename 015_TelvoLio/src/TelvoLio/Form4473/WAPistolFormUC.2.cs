@@ -1,7 +1,6 @@
 using App.Singletons;
 using DevComponents.DotNetBar;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using TelvoLio.Form4473;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Core.JsonData;
 using App.Singletons;
 
 namespace TelvoLio.Form4473

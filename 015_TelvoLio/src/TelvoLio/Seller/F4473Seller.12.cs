@@ -1,10 +1,8 @@
 using App.Singletons;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Utility.Constants;
 using TelvoLio.Controls;
 using TelvoLio.Form4473;
-using TelvoLio.Manager;
 using TelvoLio.Models;
 using System;
 using System.ComponentModel;

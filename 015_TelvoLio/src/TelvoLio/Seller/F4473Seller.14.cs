@@ -1,9 +1,7 @@
 using App.Singletons;
 using TelvoLio.Core;
-using TelvoLio.Dapper;
 using TelvoLio.Models;
 using TelvoLio.NFA;
-using TelvoLio.Utility;
 using System.Windows.Forms;
 using Drawing = System.Drawing;
 using DataGridView = DevComponents.DotNetBar.Controls.DataGridViewX;

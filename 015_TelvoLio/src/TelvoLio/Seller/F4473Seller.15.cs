@@ -8,7 +8,6 @@ using System.Linq;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Dapper;
 
 namespace TelvoLio.Seller
 {

@@ -4,8 +4,6 @@ using App.Singletons;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
-using TelvoLio.Dapper;
-using TelvoLio.Utility;
 
 namespace TelvoLio.Seller
 {

@@ -3,7 +3,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
 using TelvoLio.Models;
-using TelvoLio.Utility;
 using System;
 using System.Windows.Forms;
 

@@ -1,10 +1,8 @@
 using App.Singletons;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Dapper;
 using TelvoLio.Models;
 using TelvoLio.NFA;
-using TelvoLio.Utility;
 using System;
 using System.Data;
 using System.Drawing.Imaging;

@@ -1,9 +1,7 @@
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Classes;
 using TelvoLio.Controls;
-using TelvoLio.Controls.DataGroupView;
 using TelvoLio.Core;
 using TelvoLio.Models;
 using TelvoLio.WebHelp;

@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Helper;
 using TelvoLio.Models;
 using TelvoLio.NFA;
 using TelvoLio.Signing;

@@ -1,10 +1,8 @@
 using App.Singletons;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using FFL.GUI;
 using TelvoLio;
 using TelvoLio.Models;
-using TelvoLio.Utility;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

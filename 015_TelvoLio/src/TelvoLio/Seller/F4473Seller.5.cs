@@ -4,7 +4,6 @@ namespace TelvoLio.Seller
     using TelvoLio.Controls;
     using TelvoLio.Form4473;
     using TelvoLio.Models;
-    using TelvoLio.Utility;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using System.Collections.Generic;

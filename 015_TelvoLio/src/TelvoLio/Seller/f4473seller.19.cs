@@ -14,7 +14,6 @@ using TelvoLio.Controls;
 using TelvoLio.Core;
 using TelvoLio.Models;
 using TelvoLio.NFA;
-using TelvoLio.Utility.Validation;
 
 namespace TelvoLio.Seller
 {

@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.Globals;
-using TelvoLio.Utility;
 using TelvoLio.WebHelp;
 using Microsoft.Reporting.WinForms;
 

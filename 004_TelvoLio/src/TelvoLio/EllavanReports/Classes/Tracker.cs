@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 
-using TelvoLio.EllavanReports.Classes.Reports;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 
 namespace TelvoLio.EllavanReports.Classes;
 

@@ -1,0 +1,4 @@
+namespace App.Shared
+{
+    internal delegate void StatusCallback(object sender, OperationResultEventArgs e);
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace App.Shared
+{
+    internal sealed class ValueRemovedEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+
+namespace TelvoLio
+{
+    /// <summary>
+    /// Error logging of the database calls, and the null handling of their parameters.
+    /// </summary>
+    public partial class DBConnect
+    {
+        private static void GenerateLog(string message, string source, int eventId)
+        {
+            ErrorLog.Write(message, source, eventId);
+        }
+
+        private static void SaveErrToLog(string message, string source, LogType type)
+        {
+            ErrorLog.Write(message, source, (int)type);
+        }
+
+        public static void ReportException(string message, string source, int eventId)
+        {
+            ErrorLog.Write(message, source, eventId);
+        }
+
+        /// <summary>
+        /// An id of 0 (none chosen) is sent as a database NULL.
+        /// </summary>
+        private static object IntToNull(int value)
+        {
+            return value == 0 ? (object)DBNull.Value : value;
+        }
+    }
+}

@@ -1,0 +1,35 @@
+namespace TelvoLio.License
+{
+    /// <summary>
+    /// Typed data set zipsStateDataSet: the tables its windows bind to, filled by its table adapters.
+    /// </summary>
+    public partial class zipsStateDataSet : global::System.Data.DataSet
+    {
+        private zipsDataTable tablezips;
+
+        public zipsStateDataSet()
+        {
+            DataSetName = "zipsStateDataSet";
+            tablezips = new zipsDataTable();
+            Tables.Add(tablezips);
+        }
+
+        public zipsDataTable zips
+        {
+            get { return tablezips; }
+        }
+
+        /// <summary>The zips table.</summary>
+        public class zipsDataTable : global::System.Data.DataTable
+        {
+            public zipsDataTable() : base("zips")
+            {
+            }
+
+            protected override global::System.Data.DataTable CreateInstance()
+            {
+                return new zipsDataTable();
+            }
+        }
+    }
+}

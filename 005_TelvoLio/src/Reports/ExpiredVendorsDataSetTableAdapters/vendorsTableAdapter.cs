@@ -1,0 +1,61 @@
+using System.Data.SqlClient;
+
+namespace TelvoLio.Reports.ExpiredVendorsDataSetTableAdapters
+{
+    /// <summary>
+    /// The connection and adapter of the vendors adapter: Fill reads the vendors table, Update saves
+    /// the edited rows through the commands InitAdapter builds.
+    /// </summary>
+    public partial class vendorsTableAdapter
+    {
+        private SqlDataAdapter dataAdapter;
+        private SqlConnection connection;
+
+        public vendorsTableAdapter()
+        {
+            ClearBeforeFill = true;
+        }
+
+        public bool ClearBeforeFill { get; set; }
+
+        internal SqlConnection Connection
+        {
+            get
+            {
+                if (connection == null)
+                {
+                    connection = new SqlConnection(global::TelvoLio.Properties.Settings.Default.telvolioConnectionString);
+                }
+                return connection;
+            }
+            set { connection = value; }
+        }
+
+        protected internal SqlDataAdapter Adapter
+        {
+            get
+            {
+                if (dataAdapter == null)
+                {
+                    InitAdapter();
+                }
+                return dataAdapter;
+            }
+        }
+
+        public virtual int Fill(global::TelvoLio.Reports.ExpiredVendorsDataSet.vendorsDataTable dataTable)
+        {
+            Adapter.SelectCommand = new SqlCommand("SELECT ID, Name, FFL, CCL, COE_ExpireDate, FFL_ExpireDate, Reminder60Days, Reminder30Days, Reminder7Days, AfterFFLExpire, AfterCOEExpire, Notes, FullAddress, Phone, LocationType FROM dbo.vendors", Connection);
+            if (ClearBeforeFill)
+            {
+                dataTable.Clear();
+            }
+            return Adapter.Fill(dataTable);
+        }
+
+        public virtual int Update(global::TelvoLio.Reports.ExpiredVendorsDataSet.vendorsDataTable dataTable)
+        {
+            return Adapter.Update(dataTable);
+        }
+    }
+}

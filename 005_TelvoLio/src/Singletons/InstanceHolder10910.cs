@@ -1,0 +1,17 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Joins two texts.
+    /// </summary>
+    internal static class InstanceHolder10910
+    {
+        public static string Invoke(string first, string second)
+        {
+            return string.Concat(first, second);
+        }
+    }
+}

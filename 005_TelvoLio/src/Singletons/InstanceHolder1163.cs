@@ -1,0 +1,15 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The message of an exception.
+    /// </summary>
+    internal static class InstanceHolder1163
+    {
+        public static string GetMessage(Exception exception)
+        {
+            return exception.Message;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Runs a command; returns the number of rows it changed.
+    /// </summary>
+    internal static class SingletonHolder142
+    {
+        public static int Call(SqlCommand command)
+        {
+            return command.ExecuteNonQuery();
+        }
+    }
+}

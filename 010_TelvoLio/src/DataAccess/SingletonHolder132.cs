@@ -1,0 +1,14 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace DataAccess
+{
+    // Helper call: the parameter collection of a command.
+    internal static class SingletonHolder132
+    {
+        public static SqlParameterCollection Invoke(SqlCommand command) => command.Parameters;
+        public static SqlParameterCollection c65b74b6c807321bdb9bcf4bd96232f9a(SqlCommand command) => command.Parameters;
+    }
+}

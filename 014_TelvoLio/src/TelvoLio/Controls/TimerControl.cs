@@ -1,0 +1,79 @@
+using System;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+
+namespace TelvoLio.Controls
+{
+    /// <summary>
+    /// The refresh countdown panel of the state background-check windows: a round progress and a
+    /// seconds box count down from Interval; a button asks for an immediate refresh and a check box
+    /// turns the automatic refresh on or off. The windows read RefreshRequested on their own
+    /// timer ticks and clear it after reloading their grids.
+    /// </summary>
+    public class TimerControl : UserControl
+    {
+        public CircularProgress circularProgressRefresh;
+        public TextBox textBoxSeconds;
+        public ButtonX buttonRefreshGrid;
+        public CheckBox checkBoxAutoRefresh;
+        public Timer Timer;
+        private int interval = 60;
+
+        public TimerControl()
+        {
+            circularProgressRefresh = new CircularProgress { Dock = DockStyle.Left, Width = 32 };
+            textBoxSeconds = new TextBox { Dock = DockStyle.Left, Width = 40, ReadOnly = true };
+            buttonRefreshGrid = new ButtonX { Dock = DockStyle.Left, Text = "Refresh" };
+            checkBoxAutoRefresh = new CheckBox { Dock = DockStyle.Left, Text = "Auto refresh", Checked = true };
+            Timer = new Timer { Interval = 1000 };
+            Controls.Add(checkBoxAutoRefresh);
+            Controls.Add(buttonRefreshGrid);
+            Controls.Add(textBoxSeconds);
+            Controls.Add(circularProgressRefresh);
+            Height = 32;
+            buttonRefreshGrid.Click += (s, e) => RefreshRequested = true;
+            Timer.Tick += (s, e) => CountDown();
+            Interval = interval;
+        }
+
+        /// <summary>Seconds between automatic refreshes.</summary>
+        public int Interval
+        {
+            get { return interval; }
+            set
+            {
+                interval = value;
+                circularProgressRefresh.Maximum = value;
+                circularProgressRefresh.Value = value;
+                textBoxSeconds.Text = value.ToString();
+            }
+        }
+
+        /// <summary>Set when the countdown reaches zero or the refresh button is pressed.</summary>
+        public bool RefreshRequested { get; set; }
+
+        /// <summary>Starts the countdown from Interval.</summary>
+        public void Start()
+        {
+            Interval = interval;
+            Timer.Start();
+        }
+
+        private void CountDown()
+        {
+            if (!checkBoxAutoRefresh.Checked)
+            {
+                return;
+            }
+            int left = circularProgressRefresh.Value - 1;
+            if (left <= 0)
+            {
+                RefreshRequested = true;
+                left = interval;
+            }
+            circularProgressRefresh.Value = left;
+            textBoxSeconds.Text = left.ToString();
+        }
+    }
+}

@@ -1,0 +1,41 @@
+// Stand-in for Microsoft.Reporting.WinForms.ReportParameter (Report Viewer is Windows-only): a named report parameter.
+using System.Collections.Specialized;
+
+namespace Microsoft.Reporting.WinForms
+{
+    public sealed class ReportParameter
+    {
+        public ReportParameter()
+        {
+            Values = new StringCollection();
+            Visible = true;
+        }
+
+        public ReportParameter(string name) : this()
+        {
+            Name = name;
+        }
+
+        public ReportParameter(string name, string value) : this(name)
+        {
+            Values.Add(value);
+        }
+
+        public ReportParameter(string name, string value, bool visible) : this(name, value)
+        {
+            Visible = visible;
+        }
+
+        public ReportParameter(string name, string[] values) : this(name)
+        {
+            if (values != null)
+                Values.AddRange(values);
+        }
+
+        public string Name { get; set; }
+
+        public StringCollection Values { get; private set; }
+
+        public bool Visible { get; set; }
+    }
+}

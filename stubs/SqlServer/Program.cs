@@ -1,0 +1,79 @@
+// Stands in for SQL Server: the program's start and settings. It listens on 127.0.0.1 at the
+// configured port and serves each client connection (TDS) on its own thread, keeping every
+// catalog as a SQLite file in the data folder.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.Json;
+using System.Threading;
+
+namespace SqlServerStandIn
+{
+    sealed class Settings
+    {
+        public int Port = 14330;
+        public string DataFolder;
+        public List<string> Catalogs = new List<string> { "TelvoLio", "manufacturing", "master" };
+        public bool Log;
+
+        /// <summary>appsettings.json beside the program (or --settings FILE), then --port N, --data DIR, --catalog NAME (repeatable), --log.</summary>
+        public static Settings Load(string[] args)
+        {
+            var s = new Settings();
+            string file = Path.Combine(AppContext.BaseDirectory, "appsettings.json");
+            for (int i = 0; i < args.Length - 1; i++) if (args[i] == "--settings") file = args[i + 1];
+            if (File.Exists(file))
+            {
+                using var doc = JsonDocument.Parse(File.ReadAllText(file), new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip });
+                var root = doc.RootElement;
+                if (root.TryGetProperty("Port", out var p)) s.Port = p.GetInt32();
+                if (root.TryGetProperty("DataFolder", out var d) && !string.IsNullOrEmpty(d.GetString()))
+                    s.DataFolder = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file)), d.GetString());
+                if (root.TryGetProperty("Catalogs", out var c)) s.Catalogs = c.EnumerateArray().Select(x => x.GetString()).ToList();
+                if (root.TryGetProperty("Log", out var l)) s.Log = l.GetBoolean();
+            }
+            var extra = new List<string>();
+            for (int i = 0; i < args.Length; i++)
+            {
+                switch (args[i])
+                {
+                    case "--port": s.Port = int.Parse(args[++i]); break;
+                    case "--data": s.DataFolder = Path.GetFullPath(args[++i]); break;
+                    case "--catalog": extra.Add(args[++i]); break;
+                    case "--log": s.Log = true; break;
+                    case "--settings": i++; break;
+                    default: throw new ArgumentException("unknown argument " + args[i] + " (use --port N, --data DIR, --catalog NAME, --log, --settings FILE)");
+                }
+            }
+            s.Catalogs.AddRange(extra);
+            if (s.DataFolder == null)
+                s.DataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "SqlServerStandIn");
+            return s;
+        }
+    }
+
+    static class Program
+    {
+        static int Main(string[] args)
+        {
+            Settings settings;
+            try { settings = Settings.Load(args); }
+            catch (Exception e) { Console.Error.WriteLine(e.Message); return 2; }
+
+            var catalogs = new CatalogManager(settings.DataFolder, settings.Catalogs);
+            var listener = new TcpListener(IPAddress.Loopback, settings.Port);
+            listener.Start();
+            Console.WriteLine($"SQL Server stand-in listening on 127.0.0.1:{settings.Port}, data in {catalogs.Folder} (catalogs: {string.Join(", ", catalogs.Names())})");
+            while (true)
+            {
+                var client = listener.AcceptTcpClient();
+                client.NoDelay = true;
+                var session = new TdsSession(client, catalogs, settings.Log);
+                new Thread(session.Run) { IsBackground = true, Name = "tds session" }.Start();
+            }
+        }
+    }
+}
