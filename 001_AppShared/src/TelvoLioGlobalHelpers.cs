@@ -12,10 +12,11 @@ namespace TelvoLio
     public static class TelvoLioGlobalHelpers
     {
         /// <summary>
-        /// Name of the connection string entry in the program's configuration file; DBWaiting writes
-        /// the chosen server under the same name.
+        /// Name of the connection string entry in the program's configuration file: the setting
+        /// Properties.Settings.telvolioConnectionString that SecretProvider (and so DBConnect)
+        /// reads; DBWaiting writes the chosen server under the same name.
         /// </summary>
-        public const string ConnectionStringName = "TelvoLio.Core.Properties.Settings.TelvoLioConnectionString";
+        public const string ConnectionStringName = "TelvoLio.Properties.Settings.telvolioConnectionString";
 
         /// <summary>
         /// True when the current user may write in the program's folder, where the launcher copies
@@ -42,12 +43,12 @@ namespace TelvoLio
 
         /// <summary>
         /// The database connection string from the program's configuration file (connectionStrings
-        /// section); empty when the entry is missing.
+        /// section), read afresh on each call; the setting's default when the entry is missing.
         /// </summary>
         public static string returnConstring()
         {
             ConnectionStringSettings setting = ConfigurationManager.ConnectionStrings[ConnectionStringName];
-            return setting == null ? string.Empty : setting.ConnectionString;
+            return setting == null ? SecretProvider.GetLocalSqlServerString() : setting.ConnectionString;
         }
 
         public static bool IsAdministrator()

@@ -12,6 +12,10 @@ namespace TelvoLio.NFA
         public static int GetValue(int index) => throw Missing(index);
         public static int Value(int index) => throw Missing(index);
 
+        // Named texts of this table; their values are not shipped either.
+        public static string SaveMyAppsDocument => throw new NotSupportedException("text Constants.SaveMyAppsDocument is not shipped");
+        public static string MyAppsDirName => throw new NotSupportedException("text Constants.MyAppsDirName is not shipped");
+
         private static NotSupportedException Missing(int index) => new NotSupportedException("hidden table Constants is not shipped (index " + index + ")");
     }
 }

@@ -29,7 +29,7 @@ namespace TelvoLio.NFA
 
         public string structure = string.Empty;
 
-        DBConnect db = new DBConnect(CONN_TYPE.CORE);
+        DBConnect db = new DBConnect();
 
         public ExtraVendorInfoDialog(int vendorID)
         {

@@ -60,7 +60,7 @@ namespace TelvoLio.NFA
             this.nfaItemTypeDT = infoDT;
             // An empty PartType is stored as DBNull instead of an empty string, before any binding
             // or save.
-            if (Converter.ToString(this.nfaItemTypeDT.Rows[0]["PartType"]) == string.Empty)
+            if (Convert.ToString(this.nfaItemTypeDT.Rows[0]["PartType"]) == string.Empty)
             {
                 this.nfaItemTypeDT.Rows[0]["PartType"] = System.DBNull.Value;
             }
@@ -87,11 +87,11 @@ namespace TelvoLio.NFA
             // The edit-parent flag picks which procedure loads the manufacturer row. Both calls
             // pass the item ID from row 0.
             string typeQuery = this.isEditParent ? "p_nfaItemUpdateManufacturer" : "p_nfaItemManufacturerCreateByName";
-            this.manufacturerDT = this.db.RunProcedure(typeQuery, Converter.ToInt32(this.nfaItemTypeDT.Rows[0]["ID"]), Constants.GetInt32(5940), "", "", "", Constants.GetInt32(5944) != 0);
+            this.manufacturerDT = this.db.RunProcedure(typeQuery, Convert.ToInt32(this.nfaItemTypeDT.Rows[0]["ID"]), Constants.GetInt32(5940), "", "", "", Constants.GetInt32(5944) != 0);
 
             // Assumes the procedure returns at least one row. An empty result throws here, before
             // the dialog is filled.
-            if (this.db.GetSetting(Converter.ToString(this.manufacturerDT.Rows[0]["Status"])) == ResourceStrings.GetString(23084))
+            if (this.db.GetSetting(Convert.ToString(this.manufacturerDT.Rows[0]["Status"])) == ResourceStrings.GetString(23084))
             {
                 this.Manufacturer_TextBoxBase.MarkText = (MarkTextEnum)Constants.GetInt32(5952);
             }
@@ -132,18 +132,18 @@ namespace TelvoLio.NFA
             string title;
             // The extra segment appears in the title only when that column of the manufacturer row
             // is non-empty.
-            if (!string.IsNullOrEmpty(Converter.ToString(this.manufacturerDT.Rows[0][ResourceStrings.GetString(19443)])))
+            if (!string.IsNullOrEmpty(Convert.ToString(this.manufacturerDT.Rows[0][ResourceStrings.GetString(19443)])))
             {
                 title = string.Concat(new string[]
                 {
                     ResourceStrings.GetString(23223),
-                    Converter.ToString(this.manufacturerDT.Rows[0]["MnfName"]),
+                    Convert.ToString(this.manufacturerDT.Rows[0]["MnfName"]),
                     ResourceStrings.GetString(23260),
-                    Converter.ToString(this.manufacturerDT.Rows[0][ResourceStrings.GetString(19443)]),
+                    Convert.ToString(this.manufacturerDT.Rows[0][ResourceStrings.GetString(19443)]),
                     ResourceStrings.GetString(23267),
-                    Converter.ToString(this.manufacturerDT.Rows[0][ResourceStrings.GetString(19471)]),
+                    Convert.ToString(this.manufacturerDT.Rows[0][ResourceStrings.GetString(19471)]),
                     ResourceStrings.GetString(23280),
-                    Converter.ToString(this.manufacturerDT.Rows[0][ResourceStrings.GetString(19460)]),
+                    Convert.ToString(this.manufacturerDT.Rows[0][ResourceStrings.GetString(19460)]),
                     ResourceStrings.GetString(23297)
                 });
             }
@@ -152,47 +152,47 @@ namespace TelvoLio.NFA
                 title = string.Concat(new string[]
                 {
                     ResourceStrings.GetString(23223),
-                    Converter.ToString(this.manufacturerDT.Rows[0]["MnfName"]),
+                    Convert.ToString(this.manufacturerDT.Rows[0]["MnfName"]),
                     ResourceStrings.GetString(23267),
-                    Converter.ToString(this.manufacturerDT.Rows[0][ResourceStrings.GetString(19471)]),
+                    Convert.ToString(this.manufacturerDT.Rows[0][ResourceStrings.GetString(19471)]),
                     ResourceStrings.GetString(23280),
-                    Converter.ToString(this.manufacturerDT.Rows[0][ResourceStrings.GetString(19460)]),
+                    Convert.ToString(this.manufacturerDT.Rows[0][ResourceStrings.GetString(19460)]),
                     ResourceStrings.GetString(23297)
                 });
             }
             this.Text = title;
             // Notes gets the manufacturer name only in item-edit mode. The else branch below
             // overwrites it with the stored notes.
-            this.Notes_TextBoxBase.Text = this.isEditItem ? Converter.ToString(this.manufacturerDT.Rows[0]["MnfName"]) : string.Empty;
+            this.Notes_TextBoxBase.Text = this.isEditItem ? Convert.ToString(this.manufacturerDT.Rows[0]["MnfName"]) : string.Empty;
 
             // The lookup runs only when the item has no model. It fills Model, Caliber, BBAnalog
             // and OverallLength, but never IMFG, Manufacturer or Serial.
-            if (string.IsNullOrEmpty(Converter.ToString(this.nfaItemTypeDT.Rows[0]["Model"])))
+            if (string.IsNullOrEmpty(Convert.ToString(this.nfaItemTypeDT.Rows[0]["Model"])))
             {
                 // The manufacturer name is wrapped between the same resource string on both sides
                 // before it is passed to the procedure.
-                this.modelDT = this.db.RunProcedure("p_nfaItemModleGetByManufacturerName", Constants.GetInt32(6072), Constants.GetInt32(6076), ResourceStrings.GetString(23575) + Converter.ToString(this.manufacturerDT.Rows[0]["MnfName"]) + ResourceStrings.GetString(23575), "", "", Constants.GetInt32(6084) != 0);
+                this.modelDT = this.db.RunProcedure("p_nfaItemModleGetByManufacturerName", Constants.GetInt32(6072), Constants.GetInt32(6076), ResourceStrings.GetString(23575) + Convert.ToString(this.manufacturerDT.Rows[0]["MnfName"]) + ResourceStrings.GetString(23575), "", "", Constants.GetInt32(6084) != 0);
                 // Fields are filled only when the row count equals the configured count. Any other
                 // count leaves them blank without a message.
                 if (this.modelDT.Rows.Count == Constants.GetInt32(6088))
                 {
-                    this.Model_TextBoxBase.Text = Converter.ToString(this.modelDT.Rows[0]["Models"]);
-                    this.Caliber_TextBoxBase.Text = Converter.ToString(this.modelDT.Rows[0]["cal"]);
-                    this.BBAnalog_TextBoxBase.Text = Converter.ToString(this.modelDT.Rows[0]["bbAs"]);
-                    this.OverallLength_TextBoxBase.Text = Converter.ToString(this.modelDT.Rows[0][ResourceStrings.GetString(23659)]);
+                    this.Model_TextBoxBase.Text = Convert.ToString(this.modelDT.Rows[0]["Models"]);
+                    this.Caliber_TextBoxBase.Text = Convert.ToString(this.modelDT.Rows[0]["cal"]);
+                    this.BBAnalog_TextBoxBase.Text = Convert.ToString(this.modelDT.Rows[0]["bbAs"]);
+                    this.OverallLength_TextBoxBase.Text = Convert.ToString(this.modelDT.Rows[0][ResourceStrings.GetString(23659)]);
                     return;
                 }
             }
             else
             {
-                this.Model_TextBoxBase.Text = Converter.ToString(this.nfaItemTypeDT.Rows[0]["Model"]);
-                this.IMFG_TextBoxBase.Text = Converter.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23692)]);
-                this.Caliber_TextBoxBase.Text = Converter.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23715)]);
-                this.BBAnalog_TextBoxBase.Text = Converter.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23732)]);
-                this.OverallLength_TextBoxBase.Text = Converter.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23751)]);
-                this.Manufacturer_TextBoxBase.Text = Converter.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23766)]);
-                this.Serial_TextBoxBase.Text = Converter.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23779)]);
-                this.Notes_TextBoxBase.Text = Converter.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23794)]);
+                this.Model_TextBoxBase.Text = Convert.ToString(this.nfaItemTypeDT.Rows[0]["Model"]);
+                this.IMFG_TextBoxBase.Text = Convert.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23692)]);
+                this.Caliber_TextBoxBase.Text = Convert.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23715)]);
+                this.BBAnalog_TextBoxBase.Text = Convert.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23732)]);
+                this.OverallLength_TextBoxBase.Text = Convert.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23751)]);
+                this.Manufacturer_TextBoxBase.Text = Convert.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23766)]);
+                this.Serial_TextBoxBase.Text = Convert.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23779)]);
+                this.Notes_TextBoxBase.Text = Convert.ToString(this.nfaItemTypeDT.Rows[0][ResourceStrings.GetString(23794)]);
             }
         }
 
@@ -220,14 +220,14 @@ namespace TelvoLio.NFA
             // The database is updated and the dialog closed only when validation passes.
             if (this.ValidateRow(this.nfaItemTypeDT.Rows[0]))
             {
-                this.db.UpdateDataTable(this.nfaItemTypeDT, this.isEditParent);
+                this.db.SqlUpdateDataTable(this.nfaItemTypeDT, this.isEditParent);
                 this.Close();
                 return;
             }
 
             // The counter grows on every failed save, and each alert gets the new value.
             this.newID += Constants.GetInt32(6180);
-            new AlertMessage(ResourceStrings.GetString(23822), this.newID, Constants.GetInt32(6184), Constants.GetInt32(6188), (eDesktopAlertColor)Constants.GetInt32(6192), (eAlertPosition)Constants.GetInt32(6196)).Show();
+            new DesktopAlertMessage(ResourceStrings.GetString(23822), this.newID, Constants.GetInt32(6184), Constants.GetInt32(6188), (eDesktopAlertColor)Constants.GetInt32(6192), (eAlertPosition)Constants.GetInt32(6196)).Show();
         }
 
         /// <summary>
@@ -245,8 +245,8 @@ namespace TelvoLio.NFA
                     // The first position is required only when the status setting of the
                     // manufacturer row matches the same resource string used in Load to set the
                     // manufacturer box's mark.
-                    if (string.IsNullOrEmpty(Converter.ToString(nfaListRow[i])) &&
-                        this.db.GetSetting(Converter.ToString(this.manufacturerDT.Rows[0]["Status"])) == ResourceStrings.GetString(23084))
+                    if (string.IsNullOrEmpty(Convert.ToString(nfaListRow[i])) &&
+                        this.db.GetSetting(Convert.ToString(this.manufacturerDT.Rows[0]["Status"])) == ResourceStrings.GetString(23084))
                     {
                         this.Manufacturer_TextBoxBase.Focus();
                         return Constants.GetInt32(6216) != 0;
@@ -255,7 +255,7 @@ namespace TelvoLio.NFA
                 else if (i == Constants.GetInt32(6208))
                 {
                     // The second position is always required when it is reached.
-                    if (string.IsNullOrEmpty(Converter.ToString(nfaListRow[i])))
+                    if (string.IsNullOrEmpty(Convert.ToString(nfaListRow[i])))
                     {
                         this.Serial_TextBoxBase.Focus();
                         return Constants.GetInt32(6220) != 0;

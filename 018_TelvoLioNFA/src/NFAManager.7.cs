@@ -19,7 +19,7 @@ namespace TelvoLio.NFA
             {
                 // The value is read only after this call, so the colour and text follow the cell
                 // being painted, not the previous one.
-                SingletonHolder138.Invoke(this, cell, style);
+                base.InitializeContext(cell, style);
                 if (Marker096.Invoke(this) < Constants.GetInt(21056))
                 {
                     ProgressColorSetter.Invoke(this, (eProgressBarItemColor)Constants.GetInt(21060));

@@ -33,7 +33,7 @@ namespace TelvoLio.NFA
             this.gridColumn07 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridColumn08 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridColumn09 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.refreshControl = new Microsoft.Reporting.WinForms.ReportViewer();
+            this.refreshControl = new TimerControl();
             this.filterGrid = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.gridColumn19 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridColumn20 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -188,7 +188,7 @@ namespace TelvoLio.NFA
             this.superTooltip.SetSuperTooltip(this.resultGrid, new DevComponents.DotNetBar.SuperTooltipInfo(ResourceStrings.Get(19086), "", ResourceStrings.Get(19131), ((System.Drawing.Image)(resources.GetObject(ResourceStrings.Get(19317)))), null, (DevComponents.DotNetBar.eTooltipColor)Constants.GetInt32(4508)));
             this.resultGrid.TabIndex = Constants.GetInt32(4512);
             this.resultGrid.UseCustomBackgroundColor = Constants.GetInt32(4516) != 0;
-            this.resultGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnResultListMouseDown);
+            this.resultGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnResultGridMouseDown);
             // gridColumn01
             this.gridColumn01.DataPropertyName = ResourceStrings.Get(19384);
             this.gridColumn01.HeaderText = ResourceStrings.Get(19384);
@@ -254,14 +254,11 @@ namespace TelvoLio.NFA
             // refreshControl
             this.refreshControl.BorderStyle = (System.Windows.Forms.BorderStyle)Constants.GetInt32(4624);
             this.refreshControl.Dock = (System.Windows.Forms.DockStyle)Constants.GetInt32(4628);
-            this.refreshControl.DocumentMapWidth = Constants.GetInt32(4632);
             this.refreshControl.Location = new System.Drawing.Point(Constants.GetInt32(4636), Constants.GetInt32(4640));
             this.refreshControl.Name = ResourceStrings.Get(19583);
-            this.refreshControl.ShowToolBar = Constants.GetInt32(4644) != 0;
             this.refreshControl.Text = ResourceStrings.Get(7689);
             this.refreshControl.Size = new System.Drawing.Size(Constants.GetInt32(4648), Constants.GetInt32(4652));
             this.refreshControl.TabIndex = Constants.GetInt32(4656);
-            this.refreshControl.ZoomPercent = Constants.GetInt32(4660);
             // filterGrid
             this.filterGrid.AllowUserToAddRows = Constants.GetInt32(4664) != 0;
             this.filterGrid.AllowUserToDeleteRows = Constants.GetInt32(4668) != 0;

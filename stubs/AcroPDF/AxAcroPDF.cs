@@ -15,7 +15,7 @@ namespace AxAcroPDFLib
 
         public AxAcroPDF()
         {
-            fileLink = new LinkLabel { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
+            fileLink = new LinkLabel { Dock = DockStyle.Top, AutoSize = true };
             fileLink.LinkClicked += OnLinkClicked;
             Controls.Add(fileLink);
         }

@@ -36,6 +36,11 @@ namespace DYMO.Label.Framework
             get { return printers.Find(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase)); }
         }
 
+        public IPrinter GetPrinter(string name)
+        {
+            return this[name];
+        }
+
         public IEnumerator<IPrinter> GetEnumerator()
         {
             return printers.GetEnumerator();

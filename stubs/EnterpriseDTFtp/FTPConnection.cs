@@ -63,13 +63,15 @@ namespace EnterpriseDT.Net.Ftp
             Close();
         }
 
-        public void ChangeWorkingDirectory(string directory)
+        /// <summary>True once the working directory is changed; a missing directory throws.</summary>
+        public bool ChangeWorkingDirectory(string directory)
         {
             List<string> target = Resolve(directory, true);
             if (!ListOk(target))
                 throw new FTPException("The directory " + directory + " does not exist on the server.");
             workingDirectory.Clear();
             workingDirectory.AddRange(target);
+            return true;
         }
 
         public bool DirectoryExists(string directory)

@@ -150,11 +150,21 @@ namespace SqlServerStandIn
             c.CreateFunction<object, object>("month", d => IsNull(d) ? null : (object)(long)ToDate(d).Month);
             c.CreateFunction<object, object>("day", d => IsNull(d) ? null : (object)(long)ToDate(d).Day);
             c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant());
+            c.CreateFunction("getdate", () => Snap(DateTime.Now).ToString(DateFormat, Inv));
+            c.CreateFunction("getutcdate", () => Snap(DateTime.UtcNow).ToString(DateFormat, Inv));
             c.CreateFunction<object, object, object>("charindex", (sub, s) => CharIndex(sub, s, null));
             c.CreateFunction<object, object, object, object>("charindex", CharIndex);
         }
 
         public static bool IsNull(object o) => o == null || o is DBNull;
+
+        /// <summary>A time on SQL Server's datetime grid (1/300 s), so that it reads back equal after a trip through the client.</summary>
+        public static DateTime Snap(DateTime t)
+        {
+            long fraction = t.Ticks % TimeSpan.TicksPerSecond;
+            double snapped = Math.Round(Math.Round(fraction / 10000.0 * 0.3) / 0.3);   // whole milliseconds on the grid
+            return new DateTime(t.Ticks - fraction + (long)snapped * TimeSpan.TicksPerMillisecond, t.Kind);
+        }
 
         public static string Str(object o)
         {

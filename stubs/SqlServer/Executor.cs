@@ -54,7 +54,7 @@ namespace SqlServerStandIn
         SqliteConnection conn;
         int tranCount;
         long tranId;
-        bool noCount, inRpc, fmtOnly;
+        bool noCount, inRpc, fmtOnly, browse;
         (string table, List<string> columns, bool keepIdentity)? pendingBulk;   // from INSERT BULK, filled by the next bulk load message
         long lastRowCount;
         TdsWriter w;
@@ -69,11 +69,19 @@ namespace SqlServerStandIn
             conn?.Dispose();
         }
 
-        /// <summary>Stops the statement running now (the client sent an attention); may be called from another thread.</summary>
-        public void Interrupt()
+        volatile bool cancelRequested;
+        SQLitePCL.delegate_progress progress;
+
+        /// <summary>Stops the statement running now (the client sent an attention); may be called from another thread.
+        /// SQLite's progress handler ends the statement; a request that has already finished is not touched.</summary>
+        public void Interrupt() => cancelRequested = true;
+        public void ClearCancel() => cancelRequested = false;
+
+        void OpenConnection(string catalog)
         {
-            var c = conn;
-            if (c != null) SQLitePCL.raw.sqlite3_interrupt(c.Handle);
+            conn = catalogs.Open(catalog);
+            progress ??= _ => cancelRequested ? 1 : 0;
+            SQLitePCL.raw.sqlite3_progress_handler(conn.Handle, 1000, progress, null);
         }
 
         // ---------- session requests ----------
@@ -82,7 +90,7 @@ namespace SqlServerStandIn
         {
             string real = catalogs.Find(string.IsNullOrEmpty(database) ? "master" : database)
                           ?? throw new SqlError(4060, $"Cannot open database \"{database}\" requested by the login. The login failed.", 11);
-            conn = catalogs.Open(real);
+            OpenConnection(real);
             Database = loginDatabase = real;
         }
 
@@ -287,6 +295,7 @@ namespace SqlServerStandIn
                 case PredicateSetStatement ps:
                     if ((ps.Options & SetOptions.NoCount) != 0) noCount = ps.IsOn;
                     if ((ps.Options & SetOptions.FmtOnly) != 0) fmtOnly = ps.IsOn;
+                    if ((ps.Options & SetOptions.NoBrowsetable) != 0) browse = ps.IsOn;
                     return;
                 case SetOnOffStatement _: case SetTransactionIsolationLevelStatement _: case SetRowCountStatement _:
                 case SetCommandStatement _: case SetTextSizeStatement _: case SaveTransactionStatement _:
@@ -675,7 +684,7 @@ namespace SqlServerStandIn
         {
             conn.Dispose();
             attached.Clear();
-            conn = catalogs.Open(real);
+            OpenConnection(real);
             Database = real;
         }
 
@@ -768,8 +777,11 @@ namespace SqlServerStandIn
             var rows = new List<object[]>();
             var decl = new string[n];
             var identity = new bool[n];
+            var key = new bool[n];
+            var baseTable = new string[n];
+            var baseColumn = new string[n];
             bool first = true;
-            DeclaredTypes(r, decl, identity);
+            DeclaredTypes(r, decl, identity, key, baseTable, baseColumn);
             while (!metadataOnly && r.Read())
             {
                 if (first) { for (int i = 0; i < n; i++) decl[i] ??= SafeTypeName(r, i); first = false; }
@@ -805,6 +817,12 @@ namespace SqlServerStandIn
                 cols.Add(col);
             }
             w.ColMetadata(cols);
+            if (browse)
+            {
+                var tables = baseTable.Where(t => t != null).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+                var index = baseTable.Select(t => t == null ? 0 : tables.FindIndex(x => x.Equals(t, StringComparison.OrdinalIgnoreCase)) + 1).ToArray();
+                w.BrowseInfo(tables, cols, index, key, baseColumn);
+            }
             foreach (var row in outRows) w.Row(cols, row);
             return rows.Count;
         }
@@ -818,7 +836,7 @@ namespace SqlServerStandIn
         }
 
         /// <summary>The full declared type (e.g. DECIMAL(10,2), NVARCHAR(40)) and the identity flag of columns taken straight from a table.</summary>
-        void DeclaredTypes(SqliteDataReader r, string[] decl, bool[] identity)
+        void DeclaredTypes(SqliteDataReader r, string[] decl, bool[] identity, bool[] key, string[] baseTable, string[] baseColumn)
         {
             System.Data.DataTable schema;
             try { schema = r.GetSchemaTable(); } catch { return; }
@@ -828,10 +846,13 @@ namespace SqlServerStandIn
                 string db = row["BaseCatalogName"] as string, table = row["BaseTableName"] as string, column = row["BaseColumnName"] as string;
                 if (string.IsNullOrEmpty(table) || string.IsNullOrEmpty(column)) continue;
                 if (SQLitePCL.raw.sqlite3_table_column_metadata(conn.Handle, string.IsNullOrEmpty(db) ? "main" : db, table, column,
-                        out string type, out _, out _, out _, out int autoInc) == 0 && !string.IsNullOrEmpty(type))
+                        out string type, out _, out _, out int primaryKey, out int autoInc) == 0)
                 {
-                    decl[i] = type;
+                    if (!string.IsNullOrEmpty(type)) decl[i] = type;
                     identity[i] = autoInc != 0;
+                    key[i] = primaryKey != 0;
+                    baseTable[i] = table;
+                    baseColumn[i] = column;
                 }
             }
         }

@@ -38,8 +38,14 @@ namespace SqlServerStandIn
                     if (msg == null) return;
                     if (msg.Type == 1 || msg.Type == 3 || msg.Type == 7 || msg.Type == 14)
                     {
+                        exec.ClearCancel();
                         pending = Task.Run(() => TdsReader.ReadMessage(stream));
-                        pending.ContinueWith(t => { if (t.Status == TaskStatus.RanToCompletion && t.Result?.Type == 6) exec.Interrupt(); });
+                        pending.ContinueWith(t =>
+                        {
+                            if (t.Status != TaskStatus.RanToCompletion || t.Result?.Type != 6) return;
+                            if (log) Console.WriteLine($"[{spid}] attention");
+                            exec.Interrupt();
+                        });
                     }
                     if (loggedIn && (msg.Status & 0x18) != 0) exec.Reset((msg.Status & 0x10) != 0, w);
                     switch (msg.Type)

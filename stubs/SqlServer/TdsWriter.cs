@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Numerics;
 using System.Text;
 
@@ -110,6 +111,26 @@ namespace SqlServerStandIn
         {
             B(0x81); U16(cols.Count);
             foreach (var c in cols) { I32(0); U16(0x0001 | 0x0008 | (c.Identity ? 0x0010 : 0)); TypeInfo(c); BVarChar(c.Name); }
+        }
+
+        /// <summary>TABNAME and COLINFO tokens (browse mode, SET NO_BROWSETABLE ON): the base table and key columns of
+        /// each column, which SqlCommandBuilder needs. tableIndex is 1-based, 0 for an expression.</summary>
+        public void BrowseInfo(IList<string> tables, IList<ColumnInfo> cols, int[] tableIndex, bool[] key, string[] baseNames)
+        {
+            B(0xA4);
+            U16(tables.Sum(t => 1 + 2 + 2 * t.Length));
+            foreach (var t in tables) { B(1); USVarChar(t); }
+            int len = 0;
+            for (int i = 0; i < cols.Count; i++)
+                len += 3 + (baseNames[i] != null && baseNames[i] != cols[i].Name ? 1 + 2 * baseNames[i].Length : 0);
+            B(0xA5); U16(len);
+            for (int i = 0; i < cols.Count; i++)
+            {
+                bool renamed = baseNames[i] != null && baseNames[i] != cols[i].Name;
+                B((byte)(i + 1)); B((byte)tableIndex[i]);
+                B((byte)((tableIndex[i] == 0 ? 0x04 : 0) | (key[i] ? 0x08 : 0) | (renamed ? 0x20 : 0)));
+                if (renamed) BVarChar(baseNames[i]);
+            }
         }
 
         public void Row(IList<ColumnInfo> cols, object[] values)

@@ -163,7 +163,7 @@ namespace SqlServerStandIn
         static readonly HashSet<string> RewrittenFunctions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             "GETDATE", "SYSDATETIME", "GETUTCDATE", "ISNULL", "LEN", "SCOPE_IDENTITY", "DATEADD", "DATEDIFF", "DATEPART",
-            "DATENAME", "OBJECT_ID", "DB_NAME"
+            "DATENAME", "OBJECT_ID", "DB_NAME", "DB_ID", "IDENT_CURRENT", "OBJECT_DEFINITION"
         };
 
         sealed class Collector : TSqlFragmentVisitor
@@ -260,7 +260,7 @@ namespace SqlServerStandIn
                         default: vars.Add("@__" + g.Name.Substring(2).ToLowerInvariant()); return "@__" + g.Name.Substring(2).ToLowerInvariant();   // @@ROWCOUNT, @@TRANCOUNT, @@VERSION, @@SPID, @@ERROR: bound by the executor
                     }
                 case ParameterlessCall pc:
-                    return pc.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? "strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime')" : "'dbo'";
+                    return pc.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? "getdate()" : "'dbo'";
                 case BinaryExpression b:
                     {
                         string l = Render(b.FirstExpression), r = Render(b.SecondExpression);
@@ -315,8 +315,8 @@ namespace SqlServerStandIn
             var args = f.Parameters.Select(p => Render(p)).ToList();
             switch (f.FunctionName.Value.ToUpperInvariant())
             {
-                case "GETDATE": case "SYSDATETIME": return "strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime')";
-                case "GETUTCDATE": return "strftime('%Y-%m-%d %H:%M:%f', 'now')";
+                case "GETDATE": case "SYSDATETIME": return "getdate()";
+                case "GETUTCDATE": return "getutcdate()";
                 case "ISNULL": return "ifnull(" + string.Join(", ", args) + ")";
                 case "LEN": return "length(rtrim(" + args[0] + "))";
                 case "SCOPE_IDENTITY": return "last_insert_rowid()";
@@ -324,6 +324,17 @@ namespace SqlServerStandIn
                 case "OBJECT_ID":
                     return "(SELECT name FROM sqlite_master WHERE name = tsql_basename(" + args[0] + ") COLLATE NOCASE" +
                            " UNION SELECT name FROM __procedures WHERE name = tsql_basename(" + args[0] + ") COLLATE NOCASE LIMIT 1)";
+                case "DB_ID":
+                    {
+                        int id = 0;
+                        var names = catalogNames().Select(c => "WHEN " + Lit(c) + " THEN " + (++id)).ToList();
+                        return args.Count == 0 ? "(CASE " + Lit(currentDb) + " COLLATE NOCASE " + string.Join(" ", names) + " END)"
+                                               : "(CASE " + args[0] + " COLLATE NOCASE " + string.Join(" ", names) + " END)";
+                    }
+                case "IDENT_CURRENT":
+                    return "(SELECT seq FROM sqlite_sequence WHERE name = tsql_basename(" + args[0] + ") COLLATE NOCASE)";
+                case "OBJECT_DEFINITION":
+                    return "(SELECT definition FROM __procedures WHERE name = " + args[0] + " COLLATE NOCASE)";
                 case "DATEADD": case "DATEDIFF": case "DATEPART": case "DATENAME":
                     args[0] = Lit(f.Parameters[0] is ColumnReferenceExpression cr ? cr.MultiPartIdentifier.Identifiers[0].Value.ToLowerInvariant() : args[0]);
                     return f.FunctionName.Value.ToLowerInvariant() + "(" + string.Join(", ", args) + ")";
@@ -459,6 +470,7 @@ namespace SqlServerStandIn
                 case GlobalVariableExpression g when g.Name.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase): return "decimal(38,0)";
                 case ParameterlessCall pc when pc.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp: return "datetime";
                 case IntegerLiteral _: return "int";
+                case NumericLiteral _: return "decimal";
                 case StringLiteral _: return "varchar";
                 case FunctionCall f:
                     switch (f.FunctionName.Value.ToUpperInvariant())

@@ -279,7 +279,7 @@ namespace TelvoLio.BackupSet
             backup.Devices.Add(device);
             // A full database backup with log truncation; the file path is resolved on the SQL
             // Server machine, not on this client.
-            backup.TruncateTransactionLog = BackupTruncateLogType.Truncate;
+            backup.LogTruncation = BackupTruncateLogType.Truncate;
             try
             {
                 backup.SqlBackup(server);

@@ -30,11 +30,17 @@ namespace TelvoLio.Dispositions
             InitializeComponent();
         }
 
-        /// <summary>Shows the window with a status message over the entry control.</summary>
-        public void Show(string message)
+        /// <summary>Shows a status message over the entry control.</summary>
+        public void SetStatusMessage(string message)
         {
             labelStatus.Text = message;
+        }
+
+        /// <summary>Shows the window and brings it to the front.</summary>
+        public void ShowForm()
+        {
             Show();
+            BringToFront();
         }
 
         private void InitializeComponent()

@@ -16,6 +16,7 @@ using System.Data;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Windows.Forms;
+using AlertFactory = global::App.Payments.Receipts.AlertFactory;
 
 namespace TelvoLio.Dispositions
 {

@@ -1,12 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.Editors.DateTimeAdv;
-using TelvoLio.Core.NFA;
-using TelvoLio.Forms.TelvoLio.Forms;
 using TelvoLio.Models;
-using TelvoLio.Other;
-using TelvoLio.Utility;
-using TelvoLio.Utility.Extension_Methods;
-using TelvoLio.Utility.Forms.TelvoLio.Forms;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.Editors.IntegerInput;
-using TelvoLio.Utility;
 using Microsoft.Reporting.WinForms;
 
 namespace TelvoLio.Dispositions

@@ -12,7 +12,10 @@ using Dapper;
 using TelvoLio.CustomerForm;
 using TelvoLio.NICS;
 using App.Payments.Receipts;
+using RowCounter = App.Payments.Receipts.RowCounter;
 using MetaModel = TelvoLio.Core.MetaModel;
+using AlertFactory = global::App.Payments.Receipts.AlertFactory;
+using TextSetter = global::App.Payments.Receipts.TextSetter;
 
 namespace TelvoLio.Dispositions
 {

@@ -106,7 +106,7 @@ namespace DataAccess
                 }
                 catch (SqlException exception)
                 {
-                    this.WriteEventLog(exception.ToString(), StringTable.Get(0x736), NumberTable.Get(0x9c));
+                    WriteEventLog(exception.ToString(), StringTable.Get(0x736), NumberTable.Get(0x9c));
                 }
                 finally
                 {
@@ -130,7 +130,7 @@ namespace DataAccess
                 }
                 catch (SqlException exception)
                 {
-                    this.WriteEventLog(exception.ToString(), StringTable.Get(0x736), NumberTable.Get(0xa0));
+                    WriteEventLog(exception.ToString(), StringTable.Get(0x736), NumberTable.Get(0xa0));
                 }
                 finally
                 {
@@ -152,7 +152,7 @@ namespace DataAccess
                 }
                 catch (SqlException exception)
                 {
-                    this.WriteEventLog(exception.ToString(), StringTable.Get(0x736), NumberTable.Get(0xa4));
+                    WriteEventLog(exception.ToString(), StringTable.Get(0x736), NumberTable.Get(0xa4));
                 }
                 finally
                 {
@@ -209,7 +209,7 @@ namespace DataAccess
                     }
                     catch (Exception exception)
                     {
-                        this.WriteEventLog(exception.ToString(), StringTable.Get(0x736), NumberTable.Get(180));
+                        WriteEventLog(exception.ToString(), StringTable.Get(0x736), NumberTable.Get(180));
                     }
                     finally
                     {

@@ -40,7 +40,7 @@ namespace DataAccess
                 }
                 catch (Exception pEx)
                 {
-                    this.WriteEventLog(pEx.Message, StringTable.GetString(1846), NumberTable.GetNumber(388));
+                    WriteEventLog(pEx.Message, StringTable.GetString(1846), NumberTable.GetNumber(388));
                     return flag;
                 }
                 finally
@@ -82,7 +82,7 @@ namespace DataAccess
                 }
                 catch (Exception pEx)
                 {
-                    this.WriteEventLog(pEx.Message, StringTable.GetString(1846), NumberTable.GetNumber(396));
+                    WriteEventLog(pEx.Message, StringTable.GetString(1846), NumberTable.GetNumber(396));
                     return result;
                 }
                 finally
@@ -116,7 +116,7 @@ namespace DataAccess
                 }
                 catch (Exception pEx)
                 {
-                    this.WriteEventLog(pEx.Message, StringTable.GetString(1846), NumberTable.GetNumber(404));
+                    WriteEventLog(pEx.Message, StringTable.GetString(1846), NumberTable.GetNumber(404));
                 }
                 finally
                 {
@@ -162,7 +162,7 @@ namespace DataAccess
                 }
                 catch (Exception pEx)
                 {
-                    this.WriteEventLog(pEx.Message, StringTable.GetString(1846), NumberTable.GetNumber(412));
+                    WriteEventLog(pEx.Message, StringTable.GetString(1846), NumberTable.GetNumber(412));
                     return;
                 }
                 finally
@@ -197,7 +197,7 @@ namespace DataAccess
                 }
                 catch (Exception pEx)
                 {
-                    this.WriteEventLog(pEx.Message, StringTable.GetString(1846), NumberTable.GetNumber(416));
+                    WriteEventLog(pEx.Message, StringTable.GetString(1846), NumberTable.GetNumber(416));
                     return;
                 }
                 finally

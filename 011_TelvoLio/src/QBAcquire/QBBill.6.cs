@@ -10,7 +10,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Rendering;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 
 namespace TelvoLio.QBAcquire
 {

@@ -3,7 +3,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
 using TelvoLio.Core;
 using TelvoLio.QBVendor;
-using TelvoLio.Utility;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using TelvoLio.Dapper;
 
 namespace TelvoLio.QBControls
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
-using TelvoLio.Utility;
 
 namespace TelvoLio.QBControls
 {

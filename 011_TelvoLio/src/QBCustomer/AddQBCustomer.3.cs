@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.External.USAddressParser;
 using Singletons;
 using System;
 using System.Data;

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
 using TelvoLio.Properties;
-using TelvoLio.Utility;
-using TelvoLio.Globals;
 using System.Data.Odbc;
 using Singletons;
 #endregion

@@ -8,10 +8,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Controls;
-using TelvoLio.Forms;
 using TelvoLio.Models;
-using TelvoLio.Utility;
-using TelvoLio.Dapper;
 using Singletons;
 
 namespace TelvoLio.QBCustomer
@@ -26,7 +23,7 @@ namespace TelvoLio.QBCustomer
         private DataTable salesTaxItems;
         public DataTable qbCustomersDT;
         private QuickBooksGateway qbSessionManager = new QuickBooksGateway();
-        private InvoiceRecord customer;
+        private F4473 customer;
         private string customerName2;
         private string customerName;
         private string billingAddress;
@@ -118,7 +115,7 @@ namespace TelvoLio.QBCustomer
         /// Keeps references to the caller's tables rather than copies, so the blank row inserted on
         /// load also shows up in the caller's qbCustomersDT.
         /// </summary>
-        public AddQBCustomer(DataTable qbCustomers,InvoiceRecord customer,string customername,DataTable qbSalesTaxCodes,DataTable qbSalesTaxItems)
+        public AddQBCustomer(DataTable qbCustomers,F4473 customer,string customername,DataTable qbSalesTaxCodes,DataTable qbSalesTaxItems)
         {
             qbCustomersDT = qbCustomers;
             this.customer = customer;

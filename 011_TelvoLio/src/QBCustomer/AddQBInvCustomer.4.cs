@@ -7,15 +7,8 @@ namespace TelvoLio.QBCustomer
     /// Dialog that fills an address box from the first invoice row and matches the selected
     /// customer to a ship-to row; qbCustomerID and qbShipToAddressID are the public results.
     /// </summary>
-    public class AddQBInvCustomer : OfficeForm
+    public partial class AddQBInvCustomer : OfficeForm
     {
-        public string qbCustomerID;
-        private System.Data.DataTable invoiceTable;
-        private RichTextBoxEx addressBox;
-        private ComboBoxEx comboCustomer;
-        private System.Data.DataTable shipToTable;
-        public string qbShipToAddressID;
-        private string addressBackup;
         /// <summary>
         /// Runs only when invoiceTable has more rows than the threshold constant; otherwise the box
         /// and addressBackup are left as they were. Each field reads the same first row and is

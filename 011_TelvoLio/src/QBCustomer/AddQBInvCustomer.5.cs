@@ -2,12 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using DevComponents.DotNetBar;
-using TelvoLio.Utility.FFLTUtils;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Utility;
-using TelvoLio.Utility.MsAccess;
 using Singletons;
-using USAddress;
 
 namespace TelvoLio.QBCustomer
 {

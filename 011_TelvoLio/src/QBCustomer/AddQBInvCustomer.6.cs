@@ -1,4 +1,3 @@
-using CoreUtility;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using TelvoLio.Utility;
 using Singletons;
 
 namespace TelvoLio.QBCustomer

@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 using System;
 using System.Data;
 using System.Drawing;

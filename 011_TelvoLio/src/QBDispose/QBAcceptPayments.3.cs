@@ -1,9 +1,7 @@
 using TelvoLio.Core;
-using TelvoLio.Utility;
 using System;
 using System.Data.CData.QuickBooks;
 using System.Windows.Forms;
-using TelvoLio.Dapper;
 using System.Xml.Linq;
 using static TelvoLio.Assistants.Basics.MainAssistant;
 using DevComponents.DotNetBar;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.Utility;
 using System.Data.CData.QuickBooks;
 
 namespace TelvoLio.QBDispose

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using TelvoLio.Utility;
 using TelvoLio.Core;
 using TelvoLio.QBCustomer;
 using Singletons;

@@ -3,7 +3,6 @@ namespace TelvoLio.QBDispose
     using DevComponents.DotNetBar;
     using TelvoLio.Core;
     using TelvoLio.QBCustomer;
-    using TelvoLio.Utility;
     using Singletons;
     using System;
     using System.Data;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Utility;
 using TelvoLio.QBItem;
 using System.Data.CData.QuickBooks;
 

@@ -1,7 +1,4 @@
 using DevComponents.DotNetBar;
-using TelvoLio.Utility;
-using TelvoLio.Common;
-using TelvoLio.Dapper;
 using Singletons;
 using System;
 using System.Data;

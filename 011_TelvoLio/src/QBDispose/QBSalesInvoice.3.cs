@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 using Singletons;
 
 namespace TelvoLio.QBDispose

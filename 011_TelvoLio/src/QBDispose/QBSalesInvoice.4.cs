@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using TelvoLio.Models;
 using TelvoLio.QBCustomer;
-using TelvoLio.Utility;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -99,13 +98,13 @@ namespace TelvoLio.QBDispose
             // Matching against the customer table ignores case.
             this.customerTable.CaseSensitive = false;
             string[] strArray;
-            if (ValueDefault.ValueStringIsNull(this.customer.CustomerName0))
+            if (ValueDefault.ValueStringIsNull(this.customer.BuyerName))
             {
                 strArray = new string[2];
             }
             else
             {
-                string customerName0 = this.customer.CustomerName0;
+                string customerName0 = this.customer.BuyerName;
                 char[] chArray = new char[1] { ' ' };
                 strArray = customerName0.Split(chArray);
             }

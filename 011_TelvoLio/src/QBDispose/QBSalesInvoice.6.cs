@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.QBCustomer;
-using TelvoLio.Utility;
 using Singletons;
 
 namespace TelvoLio.QBDispose

@@ -1,10 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.QuickBooks;
-using TelvoLio.QuickBooks.ServiceTemp;
-using TelvoLio.QuickBooks.Setting;
-using TelvoLio.QuickBooks.UILayer;
-using TelvoLio.Utility;
 using Singletons;
 using System;
 using System.Data;

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
-using TelvoLio.Utility;
 
 namespace TelvoLio.QBDispose
 {
@@ -45,7 +44,7 @@ namespace TelvoLio.QBDispose
 
         private DataTable transferTable;
 
-        private TelvoLio.Models.InvoiceRecord customer;
+        private TelvoLio.Models.F4473 customer;
 
         private DataTable feeTable;
 
@@ -232,7 +231,7 @@ namespace TelvoLio.QBDispose
         /// Builds the invoice form for the handed-over firearms and the given customer. No data is
         /// loaded here; the lookup queries run in the refresh handler.
         /// </summary>
-        public QBSalesInvoice(DataTable firearms, TelvoLio.Models.InvoiceRecord customer, int user_id)
+        public QBSalesInvoice(DataTable firearms, TelvoLio.Models.F4473 customer, int user_id)
         {
             tableCache = new Dictionary<string, DataTable>();
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Data;
-using TelvoLio.Utility;
 using Singletons;
 
 namespace TelvoLio.QBDispose

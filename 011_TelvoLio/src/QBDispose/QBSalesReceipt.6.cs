@@ -90,14 +90,6 @@ namespace TelvoLio.QBDispose
             }
         }
 
-        private static string EscapeFilterValue(string value)
-        {
-            // Doubling each single quote keeps a name containing an apostrophe from ending the
-            // quoted literal in a DataTable.Select filter; null becomes an empty string so Replace
-            // never throws.
-            return (value ?? string.Empty).Replace("'", "''");
-        }
-
         private void OnGridRowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             // Adding a row raises this handler, which locks the row and recalculates totals, so

@@ -1,11 +1,9 @@
 using DevComponents.DotNetBar;
-using TelvoLio.QB.Constants;
 using StringConstants = TelvoLio.Utility.StringConstants;
 using System;
 using System.Windows.Forms;
 using System.Globalization;
 using System.ComponentModel;
-using TelvoLio.Utility;
 using Singletons;
 
 namespace TelvoLio.QBDispose

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TelvoLio.Utility;
 using DevComponents.DotNetBar;
 using Singletons;
 

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using TelvoLio.Models;
 using System.Linq;
 using System.Data.CData.QuickBooks;
-using TelvoLio.Utility;
 using System.ComponentModel;
 using TelvoLio.Core;
 using Singletons;
@@ -18,7 +17,7 @@ namespace TelvoLio.QBDispose
     public partial class QBSalesReceipt : OfficeForm
     {
 
-        private InvoiceRecord Customer;
+        private F4473 Customer;
 
         private Dictionary<string, DataTable> TableCache = new Dictionary<string, DataTable>();
         private QuickBooksGateway ReceiptBuilder = new QuickBooksGateway();
@@ -127,7 +126,7 @@ namespace TelvoLio.QBDispose
         /// handlers wired during initialization already see them. The customer record is
         /// dereferenced throughout the load without a null check.
         /// </summary>
-        public QBSalesReceipt(DataTable firearms, InvoiceRecord customer)
+        public QBSalesReceipt(DataTable firearms, F4473 customer)
         {
             FirearmsTable = firearms;
             Customer = customer;

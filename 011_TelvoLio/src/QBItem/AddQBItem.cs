@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using TelvoLio.Utility;
 using TelvoLio.QBControls;
 using TelvoLio.Core;
 using Singletons;

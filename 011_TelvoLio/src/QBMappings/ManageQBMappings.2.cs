@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Validator;
-using TelvoLio.Utility;
 using System;
 using System.Data.SqlClient;
 using System.Drawing;

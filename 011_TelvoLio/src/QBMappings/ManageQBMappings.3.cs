@@ -1,4 +1,3 @@
-using TelvoLio.Utility;
 using System;
 using System.Data;
 using System.Linq;

@@ -1,12 +1,9 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.QuickBooksImporter;
 using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using TelvoLio.QuickBooks;
-using TelvoLio.QuickBooks.Properties;
 
 namespace TelvoLio.QBMappings
 {

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 using Singletons;
 
 namespace TelvoLio.QBMappings

@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Core.FFLSettings;
 using TelvoLio.QBControls;
 using Singletons;
 using System;

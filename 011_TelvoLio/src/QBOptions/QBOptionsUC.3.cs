@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using TelvoLio.Utility;
 using System;
 using System.Data;
 using System.Data.Common;

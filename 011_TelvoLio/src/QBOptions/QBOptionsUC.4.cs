@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Utility;
 using Singletons;
 
 namespace TelvoLio.QBOptions

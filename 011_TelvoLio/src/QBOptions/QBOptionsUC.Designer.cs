@@ -3,13 +3,10 @@ namespace TelvoLio.QBOptions
     using DevComponents.DotNetBar.Controls;
     using System;
     using System.Windows.Forms;
-    using TelvoLio.Database;
     using Singletons;
 
     public partial class QBOptionsUC : UserControl
     {
-        private DBConnect connection;
-        
         private void RefreshFromComboBox(object sender, EventArgs e)
         {
             ComboBoxEx DDL = (ComboBoxEx) sender;

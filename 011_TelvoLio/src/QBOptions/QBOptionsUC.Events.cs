@@ -1,6 +1,5 @@
 #nullable disable
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Utility;
 using Singletons;
 using System;
 using System.Data;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Utility;
-using TelvoLio.Utility.Various;
 using Singletons;
 
 namespace TelvoLio.QBOptions

@@ -1,7 +1,7 @@
 #region All Using Statements
 using TelvoLio;
 using TelvoLio.Controls;
-using TelvoLio.Utility;
+using TextBoxBase = TelvoLio.Controls.TextBoxBase;
 
 using System;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
 using TelvoLio.Core;
-using TelvoLio.Utility;
 
 namespace Singletons
 {

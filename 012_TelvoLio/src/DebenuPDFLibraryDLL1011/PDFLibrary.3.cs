@@ -628,16 +628,5 @@ namespace DebenuPDFLibraryDLL1011
 			return nativeDocument.GetCSDictType( sessionId, CSDictID);
 		}
 
-
-		/// <summary>
-		/// Null when the native library could not be loaded; every public method checks it first
-		/// and never calls through a null reference.
-		/// </summary>
-		private LibraryLoader nativeDocument;
-		/// <summary>
-		/// Identifies this instance's session inside the native library and is passed as the first
-		/// argument to every call.
-		/// </summary>
-		private int sessionId;
 	}
 }

@@ -8,18 +8,6 @@ namespace DebenuPDFLibraryDLL1011
 {
 	public partial class PDFLibrary
 	{
-		/// <summary>
-		/// Handle to the loaded native engine. Every getter checks it for null first and, when it
-		/// is null, returns a preset fallback instead of calling into the engine.
-		/// </summary>
-		private LibraryLoader nativeDocument;
-
-		/// <summary>
-		/// Session identifier passed as the first argument of every native call, so each call acts
-		/// on the engine state that belongs to this instance.
-		/// </summary>
-		private int sessionId;
-
 		public int GetFormFieldMaxLen(int Index)
 		{
 			if (this.nativeDocument != null)

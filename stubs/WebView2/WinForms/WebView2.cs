@@ -21,7 +21,7 @@ namespace Microsoft.Web.WebView2.WinForms
 
         public WebView2()
         {
-            addressLink = new LinkLabel { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+            addressLink = new LinkLabel { Dock = DockStyle.Top, AutoSize = true };
             addressLink.LinkClicked += OnAddressClicked;
             Controls.Add(addressLink);
             DefaultBackgroundColor = Color.White;

@@ -4,7 +4,6 @@ using DYMO.Label.Framework;
 using TelvoLio.Core;
 using TelvoLio.NFA;
 using TelvoLio.Tools;
-using Microsoft.Office.Interop.Excel;
 using Singletons;
 using System;
 using System.Collections;

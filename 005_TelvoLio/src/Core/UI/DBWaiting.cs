@@ -97,7 +97,7 @@ namespace TelvoLio.Core.UI
             Configuration myconfig = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             // The entry must already exist in the exe's config file. Otherwise the indexer returns
             // null and the assignment throws, which the callers' catch turns into DBWOK false.
-            myconfig.ConnectionStrings.ConnectionStrings["TelvoLio.Core.Properties.Settings.TelvoLioConnectionString"].ConnectionString = sConnectionBuilder.ConnectionString;
+            myconfig.ConnectionStrings.ConnectionStrings["TelvoLio.Properties.Settings.telvolioConnectionString"].ConnectionString = sConnectionBuilder.ConnectionString;
             myconfig.GetSection("connectionStrings").SectionInformation.ForceSave = true;
             myconfig.Save(ConfigurationSaveMode.Modified);
             // Without the refresh, ConfigurationManager keeps serving the cached connection string

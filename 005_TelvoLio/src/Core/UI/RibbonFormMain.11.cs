@@ -53,7 +53,7 @@ public partial class RibbonFormMain : RibbonForm
 				return;
 			}
 		}
-		ManInteractiveInventory manInteractiveInventory = new ManInteractiveInventory(Application.ProductName, Properties.Resources.AppName);
+		ManInteractiveInventory manInteractiveInventory = new ManInteractiveInventory(Global._DYMO, Global._machine_id);
 		manInteractiveInventory.MdiParent = this;
 		manInteractiveInventory.WindowState = FormWindowState.Maximized;
 		manInteractiveInventory.Show();

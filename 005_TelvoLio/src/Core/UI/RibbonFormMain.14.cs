@@ -76,7 +76,7 @@ namespace TelvoLio.Core.UI
                             }
                         }
 
-                        var coForm = new NICSFormCO();
+                        var coForm = new NICSFormCO(user_id);
                         VariousFunctions.centerWindow(coForm, this);
                         coForm.Show();
                         applicationButton.Expanded = false;
@@ -91,7 +91,7 @@ namespace TelvoLio.Core.UI
                             }
                         }
 
-                        var ilForm = new NICSFormIL();
+                        var ilForm = new NICSFormIL(user_id);
                         VariousFunctions.centerWindow(ilForm, this);
                         ilForm.Show();
                         applicationButton.Expanded = false;
@@ -106,7 +106,7 @@ namespace TelvoLio.Core.UI
                             }
                         }
 
-                        var paForm = new NICSFormPA();
+                        var paForm = new NICSFormPA(user_id);
                         VariousFunctions.centerWindow(paForm, this);
                         paForm.Show();
                         applicationButton.Expanded = false;
@@ -121,7 +121,7 @@ namespace TelvoLio.Core.UI
                             }
                         }
 
-                        var tnForm = new NICSFormTN();
+                        var tnForm = new NICSFormTN(user_id);
                         VariousFunctions.centerWindow(tnForm, this);
                         tnForm.Show();
                         applicationButton.Expanded = false;
@@ -136,7 +136,7 @@ namespace TelvoLio.Core.UI
                             }
                         }
 
-                        var utForm = new NICSFormUT();
+                        var utForm = new NICSFormUT(user_id);
                         VariousFunctions.centerWindow(utForm, this);
                         utForm.Show();
                         applicationButton.Expanded = false;
@@ -151,7 +151,7 @@ namespace TelvoLio.Core.UI
                             }
                         }
 
-                        var vaForm = new NICSFormVA();
+                        var vaForm = new NICSFormVA(user_id);
                         VariousFunctions.centerWindow(vaForm, this);
                         vaForm.Show();
                         applicationButton.Expanded = false;
@@ -201,7 +201,7 @@ namespace TelvoLio.Core.UI
                     }
                 }
 
-                var newForm = new StateHold.StateWaiting();
+                var newForm = new StateHold.StateWaiting(user_id);
                 VariousFunctions.centerWindow(newForm, this);
                 // Maximizing after centering means the centered bounds only apply once the window
                 // is restored from maximized.

@@ -38,7 +38,7 @@ namespace TelvoLio.Core.UI
             }
             // The child is parented to this form while the lookup reads FFLMdi.MdiChildren; the
             // toggle only finds it again if both refer to the same MDI container.
-            TelvoLio.Scrap.ScrapManager ap = new TelvoLio.Scrap.ScrapManager();
+            TelvoLio.Scrap.ScrapManager ap = new TelvoLio.Scrap.ScrapManager(user_id);
             ap.MdiParent = this;
             ap.WindowState = FormWindowState.Normal;
             ap.Show();

@@ -42,9 +42,8 @@ namespace TelvoLio.Core.UI
                     frmsendkeys.Activate();
                     return;
                 }
-                // The string names the procedure the report runs. The report is an MDI child shown
-                // maximized inside this window.
-                var f24_1 = new ReportEllavan(Variables.Instance.Main_Form, this, "SP_STD_ELLAVAN") {MdiParent = this, WindowState = FormWindowState.Maximized};
+                // The report is an MDI child shown maximized inside this window.
+                var f24_1 = new ReportEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false) {MdiParent = this, WindowState = FormWindowState.Maximized};
                 f24_1.Show();
                 // The application button is shown only after a report has opened; the
                 // existing-report and no-data paths leave it unchanged.
@@ -68,7 +67,7 @@ namespace TelvoLio.Core.UI
                     frmsendkeys.Activate();
                     return;
                 }
-                var f24_2 = new ReportDatedEllavan(Variables.Instance.Main_Form, this, "SP_STD_ELLAVAN_D");
+                var f24_2 = new ReportDatedEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false);
                 f24_2.MdiParent = this;
                 f24_2.WindowState = FormWindowState.Maximized;
                 // The report is created and set up before the range is asked for, so the dialog's
@@ -116,7 +115,7 @@ namespace TelvoLio.Core.UI
                     frmsendkeys.Activate();
                     return;
                 }
-                var f24_2 = new ReportDatedEllavan(Variables.Instance.Main_Form, this, "SP_STD_ELLAVAN_DA");
+                var f24_2 = new ReportDatedEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false);
                 f24_2.MdiParent = this;
                 f24_2.WindowState = FormWindowState.Maximized;
                 using (var f = new ReportDateDialog())
@@ -154,7 +153,7 @@ namespace TelvoLio.Core.UI
                     frmsendkeys.Activate();
                     return;
                 }
-                var f24_2 = new ReportDatedEllavan(Variables.Instance.Main_Form, this, "SP_STD_ELLAVAN_DG");
+                var f24_2 = new ReportDatedEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false);
                 f24_2.MdiParent = this;
                 f24_2.WindowState = FormWindowState.Maximized;
                 using (var f = new ReportDateDialog())
@@ -192,9 +191,8 @@ namespace TelvoLio.Core.UI
                     frmsendkeys.Activate();
                     return;
                 }
-                // The gunsmith report uses the same procedure name as the standard dated report,
-                // but no date dialog is shown for it.
-                var f104 = new ReportGSEllavan(Variables.Instance.Main_Form, this, "SP_STD_ELLAVAN_D");
+                // No date dialog is shown for the gunsmith report.
+                var f104 = new ReportGSEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS);
                 f104.MdiParent = this;
                 f104.WindowState = FormWindowState.Maximized;
                 f104.Show();
@@ -216,7 +214,7 @@ namespace TelvoLio.Core.UI
                     frmsendkeys.Activate();
                     return;
                 }
-                var f104 = new ReportGSEllavan(Variables.Instance.Main_Form, this, "SP_STD_ELLAVAN_DA");
+                var f104 = new ReportGSEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS);
                 f104.MdiParent = this;
                 f104.WindowState = FormWindowState.Maximized;
                 f104.Show();

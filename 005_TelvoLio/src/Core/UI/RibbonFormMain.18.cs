@@ -36,7 +36,7 @@ namespace TelvoLio.Core.UI
                         return;
                     }
                 }
-                ReportGSEllavan report = new ReportGSEllavan(CommonVariables.FFLUsername, CommonVariables.FFLNumber, CommonVariables.LicenseDBConnectionString, StringResources.GetString(323190));
+                ReportGSEllavan report = new ReportGSEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, StringResources.GetString(323190));
                 report.MdiParent = this;
                 report.WindowState = (FormWindowState)IntConstants.GetFlag(91684);
                 report.Show();
@@ -65,7 +65,7 @@ namespace TelvoLio.Core.UI
                         return;
                     }
                 }
-                ReportGSEllavan report = new ReportGSEllavan(CommonVariables.FFLUsername, CommonVariables.FFLNumber, CommonVariables.LicenseDBConnectionString, StringResources.GetString(323199));
+                ReportGSEllavan report = new ReportGSEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, StringResources.GetString(323199));
                 report.MdiParent = this;
                 report.WindowState = (FormWindowState)IntConstants.GetFlag(91696);
                 report.Show();
@@ -91,7 +91,7 @@ namespace TelvoLio.Core.UI
             }
             // The report is created before the date dialog appears, so a cancelled dialog leaves
             // an unshown form that still has to be passed to the cleanup call.
-            ReportGSDatedEllavan report = new ReportGSDatedEllavan(CommonVariables.FFLUsername, CommonVariables.FFLNumber, CommonVariables.LicenseDBConnectionString, StringResources.GetString(322966));
+            ReportGSDatedEllavan report = new ReportGSDatedEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, StringResources.GetString(322966));
             report.MdiParent = this;
             report.WindowState = (FormWindowState)IntConstants.GetFlag(91704);
             // This is assigned only inside the try block. If ShowDialog or a property read throws,
@@ -137,7 +137,7 @@ namespace TelvoLio.Core.UI
                     return;
                 }
             }
-            ReportGSDatedEllavan report = new ReportGSDatedEllavan(CommonVariables.FFLUsername, CommonVariables.FFLNumber, CommonVariables.LicenseDBConnectionString, StringResources.GetString(323177));
+            ReportGSDatedEllavan report = new ReportGSDatedEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, StringResources.GetString(323177));
             report.MdiParent = this;
             report.WindowState = (FormWindowState)IntConstants.GetFlag(91712);
             bool closeForm;
@@ -177,7 +177,7 @@ namespace TelvoLio.Core.UI
                     return;
                 }
             }
-            ReportGSDatedEllavan report = new ReportGSDatedEllavan(CommonVariables.FFLUsername, CommonVariables.FFLNumber, CommonVariables.LicenseDBConnectionString, StringResources.GetString(323190));
+            ReportGSDatedEllavan report = new ReportGSDatedEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, StringResources.GetString(323190));
             report.MdiParent = this;
             report.WindowState = (FormWindowState)IntConstants.GetFlag(91720);
             bool closeForm;
@@ -217,7 +217,7 @@ namespace TelvoLio.Core.UI
                     return;
                 }
             }
-            ReportSMEllavan report = new ReportSMEllavan(CommonVariables.FFLUsername, CommonVariables.FFLNumber, CommonVariables.LicenseDBConnectionString, CommonVariables.CompanyName, StringResources.GetString(322966));
+            ReportSMEllavan report = new ReportSMEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false, StringResources.GetString(322966));
             report.MdiParent = this;
             report.WindowState = (FormWindowState)IntConstants.GetFlag(91728);
             report.Show();
@@ -239,7 +239,7 @@ namespace TelvoLio.Core.UI
                     return;
                 }
             }
-            ReportSMEllavan report = new ReportSMEllavan(CommonVariables.FFLUsername, CommonVariables.FFLNumber, CommonVariables.LicenseDBConnectionString, CommonVariables.CompanyName, StringResources.GetString(323177));
+            ReportSMEllavan report = new ReportSMEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false, StringResources.GetString(323177));
             report.MdiParent = this;
             report.WindowState = (FormWindowState)IntConstants.GetFlag(91736);
             report.Show();

@@ -69,7 +69,7 @@ namespace TelvoLio.Core.UI
 
             // The report is built before the date prompt, so its constructor runs even when the
             // user then cancels the range.
-            ExportDatedEllavan exportedData = new ExportDatedEllavan(SessionInfo.FflNumber, SessionInfo.CurrentUser, StringResources.GetString(323177));
+            ExportDatedEllavan exportedData = new ExportDatedEllavan(Global._FullFFL, Global._StoreInfoDT, StringResources.GetString(323177));
             // MdiParent must be set before Show so the report opens as a child inside the main
             // window rather than as a separate top-level window.
             exportedData.MdiParent = this;
@@ -119,7 +119,7 @@ namespace TelvoLio.Core.UI
 
             // This is the same flow as OpenExportDatedEllavan, differing only in the string
             // resource passed to the report.
-            ExportDatedEllavan exportedData = new ExportDatedEllavan(SessionInfo.FflNumber, SessionInfo.CurrentUser, StringResources.GetString(323190));
+            ExportDatedEllavan exportedData = new ExportDatedEllavan(Global._FullFFL, Global._StoreInfoDT, StringResources.GetString(323190));
             exportedData.MdiParent = this;
             exportedData.WindowState = FormWindowState.Maximized;
 
@@ -151,7 +151,7 @@ namespace TelvoLio.Core.UI
             foreach (Form childForm in Application.OpenForms)
             {
                 //If so, bring to focus and return
-                if (childForm.GetType().Equals(typeof(ImportReport)))
+                if (childForm.GetType().Equals(typeof(TelvoLio.ImportDated.ImportDatedReport)))
                 {
                     childForm.BringToFront();
                     return;
@@ -159,7 +159,7 @@ namespace TelvoLio.Core.UI
             }
 
             // Unlike the dated reports, this opens immediately with no date prompt.
-            ImportReport importedData = new ImportReport(SessionInfo.FflNumber, SessionInfo.CurrentUser, StringResources.GetString(322966));
+            TelvoLio.ImportDated.ImportDatedReport importedData = new TelvoLio.ImportDated.ImportDatedReport(Global._FullFFL, Global._StoreInfoDT, StringResources.GetString(322966));
             importedData.MdiParent = this;
             importedData.WindowState = FormWindowState.Maximized;
             importedData.Show();
@@ -175,7 +175,7 @@ namespace TelvoLio.Core.UI
             foreach (Form childForm in Application.OpenForms)
             {
                 //If so, bring to focus and return
-                if (childForm.GetType().Equals(typeof(ImportReport)))
+                if (childForm.GetType().Equals(typeof(TelvoLio.ImportDated.ImportDatedReport)))
                 {
                     childForm.BringToFront();
                     return;
@@ -183,7 +183,7 @@ namespace TelvoLio.Core.UI
             }
 
             // This is the same as OpenImportReport except for the string resource passed in.
-            ImportReport importedData = new ImportReport(SessionInfo.FflNumber, SessionInfo.CurrentUser, StringResources.GetString(323177));
+            TelvoLio.ImportDated.ImportDatedReport importedData = new TelvoLio.ImportDated.ImportDatedReport(Global._FullFFL, Global._StoreInfoDT, StringResources.GetString(323177));
             importedData.MdiParent = this;
             importedData.WindowState = FormWindowState.Maximized;
             importedData.Show();
@@ -199,7 +199,7 @@ namespace TelvoLio.Core.UI
             foreach (Form childForm in Application.OpenForms)
             {
                 //If so, bring to focus and return
-                if (childForm.GetType().Equals(typeof(ImportReport)))
+                if (childForm.GetType().Equals(typeof(TelvoLio.ImportDated.ImportDatedReport)))
                 {
                     childForm.BringToFront();
                     return;
@@ -208,7 +208,7 @@ namespace TelvoLio.Core.UI
 
             // This is the same as OpenImportReport except for the string resource passed in. No
             // date range is asked for.
-            ImportReport exportedData = new ImportReport(SessionInfo.FflNumber, SessionInfo.CurrentUser, StringResources.GetString(323190));
+            TelvoLio.ImportDated.ImportDatedReport exportedData = new TelvoLio.ImportDated.ImportDatedReport(Global._FullFFL, Global._StoreInfoDT, StringResources.GetString(323190));
             exportedData.MdiParent = this;
             exportedData.WindowState = FormWindowState.Maximized;
             exportedData.Show();
@@ -231,7 +231,7 @@ namespace TelvoLio.Core.UI
                 }
             }
 
-            ImportDatedReport exportedData = new ImportDatedReport(SessionInfo.FflNumber, SessionInfo.CurrentUser, StringResources.GetString(322966));
+            ImportDatedReport exportedData = new ImportDatedReport(Global._FullFFL, Global._StoreInfoDT, StringResources.GetString(322966));
             exportedData.MdiParent = this;
             exportedData.WindowState = FormWindowState.Maximized;
 
@@ -273,7 +273,7 @@ namespace TelvoLio.Core.UI
             }
 
             // This is the same flow as OpenImportDatedReport with a different string resource.
-            ImportDatedReport exportedData = new ImportDatedReport(SessionInfo.FflNumber, SessionInfo.CurrentUser, StringResources.GetString(323177));
+            ImportDatedReport exportedData = new ImportDatedReport(Global._FullFFL, Global._StoreInfoDT, StringResources.GetString(323177));
             exportedData.MdiParent = this;
             exportedData.WindowState = FormWindowState.Maximized;
 
@@ -313,7 +313,7 @@ namespace TelvoLio.Core.UI
             }
 
             // This is the same flow as OpenImportDatedReport with a different string resource.
-            ImportDatedReport exportedData = new ImportDatedReport(SessionInfo.FflNumber, SessionInfo.CurrentUser, StringResources.GetString(323190));
+            ImportDatedReport exportedData = new ImportDatedReport(Global._FullFFL, Global._StoreInfoDT, StringResources.GetString(323190));
             exportedData.MdiParent = this;
             exportedData.WindowState = FormWindowState.Maximized;
 

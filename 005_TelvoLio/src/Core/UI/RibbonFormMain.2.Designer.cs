@@ -200,7 +200,7 @@ namespace TelvoLio.Core.UI
 					(enumerator as IDisposable).Dispose();
 				}
 			}
-			TelvoLio.Consignment.ConsignmentManager consignmentManager = new TelvoLio.Consignment.ConsignmentManager(IsDisPosition: IntConstants.GetFlag(91396) != 0);
+			TelvoLio.Consignment.ConsignmentManager consignmentManager = new TelvoLio.Consignment.ConsignmentManager(FromAcquire: IntConstants.GetFlag(91396) != 0);
 			consignmentManager.MdiParent = this;
 			consignmentManager.WindowState = (FormWindowState)IntConstants.GetFlag(91400);
 			consignmentManager.Show();

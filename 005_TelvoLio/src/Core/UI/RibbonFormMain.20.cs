@@ -59,14 +59,14 @@ namespace TelvoLio.Core.UI
                             return;
                         }
                     }
-                    var f = new Inquiry(DataAccess.UserName, DataAccess.UserZip, DataAccess.UserSeq);
+                    var f = new Inquiry(Global._UseDROS, Global.Restored, Global._DYMO);
                     f.MdiParent = this;
                     f.WindowState = FormWindowState.Maximized;
                     f.Show();
                 }
                 else
                 {
-                    var f = new OldInquiry(DataAccess.UserName, DataAccess.UserZip, DataAccess.UserSeq);
+                    var f = new OldInquiry(Global._UseDROS, Global.Restored, Global._DYMO);
                     f.MdiParent = this;
                     f.WindowState = FormWindowState.Maximized;
                     f.Show();
@@ -139,19 +139,16 @@ namespace TelvoLio.Core.UI
             Cursor.Current = Cursors.WaitCursor;
             foreach (Form form in Application.OpenForms)
             {
-                if (form.GetType() == typeof(VendorReferenceReport))
+                if (form.GetType() == typeof(TelvoLio.VendorReport.ReferenceReport))
                 {
                     form.Activate();
                     return;
                 }
             }
-            var vrf = new VendorReferenceReport(DataAccess.UserZip, DataAccess.UserSeq, DataAccess.UserId);
+            var vrf = new TelvoLio.VendorReport.ReferenceReport(Global.Restored, Global._DYMO, Global._machine_id);
             vrf.MdiParent = this;
             vrf.WindowState = FormWindowState.Maximized;
             vrf.Show();
-            // As with the chart screen, the charts load only after the window has been shown and
-            // maximized.
-            vrf.LoadCharts();
             applicationButton.Visible = false;
         }
 

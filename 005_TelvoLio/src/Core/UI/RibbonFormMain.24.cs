@@ -41,7 +41,7 @@ namespace TelvoLio.Core.UI
                     return;
                 }
             }
-            NFAManager nFAManager = new NFAManager();
+            NFAManager nFAManager = new NFAManager(Global._Manufacturing);
             nFAManager.MdiParent = this;
             nFAManager.WindowState = FormWindowState.Maximized;
             nFAManager.Show();
@@ -64,7 +64,7 @@ namespace TelvoLio.Core.UI
                     return;
                 }
             }
-            LEOSearchForm lEOSearchForm = new LEOSearchForm();
+            LEOSearchForm lEOSearchForm = new LEOSearchForm(Global._Connected);
             lEOSearchForm.MdiParent = this;
             lEOSearchForm.WindowState = FormWindowState.Maximized;
             lEOSearchForm.Show();
@@ -94,7 +94,7 @@ namespace TelvoLio.Core.UI
                 // The four bound-book handlers differ only in the string resource id passed last.
                 // The start and end dates are the date pickers' Text, not DateTime values.
                 // SelectedValue must be non-null, or ToString throws before the form exists.
-                ReportNFAEllavan rptForm = new ReportNFAEllavan(dtpStartDate.Text, dtpEndDate.Text, cbLocationsReport.SelectedValue.ToString(), StringResources.GetString(322966));
+                ReportNFAEllavan rptForm = new ReportNFAEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, StringResources.GetString(322966));
                 rptForm.MdiParent = this;
                 rptForm.WindowState = FormWindowState.Maximized;
                 rptForm.Show();
@@ -122,7 +122,7 @@ namespace TelvoLio.Core.UI
                     return;
                 }
             }
-            ReportNFAEllavan rptForm = new ReportNFAEllavan(dtpStartDate.Text, dtpEndDate.Text, cbLocationsReport.SelectedValue.ToString(), StringResources.GetString(323177));
+            ReportNFAEllavan rptForm = new ReportNFAEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, StringResources.GetString(323177));
             rptForm.MdiParent = this;
             rptForm.WindowState = FormWindowState.Maximized;
             rptForm.Show();
@@ -142,7 +142,7 @@ namespace TelvoLio.Core.UI
                         return;
                     }
                 }
-                ReportNFAEllavan rptForm = new ReportNFAEllavan(dtpStartDate.Text, dtpEndDate.Text, cbLocationsReport.SelectedValue.ToString(), StringResources.GetString(323190));
+                ReportNFAEllavan rptForm = new ReportNFAEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, StringResources.GetString(323190));
                 rptForm.MdiParent = this;
                 rptForm.WindowState = FormWindowState.Maximized;
                 rptForm.Show();
@@ -165,7 +165,7 @@ namespace TelvoLio.Core.UI
                         return;
                     }
                 }
-                ReportNFAEllavan rptForm = new ReportNFAEllavan(dtpStartDate.Text, dtpEndDate.Text, cbLocationsReport.SelectedValue.ToString(), StringResources.GetString(323199));
+                ReportNFAEllavan rptForm = new ReportNFAEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, StringResources.GetString(323199));
                 rptForm.MdiParent = this;
                 rptForm.WindowState = FormWindowState.Maximized;
                 rptForm.Show();
@@ -189,14 +189,14 @@ namespace TelvoLio.Core.UI
                 {
                     // The dated report is tracked separately from ReportNFAEllavan, so the two
                     // can be open at once.
-                    if (form.GetType() == typeof(ReportDatedNFAEllavan))
+                    if (form.GetType() == typeof(TelvoLio.StandardDated.ReportDatedEllavan))
                     {
                         form.Activate();
                         return;
                     }
                 }
                 // Resource id 322966 is the same one OpenEllavan uses.
-                ReportDatedNFAEllavan reportDatedNFAEllavan = new ReportDatedNFAEllavan(dtpStartDate.Text, dtpEndDate.Text, cbLocationsReport.SelectedValue.ToString(), StringResources.GetString(322966));
+                TelvoLio.StandardDated.ReportDatedEllavan reportDatedNFAEllavan = new TelvoLio.StandardDated.ReportDatedEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, true, StringResources.GetString(322966));
                 reportDatedNFAEllavan.MdiParent = this;
                 reportDatedNFAEllavan.WindowState = FormWindowState.Maximized;
                 bool closeForm;

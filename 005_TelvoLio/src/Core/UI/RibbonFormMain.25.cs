@@ -40,7 +40,7 @@ namespace TelvoLio.Core.UI
 			{
 				foreach (Form form in Application.OpenForms)
 				{
-					if (form.GetType() == typeof(ReportDatedNFAEllavan))
+					if (form.GetType() == typeof(TelvoLio.StandardDated.ReportDatedEllavan))
 					{
 						form.Activate();
 						return;
@@ -48,7 +48,7 @@ namespace TelvoLio.Core.UI
 				}
 				// The report is built before the dialog runs. A cancelled dialog therefore has to
 				// dispose it rather than just skip it.
-				ReportDatedNFAEllavan reportDatedNFAEllavan = new ReportDatedNFAEllavan(Globals.firearmsdata, Globals.pendingCommitmentsData, Globals.AdditionalMISCreceipttypes, "Current Dated NFA Ellavan");
+				TelvoLio.StandardDated.ReportDatedEllavan reportDatedNFAEllavan = new TelvoLio.StandardDated.ReportDatedEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, true);
 				reportDatedNFAEllavan.MdiParent = this;
 				reportDatedNFAEllavan.WindowState = FormWindowState.Normal;
 
@@ -100,13 +100,13 @@ namespace TelvoLio.Core.UI
 			{
 				foreach (Form form in Application.OpenForms)
 				{
-					if (form.GetType() == typeof(ReportDatedNFAEllavan))
+					if (form.GetType() == typeof(TelvoLio.StandardDated.ReportDatedEllavan))
 					{
 						form.Activate();
 						return;
 					}
 				}
-				ReportDatedNFAEllavan reportDatedNFAEllavan = new ReportDatedNFAEllavan(Globals.firearmsdata, Globals.pendingCommitmentsData, Globals.AdditionalMISCreceipttypes, "Manufacturer's Ellavan");
+				TelvoLio.StandardDated.ReportDatedEllavan reportDatedNFAEllavan = new TelvoLio.StandardDated.ReportDatedEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, true);
 				reportDatedNFAEllavan.MdiParent = this;
 				reportDatedNFAEllavan.WindowState = FormWindowState.Normal;
 

@@ -33,7 +33,7 @@ namespace TelvoLio.Core.UI
                 }
             }
 
-            var frm = new ReportSMEllavan(UserID, UserName, userAccessLevel, licenseNum, FullReportMode);
+            var frm = new ReportSMEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false, FullReportMode);
             frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
@@ -55,7 +55,7 @@ namespace TelvoLio.Core.UI
                 }
             }
 
-            var frm = new ReportSMDatedEllavan(UserID, UserName, userAccessLevel, licenseNum, AcquisitionsReportMode);
+            var frm = new ReportSMDatedEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false, AcquisitionsReportMode);
             frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             bool closeForm;
@@ -87,7 +87,7 @@ namespace TelvoLio.Core.UI
                 }
             }
 
-            var frm = new ReportSMDatedEllavan(UserID, UserName, userAccessLevel, licenseNum, DispositionsReportMode);
+            var frm = new ReportSMDatedEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false, DispositionsReportMode);
             frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             bool closeForm;
@@ -119,7 +119,7 @@ namespace TelvoLio.Core.UI
                 }
             }
 
-            var frm = new ReportSMDatedEllavan(UserID, UserName, userAccessLevel, licenseNum, FullReportMode);
+            var frm = new ReportSMDatedEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false, FullReportMode);
             frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             bool closeForm;
@@ -151,7 +151,7 @@ namespace TelvoLio.Core.UI
                 }
             }
 
-            var frm = new ExportEllavan(UserID, UserName, AcquisitionsReportMode);
+            var frm = new ExportEllavan(Global._FullFFL, Global._StoreInfoDT, AcquisitionsReportMode);
             frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
@@ -172,7 +172,7 @@ namespace TelvoLio.Core.UI
                 }
             }
 
-            var frm = new ExportEllavan(UserID, UserName, DispositionsReportMode);
+            var frm = new ExportEllavan(Global._FullFFL, Global._StoreInfoDT, DispositionsReportMode);
             frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
@@ -192,7 +192,7 @@ namespace TelvoLio.Core.UI
                 }
             }
 
-            var frm = new ExportEllavan(UserID, UserName, FullReportMode);
+            var frm = new ExportEllavan(Global._FullFFL, Global._StoreInfoDT, FullReportMode);
             frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
@@ -212,7 +212,7 @@ namespace TelvoLio.Core.UI
                 }
             }
 
-            var frm = new ExportDatedEllavan(UserID, UserName, AcquisitionsReportMode);
+            var frm = new ExportDatedEllavan(Global._FullFFL, Global._StoreInfoDT, AcquisitionsReportMode);
             frm.MdiParent = this;
             frm.WindowState = FormWindowState.Maximized;
             bool closeForm;

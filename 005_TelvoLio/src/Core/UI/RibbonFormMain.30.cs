@@ -65,7 +65,7 @@ namespace TelvoLio.Core.UI
 									if (File.Exists(caption + StringResources.GetString(334293)))
 										File.Delete(caption + StringResources.GetString(334293));
 
-									DownloadFile(StringResources.GetString(334141) + updateFolder + StringResources.GetString(334318), caption + StringResources.GetString(334293));
+									FileDownload(StringResources.GetString(334141) + updateFolder + StringResources.GetString(334318), caption + StringResources.GetString(334293));
 
 									foreach (var line in File.ReadLines(caption + StringResources.GetString(334293)))
 									{
@@ -146,7 +146,7 @@ namespace TelvoLio.Core.UI
 
 								if (localHash == remoteHash)
 								{
-									DownloadFile(hashBaseUrl + Path.GetFileName(localFile), footerText + Path.GetFileName(localFile));
+									FileDownload(hashBaseUrl + Path.GetFileName(localFile), footerText + Path.GetFileName(localFile));
 									var downloadedHash = ComputeFileHash(footerText + Path.GetFileName(localFile), MD5.Create());
 
 									if (string.Equals(remoteHash, downloadedHash))

@@ -1,5 +1,5 @@
 // The main window's view: the ribbon with one command per handler, grouped by what each opens,
-// the status strip, the report range controls, and the timers and workers with their handlers.
+// the status strip, and the timers and workers with their handlers.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -151,10 +151,6 @@ namespace TelvoLio.Core.UI
         private ButtonItem buttonShowInfoDialog;
         private ButtonItem buttonShowProductInfo;
         private ButtonItem buttonShowVersionsDialog;
-        private DateTimePicker dtpStartDate;
-        private DateTimePicker dtpEndDate;
-        private ComboBox cbLocationsReport;
-        private Panel panelReportRange;
         private SwitchButton switchLayoutSetting;
         private SwitchButton switchStatusSetting;
 
@@ -563,10 +559,6 @@ namespace TelvoLio.Core.UI
             buttonShowInfoDialog = new ButtonItem();
             buttonShowProductInfo = new ButtonItem();
             buttonShowVersionsDialog = new ButtonItem();
-            dtpStartDate = new DateTimePicker();
-            dtpEndDate = new DateTimePicker();
-            cbLocationsReport = new ComboBox();
-            panelReportRange = new Panel();
             switchLayoutSetting = new SwitchButton();
             switchStatusSetting = new SwitchButton();
             MainRibbon.SuspendLayout();
@@ -771,24 +763,6 @@ namespace TelvoLio.Core.UI
             AddBar(ribbonPanelAdmin, ribbonBarHelp, "Help", buttonHelpButton_Click, buttonShowHelpForm, buttonOpenHelpResources, buttonShowStartupArgumentNotice, buttonShowInfoDialog, buttonShowProductInfo, buttonShowVersionsDialog);
             AddTab(mainTab, ribbonPanelAdmin, "Help");
 
-            // Report range read by the NFA book commands.
-            dtpStartDate.Format = DateTimePickerFormat.Short;
-            dtpStartDate.Location = new Point(6, 6);
-            dtpStartDate.Width = 110;
-            dtpEndDate.Format = DateTimePickerFormat.Short;
-            dtpEndDate.Location = new Point(6, 32);
-            dtpEndDate.Width = 110;
-            cbLocationsReport.DropDownStyle = ComboBoxStyle.DropDownList;
-            cbLocationsReport.Location = new Point(6, 58);
-            cbLocationsReport.Width = 110;
-            panelReportRange.Controls.Add(dtpStartDate);
-            panelReportRange.Controls.Add(dtpEndDate);
-            panelReportRange.Controls.Add(cbLocationsReport);
-            panelReportRange.Dock = DockStyle.Left;
-            panelReportRange.Width = 124;
-            ribbonPanelNfa.Controls.Add(panelReportRange);
-            panelReportRange.BringToFront();
-
             // Ribbon
             MainRibbon.Dock = DockStyle.Top;
             MainRibbon.Height = 150;
@@ -847,6 +821,7 @@ namespace TelvoLio.Core.UI
             BackgroundWorkerSecondary.WorkerSupportsCancellation = true;
             BackgroundWorkerSecondary.DoWork += new DoWorkEventHandler(RunBackgroundCheck);
             BackgroundWorkerSecondary.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnBackgroundWorkCompleted);
+            CheckTimer.Tick += new EventHandler(CheckTimerTick);
             pollTimer.Tick += new EventHandler(CheckTimerTick);
             BackgroundWorkerTertiary.WorkerSupportsCancellation = true;
             BackgroundWorkerTertiary.DoWork += new DoWorkEventHandler(CheckWorkerDoWork);
@@ -889,14 +864,26 @@ namespace TelvoLio.Core.UI
             PerformLayout();
         }
 
+        /// <summary>The ribbon commands by name, for windows that offer the same commands (Welcome).</summary>
+        private readonly System.Collections.Generic.Dictionary<string, ButtonItem> commands = new System.Collections.Generic.Dictionary<string, ButtonItem>();
+
         /// <summary>Sets up a ribbon command: its name, text and the handler its click runs.</summary>
-        private static ButtonItem CommandButton(ButtonItem button, string name, string text, EventHandler handler)
+        private ButtonItem CommandButton(ButtonItem button, string name, string text, EventHandler handler)
         {
             button.Name = name;
             button.Text = text;
             button.ButtonStyle = eButtonStyle.ImageAndText;
             button.Click += handler;
+            commands[name] = button;
             return button;
+        }
+
+        /// <summary>Runs the ribbon command of that name, as a click on its button does.</summary>
+        internal void RunCommand(string name)
+        {
+            ButtonItem button;
+            if (commands.TryGetValue(name, out button) && button.Visible && button.Enabled)
+                button.RaiseClick();
         }
 
         /// <summary>Puts a bar with its items on a tab's panel, each bar to the right of the ones before it.</summary>

@@ -134,7 +134,7 @@ public partial class RibbonFormMain : RibbonForm
 		var backup2 = backup;
 		var device = new BackupDeviceItem(backUpFile, DeviceType.File);
 		backup2.Devices.Add(device);
-		backup2.TruncateTransactionLog = BackupTruncateLogType.Truncate;
+		backup2.LogTruncation = BackupTruncateLogType.Truncate;
 		try
 		{
 			backup2.SqlBackup(server);

@@ -1,6 +1,4 @@
 using TelvoLio.Core;
-using TelvoLio.NFA.Import;
-using TelvoLio.NFA.Models;
 using System.Windows.Forms;
 
 namespace TelvoLio.AssemblyAcquire

@@ -7,6 +7,8 @@ namespace TelvoLio.AssemblyDispose
 	using global::DevComponents.DotNetBar;
 	using global::TelvoLio.NFA;
 	using ResourceStrings = global::DataAccess.ResourceStrings;
+	using EnumeratorCurrent = global::DataAccess.EnumeratorCurrent;
+	using SingletonHolder119 = global::DataAccess.SingletonHolder119;
 
 	public partial class AssemblyDisposition : OfficeForm
 	{

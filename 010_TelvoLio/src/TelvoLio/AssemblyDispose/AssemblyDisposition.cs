@@ -16,6 +16,7 @@ using TelvoLio.Utility;
 namespace TelvoLio.AssemblyDispose
 {
     using DataAccess = global::DataAccess;
+    using ResourceStrings = global::DataAccess.ResourceStrings;
     public partial class AssemblyDisposition : OfficeForm
     {
         private FMask disposeForm;

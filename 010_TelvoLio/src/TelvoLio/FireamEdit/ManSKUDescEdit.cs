@@ -3,11 +3,9 @@ using DataAccess;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using TelvoLio.Utility;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar;
 using TelvoLio.Core;
-using TelvoLio.Dapper;
 using DevComponents.DotNetBar.SuperGrid.Style;
 
 namespace TelvoLio.FireamEdit

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.ComponentModel.Design;
-using TelvoLio.Utility;
 
 namespace TelvoLio.ManControls
 {

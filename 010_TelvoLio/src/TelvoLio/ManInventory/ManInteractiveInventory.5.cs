@@ -1,10 +1,8 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using TelvoLio;
-using TelvoLio.Dapper;
 using TelvoLio.NFA;
 using TelvoLio.Properties;
-using TelvoLio.Utility;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
-using TelvoLio.Core.Data;
 using GenericParsing;
 using Singletons;
 

@@ -11,7 +11,6 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Dapper;
 using Singletons;
 
 namespace TelvoLio.Controls

@@ -4,8 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using TelvoLio.Dapper;
-using TelvoLio.LogDB;
 using System.IO;
 
 namespace TelvoLio.GraphicsDB

@@ -13,7 +13,6 @@ using DevComponents.DotNetBar.SuperGrid.Style;
 using DevComponents.DotNetBar.Validator;
 using OfficeOpenXml;
 using OfficeOpenXml.Table;
-using TelvoLio.Utility;
 using TelvoLio.WebHelp;
 using TelvoLio.Core;
 using Singletons;

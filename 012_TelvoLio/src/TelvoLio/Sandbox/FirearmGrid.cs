@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using FFLPortal.Windows;
 using DevComponents.DotNetBar.SuperGrid;
 namespace TelvoLio.Sandbox
 {

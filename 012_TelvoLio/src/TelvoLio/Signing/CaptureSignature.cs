@@ -1,6 +1,6 @@
 using DevComponents.DotNetBar;
-using TelvoLio.App_Code;
 using TelvoLio.Controls;
+using TextBoxBase = TelvoLio.Controls.TextBoxBase;
 using TelvoLio.Models;
 using Singletons;
 using System;

@@ -1,5 +1,4 @@
 using TelvoLio.Core;
-using SigPlusNET;
 using System.Runtime.Remoting;
 using static System.Net.WebRequestMethods;
 

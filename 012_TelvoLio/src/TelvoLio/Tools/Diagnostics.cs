@@ -7,7 +7,6 @@ using System.Net.NetworkInformation;
 using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.Utility;
 using Singletons;
 
 namespace TelvoLio.Tools

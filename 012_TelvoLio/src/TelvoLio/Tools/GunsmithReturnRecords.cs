@@ -1,10 +1,6 @@
 #region References
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
-using EPPlusReport;
-using TelvoLio.Gunsmithing;
-using TelvoLio.ToolsPipe;
-using TelvoLio.Utility;
 using System;
 using System.Collections.Generic;
 using System.Data;

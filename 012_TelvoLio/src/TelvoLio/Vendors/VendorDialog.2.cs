@@ -1,6 +1,4 @@
 #pragma warning disable CS0108
-using TelvoLio.Dapper;
-using TelvoLio.Win.Data;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -8,6 +8,7 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Validator;
 using DevComponents.Editors.DateTimeAdv;
 using TelvoLio.Controls;
+using TextBoxBase = TelvoLio.Controls.TextBoxBase;
 using Singletons;
 
 namespace TelvoLio.Vendors

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using TelvoLio;
 using TelvoLio.Controls;
-using TelvoLio.Data;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 

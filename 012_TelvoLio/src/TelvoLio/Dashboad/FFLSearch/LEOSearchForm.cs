@@ -1,13 +1,7 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
-using TelvoLio.Core.Data;
-using TelvoLio.Core.Help;
-using TelvoLio.Core.Helper;
-using TelvoLio.Data.Modules.FFLSearch;
-using TelvoLio.Data.Setting;
 
-using TelvoLio.Utility.TelvoLio;
 using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;

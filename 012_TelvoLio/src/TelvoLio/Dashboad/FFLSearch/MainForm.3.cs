@@ -9,9 +9,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 
 
-using TelvoLio.Core.Interface;
-using TelvoLio.Core.Printing;
-using TelvoLio.Utility;
 #region GMAP
 using GMap.NET;
 using GMap.NET.WindowsForms;

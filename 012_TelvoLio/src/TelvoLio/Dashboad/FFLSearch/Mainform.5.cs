@@ -5,7 +5,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using TelvoLio.ATF;
-using TelvoLio.FFLSearch;
 
 namespace TelvoLio.Dashboad.FFLSearch
 {

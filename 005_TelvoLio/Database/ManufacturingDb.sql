@@ -1,0 +1,79 @@
+-- Schema of the `ManufacturingDb` catalog: 010_TelvoLio's SqlDataAccess opens every session there
+-- (ChangeDatabase("ManufacturingDb")) for the work table, the process flow and the invoices.
+-- Batches are separated by GO lines.
+
+CREATE TABLE dbo.[WORK_TABLE] (
+    [WORK_TABLE_ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ENTRY_ID] int NULL,
+    [BATCH_AV] nvarchar(255) NULL,
+    [LOT_AV] nvarchar(255) NULL,
+    [INVENTORY_FILE_ID] nvarchar(255) NULL,
+    [KIT_CODE_AV] nvarchar(255) NULL,
+    [STAGER_ID] nvarchar(255) NULL,
+    [ITEM_ID_AV] nvarchar(255) NULL,
+    [ITEM_DESC_AV] nvarchar(255) NULL,
+    [JOB_CODE_AV] nvarchar(255) NULL,
+    [INVENTORY_QTY] nvarchar(255) NULL,
+    [QTY_PER_KIT] nvarchar(255) NULL,
+    [KIT_QTY] nvarchar(255) NULL,
+    [ITEM_TYPE] nvarchar(255) NULL,
+    [BIN_TYPE] nvarchar(255) NULL,
+    [WEIGHING_FLAG] nvarchar(255) NULL,
+    [WHSE_ID] nvarchar(255) NULL,
+    [REFERENCE_AV] nvarchar(255) NULL,
+    [COMMENT_AV] nvarchar(255) NULL,
+    [STAGE_DATE] int NULL,
+    [STATUS] nvarchar(255) NULL,
+    [PICKED_FLAG] nvarchar(255) NULL,
+    [PRINTED_FLAG] nvarchar(255) NULL,
+    [ISSUED_FLAG] nvarchar(255) NULL,
+    [REMAINING_QTY] nvarchar(255) NULL,
+    [ENTRY_LOT] int NULL
+);
+GO
+
+CREATE TABLE dbo.[Mfg_ProcessFlow] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [InvoiceID] int NULL,
+    [RollID] int NULL,
+    [Step] nvarchar(255) NULL,
+    [Status] nvarchar(255) NULL,
+    [lAuto] int NULL
+);
+GO
+
+CREATE TABLE dbo.[Mfg_Invoice] (
+    [RollID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Company] nvarchar(255) NULL,
+    [FFL] nvarchar(255) NULL,
+    [InvoiceDate] datetime NULL,
+    [workType] nvarchar(255) NULL
+);
+GO
+
+CREATE TABLE dbo.[Mfg_InvoiceHist] (
+    [RollID] int NOT NULL PRIMARY KEY,
+    [Company] nvarchar(255) NULL,
+    [FFL] nvarchar(255) NULL,
+    [InvoiceDate] datetime NULL,
+    [workType] nvarchar(255) NULL
+);
+GO
+
+CREATE PROCEDURE dbo.[spMfgProcessFlow_Select]
+    @InvoiceID int
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT * FROM dbo.[Mfg_ProcessFlow] WHERE [InvoiceID] = @InvoiceID;
+END
+GO
+
+CREATE PROCEDURE dbo.[spMfgProcessFlow_DeleteForInvoice]
+    @InvoiceID int
+AS
+BEGIN
+    SET NOCOUNT ON;
+    DELETE FROM dbo.[Mfg_ProcessFlow] WHERE [InvoiceID] = @InvoiceID;
+END
+GO

@@ -1,0 +1,28 @@
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+
+namespace TelvoLio.FireamEdit
+{
+    /// <summary>
+    /// The "CFD" window opened from the main window. The project holds no more of it than its
+    /// callers show (constructor, Show); its content is still to be written.
+    /// </summary>
+    public class CFDEdit : OfficeForm
+    {
+        public CFDEdit()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+            ClientSize = new Size(800, 560);
+            Name = "CFDEdit";
+            StartPosition = FormStartPosition.CenterParent;
+            Text = "CFD";
+            ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace DataAccess
+{
+    // Helper call: sets the value of a command parameter.
+    internal static class InstanceHolder122
+    {
+        public static void Invoke(SqlParameter parameter, object value) => parameter.Value = value;
+        public static void c65b74b6c807321bdb9bcf4bd96232f9a(SqlParameter parameter, object value) => parameter.Value = value;
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace DataAccess
+{
+    // Helper call: adds a parameter to a command's parameter collection.
+    internal static class Singleton052
+    {
+        public static SqlParameter Invoke(SqlParameterCollection parameters, SqlParameter parameter) => parameters.Add(parameter);
+        public static SqlParameter c65b74b6c807321bdb9bcf4bd96232f9a(SqlParameterCollection parameters, SqlParameter parameter) => parameters.Add(parameter);
+    }
+}

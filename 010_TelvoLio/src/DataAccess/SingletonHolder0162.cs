@@ -1,0 +1,14 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace DataAccess
+{
+    // Helper call: a new parameter of a name and database type.
+    internal static class SingletonHolder0162
+    {
+        public static SqlParameter Create(string name, SqlDbType type) => new SqlParameter(name, type);
+        public static SqlParameter c8cd5423c65935eecadbc313423cb9d11(string name, SqlDbType type) => new SqlParameter(name, type);
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace DataAccess
+{
+    // Helper call: the named parameter of a parameter collection.
+    internal static class SingletonHolder0713
+    {
+        public static SqlParameter Invoke(SqlParameterCollection parameters, string name) => parameters[name];
+        public static SqlParameter c65b74b6c807321bdb9bcf4bd96232f9a(SqlParameterCollection parameters, string name) => parameters[name];
+    }
+}

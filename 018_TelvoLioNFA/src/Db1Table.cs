@@ -1,0 +1,10 @@
+using System;
+
+namespace TelvoLio.NFA
+{
+    // Helper call: runs an update statement (DBConnect.DoUpdate).
+    internal static class Db1Table
+    {
+        public static void Write(DBConnect database, string query, int paraInt1, string paraString1, bool paraBool) => database.DoUpdate(query, paraInt1, paraString1, paraBool);
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using TelvoLio.WebHelp;
+
+namespace TelvoLio.NFA
+{
+    // Helper call: sets the help window's topic.
+    internal static class FormOwnerSetter
+    {
+        public static void Invoke(HelpForm form, string topic) => form.HelpTopic = topic;
+    }
+}
