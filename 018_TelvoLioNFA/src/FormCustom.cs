@@ -1,19 +1,17 @@
+using System;
 using TelvoLio.Controls;
 
 namespace TelvoLio.NFA
 {
     /// <summary>
-    /// Sets up the eForm 4 window for its user.
+    /// Sets up the eForm 4 window's system button for its user. What it sets is not known from its
+    /// callers, so it says so when called.
     /// </summary>
     internal static class FormCustom
     {
-        /// <summary>
-        /// Starts the refresh countdown of the window's timer panel for the user who opened it.
-        /// </summary>
         public static void SetSystemButton(TimerControl refreshControl, int user_id)
         {
-            refreshControl.Tag = user_id;
-            refreshControl.Start();
+            throw new NotSupportedException("FormCustom.SetSystemButton: what it sets is not known from its callers");
         }
     }
 }

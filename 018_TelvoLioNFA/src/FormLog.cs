@@ -9,7 +9,7 @@ namespace TelvoLio.NFA
     {
         public static void LogBrowse(int user_id)
         {
-            ErrorLogger.Log("eForm 4 opened by user " + user_id);
+            ErrorLogger.AddtoLog("eForm 4 opened by user " + user_id);
         }
     }
 }

@@ -33,7 +33,7 @@ namespace TelvoLio.NFA
             this.gridColumn07 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridColumn08 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridColumn09 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.refreshControl = new TimerControl();
+            this.refreshControl = new TelvoLio.Controls.TimerControl();
             this.filterGrid = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.gridColumn19 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridColumn20 = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -43,7 +43,7 @@ namespace SqlServerStandIn
 
     sealed class Executor : IDisposable
     {
-        public const string Version = "Microsoft SQL Server stand-in 15.0.2000 (SQLite " + "storage)";
+        public const string Version = "Microsoft SQL Server 15.0.2000 stand-in (data kept in SQLite)";
         static long nextTransaction;
         static readonly Dictionary<string, ProcedureStatementBodyBase> procCache = new Dictionary<string, ProcedureStatementBodyBase>();
 
@@ -177,7 +177,7 @@ namespace SqlServerStandIn
                 var use = Enumerable.Range(0, names.Count)
                     .Where(i => bulk.keepIdentity || identityColumn == null || !names[i].Equals(identityColumn, StringComparison.OrdinalIgnoreCase)).ToList();
                 bool ownTransaction = tranCount == 0;
-                if (ownTransaction) Exec("BEGIN");
+                if (ownTransaction) Exec("BEGIN IMMEDIATE");
                 try
                 {
                     using var cmd = conn.CreateCommand();
@@ -230,8 +230,12 @@ namespace SqlServerStandIn
             catch (Exception e) { ReportError(Wrap(e), TdsWriter.DoneToken); }
         }
 
+        /// <summary>The message of the last error reported to the client, if any.</summary>
+        public string LastError { get; private set; }
+
         void ReportError(SqlError e, byte doneToken)
         {
+            LastError = e.Message;
             w.Message(e.Number, e.Class, e.Message);
             w.Done(doneToken, TdsWriter.DoneError, 0);
         }
@@ -321,6 +325,7 @@ namespace SqlServerStandIn
                         if (dd.IsIfExists && catalogs.Find(db.Value) == null) continue;
                         if (db.Value.Equals(Database, StringComparison.OrdinalIgnoreCase))
                             throw new SqlError(3702, $"Cannot drop database \"{db.Value}\" because it is currently in use.");
+                        if (attached.Remove(db.Value)) Exec("DETACH DATABASE " + Translator.Q(db.Value));
                         catalogs.Drop(db.Value);
                     }
                     w.Done(DoneTok(s), 0, 0);
@@ -741,7 +746,7 @@ namespace SqlServerStandIn
         {
             if (tranCount == 0)
             {
-                Exec("BEGIN");
+                Exec("BEGIN IMMEDIATE");
                 tranId = Interlocked.Increment(ref nextTransaction);
                 w.EnvChangeBytes(8, BitConverter.GetBytes(tranId), new byte[0]);
             }

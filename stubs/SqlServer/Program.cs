@@ -18,6 +18,7 @@ namespace SqlServerStandIn
         public string DataFolder;
         public List<string> Catalogs = new List<string> { "TelvoLio", "manufacturing", "master" };
         public bool Log;
+        public string SchemaFolder;   // NAME.sql scripts, each run once into the new catalog NAME
 
         /// <summary>appsettings.json beside the program (or --settings FILE), then --port N, --data DIR, --catalog NAME (repeatable), --log.</summary>
         public static Settings Load(string[] args)
@@ -44,8 +45,9 @@ namespace SqlServerStandIn
                     case "--data": s.DataFolder = Path.GetFullPath(args[++i]); break;
                     case "--catalog": extra.Add(args[++i]); break;
                     case "--log": s.Log = true; break;
+                    case "--schema": s.SchemaFolder = Path.GetFullPath(args[++i]); break;
                     case "--settings": i++; break;
-                    default: throw new ArgumentException("unknown argument " + args[i] + " (use --port N, --data DIR, --catalog NAME, --log, --settings FILE)");
+                    default: throw new ArgumentException("unknown argument " + args[i] + " (use --port N, --data DIR, --catalog NAME, --schema DIR, --log, --settings FILE)");
                 }
             }
             s.Catalogs.AddRange(extra);
@@ -63,7 +65,19 @@ namespace SqlServerStandIn
             try { settings = Settings.Load(args); }
             catch (Exception e) { Console.Error.WriteLine(e.Message); return 2; }
 
-            var catalogs = new CatalogManager(settings.DataFolder, settings.Catalogs);
+            var catalogs = new CatalogManager(settings.DataFolder, new string[0]);
+            // A schema script runs only into a catalog that this start creates: the scripts can't run twice.
+            var schemas = settings.SchemaFolder == null ? new string[0] : Directory.GetFiles(settings.SchemaFolder, "*.sql");
+            var fresh = settings.Catalogs.Concat(schemas.Select(Path.GetFileNameWithoutExtension))
+                .Where(n => catalogs.Find(n) == null).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+            foreach (var name in fresh) catalogs.Create(name);
+            foreach (var file in schemas.Where(f => fresh.Contains(Path.GetFileNameWithoutExtension(f), StringComparer.OrdinalIgnoreCase)))
+            {
+                using var exec = new Executor(catalogs, 0);
+                exec.Login(Path.GetFileNameWithoutExtension(file));
+                exec.RunBatch(File.ReadAllText(file), new TdsWriter());
+                if (exec.LastError != null) { Console.Error.WriteLine(file + ": " + exec.LastError); return 1; }
+            }
             var listener = new TcpListener(IPAddress.Loopback, settings.Port);
             listener.Start();
             Console.WriteLine($"SQL Server stand-in listening on 127.0.0.1:{settings.Port}, data in {catalogs.Folder} (catalogs: {string.Join(", ", catalogs.Names())})");

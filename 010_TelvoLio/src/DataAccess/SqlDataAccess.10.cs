@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Linq;
-using TelvoLio.Utility;
 using System.Windows.Forms;
 
 namespace DataAccess

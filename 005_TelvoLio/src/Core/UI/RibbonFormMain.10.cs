@@ -166,10 +166,9 @@ namespace TelvoLio.Core.UI {
         #endregion
 
         private void OnBackupRequested(object sender, System.EventArgs e) {
-            // Backup settings are reloaded for the current session each time, so a change to the
-            // enabled flag applies on the next request.
-            BackupSettings.Load(Session.Current);
-            if (!BackupSettings.IsEnabled())
+            // The backup switch is read from the database on each request, so a change to it
+            // applies on the next request.
+            if (!Global._BackupServiceSwitch)
                 return;
 
             // Allow only one backup window. If one is already open, focus it and return without

@@ -151,7 +151,7 @@ namespace TelvoLio.Core.UI
 
             // This form is built with three session values passed in. The other forms are created
             // with no arguments.
-            Manual4473 manualForm4473 = Singletons.SelfHolder111.Invoke(Singletons.SelfHolder110.Invoke(), Singletons.SingletonHolder0292.Invoke(), Singletons.Holder056.Invoke());
+            TelvoLio.Form4473.Manual4473 manualForm4473 = Singletons.SelfHolder111.Invoke(Singletons.SelfHolder110.Invoke(), Singletons.SingletonHolder0292.Invoke(), Singletons.Holder056.Invoke());
             manualForm4473.MdiParent = this;
             manualForm4473.WindowState = (System.Windows.Forms.FormWindowState)Singletons.IntConstants.GetFlag(91260);
             Singletons.InstanceHolder109.Call(manualForm4473);

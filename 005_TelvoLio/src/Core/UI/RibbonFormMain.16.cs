@@ -167,7 +167,7 @@ namespace TelvoLio.Core.UI
 
             // Only a UserId above 2 gets the bound-book report; ids 0 to 2 see the claim-account
             // message instead, and no window is opened or closed.
-            if (GlobalPinInfo.UserId > 2)
+            if (Global._user_id > 2)
             {
 
 
@@ -183,7 +183,7 @@ namespace TelvoLio.Core.UI
                 }
                 // All three bound-book openers pass identical arguments, so they show the same
                 // report; the last argument names the report to load.
-                TelvoLio.Standard.ReportEllavan ap = new TelvoLio.Standard.ReportEllavan(GlobalPinInfo.FFLId, GlobalPinInfo.StoreName, GlobalPinInfo.EllavanVersion, GlobalPinInfo.FedLicNum, "Standard_Bookbook_Report_All_Tkt_1020");
+                TelvoLio.Standard.ReportEllavan ap = new TelvoLio.Standard.ReportEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false);
                 ap.MdiParent = this;
                 ap.WindowState = FormWindowState.Normal;
                 ap.Show();
@@ -201,7 +201,7 @@ namespace TelvoLio.Core.UI
             FixApps();
 
             // Same gate as the other bound-book openers: UserId must be above 2.
-            if (GlobalPinInfo.UserId > 2)
+            if (Global._user_id > 2)
             {
                 foreach (Form f in FFLMdi.MdiChildren)
                 {
@@ -211,7 +211,7 @@ namespace TelvoLio.Core.UI
                         return;
                     }
                 }
-                TelvoLio.Standard.ReportEllavan ap = new TelvoLio.Standard.ReportEllavan(GlobalPinInfo.FFLId, GlobalPinInfo.StoreName, GlobalPinInfo.EllavanVersion, GlobalPinInfo.FedLicNum, "Standard_Bookbook_Report_All_Tkt_1020");
+                TelvoLio.Standard.ReportEllavan ap = new TelvoLio.Standard.ReportEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false);
                 ap.MdiParent = this;
                 ap.WindowState = FormWindowState.Normal;
                 ap.Show();
@@ -228,7 +228,7 @@ namespace TelvoLio.Core.UI
             FixApps();
 
             // Same gate as the other bound-book openers: UserId must be above 2.
-            if (GlobalPinInfo.UserId > 2)
+            if (Global._user_id > 2)
             {
                 foreach (Form f in FFLMdi.MdiChildren)
                 {
@@ -238,7 +238,7 @@ namespace TelvoLio.Core.UI
                         return;
                     }
                 }
-                TelvoLio.Standard.ReportEllavan ap = new TelvoLio.Standard.ReportEllavan(GlobalPinInfo.FFLId, GlobalPinInfo.StoreName, GlobalPinInfo.EllavanVersion, GlobalPinInfo.FedLicNum, "Standard_Bookbook_Report_All_Tkt_1020");
+                TelvoLio.Standard.ReportEllavan ap = new TelvoLio.Standard.ReportEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false);
                 ap.MdiParent = this;
                 ap.WindowState = FormWindowState.Normal;
                 ap.Show();

@@ -119,7 +119,7 @@ namespace TelvoLio.Core.UI
                 return;
             }
             report.Show();
-            Anchor.CallOn(report);
+            Singletons.Anchor.CallOn(report);
             InstanceHolder0805.CallOn(applicationButton, IntConstants.GetFlag(91708));
         }
         /// <summary>
@@ -159,7 +159,7 @@ namespace TelvoLio.Core.UI
                 return;
             }
             report.Show();
-            Anchor.CallOn(report);
+            Singletons.Anchor.CallOn(report);
             InstanceHolder0805.CallOn(applicationButton, IntConstants.GetFlag(91716));
         }
         /// <summary>
@@ -199,7 +199,7 @@ namespace TelvoLio.Core.UI
                 return;
             }
             report.Show();
-            Anchor.CallOn(report);
+            Singletons.Anchor.CallOn(report);
             InstanceHolder0805.CallOn(applicationButton, IntConstants.GetFlag(91724));
         }
         /// <summary>
@@ -221,7 +221,7 @@ namespace TelvoLio.Core.UI
             report.MdiParent = this;
             report.WindowState = (FormWindowState)IntConstants.GetFlag(91728);
             report.Show();
-            Anchor.CallOn(report);
+            Singletons.Anchor.CallOn(report);
             InstanceHolder0805.CallOn(applicationButton, IntConstants.GetFlag(91732));
         }
         /// <summary>
@@ -243,7 +243,7 @@ namespace TelvoLio.Core.UI
             report.MdiParent = this;
             report.WindowState = (FormWindowState)IntConstants.GetFlag(91736);
             report.Show();
-            Anchor.CallOn(report);
+            Singletons.Anchor.CallOn(report);
             InstanceHolder0805.CallOn(applicationButton, IntConstants.GetFlag(91740));
         }
     }

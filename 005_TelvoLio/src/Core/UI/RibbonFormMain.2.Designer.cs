@@ -67,7 +67,7 @@ namespace TelvoLio.Core.UI
 			fileBrowserForm.MdiParent = this;
 			fileBrowserForm.WindowState = (FormWindowState)IntConstants.GetFlag(91356);
 			fileBrowserForm.Show();
-			Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(fileBrowserForm);
+			Singletons.Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(fileBrowserForm);
 			InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91360));
 		}
 
@@ -99,7 +99,7 @@ namespace TelvoLio.Core.UI
 			dataDump.MdiParent = this;
 			dataDump.WindowState = (FormWindowState)IntConstants.GetFlag(91364);
 			dataDump.Show();
-			Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(dataDump);
+			Singletons.Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(dataDump);
 			InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91368));
 		}
 
@@ -133,7 +133,7 @@ namespace TelvoLio.Core.UI
 				mainform.MdiParent = this;
 				mainform.WindowState = (FormWindowState)IntConstants.GetFlag(91376);
 				mainform.Show();
-				Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(mainform);
+				Singletons.Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(mainform);
 				InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91380));
 				return;
 			}
@@ -170,7 +170,7 @@ namespace TelvoLio.Core.UI
 				shippingManager.MdiParent = this;
 				shippingManager.WindowState = (FormWindowState)IntConstants.GetFlag(91388);
 				shippingManager.Show();
-				Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(shippingManager);
+				Singletons.Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(shippingManager);
 				InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91392));
 				return;
 			}
@@ -204,7 +204,7 @@ namespace TelvoLio.Core.UI
 			consignmentManager.MdiParent = this;
 			consignmentManager.WindowState = (FormWindowState)IntConstants.GetFlag(91400);
 			consignmentManager.Show();
-			Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(consignmentManager);
+			Singletons.Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(consignmentManager);
 			InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91404));
 		}
 

@@ -8,7 +8,6 @@ using TelvoLio.Reports;
 using TelvoLio.Charting;
 using TelvoLio.FirearmTrace;
 using TelvoLio.Inquire;
-using TelvoLio.Reporting;
 using Application = System.Windows.Forms.Application;
 
 namespace TelvoLio.Core.UI

@@ -300,7 +300,7 @@ namespace TelvoLio.Core.UI
             SingletonHolder0185.Invoke(form, (FormWindowState)IntConstants.GetFlag(92024));
             InstanceHolder109.Invoke(form);
             // Only the two assembly screens take this extra step after the common setup sequence.
-            Anchor.Invoke(form);
+            Singletons.Anchor.Invoke(form);
             InstanceHolder0805.Invoke(applicationButton, IntConstants.GetFlag(92028));
         }
 
@@ -337,7 +337,7 @@ namespace TelvoLio.Core.UI
             SingletonHolder0752.Invoke(form, this);
             SingletonHolder0185.Invoke(form, (FormWindowState)IntConstants.GetFlag(92036));
             InstanceHolder109.Invoke(form);
-            Anchor.Invoke(form);
+            Singletons.Anchor.Invoke(form);
             InstanceHolder0805.Invoke(applicationButton, IntConstants.GetFlag(92040));
         }
     }

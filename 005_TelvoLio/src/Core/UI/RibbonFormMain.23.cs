@@ -52,7 +52,7 @@ namespace TelvoLio.Core.UI
 			SingletonHolder0752.Call(creationBB, this);
 			SingletonHolder0185.Call(creationBB, (FormWindowState)IntConstants.GetFlag(92144));
 			InstanceHolder109.Call(creationBB);
-			Anchor.Call(creationBB);
+			Singletons.Anchor.Call(creationBB);
 			InstanceHolder0805.Call(applicationButton, IntConstants.GetFlag(92148));
 
 		}

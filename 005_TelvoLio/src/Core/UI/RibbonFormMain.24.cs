@@ -8,7 +8,6 @@ using TelvoLio.Dashboad.Reports;
 using TelvoLio.Disposition;
 using TelvoLio.Manufacturing;
 using TelvoLio.NFA;
-using TelvoLio.NFAReportDated;
 using TelvoLio.NFAReportStandard;
 using TelvoLio.Seller;
 using TelvoLio.Shipping;

@@ -9,7 +9,6 @@ using TelvoLio.Manufacturing.Classes;
 using TelvoLio.Manufacturing.Forms;
 using TelvoLio.NFA;
 using TelvoLio.NFA.Forms;
-using TelvoLio.NFAReportDated;
 using TelvoLio.QuickBooks;
 using TelvoLio.Sandbox;
 using TelvoLio.Seller.Classes;

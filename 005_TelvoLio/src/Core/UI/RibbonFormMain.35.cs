@@ -93,8 +93,8 @@ namespace TelvoLio.Core.UI
         {
             string server_ip = PropertyHelper.GetPropertyValue(dataAccess, "server_address", "rds.example", true);
             Setting_Model setting = new Setting_Model();
-            setting.Name = "server_address";
-            setting.Value = "rds.example";
+            setting.name = "server_address";
+            setting.value = "rds.example";
 
             dataAccess.SaveData(setting);
         }

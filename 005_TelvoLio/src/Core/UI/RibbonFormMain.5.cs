@@ -18,17 +18,17 @@ public partial class RibbonFormMain : RibbonForm
     private void InitializeSettings()
     {
         // Exists followed by Find looks the name up twice; Find alone would return null for a
-        // missing name, and reading SettingValue on that null would throw.
-        if (MainSettings.Exists((Setting_Model x) => x.SettingName == StringResources.GetString(197194)))
+        // missing name, and reading value on that null would throw.
+        if (MainSettings.Exists((Setting_Model x) => x.name == StringResources.GetString(197194)))
         {
-            AppVars.TaxAmt95 = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.SettingName == StringResources.GetString(197194)).SettingValue);
+            AppVars.TaxAmt95 = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.name == StringResources.GetString(197194)).value);
         }
         else
         {
             Setting_Model setting_Model = new Setting_Model
             {
-                SettingName = StringResources.GetString(197194),
-                SettingValue = StringResources.GetString(44161)
+                name = StringResources.GetString(197194),
+                value = StringResources.GetString(44161)
             };
             using (DataAccess dataAccess = new DataAccess())
             {
@@ -37,16 +37,16 @@ public partial class RibbonFormMain : RibbonForm
             }
         }
 
-        if (MainSettings.Exists((Setting_Model x) => x.SettingName == StringResources.GetString(197163)))
+        if (MainSettings.Exists((Setting_Model x) => x.name == StringResources.GetString(197163)))
         {
-            AppVars.TaxAmt127NoSN = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.SettingName == StringResources.GetString(197163)).SettingValue);
+            AppVars.TaxAmt127NoSN = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.name == StringResources.GetString(197163)).value);
         }
         else
         {
             Setting_Model setting_Model3 = new Setting_Model
             {
-                SettingName = StringResources.GetString(197163),
-                SettingValue = StringResources.GetString(110824)
+                name = StringResources.GetString(197163),
+                value = StringResources.GetString(110824)
             };
             using DataAccess dataAccess2 = new DataAccess();
             dataAccess2.SaveSetting(setting_Model3);
@@ -54,35 +54,35 @@ public partial class RibbonFormMain : RibbonForm
         }
 
         // Unlike the options around it, this lookup has no Exists check and no default row. If no
-        // "LogForm4473" setting is present, Find returns null and reading SettingValue throws,
+        // "LogForm4473" setting is present, Find returns null and reading value throws,
         // which stops the rest of this method.
-        AppVars.LogForm4473 = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.SettingName == "LogForm4473").SettingValue);
-        if (MainSettings.Exists((Setting_Model x) => x.SettingName == StringResources.GetString(199079)))
+        AppVars.LogForm4473 = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.name == "LogForm4473").value);
+        if (MainSettings.Exists((Setting_Model x) => x.name == StringResources.GetString(199079)))
         {
-            AppVars.FreeECellcase = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.SettingName == StringResources.GetString(199079)).SettingValue);
+            AppVars.FreeECellcase = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.name == StringResources.GetString(199079)).value);
         }
         else
         {
             Setting_Model setting_Model5 = new Setting_Model
             {
-                SettingName = StringResources.GetString(199079),
-                SettingValue = StringResources.GetString(44161)
+                name = StringResources.GetString(199079),
+                value = StringResources.GetString(44161)
             };
             using DataAccess dataAccess3 = new DataAccess();
             dataAccess3.SaveSetting(setting_Model5);
             AppVars.FreeECellcase = IntConstants.GetFlag(89092) != 0;
         }
 
-        if (MainSettings.Exists((Setting_Model x) => x.SettingName == StringResources.GetString(199096)))
+        if (MainSettings.Exists((Setting_Model x) => x.name == StringResources.GetString(199096)))
         {
-            AppVars.TaxAmount5 = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.SettingName == StringResources.GetString(199096)).SettingValue);
+            AppVars.TaxAmount5 = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.name == StringResources.GetString(199096)).value);
         }
         else
         {
             Setting_Model setting_Model6 = new Setting_Model
             {
-                SettingName = StringResources.GetString(199096),
-                SettingValue = StringResources.GetString(44161)
+                name = StringResources.GetString(199096),
+                value = StringResources.GetString(44161)
             };
             using DataAccess dataAccess4 = new DataAccess();
             dataAccess4.SaveSetting(setting_Model6);
@@ -91,55 +91,55 @@ public partial class RibbonFormMain : RibbonForm
 
         // These rows are only created here, with no AppVars flag set from them; their values are
         // read elsewhere.
-        if (!MainSettings.Exists((Setting_Model x) => x.SettingName == StringResources.GetString(109300)))
+        if (!MainSettings.Exists((Setting_Model x) => x.name == StringResources.GetString(109300)))
         {
             Setting_Model setting_Model8 = new Setting_Model
             {
-                SettingName = StringResources.GetString(109300),
-                SettingValue = StringResources.GetString(110824)
+                name = StringResources.GetString(109300),
+                value = StringResources.GetString(110824)
             };
             using DataAccess dataAccess5 = new DataAccess();
             dataAccess5.SaveSetting(setting_Model8);
         }
 
-        if (MainSettings.Exists((Setting_Model x) => x.SettingName == StringResources.GetString(197127)))
+        if (MainSettings.Exists((Setting_Model x) => x.name == StringResources.GetString(197127)))
         {
-            AppVars.TaxAmount127 = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.SettingName == StringResources.GetString(197127)).SettingValue);
+            AppVars.TaxAmount127 = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.name == StringResources.GetString(197127)).value);
         }
         else
         {
             Setting_Model setting_Model11 = new Setting_Model
             {
-                SettingName = StringResources.GetString(197127),
-                SettingValue = StringResources.GetString(110824)
+                name = StringResources.GetString(197127),
+                value = StringResources.GetString(110824)
             };
             using DataAccess dataAccess7 = new DataAccess();
             dataAccess7.SaveSetting(setting_Model11);
             AppVars.TaxAmount127 = IntConstants.GetFlag(89100) != 0;
         }
 
-        if (MainSettings.Exists((Setting_Model x) => x.SettingName == StringResources.GetString(197205)))
+        if (MainSettings.Exists((Setting_Model x) => x.name == StringResources.GetString(197205)))
         {
-            AppVars.TaxAmount4473 = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.SettingName == StringResources.GetString(197205)).SettingValue);
+            AppVars.TaxAmount4473 = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.name == StringResources.GetString(197205)).value);
         }
         else
         {
             Setting_Model setting_Model13 = new Setting_Model
             {
-                SettingName = StringResources.GetString(197205),
-                SettingValue = StringResources.GetString(110824)
+                name = StringResources.GetString(197205),
+                value = StringResources.GetString(110824)
             };
             using DataAccess dataAccess8 = new DataAccess();
             dataAccess8.SaveSetting(setting_Model13);
             AppVars.TaxAmount4473 = IntConstants.GetFlag(89104) != 0;
         }
 
-        if (!MainSettings.Exists((Setting_Model x) => x.SettingName == StringResources.GetString(109281)))
+        if (!MainSettings.Exists((Setting_Model x) => x.name == StringResources.GetString(109281)))
         {
             Setting_Model setting_Model10 = new Setting_Model
             {
-                SettingName = StringResources.GetString(109281),
-                SettingValue = StringResources.GetString(110824)
+                name = StringResources.GetString(109281),
+                value = StringResources.GetString(110824)
             };
             using DataAccess dataAccess6 = new DataAccess();
             dataAccess6.SaveSetting(setting_Model10);
@@ -151,8 +151,8 @@ public partial class RibbonFormMain : RibbonForm
         {
             Setting_Model setting_Model15 = new Setting_Model
             {
-                SettingName = StringResources.GetString(109281),
-                SettingValue = StringResources.GetString(110824)
+                name = StringResources.GetString(109281),
+                value = StringResources.GetString(110824)
             };
             using DataAccess dataAccess9 = new DataAccess();
             dataAccess9.UpdateSetting(setting_Model15);
@@ -166,8 +166,8 @@ public partial class RibbonFormMain : RibbonForm
             {
                 Setting_Model setting_Model16 = new Setting_Model
                 {
-                    SettingName = StringResources.GetString(197083),
-                    SettingValue = StringResources.GetString(110824)
+                    name = StringResources.GetString(197083),
+                    value = StringResources.GetString(110824)
                 };
                 using DataAccess dataAccess10 = new DataAccess();
                 dataAccess10.SaveSetting(setting_Model16);

@@ -21,8 +21,8 @@ namespace TelvoLio.Core.UI
         private ButtonItem buttonShowSellerForm;
         private ButtonItem buttonOpenManual4473Form;
         private ButtonItem buttonOpenPistolForm;
-        private ButtonItem buttonBtnLEEP_Click;
-        private ButtonItem buttonBtnWaitingState_Click;
+        private ButtonItem buttonBtnLEEP;
+        private ButtonItem buttonBtnWaitingState;
         private ButtonItem buttonOpenInquiry;
         private ButtonItem buttonOpenSearchForm;
         private ButtonItem buttonOpenLeoSearch;
@@ -144,7 +144,7 @@ namespace TelvoLio.Core.UI
         private ButtonItem buttonOnRefreshClick2;
         private ButtonItem buttonStartBackgroundCheck;
         private RibbonBar ribbonBarHelp;
-        private ButtonItem buttonHelpButton_Click;
+        private ButtonItem buttonHelpButton;
         private ButtonItem buttonShowHelpForm;
         private ButtonItem buttonOpenHelpResources;
         private ButtonItem buttonShowStartupArgumentNotice;
@@ -429,8 +429,8 @@ namespace TelvoLio.Core.UI
             buttonShowSellerForm = new ButtonItem();
             buttonOpenManual4473Form = new ButtonItem();
             buttonOpenPistolForm = new ButtonItem();
-            buttonBtnLEEP_Click = new ButtonItem();
-            buttonBtnWaitingState_Click = new ButtonItem();
+            buttonBtnLEEP = new ButtonItem();
+            buttonBtnWaitingState = new ButtonItem();
             buttonOpenInquiry = new ButtonItem();
             buttonOpenSearchForm = new ButtonItem();
             buttonOpenLeoSearch = new ButtonItem();
@@ -552,7 +552,7 @@ namespace TelvoLio.Core.UI
             buttonOnRefreshClick2 = new ButtonItem();
             buttonStartBackgroundCheck = new ButtonItem();
             ribbonBarHelp = new RibbonBar();
-            buttonHelpButton_Click = new ButtonItem();
+            buttonHelpButton = new ButtonItem();
             buttonShowHelpForm = new ButtonItem();
             buttonOpenHelpResources = new ButtonItem();
             buttonShowStartupArgumentNotice = new ButtonItem();
@@ -579,9 +579,9 @@ namespace TelvoLio.Core.UI
             buttonOpenManual4473Form = CommandButton(buttonOpenManual4473Form, "buttonOpenManual4473Form", "Manual 4473", OpenManual4473Form);
             buttonOpenPistolForm = CommandButton(buttonOpenPistolForm, "buttonOpenPistolForm", "Pistol Sales Form", OpenPistolForm);
             AddBar(ribbonPanelHome, ribbonBar03, "Form 4473", buttonOpenF4473SellerForm, buttonShowSellerForm, buttonOpenManual4473Form, buttonOpenPistolForm);
-            buttonBtnLEEP_Click = CommandButton(buttonBtnLEEP_Click, "buttonBtnLEEP_Click", "State Check", btnLEEP_Click);
-            buttonBtnWaitingState_Click = CommandButton(buttonBtnWaitingState_Click, "buttonBtnWaitingState_Click", "Waiting Period", btnWaitingState_Click);
-            AddBar(ribbonPanelHome, ribbonBar04, "Background Checks", buttonBtnLEEP_Click, buttonBtnWaitingState_Click);
+            buttonBtnLEEP = CommandButton(buttonBtnLEEP, "buttonBtnLEEP", "State Check", btnLEEP_Click);
+            buttonBtnWaitingState = CommandButton(buttonBtnWaitingState, "buttonBtnWaitingState", "Waiting Period", btnWaitingState_Click);
+            AddBar(ribbonPanelHome, ribbonBar04, "Background Checks", buttonBtnLEEP, buttonBtnWaitingState);
             buttonOpenInquiry = CommandButton(buttonOpenInquiry, "buttonOpenInquiry", "Inquiry", OpenInquiry);
             buttonOpenSearchForm = CommandButton(buttonOpenSearchForm, "buttonOpenSearchForm", "FFL Search", OpenSearchForm);
             buttonOpenLeoSearch = CommandButton(buttonOpenLeoSearch, "buttonOpenLeoSearch", "LEO Search", OpenLeoSearch);
@@ -753,14 +753,14 @@ namespace TelvoLio.Core.UI
             buttonOnRefreshClick2 = CommandButton(buttonOnRefreshClick2, "buttonOnRefreshClick2", "Refresh Messages", OnRefreshClick2);
             buttonStartBackgroundCheck = CommandButton(buttonStartBackgroundCheck, "buttonStartBackgroundCheck", "Check Messages", StartBackgroundCheck);
             AddBar(ribbonPanelAdmin, ribbonBarProfile, "Account", buttonHandleLoginClick, buttonOpenWelcomeForm, buttonHandleSubscriptionRenewal, buttonOnRefreshClick, buttonOnRefreshClick2, buttonStartBackgroundCheck);
-            buttonHelpButton_Click = CommandButton(buttonHelpButton_Click, "buttonHelpButton_Click", "Help", HelpButton_Click);
+            buttonHelpButton = CommandButton(buttonHelpButton, "buttonHelpButton", "Help", HelpButton_Click);
             buttonShowHelpForm = CommandButton(buttonShowHelpForm, "buttonShowHelpForm", "Help Topics", ShowHelpForm);
             buttonOpenHelpResources = CommandButton(buttonOpenHelpResources, "buttonOpenHelpResources", "Help Resources", OpenHelpResources);
             buttonShowStartupArgumentNotice = CommandButton(buttonShowStartupArgumentNotice, "buttonShowStartupArgumentNotice", "Support Ticket", ShowStartupArgumentNotice);
             buttonShowInfoDialog = CommandButton(buttonShowInfoDialog, "buttonShowInfoDialog", "Info", ShowInfoDialog);
             buttonShowProductInfo = CommandButton(buttonShowProductInfo, "buttonShowProductInfo", "Product Info", ShowProductInfo);
             buttonShowVersionsDialog = CommandButton(buttonShowVersionsDialog, "buttonShowVersionsDialog", "Versions", ShowVersionsDialog);
-            AddBar(ribbonPanelAdmin, ribbonBarHelp, "Help", buttonHelpButton_Click, buttonShowHelpForm, buttonOpenHelpResources, buttonShowStartupArgumentNotice, buttonShowInfoDialog, buttonShowProductInfo, buttonShowVersionsDialog);
+            AddBar(ribbonPanelAdmin, ribbonBarHelp, "Help", buttonHelpButton, buttonShowHelpForm, buttonOpenHelpResources, buttonShowStartupArgumentNotice, buttonShowInfoDialog, buttonShowProductInfo, buttonShowVersionsDialog);
             AddTab(mainTab, ribbonPanelAdmin, "Help");
 
             // Ribbon

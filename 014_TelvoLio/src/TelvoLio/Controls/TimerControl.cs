@@ -50,6 +50,13 @@ namespace TelvoLio.Controls
             }
         }
 
+        /// <summary>The same seconds as Interval (the eForm 4 window reads it under this name).</summary>
+        public int RefreshInterval
+        {
+            get { return Interval; }
+            set { Interval = value; }
+        }
+
         /// <summary>Set when the countdown reaches zero or the refresh button is pressed.</summary>
         public bool RefreshRequested { get; set; }
 

@@ -47,10 +47,10 @@ namespace App.Singletons
         {
             string szfilepath = string.Empty;
 
-            DataAccess dataAccess = new DataAccess();
+            TelvoLio.DataAccess dataAccess = new TelvoLio.DataAccess();
             try
             {
-                szfilepath = dataAccess.SelectScaler("Select Value from SStMap where Code = 'FFLDIR'");
+                szfilepath = dataAccess.SelectAString("Select Value from SStMap where Code = 'FFLDIR'");
             }
             finally
             {

@@ -1,0 +1,19 @@
+
+namespace Singletons
+{
+    /// <summary>
+    /// Stores a named value.
+    /// </summary>
+    internal static class Edelweiss
+    {
+        public static void Call(TelvoLio.DataAccess dataAccess, string name, string value)
+        {
+            dataAccess.SetValue(name, value);
+        }
+
+        public static void Invoke(TelvoLio.DataAccess dataAccess, string name, string value)
+        {
+            dataAccess.SetValue(name, value);
+        }
+    }
+}

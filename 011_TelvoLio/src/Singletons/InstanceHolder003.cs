@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder003
+    {
+        public static string GetSetting(TelvoLio.DBConnect a0, string a1) { return a0.GetSetting(a1); }
+    }
+}

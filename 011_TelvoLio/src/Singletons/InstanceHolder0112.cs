@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder0112
+    {
+        public static string Format(string a0, string a1, string a2) { return string.Format(a0, a1, a2); }
+    }
+}

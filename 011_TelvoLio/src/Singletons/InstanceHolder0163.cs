@@ -1,0 +1,9 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder0163
+    {
+        public static string GetZip(TelvoLio.AddressParseResult a0) { return a0.Zip; }
+        public static string Invoke(TelvoLio.AddressParseResult a0) { return a0.Zip; }
+    }
+}

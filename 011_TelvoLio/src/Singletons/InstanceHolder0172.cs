@@ -1,0 +1,10 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder0172
+    {
+        public static string Format(ref int a0) { return System.Convert.ToString(a0); }
+        public static string Invoke(ref int a0) { return System.Convert.ToString(a0); }
+        public static string ToText(ref int a0) { return System.Convert.ToString(a0); }
+    }
+}

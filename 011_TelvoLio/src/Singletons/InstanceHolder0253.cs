@@ -1,0 +1,10 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder0253
+    {
+        public static object Current(System.Collections.IEnumerator a0) { return a0.Current; }
+        public static object GetCurrent(System.Collections.IEnumerator a0) { return a0.Current; }
+        public static object Invoke(System.Collections.IEnumerator a0) { return a0.Current; }
+    }
+}

@@ -1,0 +1,9 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder047
+    {
+        public static TelvoLio.AddressParser Instance() { return new TelvoLio.AddressParser(); }
+        public static TelvoLio.AddressParser Invoke() { return new TelvoLio.AddressParser(); }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder0483
+    {
+        public static int GetRowIndex(System.Windows.Forms.DataGridViewCell a0) { return a0.RowIndex; }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder0493
+    {
+        public static int GetColumnIndex(System.Windows.Forms.DataGridViewCell a0) { return a0.ColumnIndex; }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder052
+    {
+        public static TelvoLio.QBItem.AddQBItem Create(System.Data.DataRow a0) { return new TelvoLio.QBItem.AddQBItem(a0); }
+    }
+}

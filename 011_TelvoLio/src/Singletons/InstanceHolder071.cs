@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder071
+    {
+        public static void Run(System.ComponentModel.BackgroundWorker a0, bool a1) { a0.WorkerReportsProgress = a1; }
+    }
+}

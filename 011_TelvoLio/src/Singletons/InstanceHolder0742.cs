@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder0742
+    {
+        public static System.Data.DataTableCollection GetTables(System.Data.DataSet a0) { return a0.Tables; }
+    }
+}

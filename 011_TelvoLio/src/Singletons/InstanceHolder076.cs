@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder076
+    {
+        public static string GetColumnName(System.Data.DataColumn a0) { return a0.ColumnName; }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder0862
+    {
+        public static int GetIndex(System.Windows.Forms.DataGridViewColumn a0) { return a0.Index; }
+    }
+}

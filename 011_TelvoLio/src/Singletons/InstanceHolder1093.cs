@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder1093
+    {
+        public static void Invoke(System.Exception a0) { System.Windows.Forms.MessageBox.Show(a0.Message); }
+    }
+}

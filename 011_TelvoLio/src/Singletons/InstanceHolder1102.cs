@@ -1,0 +1,9 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder1102
+    {
+        public static string GetCity(TelvoLio.AddressParseResult a0) { return a0.City; }
+        public static string Invoke(TelvoLio.AddressParseResult a0) { return a0.City; }
+    }
+}

@@ -1,0 +1,11 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder113
+    {
+        public static System.Data.DataColumnCollection GetColumns(System.Data.DataTable a0) { return a0.Columns; }
+        public static System.Data.DataColumnCollection Invoke(System.Data.DataTable a0) { return a0.Columns; }
+        public static System.Data.DataRowCollection GetRows(System.Data.DataTable a0) { return a0.Rows; }
+        public static System.Data.DataRowCollection Rows(System.Data.DataTable a0) { return a0.Rows; }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder1223
+    {
+        public static bool Invoke(System.Data.DataColumn a0, int a1) { return a0.ReadOnly == (a1 != 0); }
+    }
+}

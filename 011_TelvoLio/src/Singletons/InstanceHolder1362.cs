@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder1362
+    {
+        public static System.Collections.IEnumerator GetEnumerator(System.Data.DataTableCollection a0) { return a0.GetEnumerator(); }
+    }
+}

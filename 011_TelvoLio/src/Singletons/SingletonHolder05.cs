@@ -1,0 +1,10 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder05
+    {
+        public static void Dispose(System.Data.DataTable a0) { a0.Dispose(); }
+        public static void Release(System.Data.DataTable a0) { a0.Dispose(); }
+        public static void cb53c5793dcb48d0c3242cbd6687a80cf(System.Data.DataTable a0) { a0.Dispose(); }
+    }
+}

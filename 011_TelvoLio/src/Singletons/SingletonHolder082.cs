@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder082
+    {
+        public static void Bind(DevComponents.DotNetBar.Controls.ComboBoxEx a0, System.Data.DataTable a1) { a0.DataSource = a1; }
+    }
+}

@@ -1,0 +1,9 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder090
+    {
+        public static string GetState(TelvoLio.AddressParseResult a0) { return a0.State; }
+        public static string Invoke(TelvoLio.AddressParseResult a0) { return a0.State; }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder100
+    {
+        public static object GetValue(System.Data.DataRow a0, string a1) { return a0[a1]; }
+    }
+}

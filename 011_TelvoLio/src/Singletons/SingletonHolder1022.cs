@@ -1,0 +1,9 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder1022
+    {
+        public static void Invoke(System.Windows.Forms.DataGridViewRow a0, bool a1) { a0.ReadOnly = a1; }
+        public static void SetFlag(System.Windows.Forms.DataGridViewRow a0, bool a1) { a0.ReadOnly = a1; }
+    }
+}

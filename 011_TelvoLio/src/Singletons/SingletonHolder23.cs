@@ -1,0 +1,14 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder23
+    {
+        public static void Invoke(System.Data.DataRow a0, string a1, bool a2) { a0[a1] = a2; }
+        public static void Invoke(System.Data.DataRow a0, string a1, int a2) { a0[a1] = a2; }
+        public static void Invoke(System.Data.DataRow a0, string a1, string a2) { a0[a1] = a2; }
+        public static void SetField(System.Data.DataRow a0, string a1, object a2) { a0[a1] = a2; }
+        public static void SetField(System.Data.DataRow a0, string a1, string a2) { a0[a1] = a2; }
+        public static void SetItem(System.Data.DataRow a0, string a1, string a2) { a0[a1] = a2; }
+        public static void SetValue(System.Data.DataRow a0, string a1, string a2) { a0[a1] = a2; }
+    }
+}

@@ -1,0 +1,13 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder39
+    {
+        public static System.DateTime Parse(string a0) { return System.DateTime.Parse(a0); }
+        public static string Convert(string a0) { return a0.Normalize(); }
+        public static string Normalize(string a0) { return a0.Normalize(); }
+        public static string ParseAmount(string a0) { return a0.Normalize(); }
+        public static string ToNumber(string a0) { return a0.Normalize(); }
+        public static string Transform(string a0) { return a0.Normalize(); }
+    }
+}

@@ -1,0 +1,10 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder54
+    {
+        public static System.Text.RegularExpressions.MatchCollection Matches(string a0, string a1) { return System.Text.RegularExpressions.Regex.Matches(a0, a1); }
+        public static bool AreEqual(string a0, string a1) { return a0.Contains(a1); }
+        public static bool Contains(string a0, string a1) { return a0.Contains(a1); }
+    }
+}

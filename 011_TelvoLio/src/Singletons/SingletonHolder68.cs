@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder68
+    {
+        public static void SetText(DevComponents.DotNetBar.Controls.ComboBoxEx a0, string a1) { a0.Text = a1; }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder71
+    {
+        public static void Report(string a0, System.Exception a1) { System.Windows.Forms.MessageBox.Show(a0 + a1.Message); }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder78
+    {
+        public static string Format(string a0, object[] a1) { return string.Format(a0, a1); }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder90
+    {
+        public static void Apply(DevComponents.DotNetBar.Controls.ComboBoxEx a0, int a1) { a0.SelectedIndex = a1; }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SlotHolder038
+    {
+        public static System.Windows.Forms.Control GetControl(System.Windows.Forms.DataGridViewEditingControlShowingEventArgs a0) { return a0.Control; }
+    }
+}

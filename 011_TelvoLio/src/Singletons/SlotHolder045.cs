@@ -1,0 +1,9 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SlotHolder045
+    {
+        public static string SliceFrom(string a0, int a1) { return a0.Substring(a1); }
+        public static string SubstringFrom(string a0, int a1) { return a0.Substring(a1); }
+    }
+}

@@ -1,0 +1,9 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SlotHolder079
+    {
+        public static string Format(string a0, string a1, System.Text.StringBuilder a2, System.Text.StringBuilder a3) { return string.Format(a0, a1, a2, a3); }
+        public static string Format(string a0, string a1, string a2, string a3) { return string.Format(a0, a1, a2, a3); }
+    }
+}

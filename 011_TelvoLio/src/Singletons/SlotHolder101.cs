@@ -1,0 +1,9 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SlotHolder101
+    {
+        public static string[] Invoke(string a0, char[] a1) { return a0.Split(a1); }
+        public static string[] Split(string a0, char[] a1) { return a0.Split(a1); }
+    }
+}

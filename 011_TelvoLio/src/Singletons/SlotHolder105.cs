@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SlotHolder105
+    {
+        public static void SetStyle(System.Windows.Forms.TableLayoutColumnStyleCollection a0, int a1, System.Windows.Forms.ColumnStyle a2) { a0[a1] = a2; }
+    }
+}

@@ -1,0 +1,12 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SlotHolder111
+    {
+        public static object GetSelected(DevComponents.DotNetBar.Controls.ComboBoxEx a0) { return a0.SelectedValue; }
+        public static object GetSelectedValue(DevComponents.DotNetBar.Controls.ComboBoxEx a0) { return a0.SelectedValue; }
+        public static object GetValue(DevComponents.DotNetBar.Controls.ComboBoxEx a0) { return a0.SelectedValue; }
+        public static object Invoke(DevComponents.DotNetBar.Controls.ComboBoxEx a0) { return a0.SelectedValue; }
+        public static object Read(DevComponents.DotNetBar.Controls.ComboBoxEx a0) { return a0.SelectedValue; }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder084
+    {
+        public static object Call(System.Collections.IEnumerator a0) { return a0.Current; }
+    }
+}

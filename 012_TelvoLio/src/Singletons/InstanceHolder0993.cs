@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder0993
+    {
+        public static object Call(System.ComponentModel.ComponentResourceManager a0, string a1) { return a0.GetObject(a1); }
+    }
+}

@@ -1,0 +1,10 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder1282
+    {
+        public static void Call(System.Windows.Forms.WebBrowser a0, bool a1) { a0.Enabled = a1; }
+        public static void Invoke(DevComponents.DotNetBar.ButtonX a0, bool a1) { a0.Enabled = a1; }
+        public static void c65b74b6c807321bdb9bcf4bd96232f9a(DevComponents.DotNetBar.LabelX a0, bool a1) { a0.Enabled = a1; }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SelfTypedHolder048
+    {
+        public static System.Windows.Forms.WebBrowser Invoke() { return new System.Windows.Forms.WebBrowser(); }
+    }
+}

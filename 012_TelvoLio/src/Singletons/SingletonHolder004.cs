@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder004
+    {
+        public static System.Collections.Generic.List<string> Invoke() { return new System.Collections.Generic.List<string>(); }
+    }
+}

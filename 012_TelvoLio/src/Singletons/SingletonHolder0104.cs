@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder0104
+    {
+        public static string[] Call(System.Collections.Generic.List<string> a0) { return a0.ToArray(); }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder0445
+    {
+        public static string Invoke(System.Exception a0) { return a0.Message; }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder1086
+    {
+        public static string Invoke(object a0) { return System.Convert.ToString(a0); }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder1194
+    {
+        public static void Call(DevComponents.DotNetBar.LabelX a0, bool a1) { a0.AutoSize = a1; }
+    }
+}

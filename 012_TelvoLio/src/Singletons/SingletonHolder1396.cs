@@ -1,0 +1,14 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder1396
+    {
+        public static void Call(DevComponents.DotNetBar.ButtonX a0, string a1) { a0.Name = a1; }
+        public static void Call(DevComponents.DotNetBar.Controls.TextBoxX a0, string a1) { a0.Name = a1; }
+        public static void Call(DevComponents.DotNetBar.LabelX a0, string a1) { a0.Name = a1; }
+        public static void Call(DevComponents.DotNetBar.PanelEx a0, string a1) { a0.Name = a1; }
+        public static void Call(System.Windows.Forms.TableLayoutPanel a0, string a1) { a0.Name = a1; }
+        public static void Call(System.Windows.Forms.WebBrowser a0, string a1) { a0.Name = a1; }
+        public static void Invoke(TelvoLio.Lookups.AddressLookup a0, string a1) { a0.Name = a1; }
+    }
+}

@@ -1,0 +1,12 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder352
+    {
+        public static void Call(DevComponents.DotNetBar.ButtonX a0, System.Windows.Forms.DockStyle a1) { a0.Dock = a1; }
+        public static void Call(DevComponents.DotNetBar.Controls.TextBoxX a0, System.Windows.Forms.DockStyle a1) { a0.Dock = a1; }
+        public static void Call(DevComponents.DotNetBar.LabelX a0, System.Windows.Forms.DockStyle a1) { a0.Dock = a1; }
+        public static void Call(DevComponents.DotNetBar.PanelEx a0, System.Windows.Forms.DockStyle a1) { a0.Dock = a1; }
+        public static void Call(System.Windows.Forms.TableLayoutPanel a0, System.Windows.Forms.DockStyle a1) { a0.Dock = a1; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Data;
+
+namespace App.Singletons
+{
+    // Helper call: a query's result table (DBConnect.Select).
+    internal static class SingletonHolder1133
+    {
+        public static DataTable Invoke(TelvoLio.DBConnect database, string query, int paraInt1, int paraInt2, string paraString1, string paraString2, string paraString3, bool purgeEmpty) => database.Select(query, paraInt1, paraInt2, paraString1, paraString2, paraString3, purgeEmpty);
+        public static DataTable Call(TelvoLio.DBConnect database, string query, int paraInt1, int paraInt2, string paraString1, string paraString2, string paraString3, bool purgeEmpty) => database.Select(query, paraInt1, paraInt2, paraString1, paraString2, paraString3, purgeEmpty);
+    }
+}
