@@ -1,4 +1,5 @@
 using System;
+using TelvoLio.Utility;
 
 /// <summary>
 /// Plain record for one log entry that reports read. Setters do no validation, so any string,

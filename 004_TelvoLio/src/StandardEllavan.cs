@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
+using TelvoLio.Utility;
 
 /// <summary>
 /// One row of the acquisition and disposition record book, filled by matching column names to these

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using AuthorizeNet.Api.Controllers;
 using AuthorizeNet.Api.Contracts.V1;
-using TelvoLio.Acquisitions;
 using TelvoLio.Utility;
 
 namespace TelvoLio

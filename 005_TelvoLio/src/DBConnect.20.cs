@@ -1,4 +1,3 @@
-using TelvoLio.Dapper;
 using System;
 using System.Configuration;
 using System.Data;

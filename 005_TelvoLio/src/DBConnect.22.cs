@@ -30,6 +30,7 @@ namespace TelvoLio
 				try
 				{
 					SqlCommand sqlCommand = new SqlCommand(text, this.connection);
+					sqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
 					_ = sqlCommand.Parameters.Add("@vendorName", name);
 					_ = sqlCommand.Parameters.Add("@fflNumber", fflNumber);
 					_ = sqlCommand.Parameters.Add("@street1", street1);
@@ -82,6 +83,7 @@ namespace TelvoLio
 				try
 				{
 					SqlCommand sqlCommand = new SqlCommand(cmdText, this.connection);
+					sqlCommand.CommandType = System.Data.CommandType.StoredProcedure;
 					_ = sqlCommand.Parameters.Add("@vendorName", name);
 					_ = sqlCommand.Parameters.Add("@fflNumber", fflNumber);
 					_ = sqlCommand.Parameters.Add("@street1", street1);

@@ -20,6 +20,7 @@ public partial class DBConnect : IDisposable
 				{
 					SqlDataAdapter adapter = new SqlDataAdapter();
 					adapter.SelectCommand = new SqlCommand(cmdText, connection);
+					adapter.SelectCommand.CommandType = CommandType.StoredProcedure;
 					adapter.SelectCommand.Parameters.AddWithValue("@ComplianceID", _4473ID);
 					// Every row returned for this compliance ID gets the same destination details.
 					// If no rows come back, nothing is stamped.
@@ -70,6 +71,7 @@ public partial class DBConnect : IDisposable
 				{
 					SqlDataAdapter adapter = new SqlDataAdapter();
 					adapter.SelectCommand = new SqlCommand(cmdText, connection);
+					adapter.SelectCommand.CommandType = CommandType.StoredProcedure;
 					adapter.SelectCommand.Parameters.AddWithValue("@ComplianceID", _4473ID);
 					adapter.Fill(table);
 					for (int num = 0; num < table.Rows.Count; num += 1)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Net.Sockets;
-using TelvoLio.Backgrounds;
 using TelvoLio.Dispositions;
 using static TelvoLio.Utility.Constants;
 using static TelvoLio.Utility.CommonFunctions;
@@ -82,7 +81,7 @@ namespace TelvoLio
                 return !ServiceConstants.UseIntegration;
               // The stored password column is used as the port number here, so it must hold an
               // integer that Utility.Convert.ToInt can read.
-              socket.Connect(userName, Utility.Convert.ToInt(password));
+              socket.Connect(userName, Utility.Parsing.ToInt(password));
             }
             catch
             {
@@ -180,7 +179,7 @@ namespace TelvoLio
         // setting yields a query, that query's result is run as a further query, and its result is
         // read as a boolean.
         using (DBConnect db = new DBConnect("DefaultConnection"))
-          if (Utility.Convert.ToInt(AppSetting("USESTATEWAIT")) == 0)
+          if (Utility.Parsing.ToInt(AppSetting("USESTATEWAIT")) == 0)
             return false;
           else
             return SQL.GetBoolean(db, SQL.GetValue(db, SQL.GetValue(db, AppSetting("FFLDISPOSITIONVAR"), false), false));
@@ -191,7 +190,7 @@ namespace TelvoLio
     {
       get
       {
-        return Utility.Convert.ToBool(SQL.GetValue(Constants.LicenseDB, "select IsPawnBroker from \"ellatra-business-store-management-product-v1-016.Pawnshop_TBL\""));
+        return Utility.ExtensionMethods.ConvertToBool(SQL.GetValue(Constants.LicenseDB, "select IsPawnBroker from \"ellatra-business-store-management-product-v1-016.Pawnshop_TBL\""));
       }
     }
 
@@ -304,7 +303,7 @@ namespace TelvoLio
     {
       get
       {
-        return Utility.Convert.ToString(_StoreInfoDTValue.Rows[0]["LicenseType"]).Split(':')[1];
+        return System.Convert.ToString(_StoreInfoDTValue.Rows[0]["LicenseType"]).Split(':')[1];
       }
     }
     /// <summary>
@@ -314,7 +313,7 @@ namespace TelvoLio
     {
       get
       {
-        return Utility.Convert.ToString(_StoreInfoDTValue.Rows[0]["LicenseType"]).Split(':');
+        return System.Convert.ToString(_StoreInfoDTValue.Rows[0]["LicenseType"]).Split(':');
       }
     }
 
@@ -404,7 +403,7 @@ namespace TelvoLio
         DBConnect db = new DBConnect("DefaultConnection");
         try
         {
-          return Utility.Convert.ToBool(SQL.GetValue(db, "select NFA   from \"ellatra-business-store-management-product-v1-016.Settings_TBL\" where ID = 1"));
+          return Utility.ExtensionMethods.ConvertToBool(SQL.GetValue(db, "select NFA   from \"ellatra-business-store-management-product-v1-016.Settings_TBL\" where ID = 1"));
         }
         finally
         {
@@ -429,7 +428,7 @@ namespace TelvoLio
         DBConnect db = new DBConnect("DefaultConnection");
         try
         {
-          return Utility.Convert.ToBool(SQL.GetValue(db, "select NFA   from \"ellatra-business-store-management-product-v1-016.Settings_TBL\" where ID = 1"));
+          return Utility.ExtensionMethods.ConvertToBool(SQL.GetValue(db, "select NFA   from \"ellatra-business-store-management-product-v1-016.Settings_TBL\" where ID = 1"));
         }
         catch
         {
@@ -529,19 +528,19 @@ namespace TelvoLio
         using (DBConnect db = new DBConnect("DefaultConnection"))
         {
           DataTable ffltocustomertable = Data.Get_Data_By_SQL(db, "select * from \"ellatra-business-store-management-product-v1-016.QBSettings_TBL\"", 0, 0);
-          if (Utility.Convert.ToInt(ffltocustomertable.Rows[0]["ID"]) == 1)
+          if (Utility.Parsing.ToInt(ffltocustomertable.Rows[0]["ID"]) == 1)
           {
-            QuickBooksSalesRepID = Utility.Convert.ToString(ffltocustomertable.Rows[0]["SalesRepID"]);
+            QuickBooksSalesRepID = System.Convert.ToString(ffltocustomertable.Rows[0]["SalesRepID"]);
           }
           // If its ID is 0, the current user's row is looked up by CustomerID, and row 0's
           // SalesRepID is used when no user-specific value is found.
-          if (Utility.Convert.ToInt(ffltocustomertable.Rows[0]["ID"]) == 0)
+          if (Utility.Parsing.ToInt(ffltocustomertable.Rows[0]["ID"]) == 0)
           {
             DataRow[] rows = ffltocustomertable.Select(string.Format("CustomerID = \'{0}\'", Global._user_id));
             if (rows.Length > 0)
-              QuickBooksSalesRepID = Utility.Convert.ToString(rows[0]["SalesRepID"]);
-            if (Utility.String.IsNullOrWhiteSpace(QuickBooksSalesRepID))
-              QuickBooksSalesRepID = Utility.Convert.ToString(ffltocustomertable.Rows[0]["SalesRepID"]);
+              QuickBooksSalesRepID = System.Convert.ToString(rows[0]["SalesRepID"]);
+            if (string.IsNullOrWhiteSpace(QuickBooksSalesRepID))
+              QuickBooksSalesRepID = System.Convert.ToString(ffltocustomertable.Rows[0]["SalesRepID"]);
           }
         }
         return QuickBooksSalesRepID;
@@ -617,7 +616,7 @@ namespace TelvoLio
         {
           string retVal = SQL.GetValue(db, "SELECT QBCacheInterval FROM \"ellatra-business-store-management-product-v1-016.QBSettings_TBL\"");
           // A blank value gives an interval of 0.
-          return (string.IsNullOrWhiteSpace(retVal)) ? 0 : Utility.Convert.ToInt(retVal);
+          return (string.IsNullOrWhiteSpace(retVal)) ? 0 : Utility.Parsing.ToInt(retVal);
         }
       }
     }
@@ -631,7 +630,7 @@ namespace TelvoLio
           string retVal = SQL.GetValue(db, "SELECT LastCacheTime FROM \"ellatra-business-store-management-product-v1-016.QBSettings_TBL\"");
           // A blank value is treated as the current time, which makes the cache look freshly
           // built.
-          return (string.IsNullOrWhiteSpace(retVal)) ? DateTime.Now : Utility.Convert.ToDateTime(retVal);
+          return (string.IsNullOrWhiteSpace(retVal)) ? DateTime.Now : System.Convert.ToDateTime(retVal);
         }
       }
     }
@@ -681,7 +680,7 @@ namespace TelvoLio
       get
       {
         using (DBConnect db = new DBConnect("DefaultConnection"))
-          return Utility.Convert.ToBool(SQL.GetValue(db, SQL.GetValue(db, AppSetting("QBONLINESWITCH"), false)));
+          return Utility.ExtensionMethods.ConvertToBool(SQL.GetValue(db, SQL.GetValue(db, AppSetting("QBONLINESWITCH"), false)));
       }
     }
 
@@ -742,7 +741,7 @@ namespace TelvoLio
 
     public static bool _GunsmithEnabled
     {
-      get { return Utility.Convert.ToBool(AppSetting("GUNSMITHENABLED")); }
+      get { return Utility.ExtensionMethods.ConvertToBool(AppSetting("GUNSMITHENABLED")); }
     }
 
     /// <summary>
@@ -758,7 +757,7 @@ namespace TelvoLio
         {
           _GunsmithValue = true;
           string[] tokens = SQL.GetValue(db, "SELECT * FROM \"ellatra-business-store-management-product-v1-016.SAC_Settings_TBL\"", string.Empty, true).Split('*');
-          if (Utility.Convert.ToBool(AppSetting("ISGUNSMITH")))
+          if (Utility.ExtensionMethods.ConvertToBool(AppSetting("ISGUNSMITH")))
           {
             if (tokens.Length == 23)
             {
@@ -766,7 +765,7 @@ namespace TelvoLio
               {
                 if (Decrypt(tokens[21], GunHashKey) == MachineID)
                   _GunsmithValue = true;
-                else if (Utility.Convert.ToDateTime(Date.Now) < Utility.Convert.ToDateTime(Decrypt(tokens[11], GunHashKey)))
+                else if (System.Convert.ToDateTime(Date.Now) < System.Convert.ToDateTime(Decrypt(tokens[11], GunHashKey)))
                   _GunsmithValue = true;
               }
             }
@@ -792,7 +791,7 @@ namespace TelvoLio
 
     public static bool _DocumentsDBEnabled
     {
-      get { return Utility.Convert.ToBool(AppSetting("DOCUMENTSDBENABLED")); }
+      get { return Utility.ExtensionMethods.ConvertToBool(AppSetting("DOCUMENTSDBENABLED")); }
     }
 
     public static bool _UseConsignment
@@ -836,7 +835,7 @@ namespace TelvoLio
       get
       {
         using (DBConnect dbconnect = new DBConnect("DefaultConnection"))
-          return Utility.Convert.ToBool(SQL.GetValue(dbconnect, 
+          return Utility.ExtensionMethods.ConvertToBool(SQL.GetValue(dbconnect, 
                                              SQL.GetValue(dbconnect, 
                                                           "select ManufacturingType from \"ellatra-business-store-management-product-v1-016.SAC_Settings_TBL\"", 
                                                           "GunSync", false)));

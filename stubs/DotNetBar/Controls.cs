@@ -169,6 +169,15 @@ namespace DevComponents.DotNetBar.Controls
             set { button.Image = value; if (value != null) button.Text = ""; }
         }
         public string Tooltip { get; set; } = "";
+        private string symbol = "";
+
+        /// <summary>A symbol character shown on the button (when it has no image).</summary>
+        public string Symbol
+        {
+            get { return symbol; }
+            set { symbol = value ?? ""; if (button.Image == null && symbol.Length > 0) button.Text = symbol; }
+        }
+
         public DevComponents.DotNetBar.eShortcut Shortcut { get; set; }
         public int DisplayPosition { get; set; }
     }
@@ -192,6 +201,23 @@ namespace DevComponents.DotNetBar.Controls
         public string WatermarkText { get; set; } = "";
         public Font WatermarkFont { get; set; }
 
+        /// <summary>When on, the box gets FocusHighlightColor as background while it has the focus.</summary>
+        public bool FocusHighlightEnabled { get; set; }
+        public Color FocusHighlightColor { get; set; } = Color.FromArgb(255, 255, 213);
+        private Color unfocusedBack = Color.Empty;
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            if (FocusHighlightEnabled) { unfocusedBack = BackColor; BackColor = FocusHighlightColor; }
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (FocusHighlightEnabled && !unfocusedBack.IsEmpty) { BackColor = unfocusedBack; unfocusedBack = Color.Empty; }
+        }
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
@@ -214,6 +240,7 @@ namespace DevComponents.DotNetBar.Controls
         public eCheckBoxPosition CheckBoxPosition { get; set; }
         public Size CheckSignSize { get; set; }
         public eDotNetBarStyle Style { get; set; }
+        public bool FocusCuesEnabled { get; set; } = true;
 
         /// <summary>As a radio button, checking one clears the others of the same parent.</summary>
         public eCheckBoxStyle CheckBoxStyle
@@ -268,6 +295,23 @@ namespace DevComponents.DotNetBar.Controls
 
     public class ComboBoxEx : ComboBox
     {
+        /// <summary>When on, the box gets FocusHighlightColor as background while it has the focus.</summary>
+        public bool FocusHighlightEnabled { get; set; }
+        public Color FocusHighlightColor { get; set; } = Color.FromArgb(255, 255, 213);
+        private Color unfocusedBack = Color.Empty;
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            if (FocusHighlightEnabled) { unfocusedBack = BackColor; BackColor = FocusHighlightColor; }
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (FocusHighlightEnabled && !unfocusedBack.IsEmpty) { BackColor = unfocusedBack; unfocusedBack = Color.Empty; }
+        }
+
         public eDotNetBarStyle Style { get; set; }
         public string DropDownColumns { get; set; } = "";
         public string DropDownColumnsHeaders { get; set; } = "";
@@ -314,6 +358,8 @@ namespace DevComponents.DotNetBar.Controls
         public eDotNetBarStyle Style { get; set; }
         public Color OnTextColor { get; set; }
         public Color OffTextColor { get; set; }
+        public Color OnBackColor { get; set; }
+        public Color OffBackColor { get; set; }
         public string OnText { get; set; } = "ON";
         public string OffText { get; set; } = "OFF";
         public object ValueTrue { get; set; } = "Y";
@@ -339,6 +385,8 @@ namespace DevComponents.DotNetBar.Controls
             Text = Checked ? OnText : OffText;
             var c = Checked ? OnTextColor : OffTextColor;
             if (!c.IsEmpty) ForeColor = c;
+            var b = Checked ? OnBackColor : OffBackColor;
+            if (!b.IsEmpty) BackColor = b;
         }
 
         protected override void OnCheckedChanged(EventArgs e)
@@ -429,6 +477,7 @@ namespace DevComponents.DotNetBar.Controls
         public Color ChunkColor { get; set; }
         public Color ChunkColor2 { get; set; }
         public bool TextVisible { get; set; }
+        public eProgressBarItemColor ColorTable { get; set; }
     }
 
     public class ReflectionImage : PictureBox

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
 
 namespace DevComponents.DotNetBar.Controls
 {
@@ -12,7 +13,7 @@ namespace DevComponents.DotNetBar.Controls
         public bool HighlightSelectedColumnHeaders { get; set; } = true;
         public bool PaintEnhancedSelection { get; set; } = true;
         public bool UseCustomBackgroundColor { get; set; }
-        public bool SelectAllSignVisible { get; set; } = true;
+        public bool UseCustomBackColor { get; set; }
 
         /// <summary>Index of the column with the given name (or data property name, or header text), or null when there is none.</summary>
         public int? FindCellValue(string columnName)
@@ -97,8 +98,58 @@ namespace DevComponents.DotNetBar.Controls
     {
     }
 
+    /// <summary>A combo box column; the auto-complete and drop-down settings go to the editing control when a cell is edited.</summary>
     public class DataGridViewComboBoxExColumn : DataGridViewComboBoxColumn
     {
+        public AutoCompleteMode AutoCompleteMode { get; set; }
+        public AutoCompleteSource AutoCompleteSource { get; set; } = AutoCompleteSource.None;
+        public int DropDownHeight { get; set; } = 106;
+        public ImeMode ImeMode { get; set; }
+        public bool IntegralHeight { get; set; } = true;
+        public RightToLeft RightToLeft { get; set; }
+        public DevComponents.DotNetBar.eWatermarkBehavior WatermarkBehavior { get; set; }
+        public string WatermarkText { get; set; } = "";
+
+        protected override void OnDataGridViewChanged()
+        {
+            base.OnDataGridViewChanged();
+            if (DataGridView != null)
+            {
+                DataGridView.EditingControlShowing -= OnEditingControlShowing;
+                DataGridView.EditingControlShowing += OnEditingControlShowing;
+            }
+        }
+
+        private void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            var grid = (DataGridView)sender;
+            if (grid.CurrentCell == null || grid.CurrentCell.OwningColumn != this) return;
+            var box = e.Control as ComboBox;
+            if (box == null) return;
+            box.DropDownHeight = DropDownHeight;
+            box.IntegralHeight = IntegralHeight;
+            box.ImeMode = ImeMode;
+            box.RightToLeft = RightToLeft;
+            if (AutoCompleteMode != AutoCompleteMode.None && box.DropDownStyle == ComboBoxStyle.DropDown)
+            {
+                box.AutoCompleteMode = AutoCompleteMode;
+                box.AutoCompleteSource = AutoCompleteSource;
+            }
+        }
+
+        public override object Clone()
+        {
+            var c = (DataGridViewComboBoxExColumn)base.Clone();
+            c.AutoCompleteMode = AutoCompleteMode;
+            c.AutoCompleteSource = AutoCompleteSource;
+            c.DropDownHeight = DropDownHeight;
+            c.ImeMode = ImeMode;
+            c.IntegralHeight = IntegralHeight;
+            c.RightToLeft = RightToLeft;
+            c.WatermarkBehavior = WatermarkBehavior;
+            c.WatermarkText = WatermarkText;
+            return c;
+        }
     }
 
     public class DataGridViewComboBoxExEditingControl : DataGridViewComboBoxEditingControl
@@ -118,6 +169,36 @@ namespace DevComponents.DotNetBar.Controls
         {
             DefaultCellStyle.Format = "d";
             ValueType = typeof(DateTime);
+        }
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public DevComponents.Editors.DateTimeAdv.MonthCalendarSettings MonthCalendar { get; } = new DevComponents.Editors.DateTimeAdv.MonthCalendarSettings();
+        public DevComponents.Editors.InputButtonSettings ButtonClear { get; } = new DevComponents.Editors.InputButtonSettings();
+        public DevComponents.Editors.InputButtonSettings ButtonCustom { get; } = new DevComponents.Editors.InputButtonSettings();
+        public DevComponents.Editors.InputButtonSettings ButtonCustom2 { get; } = new DevComponents.Editors.InputButtonSettings();
+        public DevComponents.Editors.InputButtonSettings ButtonDropDown { get; } = new DevComponents.Editors.InputButtonSettings { Visible = true };
+        public DevComponents.Editors.InputButtonSettings ButtonFreeText { get; } = new DevComponents.Editors.InputButtonSettings();
+
+        public DevComponents.Editors.eHorizontalAlignment InputHorizontalAlignment
+        {
+            get
+            {
+                var a = DefaultCellStyle.Alignment;
+                return a == DataGridViewContentAlignment.MiddleCenter ? DevComponents.Editors.eHorizontalAlignment.Center
+                    : a == DataGridViewContentAlignment.MiddleRight ? DevComponents.Editors.eHorizontalAlignment.Right : DevComponents.Editors.eHorizontalAlignment.Left;
+            }
+            set
+            {
+                DefaultCellStyle.Alignment = value == DevComponents.Editors.eHorizontalAlignment.Center ? DataGridViewContentAlignment.MiddleCenter
+                    : value == DevComponents.Editors.eHorizontalAlignment.Right ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
+            }
+        }
+
+        public override object Clone()
+        {
+            var c = (DataGridViewDateTimeInputColumn)base.Clone();
+            c.InputHorizontalAlignment = InputHorizontalAlignment;
+            return c;
         }
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for DevComponents DotNetBar (not served by any registry): editors (ComboItem, DateTimeInput, IntegerInput, DoubleInput).
+// Stand-in for DevComponents DotNetBar (not served by any registry): editors (ComboItem, DateTimeInput and its calendar and button settings).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -137,6 +137,18 @@ namespace DevComponents.Editors.DateTimeAdv
                 if (value == null || value == DBNull.Value) IsEmpty = true;
                 else SetValue(Convert.ToDateTime(value));
             }
+        }
+
+        /// <summary>Sets the date, leaving the input non-empty.</summary>
+        public void SetTextNonNull(DateTime value)
+        {
+            SetValue(value);
+        }
+
+        /// <summary>The date shown (DateTime.MinValue while empty).</summary>
+        public DateTime GetTextAsDate()
+        {
+            return isEmpty ? DateTime.MinValue : Value;
         }
 
         public void SetValue(DateTime value)

@@ -46,6 +46,7 @@ namespace DevComponents.DotNetBar
     public enum eWatermarkBehavior { HideOnFocus, HideNonEmpty }
     public enum eButtonStyle { Default, TextOnlyAlways, ImageAndText }
     public enum eButtonTextAlignment { Center, Left, Right }
+    public enum eToolTipIcon { None, Info, Warning, Error }
 }
 
 namespace DevComponents.DotNetBar.Controls

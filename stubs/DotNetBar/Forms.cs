@@ -9,6 +9,19 @@ namespace DevComponents.DotNetBar
 {
     public class OfficeForm : Form
     {
+        private string titleText = "";
+
+        public bool EnableGlass { get; set; } = true;
+        public int TopLeftCornerSize { get; set; }
+        public int TopRightCornerSize { get; set; }
+        public bool DoubleClickEnabled { get; set; } = true;
+
+        /// <summary>The caption text; when set it is the window's title.</summary>
+        public string TitleText
+        {
+            get { return titleText; }
+            set { titleText = value ?? ""; if (titleText.Length > 0) Text = titleText; }
+        }
     }
 
     public class Office2007Form : OfficeForm

@@ -83,9 +83,8 @@ namespace DevComponents.DotNetBar
 
         public object Tag { get; set; }
         public bool GlobalItem { get; set; }
-        public string GlobalName { get; set; } = "";
+        public bool CanCustomize { get; set; } = true;
         public string Category { get; set; } = "";
-        public bool BeginGroup { get; set; }
         public eItemAlignment ItemAlignment { get; set; }
 
         public string Tooltip
@@ -226,12 +225,27 @@ namespace DevComponents.DotNetBar
         }
 
         public Size ImageFixedSize { get; set; }
+        public eButtonColor ColorTable { get; set; }
+        public Point NotificationMarkOffset { get; set; }
+        public eNotificationMarkPosition NotificationMarkPosition { get; set; }
+
+        /// <summary>When false, the item's sub-items are not offered as a drop-down.</summary>
+        public bool ShowSubItems { get; set; } = true;
+
+        public event EventHandler ExpandChange;
+        public event EventHandler PopupClose;
+
+        protected override ToolStripItem CreateView()
+        {
+            var m = new ToolStripMenuItem();
+            m.DropDownOpening += (s, e) => { if (!ShowSubItems) m.DropDown.Close(); ExpandChange?.Invoke(this, EventArgs.Empty); };
+            m.DropDownClosed += (s, e) => { ExpandChange?.Invoke(this, EventArgs.Empty); PopupClose?.Invoke(this, EventArgs.Empty); };
+            return m;
+        }
         public int ImagePaddingHorizontal { get; set; }
         public int ImagePaddingVertical { get; set; }
         public eHotTrackingStyle HotTrackingStyle { get; set; }
         public bool AutoExpandOnClick { get; set; }
-        public bool AutoCheckOnClick { get; set; }
-        public eShortcut[] Shortcuts { get; set; }
         public bool SubItemsExpandWidth { get; set; }
 
         /// <summary>Buttons sharing an option group act as radio buttons: checking one clears the others.</summary>
@@ -256,7 +270,7 @@ namespace DevComponents.DotNetBar
 
         protected override void OnClick(EventArgs e)
         {
-            if (AutoCheckOnClick || !string.IsNullOrEmpty(OptionGroup)) Checked = string.IsNullOrEmpty(OptionGroup) ? !Checked : true;
+            if (!string.IsNullOrEmpty(OptionGroup)) Checked = true;
             base.OnClick(e);
         }
     }
@@ -273,7 +287,11 @@ namespace DevComponents.DotNetBar
 
         public StringAlignment TextAlignment { get; set; }
         public StringAlignment TextLineAlignment { get; set; }
-        public eBorderType BorderType { get; set; }
+        public int PaddingLeft { get { return View.Padding.Left; } set { View.Padding = new Padding(value, View.Padding.Top, View.Padding.Right, View.Padding.Bottom); } }
+        public int PaddingRight { get { return View.Padding.Right; } set { View.Padding = new Padding(View.Padding.Left, View.Padding.Top, value, View.Padding.Bottom); } }
+        public int PaddingTop { get { return View.Padding.Top; } set { View.Padding = new Padding(View.Padding.Left, value, View.Padding.Right, View.Padding.Bottom); } }
+        public int PaddingBottom { get { return View.Padding.Bottom; } set { View.Padding = new Padding(View.Padding.Left, View.Padding.Top, View.Padding.Right, value); } }
+        public Font Font { get { return View.Font; } set { View.Font = value; } }
         public eBorderSide BorderSide { get; set; }
         public int Width { get; set; }
         public bool WordWrap { get; set; }
@@ -282,6 +300,8 @@ namespace DevComponents.DotNetBar
 
     public class ApplicationButton : ButtonItem
     {
+        /// <summary>The ribbon tab to show once the application menu closes.</summary>
+        public int SelectedRibbonTabIndex { get; set; }
     }
 
     /// <summary>The drop-down at the end of the quick access toolbar.</summary>
@@ -317,10 +337,19 @@ namespace DevComponents.DotNetBar
 
         public bool HotTracking { get; set; }
         public Size MinimumSize { get; set; }
-        public Padding Padding { get; set; }
+        public ItemPadding Padding { get; } = new ItemPadding();
         public Color[] ProgressColors { get; set; }
         public float SymbolSize { get; set; }
         public eButtonTextAlignment TextAlignment { get; set; }
+    }
+
+    /// <summary>Space around an item's content.</summary>
+    public class ItemPadding
+    {
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
     }
 
     public class CircularProgressItem : BaseItem
@@ -418,7 +447,6 @@ namespace DevComponents.DotNetBar
 
         public string Name { get; set; } = "";
         public object Tag { get; set; }
-        public object CommandParameter { get; set; }
         public bool Checked { get; set; }
 
         public bool Enabled

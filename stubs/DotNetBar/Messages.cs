@@ -1,4 +1,4 @@
-// Stand-in for DevComponents DotNetBar (not served by any registry): message boxes, task dialogs, toasts and desktop alerts.
+// Stand-in for DevComponents DotNetBar (not served by any registry): message boxes, task dialogs, toasts, desktop alerts and notifications.
 // Message boxes and task dialogs are real modal dialogs returning the user's answer; toasts and alerts are small windows that close themselves.
 using System;
 using System.Drawing;
@@ -58,6 +58,12 @@ namespace DevComponents.DotNetBar
             Header = header;
             Text = text;
             DialogButtons = dialogButtons;
+        }
+
+        public TaskDialogInfo(string title, eTaskDialogIcon taskDialogIcon, string header, string text, eTaskDialogButton dialogButtons, eTaskDialogBackgroundColor dialogColor)
+            : this(title, taskDialogIcon, header, text, dialogButtons)
+        {
+            DialogColor = dialogColor;
         }
 
         public TaskDialogInfo(string title, eTaskDialogIcon taskDialogIcon, string header, string text, eTaskDialogButton dialogButtons,
@@ -197,7 +203,6 @@ namespace DevComponents.DotNetBar
         public static Color ToastForeColor { get; set; } = Color.White;
         public static Color CustomGlowColor { get; set; } = Color.Empty;
         public static Font ToastFont { get; set; }
-        public static int ToastMargin { get; set; } = 20;
 
         public static void Show(Control parent, string message)
         {
@@ -247,7 +252,7 @@ namespace DevComponents.DotNetBar
                 Rectangle area = parent != null && parent.IsHandleCreated
                     ? parent.RectangleToScreen(parent.ClientRectangle)
                     : Screen.PrimaryScreen.WorkingArea;
-                form.Location = Place(area, form.Size, position, ToastMargin);
+                form.Location = Place(area, form.Size, position, 20);
             };
             var timer = new Timer { Interval = Math.Max(1, timeoutInterval) };
             timer.Tick += (s, e) => { timer.Dispose(); form.Close(); };
@@ -284,30 +289,43 @@ namespace DevComponents.DotNetBar
 
         public static void Show(string text)
         {
-            AlertWindow.Open(text, null, null, AutoCloseTimeOut, AlertColor, AlertPosition, Size.Empty, AlertButtons.None);
+            AlertPopup.Open(text, null, null, AutoCloseTimeOut, AlertColor, AlertPosition, Size.Empty, AlertButtons.None);
         }
 
         public static void Show(string text, eDesktopAlertColor color, eAlertPosition position)
         {
-            AlertWindow.Open(text, null, null, AutoCloseTimeOut, color, position, Size.Empty, AlertButtons.None);
+            AlertPopup.Open(text, null, null, AutoCloseTimeOut, color, position, Size.Empty, AlertButtons.None);
         }
 
         /// <summary>An alert showing for the given seconds.</summary>
         public static void Show(string text, long alertId, int autoCloseSeconds, eDesktopAlertColor color, eAlertPosition position)
         {
-            AlertWindow.Open(text, null, null, autoCloseSeconds, color, position, Size.Empty, AlertButtons.None);
+            AlertPopup.Open(text, null, null, autoCloseSeconds, color, position, Size.Empty, AlertButtons.None);
         }
 
         /// <summary>An alert with buttons; it stays until the user closes it.</summary>
         public static void Show(string text, long alertId, AlertButtons buttons, eDesktopAlertColor color, eAlertPosition position)
         {
-            AlertWindow.Open(text, null, null, 0, color, position, Size.Empty, buttons);
+            AlertPopup.Open(text, null, null, 0, color, position, Size.Empty, buttons);
         }
 
         /// <summary>An alert of the given width and height.</summary>
         public static void Show(string text, long alertId, int width, int height, eDesktopAlertColor color, eAlertPosition position)
         {
-            AlertWindow.Open(text, null, null, AutoCloseTimeOut, color, position, new Size(width, height), AlertButtons.None);
+            AlertPopup.Open(text, null, null, AutoCloseTimeOut, color, position, new Size(width, height), AlertButtons.None);
+        }
+
+        /// <summary>An alert of the given colour, shown for autoClose (seconds, or milliseconds when over 60) at the given height.</summary>
+        public static void Show(string text, eDesktopAlertColor color, int autoClose, int height, eAlertPosition position)
+        {
+            AlertPopup.Open(text, null, null, autoClose, color, position, height > 0 ? new Size(320, height) : Size.Empty, AlertButtons.None);
+        }
+
+        /// <summary>An alert shown for the given seconds; clicking it calls alertClickAction with the alert's id.</summary>
+        public static void Show(string text, eDesktopAlertColor color, eAlertPosition position, int autoCloseSeconds, long alertId, Action<long> alertClickAction)
+        {
+            var w = AlertPopup.Open(text, null, null, autoCloseSeconds, color, position, Size.Empty, AlertButtons.None);
+            if (alertClickAction != null) w.Clicked += () => alertClickAction(alertId);
         }
 
         public static void ShowAlert(string text, long alertId, int width, int height, eDesktopAlertColor color, eAlertPosition position)
@@ -319,12 +337,12 @@ namespace DevComponents.DotNetBar
         public static void Show(string text, string title, string note, Image image, int autoCloseSeconds, eDesktopAlertColor color, eAlertPosition position)
         {
             string body = string.IsNullOrEmpty(note) ? text : text + Environment.NewLine + note;
-            AlertWindow.Open(body, title, image, autoCloseSeconds, color, position, Size.Empty, AlertButtons.None);
+            AlertPopup.Open(body, title, image, autoCloseSeconds, color, position, Size.Empty, AlertButtons.None);
         }
     }
 
     /// <summary>The window behind desktop alerts and alert notifications.</summary>
-    internal class AlertWindow : Form
+    internal class AlertPopup : Form
     {
         private Timer timer;
 
@@ -358,9 +376,11 @@ namespace DevComponents.DotNetBar
         }
 
         /// <summary>Opens an alert; autoCloseSeconds 0 keeps it until closed (values over 60 are taken as milliseconds).</summary>
-        public static void Open(string text, string title, Image image, int autoCloseSeconds, eDesktopAlertColor color, eAlertPosition position, Size size, AlertButtons buttons)
+        public event Action Clicked;
+
+        public static AlertPopup Open(string text, string title, Image image, int autoCloseSeconds, eDesktopAlertColor color, eAlertPosition position, Size size, AlertButtons buttons)
         {
-            var w = new AlertWindow();
+            var w = new AlertPopup();
             w.Build(text, title, image, color, size, buttons);
             w.Load += (s, e) => w.Location = PlaceOnScreen(w.Size, position);
             int ms = autoCloseSeconds > 60 ? autoCloseSeconds : autoCloseSeconds * 1000;
@@ -371,6 +391,7 @@ namespace DevComponents.DotNetBar
                 w.timer.Start();
             }
             w.Show();
+            return w;
         }
 
         private void Build(string text, string title, Image image, eDesktopAlertColor color, Size size, AlertButtons buttons)
@@ -385,7 +406,7 @@ namespace DevComponents.DotNetBar
             if (size.Width > 0 && size.Height > 0) ClientSize = size; else ClientSize = new Size(320, 110);
 
             var label = new Label { Dock = DockStyle.Fill, Text = text ?? "", Image = image, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleCenter, Padding = new Padding(8) };
-            label.Click += (s, e) => Close();
+            label.Click += (s, e) => { Clicked?.Invoke(); Close(); };
             Controls.Add(label);
             if (buttons != AlertButtons.None)
             {
@@ -454,7 +475,7 @@ namespace DevComponents.DotNetBar
 
         public void Show()
         {
-            AlertWindow.Open(text, null, null, seconds, color, position, Size.Empty, AlertButtons.None);
+            AlertPopup.Open(text, null, null, seconds, color, position, Size.Empty, AlertButtons.None);
         }
     }
 }
@@ -491,7 +512,33 @@ namespace DevComponents.DotNetBar.Controls
 
         public void Show()
         {
-            AlertWindow.Open(text, null, null, autoClose, color, position, Size.Empty, AlertButtons.None);
+            AlertPopup.Open(text, null, null, autoClose, color, position, Size.Empty, AlertButtons.None);
+        }
+    }
+}
+
+namespace DevComponents.DotNetBar.Notifications
+{
+    /// <summary>A toast: text shown in a corner of the screen for a while.</summary>
+    public class Toast
+    {
+        private readonly string text;
+        private readonly int autoClose;
+        private readonly DevComponents.DotNetBar.Controls.eDesktopAlertColor color;
+        private readonly DevComponents.DotNetBar.Controls.eAlertPosition position;
+
+        /// <summary>autoClose is in seconds (values over 60 are taken as milliseconds); the fourth number is not used by the stand-in.</summary>
+        public Toast(string text, long alertId, int autoClose, int height, DevComponents.DotNetBar.Controls.eDesktopAlertColor color, DevComponents.DotNetBar.Controls.eAlertPosition position)
+        {
+            this.text = text;
+            this.autoClose = autoClose;
+            this.color = color;
+            this.position = position;
+        }
+
+        public void Show()
+        {
+            AlertPopup.Open(text, null, null, autoClose, color, position, Size.Empty, DevComponents.DotNetBar.Controls.AlertButtons.None);
         }
     }
 }

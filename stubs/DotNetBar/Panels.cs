@@ -10,6 +10,10 @@ using System.Windows.Forms;
 namespace DevComponents.DotNetBar
 {
     public enum eTriState { Default, True, False }
+
+    public class ClickEventArgs : EventArgs
+    {
+    }
     public enum eWizardPageChangeSource { BackButton, NextButton, Code }
 
     public class WizardPageChangeEventArgs : EventArgs
@@ -53,7 +57,6 @@ namespace DevComponents.DotNetBar
         public bool InteriorPage { get; set; } = true;
         public string PageTitle { get; set; } = "";
         public string PageDescription { get; set; } = "";
-        public Image PageHeaderImage { get; set; }
 
         private eWizardButtonState back, next, finish, cancel, help, backVisible, nextVisible, finishVisible, cancelVisible, helpVisible;
         public eWizardButtonState BackButtonEnabled { get { return back; } set { back = value; Changed(); } }
@@ -162,17 +165,10 @@ namespace DevComponents.DotNetBar
         public Font HeaderDescriptionFont { get { return description.Font; } set { description.Font = value; } }
         public int HeaderDescriptionIndent { get { return description.Left; } set { description.Left = value; } }
         public Image HeaderImage { get { return headerPicture.Image; } set { headerPicture.Image = value; } }
-        public int HeaderHeight { get { return header.Height; } set { header.Height = value; } }
         public string BackButtonText { get { return backButton.Text; } set { backButton.Text = value; } }
-        public string NextButtonText { get { return nextButton.Text; } set { nextButton.Text = value; } }
-        public string FinishButtonText { get { return finishButton.Text; } set { finishButton.Text = value; } }
         public string CancelButtonText { get { return cancelButton.Text; } set { cancelButton.Text = value; } }
         public string HelpButtonText { get { return helpButton.Text; } set { helpButton.Text = value; } }
-        public int BackButtonTabIndex { get { return backButton.TabIndex; } set { backButton.TabIndex = value; } }
-        public int NextButtonTabIndex { get { return nextButton.TabIndex; } set { nextButton.TabIndex = value; } }
         public int FinishButtonTabIndex { get { return finishButton.TabIndex; } set { finishButton.TabIndex = value; } }
-        public int CancelButtonTabIndex { get { return cancelButton.TabIndex; } set { cancelButton.TabIndex = value; } }
-        public int HelpButtonTabIndex { get { return helpButton.TabIndex; } set { helpButton.TabIndex = value; } }
         public eWizardFormAcceptButton FormAcceptButton { get; set; }
         public string LicenseKey { get; set; } = "";
 
@@ -321,6 +317,22 @@ namespace DevComponents.DotNetBar
         public SubItemsCollection Items { get; }
         public PanelEx TitlePanel { get; }
         public bool CanCollapse { get; set; }
+        private bool expanded = true;
+        private int expandedWidth;
+
+        /// <summary>Collapsed, the pane shrinks to its button strip's width.</summary>
+        public bool Expanded
+        {
+            get { return expanded; }
+            set
+            {
+                if (expanded == value) return;
+                expanded = value;
+                if (!value) { expandedWidth = Width; Width = Math.Max(32, buttons.PreferredSize.Width); }
+                else if (expandedWidth > 0) Width = expandedWidth;
+                if (SelectedPanel != null) SelectedPanel.Visible = value;
+            }
+        }
         public int ItemPaddingBottom { get; set; }
         public int ItemPaddingTop { get; set; }
         public int NavigationBarHeight { get { return buttons.Height; } set { buttons.AutoSize = false; buttons.Height = value; } }
@@ -373,18 +385,13 @@ namespace DevComponents.DotNetBar
             Controls.Add(title);
             TitleStyle = new ItemStyle(title);
             TitleStyleMouseOver = new ItemStyle();
-            TitleStyleMouseDown = new ItemStyle();
             expandButton.Click += (s, e) => Expanded = !Expanded;
         }
 
         public ItemStyle TitleStyle { get; }
         public ItemStyle TitleStyleMouseOver { get; }
-        public ItemStyle TitleStyleMouseDown { get; }
         public string TitleText { get { return title.Text; } set { title.Text = value; } }
-        public int TitleHeight { get { return title.Height; } set { title.Height = value; } }
         public bool ExpandButtonVisible { get { return expandButton.Visible; } set { expandButton.Visible = value; } }
-        public eCollapseDirection CollapseDirection { get; set; }
-        public bool HideControlsWhenCollapsed { get; set; }
         public event ExpandChangeEventHandler ExpandedChanged;
         public event ExpandChangeEventHandler ExpandedChanging;
 
@@ -533,7 +540,6 @@ namespace DevComponents.DotNetBar
         public string LicenseKey { get; set; } = "";
         public bool PositionBelowMouse { get; set; }
         public bool Enabled { get { return tip.Active; } set { tip.Active = value; } }
-        public int DelayTooltipHideDuration { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
 
         /// <summary>How long, in seconds, a tooltip stays.</summary>
         public int TooltipDuration
@@ -636,7 +642,6 @@ namespace DevComponents.DotNetBar.Controls
     {
         internal SideNav Nav { get; set; }
         public SideNavPanel Panel { get; set; }
-        public bool IsSystemMenu { get; set; }
 
         internal void SetChecked(bool value)
         {

@@ -77,11 +77,7 @@ namespace DevComponents.DotNetBar
             get { return title.Visible; }
             set { title.Visible = value; }
         }
-        public bool ResizeItemsToFit { get; set; }
-        public eOrientation LayoutOrientation { get; set; }
     }
-
-    public enum eOrientation { Horizontal, Vertical }
 
     /// <summary>The page of a ribbon tab; holds the tab's ribbon bars.</summary>
     public class RibbonPanel : Panel
@@ -112,7 +108,6 @@ namespace DevComponents.DotNetBar
             set { panel = value; if (panel != null) panel.RibbonTabItem = this; }
         }
 
-        public eRibbonTabColor PredefinedColor { get; set; }
         internal RibbonControl Ribbon { get; set; }
 
         protected override void OnClick(EventArgs e)
@@ -121,8 +116,6 @@ namespace DevComponents.DotNetBar
             base.OnClick(e);
         }
     }
-
-    public enum eRibbonTabColor { Default, Blue, Yellow, Green, Orange, Purple, Magenta }
 
     /// <summary>Texts of the ribbon's own menus.</summary>
     public class RibbonSystemText

@@ -81,8 +81,7 @@ namespace DevComponents.DotNetBar
         public int BorderRightWidth { get; set; }
         public Color BorderTopColor { get; set; } = Color.Empty;
         public Color BorderBottomColor { get; set; } = Color.Empty;
-        public Color BorderLeftColor { get; set; } = Color.Empty;
-        public Color BorderRightColor { get; set; } = Color.Empty;
+        public eColorSchemePart BorderTopColorSchemePart { get; set; }
         public Color TextColor
         {
             get { return textColor; }
@@ -91,7 +90,6 @@ namespace DevComponents.DotNetBar
         public eColorSchemePart TextColorSchemePart { get; set; }
         public eStyleTextAlignment TextAlignment { get; set; }
         public eStyleTextAlignment TextLineAlignment { get; set; }
-        public Color TextShadowColor { get; set; } = Color.Empty;
         public eColorSchemePart TextShadowColorSchemePart { get; set; }
         public Point TextShadowOffset { get; set; }
         public bool WordWrap { get; set; }

@@ -58,6 +58,12 @@ namespace DevComponents.DotNetBar.SuperGrid
             if (g != null) g.Refill();
         }
 
+        /// <summary>True for a group heading (not a data row).</summary>
+        public bool IsGroup()
+        {
+            return this is GridGroup;
+        }
+
         public void InvalidateRender()
         {
             var g = SuperGrid;
@@ -244,7 +250,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         public bool ShowRowDirtyMarker { get; set; }
         public bool ShowRowErrors { get; set; }
         public bool ShowInvalidRowMarker { get; set; }
-        public RelativeRow InitialActiveRow { get; set; }
+        public RelativeSelection InitialActiveRow { get; set; }
         public RelativeSelection InitialSelection { get; set; }
         public bool EnableFiltering { get; set; }
         public bool EnableRowFiltering { get; set; }
@@ -509,7 +515,11 @@ namespace DevComponents.DotNetBar.SuperGrid
             column.SortDirection = direction;
             int ci = Columns.IndexOf(column);
             var sorted = Rows.OfType<GridRow>().ToList();
-            sorted.Sort((a, b) => CompareValues(a.Cells[ci].Value, b.Cells[ci].Value));
+            sorted.Sort((a, b) =>
+            {
+                int r;
+                return Owner != null && Owner.CompareByHandler(this, a.Cells[ci], b.Cells[ci], out r) ? r : CompareValues(a.Cells[ci].Value, b.Cells[ci].Value);
+            });
             if (direction == SortDirection.Descending) sorted.Reverse();
             var owner = Owner;
             Owner = null;
@@ -561,7 +571,7 @@ namespace DevComponents.DotNetBar.SuperGrid
     public class GridGroup : GridContainer
     {
         public string Text { get; set; } = "";
-        public object Value { get; set; }
+        public object GroupValue { get; set; }
         public GridColumn Column { get; set; }
 
         public override string ToString()
@@ -619,7 +629,11 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         public GridCellCollection Cells { get; }
         public object DataItem { get; internal set; }
+
+        public GridCell this[int columnIndex] { get { return GetCell(columnIndex); } }
+        public GridCell this[string columnName] { get { return Cells[columnName]; } }
         public bool IsDeleted { get; set; }
+        public bool RowDirty { get; set; }
         public bool IsGroupRow { get { return false; } }
         public bool ReadOnly { get; set; }
         public bool Checked { get; set; }
@@ -693,16 +707,16 @@ namespace DevComponents.DotNetBar.SuperGrid
         }
 
         public int MinimumWidth { get; set; }
+        public bool EnableHeaderMarkup { get; set; }
+        public string ToolTip { get; set; } = "";
         public int FillWeight { get; set; } = 100;
         public ColumnAutoSizeMode AutoSizeMode { get; set; }
         public ColumnResizeMode ResizeMode { get; set; }
         public bool ReadOnly { get; set; }
         public bool AllowEdit { get; set; } = true;
-        public bool AllowSelection { get; set; } = true;
         public Type EditorType { get; set; }
         public object[] EditorParams { get; set; }
         public Type RenderType { get; set; }
-        public object[] RenderParams { get; set; }
         public Tbool EnableFiltering { get; set; }
         public bool FilterAutoScan { get; set; }
         public string FilterExpr { get; set; }
@@ -714,6 +728,26 @@ namespace DevComponents.DotNetBar.SuperGrid
         public object DefaultNewRowCellValue { get; set; }
         public SortDirection SortDirection { get; set; }
         public Type DataType { get; set; }
+
+        private IGridCellEditControl editControl;
+
+        /// <summary>The column's editor, made from EditorType (with EditorParams as constructor arguments when they fit).</summary>
+        public IGridCellEditControl EditControl
+        {
+            get
+            {
+                if (editControl == null && EditorType != null && typeof(IGridCellEditControl).IsAssignableFrom(EditorType))
+                {
+                    try { editControl = (IGridCellEditControl)Activator.CreateInstance(EditorType, EditorParams ?? new object[0]); }
+                    catch (Exception)
+                    {
+                        try { editControl = (IGridCellEditControl)Activator.CreateInstance(EditorType, true); }
+                        catch (Exception) { }
+                    }
+                }
+                return editControl;
+            }
+        }
         public CellVisualStyles CellStyles { get; } = new CellVisualStyles();
         public CellVisualStyles HeaderStyles { get; } = new CellVisualStyles();
 
@@ -829,16 +863,86 @@ namespace DevComponents.DotNetBar.SuperGrid
     {
     }
 
-    public class GridTextBoxXEditControl : Controls.TextBoxX, IGridCellEditControl { }
-    public class GridDoubleInputEditControl : TextBox, IGridCellEditControl { }
-    public class GridIntegerInputEditControl : TextBox, IGridCellEditControl { }
-    public class GridDateTimeInputEditControl : Editors.DateTimeAdv.DateTimeInput, IGridCellEditControl { }
-    public class GridDateTimePickerEditControl : DateTimePicker, IGridCellEditControl { }
-    public class GridCheckBoxXEditControl : Controls.CheckBoxX, IGridCellEditControl { }
-    public class GridComboBoxExEditControl : Controls.ComboBoxEx, IGridCellEditControl { }
-    public class GridButtonXEditControl : ButtonX, IGridCellEditControl { }
-    public class GridImageEditControl : PictureBox, IGridCellEditControl { }
-    public class GridProgressBarXEditControl : Controls.ProgressBarX, IGridCellEditControl { }
+    public class GridTextBoxXEditControl : Controls.TextBoxX, IGridCellEditControl
+    {
+        public GridCell EditorCell { get; private set; }
+        public virtual void InitializeContext(GridCell cell, CellVisualStyle style) { EditorCell = cell; Text = cell == null ? "" : Convert.ToString(cell.FormattedValue); }
+    }
+
+    public class GridDoubleInputEditControl : TextBox, IGridCellEditControl
+    {
+        public GridCell EditorCell { get; private set; }
+        public virtual void InitializeContext(GridCell cell, CellVisualStyle style) { EditorCell = cell; Text = cell == null ? "" : Convert.ToString(cell.FormattedValue); }
+    }
+
+    public class GridIntegerInputEditControl : TextBox, IGridCellEditControl
+    {
+        public GridCell EditorCell { get; private set; }
+        public virtual void InitializeContext(GridCell cell, CellVisualStyle style) { EditorCell = cell; Text = cell == null ? "" : Convert.ToString(cell.FormattedValue); }
+    }
+
+    public class GridDateTimeInputEditControl : Editors.DateTimeAdv.DateTimeInput, IGridCellEditControl
+    {
+        public GridCell EditorCell { get; private set; }
+        public virtual void InitializeContext(GridCell cell, CellVisualStyle style) { EditorCell = cell; ValueObject = cell == null ? null : cell.Value; }
+    }
+
+    public class GridDateTimePickerEditControl : DateTimePicker, IGridCellEditControl
+    {
+        public GridCell EditorCell { get; private set; }
+        public virtual void InitializeContext(GridCell cell, CellVisualStyle style) { EditorCell = cell; if (cell != null && cell.Value is DateTime) Value = (DateTime)cell.Value; }
+    }
+
+    public class GridCheckBoxXEditControl : Controls.CheckBoxX, IGridCellEditControl
+    {
+        public GridCell EditorCell { get; private set; }
+        public virtual void InitializeContext(GridCell cell, CellVisualStyle style) { EditorCell = cell; if (cell != null) CheckValue = cell.Value; }
+    }
+
+    public class GridComboBoxExEditControl : Controls.ComboBoxEx, IGridCellEditControl
+    {
+        public GridCell EditorCell { get; private set; }
+        public virtual void InitializeContext(GridCell cell, CellVisualStyle style) { EditorCell = cell; Text = cell == null ? "" : Convert.ToString(cell.FormattedValue); }
+    }
+
+    /// <summary>A button in a cell; clicking the cell's button raises this control's Click with EditorCell set to the cell.</summary>
+    public class GridButtonXEditControl : ButtonX, IGridCellEditControl
+    {
+        public GridCell EditorCell { get; private set; }
+        public virtual void InitializeContext(GridCell cell, CellVisualStyle style) { EditorCell = cell; Text = cell == null ? "" : Convert.ToString(cell.FormattedValue); }
+        internal void RaiseClick() { OnClick(EventArgs.Empty); }
+    }
+
+    public class GridImageEditControl : PictureBox, IGridCellEditControl
+    {
+        public GridCell EditorCell { get; private set; }
+        public ImageList ImageList { get; set; }
+        public ImageSizeMode ImageSizeMode { get; set; }
+        public virtual void InitializeContext(GridCell cell, CellVisualStyle style) { EditorCell = cell; Image = ImageOf(cell == null ? null : cell.Value); }
+
+        /// <summary>The image a cell value stands for: an image, or an index or key into ImageList.</summary>
+        internal Image ImageOf(object value)
+        {
+            if (value is Image) return (Image)value;
+            if (ImageList == null || value == null || value == DBNull.Value) return null;
+            int i;
+            if (value is int) i = (int)value;
+            else if (!int.TryParse(Convert.ToString(value), out i)) return ImageList.Images.ContainsKey(Convert.ToString(value)) ? ImageList.Images[Convert.ToString(value)] : null;
+            return i >= 0 && i < ImageList.Images.Count ? ImageList.Images[i] : null;
+        }
+    }
+
+    public class GridProgressBarXEditControl : Controls.ProgressBarX, IGridCellEditControl
+    {
+        public GridCell EditorCell { get; private set; }
+
+        public virtual void InitializeContext(GridCell cell, CellVisualStyle style)
+        {
+            EditorCell = cell;
+            int v;
+            if (cell != null && int.TryParse(Convert.ToString(cell.Value), out v)) Value = Math.Max(Minimum, Math.Min(Maximum, v));
+        }
+    }
 
     public class GridEventArgs : EventArgs
     {
@@ -989,6 +1093,16 @@ namespace DevComponents.DotNetBar.SuperGrid
             view.SelectionChanged += (s, e) => { if (!filling) SelectionChanged?.Invoke(this, new GridEventArgs(PrimaryGrid)); };
             view.CurrentCellChanged += (s, e) => { if (!filling) { var r = CurrentRow(); if (r != null) RowActivated?.Invoke(this, new GridRowEventArgs(PrimaryGrid, r)); } };
             view.DataError += (s, e) => e.ThrowException = false;
+            view.CellContentClick += (s, e) =>
+            {
+                if (e.ColumnIndex < 0 || e.RowIndex < 0) return;
+                var gc = view.Columns[e.ColumnIndex].Tag as GridColumn;
+                var button = gc == null ? null : gc.EditControl as GridButtonXEditControl;
+                var cell = CellAt(e.RowIndex, e.ColumnIndex);
+                if (button == null || cell == null) return;
+                button.InitializeContext(cell, cell.CellStyles.Default);
+                button.RaiseClick();
+            };
             view.MouseDown += (s, e) => OnMouseDown(e);
             view.MouseUp += (s, e) => OnMouseUp(e);
             view.MouseClick += (s, e) => OnMouseClick(e);
@@ -1006,7 +1120,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public string LicenseKey { get; set; } = "";
         public GridCell ActiveCell { get { return PrimaryGrid.ActiveCell; } }
         public GridRow ActiveRow { get { return PrimaryGrid.ActiveRow; } }
-        public GridPanel ActiveGrid { get { return PrimaryGrid; } }
 
         public event EventHandler<GridCellClickEventArgs> CellClick;
         public event EventHandler<GridCellDoubleClickEventArgs> CellDoubleClick;
@@ -1021,6 +1134,17 @@ namespace DevComponents.DotNetBar.SuperGrid
         public event EventHandler<GridGetGroupDetailRowsEventArgs> GetGroupDetailRows;
         public event EventHandler<GridDataFilteringCompleteEventArgs> DataFilteringComplete;
         public event EventHandler<GridDataBindingCompleteEventArgs> DataBindingComplete;
+
+        /// <summary>Lets CompareElements handlers order two cells: a handler that sets Cancel gives the Result to use.</summary>
+        internal bool CompareByHandler(GridPanel panel, GridCell a, GridCell b, out int result)
+        {
+            result = 0;
+            if (CompareElements == null) return false;
+            var e = new GridCompareElementsEventArgs(panel, a, b);
+            CompareElements(this, e);
+            result = e.Result;
+            return e.Cancel;
+        }
 
         internal void RaiseGroupChanged(GridPanel panel, GroupChangedAction action, GridColumn column)
         {
@@ -1073,6 +1197,12 @@ namespace DevComponents.DotNetBar.SuperGrid
             return PrimaryGrid.GetSelectedRows();
         }
 
+        /// <summary>The primary panel's rows and groups.</summary>
+        public List<GridElement> GetRows()
+        {
+            return new List<GridElement>(PrimaryGrid.Rows);
+        }
+
         // ----- model to view -----
 
         internal void Refill()
@@ -1092,13 +1222,17 @@ namespace DevComponents.DotNetBar.SuperGrid
         {
             DataGridViewColumn col;
             var t = c.EditorType ?? c.RenderType;
+            var editor = c.EditControl;
             if (t != null && typeof(GridCheckBoxXEditControl).IsAssignableFrom(t)) col = new DataGridViewCheckBoxColumn();
             else if (t != null && typeof(GridImageEditControl).IsAssignableFrom(t)) col = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
             else if (t != null && typeof(GridButtonXEditControl).IsAssignableFrom(t)) col = new DataGridViewButtonColumn();
-            else if (t != null && typeof(GridComboBoxExEditControl).IsAssignableFrom(t) && c.EditorParams != null && c.EditorParams.Length > 0 && c.EditorParams[0] is IEnumerable && !(c.EditorParams[0] is string))
+            else if (t != null && typeof(GridComboBoxExEditControl).IsAssignableFrom(t))
             {
                 var combo = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
-                foreach (var i in (IEnumerable)c.EditorParams[0]) combo.Items.Add(i);
+                var box = editor as GridComboBoxExEditControl;
+                if (box != null) foreach (var i in box.Items) combo.Items.Add(i);
+                if (c.EditorParams != null && c.EditorParams.Length > 0 && c.EditorParams[0] is IEnumerable && !(c.EditorParams[0] is string))
+                    foreach (var i in (IEnumerable)c.EditorParams[0]) if (!combo.Items.Contains(i)) combo.Items.Add(i);
                 col = combo;
             }
             else col = new DataGridViewTextBoxColumn();
@@ -1122,7 +1256,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                 : DataGridViewAutoSizeColumnMode.None;
             var style = c.CellStyles.Default;
             ApplyStyle(col.DefaultCellStyle, style);
-            if (c.HeaderStyles.Default.Image != null) col.HeaderCell.ToolTipText = c.HeaderText;
+            if (!string.IsNullOrEmpty(c.ToolTip)) col.ToolTipText = c.ToolTip;
             return col;
         }
 
@@ -1177,7 +1311,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                 }
                 view.ClearSelection();
                 if (current != null) Activate(current, null);
-                else if (panel.InitialActiveRow == RelativeRow.FirstRow && view.Rows.Count > 0) Activate(view.Rows[0].Tag as GridRow, null);
+                else if (panel.InitialActiveRow != RelativeSelection.None && view.Rows.Count > 0) Activate(view.Rows[0].Tag as GridRow, null);
             }
             finally
             {
@@ -1195,7 +1329,12 @@ namespace DevComponents.DotNetBar.SuperGrid
                 var s = Convert.ToString(v);
                 return s == "1" || s.Equals("true", StringComparison.OrdinalIgnoreCase) || s.Equals("Y", StringComparison.OrdinalIgnoreCase);
             }
-            if (col is DataGridViewImageColumn && !(v is Image)) return null;
+            if (col is DataGridViewImageColumn)
+            {
+                var gc = col.Tag as GridColumn;
+                var img = gc == null ? null : gc.EditControl as GridImageEditControl;
+                return img != null ? img.ImageOf(v) : v as Image;
+            }
             if (col is DataGridViewComboBoxColumn && v != null && !((DataGridViewComboBoxColumn)col).Items.Contains(v)) ((DataGridViewComboBoxColumn)col).Items.Add(v);
             return v;
         }
@@ -1368,7 +1507,6 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
         public Alignment Alignment { get; set; }
         public Image Image { get; set; }
         public Alignment ImageAlignment { get; set; }
-        public Tbool AllowWrap { get; set; }
     }
 
     /// <summary>A cell style per state.</summary>

@@ -56,7 +56,6 @@ namespace DevComponents.DotNetBar
         }
 
         public Color TextColor { get { return ForeColor; } set { ForeColor = value; } }
-        public eTabItemColor PredefinedColor { get; set; }
         public bool CloseButtonVisible { get; set; }
         public bool IsSelected { get { return Checked; } }
         internal SuperTabControl Owner { get; set; }
@@ -68,10 +67,16 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public enum eTabItemColor { Default, Blue, Yellow, Green, Orange, Red, Magenta, Silver }
+    public class SuperTabControlBox : BaseItem
+    {
+        public BaseItem MenuBox { get; } = new BaseItem();
+        public BaseItem CloseBox { get; } = new BaseItem();
+    }
 
     public class SuperTabControlPanel : Panel
     {
+        public SuperTabControl SuperTabControl { get; set; }
+
         private SuperTabItem tabItem;
 
         public SuperTabItem TabItem
@@ -110,7 +115,10 @@ namespace DevComponents.DotNetBar
         public SubItemsCollection Tabs { get; }
         public bool ReorderTabsEnabled { get; set; }
         public bool CloseButtonOnTabsVisible { get; set; }
-        public eSuperTabStyle TabStyle { get; set; }
+        public eSuperTabStyle Style { get; set; }
+
+        /// <summary>The menu and close boxes at the end of the tab strip.</summary>
+        public SuperTabControlBox ControlBox { get; } = new SuperTabControlBox();
         public string LicenseKey { get; set; } = "";
 
         public eTabStripAlignment TabAlignment
@@ -210,7 +218,6 @@ namespace DevComponents.DotNetBar
         public Image Image { get { return View.Image; } set { View.Image = value; } }
         public object Tag { get; set; }
         public TabControlPanel AttachedControl { get; set; }
-        public eTabItemColor PredefinedColor { get; set; }
         public event EventHandler Click;
         internal TabControl Owner { get; set; }
 

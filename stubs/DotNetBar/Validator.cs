@@ -18,7 +18,6 @@ namespace DevComponents.DotNetBar.Validator
 
         public Control ContainerControl { get; set; }
         public eHighlightColor FocusHighlightColor { get; set; } = eHighlightColor.Blue;
-        public Color CustomHighlightColor { get; set; } = Color.LightYellow;
         public string LicenseKey { get; set; } = "";
 
         public static Color ColorOf(eHighlightColor color, Color custom)
@@ -62,7 +61,7 @@ namespace DevComponents.DotNetBar.Validator
         private void OnEnter(object sender, EventArgs e)
         {
             var c = (Control)sender;
-            var color = ColorOf(FocusHighlightColor, CustomHighlightColor);
+            var color = ColorOf(FocusHighlightColor, Color.LightYellow);
             if (color.IsEmpty) return;
             if (!original.ContainsKey(c)) original[c] = c.BackColor;
             c.BackColor = color;

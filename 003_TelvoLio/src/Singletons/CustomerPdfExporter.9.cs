@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using TelvoLio.Core;
 using DebenuPDFLibraryDLL1011;
+using TelvoLio.Utility;
 
 namespace Singletons {
     internal sealed partial class CustomerPdfExporter : IDisposable {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using TelvoLio.Utilities;
 using Singletons;
 
 

@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Layout;
 using DevComponents.DotNetBar.Rendering;
-using TelvoLio.Helper;
 using Singletons;
 using System;
 using System.IO;

@@ -3,8 +3,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Validator;
 using Excel;
-using FFL;
-using FFL.DataBackup;
 using TelvoLio.Utility;
 using Singletons;
 using System;

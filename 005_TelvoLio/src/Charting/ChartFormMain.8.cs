@@ -18,17 +18,17 @@ namespace TelvoLio.Charting
     {
         private void ExportButton_Click(object sender, EventArgs e)
         {
-            dlgSave.FileName = _productName + " TheChart_" + _unitsName + ".csv";
-            dlgSave.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+            exportDialog.FileName = _productName + " TheChart_" + _unitsName + ".csv";
+            exportDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 
-            DialogResult dr = dlgSave.ShowDialog();
+            DialogResult dr = exportDialog.ShowDialog();
         }
 
         private void ChartFormMain_PaintEvent(object sender, PaintEventArgs e)
         {
             try
             {
-                GridPanel grid = ctlGrid.PrimaryGrid;
+                GridPanel grid = columnGrid.PrimaryGrid;
                 int nCount = 0;
 
                 foreach (GridElement ge in grid.Rows)
@@ -41,14 +41,14 @@ namespace TelvoLio.Charting
                     }
                 }
 
-                lblCount.Text = Localization.GetString("Charting", "ChartingDescriptionNumber", nCount);
+                gridStatusLabel.Text = Localization.GetString("Charting", "ChartingDescriptionNumber", nCount);
 
                 // Export stays off until at least one data row exists.
                 btnExport.Enabled = nCount != 0;
             }
             catch
             {
-                lblCount.Text = Localization.GetString("Charting", "ChartingDescription");
+                gridStatusLabel.Text = Localization.GetString("Charting", "ChartingDescription");
                 btnExport.Enabled = false;
             }
         }
@@ -76,9 +76,9 @@ namespace TelvoLio.Charting
 
         private void ChartFormMain_FormClosing(object sender, CancelEventArgs e)
         {
-            using (StreamWriter sw = new StreamWriter(dlgSave.FileName))
+            using (StreamWriter sw = new StreamWriter(exportDialog.FileName))
             {
-                GridPanel grid = ctlGrid.PrimaryGrid;
+                GridPanel grid = columnGrid.PrimaryGrid;
                 string line = "";
 
                 foreach (GridColumn col in grid.Columns)

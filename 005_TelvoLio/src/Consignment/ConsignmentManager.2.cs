@@ -2,8 +2,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using TelvoLio.EllavanReports;
 using TelvoLio.Dispositions;
-using TelvoLio.Backgrounds;
-using Ini;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -687,44 +687,5 @@ namespace TelvoLio.FireamEdit
 
         #endregion
 
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn1;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn2;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn3;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn4;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn5;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn6;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn7;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn8;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn9;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn10;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn11;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn12;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn13;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn14;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn15;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn16;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn17;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn18;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn19;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn20;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn21;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn22;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn23;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn24;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn25;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn26;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn27;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn28;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn29;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn30;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn31;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn32;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn33;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn34;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn35;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn36;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn37;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn38;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn39;
     }
 }

@@ -22,11 +22,11 @@ public partial class SKUDescEdit : OfficeForm
     private bool restrictColumns;
     private long alertCount;
     private IContainer components;
-    private PanelEx panelEx1;
-    private TableLayoutPanel tableLayoutPanel1;
-    private ButtonX buttonX1;
-    private PanelEx panelEx2;
-    private SuperGridControl superGridControl1;
+    private PanelEx topPanel;
+    private TableLayoutPanel mainLayout;
+    private ButtonX topButton;
+    private PanelEx gridPanel;
+    private SuperGridControl skuGrid;
     private GridColumn gridColumn1;
     private GridColumn gridColumn2;
     private GridColumn gridColumn3;
@@ -66,19 +66,19 @@ public partial class SKUDescEdit : OfficeForm
     private GridColumn gridColumn37;
     private GridColumn gridColumn38;
     private GridColumn gridColumn39;
-    private TableLayoutPanel tableLayoutPanel2;
-    private ButtonX buttonX2;
-    private TableLayoutPanel tableLayoutPanel3;
-    private Panel panel1;
-    private TextBoxX textBoxX1;
-    private ButtonX buttonX3;
-    private Panel panel2;
-    private ButtonX buttonX4;
-    private TextBoxX textBoxX2;
-    private GridColumn gridColumn40;
-    private GridColumn gridColumn41;
-    private GridColumn gridColumn42;
-    private GridColumn gridColumn43;
+    private TableLayoutPanel bottomLayout;
+    private ButtonX closeButton;
+    private TableLayoutPanel editLayout;
+    private Panel codePanel;
+    private TextBoxX codeBox;
+    private ButtonX codeButton;
+    private Panel descPanel;
+    private ButtonX descButton;
+    private TextBoxX descBox;
+    private GridColumn enabledColumn;
+    private GridColumn visibleColumn;
+    private GridColumn printColumn;
+    private GridColumn reserveColumn;
 
     public SKUDescEdit()
     {
@@ -97,23 +97,23 @@ public partial class SKUDescEdit : OfficeForm
 
     #region Methods
 
-    private void FireamEdit_Load(object sender, EventArgs e)
+    private void LoadSkuGrid(object sender, EventArgs e)
     {
         // These three columns change visibility only when restriction is on. Otherwise they keep
         // their designer settings.
         if (restrictColumns == true)
         {
-            gridColumn40.Visible = IntConstants.GetFlag(60116) != 0;
-            gridColumn41.Visible = IntConstants.GetFlag(60120) != 0;
-            gridColumn42.Visible = IntConstants.GetFlag(60124) != 0;
+            enabledColumn.Visible = IntConstants.GetFlag(60116) != 0;
+            visibleColumn.Visible = IntConstants.GetFlag(60120) != 0;
+            printColumn.Visible = IntConstants.GetFlag(60124) != 0;
         }
 
         var filter = "";
         narrativeTable =
             dbConnect.GetData(filter, IntConstants.GetFlag(60128), IntConstants.GetFlag(60132), "", "",
                 "", IntConstants.GetFlag(60136) != 0);
-        superGridControl1.PrimaryGrid.DataSource = narrativeTable;
-        foreach (GridColumn gridColumn in superGridControl1.PrimaryGrid.Columns)
+        skuGrid.PrimaryGrid.DataSource = narrativeTable;
+        foreach (GridColumn gridColumn in skuGrid.PrimaryGrid.Columns)
         {
             // Every column takes its edit permission from the connection, so a read-only
             // connection locks the whole grid.
@@ -130,7 +130,7 @@ public partial class SKUDescEdit : OfficeForm
     private void LoadDescriptionTypes()
     {
         var gridComboBoxExEditControl =
-            superGridControl1.PrimaryGrid.Columns["DescTypeList"].EditControl as GridComboBoxExEditControl;
+            skuGrid.PrimaryGrid.Columns["DescTypeList"].EditControl as GridComboBoxExEditControl;
         var selectCommand =
             "SELECT DescriptiveNarrativetypeId,DesriptiveNarrativeDesc FROM DimDescriptiveNarrativeType WHERE DesriptiveNarrativeDesc <> ''";
 
@@ -153,11 +153,11 @@ public partial class SKUDescEdit : OfficeForm
         }
     }
 
-    private void SuperGridControl1_RowExpanded(object sender, EventArgs e)
+    private void ReadGridSelection(object sender, EventArgs e)
     {
         // The focus result is not used. The call only brings keyboard focus back to the grid after
         // a row expands.
-        var focused = superGridControl1.Focus();
+        var focused = skuGrid.Focus();
     }
 
     private void SuperGridControl1_GridPlayingSound(object sender, GridPlayingSoundEventArgs e)
@@ -165,11 +165,11 @@ public partial class SKUDescEdit : OfficeForm
         e.Cancel = IntConstants.GetFlag(60160) != 0;
     }
 
-    private void SuperGridControl1_PrimaryGridFilterPopupDataLoaded(object sender, EventArgs e)
+    private void RefreshSkuData(object sender, EventArgs e)
     {
         // The grid's current source is re-read and given a new name before the table is sent to
         // UpdateData. UpdateData therefore works on whatever table the grid holds at that moment.
-        narrativeTable = (DataTable)superGridControl1.PrimaryGrid.DataSource;
+        narrativeTable = (DataTable)skuGrid.PrimaryGrid.DataSource;
         narrativeTable.TableName = "Window Filter Applied";
         var isSuccess = dbConnect.UpdateData(narrativeTable, IntConstants.GetFlag(60164) != 0);
     }
@@ -177,23 +177,23 @@ public partial class SKUDescEdit : OfficeForm
     /// <summary>
     /// Clears all filter expressions once the filter editor is confirmed.
     /// </summary>
-    private void grdItems_FilterEditorConfirmed(object sender, EventArgs e)
+    private void ClearSelectedColumns(object sender, EventArgs e)
     {
-        foreach (GridColumn gridColumn in superGridControl1.PrimaryGrid.Columns)
+        foreach (GridColumn gridColumn in skuGrid.PrimaryGrid.Columns)
         {
             gridColumn.FilterExpr = null;
         }
     }
 
     /// <summary>
-    /// Fills every selected cell with textBoxX2's text before editing begins. Cells are written in
+    /// Fills every selected cell with descBox's text before editing begins. Cells are written in
     /// selection order until the first one outside the allowed column. The loop stops there with
     /// one message, so cells already filled keep the new text. The text box is cleared even when
     /// nothing was written.
     /// </summary>
-    private void SuperGridControl1_GridEditingStarted(object sender, EventArgs e)
+    private void ValidateCodeCells(object sender, EventArgs e)
     {
-        foreach (GridCell gridCell in superGridControl1.PrimaryGrid.GetSelectedCells())
+        foreach (GridCell gridCell in skuGrid.PrimaryGrid.GetSelectedCells())
         {
             if (gridCell.ColumnIndex != IntConstants.GetFlag(60168))
             {
@@ -203,10 +203,10 @@ public partial class SKUDescEdit : OfficeForm
                 break;
             }
 
-            gridCell.Value = textBoxX2.Text;
+            gridCell.Value = descBox.Text;
         }
 
-        textBoxX2.Text = string.Empty;
+        descBox.Text = string.Empty;
     }
 
     /// <summary>
@@ -214,7 +214,7 @@ public partial class SKUDescEdit : OfficeForm
     /// first, so writing string.Empty after a rejection does not start a second permission check.
     /// e.GridCell.Value.ToString() throws if the cell value is null.
     /// </summary>
-    private void SuperGridControl1_CellValueChanged(object sender, GridCellValueChangedEventArgs e)
+    private void OnCellValueChanged(object sender, GridCellValueChangedEventArgs e)
     {
         if (string.IsNullOrEmpty(e.GridCell.Value.ToString()))
         {
@@ -242,15 +242,15 @@ public partial class SKUDescEdit : OfficeForm
         }
     }
 
-    private void SuperGridControl1_GridCellNavigating(object sender, GridEditEventArgs e) { }
+    private void OnCellEditEnded(object sender, GridEditEventArgs e) { }
 
     /// <summary>
-    /// Does the same bulk copy as the editing-started handler, but uses textBoxX1. The same
+    /// Does the same bulk copy as the editing-started handler, but uses codeBox. The same
     /// stop-at-first-wrong-column rule applies, and the box is always cleared afterwards.
     /// </summary>
-    private void button3_Click_1(object sender, EventArgs e)
+    private void ValidateDescCells(object sender, EventArgs e)
     {
-        foreach (GridCell gridCell in superGridControl1.PrimaryGrid.GetSelectedCells())
+        foreach (GridCell gridCell in skuGrid.PrimaryGrid.GetSelectedCells())
         {
             if (gridCell.ColumnIndex != IntConstants.GetFlag(60224))
             {
@@ -260,10 +260,10 @@ public partial class SKUDescEdit : OfficeForm
                 break;
             }
 
-            gridCell.Value = textBoxX1.Text;
+            gridCell.Value = codeBox.Text;
         }
 
-        textBoxX1.Text = string.Empty;
+        codeBox.Text = string.Empty;
     }
 
     #endregion

@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
-using TelvoLio.DataClasses;
 using TelvoLio.Utility;
 using Singletons;
 using System;

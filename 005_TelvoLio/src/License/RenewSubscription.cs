@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Windows.Forms;
 using TelvoLio.Utility;
 using System.Text.RegularExpressions;
-using TelvoLio.Dapper;
 
 namespace TelvoLio.License {
 	public partial class RenewSubscription : DevComponents.DotNetBar.OfficeForm {

@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using System.Data;
 using System.IO;
 using Dapper;
-using TelvoLio.Licenser;
 using Singletons;
 
 namespace TelvoLio.License

@@ -9,7 +9,6 @@ using TelvoLio.NFA;
 using TelvoLio.Utility;
 using TelvoLio.Controls;
 using TelvoLio.Core;
-using TelvoLio.Backgrounds;
 using Singletons;
 namespace TelvoLio.Option
 {

@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using TelvoLio.App;
 using TelvoLio.Controls;
 using Singletons;
 using System;

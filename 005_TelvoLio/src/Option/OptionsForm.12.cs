@@ -6,8 +6,6 @@ using TelvoLio.Resources;
 using TelvoLio.Utility;
 using System.Collections.Generic;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Manufacturing;
-using TelvoLio.Backgrounds;
 using Singletons;
 
 namespace TelvoLio.Option

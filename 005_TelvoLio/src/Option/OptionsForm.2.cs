@@ -1,17 +1,12 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Design;
-using TelvoLio.Acquisitions;
-using TelvoLio.Backgrounds;
 using TelvoLio.EllavanReports;
 using TelvoLio.Controls;
 using TelvoLio.DBUpdate;
 using TelvoLio.Dispositions;
 using TelvoLio.DYMO;
-using TelvoLio.Helpers;
-using TelvoLio.Manufacturing;
 using TelvoLio.NFA;
-using TelvoLio.QuickBooks;
 using TelvoLio.Seller;
 using TelvoLio.Utility;
 using Singletons;

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Windows.Forms;
 using TelvoLio.Controls;
 using TelvoLio.Utility;
-using TelvoLio.Dapper;
 using Singletons;
 namespace TelvoLio.Option
 {

@@ -3,8 +3,6 @@ using System.Data;
 using System.IO.Ports; 
 using System.Text; 
 using System.Windows.Forms; 
-using TelvoLio.Acquisitions; 
-using TelvoLio.Backgrounds; 
 using TelvoLio.EllavanReports; 
 using TelvoLio.Dispositions; 
 using TelvoLio.Seller; 

@@ -1,4 +1,3 @@
-using TelvoLio.FTP;
 using System;
 using System.ComponentModel;
 using System.Threading;

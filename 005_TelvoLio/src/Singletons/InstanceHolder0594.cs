@@ -13,5 +13,6 @@ namespace Singletons
         {
             return time.ToString(format);
         }
+        public static string Call(ref DateTime time, string format) { return time.ToString(format); }
     }
 }

@@ -13,5 +13,7 @@ namespace Singletons
         {
             return string.Concat(first, second);
         }
+        public static string Call(string first, string second) { return string.Concat(first, second); }
+        public static string InvokeStatic(string first, string second) { return string.Concat(first, second); }
     }
 }

@@ -5,7 +5,7 @@ namespace Singletons
     /// <summary>
     /// The message of an exception.
     /// </summary>
-    internal static class InstanceHolder1163
+    internal static partial class InstanceHolder1163
     {
         public static string GetMessage(Exception exception)
         {

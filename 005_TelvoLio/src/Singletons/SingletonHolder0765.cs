@@ -13,5 +13,7 @@ namespace Singletons
         {
             return DateTime.Now;
         }
+        public static DateTime Call() { return DateTime.Now; }
+        public static DateTime Execute() { return DateTime.Now; }
     }
 }

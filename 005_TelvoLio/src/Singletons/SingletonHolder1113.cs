@@ -7,11 +7,13 @@ namespace Singletons
     /// <summary>
     /// Joins three texts.
     /// </summary>
-    internal static class SingletonHolder1113
+    internal static partial class SingletonHolder1113
     {
         public static string Invoke(string first, string second, string third)
         {
             return string.Concat(first, second, third);
         }
+        public static string Call(string first, string second, string third) { return string.Concat(first, second, third); }
+        public static string Execute(string first, string second, string third) { return string.Concat(first, second, third); }
     }
 }

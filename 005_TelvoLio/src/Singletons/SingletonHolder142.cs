@@ -7,7 +7,7 @@ namespace Singletons
     /// <summary>
     /// Runs a command; returns the number of rows it changed.
     /// </summary>
-    internal static class SingletonHolder142
+    internal static partial class SingletonHolder142
     {
         public static int Call(SqlCommand command)
         {

@@ -15,5 +15,11 @@ namespace TelvoLio.Models
         public string ABBREVIATION { get; set; }
         public string Code { get { return FirearmCode; } set { FirearmCode = value; } }
         public int FirearmTypeKey { get; set; }
+
+        /// <summary>Every ATF firearm type (usp_GetATFFirearmTypes).</summary>
+        public static System.Collections.Generic.List<ATFFirearmType_Model> GetAll(TelvoLio.DataAccess dataAccess)
+        {
+            return dataAccess.GetATFFirearmTypes();
+        }
     }
 }

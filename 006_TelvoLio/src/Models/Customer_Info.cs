@@ -4,7 +4,7 @@ namespace TelvoLio.Models
     /// Every value, including ExpirationDate and Zip, is a string, so no format is enforced here;
     /// only Amount is numeric.
     /// </summary>
-    public class Customer_Info
+    public partial class Customer_Info
     {
         public string CardNumber { get; set; }
         public string ExpirationDate { get; set; }

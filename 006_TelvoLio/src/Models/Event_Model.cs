@@ -1,6 +1,6 @@
 namespace TelvoLio.Models
 {
-    public class Event_Model
+    public partial class Event_Model
     {
         public int id { get; set; }
         public string eventname { get; set; }

@@ -6,7 +6,7 @@ namespace TelvoLio.Models
     /// Dapper fills these properties by matching column names, so renaming one breaks that column's
     /// mapping unless the query aliases it.
     /// </summary>
-    public class Firearm_Model
+    public partial class Firearm_Model
     {
         public int id { get; set; }
         public string manufacturer { get; set; }

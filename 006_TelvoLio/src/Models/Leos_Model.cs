@@ -4,7 +4,7 @@ namespace TelvoLio.Models
     /// Dapper fills these properties by matching column names, so renaming one breaks loading.
     /// Coordinates are kept as strings.
     /// </summary>
-    public class Leos_Model
+    public partial class Leos_Model
     {
         public int Leo_Id { get; set; }
 

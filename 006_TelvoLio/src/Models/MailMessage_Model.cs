@@ -5,7 +5,7 @@ using System.Text;
 
 namespace TelvoLio.Models
 {
-    public class MailMessage_Model
+    public partial class MailMessage_Model
     {
         /// <summary>
         /// Loads the server settings when constructed. A port setting that isn't an integer string

@@ -2,7 +2,7 @@ using System;
 
 namespace TelvoLio.Models
 {
-    public class Multiple_Report_Model
+    public partial class Multiple_Report_Model
     {
 
         public string Last_Name { get; set; }

@@ -1,6 +1,6 @@
 namespace TelvoLio.Models
 {
-    public class Responsible_Person_Model
+    public partial class Responsible_Person_Model
     {
         public int id { get; set; }
         /// <summary>

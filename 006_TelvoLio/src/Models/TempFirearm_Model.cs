@@ -55,5 +55,11 @@ namespace TelvoLio.Models
         public int TempFirearmNumber { get; set; }
         public string Transfer_Type { get; set; }
         public int UnknownFirearmAttributes { get; set; }
+
+        /// <summary>The firearms waiting for transfer on the given 4473 (TempFirearm rows of that form id).</summary>
+        public static System.Collections.Generic.List<TempFirearm_Model> getAllPendingTransfer(TelvoLio.DataAccess dataAccess, int f4473Id)
+        {
+            return dataAccess.GetTempFirearmsByID(f4473Id);
+        }
     }
 }

@@ -56,7 +56,7 @@ namespace TelvoLio.Dispositions
 
         private CustomerReportExporter reportFactory = new CustomerReportExporter();
 
-        private DYMO.Label.Framework.ILabel labelDesign;
+        private global::DYMO.Label.Framework.ILabel labelDesign;
         private IContainer components;
         private DevComponents.DotNetBar.Controls.DataGridViewX ItemsGrid;
         private DevComponents.DotNetBar.LabelX headerLabel;

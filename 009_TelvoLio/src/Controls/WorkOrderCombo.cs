@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Controls
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.IO;
 using System.Security.Cryptography;
+using TelvoLio.Utility;
 
 namespace TelvoLio.License
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using TelvoLio.Core;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Options
 {

@@ -1,5 +1,6 @@
 using DevComponents.DotNetBar;
 using TelvoLio.Core;
+using TelvoLio.Utility;
 using System;
 using System.Data;
 using System.Drawing;

@@ -3,7 +3,6 @@ using System;
 using System.Data.CData.QuickBooks;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using static TelvoLio.Assistants.Basics.MainAssistant;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 

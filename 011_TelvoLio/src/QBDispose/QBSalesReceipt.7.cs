@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.ComponentModel;
 using Singletons;
+using TelvoLio.Utility;
 
 namespace TelvoLio.QBDispose
 {

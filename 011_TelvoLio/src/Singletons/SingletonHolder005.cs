@@ -3,8 +3,8 @@ namespace Singletons
 {
     internal static partial class SingletonHolder005
     {
-        public static System.Text.RegularExpressions.MatchCollection AreEqual(string a0, string a1) { return System.Text.RegularExpressions.Regex.Matches(a0, a1); }
-        public static System.Text.RegularExpressions.MatchCollection Invoke(string a0, string a1) { return System.Text.RegularExpressions.Regex.Matches(a0, a1); }
-        public static System.Text.RegularExpressions.MatchCollection Matches(string a0, string a1) { return System.Text.RegularExpressions.Regex.Matches(a0, a1); }
+        public static bool AreEqual(string a0, string a1) { return a0 == a1; }
+        public static bool Invoke(string a0, string a1) { return a0 == a1; }
+        public static bool Matches(string a0, string a1) { return a0 == a1; }
     }
 }

@@ -3,9 +3,9 @@ namespace Singletons
 {
     internal static partial class SingletonHolder39
     {
-        public static System.DateTime Parse(string a0) { return System.DateTime.Parse(a0); }
         public static string Convert(string a0) { return a0.Normalize(); }
         public static string Normalize(string a0) { return a0.Normalize(); }
+        public static string Parse(string a0) { return a0.Normalize(); }
         public static string ParseAmount(string a0) { return a0.Normalize(); }
         public static string ToNumber(string a0) { return a0.Normalize(); }
         public static string Transform(string a0) { return a0.Normalize(); }

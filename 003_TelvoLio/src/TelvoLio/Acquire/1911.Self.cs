@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using TelvoLio.NFA;
 using GenericParsing;
 using DevComponents.DotNetBar.SuperGrid;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using TelvoLio.Acquire;
 using DevComponents.DotNetBar.SuperGrid;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {

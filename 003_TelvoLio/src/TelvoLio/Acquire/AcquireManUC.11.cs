@@ -13,7 +13,6 @@ using DevComponents.DotNetBar.SuperGrid;
 using TelvoLio;
 using TelvoLio.Controls;
 using TelvoLio.Core;
-using TelvoLio.NFA;
 using Singletons;
 namespace TelvoLio.Acquire
 {

@@ -8,6 +8,7 @@ using TelvoLio.Controls;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {

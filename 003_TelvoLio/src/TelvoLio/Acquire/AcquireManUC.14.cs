@@ -116,16 +116,16 @@ namespace TelvoLio.Acquire
 
                     // All fields are written before AcceptChanges, so the row is marked unchanged
                     // with these values rather than left as pending edits.
-                    AcquireTable.Rows[EmbeddedBlob.ReadInt32(11084)][ColumnNames.Get(24365)] = dateAcquire.Value;
-                    AcquireTable.Rows[EmbeddedBlob.ReadInt32(11088)][ColumnNames.Get(27838)] = strBuilderInfo;
-                    AcquireTable.Rows[EmbeddedBlob.ReadInt32(11092)][ColumnNames.Get(27890)] = nameTextBox.Text.Trim();
-                    AcquireTable.Rows[EmbeddedBlob.ReadInt32(11096)][ColumnNames.Get(27861)] = addressTextBox2.Text.Trim();
-                    AcquireTable.Rows[EmbeddedBlob.ReadInt32(11100)][ColumnNames.Get(27919)] = comboBoxCurrent.Text.Trim();
-                    AcquireTable.Rows[EmbeddedBlob.ReadInt32(11104)][ColumnNames.Get(27942)] = categoryCombo2.Text.Trim();
-                    AcquireTable.Rows[EmbeddedBlob.ReadInt32(11108)][ColumnNames.Get(27967)] = phoneTextBox.Text.Trim();
-                    AcquireTable.Rows[EmbeddedBlob.ReadInt32(11112)][ColumnNames.Get(33699)] = fflNumberBox.Text.Trim();
-                    AcquireTable.Rows[EmbeddedBlob.ReadInt32(11116)][ColumnNames.Get(33720)] = comboBoxSource.Text.Trim();
-                    AcquireTable.Rows[EmbeddedBlob.ReadInt32(11120)][ColumnNames.Get(33743)] = recordId;
+                    AcquireDT.Rows[EmbeddedBlob.ReadInt32(11084)][ColumnNames.Get(24365)] = dateAcquire.Value;
+                    AcquireDT.Rows[EmbeddedBlob.ReadInt32(11088)][ColumnNames.Get(27838)] = strBuilderInfo;
+                    AcquireDT.Rows[EmbeddedBlob.ReadInt32(11092)][ColumnNames.Get(27890)] = nameTextBox.Text.Trim();
+                    AcquireDT.Rows[EmbeddedBlob.ReadInt32(11096)][ColumnNames.Get(27861)] = addressTextBox2.Text.Trim();
+                    AcquireDT.Rows[EmbeddedBlob.ReadInt32(11100)][ColumnNames.Get(27919)] = comboBoxCurrent.Text.Trim();
+                    AcquireDT.Rows[EmbeddedBlob.ReadInt32(11104)][ColumnNames.Get(27942)] = categoryCombo2.Text.Trim();
+                    AcquireDT.Rows[EmbeddedBlob.ReadInt32(11108)][ColumnNames.Get(27967)] = phoneTextBox.Text.Trim();
+                    AcquireDT.Rows[EmbeddedBlob.ReadInt32(11112)][ColumnNames.Get(33699)] = fflNumberBox.Text.Trim();
+                    AcquireDT.Rows[EmbeddedBlob.ReadInt32(11116)][ColumnNames.Get(33720)] = comboBoxSource.Text.Trim();
+                    AcquireDT.Rows[EmbeddedBlob.ReadInt32(11120)][ColumnNames.Get(33743)] = recordId;
 
                     // Location and acquisition date are stored only when editing and the save
                     // button shows that one caption; otherwise those columns keep their old
@@ -134,12 +134,12 @@ namespace TelvoLio.Acquire
                     {
                         if (saveButton.Text == ColumnNames.Get(33888))
                         {
-                            AcquireTable.Rows[EmbeddedBlob.ReadInt32(11124)][ColumnNames.Get(29588)] = locationTextBox.Text.Trim();
-                            AcquireTable.Rows[EmbeddedBlob.ReadInt32(11128)][ColumnNames.Get(33909)] = acquisitionDateInput.Value;
+                            AcquireDT.Rows[EmbeddedBlob.ReadInt32(11124)][ColumnNames.Get(29588)] = locationTextBox.Text.Trim();
+                            AcquireDT.Rows[EmbeddedBlob.ReadInt32(11128)][ColumnNames.Get(33909)] = acquisitionDateInput.Value;
                         }
                     }
 
-                    AcquireTable.AcceptChanges();
+                    AcquireDT.AcceptChanges();
                     hasSellerPanel = EmbeddedBlob.ReadInt32(11132) != 0;
 
                     if (saveButton.Text == ColumnNames.Get(33888))

@@ -6,6 +6,7 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using TelvoLio;
 using LogicNP.CryptoLicensing.Generator;
+using TelvoLio.Utility;
 using DataGridViewColumn = System.Windows.Forms.DataGridViewColumn;
 using DataGridViewColumnHeaderCell = System.Windows.Forms.DataGridViewColumnHeaderCell;
 using DataGridViewDataErrorEventArgs = System.Windows.Forms.DataGridViewDataErrorEventArgs;

@@ -1,5 +1,6 @@
 using System.Data;
 using System.Linq;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {
@@ -10,7 +11,6 @@ namespace TelvoLio.Acquire
     using DevComponents.DotNetBar.SuperGrid;
     using TelvoLio.Core;
     using TelvoLio.Models;
-    using TelvoLio.NFA;
     using Singletons;
 
     public partial class AcquireManUC : UserControl

@@ -6,6 +6,7 @@ using Singletons;
 using System;
 using System.Data;
 using System.Windows.Forms;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire {
     public partial class AcquireManUC : UserControl {

@@ -8,6 +8,7 @@ using DevComponents.DotNetBar.Rendering;
 using DevComponents.DotNetBar.Ribbon;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire {
     public partial class AcquireManUC : UserControl {

@@ -6,6 +6,7 @@ using TelvoLio.Core;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {

@@ -11,6 +11,7 @@ using TelvoLio.Inquire;
 using GenericParsing;
 using TelvoLio.NFA;
 using DevComponents.Editors;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {

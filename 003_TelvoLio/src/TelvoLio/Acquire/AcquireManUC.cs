@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Singletons;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {

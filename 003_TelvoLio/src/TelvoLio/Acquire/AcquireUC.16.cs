@@ -12,6 +12,7 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {

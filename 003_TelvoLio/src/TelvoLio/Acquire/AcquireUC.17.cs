@@ -4,6 +4,7 @@ using TelvoLio.Core;
 using Singletons;
 using System;
 using System.Data.SqlClient;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {

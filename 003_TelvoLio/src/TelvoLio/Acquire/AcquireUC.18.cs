@@ -6,6 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {

@@ -5,12 +5,12 @@ using System.Windows.Forms;
 
 using TelvoLio.Controls;
 using TelvoLio.Core;
-using TelvoLio.NFA;
 
 using DevComponents.DotNetBar;
 using DevComponents.Editors.DateTimeAdv;
 
 using Singletons;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Media;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {
@@ -74,7 +75,7 @@ namespace TelvoLio.Acquire
 
                 // A number is added only when the database reports zero uses and no matching row
                 // exists in the table; either hit shows the warning instead.
-                if (dataAccess.GenUsedSerNumbers(inputTextBox.Text.ToString()) == 0 && results.Length == 0)
+                if (dataAccess.checkDupSerial(inputTextBox.Text.ToString()) == 0 && results.Length == 0)
                 {
                     // Rows are inserted at serialCounter, so the counter must equal the number of
                     // rows added here; the new row sits at that index, which the next line relies
@@ -119,7 +120,7 @@ namespace TelvoLio.Acquire
             {
                 DataRow[] results = SerialNumberDT.Select("ProposalID = '" + rStaging[i].ToString().Replace("'", "''") + "' AND SerialNumber IS NULL");
 
-                if (dataAccess.GenUsedSerNumbers(rStaging[i]) == 0 && results.Length == 0)
+                if (dataAccess.checkDupSerial(rStaging[i]) == 0 && results.Length == 0)
                 {
                     SerialNumberDT.Rows.InsertAt(SerialNumberDT.NewRow(), serialCounter);
                     SerialNumberDT.Rows[serialCounter]["SerialNumber"] = rStaging[i].ToString();

@@ -6,6 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {

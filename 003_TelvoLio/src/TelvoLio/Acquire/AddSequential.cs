@@ -181,9 +181,9 @@ namespace TelvoLio.Acquire
                     // the DataTable.Select filter.
                     DataRow[] dr = SerialNumberDT.Select("SerialNumber = '" + fullSerial.Replace("'", "''") + "'");
                     // A serial is added only if it is neither in this table nor counted by
-                    // GetManufacturerCount; otherwise it is skipped with a notice and the loop
+                    // checkDupSerial; otherwise it is skipped with a notice and the loop
                     // continues.
-                    if (dataAccess.GetManufacturerCount(fullSerial) == 0 && dr.Length == 0)
+                    if (dataAccess.checkDupSerial(fullSerial) == 0 && dr.Length == 0)
                     {
                         // Inserting at serialCounter appends to the end, so Rows[serialCounter]
                         // below refers to the new row.

@@ -7,6 +7,7 @@ using TelvoLio.Acquire;
 using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {

@@ -10,6 +10,8 @@ using TelvoLio.WebHelp;
 using DevComponents.DotNetBar;
 
 using Microsoft.Reporting.WinForms;
+using Embedded;
+using TelvoLio.Utility;
 
 namespace TelvoLio.AlveNia
 {

@@ -10,6 +10,7 @@ using Dapper;
 using DevComponents.DotNetBar.SuperGrid;
 using System.Drawing;
 using TelvoLio.WebHelp;
+using TelvoLio.Utility;
 
 namespace TelvoLio.AlveNiaDated
 {

@@ -6,6 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Collections.Generic;
+using TelvoLio.Utility;
 
 namespace TelvoLio.ExportBB
 {

@@ -5,6 +5,7 @@ using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
+using TelvoLio.Utility;
 
 namespace TelvoLio.ExportDated
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using TelvoLio.Core;
 using DevComponents.DotNetBar;
 using Microsoft.Reporting.WinForms;
+using Embedded;
 
 namespace TelvoLio.ImportDated
 {

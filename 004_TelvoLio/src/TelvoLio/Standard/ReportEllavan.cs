@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Standard
 {

@@ -1,4 +1,3 @@
-using TelvoLio.Core.Extension;
 using DevComponents.DotNetBar;
 using Singletons;
 using System;

@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Dapper;
 using TelvoLio.Utility;
 using Singletons;
 using System;

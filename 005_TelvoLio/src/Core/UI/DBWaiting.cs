@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using TelvoLio.Core.Utility;
-using TelvoLio.Core.Dapper;
 using DevComponents.DotNetBar.Controls;
 using Singletons;
 
@@ -119,14 +118,14 @@ namespace TelvoLio.Core.UI
             {
                 // A workstation row is written only when the lookup for this machine name returns
                 // null or empty, so repeated runs do not add duplicates.
-                if (string.IsNullOrEmpty(dA.Scalar(Environment.MachineName, StringResources.GetString(632))))
+                if (string.IsNullOrEmpty(dA.GetMachineSetting(Environment.MachineName, StringResources.GetString(632))))
                 {
                     var mSet = new TelvoLio.Models.MachineSetting_Model();
-                    mSet.DevComputerName = Environment.MachineName;
-                    mSet.InstallVersion = StringResources.GetString(632);
-                    mSet.DevMacAdr = GetMacAddress();
+                    mSet.machine_id = Environment.MachineName;
+                    mSet.setting = StringResources.GetString(632);
+                    mSet.setting_value = GetMacAddress();
 
-                    dA.Write(mSet);
+                    dA.InsertMachineSetting(mSet);
                 }
             }
             finally

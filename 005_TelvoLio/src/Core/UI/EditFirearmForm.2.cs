@@ -28,11 +28,11 @@ namespace TelvoLio.Core.UI
             {
                 // Only one kind of grid hit loads a record. Clicks elsewhere skip the load, but
                 // the button states below are still recomputed.
-                if ((int)firearmGrid.HitTest(e.X, e.Y).Type == IntConstants.GetFlag(71880))
+                if ((int)firearmsGrid.HitTest(e.X, e.Y).Type == IntConstants.GetFlag(71880))
                 {
                     // Reads the row from the grid's currency manager rather than from the hit-test
                     // result. This relies on the click having already moved the current position.
-                    DataRow row = ((DataRowView)firearmGrid.BindingContext[firearmGrid.DataSource, firearmGrid.DataMember].Current).Row;
+                    DataRow row = ((DataRowView)firearmsGrid.BindingContext[firearmsGrid.DataSource, firearmsGrid.DataMember].Current).Row;
 
                     // Clears the previous selection first. Otherwise fields that the chosen
                     // branches do not fill would keep the values of the last firearm clicked.

@@ -25,7 +25,7 @@ namespace TelvoLio.Core.UI
                 // Rows[...] throws when the table has too few rows, and Convert.ToDateTime throws
                 // on DBNull or unreadable text; either sends control to the catch, so the picker
                 // keeps its old value.
-                cb47d8f3d263c3547d12622505b056639.Value = Convert.ToDateTime(c1d36f61c54a0b8b5aae8416eca03e233.Rows[IntConstants.GetFlag(72284)][StringResources.GetString(26316)]);
+                cb47d8f3d263c3547d12622505b056639.Value = Convert.ToDateTime(firearmTable.Rows[IntConstants.GetFlag(72284)][StringResources.GetString(26316)]);
                 // The enabled states in this block apply only after a date loads; the catch uses
                 // its own set of flags, so the two cases can differ.
                 cb47d8f3d263c3547d12622505b056639.Enabled = IntConstants.GetFlag(72288) != 0;
@@ -63,7 +63,7 @@ namespace TelvoLio.Core.UI
             {                 
                 // This reads the same column as the first date, but from the row chosen by this
                 // flag.
-                c660856b2bd62edbfd36bdd690cc69f81.Value = Convert.ToDateTime(c1d36f61c54a0b8b5aae8416eca03e233.Rows[IntConstants.GetFlag(72360)][StringResources.GetString(26316)]);
+                c660856b2bd62edbfd36bdd690cc69f81.Value = Convert.ToDateTime(firearmTable.Rows[IntConstants.GetFlag(72360)][StringResources.GetString(26316)]);
                 c660856b2bd62edbfd36bdd690cc69f81.Enabled = IntConstants.GetFlag(72364) != 0;
                 c748a50d7641a3788f3c146c61b7005bf.Enabled = IntConstants.GetFlag(72368) != 0;
                 c4c8275b975cf108261d1834f2d72bf74.Enabled = IntConstants.GetFlag(72372) != 0;
@@ -135,7 +135,7 @@ namespace TelvoLio.Core.UI
             {
                 // The field changes on every unlisted make, and the alert is built with its new
                 // value.
-                cd13bdaf40b9799b6ed7456b452075fa3 += IntConstants.GetFlag(72460);
+                alertCounter += IntConstants.GetFlag(72460);
 
                 string messageStart = StringResources.GetString(36863);
                 string makeText = cb.Text;
@@ -156,7 +156,7 @@ namespace TelvoLio.Core.UI
 
                 DesktopAlertComplex.Show(new DesktopAlertComplex.ParameterList(
                         string.Concat(messageStart, makeText, messageEnd, selectedText)
-                        , cd13bdaf40b9799b6ed7456b452075fa3
+                        , alertCounter
                         , IntConstants.GetFlag(72464)
                         , IntConstants.GetFlag(72468)
                         , (eDesktopAlertColor)IntConstants.GetFlag(72472)

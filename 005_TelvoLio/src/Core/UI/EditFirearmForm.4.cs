@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.Dapper;
 using TelvoLio.Utility;
 using System.Data;
 using System.Collections.Generic;

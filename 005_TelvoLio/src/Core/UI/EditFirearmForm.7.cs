@@ -4,14 +4,11 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Data.Model;
 using TelvoLio.Utility;
-using TelvoLio.Core.Business;
 using System.Collections.Generic;
 using DevComponents.Editors;
 using static TelvoLio.Global;  // Import the global variables
 using DevComponents.DotNetBar;
-using TelvoLio.Data;
 using TelvoLio.Inquire;
-using TelvoLio.Reporting;
 using CDiglsDataSet = TelvoLio.Data.Model.CDiglsDataSet;
 
 namespace TelvoLio.Core.UI

@@ -7,7 +7,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Validator;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
-using TelvoLio.Core.Classes;
 using Singletons;
 
 namespace TelvoLio.Core.UI

@@ -1,4 +1,3 @@
-using TelvoLio.DataSet;
 using TelvoLio.UI.IDDataSourceTableAdapters;
 using System;
 using System.Data;

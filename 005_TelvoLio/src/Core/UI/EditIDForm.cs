@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Linq;
 using TelvoLio.Controls;
 using TextBoxBase = TelvoLio.Controls.TextBoxBase;
-using TelvoLio.Data;
 using TelvoLio.UI.IDDataSourceTableAdapters;
 using Singletons;
 
@@ -259,7 +258,7 @@ namespace TelvoLio.Core.UI
 
                 // The edit fields are filled from the record fetched by that id, not from the grid
                 // cells. Each lookup reads a configured row index of the result.
-                IdentificationTable = Database.Select(SelectedTypeId);
+                IdentificationTable = Database.GetIDFullDataById(SelectedTypeId);
                 ExpiryTextBox.Text = Convert.ToString(IdentificationTable.Rows[IntConstants.GetFlag(80160)][StringResources.GetString(61901)]);
                 IssuerTextBox.Text = Convert.ToString(IdentificationTable.Rows[IntConstants.GetFlag(80164)][StringResources.GetString(36615)]);
 

@@ -4,7 +4,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Controls;
 using TelvoLio.Utility;
-using TelvoLio.Dapper;
 
 namespace TelvoLio.Core.UI
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using TelvoLio.Utility;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using TelvoLio.Backgrounds;
 using Singletons;
 
 namespace TelvoLio.Core.UI

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace TelvoLio.Core.UI
 {
-    /// <summary>Traces the entry into a method of the class it was made for.</summary>
+    /// <summary>Traces the entry into a method, or a message, of the class it was made for.</summary>
     public class MethodEntryLogger
     {
         private readonly string owner;
@@ -16,6 +16,11 @@ namespace TelvoLio.Core.UI
         public void LogMethodEntry([CallerMemberName] string methodName = "")
         {
             Trace.WriteLine(owner + "." + methodName);
+        }
+
+        public void Info(string message)
+        {
+            Trace.WriteLine(owner + ": " + message);
         }
     }
 }

@@ -1,5 +1,3 @@
-using TelvoLio.Core.Properties;
-using TelvoLio.Model;
 using TelvoLio.Utility;
 using System;
 using System.Windows.Forms;

@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using DevComponents.AdvTree;
 using System.ServiceProcess;
 using Microsoft.SqlServer.Management.Smo;
-using TelvoLio.QuickBooks;
 
 #endregion
 

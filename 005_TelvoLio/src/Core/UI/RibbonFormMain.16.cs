@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.Acquisitions;
-using TelvoLio.Backgrounds;
 using TelvoLio.EllavanReports;
-using TelvoLio.Core.Properties;
 using TelvoLio.DBUpdate;
 using TelvoLio.Dispositions;
-using TelvoLio.Manufacturing;
 using TelvoLio.NFA;
 using TelvoLio.QBMappings;
 using TelvoLio.Reports;
@@ -182,7 +178,7 @@ namespace TelvoLio.Core.UI
                     }
                 }
                 // All three bound-book openers pass identical arguments, so they show the same
-                // report; the last argument names the report to load.
+                // report.
                 TelvoLio.Standard.ReportEllavan ap = new TelvoLio.Standard.ReportEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false);
                 ap.MdiParent = this;
                 ap.WindowState = FormWindowState.Normal;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.Dapper;
 using TelvoLio.ManAcquire;
 using TelvoLio.Dashboad.QuickView;
 using TelvoLio.Reports;

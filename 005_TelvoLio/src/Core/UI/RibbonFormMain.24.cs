@@ -1,12 +1,7 @@
 using AuthorizeNet.Api.Contracts.V1;
 using DevComponents.DotNetBar;
-using TelvoLio.Acquisitions;
 using TelvoLio.EllavanReports;
 using TelvoLio.Dashboad.FFLSearch;
-using TelvoLio.Dashboad.FFLUpdate;
-using TelvoLio.Dashboad.Reports;
-using TelvoLio.Disposition;
-using TelvoLio.Manufacturing;
 using TelvoLio.NFA;
 using TelvoLio.NFAReportStandard;
 using TelvoLio.Seller;

@@ -11,13 +11,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Serialization;
-using TelvoLio.Backgrounds;
 using TelvoLio.Core;
 using TelvoLio.Core.Utility;
-using TelvoLio.Core.WPF;
 using TelvoLio.Dispositions;
-using TelvoLio.Utility.Classes.UI;
-using TelvoLio.Utility.Classes.UI.Signature;
 using Singletons;
 
 namespace TelvoLio.Core.UI

@@ -1,10 +1,8 @@
 using DevComponents.DotNetBar;
-using TelvoLio.Core.Properties;
 using TelvoLio.Utility;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TelvoLio.Data;
 
 #pragma warning disable 1591
 

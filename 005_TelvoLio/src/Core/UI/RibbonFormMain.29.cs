@@ -5,7 +5,6 @@ using DevComponents.DotNetBar.Controls;
 using TelvoLio.Backups;
 using TelvoLio.EllavanReports;
 using TelvoLio.License;
-using TelvoLio.QuickBooks;
 using TelvoLio.Seller;
 using TelvoLio.Utility;
 using Singletons;

@@ -1,11 +1,4 @@
 using TelvoLio.EllavanReports;
-using TelvoLio.Core.Acquisitions;
-using TelvoLio.Core.EllavanReport;
-using TelvoLio.Core.EllavanReports;
-using TelvoLio.Core.Dispositions;
-using TelvoLio.Core.DML;
-using TelvoLio.Core.Ops;
-using TelvoLio.Core.Transfers;
 using TelvoLio.ExportBB;
 using TelvoLio.ExportDated;
 using TelvoLio.AlveNia;
@@ -15,7 +8,6 @@ using System;
 using System.Management;
 using System.Reflection;
 using System.Windows.Forms;
-using TelvoLio.Core.EllavanReports.Pdf;
 
 namespace TelvoLio.Core.UI
 {

@@ -3,7 +3,6 @@ namespace TelvoLio.Core.UI
     using Singletons;
     using DevComponents.DotNetBar;
     using TelvoLio.Mail;
-    using TelvoLio.Utility.Common;
     using System;
     using System.ComponentModel;
     using System.Data;

@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using TelvoLio.DBUpdate.Classes;
-using TelvoLio.DBUpdate.ConstantValues;
 using TelvoLio.Notifications;
 using Singletons;
 namespace TelvoLio.Core.UI

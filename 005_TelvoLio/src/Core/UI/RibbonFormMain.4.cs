@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TelvoLio.Core.Data;
-using TelvoLio.Core.Helpers;
-using TelvoLio.Core.Settings;
 
 namespace TelvoLio.Core.UI
 {

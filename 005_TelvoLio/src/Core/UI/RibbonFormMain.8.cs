@@ -3,13 +3,9 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using TelvoLio.Acquisitions;
-using TelvoLio.Backgrounds;
 using TelvoLio.Dispositions;
-using TelvoLio.Manufacturing;
 using TelvoLio.NFA;
 using TelvoLio.Seller;
-using TelvoLio.QuickBooks;
 using Singletons;
 
 namespace TelvoLio.Core.UI

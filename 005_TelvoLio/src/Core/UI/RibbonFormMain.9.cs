@@ -1,17 +1,8 @@
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Core.Security;
 using TelvoLio.Core.Utility;
-using TelvoLio.Core.Templates;
-using TelvoLio.DB.Data;
-using TelvoLio.ModifyLicense;
 using TelvoLio.Utility;
-using TelvoLio.Utility.AppSettings;
-using TelvoLio.Utility.Attribs;
-using TelvoLio.Utility.HelperClasses;
-using TelvoLio.Utility.Helpers;
-using TelvoLio.Utility.Security;
 using Microsoft.Win32;
 using System.Data.SqlClient;
 using System.Linq;
@@ -19,19 +10,12 @@ using System.Management;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using TelvoLio.Core.EllaVanParsing;
-using TelvoLio.Core.ExternalAPI;
-using TelvoLio.Core.Forms;
 using Dapper;
 using DevComponents.DotNetBar.SuperGrid;
-using TelvoLio.QuickBooks;
-using TelvoLio.Utility.Licensing;
-using TelvoLio.Utility.PublicForms.AIM;
 using TelvoLio.Utility.UI;
 using TelvoLio.Core.UI;
 using System.Drawing.Imaging;
 using System.ServiceProcess;
-using TelvoLio.EllavanReports.Forms;
 
 namespace TelvoLio.Core.UI
 {

@@ -5,8 +5,8 @@ namespace TelvoLio.Core.UI
 {
     /// <summary>
     /// Members the main window's handlers use that no file held: the report modes passed to the
-    /// store book reports, the method-entry trace, tab visibility and bar layout, the licence
-    /// problem dialog and the stop of the activation check timer.
+    /// store book reports, the method-entry trace, tab visibility and bar layout, and the MDI
+    /// container the openers scan (the licence check's own gaps: RibbonFormMain.Licence.cs).
     /// </summary>
     public partial class RibbonFormMain
     {
@@ -38,15 +38,13 @@ namespace TelvoLio.Core.UI
             MainRibbon.RecalcLayout();
         }
 
-        /// <summary>Tells the user that the licence cannot be read.</summary>
-        private void ShowDealerForm()
-        {
-            TaskDialog.Show(this, BuildTaskDialog());
-        }
+        /// <summary>The MDI container whose children the report and tool openers look through.</summary>
+        private static Form FFLMdi;
 
-        private void ClearActivationTimer()
+        /// <summary>Points FFLMdi at this window before an opener scans its children.</summary>
+        private void FixApps()
         {
-            CheckTimer.Stop();
+            FFLMdi = this;
         }
     }
 }

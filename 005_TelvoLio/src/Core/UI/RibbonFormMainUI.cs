@@ -1,12 +1,6 @@
 using DevComponents.DotNetBar;
-using TelvoLio.Backgrounds;
-using TelvoLio.Core.Components;
-using TelvoLio.DatabaseUpdate;
 using TelvoLio.DBUpdate;
 using TelvoLio.DYMO;
-using TelvoLio.Inventory;
-using TelvoLio.Launchers;
-using TelvoLio.Math;
 using TelvoLio.NFA;
 using TelvoLio.Notifications;
 using TelvoLio.Option;

@@ -1,5 +1,3 @@
-using TelvoLio.Data;
-using TelvoLio.Data.Database;
 using TelvoLio.Utility;
 using DevComponents.DotNetBar;
 using Singletons;

@@ -1,23 +1,8 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
-using TelvoLio.Backgrounds;
 using TelvoLio.EllavanReports;
-using TelvoLio.Core.UI.CustomerManagement;
-using TelvoLio.Core.UI.EOS;
-using TelvoLio.Core.UI.FormManagement;
-using TelvoLio.Core.UI.Inventory;
-using TelvoLio.Core.UI.Manufacturing;
-using TelvoLio.Core.UI.Reloading;
-using TelvoLio.Core.UI.Reports;
-using TelvoLio.Dapper;
-using TelvoLio.Dapper.Database;
 using TelvoLio.Dispositions;
-using TelvoLio.Main.Core.Classes;
-using TelvoLio.Main.Core.NFA;
-using TelvoLio.Main.Core.Services;
 using TelvoLio.NFA;
-using TelvoLio.QuickBooks;
-using TelvoLio.QuickBooks.Module;
 using TelvoLio.Seller;
 using TelvoLio.Utility;
 using Singletons;
@@ -63,9 +48,9 @@ namespace TelvoLio.Core.UI
             // creates or runs during setup can already read it.
             InstanceHolder0213.SetDatabaseOK(DatabaseOK);
             InitializeComponent();
-            // The handler is attached here, but the timer is not started; it only ticks once
-            // Enabled is set or Start is called elsewhere.
-            animationTimer.Tick += OnAnimationTick;
+            // The handler is attached here (by name, as the view wires its handlers), but the timer is
+            // not started; it only ticks once Enabled is set or Start is called elsewhere.
+            Wire(animationTimer, "Tick", "OnAnimationTick");
         }
     }
 }

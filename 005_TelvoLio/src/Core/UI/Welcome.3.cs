@@ -1,13 +1,9 @@
 using DevComponents.DotNetBar;
-using DotNetBarCombo = DevComponents.DotNetBar.ComboBoxEx;
-using TelvoLio.Backgrounds;
 using TelvoLio.EllavanReports;
 using TelvoLio.Core.Utility;
-using TelvoLio.Dapper;
 using TelvoLio.LEEP;
 using TelvoLio.Standard;
 using TelvoLio.Utility;
-using TelvoLio.Manufacturing;
 using System;
 using System.Windows.Forms;
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using TelvoLio.Dispositions;
-using TelvoLio.Acquisitions;
 
 namespace TelvoLio.Core.UI
 {

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Gunsmith.Acquire
 {
@@ -422,7 +423,7 @@ namespace TelvoLio.Gunsmith.Acquire
 		private void LoadCustomerData()
 		{
 			string stringQuery = "select manufacturer, model, modelPin from ManModelsFirearms";
-			ComboDataDT = _DBConnect.getSelectDT(stringQuery, 0, 0, "", "", "", false);
+			ComboDataDT = _DBConnect.Select(stringQuery, 0, 0, "", "", "", false);
 			DataTable keyTable = ComboDataDT;
 			DataColumn[] keyColumns = new DataColumn[3];
 			keyColumns[0] = ComboDataDT.Columns["manufacturer"];
@@ -430,9 +431,9 @@ namespace TelvoLio.Gunsmith.Acquire
 			keyColumns[2] = ComboDataDT.Columns["modelPin"];
 			keyTable.PrimaryKey = keyColumns;
 			stringQuery = "select manufacturer, model, modelPin from Acquisitions";
-			ComboDataDT = _DBConnect.getSelectDT(stringQuery, 0, 0, "", "", "", false);
+			ComboDataDT = _DBConnect.Select(stringQuery, 0, 0, "", "", "", false);
 			stringQuery = "select manufacturer, model, modelPin from Dispositions";
-			ComboDataDT.Merge(_DBConnect.getSelectDT(stringQuery, 0, 0, "", "", "", false));
+			ComboDataDT.Merge(_DBConnect.Select(stringQuery, 0, 0, "", "", "", false));
 			ComboDataDT = RemoveDuplicateRows(ComboDataDT, "manufacturer");
 			int num = 0;
 			// Delete only marks a row until AcceptChanges, so the row count and indexes stay fixed
@@ -465,7 +466,7 @@ namespace TelvoLio.Gunsmith.Acquire
 				{
 				case ComboTypeFirearmsEnum.Sku:
 					SelectString = "select productInfo from SkuItems";
-					ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, "", "", "", false);
+					ComboDataDT = _DBConnect.Select(SelectString, 0, 0, "", "", "", false);
 					AddAnyRow();
 					DataSource = ComboDataDT;
 					MaxDropDownItems = 20;
@@ -475,13 +476,13 @@ namespace TelvoLio.Gunsmith.Acquire
 					break;
 				case ComboTypeFirearmsEnum.Manufacturer:
 					SelectString = "select manufacturer from SkuItems where sku = @sku";
-					ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, SkuString, "", "", false);
+					ComboDataDT = _DBConnect.Select(SelectString, 0, 0, SkuString, "", "", false);
 					// Narrowing by SKU is kept only when it yields exactly one manufacturer; zero
 					// or several matches fall back to the full list.
 					if (ComboDataDT.Rows.Count != 1)
 					{
 						SelectString = "select manufacturer from ManModelsFirearms";
-						ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, "", "", "", false);
+						ComboDataDT = _DBConnect.Select(SelectString, 0, 0, "", "", "", false);
 					}
 					// The blank row is inserted at index 0 before de-duplication, so it survives
 					// as the first occurrence and stays at the top.
@@ -501,19 +502,19 @@ namespace TelvoLio.Gunsmith.Acquire
 					break;
 				case ComboTypeFirearmsEnum.Importer:
 					SelectString = "select manufacturer from Importers where sku = @sku";
-					ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, SkuString, "", "", false);
+					ComboDataDT = _DBConnect.Select(SelectString, 0, 0, SkuString, "", "", false);
 					// Lookup order is SKU, then manufacturer (only when a manufacturer was
 					// supplied and the SKU did not give exactly one row), then every importer when
 					// still empty.
 					if (ComboDataDT.Rows.Count != 1 && ManString != string.Empty)
 					{
 						SelectString = "select manufacturer from Importers where manufacturer = @manufacturer";
-						ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, ManString, "", "", false);
+						ComboDataDT = _DBConnect.Select(SelectString, 0, 0, ManString, "", "", false);
 					}
 					if (ComboDataDT.Rows.Count == 0)
 					{
 						SelectString = "select manufacturer from Importers";
-						ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, "", "", "", false);
+						ComboDataDT = _DBConnect.Select(SelectString, 0, 0, "", "", "", false);
 					}
 					AddAnyRow();
 					ComboDataDT = RemoveDuplicateRows(ComboDataDT, "manufacturer");
@@ -531,7 +532,7 @@ namespace TelvoLio.Gunsmith.Acquire
 					break;
 				case ComboTypeFirearmsEnum.Model:
 					SelectString = "select model from SkuItems where sku = @sku";
-					ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, SkuString, "", "", false);
+					ComboDataDT = _DBConnect.Select(SelectString, 0, 0, SkuString, "", "", false);
 					// When the SKU gives no single model, models are narrowed by manufacturer if
 					// one is known; an empty narrowed result falls back to all models below.
 					if (ComboDataDT.Rows.Count != 1)
@@ -539,18 +540,18 @@ namespace TelvoLio.Gunsmith.Acquire
 						if (ManString != string.Empty)
 						{
 							SelectString = "select model from ManModelsFirearms where manufacturer = @manufacturer";
-							ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, ManString, "", "", false);
+							ComboDataDT = _DBConnect.Select(SelectString, 0, 0, ManString, "", "", false);
 						}
 						else
 						{
 							SelectString = "select model from ManModelsFirearms";
-							ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, "", "", "", false);
+							ComboDataDT = _DBConnect.Select(SelectString, 0, 0, "", "", "", false);
 						}
 					}
 					if (ComboDataDT.Rows.Count == 0)
 					{
 						SelectString = "select model from ManModelsFirearms";
-						ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, "", "", "", false);
+						ComboDataDT = _DBConnect.Select(SelectString, 0, 0, "", "", "", false);
 					}
 					AddAnyRow();
 					ComboDataDT = RemoveDuplicateRows(ComboDataDT, "model");
@@ -566,7 +567,7 @@ namespace TelvoLio.Gunsmith.Acquire
 					break;
 				case ComboTypeFirearmsEnum.FirearmType:
 					SelectString = "select firearmType from FirearmType";
-					ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, "", "", "", false);
+					ComboDataDT = _DBConnect.Select(SelectString, 0, 0, "", "", "", false);
 					// A single row from the table is used as is; any other count is replaced by
 					// the list from getFirearmTypes.
 					if (ComboDataDT.Rows.Count != 1)
@@ -592,13 +593,13 @@ namespace TelvoLio.Gunsmith.Acquire
 					break;
 				case ComboTypeFirearmsEnum.CaliberGauge:
 					SelectString = "select caliberGauge from SkuItems where sku = @sku";
-					ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, SkuString, "", "", false);
+					ComboDataDT = _DBConnect.Select(SelectString, 0, 0, SkuString, "", "", false);
 					// Unlike the other SKU lookups, several calibers for one SKU are kept; only an
 					// empty result falls back to the full list.
 					if (ComboDataDT.Rows.Count == 0)
 					{
 						SelectString = "select caliberGauge from CaliberGauge";
-						ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, "", "", "", false);
+						ComboDataDT = _DBConnect.Select(SelectString, 0, 0, "", "", "", false);
 					}
 					AddAnyRow();
 					DataSource = ComboDataDT;
@@ -617,7 +618,7 @@ namespace TelvoLio.Gunsmith.Acquire
 					break;
 				case ComboTypeFirearmsEnum.Description:
 					SelectString = "select modelDesc from SkuItems where sku = @sku";
-					ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, SkuString, "", "", false);
+					ComboDataDT = _DBConnect.Select(SelectString, 0, 0, SkuString, "", "", false);
 					// Descriptions are narrowed by model and manufacturer only when both are
 					// known; otherwise, or when that finds nothing, all descriptions are listed.
 					if (ComboDataDT.Rows.Count != 1)
@@ -625,18 +626,18 @@ namespace TelvoLio.Gunsmith.Acquire
 						if (ManString != string.Empty && ModString != string.Empty)
 						{
 							SelectString = "select modelDesc from ModelDesc where model = @model and manufacturer = @manufacturer";
-							ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, ModString, ManString, "", false);
+							ComboDataDT = _DBConnect.Select(SelectString, 0, 0, ModString, ManString, "", false);
 						}
 						else
 						{
 							SelectString = "select modelDesc from ModelDesc";
-							ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, "", "", "", false);
+							ComboDataDT = _DBConnect.Select(SelectString, 0, 0, "", "", "", false);
 						}
 					}
 					if (ComboDataDT.Rows.Count == 0)
 					{
 						SelectString = "select modelDesc from ModelDesc";
-						ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, "", "", "", false);
+						ComboDataDT = _DBConnect.Select(SelectString, 0, 0, "", "", "", false);
 					}
 					AddAnyRow();
 					DataSource = ComboDataDT;
@@ -655,7 +656,7 @@ namespace TelvoLio.Gunsmith.Acquire
 					break;
 				case ComboTypeFirearmsEnum.Vendor:
 					SelectString = "select manufacturer from Vendors";
-					ComboDataDT = _DBConnect.getSelectDT(SelectString, 0, 0, "", "", "", false);
+					ComboDataDT = _DBConnect.Select(SelectString, 0, 0, "", "", "", false);
 					// Two leading rows are inserted: the last one added sits at index 0 with an
 					// empty first column, and the blank row follows at index 1.
 					AddAnyRow();

@@ -11,6 +11,8 @@ using TelvoLio.Controls;
 using EASendMail;
 
 
+using EmbeddedResources;
+
 namespace TelvoLio.Gunsmith.Acquire
 {
 	public partial class GSAcquireUC : System.Windows.Forms.UserControl

@@ -5,6 +5,7 @@ using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
 using TelvoLio.Inquire;
 using DYMO.Label.Framework;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Gunsmith.Acquire
 {

@@ -7,6 +7,8 @@ using System.Data;
 using TelvoLio.Core;
 using TelvoLio.Gunsmith;
 
+using EmbeddedResources;
+
 namespace TelvoLio.Gunsmith.Acquire
 {
     public partial class GSAcquireUC : System.Windows.Forms.UserControl

@@ -1,6 +1,7 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using EASendMail;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Gunsmith.Acquire
 {

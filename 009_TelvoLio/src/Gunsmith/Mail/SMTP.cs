@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using System.Windows.Forms;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Gunsmith.Mail
 {

@@ -26,7 +26,7 @@ namespace TelvoLio.AssemblyDispose
         private int DisposalStatus;
         private int selectedRow;
         private int ReportMonth;
-        private DYMO.Label.Framework.ILabel label;
+        private global::DYMO.Label.Framework.ILabel label;
         private long lastSavedTicks;
         private bool isLoaded;
         private IContainer components;

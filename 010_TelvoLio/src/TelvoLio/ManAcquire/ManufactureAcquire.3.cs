@@ -7,7 +7,6 @@ using TelvoLio.ManControls;
 using TelvoLio.ManModel;
 using TelvoLio.NFA;
 using TelvoLio.Utility;
-using TelvoLio.Utility.Security;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;

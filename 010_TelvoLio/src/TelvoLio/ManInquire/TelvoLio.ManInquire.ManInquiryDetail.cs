@@ -32,6 +32,13 @@ public partial class ManInquiryDetail : OfficeForm
 		LoadFields();
 	}
 
+	/// <summary>Shows the record with the given id (the inquiry window passes the id of its active row).</summary>
+	public void LoadRecord(int id)
+	{
+		Id = id;
+		RegenForm();
+	}
+
 	private void HandleLoad(object sender, EventArgs e)
 	{
 		SingletonHolder03.Run(this);

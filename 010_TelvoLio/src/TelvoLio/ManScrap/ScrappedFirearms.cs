@@ -8,7 +8,6 @@ namespace TelvoLio.ManScrap
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using TelvoLio.Utility;
-    using TelvoLio.Utility.Extensions;
 
     public partial class ScrappedFirearms : OfficeForm
     {

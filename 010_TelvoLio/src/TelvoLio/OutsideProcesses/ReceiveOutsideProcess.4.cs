@@ -177,7 +177,7 @@ namespace TelvoLio.OutsideProcesses
                     return;
                 }
             }
-            ReceiveOutsideProcessScan scanForm = new ReceiveOutsideProcessScan();
+            ReceiveOutsideProcessScan scanForm = new ReceiveOutsideProcessScan(SingletonHolder0252.Call());
             // Parent is set before this form closes so the scan window joins the same MDI
             // container.
             scanForm.MdiParent = this.MdiParent;

@@ -7,14 +7,13 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Validator;
 using DevComponents.Editors.DateTimeAdv;
 using GenericParsing;
-using Excel = Microsoft.Office.Interop.Excel;
 using TelvoLio.Controls;
 using TelvoLio.ManControls;
 using TelvoLio.Core;
-using TelvoLio.NFA.Tasks;
 using TelvoLio.NFA;
 using DataAccess;
 using ResourceStrings = DataAccess.ResourceStrings;
+using SingletonHolder1052 = DataAccess.SingletonHolder1052;
 
 namespace TelvoLio.OutsideProcesses
 {
@@ -158,7 +157,7 @@ namespace TelvoLio.OutsideProcesses
             // The selector text is cleared before its CurrentSize changes, so no earlier selection
             // is carried into the new process type.
             OspComboBox.Text = string.Empty;
-            OspComboBox.CurrentSize = (ComboTypeOSPEnum)ConfigValues.Get(6300);
+            OspComboBox.ComboType = (ComboTypeOSPEnum)ConfigValues.Get(6300);
             SingletonHolder1052.Invoke(OspComboBox);
             // The selector index is applied only after CurrentSize is set and the selector has
             // been passed to SingletonHolder1052.
@@ -177,7 +176,7 @@ namespace TelvoLio.OutsideProcesses
             }
             StatusMessage = "410000202XX";
             OspComboBox.Text = string.Empty;
-            OspComboBox.CurrentSize = (ComboTypeOSPEnum)ConfigValues.Get(6312);
+            OspComboBox.ComboType = (ComboTypeOSPEnum)ConfigValues.Get(6312);
             SingletonHolder1052.Invoke(OspComboBox);
             ComboIndexSetter.Invoke(OspComboBox, ConfigValues.Get(6316));
             InstanceHolder090.Invoke(OspComboBox, ConfigValues.Get(6320) != 0);
@@ -192,7 +191,7 @@ namespace TelvoLio.OutsideProcesses
             }
             StatusMessage = "410000204XX";
             OspComboBox.Text = string.Empty;
-            OspComboBox.CurrentSize = (ComboTypeOSPEnum)ConfigValues.Get(6324);
+            OspComboBox.ComboType = (ComboTypeOSPEnum)ConfigValues.Get(6324);
             SingletonHolder1052.Invoke(OspComboBox);
             ComboIndexSetter.Invoke(OspComboBox, ConfigValues.Get(6328));
             InstanceHolder090.Invoke(OspComboBox, ConfigValues.Get(6332) != 0);
@@ -207,7 +206,7 @@ namespace TelvoLio.OutsideProcesses
             }
             StatusMessage = "410000205XX";
             OspComboBox.Text = string.Empty;
-            OspComboBox.CurrentSize = (ComboTypeOSPEnum)ConfigValues.Get(6336);
+            OspComboBox.ComboType = (ComboTypeOSPEnum)ConfigValues.Get(6336);
             SingletonHolder1052.Invoke(OspComboBox);
             ComboIndexSetter.Invoke(OspComboBox, ConfigValues.Get(6340));
             InstanceHolder090.Invoke(OspComboBox, ConfigValues.Get(6344) != 0);
@@ -222,7 +221,7 @@ namespace TelvoLio.OutsideProcesses
             }
             StatusMessage = "410000206XX";
             OspComboBox.Text = string.Empty;
-            OspComboBox.CurrentSize = (ComboTypeOSPEnum)ConfigValues.Get(6348);
+            OspComboBox.ComboType = (ComboTypeOSPEnum)ConfigValues.Get(6348);
             SingletonHolder1052.Invoke(OspComboBox);
             ComboIndexSetter.Invoke(OspComboBox, ConfigValues.Get(6352));
             InstanceHolder090.Invoke(OspComboBox, ConfigValues.Get(6356) != 0);

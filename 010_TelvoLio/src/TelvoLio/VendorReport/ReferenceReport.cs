@@ -5,6 +5,7 @@ using DevComponents.DotNetBar.SuperGrid.Style;
 using TelvoLio.Core;
 using TelvoLio.NFA;
 using TelvoLio.Utility;
+using TelvoLio.ManControls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -28,7 +29,7 @@ namespace TelvoLio.VendorReport
 
 		private FMask progMask;
 
-        private DYMO.Label.Framework.ILabel printLabel;
+        private global::DYMO.Label.Framework.ILabel printLabel;
 
         private IContainer components;
 

@@ -65,6 +65,11 @@ namespace TelvoLio.Controls
         /// <summary>
         /// The only member without a summary; it is last, so it holds the highest value.
         /// </summary>
-        Date
+        Date,
+        // The names other windows use for the same kinds.
+        FFL = FFLNumber,
+        Number = Numbers,
+        PhoneNumber = Phone,
+        Text = Normal
     }
 }

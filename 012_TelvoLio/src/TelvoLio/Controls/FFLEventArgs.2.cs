@@ -29,5 +29,18 @@ namespace TelvoLio.Controls
             get { return _toastMessageValue; }
             set { _toastMessageValue = value; }
         }
+
+        // The names the validators read and set.
+        public bool IsValid
+        {
+            get { return _isValidValue; }
+            set { _isValidValue = value; }
+        }
+
+        public string ToastMessage
+        {
+            get { return _toastMessageValue; }
+            set { _toastMessageValue = value; }
+        }
     }
 }

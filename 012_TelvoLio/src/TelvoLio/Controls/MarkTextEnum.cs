@@ -39,6 +39,10 @@ namespace TelvoLio.Controls
         [Description("EIN Tax Number Masks, 999999999")]
         EIN,
         [Description("Date mask, 07/09/1978")]
-        Date
+        Date,
+        [Description("Regular text box, no mask (the name other windows use for Normal)")]
+        None = Normal,
+        [Description("Show mask - required numbers only (the name other windows use for Numbers_Only)")]
+        Numeric = Numbers_Only
     }
 }

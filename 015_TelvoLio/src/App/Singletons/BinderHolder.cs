@@ -6,5 +6,6 @@ namespace App.Singletons
     internal static class BinderHolder
     {
         public static string Invoke(string a, string b) => string.Concat(a, b);
+        public static string Call(string a, string b) => string.Concat(a, b);
     }
 }

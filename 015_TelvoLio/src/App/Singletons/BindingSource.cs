@@ -7,5 +7,6 @@ namespace App.Singletons
     internal static class BindingSource
     {
         public static DataRowCollection Call(DataTable table) => table.Rows;
+        public static DataRowCollection Invoke(DataTable table) => table.Rows;
     }
 }

@@ -2,9 +2,10 @@ using System;
 
 namespace App.Singletons
 {
-    // Helper call: the test PdfLoader.ProcessPages makes on a stored setting and on its error caption. What it does is not known from its callers, so it says so when called.
+    // Helper call: a stored "True"/"False" text as a flag (WAPistolFormUCNew's Page3 saves check boxes as Checked.ToString()).
     internal static class OfferHolder
     {
-        public static bool Invoke(string text) => throw new NotSupportedException("helper call OfferHolder.Invoke: its target is not known from its callers");
+        public static bool Invoke(string text) => Convert.ToBoolean(text);
+        public static bool Call(string text) => Convert.ToBoolean(text);
     }
 }

@@ -7,5 +7,6 @@ namespace App.Singletons
     internal static class Sentinel128
     {
         public static DataRow Call(DataRowCollection rows, int index) => rows[index];
+        public static DataRow Invoke(DataRowCollection rows, int index) => rows[index];
     }
 }

@@ -6,5 +6,6 @@ namespace App.Singletons
     internal static class SingletonHolder0423
     {
         public static DateTime Invoke() => DateTime.Now;
+        public static DateTime Call() => DateTime.Now;
     }
 }

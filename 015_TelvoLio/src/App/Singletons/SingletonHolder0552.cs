@@ -7,5 +7,6 @@ namespace App.Singletons
     internal static class SingletonHolder0552
     {
         public static object Call(DataRow row, string column) => row[column];
+        public static object Invoke(DataRow row, string column) => row[column];
     }
 }

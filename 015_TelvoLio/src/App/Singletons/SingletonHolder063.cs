@@ -6,5 +6,6 @@ namespace App.Singletons
     internal static class SingletonHolder063
     {
         public static string Call(object value) => value.ToString();
+        public static string Invoke(object value) => value.ToString();
     }
 }

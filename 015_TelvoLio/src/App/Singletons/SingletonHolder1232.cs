@@ -6,5 +6,6 @@ namespace App.Singletons
     internal static class SingletonHolder1232
     {
         public static bool Invoke(string a, string b) => a == b;
+        public static bool Call(string a, string b) => a == b;
     }
 }

@@ -6,5 +6,6 @@ namespace App.Singletons
     internal static class SingletonHolder1332
     {
         public static System.Data.DataTable Invoke() => throw new NotSupportedException("helper call SingletonHolder1332.Invoke: its target is not known from its callers");
+        public static System.Data.DataTable Call() => throw new NotSupportedException("helper call SingletonHolder1332.Call: its target is not known from its callers");
     }
 }

@@ -105,11 +105,11 @@ namespace TelvoLio.Form4473
             // 400 pixels below FormPoint and any other caller 150.
             if (myParent == "FindLicense")
             {
-               this.SetLocation(new Point(FormPoint.X, FormPoint.Y + 400) );
+               this.Location = new Point(FormPoint.X, FormPoint.Y + 400);
             }
             else
             {
-                this.SetLocation(new Point(FormPoint.X, FormPoint.Y + 150));
+                this.Location = new Point(FormPoint.X, FormPoint.Y + 150);
             }
         }
 

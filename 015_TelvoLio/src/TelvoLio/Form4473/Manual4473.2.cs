@@ -82,7 +82,7 @@ public partial class Manual4473 : OfficeForm
     {
         get
         {
-            CreateParams createParams = SingletonHolder101.Call(this);
+            CreateParams createParams = base.CreateParams;
             DefaultHolder036.Invoke(createParams, 
                 HeaderHolder.Invoke(createParams) | 
                     EmbeddedDataReader.ReadInt32(4064));

@@ -57,7 +57,7 @@ namespace TelvoLio.Form4473
 
             // RecordIndex must be a valid position in Records. Every record lookup below reads
             // from this one row.
-            var record = Sentinel128.Invoke(BindingSource.Invoke(FormData.Records), FormData.RecordIndex);
+            var record = Sentinel128.Invoke(App.Singletons.BindingSource.Invoke(FormData.Records), FormData.RecordIndex);
 
             SingletonHolder060.Invoke(nameTextBox, SingletonHolder063.Invoke(SingletonHolder0552.Invoke(record, EmbeddedStringReader.ReadString(5796))));
             SingletonHolder060.Invoke(cityTextBox, SingletonHolder063.Invoke(SingletonHolder0552.Invoke(record, EmbeddedStringReader.ReadString(12283))));

@@ -173,7 +173,7 @@ namespace TelvoLio.Form4473
 					StreamCloser.c65b74b6c807321bdb9bcf4bd96232f9a(components);
 				}
 			}
-			InstanceHolder0752.c8cd5423c65935eecadbc313423cb9d11(this, disposing);
+			base.Dispose(disposing);
 		}
 	}
 }

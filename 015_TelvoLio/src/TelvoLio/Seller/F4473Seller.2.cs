@@ -5,6 +5,7 @@ using TelvoLio.Controls;
 using TelvoLio.Core;
 using TelvoLio.Models;
 using TelvoLio.WebHelp;
+using TelvoLio.Classes;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -25,7 +25,7 @@ namespace TelvoLio.Seller
                 if (currentForm.form4473Signed == 0 || currentForm.form4473SignedDate.Date != DateTime.Now.Date)
                 {
                     alertCount += 1;
-                    new AlertMessage("Missing signature.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
+                    new DesktopAlertMessage("Missing signature.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
                     return true;
                 }
             }
@@ -38,7 +38,7 @@ namespace TelvoLio.Seller
                     return false;
                 }
                 alertCount += 1;
-                new AlertMessage("Missing signature.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
+                new DesktopAlertMessage("Missing signature.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
                 using (var buyerSignature = new CaptureSignature(SignatureType.Transferee, currentForm.form4473FirstName, true))
                 {
                     DialogResult dialogResult = buyerSignature.ShowDialog();
@@ -46,12 +46,12 @@ namespace TelvoLio.Seller
                     {
                         //Signature not captured
                         alertCount += 1;
-                        new AlertMessage("Signature not captured.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
+                        new DesktopAlertMessage("Signature not captured.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
                         return true;
                     }
                     //Signature success
                     alertCount += 1;
-                    new AlertMessage("Signature captured.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
+                    new DesktopAlertMessage("Signature captured.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
                     // The dialog hands back its own copy of the record with the signature, which
                     // replaces the form's copy.
                     currentForm = buyerSignature.currentF4473;
@@ -65,12 +65,12 @@ namespace TelvoLio.Seller
                     {
                         //Signature not captured
                         alertCount += 1;
-                        new AlertMessage("Signature not captured.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
+                        new DesktopAlertMessage("Signature not captured.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
                         return true;
                     }
                     //Signature success
                     alertCount += 1;
-                    new AlertMessage("Signature captured.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
+                    new DesktopAlertMessage("Signature captured.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
                     currentForm = CaptureSignature.currentF4473;
                 }
             }

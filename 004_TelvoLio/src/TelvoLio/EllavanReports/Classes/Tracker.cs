@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 
 using TelvoLio.Core;
+using TelvoLio.Utility;
 
 namespace TelvoLio.EllavanReports.Classes;
 

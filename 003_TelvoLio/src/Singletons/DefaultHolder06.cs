@@ -1,0 +1,8 @@
+namespace Singletons
+{
+    // Helper call: whether a folder exists.
+    internal static partial class DefaultHolder06
+    {
+        public static bool Call(string path) => System.IO.Directory.Exists(path);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Singletons
+{
+    // Helper call: selects a page of the PDF document.
+    internal static partial class PdfPageSelector
+    {
+        public static void Call(DebenuPDFLibraryDLL1011.PDFLibrary pdf, int page) => pdf.SelectPage(page);
+        public static void Invoke(DebenuPDFLibraryDLL1011.PDFLibrary pdf, int page) => pdf.SelectPage(page);
+    }
+}

@@ -1,0 +1,8 @@
+namespace Singletons
+{
+    // Helper call: a user's setting.
+    internal static partial class SharedHolder63
+    {
+        public static string Invoke(TelvoLio.DataAccess dataAccess, int userId, string setting) => dataAccess.GetUserSetting(userId, setting);
+    }
+}

@@ -1,0 +1,12 @@
+namespace TelvoLio
+{
+    /// <summary>Licensed features the options window asks about (OptionsForm.2).</summary>
+    public enum LicenseFeatureEnum
+    {
+        AcquisitionReceiptNumber,
+        ComplexManufacturingNumber,
+        NfaTracking,
+        PackingSlip,
+        TopazDevice
+    }
+}

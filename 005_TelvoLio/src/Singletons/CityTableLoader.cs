@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Fills the city table with the zips starting with a code (FillBy); returns the rows read. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class CityTableLoader
+    {
+        public static int Invoke(TelvoLio.UI.zipsCityDataSetTableAdapters.zipsCityTableAdapter adapter, TelvoLio.UI.zipsCityDataSet.zipsCityDataTable table, string zipcode) { return adapter.FillBy(table, zipcode); }
+    }
+}

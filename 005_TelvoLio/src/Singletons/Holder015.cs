@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// A part of a text (start, length). Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class Holder015
+    {
+        public static string Invoke(string text, int start, int length) { return text.Substring(start, length); }
+        public static string Run(string text, int start, int length) { return text.Substring(start, length); }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Sets the header of a task dialog. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class Holder049
+    {
+        public static void Invoke(ref DevComponents.DotNetBar.TaskDialogInfo info, string header) { (info ?? (info = new DevComponents.DotNetBar.TaskDialogInfo())).Header = header; }
+    }
+}

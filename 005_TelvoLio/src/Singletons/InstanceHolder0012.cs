@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Fills the store table; returns the rows read. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder0012
+    {
+        public static int Invoke(TelvoLio.UI.storeInfoDataSetTableAdapters.storeinfoTableAdapter adapter, TelvoLio.UI.storeInfoDataSet.storeinfoDataTable table) { return adapter.Fill(table); }
+    }
+}

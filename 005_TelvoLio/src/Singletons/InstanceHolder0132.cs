@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// A value as a whole number. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder0132
+    {
+        public static int Invoke(object value) { return Convert.ToInt32(value); }
+        public static int Call(object value) { return Convert.ToInt32(value); }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Shows or hides a control. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder0144
+    {
+        public static void Invoke(System.Windows.Forms.Control control, bool visible) { control.Visible = visible; }
+    }
+}

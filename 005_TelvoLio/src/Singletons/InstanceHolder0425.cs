@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Adds an item to the items of a list box. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder0425
+    {
+        public static void Invoke(System.Windows.Forms.ListBox.ObjectCollection items, object item) { items.Add(item); }
+        public static void Run(System.Windows.Forms.ListBox.ObjectCollection items, object item) { items.Add(item); }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// A desktop alert (text, id, seconds shown, delay in ms, colour, corner). Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder0654
+    {
+        public static TelvoLio.DesktopAlertMessage Call(string text, long alertId, int seconds, int delay, DevComponents.DotNetBar.Controls.eDesktopAlertColor color, DevComponents.DotNetBar.Controls.eAlertPosition position) { return new TelvoLio.DesktopAlertMessage(text, alertId, seconds, delay, color, position); }
+        public static TelvoLio.DesktopAlertMessage Create(string text, long alertId, int seconds, int delay, DevComponents.DotNetBar.Controls.eDesktopAlertColor color, DevComponents.DotNetBar.Controls.eAlertPosition position) { return new TelvoLio.DesktopAlertMessage(text, alertId, seconds, delay, color, position); }
+        public static TelvoLio.DesktopAlertMessage Execute(string text, long alertId, int seconds, int delay, DevComponents.DotNetBar.Controls.eDesktopAlertColor color, DevComponents.DotNetBar.Controls.eAlertPosition position) { return new TelvoLio.DesktopAlertMessage(text, alertId, seconds, delay, color, position); }
+        public static TelvoLio.DesktopAlertMessage Invoke(string text, long alertId, int seconds, int delay, DevComponents.DotNetBar.Controls.eDesktopAlertColor color, DevComponents.DotNetBar.Controls.eAlertPosition position) { return new TelvoLio.DesktopAlertMessage(text, alertId, seconds, delay, color, position); }
+        public static TelvoLio.DesktopAlertMessage InvokeStatic(string text, long alertId, int seconds, int delay, DevComponents.DotNetBar.Controls.eDesktopAlertColor color, DevComponents.DotNetBar.Controls.eAlertPosition position) { return new TelvoLio.DesktopAlertMessage(text, alertId, seconds, delay, color, position); }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The items of a list box. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder0672
+    {
+        public static System.Windows.Forms.ListBox.ObjectCollection Invoke(System.Windows.Forms.ListBox list) { return list.Items; }
+        public static System.Windows.Forms.ListBox.ObjectCollection Run(System.Windows.Forms.ListBox list) { return list.Items; }
+    }
+}

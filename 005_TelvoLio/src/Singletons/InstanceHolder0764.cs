@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The title of a chart with a name. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder0764
+    {
+        public static System.Windows.Forms.DataVisualization.Charting.Title Invoke(System.Windows.Forms.DataVisualization.Charting.TitleCollection titles, string name) { return titles[name]; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The tab at an index. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder0925
+    {
+        public static DevComponents.DotNetBar.BaseItem Invoke(DevComponents.DotNetBar.SubItemsCollection tabs, int index) { return tabs[index]; }
+    }
+}

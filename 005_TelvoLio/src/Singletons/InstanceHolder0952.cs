@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Selects the item of a combo box at an index. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder0952
+    {
+        public static void Call(System.Windows.Forms.ComboBox combo, int index) { combo.SelectedIndex = index; }
+        public static void Invoke(System.Windows.Forms.ComboBox combo, int index) { combo.SelectedIndex = index; }
+    }
+}

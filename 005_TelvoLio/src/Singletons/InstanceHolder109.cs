@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Shows a window. Partial: callers with other argument types add their forms in another part.
+    /// </summary>
+    internal static partial class InstanceHolder109
+    {
+        public static void Invoke(Form form)
+        {
+            form.Show();
+        }
+
+        public static void Call(Form form)
+        {
+            form.Show();
+        }
+
+        public static void c65b74b6c807321bdb9bcf4bd96232f9a(Form form)
+        {
+            form.Show();
+        }
+    }
+}

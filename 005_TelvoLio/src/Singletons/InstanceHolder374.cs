@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Binds a grid to a table. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder374
+    {
+        public static void Invoke(System.Windows.Forms.DataGridView grid, System.Data.DataTable table) { grid.DataSource = table; }
+    }
+}

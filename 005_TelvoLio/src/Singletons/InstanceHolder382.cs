@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The item of a list at an index. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder382
+    {
+        public static string Invoke(System.Collections.Generic.List<string> list, int index) { return list[index]; }
+        public static string Run(System.Collections.Generic.List<string> list, int index) { return list[index]; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Lets the window process its pending messages. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder52
+    {
+        public static void Invoke() { System.Windows.Forms.Application.DoEvents(); }
+        public static void Run() { System.Windows.Forms.Application.DoEvents(); }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The point index a chart hit test found. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder54
+    {
+        public static int Invoke(System.Windows.Forms.DataVisualization.Charting.HitTestResult hit) { return hit.PointIndex; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// An application setting (DBConnect.GetSetting). Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder574
+    {
+        public static string Invoke(TelvoLio.DBConnect db, string name) { return db.GetSetting(name); }
+        public static string Run(TelvoLio.DBConnect db, string name) { return db.GetSetting(name); }
+    }
+}

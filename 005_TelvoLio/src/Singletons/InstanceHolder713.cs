@@ -1,0 +1,40 @@
+using System.Data;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The rows of a table. Partial: callers with other argument types add their forms in another part.
+    /// </summary>
+    internal static partial class InstanceHolder713
+    {
+        public static DataRowCollection Invoke(DataTable table)
+        {
+            return table.Rows;
+        }
+
+        public static DataRowCollection Call(DataTable table)
+        {
+            return table.Rows;
+        }
+
+        public static DataRowCollection CallOn(DataTable table)
+        {
+            return table.Rows;
+        }
+
+        public static DataRowCollection Run(DataTable table)
+        {
+            return table.Rows;
+        }
+
+        public static DataRowCollection Apply(DataTable table)
+        {
+            return table.Rows;
+        }
+
+        public static DataRowCollection c65b74b6c807321bdb9bcf4bd96232f9a(DataTable table)
+        {
+            return table.Rows;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Binds a combo box to a table. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder912
+    {
+        public static void Invoke(System.Windows.Forms.ComboBox combo, System.Data.DataTable table) { combo.DataSource = table; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Fills the theft location table with the zips starting with a code (FillBy); returns the rows read. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder943
+    {
+        public static int Invoke(TelvoLio.UI.theftLocationDataSetTableAdapters.zipsTableAdapterTL adapter, TelvoLio.UI.theftLocationDataSet.zipsDataTable table, string zipcode) { return adapter.FillBy(table, zipcode); }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// A text in title case. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder98
+    {
+        public static string Invoke(System.Globalization.TextInfo textInfo, string text) { return textInfo.ToTitleCase(text); }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The series of a chart. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class PeatHolder
+    {
+        public static System.Windows.Forms.DataVisualization.Charting.SeriesCollection Invoke(System.Windows.Forms.DataVisualization.Charting.Chart chart) { return chart.Series; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The label of a chart point. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class PointValueAccessor
+    {
+        public static string Invoke(System.Windows.Forms.DataVisualization.Charting.DataPoint point) { return point.Label; }
+    }
+}

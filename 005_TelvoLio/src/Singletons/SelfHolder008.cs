@@ -1,0 +1,15 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Shows a desktop alert. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SelfHolder008
+    {
+        public static void Call(TelvoLio.DesktopAlertMessage alert) { alert.Show(); }
+        public static void Invoke(TelvoLio.DesktopAlertMessage alert) { alert.Show(); }
+        public static void Run(TelvoLio.DesktopAlertMessage alert) { alert.Show(); }
+        public static void Show(TelvoLio.DesktopAlertMessage alert) { alert.Show(); }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The value of an enumeration with a name. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SelfHolder010
+    {
+        public static object Invoke(Type enumType, string name) { return Enum.Parse(enumType, name); }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Sets the buttons of a task dialog. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SelfHolder064
+    {
+        public static void Invoke(ref DevComponents.DotNetBar.TaskDialogInfo info, DevComponents.DotNetBar.eTaskDialogButton buttons) { (info ?? (info = new DevComponents.DotNetBar.TaskDialogInfo())).DialogButtons = buttons; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Waits the given milliseconds. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SelfHolder147
+    {
+        public static void Invoke(int milliseconds) { System.Threading.Thread.Sleep(milliseconds); }
+    }
+}

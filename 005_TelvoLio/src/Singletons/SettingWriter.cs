@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Stores an application setting (DBConnect.SaveSetting). Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SettingWriter
+    {
+        public static void Invoke(TelvoLio.DBConnect db, string name, string value) { db.SaveSetting(name, value); }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The number of tabs. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SharedInstanceHolder86
+    {
+        public static int Invoke(DevComponents.DotNetBar.SubItemsCollection tabs) { return tabs.Count; }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Whether a text is null or empty. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder0036
+    {
+        public static bool Call(string text) { return string.IsNullOrEmpty(text); }
+        public static bool Execute(string text) { return string.IsNullOrEmpty(text); }
+        public static bool Invoke(string text) { return string.IsNullOrEmpty(text); }
+        public static bool InvokeStatic(string text) { return string.IsNullOrEmpty(text); }
+        public static bool Run(string text) { return string.IsNullOrEmpty(text); }
+    }
+}

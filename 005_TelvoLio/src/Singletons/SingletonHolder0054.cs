@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Fills the local authority table with the zips starting with a code (FillBy). Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder0054
+    {
+        public static int Invoke(TelvoLio.UI.localAuthorityDataSetTableAdapters.zipsTableAdapterLA adapter, TelvoLio.UI.localAuthorityDataSet.zipsDataTable table, string zipcode) { return adapter.FillBy(table, zipcode); }
+    }
+}

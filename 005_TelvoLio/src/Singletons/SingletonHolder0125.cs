@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The series of a chart with a name. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder0125
+    {
+        public static System.Windows.Forms.DataVisualization.Charting.Series Invoke(System.Windows.Forms.DataVisualization.Charting.SeriesCollection series, string name) { return series[name]; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The kind of chart element a hit test found. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder0392
+    {
+        public static System.Windows.Forms.DataVisualization.Charting.ChartElementType Invoke(System.Windows.Forms.DataVisualization.Charting.HitTestResult hit) { return hit.ChartElementType; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The Y position of a mouse event. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder0436
+    {
+        public static int Invoke(System.Windows.Forms.MouseEventArgs e) { return e.Y; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The number of items of a list. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder0522
+    {
+        public static int Invoke(System.Collections.Generic.List<string> list) { return list.Count; }
+        public static int Run(System.Collections.Generic.List<string> list) { return list.Count; }
+    }
+}

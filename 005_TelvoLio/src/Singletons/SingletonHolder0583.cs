@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Fills the state table with the zips starting with a code (FillBy); returns the rows read. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder0583
+    {
+        public static int Invoke(TelvoLio.UI.zipsStateDataSetTableAdapters.zipsTableAdapter adapter, TelvoLio.UI.zipsStateDataSet.zipsDataTable table, string zipcode) { return adapter.FillBy(table, zipcode); }
+    }
+}

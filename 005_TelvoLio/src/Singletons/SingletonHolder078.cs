@@ -1,0 +1,16 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The text of a number. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder078
+    {
+        public static string Call(ref int value) { return value.ToString(); }
+        public static string Execute(ref int value) { return value.ToString(); }
+        public static string Invoke(ref int value) { return value.ToString(); }
+        public static string InvokeStatic(ref int value) { return value.ToString(); }
+        public static string Run(ref int value) { return value.ToString(); }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The store table of the store data set. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder1022
+    {
+        public static TelvoLio.UI.storeInfoDataSet.storeinfoDataTable Invoke(TelvoLio.UI.storeInfoDataSet data) { return data.storeinfo; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Sets the background colour of a task dialog. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder1182
+    {
+        public static void Invoke(ref DevComponents.DotNetBar.TaskDialogInfo info, DevComponents.DotNetBar.eTaskDialogBackgroundColor color) { (info ?? (info = new DevComponents.DotNetBar.TaskDialogInfo())).DialogColor = color; }
+    }
+}

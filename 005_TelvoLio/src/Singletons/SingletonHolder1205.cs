@@ -1,0 +1,14 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The selected value of a combo box. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder1205
+    {
+        public static object Call(System.Windows.Forms.ComboBox combo) { return combo.SelectedValue; }
+        public static object Invoke(System.Windows.Forms.ComboBox combo) { return combo.SelectedValue; }
+        public static object Run(System.Windows.Forms.ComboBox combo) { return combo.SelectedValue; }
+    }
+}

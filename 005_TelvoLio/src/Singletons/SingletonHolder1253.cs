@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The zips table of the state data set. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder1253
+    {
+        public static TelvoLio.UI.zipsStateDataSet.zipsDataTable Invoke(TelvoLio.UI.zipsStateDataSet data) { return data.zips; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Shows a message (text, caption). Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class SingletonHolder1375
+    {
+        public static System.Windows.Forms.DialogResult Call(string text, string caption) { return System.Windows.Forms.MessageBox.Show(text, caption); }
+        public static System.Windows.Forms.DialogResult Invoke(string text, string caption) { return System.Windows.Forms.MessageBox.Show(text, caption); }
+        public static System.Windows.Forms.DialogResult Run(string text, string caption) { return System.Windows.Forms.MessageBox.Show(text, caption); }
+        public static System.Windows.Forms.DialogResult c8cd5423c65935eecadbc313423cb9d11(string text, string caption) { return System.Windows.Forms.MessageBox.Show(text, caption); }
+    }
+}

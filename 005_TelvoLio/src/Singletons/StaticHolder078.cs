@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The year of a date. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class StaticHolder078
+    {
+        public static int Call(ref DateTime date) { return date.Year; }
+        public static int Invoke(ref DateTime date) { return date.Year; }
+    }
+}

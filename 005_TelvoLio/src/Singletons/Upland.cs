@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Shows a window as a dialog. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class Upland
+    {
+        public static System.Windows.Forms.DialogResult Call(System.Windows.Forms.Form form) { return form.ShowDialog(); }
+        public static System.Windows.Forms.DialogResult Invoke(System.Windows.Forms.Form form) { return form.ShowDialog(); }
+    }
+}

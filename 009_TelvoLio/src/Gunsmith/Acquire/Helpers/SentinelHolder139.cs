@@ -1,0 +1,8 @@
+namespace TelvoLio.Gunsmith.Acquire
+{
+    // Helper call: prepares a desktop alert (text, id, size, colour, position); SingletonHolder125 shows it.
+    internal static partial class SentinelHolder139
+    {
+        public static System.Action Call(string text, long alertId, int width, int height, DevComponents.DotNetBar.Controls.eDesktopAlertColor color, DevComponents.DotNetBar.Controls.eAlertPosition position) => () => DevComponents.DotNetBar.DesktopAlert.Show(text, alertId, width, height, color, position);
+    }
+}

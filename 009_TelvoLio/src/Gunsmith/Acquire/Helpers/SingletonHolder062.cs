@@ -1,0 +1,8 @@
+namespace TelvoLio.Gunsmith.Acquire
+{
+    // Helper call: selects a combo item by position.
+    internal static partial class SingletonHolder062
+    {
+        public static void Invoke(System.Windows.Forms.ComboBox combo, int index) => combo.SelectedIndex = index;
+    }
+}

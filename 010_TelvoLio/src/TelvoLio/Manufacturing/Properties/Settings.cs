@@ -1,0 +1,17 @@
+namespace TelvoLio.Manufacturing.Properties
+{
+    /// <summary>
+    /// Settings of the manufacturing screens. TELVOLIOMySQLDBCon is the catalog the licence validator's
+    /// DBConnect opens: the program's main catalog, DBConnect's own default.
+    /// </summary>
+    internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase
+    {
+        private static readonly Settings defaultInstance = (Settings)Synchronized(new Settings());
+
+        public static Settings Default => defaultInstance;
+
+        [global::System.Configuration.ApplicationScopedSetting()]
+        [global::System.Configuration.DefaultSettingValue("telvolio")]
+        public string TELVOLIOMySQLDBCon => (string)this["TELVOLIOMySQLDBCon"];
+    }
+}

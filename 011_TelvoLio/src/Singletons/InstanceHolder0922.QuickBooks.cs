@@ -1,0 +1,11 @@
+// Helper call on the QuickBooks provider (019, System.Data.CData.QuickBooks): written from the calls in QuickBooksGateway.
+using System.Data;
+using System.Data.CData.QuickBooks;
+
+namespace Singletons
+{
+    internal static partial class InstanceHolder0922
+    {
+        public static object ExecuteScalar(QuickBooksCommand command) { return command.ExecuteScalar(); }
+    }
+}

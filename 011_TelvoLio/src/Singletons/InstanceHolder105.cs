@@ -1,0 +1,10 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder105
+    {
+        public static System.DateTime Get() { return System.DateTime.Now; }
+        public static System.DateTime GetNow() { return System.DateTime.Now; }
+        public static System.DateTime Now() { return System.DateTime.Now; }
+    }
+}

@@ -1,0 +1,10 @@
+// Helper call on the QuickBooks provider (019, System.Data.CData.QuickBooks): written from the calls in QuickBooksGateway.
+using System.Data.CData.QuickBooks;
+
+namespace Singletons
+{
+    internal static partial class InstanceHolder1292
+    {
+        public static void Open(QuickBooksConnection connection) { connection.Open(); }
+    }
+}

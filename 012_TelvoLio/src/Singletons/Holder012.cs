@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class Holder012
+    {
+        public static System.Windows.Forms.RowStyle Invoke(System.Windows.Forms.SizeType a0, float a1) { return new System.Windows.Forms.RowStyle(a0, a1); }
+    }
+}

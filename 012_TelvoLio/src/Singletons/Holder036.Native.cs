@@ -1,0 +1,11 @@
+// Helper call: calls a native entry point of the PDF library with the given arguments and returns its result.
+using System;
+
+namespace Singletons
+{
+    internal static partial class Holder036
+    {
+        public static TResult Call<T0, T1, T2, TResult>(Func<T0, T1, T2, TResult> entryPoint, T0 a0, T1 a1, T2 a2) { return entryPoint(a0, a1, a2); }
+        public static TResult Invoke<T0, T1, T2, TResult>(Func<T0, T1, T2, TResult> entryPoint, T0 a0, T1 a1, T2 a2) { return entryPoint(a0, a1, a2); }
+    }
+}

@@ -1,0 +1,10 @@
+// generated-helper: helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder0782
+    {
+        public static System.IntPtr AddressOf(ref System.Runtime.InteropServices.GCHandle a0) { return a0.AddrOfPinnedObject(); }
+        public static System.IntPtr Call(ref System.Runtime.InteropServices.GCHandle a0) { return a0.AddrOfPinnedObject(); }
+        public static System.IntPtr Execute(ref System.Runtime.InteropServices.GCHandle a0) { return a0.AddrOfPinnedObject(); }
+    }
+}

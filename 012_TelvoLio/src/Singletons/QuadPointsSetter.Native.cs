@@ -1,0 +1,10 @@
+// Helper call: calls a native entry point of the PDF library with the given arguments and returns its result.
+using System;
+
+namespace Singletons
+{
+    internal static partial class QuadPointsSetter
+    {
+        public static TResult Call<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, TResult>(Func<T0, T1, T2, T3, T4, T5, T6, T7, T8, T9, T10, TResult> entryPoint, T0 a0, T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6, T7 a7, T8 a8, T9 a9, T10 a10) { return entryPoint(a0, a1, a2, a3, a4, a5, a6, a7, a8, a9, a10); }
+    }
+}

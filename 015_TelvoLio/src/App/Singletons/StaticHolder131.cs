@@ -1,0 +1,11 @@
+using System;
+
+namespace App.Singletons
+{
+    // Helper call: whether a character is a control character.
+    internal static class StaticHolder131
+    {
+        public static bool Call(char c) => char.IsControl(c);
+        public static bool c8cd5423c65935eecadbc313423cb9d11(char c) => char.IsControl(c);
+    }
+}

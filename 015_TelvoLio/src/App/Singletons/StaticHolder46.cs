@@ -1,0 +1,11 @@
+using System;
+using System.Windows.Forms;
+
+namespace App.Singletons
+{
+    // Helper call: a control's text.
+    internal static class StaticHolder46
+    {
+        public static string Invoke(Control control) => control.Text;
+    }
+}

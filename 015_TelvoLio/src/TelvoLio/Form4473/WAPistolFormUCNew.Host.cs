@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+
+namespace TelvoLio.Form4473
+{
+    /// <summary>
+    /// What Page3.Events reads of the page's surroundings: the window showing the page and the
+    /// seller wizard the page sits in.
+    /// </summary>
+    public partial class WAPistolFormUCNew
+    {
+        private PageHost Process4473UCNew
+        {
+            get { return new PageHost(FindForm()); }
+        }
+
+        private Wizard _wizControl
+        {
+            get
+            {
+                Control control = Parent;
+                while (control != null && !(control is Wizard))
+                {
+                    control = control.Parent;
+                }
+                return (Wizard)control;
+            }
+        }
+
+        /// <summary>
+        /// Updates the page's buttons after a launch. Which buttons it changes is not known from its
+        /// callers, so it says so when called.
+        /// </summary>
+        private void UpdateButtons()
+        {
+            throw new NotSupportedException("WAPistolFormUCNew.UpdateButtons: which buttons it changes is not known from its callers");
+        }
+    }
+}

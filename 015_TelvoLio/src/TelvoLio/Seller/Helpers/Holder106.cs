@@ -1,0 +1,19 @@
+using System;
+using System.Data;
+using DevComponents.DotNetBar.SuperGrid;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using TelvoLio.Controls;
+using TelvoLio.Models;
+
+namespace TelvoLio.Seller
+{
+    // Helper call of the 4473 seller window: written from its callers in F4473Seller.
+    internal static class Holder106
+    {
+        public static void Invoke(RichTextBox box, string text) => box.AppendText(text);
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Data;
+using DevComponents.DotNetBar.SuperGrid;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using TelvoLio.Controls;
+using TelvoLio.Models;
+
+namespace TelvoLio.Seller
+{
+    // Helper call of the 4473 seller window: written from its callers in F4473Seller.
+    internal static class Sentinel59
+    {
+        public static Control Invoke(Control control) => control.Parent;
+        public static Control c65b74b6c807321bdb9bcf4bd96232f9a(Control control) => control.Parent;
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Data;
+using DevComponents.DotNetBar.SuperGrid;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using TelvoLio.Controls;
+using TelvoLio.Models;
+
+namespace TelvoLio.Seller
+{
+    // Helper call of the 4473 seller window: written from its callers in F4473Seller.
+    internal static class SingletonHolder065
+    {
+        public static int Call(ref DateTime date) => date.Month;
+        public static int Invoke(ref DateTime date) => date.Month;
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Data;
+using DevComponents.DotNetBar.SuperGrid;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using TelvoLio.Controls;
+using TelvoLio.Models;
+
+namespace TelvoLio.Seller
+{
+    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    internal static class SingletonHolder088
+    {
+        public static int? Invoke(F4473 form) => throw new NotSupportedException("helper call SingletonHolder088: its target is not known from its callers");
+        public static FormCollection Execute() => Application.OpenForms;  // as in 018_TelvoLioNFA/src/SingletonHolder088.cs
+    }
+}

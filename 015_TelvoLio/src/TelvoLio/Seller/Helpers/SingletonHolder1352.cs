@@ -1,0 +1,22 @@
+using System;
+using System.Data;
+using DevComponents.DotNetBar.SuperGrid;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using TelvoLio.Controls;
+using TelvoLio.Models;
+
+namespace TelvoLio.Seller
+{
+    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    internal static class SingletonHolder1352
+    {
+        public static int? Invoke(F4473 form) => throw new NotSupportedException("helper call SingletonHolder1352: its target is not known from its callers");
+        public static DateTime Call() => DateTime.Now;  // as in 018_TelvoLioNFA/src/SingletonHolder1352.cs
+        public static DateTime Execute() => DateTime.Now;  // as in 018_TelvoLioNFA/src/SingletonHolder1352.cs
+        public static DateTime InvokeStatic() => DateTime.Now;  // as in 018_TelvoLioNFA/src/SingletonHolder1352.cs
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using TelvoLio.Models;
+
+namespace TelvoLio.Seller
+{
+    /// <summary>Builds the desktop alerts of the 4473 seller window (TelvoLio.DesktopAlertMessage).</summary>
+    internal static class NotificationHelper
+    {
+        public static DesktopAlertMessage Build(string text, long alertId, int autoCloseSeconds, int delayMilliseconds, eDesktopAlertColor color, eAlertPosition position)
+        {
+            return new DesktopAlertMessage(text, alertId, autoCloseSeconds, delayMilliseconds, color, position);
+        }
+
+        public static void Show(DesktopAlertMessage alert)
+        {
+            alert.Show();
+        }
+    }
+}

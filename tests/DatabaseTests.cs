@@ -1,0 +1,64 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Data.SqlClient;
+using Xunit;
+
+namespace TelvoLio.Tests
+{
+    // The program's own data access (DBConnect) against the SQL Server stand-in with the shipped schema.
+    public class DatabaseTests
+    {
+        [Fact]
+        public void DBConnectAddsAVendorThroughItsProcedureAndReadsItBack()
+        {
+            using (new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                DateTime expires = new DateTime(2028, 5, 1), verified = new DateTime(2026, 12, 1);
+                int first = db.InsertVendor("Acme Arms", "1 Main St", "", "Springfield", "IL", "62701", "555-0100", "3-36-012-01-2F-12345", expires, verified);
+                int second = db.InsertVendor("Bolt Supply", "2 Oak Ave", "", "Peoria", "IL", "61602", "555-0101", "3-36-012-01-2F-67890", expires, verified);
+                Assert.True(first > 0);
+                Assert.Equal(first + 1, second);
+
+                DataTable vendor = db.VendorInfo(second);
+                Assert.Single(vendor.Rows);
+                Assert.Equal("3-36-012-01-2F-67890", vendor.Rows[0]["FFLNumber"]);
+                Assert.Equal("61602", vendor.Rows[0]["ZipCode"]);
+                Assert.Equal(expires, vendor.Rows[0]["ExpireDate"]);
+                Assert.Empty(db.VendorInfo(second + 10).Rows);
+            }
+        }
+
+        // The program's error log folder, C:\ProgramData\Full Featured Licensing\RFID4473Seller, as MONO_IOMAP maps
+        // it for file writes: relative to the working folder (the README's start command makes it there too).
+        const string ProgramData = "C:/ProgramData/Full Featured Licensing/RFID4473Seller";
+
+        [Fact]
+        public void CheckDupFFLLooksInTheCatalogItIsAskedFor()
+        {
+            Directory.CreateDirectory(ProgramData);
+            string log = Path.Combine(ProgramData, "ErrorLog.txt");
+            File.Delete(log);
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                int dealer;
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    con.ChangeDatabase("manufacturing");
+                    var insert = new SqlCommand("INSERT INTO fflDealers (fflNumber) VALUES (@n); SELECT CAST(SCOPE_IDENTITY() AS int);", con);
+                    insert.Parameters.AddWithValue("@n", "5-71-123-07-3K-00001");
+                    dealer = (int)insert.ExecuteScalar();
+                }
+                Assert.Equal(dealer, db.checkDupFFL("5-71-123-07-3K-00001", manufacturing: true));
+                Assert.Equal(0, db.checkDupFFL("5-71-123-07-3K-99999", manufacturing: true));
+                // Without the manufacturing flag the main catalog is asked, which has no dealers table:
+                // the error is logged and the answer is "not found".
+                Assert.Equal(0, db.checkDupFFL("5-71-123-07-3K-00001"));
+                Assert.Contains("Invalid object name 'fflDealers'", File.ReadAllText(log));
+            }
+        }
+    }
+}
