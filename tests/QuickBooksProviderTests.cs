@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Data.CData.QuickBooks;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -67,6 +69,42 @@ namespace TelvoLio.Tests
                 object denied = NewCustomer(customer, port, "wrong");
                 var ex = Assert.Throws<TargetInvocationException>(() => Call(denied, "GetByName", name));
                 Assert.Contains("401", ex.InnerException.Message);
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
+    
+        [Fact]
+        public void QuickBooksConnectionInsertsACustomerAndSelectsItBack()
+        {
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
+                using (var conn = new QuickBooksConnection(cs))
+                {
+                    conn.Open();
+                    var insert = new QuickBooksCommand("INSERT INTO Customers (Name, Phone) VALUES (@name, @phone)", conn);
+                    insert.Parameters.AddWithValue("@name", "Range Day LLC");
+                    insert.Parameters.Add(new QuickBooksParameter("@phone", DbType.String));
+                    insert.Parameters["@phone"].Value = "555-0142";
+                    object id = insert.ExecuteScalar();
+
+                    var adapter = new QuickBooksDataAdapter();
+                    adapter.SelectCommand = new QuickBooksCommand("SELECT ID, Name, Phone FROM Customers WHERE Name = @name", conn);
+                    adapter.SelectCommand.Parameters.AddWithValue("@name", "Range Day LLC");
+                    var table = new DataTable();
+                    Assert.Equal(1, adapter.Fill(table));
+                    Assert.Equal(id, table.Rows[0]["ID"]);
+                    Assert.Equal("555-0142", table.Rows[0]["Phone"]);
+
+                    var unknown = new QuickBooksCommand("SELECT * FROM NoSuchTable", conn);
+                    Assert.Equal(500, Assert.Throws<QuickBooksException>(() => unknown.ExecuteScalar()).ErrorCode);
+                }
             }
             finally
             {

@@ -1738,6 +1738,23 @@ CREATE TABLE dbo.[remote_backup_MAC] (
 );
 GO
 
+-- for DataAccess.SaveResponsiblePerson (the Form 4 responsible persons, Responsible_Person_Model)
+CREATE TABLE dbo.[Responsible_Person] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [F4473id] int NULL,
+    [formnumber] int NULL,
+    [First_Name] nvarchar(255) NULL,
+    [Middle_Name] nvarchar(255) NULL,
+    [Last_Name] nvarchar(255) NULL,
+    [Cadence] nvarchar(255) NULL,
+    [Name] nvarchar(255) NULL,
+    [Position] nvarchar(255) NULL,
+    [Responsible_Person_Phone] nvarchar(255) NULL,
+    [Responsible_Person_SSN] nvarchar(255) NULL,
+    [ProviderID] int NULL
+);
+GO
+
 CREATE TABLE dbo.[SAC_Settings_TBL] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [TransNumberOverride] nvarchar(255) NULL

@@ -125,6 +125,12 @@ namespace TelvoLio
             throw new NotSupportedException("DBConnect.GetNFAEllavan: its query is not shipped (" + reportType + ")");
         }
 
+        /// <summary>Stored image data (the PDF exports' logo and signature images).</summary>
+        public byte[] GetImageData(int id, int type)
+        {
+            throw new NotSupportedException("DBConnect.GetImageData: its query is not shipped");
+        }
+
         public void updateFreeTextValues(string number, string type, string stateIssued, string countryIssued, int code)
         {
             throw new NotSupportedException("DBConnect.updateFreeTextValues: its query is not shipped");

@@ -473,6 +473,19 @@ namespace TelvoLio
 
     public static bool _DYMO { get; set; }
 
+    /// <summary>The editor and dealer ids the manufacturing procedures are sent (DBConnect.MFG); 0 until set.</summary>
+    public static int IncomingEditorID { get; set; }
+    public static int DealerID { get; set; }
+
+    /// <summary>Asks the manufacturing procedures for verbose output.</summary>
+    public static bool VERBOSE { get; set; }
+
+    /// <summary>Writes an error to the program's error log (source and number go with the message).</summary>
+    public static void LogError(string message, string source, int errorNumber)
+    {
+      ErrorLogger.AddtoLog(string.Concat(message, " [", source, " ", errorNumber.ToString(), "]"));
+    }
+
     public static int _DYMOCount { get; set; }
 
     public static DataTable _LabelsDT { get; set; }

@@ -73,6 +73,11 @@ namespace QuickBooksConnector {
 			this.list [index] = item;
 		}
 
+		T IList<T>.this [int index] {
+			get { return this.get_Item (index); }
+			set { this.set_Item (index, value); }
+		}
+
 		public int GetCount () {
 			return this.list.Count;
 		}

@@ -260,7 +260,7 @@ namespace TelvoLio.BackupSet
                     .ToString(StringResources.GetString(11928)).Trim()
                     .Replace(StringResources.GetString(5684), string.Empty))
             {
-                dataAccess.SaveSetting(StringResources.GetString(205580),
+                dataAccess.UpdateSetting(StringResources.GetString(205580),
                     DateTime.Now.Date.AddDays(IntConstants.GetFlag(102024))
                         .ToString(StringResources.GetString(11928)).Trim()
                         .Replace(StringResources.GetString(5684), string.Empty));

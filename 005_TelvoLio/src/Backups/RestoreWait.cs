@@ -60,7 +60,7 @@ namespace TelvoLio.Backups
         /// </summary>
         private void f_ActivateApp(object sender, EventArgs e)
         {
-            string str1 = this.dal_Data.ValueString(StringResources.GetString(110463));
+            string str1 = this.dal_Data.GetSettingByName(StringResources.GetString(110463));
             if (str1 != StringResources.GetString(287361) && str1 != string.Concat(Environment.MachineName, StringResources.GetString(287402)) && str1 != StringResources.GetString(287421))
             {
                 this.IsEnterprise = IntConstants.GetFlag(68448) != 0;
@@ -77,7 +77,7 @@ namespace TelvoLio.Backups
         {
             if (this.Initiate)
             {
-                this.dal_Data.StoreValue(StringResources.GetString(287458), StringResources.GetString(287475));
+                this.dal_Data.UpdateSetting(StringResources.GetString(287458), StringResources.GetString(287475));
                 return;
             }
             this.timer3.Enabled = true;
@@ -112,7 +112,7 @@ namespace TelvoLio.Backups
                         // polling still starts.
                         if (this.BackupFile != string.Empty)
                         {
-                            this.dal_Data.StoreValue("RestoreFile", this.BackupFile);
+                            this.dal_Data.UpdateSetting("RestoreFile", this.BackupFile);
                         }
                         this.timer3.Enabled = true;
                         // Stepping nRetries past the trigger value keeps the hand-off from
@@ -127,7 +127,7 @@ namespace TelvoLio.Backups
                 {
                     if (this.BackupFile != string.Empty)
                     {
-                        this.dal_Data.StoreValue("RestoreFile", this.BackupFile);
+                        this.dal_Data.UpdateSetting("RestoreFile", this.BackupFile);
                         // The file is stored before the service is contacted, so it must be
                         // readable by the time the command runs.
                         ServiceController serviceController = FFLService.GetService();
@@ -152,9 +152,9 @@ namespace TelvoLio.Backups
                             // stored file is cleared and a canceled result is stored, so the next
                             // poll also sees the failure.
                             this.timer2.Enabled = false;
-                            this.dal_Data.StoreValue("RestoreFile", string.Empty);
+                            this.dal_Data.UpdateSetting("RestoreFile", string.Empty);
                             Sentry.CaptureMessage(StringResources.GetString(110824));
-                            this.dal_Data.StoreValue(StringResources.GetString(287458), StringResources.GetString(287584));
+                            this.dal_Data.UpdateSetting(StringResources.GetString(287458), StringResources.GetString(287584));
                             this.lxMessage.Text = "Backup Canceled.";
                             this.lblProgress.Text = string.Empty;
                             this.btnCopy.Visible = IntConstants.GetFlag(68480) != 0;
@@ -174,7 +174,7 @@ namespace TelvoLio.Backups
         /// </summary>
         private void f_CheckResult(object sender, EventArgs e)
         {
-            string str1 = this.dal_Data.ValueString(StringResources.GetString(287458));
+            string str1 = this.dal_Data.GetSettingByName(StringResources.GetString(287458));
             if (str1 == StringResources.GetString(287475))
             {
                 Sentry.CaptureMessage(StringResources.GetString(287475));

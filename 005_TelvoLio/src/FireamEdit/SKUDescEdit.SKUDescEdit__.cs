@@ -233,7 +233,7 @@ public partial class SKUDescEdit : OfficeForm
             // running total of rejections.
             alertCount += IntConstants.GetFlag(60204);
 
-            AlertNotifier.Create(StringResources.GetString(257245),
+            Alert.Create(StringResources.GetString(257245),
                 alertCount, IntConstants.GetFlag(60208), IntConstants.GetFlag(60212),
                 (eDesktopAlertColor)IntConstants.GetFlag(60216), (eAlertPosition)IntConstants.GetFlag(60220)).Show();
             // A rejected entry is blanked rather than undone, so the cell's earlier content is

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using TelvoLio.Option;
-using TelvoLio.Resources;
 using TelvoLio.Utility;
 using System.Collections.Generic;
 using DevComponents.DotNetBar.Controls;

@@ -8,12 +8,12 @@ namespace Singletons
     {
         public static void Call(TelvoLio.DataAccess dataAccess, string name, string value)
         {
-            dataAccess.SetValue(name, value);
+            dataAccess.UpdateSetting(name, value);
         }
 
         public static void Invoke(TelvoLio.DataAccess dataAccess, string name, string value)
         {
-            dataAccess.SetValue(name, value);
+            dataAccess.UpdateSetting(name, value);
         }
     }
 }

@@ -32,5 +32,10 @@ namespace Singletons
         {
             return Global._StoreInfoDT;
         }
+
+        public static DataTable GetLicenseTable()
+        {
+            return Global._StoreInfoDT;
+        }
     }
 }

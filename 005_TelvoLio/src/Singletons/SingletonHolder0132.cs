@@ -21,5 +21,10 @@ namespace Singletons
         {
             return row[column];
         }
+
+        public static object Run(DataRow row, string column)
+        {
+            return row[column];
+        }
     }
 }

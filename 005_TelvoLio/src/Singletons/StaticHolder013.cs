@@ -18,5 +18,10 @@ namespace Singletons
         {
             return Convert.ToString(value);
         }
+
+        public static string Run(object value)
+        {
+            return Convert.ToString(value);
+        }
     }
 }

@@ -11,6 +11,9 @@ namespace TelvoLio.Models
         public string sCity { get { return City; } set { City = value; } }
         public string sStateCode { get { return State; } set { State = value; } }
         public string sZipCode { get { return Zip; } set { Zip = value; } }
+        public string FullName { get; set; }
+        public string CustomerId { get; set; }
+        public string FFLNumber { get; set; }
         /// <summary>The last four digits of the card number (all of it when shorter).</summary>
         public string Last4 { get { return CardNumber == null || CardNumber.Length <= 4 ? CardNumber : CardNumber.Substring(CardNumber.Length - 4); } }
     }

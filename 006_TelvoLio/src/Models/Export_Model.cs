@@ -1,6 +1,6 @@
 namespace TelvoLio.Models
 {
-    public class Export_Model
+    public partial class Export_Model
     {
         public int id { get; set; }
         /// <summary>

@@ -10,5 +10,7 @@ namespace TelvoLio.Models
         public System.DateTime AcquireDate { get { return acquiredate; } set { acquiredate = value; } }
         public System.DateTime SaleDate { get { return dispositiondate; } set { dispositiondate = value; } }
         public string Disposition_Type { get { return dispositiontype; } set { dispositiontype = value; } }
+        public string AddressLine1 { get { return dispositionstreet1; } set { dispositionstreet1 = value; } }
+        public string ItemNo { get { return sku; } set { sku = value; } }
     }
 }

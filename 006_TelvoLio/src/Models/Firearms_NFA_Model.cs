@@ -4,7 +4,7 @@ namespace TelvoLio.Models
     // MODELS
     // ============================================================
 
-    public class Firearms_NFA_Model
+    public partial class Firearms_NFA_Model
     {
         /// <summary>
         /// Properties bind to columns by name through Dapper, so names must match the query's

@@ -3,7 +3,7 @@ namespace TelvoLio.Models
     /// <summary>
     /// The class is Form4Return, not Form4Return_Model as the file name suggests.
     /// </summary>
-    public class Form4Return
+    public partial class Form4Return
     {
         public string Transferee { get; set; }
         public string Form_Name { get; set; }

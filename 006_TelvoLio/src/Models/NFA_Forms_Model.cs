@@ -2,7 +2,7 @@ using System;
 
 namespace TelvoLio.Models
 {
-    public class NFA_Forms_Model
+    public partial class NFA_Forms_Model
     {
         public int id { get; set; }
         public int Form_Type { get; set; }

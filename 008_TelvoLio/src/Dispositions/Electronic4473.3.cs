@@ -25,7 +25,7 @@ namespace TelvoLio.Dispositions
             var conn = new DataAccess();
             try
             {
-                form4473 = conn.Get4473(saleId);
+                form4473 = conn.GetF4473(saleId);
                 // The note is appended only when FixBackground already has text, so an empty value
                 // stays empty.
                 if (!string.IsNullOrEmpty(form4473.FixBackground))
@@ -123,7 +123,7 @@ namespace TelvoLio.Dispositions
                     var conn = new DataAccess();
                     try
                     {
-                        var form = conn.Get4473(saleId);
+                        var form = conn.GetF4473(saleId);
                         // The early return still passes through the finally below, so the
                         // connection is disposed while the grid is not reloaded.
                         if (ExportFormFile(form)) return;
@@ -149,7 +149,7 @@ namespace TelvoLio.Dispositions
                                 appPDF?.Dispose();
                             }
 
-                            if (conn.Delete4473(saleId))
+                            if (conn.DeleteF4473(saleId))
                             {
                                 runningTotal += 1;
                                 new AlertMessage(string.Format(L10N.DispoForm.DeleteArchivedSuccess, saleId), runningTotal, 5, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
@@ -160,7 +160,7 @@ namespace TelvoLio.Dispositions
                                 new AlertMessage(string.Format(L10N.DispoForm.DeleteError, saleId), runningTotal, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.BottomRight).Show();
                             }
                         }
-                        else if (conn.Delete4473(saleId))
+                        else if (conn.DeleteF4473(saleId))
                         {
                             runningTotal += 1;
                             new AlertMessage(string.Format(L10N.DispoForm.DeleteSuccess, saleId), runningTotal, 5, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
@@ -181,7 +181,7 @@ namespace TelvoLio.Dispositions
                     var conn = new DataAccess();
                     try
                     {
-                        if (conn.Delete4473(saleId))
+                        if (conn.DeleteF4473(saleId))
                         {
                             runningTotal += 1;
                             new AlertMessage(string.Concat(L10N.DispoForm.DeletedStart, saleId.ToString(), L10N.DispoForm.DeletedEnd), runningTotal, 5, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();

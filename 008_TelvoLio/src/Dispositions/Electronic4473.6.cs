@@ -52,8 +52,8 @@ namespace TelvoLio.Dispositions
                                 // int.Parse throws if the procedure returns null or non-numeric
                                 // text; this runs outside the transaction in SubmitClick, so
                                 // nothing has been written yet.
-                                recordNumber = int.Parse(db.ExecuteScalar("proFindFormSequence"));
-                                seqOverRide = db.ExecuteScalar("proGetDefaultForm");
+                                recordNumber = int.Parse(db.SelectAString("proFindFormSequence"));
+                                seqOverRide = db.SelectAString("proGetDefaultForm");
                             }
                             // A non-empty override is a template whose placeholders are filled
                             // from the record number; an empty one means the plain number is used.
@@ -70,8 +70,8 @@ namespace TelvoLio.Dispositions
                     }
                     using (DataAccess db = DataAccessFactory.GetDatabase())
                     {
-                        recordNumber = int.Parse(db.ExecuteScalar(DefaultValues.GetString(51130)));
-                        seqOverRide = db.ExecuteScalar(DefaultValues.GetString(51143));
+                        recordNumber = int.Parse(db.SelectAString(DefaultValues.GetString(51130)));
+                        seqOverRide = db.SelectAString(DefaultValues.GetString(51143));
                     }
                     if (!string.IsNullOrEmpty(seqOverRide))
                     {
@@ -87,8 +87,8 @@ namespace TelvoLio.Dispositions
             {
                 using (DataAccess db = DataAccessFactory.GetDatabase())
                 {
-                    recordNumber = int.Parse(db.ExecuteScalar(DefaultValues.GetString(51130)));
-                    seqOverRide = db.ExecuteScalar(DefaultValues.GetString(51143));
+                    recordNumber = int.Parse(db.SelectAString(DefaultValues.GetString(51130)));
+                    seqOverRide = db.SelectAString(DefaultValues.GetString(51143));
                 }
                 if (!string.IsNullOrEmpty(seqOverRide))
                 {
@@ -179,7 +179,7 @@ namespace TelvoLio.Dispositions
                 // Disposal, notices, sales records, the sequence write-back, status update and
                 // form completion all share this one transaction, so a failure in any of them
                 // rolls back every firearm on the form.
-                db.BeginTransaction();
+                db.StartTransaction();
                 try
                 {
                     foreach (TempFirearm_Model item in TempFirearms)
@@ -190,12 +190,12 @@ namespace TelvoLio.Dispositions
                         // disposed in the same transaction, so the count includes this disposal.
                         if (db.Get<int>(DefaultValues.GetString(51304), item.serial_number) > ConstantResolver.SettingValue(16780))
                         {
-                            db.InsertNotice(DefaultValues.GetString(51462), Convert.ToBoolean(ConstantResolver.SettingValue(16784)), ConstantResolver.SettingValue(16788), ConstantResolver.SettingValue(16792), item.serial_number, "");
+                            db.DoQuery(DefaultValues.GetString(51462), Convert.ToBoolean(ConstantResolver.SettingValue(16784)), ConstantResolver.SettingValue(16788), ConstantResolver.SettingValue(16792), item.serial_number, "");
                         }
 
                         if (db.Get<int>(DefaultValues.GetString(51594), item.firearm_id) > ConstantResolver.SettingValue(16796))
                         {
-                            db.InsertNotice(DefaultValues.GetString(51732), Convert.ToBoolean(ConstantResolver.SettingValue(16800)), item.firearm_id, ConstantResolver.SettingValue(16804), "", "");
+                            db.DoQuery(DefaultValues.GetString(51732), Convert.ToBoolean(ConstantResolver.SettingValue(16800)), item.firearm_id, ConstantResolver.SettingValue(16804), "", "");
                         }
 
                         if (recordSales)
@@ -275,12 +275,12 @@ namespace TelvoLio.Dispositions
                         security_Repository.InsertSecurityOverride(db, form4473.form_id, ConstantResolver.SettingValue(16832), DateTime.Now);
                     }
 
-                    db.Commit();
+                    db.CommitTransaction();
                     success = Convert.ToBoolean(ConstantResolver.SettingValue(16836));
                 }
                 catch
                 {
-                    db.Rollback();
+                    db.RollbackTransaction();
                 }
             }
             if (success)

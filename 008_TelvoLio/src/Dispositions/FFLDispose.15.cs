@@ -70,7 +70,7 @@ namespace TelvoLio.Dispositions
                 {                   
                     bool saved = dbConnection.DEAQueueATFImport(dr);
 
-                    currentTable = dbConnection.GetConfigTable("SELECT * from DEAQueueMasterList;", 0, 0, dr["ManufactureDate"].ToString(), dr["SerialNo"].ToString(), "", false);
+                    currentTable = dbConnection.Select("SELECT * from DEAQueueMasterList;", 0, 0, dr["ManufactureDate"].ToString(), dr["SerialNo"].ToString(), "", false);
                     currentTable.TableName = "DEAQueue";
 
                     string having, bodyString;
@@ -86,7 +86,7 @@ namespace TelvoLio.Dispositions
 
                     // Reread after the dialog so that corrections saved there appear in the
                     // description.
-                    currentTable = dbConnection.GetConfigTable("SELECT * from DEAQueueMasterList;", 0, 0, dr["ManufactureDate"].ToString(), dr["SerialNo"].ToString(), "", false);
+                    currentTable = dbConnection.Select("SELECT * from DEAQueueMasterList;", 0, 0, dr["ManufactureDate"].ToString(), dr["SerialNo"].ToString(), "", false);
                     // The dash is added only when the value is not blank, which keeps a double
                     // dash out of the description.
                     having = (!String.IsNullOrEmpty(currentTable.Rows[0]["In Having Of"].ToString().Trim())) ? "-" + currentTable.Rows[0]["In Having Of"].ToString().Trim() : string.Empty;

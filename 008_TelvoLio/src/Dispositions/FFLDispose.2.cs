@@ -19,7 +19,7 @@ namespace TelvoLio.Dispositions
 			// below pass; otherwise it keeps its current value.
 			if (Holder117.Execute(Convert.ToString(ConstantProvider.Execute().Rows[ConstantResolver.ReadInt32(24596)][DefaultValues.GetString(1332)]), DefaultValues.GetString(48186)))
 			{
-				if (dbConnection.GetSQLDataTable(DefaultValues.GetString(64813), ConstantResolver.ReadInt32(24600), ConstantResolver.ReadInt32(24604), DefaultValues.GetString(65029), DefaultValues.GetString(37698), "", ConstantResolver.ReadInt32(24608) != 0).Rows.Count > ConstantResolver.ReadInt32(24612))
+				if (dbConnection.Select(DefaultValues.GetString(64813), ConstantResolver.ReadInt32(24600), ConstantResolver.ReadInt32(24604), DefaultValues.GetString(65029), DefaultValues.GetString(37698), "", ConstantResolver.ReadInt32(24608) != 0).Rows.Count > ConstantResolver.ReadInt32(24612))
 				{
 					isExtendedMode = ConstantResolver.ReadInt32(24616) != 0;
 				}
@@ -123,7 +123,7 @@ namespace TelvoLio.Dispositions
 			if (isExtendedMode)
 			{
 				query = DefaultValues.GetString(65157);
-				resultTable = dbConnection.GetSQLDataTable(query, ConstantResolver.ReadInt32(24740), ConstantResolver.ReadInt32(24744), "", "", "", ConstantResolver.ReadInt32(24748) != 0);
+				resultTable = dbConnection.Select(query, ConstantResolver.ReadInt32(24740), ConstantResolver.ReadInt32(24744), "", "", "", ConstantResolver.ReadInt32(24748) != 0);
 				ItemsGrid.DataSource = resultTable;
 				InstanceHolder1243.Invoke(ItemsGrid.Columns[ConstantResolver.ReadInt32(24752)], DefaultValues.GetString(56084));
 				InstanceHolder049.Invoke(ItemsGrid.Columns[ConstantResolver.ReadInt32(24756)], DefaultValues.GetString(37698));
@@ -132,7 +132,7 @@ namespace TelvoLio.Dispositions
 			else
 			{
 				query = DefaultValues.GetString(66483);
-				resultTable = dbConnection.GetSQLDataTable(query, ConstantResolver.ReadInt32(24768), ConstantResolver.ReadInt32(24772), "", "", "", ConstantResolver.ReadInt32(24776) != 0);
+				resultTable = dbConnection.Select(query, ConstantResolver.ReadInt32(24768), ConstantResolver.ReadInt32(24772), "", "", "", ConstantResolver.ReadInt32(24776) != 0);
 				ItemsGrid.DataSource = resultTable;
 			}
 			UpdateSummaryText();
@@ -145,7 +145,7 @@ namespace TelvoLio.Dispositions
 		private int CountRecords()
 		{
 			string query = DefaultValues.GetString(67779);
-			return Convert.ToInt32(dbConnection.GetSQLDataTable(query, ConstantResolver.ReadInt32(24780), ConstantResolver.ReadInt32(24784), "", "", "", ConstantResolver.ReadInt32(24788) != 0).Rows[ConstantResolver.ReadInt32(24792)][ConstantResolver.ReadInt32(24796)]);
+			return Convert.ToInt32(dbConnection.Select(query, ConstantResolver.ReadInt32(24780), ConstantResolver.ReadInt32(24784), "", "", "", ConstantResolver.ReadInt32(24788) != 0).Rows[ConstantResolver.ReadInt32(24792)][ConstantResolver.ReadInt32(24796)]);
 		}
 
 		private void HandleHelpRequest(object sender, HelpEventArgs hlpevent)

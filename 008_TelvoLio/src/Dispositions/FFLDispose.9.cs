@@ -64,7 +64,7 @@ namespace TelvoLio.Dispositions
                     }
                     try
                     {
-                        DataTable searchResult = dbConnection.ExecuteQuery(DefaultValues.GetString(70019), ConstantResolver.ReadInt32(25672), ConstantResolver.ReadInt32(25676), ComboStatus.Text, "", "", ConstantResolver.ReadInt32(25680) != 0);
+                        DataTable searchResult = dbConnection.Select(DefaultValues.GetString(70019), ConstantResolver.ReadInt32(25672), ConstantResolver.ReadInt32(25676), ComboStatus.Text, "", "", ConstantResolver.ReadInt32(25680) != 0);
 
                         for (int i = 0; i < searchResult.Rows.Count; i++)
                         {

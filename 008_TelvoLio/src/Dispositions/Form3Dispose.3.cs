@@ -98,7 +98,7 @@ namespace TelvoLio.Dispositions
 				(MessageBoxDefaultButton)ConstantResolver.ReadInt32(33244));
 			if ((int)result == ConstantResolver.ReadInt32(33248))
 			{
-				connection.Update(DefaultValues.GetString(82736), ConstantResolver.ReadInt32(33252) != 0, id,
+				connection.ExecuteNonQuery(DefaultValues.GetString(82736), ConstantResolver.ReadInt32(33252) != 0, id,
 					ConstantResolver.ReadInt32(33256), "", "", ConstantResolver.ReadInt32(33260));
 				// Skipped if Update throws, so the inputs are cleared only after the update
 				// returns.

@@ -30,7 +30,7 @@ namespace TelvoLio.Dispositions
 				bool replaced = ConstantResolver.ReadInt32(35748) != 0;
 				// This overwrites the detailTable field. Both dialogs below then read the fresh
 				// rows.
-				detailTable = connection.GetInventoryRow(cat, corrID, ConstantResolver.ReadInt32(35752), "", "", "", ConstantResolver.ReadInt32(35756) != 0);
+				detailTable = connection.Select(cat, corrID, ConstantResolver.ReadInt32(35752), "", "", "", ConstantResolver.ReadInt32(35756) != 0);
 				string sql = "Insert into scraps (FID, UID, DispoDate, Qty, Location, Reason, Type, Comments) values ";
 				DataTable dt = detailTable;
 				ScrapDialog dlg;

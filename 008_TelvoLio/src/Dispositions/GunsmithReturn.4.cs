@@ -41,7 +41,7 @@ namespace TelvoLio.Dispositions
                 bool replaced = false;
                 // Every later field is read from row 0 of this result, so the query must return at
                 // least one row.
-                firearmTable2 = database.RunSelectQuery(str2, num, -1, "", "", "", false);
+                firearmTable2 = database.Select(str2, num, -1, "", "", "", false);
                 string strFirearmSerialNumber = Resources.trySerialNumber;
                 DataTable dtDispositions = firearmTable2;
                 DateTime dispositionDate = dateInput.Value;

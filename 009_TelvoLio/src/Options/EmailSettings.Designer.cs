@@ -36,19 +36,19 @@ namespace TelvoLio.Options
 		}
         void EmailSettings_Load(object sender, EventArgs e)
         {
-            txtEmailSmtpServer.Text = Conn.CR(SysConfig.EmailSmtp, String.Empty, true);
-            txtEmailPort.Text = Conn.CR(SysConfig.EmailPort, String.Empty, true);
-            txtEmailFrom.Text = Conn.CR(SysConfig.EmailOn, String.Empty, true);
-            txtEmailSenderPassword.Text = Utility.Encryption.Decrypt(Conn.CR(SysConfig.EmailPassword, String.Empty, true));
-            txtSenderName.Text = Conn.CR(SysConfig.EmailSenderName, String.Empty, true);
+            txtEmailSmtpServer.Text = Conn.GetSetting(SysConfig.EmailSmtp, String.Empty, true);
+            txtEmailPort.Text = Conn.GetSetting(SysConfig.EmailPort, String.Empty, true);
+            txtEmailFrom.Text = Conn.GetSetting(SysConfig.EmailOn, String.Empty, true);
+            txtEmailSenderPassword.Text = Utility.Encryption.Decrypt(Conn.GetSetting(SysConfig.EmailPassword, String.Empty, true));
+            txtSenderName.Text = Conn.GetSetting(SysConfig.EmailSenderName, String.Empty, true);
         }
         void TextBox_Validated(object sender, EventArgs e)
         {
             TextBoxX tx = sender as TextBoxX;
             if (tx.Tag.ToString() == SysConfig.EmailPassword)
-                Conn.UpdateConfig(tx.Tag.ToString(), Utility.Encryption.Encrypt(tx.Text));
+                Conn.SaveSetting(tx.Tag.ToString(), Utility.Encryption.Encrypt(tx.Text));
             else
-                Conn.UpdateConfig(tx.Tag.ToString(), tx.Text);
+                Conn.SaveSetting(tx.Tag.ToString(), tx.Text);
         }
         void cbEmailActive_CheckedChanged(object sender, EventArgs e)
         {

@@ -62,10 +62,10 @@ namespace TelvoLio.Options
         private void WorkOrderSettings_Load(object sender, EventArgs e)
         {
             // Defaults to "30" days when no value is stored.
-            tb_WorkOrderInvoiceFooter.Text = _setup.ReadSetting("WorkOrderFooterDays", "30", true);
+            tb_WorkOrderInvoiceFooter.Text = _setup.GetSetting("WorkOrderFooterDays", "30", true);
             // Setting Text raises TextChanged, which fills the preview and writes this value
             // straight back to the setting.
-            tb_WorkOrderQuoteFooter.Text = _setup.ReadSetting("WorkOrderInvoiceFooter", String.Empty, true);
+            tb_WorkOrderQuoteFooter.Text = _setup.GetSetting("WorkOrderInvoiceFooter", String.Empty, true);
         }
 
         private void ApplyWorkOrderFooters(object sender, EventArgs e)

@@ -410,7 +410,7 @@ namespace DataAccess
             // The licence number must split into enough parts for the three indexes used below,
             // else IndexOutOfRangeException is thrown.
             string[] licenceParts = company[StringTable.Get(31167)].ToString().Split(separators);
-            DataTable licenceTable = locDBCon.FetchTable(lookupName, NumberTable.GetInt(1676), NumberTable.GetInt(1680),
+            DataTable licenceTable = locDBCon.Select(lookupName, NumberTable.GetInt(1676), NumberTable.GetInt(1680),
                 licenceParts[NumberTable.GetInt(1684)], licenceParts[NumberTable.GetInt(1688)], licenceParts[NumberTable.GetInt(1692)],
                 NumberTable.GetInt(1696) != 0);
             DataRow licence = licenceTable.Rows[NumberTable.GetInt(1700)];

@@ -114,7 +114,7 @@ namespace TelvoLio.QBAcquire
                 // billTable is reloaded after the dialog so an item created there can be found
                 // when the detail rows are filled.
                 billTable.Dispose();
-                billTable = dbConnection.FillDataTable(QBNmaes.GetQueryClause(CommonTools.Strings.IsActive, QBNmaes.GetItemID()), 0, 0, "", "", "", true);
+                billTable = dbConnection.Select(QBNmaes.GetQueryClause(CommonTools.Strings.IsActive, QBNmaes.GetItemID()), 0, 0, "", "", "", true);
                 PopulateDetailRows(RemainingRows, item.qbItemSku);
             }
             finally

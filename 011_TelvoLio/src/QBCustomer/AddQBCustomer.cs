@@ -168,7 +168,7 @@ namespace TelvoLio.QBCustomer
             customerPhone = SlotHolder136.GetValue();
 
             // The final argument is false; the two empty strings are passed through unchanged.
-            paymentTermsTable = listConnection.ExecuteDataTableWithTwoParameters("Qb_FFL_Customer_Details_Proc", IntConstants.GetIndex(34652), IntConstants.GetIndex(34656), "", "", "", 0 != 0);
+            paymentTermsTable = listConnection.RunProcedure("Qb_FFL_Customer_Details_Proc", IntConstants.GetIndex(34652), IntConstants.GetIndex(34656), "", "", "", 0 != 0);
             // AddCustomerRow runs before binding, so whatever it adds to the terms table is
             // already there when the combo selects its starting index.
             AddCustomerRow(paymentTermsTable);
@@ -180,7 +180,7 @@ namespace TelvoLio.QBCustomer
             // is not yet attached.
             customerFax2 = string.Empty;
 
-            shipToAddressTable = listConnection.ExecuteDataTableWithTwoParameters(StringResources.GetString(66316), IntConstants.GetIndex(34668), IntConstants.GetIndex(34672), StringResources.GetString(57540), "", "", 0 != 0);
+            shipToAddressTable = listConnection.RunProcedure(StringResources.GetString(66316), IntConstants.GetIndex(34668), IntConstants.GetIndex(34672), StringResources.GetString(57540), "", "", 0 != 0);
 
             TextInfo textInfo = CultureInfo.CurrentCulture.TextInfo;
             // Lower-casing first matters because ToTitleCase leaves all-capital words unchanged;

@@ -185,7 +185,7 @@ namespace TelvoLio.QBCustomer
       qbComboTaxItem.ValueMember = StringResources.GetString(8811);
       qbComboTaxItem.Text = SlotHolder136.Create();
       selectedTaxItem = SlotHolder136.Create();
-      paymentTermsTable = customerDataAdapter.SelectDT(StringResources.GetString(66203), IntConstants.GetIndex(37628), IntConstants.GetIndex(37632), "", "", "", IntConstants.GetIndex(37636) != 0);
+      paymentTermsTable = customerDataAdapter.Select(StringResources.GetString(66203), IntConstants.GetIndex(37628), IntConstants.GetIndex(37632), "", "", "", IntConstants.GetIndex(37636) != 0);
       // The extra row is added before binding so it appears in the list at the index chosen below.
       AddNewCustomerRow(paymentTermsTable);
       qbComboPaymentTerms.DataSource = paymentTermsTable;
@@ -195,7 +195,7 @@ namespace TelvoLio.QBCustomer
       // Starts empty even though the combo has a selected index; it is filled only when the
       // selection-changed handler runs.
       selectedPaymentTerms = string.Empty;
-      shipToTable = customerDataAdapter.SelectDT(StringResources.GetString(33959), IntConstants.GetIndex(37644), IntConstants.GetIndex(37648), "", "", "", IntConstants.GetIndex(37652) != 0);
+      shipToTable = customerDataAdapter.Select(StringResources.GetString(33959), IntConstants.GetIndex(37644), IntConstants.GetIndex(37648), "", "", "", IntConstants.GetIndex(37652) != 0);
     }
     /// <summary>
     /// Handlers are attached here, after the form is shown, so the programmatic SelectedIndex

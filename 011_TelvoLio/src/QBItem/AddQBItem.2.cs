@@ -20,7 +20,7 @@ namespace TelvoLio.QBItem
             InstanceHolder1392.Bind(accountCombo, new EventHandler(UpdateMapButtonState));
 
             string sql = StringResources.GetString(48310);
-            itemTable2 = itemDbConnection.GetExecuteDataTable(sql, IntConstants.GetIndex(15088), IntConstants.GetIndex(15092), "", "", "", IntConstants.GetIndex(15096) != 0);
+            itemTable2 = itemDbConnection.Select(sql, IntConstants.GetIndex(15088), IntConstants.GetIndex(15092), "", "", "", IntConstants.GetIndex(15096) != 0);
             // The extra column and the title estimate apply only when the query returns more rows
             // than the configured threshold.
             if (itemTable2.Rows.Count > IntConstants.GetIndex(15100))

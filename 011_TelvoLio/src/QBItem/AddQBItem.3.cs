@@ -91,7 +91,7 @@ namespace TelvoLio.QBItem
 			// unchanged before the database updates.
 			incomeAccountTable.Rows.InsertAt(ItemDR, incomeAccountTable.Rows.Count);
 			incomeAccountTable.AcceptChanges();
-			itemDbConnection.UpdateItemMapping(currentRow[StringResources.GetString(47263)].ToString(), qbItemID, qbItemSku);
+			itemDbConnection.InsertQBItemxRef(currentRow[StringResources.GetString(47263)].ToString(), qbItemID, qbItemSku);
 			lookupDbConnection.Update(ItemDR);
 			busyIndicator.IsRunning = IntConstants.GetIndex(15336) != 0;
 			busyIndicator.Visible = IntConstants.GetIndex(15340) != 0;

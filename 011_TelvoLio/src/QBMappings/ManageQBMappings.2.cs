@@ -141,7 +141,7 @@ namespace TelvoLio.QBMappings
             // The old table is cleared before it is replaced by a freshly queried one. The row
             // filter is then reset so no earlier search text hides rows.
             itemTable.Clear();
-            itemTable = dbConnection.getDataTable("MAPPING_QUERY", 0, 0, "", "", "", false);
+            itemTable = dbConnection.Select("MAPPING_QUERY", 0, 0, "", "", "", false);
             mappingGrid.DataSource = itemTable;
             itemTable.DefaultView.RowFilter = string.Empty;
             if (itemTable.Rows.Count > 0)

@@ -48,7 +48,7 @@ namespace TelvoLio.QBMappings
 			// The old table is disposed before the grid is rebound to the new one, so nothing
 			// should keep a reference to it.
 			customerTable.Dispose();
-			customerTable = dbConnection.GetDataBySqlSelect(GetItemMappingQry(), 0, 0, "", "", "", false);
+			customerTable = dbConnection.Select(GetItemMappingQry(), 0, 0, "", "", "", false);
 			itemsGrid.DataSource = customerTable;
 			// Selection is cleared only when there are more than 50 rows; smaller results keep the
 			// grid's default selection.
@@ -155,7 +155,7 @@ namespace TelvoLio.QBMappings
 		private void LoadManufacturers(bool resize)
 		{
 			accountTable.Dispose();
-			accountTable = dbConnection.GetDataBySqlSelect(TelvoLio.QuickBooks.Properties.Resources.ManageMappings_SQL_manufacturers);
+			accountTable = dbConnection.GetDataTable(TelvoLio.QuickBooks.Properties.Resources.ManageMappings_SQL_manufacturers);
 			accountsGridView.DataSource = accountTable;
 			if (accountTable.Rows.Count > 50)
 			{

@@ -193,7 +193,7 @@ namespace TelvoLio.QBMappings
                 }
 
                 string query = StringResources.GetString(36615);
-                itemsTable = dbConnection.GetDataTable(query, IntConstants.GetIndex(9676), IntConstants.GetIndex(9680), "", "", "", IntConstants.GetIndex(9684) != 0);
+                itemsTable = dbConnection.Select(query, IntConstants.GetIndex(9676), IntConstants.GetIndex(9680), "", "", "", IntConstants.GetIndex(9684) != 0);
                 // keyTable keeps a reference to the first result, so the primary key set below
                 // applies to that table only. itemsTable is reassigned on the next query, and the
                 // merged table never gets this key.
@@ -204,12 +204,12 @@ namespace TelvoLio.QBMappings
                 keyTable.PrimaryKey = keyColumns;
 
                 query = StringResources.GetString(37821);
-                itemsTable = dbConnection.GetDataTable(query, IntConstants.GetIndex(9700), IntConstants.GetIndex(9704), "", "", "", IntConstants.GetIndex(9708) != 0);
+                itemsTable = dbConnection.Select(query, IntConstants.GetIndex(9700), IntConstants.GetIndex(9704), "", "", "", IntConstants.GetIndex(9708) != 0);
                 query = StringResources.GetString(39045);
                 // Merge appends the second result's rows to the first. The merged table has no
                 // primary key, so rows that appear in both results stay duplicated until
                 // RemoveDuplicateRows runs.
-                itemsTable.Merge(dbConnection.GetDataTable(query, IntConstants.GetIndex(9712), IntConstants.GetIndex(9716), "", "", "", IntConstants.GetIndex(9720) != 0));
+                itemsTable.Merge(dbConnection.Select(query, IntConstants.GetIndex(9712), IntConstants.GetIndex(9716), "", "", "", IntConstants.GetIndex(9720) != 0));
                 itemsTable = this.RemoveDuplicateRows(itemsTable, StringResources.GetString(37761));
 
                 // Delete on a row that came from the database only marks it as deleted and leaves

@@ -19,20 +19,20 @@ namespace TelvoLio.QBMappings {
 
     void qbComboBoxCustomer_SelectionChangeCommitted(object sender, EventArgs e) {
 
-      // An empty qbCustomer_Id takes the UpdateQBItem path and a non-empty one takes
-      // InsertQBItemCustomer; keep this mapping if either branch changes.
+      // An empty qbCustomer_Id takes the InsertQBCustomerxRef path and a non-empty one takes
+      // UpdateQBCustomerxRef; keep this mapping if either branch changes.
       if(qbCustomer_Id == string.Empty) {
         // An empty combo text writes nothing and leaves refreshGrid false, so the list is not
         // reloaded.
         if(!(qbComboBoxCustomer.Text == string.Empty)) {
-          DBConnect.UpdateQBItem(
+          new DBConnect().InsertQBCustomerxRef(
             qbComboBoxCustomer.Text,
             Convert.ToString(qbComboBoxCustomer.SelectedValue),
             textBoxTelvoLioCustomer.Text);
           refreshGrid = true;
         } else { refreshGrid = false; }
       } else {
-        DBConnect.InsertQBItemCustomer(xrefid, Convert.ToString(qbComboBoxCustomer.SelectedValue), qbComboBoxCustomer.Text);
+        new DBConnect().UpdateQBCustomerxRef(xrefid, Convert.ToString(qbComboBoxCustomer.SelectedValue), qbComboBoxCustomer.Text);
         refreshGrid = true;
       }
       // The control hides itself after every committed pick, whether or not anything was written.

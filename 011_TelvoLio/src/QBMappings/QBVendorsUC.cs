@@ -47,7 +47,7 @@ namespace TelvoLio.QBMappings
                 if (!String.IsNullOrEmpty(qbComboBoxVendor.Text))
                 {
 
-                    qbdb.UpdateVendorMapping(vendor_id, qbComboBoxVendor.SelectedItem.ToString(), qbComboBoxVendor.Text);
+                    qbdb.UpdateQBVendorxRef(vendor_id, qbComboBoxVendor.SelectedItem.ToString(), qbComboBoxVendor.Text);
                     refreshGrid = true;
                 }
                 else
@@ -58,7 +58,7 @@ namespace TelvoLio.QBMappings
             }
             else
             {
-                qbdb.NewVendorMapping(xrefid, qbComboBoxVendor.SelectedItem.ToString(), qbComboBoxVendor.Text);
+                qbdb.InsertQBVendorxRef(xrefid, qbComboBoxVendor.SelectedItem.ToString(), qbComboBoxVendor.Text);
                 refreshGrid = true;
             }
 

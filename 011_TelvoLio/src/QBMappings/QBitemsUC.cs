@@ -70,7 +70,7 @@ namespace TelvoLio.QBMappings
                     {
                         // Row[0] of the selected row is passed as the new item id, so this assumes
                         // a DataRowView is selected.
-                        oDbConn.UpdateFFLToQbIDItemDescription(textBoxSku.Text,
+                        oDbConn.InsertQBItemxRef(textBoxSku.Text,
                             (((DataRowView)qbComboBoxItem.SelectedItem).Row[0]).ToString(),
                             qbComboBoxItem.Text);//update the header with the new desc
                         refeshGrid = Convert.ToSingle(Globals.SettingsTable.Rows[0]["RefreshMappingGrid"]) == 1 ? true : false;
@@ -82,7 +82,7 @@ namespace TelvoLio.QBMappings
                 }
                 else
                 {
-                    oDbConn.UpdateFFLToQbID_UpdateItemDescription(xrefid,
+                    oDbConn.UpdateQBItemxRef(xrefid,
                         (((DataRowView)qbComboBoxItem.SelectedItem).Row[0]).ToString(),
                         qbComboBoxItem.Text);
                     refeshGrid = Convert.ToSingle(Globals.SettingsTable.Rows[0]["RefreshMappingGrid"]) == 1 ? true : false;

@@ -16,7 +16,7 @@ namespace TelvoLio.QBOptions
         private void OnComboSelectionChanged(object sender, EventArgs e)
         {
             var cbo = (DevComponents.DotNetBar.Controls.ComboBoxEx)sender;
-            connection.SetGlobalOptions(cbo.Tag.ToString(), cbo.SelectedValue.ToString());
+            connection.SaveSetting(cbo.Tag.ToString(), cbo.SelectedValue.ToString());
         }
 
         private DataTable ExpandDelimitedRows(DataTable table)
@@ -52,11 +52,11 @@ namespace TelvoLio.QBOptions
         {
             DBConnect lookup = new DBConnect("DRIVERS");
             lookup.Open("RECORDS");
-            optionsTable = connection.DataReader("SELECT * FROM tblQBOptions", 0, 0, "", "", "", false);
+            optionsTable = connection.Select("SELECT * FROM tblQBOptions", 0, 0, "", "", "", false);
             // Assumes tblQBOptions returns at least one row; an empty result throws here. The
             // first row's label is overwritten in memory before being copied below.
             optionsTable.Rows[0]["label"] = "Group";
-            lookupTable = lookup.DataReader("SELECT * FROM tblOptions_Drivers", 0, 0, "", "", "", false);
+            lookupTable = lookup.Select("SELECT * FROM tblOptions_Drivers", 0, 0, "", "", "", false);
             string sql;
             // When tblLabels has rows, new rows are added to the loaded records table and saved in
             // bulk; otherwise each row is inserted one at a time.
@@ -66,7 +66,7 @@ namespace TelvoLio.QBOptions
                 connection.Execute(sql);
                 sql = "SELECT * FROM tblLabels WHERE (labelLevel IN ('Option','Group')) AND (lange='EN')";
                 connection.Execute(sql);
-                loadedTable = connection.DataReader("SELECT * FROM tblOptions_Records", 0, 0, "", "", "", false);
+                loadedTable = connection.Select("SELECT * FROM tblOptions_Records", 0, 0, "", "", "", false);
                 foreach (DataRow gRow in optionsTable.Rows)
                 {
                     DataRow dr = loadedTable.NewRow();
@@ -76,12 +76,12 @@ namespace TelvoLio.QBOptions
                 }
                 loadedTable.TableName = "tblLabels";
                 loadedTable.EndLoadData();
-                connection.SaveTable(loadedTable, false);
-                loadedTable = connection.DataReader("SELECT * FROM tblLabels", 0, 0, "", "", "", false);
+                connection.SqlUpdateDataTable(loadedTable, false);
+                loadedTable = connection.Select("SELECT * FROM tblLabels", 0, 0, "", "", "", false);
             }
             else
             {
-                loadedTable = connection.DataReader("SELECT * FROM tblOptions_Records", 0, 0, "", "", "", false);
+                loadedTable = connection.Select("SELECT * FROM tblOptions_Records", 0, 0, "", "", "", false);
                 // Rows are cleared so only rows built from optionsTable are inserted.
                 loadedTable.Rows.Clear();
                 loadedTable.TableName = "tblLabels";
@@ -92,7 +92,7 @@ namespace TelvoLio.QBOptions
                     dr["tag"] = gRow["tag"];
                     connection.InsertRow(dr);
                 }
-                loadedTable = connection.DataReader("SELECT * FROM tblLabels", 0, 0, "", "", "", false);
+                loadedTable = connection.Select("SELECT * FROM tblLabels", 0, 0, "", "", "", false);
             }
             dataGrid.DataSource = loadedTable;
         }

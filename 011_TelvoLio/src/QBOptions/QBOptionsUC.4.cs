@@ -50,7 +50,7 @@ namespace TelvoLio.QBOptions
 			{
 				if (dataGrid.CurrentCell.ColumnIndex == 0)
 				{
-					loadedTable = connection.RunSQL(StringResources.GetString(27535), IntConstants.GetIndex(4040), IntConstants.GetIndex(4044), "", "", "", IntConstants.GetIndex(4048) != 0);
+					loadedTable = connection.Select(StringResources.GetString(27535), IntConstants.GetIndex(4040), IntConstants.GetIndex(4044), "", "", "", IntConstants.GetIndex(4048) != 0);
 					// The flag is read fresh from the database and flipped between two values.
 					if (Convert.ToInt32(loadedTable.Rows[IntConstants.GetIndex(4052)]["chknochange"]) == IntConstants.GetIndex(4056))
 					{
@@ -81,7 +81,7 @@ namespace TelvoLio.QBOptions
 						}
 					}
 					// The grid is reloaded from the database so it shows the saved state.
-					dataGrid.DataSource = connection.RunSQL(StringResources.GetString(27535), IntConstants.GetIndex(4076), IntConstants.GetIndex(4080), "", "", "", IntConstants.GetIndex(4084) != 0);
+					dataGrid.DataSource = connection.Select(StringResources.GetString(27535), IntConstants.GetIndex(4076), IntConstants.GetIndex(4080), "", "", "", IntConstants.GetIndex(4084) != 0);
 				}
 			}
 			catch

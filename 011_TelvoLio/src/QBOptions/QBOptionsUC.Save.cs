@@ -48,13 +48,13 @@ namespace TelvoLio.QBOptions
                 // The counter is kept on the control and grows with each alert shown. It is passed
                 // to every popup, so each alert gets its own value.
                 alertCounter += IntConstants.GetIndex(3516);
-                new PopupMsg(
+                Alert.Create(
                              string.Concat(StringResources.GetString(23694), s),
                              alertCounter,
                              IntConstants.GetIndex(3520),
                              IntConstants.GetIndex(3524),
                              (eDesktopAlertColor)IntConstants.GetIndex(3528),
-                             (eAlertPosition)IntConstants.GetIndex(3532)).DisplayPopupMessage();
+                             (eAlertPosition)IntConstants.GetIndex(3532)).Show();
                 // Any alert shown here sets the result to this value, whatever the starting value
                 // was.
                 rv = IntConstants.GetIndex(3536) != 0;
@@ -111,7 +111,7 @@ namespace TelvoLio.QBOptions
                 }
 
                 convstr = string.Format(StringResources.GetString(23785), schema);
-                connStrings = connection.DBQueryParms(convstr, IntConstants.GetIndex(3544),
+                connStrings = connection.Select(convstr, IntConstants.GetIndex(3544),
                                                       IntConstants.GetIndex(3548),
                                                       string.Empty, string.Empty, string.Empty,
                                                       IntConstants.GetIndex(3552) != 0);

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;
-using AuthorizeNet;
 using TelvoLio;
 using TelvoLio.Core;
 using DevComponents.DotNetBar;
@@ -138,7 +137,7 @@ namespace PdfExport
 		private void OpenDocument(string path)
 		{
 			string viewerPath = string.Empty;
-			using (DataAccess dataAccess = SingletonHolder852.Invoke())
+			using (TelvoLio.DataAccess dataAccess = SingletonHolder852.Invoke())
 			{
 				viewerPath = Sentinel005.Invoke(dataAccess, SharedHolder015.Invoke(), "PdfViewer");
 			}

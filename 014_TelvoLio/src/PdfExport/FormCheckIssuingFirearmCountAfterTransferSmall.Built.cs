@@ -92,7 +92,7 @@ namespace PdfExport {
                 {
                     // The lookup key comes from the first header row; the query result decides how
                     // the next three fields are filled.
-                    global::System.Data.DataTable lookupTable = dataHelper.ExecuteQuery(StringTable.Get(20245), SelfHolder014.Call(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(headerTable), ResourceBlob.ReadInt32(4780)), StringTable.Get(20356))), ResourceBlob.ReadInt32(4784), string.Empty, string.Empty);
+                    global::System.Data.DataTable lookupTable = dataHelper.ExecuteStoredProcedure(StringTable.Get(20245), SelfHolder014.Call(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(headerTable), ResourceBlob.ReadInt32(4780)), StringTable.Get(20356))), ResourceBlob.ReadInt32(4784), string.Empty, string.Empty);
                     // When the lookup returns no rows, the three fields are set explicitly to
                     // empty instead of being left untouched.
                     if (InstanceHolder108.Invoke(SingletonHolder272.Invoke(lookupTable)) > ResourceBlob.ReadInt32(4788))

@@ -220,7 +220,7 @@ namespace PdfExport
                 pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(20203), details.Rows[ResourceBlob.ReadInt32(4104)][StringTable.GetString(20216)].ToString());
                 // Looks up the contact by the id column of details. Convert.ToInt32 throws on
                 // DBNull, so that column must always hold a number.
-                DataTable contact = dataHelper.GetTable(StringTable.GetString(20245), Convert.ToInt32(details.Rows[ResourceBlob.ReadInt32(4108)][StringTable.GetString(20356)]), ResourceBlob.ReadInt32(4112), "", "");
+                DataTable contact = dataHelper.ExecuteStoredProcedure(StringTable.GetString(20245), Convert.ToInt32(details.Rows[ResourceBlob.ReadInt32(4108)][StringTable.GetString(20356)]), ResourceBlob.ReadInt32(4112), "", "");
                 if (contact.Rows.Count > ResourceBlob.ReadInt32(4116))
                 {
                     pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(20369), contact.Rows[ResourceBlob.ReadInt32(4120)][StringTable.GetString(20402)].ToString());

@@ -38,7 +38,7 @@ namespace TelvoLio.Acquire
                 // The record id comes from the grid cell of the same selected row, not from
                 // sourceTable, and Convert.ToInt32 throws if that cell holds text that is not a
                 // number.
-                dataAccess.cmdex(Singletons.ColumnNames.Get(36357), EmbeddedBlob.ReadInt32(11228) != 0,
+                dataAccess.DoQuery(Singletons.ColumnNames.Get(36357), EmbeddedBlob.ReadInt32(11228) != 0,
                     Convert.ToInt32(acquireGrid.Rows[acquireGrid.SelectedCells[0].RowIndex].Cells[Singletons.ColumnNames.Get(2219)].Value),
                     EmbeddedBlob.ReadInt32(11236), "", "");
                 // The grid is rebound after the command so the list reflects the change; the count
@@ -139,7 +139,7 @@ namespace TelvoLio.Acquire
         private void ReloadAcquireTable()
         {
             var query = Singletons.ColumnNames.Get(36640);
-            sourceTable = dataAccess.cmd(query, recordId, EmbeddedBlob.ReadInt32(11280), "", "", "",
+            sourceTable = dataAccess.Select(query, recordId, EmbeddedBlob.ReadInt32(11280), "", "", "",
                 EmbeddedBlob.ReadInt32(11284) != 0);
             // The field is replaced before rebinding, so later row lookups read the new table.
             acquireGrid.DataSource = sourceTable;

@@ -100,7 +100,7 @@ namespace TelvoLio.Acquire
             }
             // The save is skipped when no rows were collected.
             if (suppliersTable.Rows.Count > 0)
-                connection.SaveTable(suppliersTable, false);
+                connection.SqlUpdateDataTable(suppliersTable, false);
             // suppliersTable is emptied after each pass, while itemsTable keeps its rows, so
             // earlier answers are still found on the next call.
             suppliersTable.Rows.Clear();

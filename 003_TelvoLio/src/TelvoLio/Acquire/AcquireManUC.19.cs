@@ -78,9 +78,9 @@ namespace TelvoLio.Acquire
             // the lookup, so the table is written back only when the starting value or a match
             // asks for it.
             bool changed = EmbeddedBlob.ReadInt32(11708) != 0;
-            DataTable inventoryTable = dataAccess.GetProduct(ResourceStrings.Get(37422), recordId, EmbeddedBlob.ReadInt32(11712), "", "", "", EmbeddedBlob.ReadInt32(11716) != 0);
+            DataTable inventoryTable = dataAccess.Select(ResourceStrings.Get(37422), recordId, EmbeddedBlob.ReadInt32(11712), "", "", "", EmbeddedBlob.ReadInt32(11716) != 0);
             inventoryTable.TableName = ResourceStrings.Get(33149);
-            DataTable lookupTable = dataAccess.GetTable(ResourceStrings.Get(37529));
+            DataTable lookupTable = dataAccess.Select(ResourceStrings.Get(37529));
 
             // Flag every row that is found in the lookup table
             for (int i = EmbeddedBlob.ReadInt32(11720); i < inventoryTable.Rows.Count; i += EmbeddedBlob.ReadInt32(11728))
@@ -99,7 +99,7 @@ namespace TelvoLio.Acquire
             inventoryTable.AcceptChanges();
             if (changed)
             {
-                connection.UpdateTable(inventoryTable, EmbeddedBlob.ReadInt32(11732) != 0);
+                connection.SqlUpdateDataTable(inventoryTable, EmbeddedBlob.ReadInt32(11732) != 0);
             }
         }
 
@@ -134,7 +134,7 @@ namespace TelvoLio.Acquire
             acquireTable.AcceptChanges();
 
             // Save this data
-            connection.SaveTable(acquireTable, EmbeddedBlob.ReadInt32(11744) != 0);
+            connection.SqlUpdateDataTable(acquireTable, EmbeddedBlob.ReadInt32(11744) != 0);
             // The rows are cleared after the save so the next copy starts from an empty table and
             // the same items are not saved twice.
             acquireTable.Rows.Clear();
@@ -144,7 +144,7 @@ namespace TelvoLio.Acquire
         private void SaveAcquireRows()
         {
             string query = ResourceStrings.Get(37762);
-            DataTable inventoryTable = dataAccess.GetProduct(query, recordId, EmbeddedBlob.ReadInt32(11748), "", "", "", EmbeddedBlob.ReadInt32(11752) != 0);
+            DataTable inventoryTable = dataAccess.Select(query, recordId, EmbeddedBlob.ReadInt32(11748), "", "", "", EmbeddedBlob.ReadInt32(11752) != 0);
             inventoryTable.AcceptChanges();
             foreach (DataRow row in inventoryTable.Rows)
             {

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using Dapper;
 using DevComponents.AdvTree;
+using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using Excel;

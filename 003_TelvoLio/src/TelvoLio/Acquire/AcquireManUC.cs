@@ -89,7 +89,7 @@ namespace TelvoLio.Acquire
                     return dataAccess[ResourceStrings.Get(32288)];
                 }
 
-                DataTable loDT = dataAccess.GetUserProfile(ResourceStrings.Get(32327), DefaultHolder19.Invoke(), EmbeddedBlob.ReadInt32(8652), "", "", "", EmbeddedBlob.ReadInt32(8656) != 0);
+                DataTable loDT = dataAccess.Select(ResourceStrings.Get(32327), DefaultHolder19.Invoke(), EmbeddedBlob.ReadInt32(8652), "", "", "", EmbeddedBlob.ReadInt32(8656) != 0);
 
                 object first = loDT.Rows[EmbeddedBlob.ReadInt32(8660)][ResourceStrings.Get(32422)];
                 string firstText = first?.ToString();

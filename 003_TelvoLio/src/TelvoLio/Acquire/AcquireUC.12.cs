@@ -42,7 +42,7 @@ namespace TelvoLio.Acquire
                 // The id is read from the grid cell as text and parsed, so a blank or non-numeric
                 // cell throws and is swallowed by the catch below.
                 int firearmId = Convert.ToInt32(this.firearmsGrid.Rows[this.firearmsGrid.SelectedRows[0].Index].Cells[ColumnNames.GetString(2219)].Value.ToString());
-                this.dataAccess.ExecuteNonQuery(ColumnNames.GetString(36357), false, firearmId, 0, "", "");
+                this.dataAccess.DoQuery(ColumnNames.GetString(36357), false, firearmId, 0, "", "");
                 // The grid is reloaded after the command so that the count below reflects the
                 // table as it stands after that call.
                 this.LoadFirearmsGrid();
@@ -113,7 +113,7 @@ namespace TelvoLio.Acquire
             string sql = ColumnNames.GetString(49670);
             // The query is bound to acquireId, and the new table replaces the old one, so earlier
             // row references go stale.
-            this.sourceTable = this.dataAccess.GetDataTable(sql, this.acquireId, 0, "", "", "", false);
+            this.sourceTable = this.dataAccess.Select(sql, this.acquireId, 0, "", "", "", false);
             this.firearmsGrid.DataSource = this.sourceTable;
         }
 

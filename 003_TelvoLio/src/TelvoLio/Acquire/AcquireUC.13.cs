@@ -95,7 +95,7 @@ namespace TelvoLio.Acquire
             // The save is skipped when no rows were added.
             if (calibersTable.Rows.Count > 0)
             {
-                dbConnection.MasterDetailSave(calibersTable, true);
+                dbConnection.SqlUpdateDataTable(calibersTable, true);
             }
             // calibersTable is emptied after each run, but modelsTable keeps its added rows. Those
             // rows can therefore match serials in later calls through the prefix filter.

@@ -25,7 +25,7 @@ namespace TelvoLio.Acquire
                 {
                     bool bCancelled = false;
 
-                    categoriesTable = dataAccess.FindInventoryItems(Support.ColumnNames.Get(19549),
+                    categoriesTable = dataAccess.Select(Support.ColumnNames.Get(19549),
                                                                     EmbeddedBlob.ReadInt32(21492), EmbeddedBlob.ReadInt32(21496),
                                                                     row[Support.ColumnNames.Get(2219)].ToString(),
                                                                     row[Support.ColumnNames.Get(19837)].ToString(),
@@ -34,7 +34,7 @@ namespace TelvoLio.Acquire
                     {
                         // not in inventory yet - add it and look it up again
                         dataAccess.AddAcquisitionItem(row);
-                        categoriesTable = dataAccess.FindInventoryItems(Support.ColumnNames.Get(19549),
+                        categoriesTable = dataAccess.Select(Support.ColumnNames.Get(19549),
                                                                         EmbeddedBlob.ReadInt32(21504), EmbeddedBlob.ReadInt32(21508),
                                                                         row[Support.ColumnNames.Get(2219)].ToString(),
                                                                         row[Support.ColumnNames.Get(19837)].ToString(),
@@ -85,7 +85,7 @@ namespace TelvoLio.Acquire
                     {
                         // Looked up again after capture so the category values copied below
                         // reflect anything the capture form stored.
-                        categoriesTable = dataAccess.FindInventoryItems(Support.ColumnNames.Get(19549),
+                        categoriesTable = dataAccess.Select(Support.ColumnNames.Get(19549),
                                                                         EmbeddedBlob.ReadInt32(21560), EmbeddedBlob.ReadInt32(21564),
                                                                         row[Support.ColumnNames.Get(2219)].ToString(),
                                                                         row[Support.ColumnNames.Get(19837)].ToString(),

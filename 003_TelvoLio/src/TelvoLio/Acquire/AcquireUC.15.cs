@@ -67,9 +67,9 @@ namespace TelvoLio.Acquire
             // The flag starts from one stored value and is set from another when any row matches
             // the lookup. The table is saved only if the flag is true after the loop.
             bool changed = EmbeddedBlob.ReadInt32(21664) != 0;
-            DataTable data = this.dataAccess.CollectBorrowLend(Singletons.ColumnNames.Get(37422), this.acquireId, EmbeddedBlob.ReadInt32(21668), "", "", "", EmbeddedBlob.ReadInt32(21672) != 0);
+            DataTable data = this.dataAccess.Select(Singletons.ColumnNames.Get(37422), this.acquireId, EmbeddedBlob.ReadInt32(21668), "", "", "", EmbeddedBlob.ReadInt32(21672) != 0);
             data.TableName = Singletons.ColumnNames.Get(33149);
-            DataTable lookup = this.dataAccess.GetDataTable(Singletons.ColumnNames.Get(37529));
+            DataTable lookup = this.dataAccess.Select(Singletons.ColumnNames.Get(37529));
             int index = EmbeddedBlob.ReadInt32(21676);
             while (index < data.Rows.Count)
             {
@@ -87,7 +87,7 @@ namespace TelvoLio.Acquire
             data.AcceptChanges();
             if (changed)
             {
-                this.dbConnection.SaveTable(data, EmbeddedBlob.ReadInt32(21688) != 0);
+                this.dbConnection.SqlUpdateDataTable(data, EmbeddedBlob.ReadInt32(21688) != 0);
             }
         }
 
@@ -118,7 +118,7 @@ namespace TelvoLio.Acquire
                 this.resultTable.Rows.Add(row1);
             }
             this.resultTable.AcceptChanges();
-            this.dbConnection.SaveAcquireRows(this.resultTable, EmbeddedBlob.ReadInt32(21700) != 0);
+            this.dbConnection.SqlUpdateDataTable(this.resultTable, EmbeddedBlob.ReadInt32(21700) != 0);
             // Clearing the rows after saving keeps the next call from saving the same rows again.
             this.resultTable.Rows.Clear();
             this.resultTable.AcceptChanges();
@@ -127,7 +127,7 @@ namespace TelvoLio.Acquire
         private void LoadAcquireRows()
         {
             string acquireLicense = Singletons.ColumnNames.Get(37762);
-            DataTable data = this.dataAccess.CollectBorrowLend(acquireLicense, this.acquireId, EmbeddedBlob.ReadInt32(21704), "", "", "", EmbeddedBlob.ReadInt32(21708) != 0);
+            DataTable data = this.dataAccess.Select(acquireLicense, this.acquireId, EmbeddedBlob.ReadInt32(21704), "", "", "", EmbeddedBlob.ReadInt32(21708) != 0);
             data.AcceptChanges();
             foreach (DataRow row in data.Rows)
             {

@@ -343,15 +343,15 @@ namespace TelvoLio.Acquire
         private void LoadCustomerComboData()
         {
             var selectStatement = "select distinct Customer_Name from bcustomer_new where Customer_Name <> ''";
-            ComboDataDT = da.GetDataTable(selectStatement);
+            ComboDataDT = da.Select(selectStatement);
 
             selectStatement = "select distinct Customer_Name from bcustomer_new";
-            ComboDataDT = da.GetDataTable(selectStatement);
+            ComboDataDT = da.Select(selectStatement);
 
             selectStatement = "select distinct SellerSellerName as Customer_Name from bexportsellers";
             // The alias gives the seller names the column name Customer_Name, so Merge appends
             // them as rows of the same column rather than adding a new one.
-            ComboDataDT.Merge(da.GetDataTable(selectStatement));
+            ComboDataDT.Merge(da.Select(selectStatement));
 
             // Duplicates are removed after the merge, so a name found in both customers and
             // sellers appears once.

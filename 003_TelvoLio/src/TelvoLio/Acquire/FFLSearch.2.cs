@@ -36,7 +36,7 @@ namespace TelvoLio.Acquire
                 {
                     if (da.connectionState(true))
                     {
-                        dtAcqCore = da.getDataTableData("SELECT * FROM dbFFLAcq_Core WHERE fldLic_RegNum != ''");
+                        dtAcqCore = da.Select("SELECT * FROM dbFFLAcq_Core WHERE fldLic_RegNum != ''");
                         // Single quotes are doubled so that each piece stays inside its DataTable
                         // filter literal.
                         string filter = "fldLic_Regn = '" + fflNumberPieces[0].Trim().Replace("'", "''") + "' AND fldLic_Dist = '" + fflNumberPieces[1].Trim().Replace("'", "''") + "' AND fldLic_Seqn = '" + fflNumberPieces[2].Trim().Replace("'", "''") + "'";

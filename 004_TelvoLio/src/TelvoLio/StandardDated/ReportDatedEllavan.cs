@@ -66,7 +66,7 @@ namespace TelvoLio.StandardDated
         {
             // startDate and endDate are public fields that the caller must set after construction
             // and before the form loads, or the query runs with null dates.
-            bbdt = bndbk.ReadData(sql, 0, 0, startDate, endDate, "", false);
+            bbdt = bndbk.Select(sql, 0, 0, startDate, endDate, "", false);
             // The report data source takes Tables[0], so the dataset must hold exactly this one
             // table; the refresh handlers clear it before adding the new one.
             ellavansDataset.Tables.Add(bbdt);
@@ -179,7 +179,7 @@ namespace TelvoLio.StandardDated
             // two tables and Tables[0] stays the current one.
             bbdt.Dispose();
             ellavansDataset.Tables.Clear();
-            bbdt = bndbk.ReadData(sql, 0, 0, startDate, endDate, "", false);
+            bbdt = bndbk.Select(sql, 0, 0, startDate, endDate, "", false);
             ellavansDataset.Tables.Add(bbdt);
             var reportDataSource = new ReportDataSource("ellavansDataSet", ellavansDataset.Tables[0]);
             // Parameters are not set again here; the viewer keeps those given at load, so a
@@ -193,7 +193,7 @@ namespace TelvoLio.StandardDated
         {
             bbdt.Dispose();
             ellavansDataset.Tables.Clear();
-            bbdt = bndbk.ReadData(sql, 0, 0, startDate, endDate, "", false);
+            bbdt = bndbk.Select(sql, 0, 0, startDate, endDate, "", false);
             ellavansDataset.Tables.Add(bbdt);
             var reportDataSource = new ReportDataSource("ellavansDataSet", ellavansDataset.Tables[0]);
             reportViewer2.LocalReport.DataSources.Clear();
@@ -205,7 +205,7 @@ namespace TelvoLio.StandardDated
         {
             bbdt.Dispose();
             ellavansDataset.Tables.Clear();
-            bbdt = bndbk.ReadData(sql, 0, 0, startDate, endDate, "", false);
+            bbdt = bndbk.Select(sql, 0, 0, startDate, endDate, "", false);
             ellavansDataset.Tables.Add(bbdt);
             var reportDataSource = new ReportDataSource("ellavansDataSet", ellavansDataset.Tables[0]);
             reportViewer3.LocalReport.DataSources.Clear();
@@ -217,7 +217,7 @@ namespace TelvoLio.StandardDated
         {
             bbdt.Dispose();
             ellavansDataset.Tables.Clear();
-            bbdt = bndbk.ReadData(sql, 0, 0, startDate, endDate, "", false);
+            bbdt = bndbk.Select(sql, 0, 0, startDate, endDate, "", false);
             ellavansDataset.Tables.Add(bbdt);
             var reportDataSource = new ReportDataSource("ellavansDataSet", ellavansDataset.Tables[0]);
             reportViewer4.LocalReport.DataSources.Clear();

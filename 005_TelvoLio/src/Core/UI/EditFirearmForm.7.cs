@@ -2,14 +2,12 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Data.Model;
 using TelvoLio.Utility;
 using System.Collections.Generic;
 using DevComponents.Editors;
 using static TelvoLio.Global;  // Import the global variables
 using DevComponents.DotNetBar;
 using TelvoLio.Inquire;
-using CDiglsDataSet = TelvoLio.Data.Model.CDiglsDataSet;
 
 namespace TelvoLio.Core.UI
 {

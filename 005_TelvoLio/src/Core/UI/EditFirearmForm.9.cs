@@ -40,7 +40,7 @@ namespace TelvoLio.Core.UI
                         noteTable.Rows[0][StringResources.GetString(296191)] = DateTime.Now;
                         noteTable.Rows[0][StringResources.GetString(296214)] = string.Concat(StringResources.GetString(296243), selectedId.ToString(), StringResources.GetString(297438));
                         noteTable.Rows[0][StringResources.GetString(21088)] = selectedId;
-                        connection.InsertRecord(noteTable, false);
+                        connection.SqlUpdateDataTable(noteTable, false);
                         // The counter is bumped before each alert and passed to it, so each alert
                         // gets a new, larger number than the one before.
                         alertCounter += 1;

@@ -104,7 +104,7 @@ namespace TelvoLio.Core.UI
         private DevComponents.DotNetBar.Controls.TextBoxX txtMisc;
         private DevComponents.DotNetBar.Controls.TextBoxX txtModel;
         private DevComponents.DotNetBar.Controls.TextBoxX txtSerialNumber;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtDateAcquired;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput txtDateAcquired;
         private DevComponents.DotNetBar.Controls.ComboBoxEx cboFirearmCategory;
         private DevComponents.DotNetBar.Controls.TextBoxX txtNotes;
         private DevComponents.DotNetBar.Controls.TextBoxX txtReceiversServiced;
@@ -112,7 +112,7 @@ namespace TelvoLio.Core.UI
         private DevComponents.DotNetBar.Controls.TextBoxX txtImporter;
         private DevComponents.DotNetBar.Controls.TextBoxX txtFinish;
         private DevComponents.DotNetBar.Controls.TextBoxX txtCalibersServiced;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtDateSold;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput txtDateSold;
         private DevComponents.DotNetBar.Controls.TextBoxX txtLeatherEllaVanNumber;
         private DevComponents.DotNetBar.Controls.TextBoxX txtCaliber2Manual;
         private DevComponents.DotNetBar.Controls.TextBoxX txtLicenseNumber;
@@ -403,7 +403,7 @@ namespace TelvoLio.Core.UI
             this.txtMisc = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.txtModel = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.txtSerialNumber = new DevComponents.DotNetBar.Controls.TextBoxX();
-            this.txtDateAcquired = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtDateAcquired = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
             this.cboFirearmCategory = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.txtNotes = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.txtReceiversServiced = new DevComponents.DotNetBar.Controls.TextBoxX();
@@ -411,7 +411,7 @@ namespace TelvoLio.Core.UI
             this.txtImporter = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.txtFinish = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.txtCalibersServiced = new DevComponents.DotNetBar.Controls.TextBoxX();
-            this.txtDateSold = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtDateSold = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
             this.txtLeatherEllaVanNumber = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.txtCaliber2Manual = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.txtLicenseNumber = new DevComponents.DotNetBar.Controls.TextBoxX();

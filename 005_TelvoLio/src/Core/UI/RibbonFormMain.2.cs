@@ -30,10 +30,10 @@ namespace TelvoLio.Core.UI
             {
                 ribbonBarView.Visible = IntConstants.GetFlag(88552) != 0;
                 ribbonBarView.Dock = (DockStyle)IntConstants.GetFlag(88556);
-                databaseConnection.SaveOption(StringResources.GetString(313359), StringResources.GetString(44161));
+                databaseConnection.SaveSetting(StringResources.GetString(313359), StringResources.GetString(44161));
             }
             else
-                databaseConnection.SaveOption(StringResources.GetString(313359), StringResources.GetString(110824));
+                databaseConnection.SaveSetting(StringResources.GetString(313359), StringResources.GetString(110824));
 
             reportBuilder.Initialize();
 
@@ -56,7 +56,7 @@ namespace TelvoLio.Core.UI
 
             if (Globals.IsDatabaseAvailable)
             {
-                Globals.SettingsTable = dataAccess.GetDataTable(StringResources.GetString(44495));
+                Globals.SettingsTable = dataAccess.Select(StringResources.GetString(44495));
                 Globals.SettingsTable.TableName = StringResources.GetString(205363);
 
                 // An empty settings table means the database has no settings yet. One settings row
@@ -65,9 +65,9 @@ namespace TelvoLio.Core.UI
                 if (Globals.SettingsTable.Rows.Count == 0)
                 {
                     isLoaded = IntConstants.GetFlag(88560) != 0;
-                    dataAccess.ExecuteQuery(StringResources.GetString(313437));
+                    dataAccess.RunRawSQL(StringResources.GetString(313437));
 
-                    DataTable table = dataAccess.GetDataTable(StringResources.GetString(313484));
+                    DataTable table = dataAccess.Select(StringResources.GetString(313484));
                     table.TableName = StringResources.GetString(313535);
                     // The fetched table is used only for its schema. Its rows are cleared so that
                     // the only row saved is the one built here.
@@ -86,7 +86,7 @@ namespace TelvoLio.Core.UI
                     table.AcceptChanges();
 
                     dataAccess.SaveRow(table.Rows[IntConstants.GetFlag(88572)]);
-                    dataAccess.SetValue(StringResources.GetString(109370), StringResources.GetString(44161));
+                    dataAccess.UpdateSetting(StringResources.GetString(109370), StringResources.GetString(44161));
                 }
 
                 // These three calls run before the subscription check. So the script update and
@@ -101,7 +101,7 @@ namespace TelvoLio.Core.UI
                 {
                     if (Globals.SettingsTable.Rows[IntConstants.GetFlag(88580)][StringResources.GetString(123707)].ToString() == StringResources.GetString(9563))
                     {
-                        dataAccess.UpdateValue(StringResources.GetString(121273),
+                        dataAccess.UpdateSetting(StringResources.GetString(121273),
                             Convert.ToString(Globals.SettingsTable.Rows[IntConstants.GetFlag(88584)][StringResources.GetString(140519)]));
                     }
                 }
@@ -131,11 +131,11 @@ namespace TelvoLio.Core.UI
                     // Otherwise the data source is stored as written.
                     if (builder.DataSource.Contains(StringResources.GetString(313699)) || builder.DataSource.Contains(StringResources.GetString(313722)))
                     {
-                        dataAccess.SetValue(StringResources.GetString(110463), Environment.MachineName + StringResources.GetString(287402));
+                        dataAccess.UpdateSetting(StringResources.GetString(110463), Environment.MachineName + StringResources.GetString(287402));
                     }
                     else
                     {
-                        dataAccess.SetValue(StringResources.GetString(110463), builder.DataSource);
+                        dataAccess.UpdateSetting(StringResources.GetString(110463), builder.DataSource);
                     }
 
                     if (Globals.IsNetworkInstall)
@@ -288,12 +288,12 @@ namespace TelvoLio.Core.UI
 
                         if (!Globals.IsAdministrator)
                         {
-                            dataAccess.SetValue(StringResources.GetString(109281), StringResources.GetString(110824));
+                            dataAccess.UpdateSetting(StringResources.GetString(109281), StringResources.GetString(110824));
                         }
 
                         if (string.Equals(edition, StringResources.GetString(205500)))
                         {
-                            dataAccess.SetValue(StringResources.GetString(197083), StringResources.GetString(110824));
+                            dataAccess.UpdateSetting(StringResources.GetString(197083), StringResources.GetString(110824));
                         }
 
                         // LicenseTable must have at least one row here, or this indexer throws.
@@ -313,18 +313,18 @@ namespace TelvoLio.Core.UI
 
                         if (Globals.UseSharedOptions)
                         {
-                            databaseConnection.WriteOption(StringResources.GetString(205567), StringResources.GetString(4756));
+                            databaseConnection.SaveSetting(StringResources.GetString(205567), StringResources.GetString(4756));
                         }
                         else
                         {
-                            databaseConnection.DeleteOption(StringResources.GetString(205567));
+                            databaseConnection.Delete_Setting(StringResources.GetString(205567));
                         }
                     }
 
                     // Both the welcome block and the notices block return from the whole method if
                     // that form is already open. A return skips everything below it, including the
                     // timers, the page-table setup and the window-bounds restore.
-                    if (dataAccess.GetBool(StringResources.GetString(197108)))
+                    if (dataAccess.GetSettingBool(StringResources.GetString(197108)))
                     {
                         foreach (Form openForm in Application.OpenForms)
                         {

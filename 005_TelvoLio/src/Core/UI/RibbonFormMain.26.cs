@@ -49,7 +49,7 @@ namespace TelvoLio.Core.UI
 
         private void RefreshState()
         {
-            string debugSetting = dataAccess.ReadSetting(StringResources.GetString(109576), string.Empty, IntConstants.GetFlag(92700) != 0);
+            string debugSetting = dataAccess.GetSetting(StringResources.GetString(109576), string.Empty, IntConstants.GetFlag(92700) != 0);
 
             try
             {
@@ -62,43 +62,43 @@ namespace TelvoLio.Core.UI
                 {
                     mainTab2.Visible = IntConstants.GetFlag(92708) != 0;
 
-                    ApplicationConfiguration.Instance.TheftCasePacket = Convert.ToBoolean(dataAccess.ReadSetting(StringResources.GetString(109547), StringResources.GetString(44161), IntConstants.GetFlag(92712) != 0));
+                    ApplicationConfiguration.Instance.TheftCasePacket = Convert.ToBoolean(dataAccess.GetSetting(StringResources.GetString(109547), StringResources.GetString(44161), IntConstants.GetFlag(92712) != 0));
 
                     // Each block runs only while its table is missing, so once a table exists its
                     // statements are not run again on later refreshes.
-                    if (!dataAccess.TableExists(StringResources.GetString(326875), IntConstants.GetFlag(92716) != 0))
+                    if (!dataAccess.CheckForTable(StringResources.GetString(326875), IntConstants.GetFlag(92716) != 0))
                     {
                         string sql = StringResources.GetString(326900);
                         // The statements in a block run in order; an exception in one leaves the
                         // rest of the block and all later blocks undone for this call.
-                        dataAccess.ExecuteSQL(sql, IntConstants.GetFlag(92720) != 0, IntConstants.GetFlag(92724), IntConstants.GetFlag(92728), "", "");
+                        dataAccess.DoQuery(sql, IntConstants.GetFlag(92720) != 0, IntConstants.GetFlag(92724), IntConstants.GetFlag(92728), "", "");
 
                         sql = StringResources.GetString(328448);
-                        dataAccess.ExecuteSQL(sql, IntConstants.GetFlag(92732) != 0, IntConstants.GetFlag(92736), IntConstants.GetFlag(92740), "", "");
+                        dataAccess.DoQuery(sql, IntConstants.GetFlag(92732) != 0, IntConstants.GetFlag(92736), IntConstants.GetFlag(92740), "", "");
 
                         sql = StringResources.GetString(328796);
-                        dataAccess.ExecuteSQL(sql, IntConstants.GetFlag(92744) != 0, IntConstants.GetFlag(92748), IntConstants.GetFlag(92752), "", "");
+                        dataAccess.DoQuery(sql, IntConstants.GetFlag(92744) != 0, IntConstants.GetFlag(92748), IntConstants.GetFlag(92752), "", "");
 
                         sql = StringResources.GetString(329160);
-                        dataAccess.ExecuteSQL(sql, IntConstants.GetFlag(92756) != 0, IntConstants.GetFlag(92760), IntConstants.GetFlag(92764), "", "");
+                        dataAccess.DoQuery(sql, IntConstants.GetFlag(92756) != 0, IntConstants.GetFlag(92760), IntConstants.GetFlag(92764), "", "");
                     }
 
-                    if (!dataAccess.TableExists(StringResources.GetString(329271), IntConstants.GetFlag(92768) != 0))
+                    if (!dataAccess.CheckForTable(StringResources.GetString(329271), IntConstants.GetFlag(92768) != 0))
                     {
                         string sql = StringResources.GetString(329290);
-                        dataAccess.ExecuteSQL(sql, IntConstants.GetFlag(92772) != 0, IntConstants.GetFlag(92776), IntConstants.GetFlag(92780), "", "");
+                        dataAccess.DoQuery(sql, IntConstants.GetFlag(92772) != 0, IntConstants.GetFlag(92776), IntConstants.GetFlag(92780), "", "");
 
                         sql = StringResources.GetString(330586);
-                        dataAccess.ExecuteSQL(sql, IntConstants.GetFlag(92784) != 0, IntConstants.GetFlag(92788), IntConstants.GetFlag(92792), "", "");
+                        dataAccess.DoQuery(sql, IntConstants.GetFlag(92784) != 0, IntConstants.GetFlag(92788), IntConstants.GetFlag(92792), "", "");
                     }
 
-                    if (!dataAccess.TableExists(StringResources.GetString(330691), IntConstants.GetFlag(92796) != 0))
+                    if (!dataAccess.CheckForTable(StringResources.GetString(330691), IntConstants.GetFlag(92796) != 0))
                     {
                         string sql = StringResources.GetString(330732);
-                        dataAccess.ExecuteSQL(sql, IntConstants.GetFlag(92800) != 0, IntConstants.GetFlag(92804), IntConstants.GetFlag(92808), "", "");
+                        dataAccess.DoQuery(sql, IntConstants.GetFlag(92800) != 0, IntConstants.GetFlag(92804), IntConstants.GetFlag(92808), "", "");
 
                         sql = StringResources.GetString(331496);
-                        dataAccess.ExecuteSQL(sql, IntConstants.GetFlag(92812) != 0, IntConstants.GetFlag(92816), IntConstants.GetFlag(92820), "", "");
+                        dataAccess.DoQuery(sql, IntConstants.GetFlag(92812) != 0, IntConstants.GetFlag(92816), IntConstants.GetFlag(92820), "", "");
                     }
                 }
                 else
@@ -138,7 +138,7 @@ namespace TelvoLio.Core.UI
         {
             ApplicationConfiguration.Instance.RequireSignIn = IntConstants.GetFlag(92836) != 0;
 
-            string value = dataAccess.ReadSetting(StringResources.GetString(331623), StringResources.GetString(187789), IntConstants.GetFlag(92840) != 0);
+            string value = dataAccess.GetSetting(StringResources.GetString(331623), StringResources.GetString(187789), IntConstants.GetFlag(92840) != 0);
             bool parsed = default;
 
             if (value != string.Empty)
@@ -283,9 +283,9 @@ namespace TelvoLio.Core.UI
             ResultTable = dataAccess.GetBranding();
             if (dataAccess.ApplicationConfiguration.DebugMode)
             {
-                detailsTable = dataAccess.ReadSQL("SELECT * FROM [EVRADOR_State_Database].[dbo].[ConfigStatesPassed]", IntConstants.GetFlag(93008), IntConstants.GetFlag(93012), ApplicationConfiguration.TelvoLioDatabase, "", "", IntConstants.GetFlag(93016) != 0);
+                detailsTable = dataAccess.Select("SELECT * FROM [EVRADOR_State_Database].[dbo].[ConfigStatesPassed]", IntConstants.GetFlag(93008), IntConstants.GetFlag(93012), ApplicationConfiguration.TelvoLioDatabase, "", "", IntConstants.GetFlag(93016) != 0);
 
-                historyTable = dataAccess.ReadSQL("SELECT * FROM [EVRADOR_Configuration_Database].[dbo].[ConfigShippingCenter]", IntConstants.GetFlag(93020), IntConstants.GetFlag(93024), ApplicationConfiguration.TelvoLioDatabase, "", "", IntConstants.GetFlag(93028) != 0);
+                historyTable = dataAccess.Select("SELECT * FROM [EVRADOR_Configuration_Database].[dbo].[ConfigShippingCenter]", IntConstants.GetFlag(93020), IntConstants.GetFlag(93024), ApplicationConfiguration.TelvoLioDatabase, "", "", IntConstants.GetFlag(93028) != 0);
             }
 
             if (ApplicationConfiguration.Instance.TheftCasePacket)

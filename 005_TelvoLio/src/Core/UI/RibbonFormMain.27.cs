@@ -216,7 +216,7 @@ namespace TelvoLio.Core.UI
 
             // The scalar result goes through ToString before conversion, so a null result throws
             // here and an empty or malformed date throws a format error.
-            DateTime lastBackup = Convert.ToDateTime(dataAccess.ExecuteScalar("LastBackupDate").ToString());
+            DateTime lastBackup = Convert.ToDateTime(dataAccess.SelectAString("LastBackupDate").ToString());
             DateTime now = DateTime.Now;
 
             // A backup older than seven days shows as not backed up; for example, at noon on the

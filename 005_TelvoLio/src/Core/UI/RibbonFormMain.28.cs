@@ -84,7 +84,7 @@ namespace TelvoLio.Core.UI
         {
             if (!DataModule.IsOpen()) return;
 
-            if (string.IsNullOrEmpty(dataAccess.GetTextSelectCommandResult("SELECT ftp_host FROM fn_table WHERE ifl_number = 0"))) return;
+            if (string.IsNullOrEmpty(dataAccess.SelectAString("SELECT ftp_host FROM fn_table WHERE ifl_number = 0"))) return;
 
             FTPConnection ftpClient = new FTPConnection();
 
@@ -100,7 +100,7 @@ namespace TelvoLio.Core.UI
                 ftpClient.TransferType = FTPTransferType.BINARY;
                 ftpClient.Connect();
 
-                string dwnDirectory = dataAccess.GetTextSelectCommandResult("SELECT ftp_save_path FROM fn_table WHERE ifl_number = 0");
+                string dwnDirectory = dataAccess.SelectAString("SELECT ftp_save_path FROM fn_table WHERE ifl_number = 0");
                 // Returning here still runs the Close call below, since the return is inside the
                 // try and Close follows the catch.
                 if (string.IsNullOrEmpty(dwnDirectory)) return;

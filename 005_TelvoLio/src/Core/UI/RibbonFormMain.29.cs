@@ -93,10 +93,10 @@ namespace TelvoLio.Core.UI
                     {
                         using (var connect = new DBConnect(StringResources.GetString(10613)))
                         {
-                            dataAccess.ExecuteSQL(StringResources.GetString(333384), IntConstants.GetFlag(93420) != 0,
+                            dataAccess.DoQuery(StringResources.GetString(333384), IntConstants.GetFlag(93420) != 0,
                                 IntConstants.GetFlag(93424), IntConstants.GetFlag(93428), "", "");
-                            if (connect.BulkInsert(dt, IntConstants.GetFlag(93432) != 0))
-                                dataAccess.ExecuteSQL(StringResources.GetString(333429), IntConstants.GetFlag(93436) != 0,
+                            if (connect.SqlUpdateDataTable(dt, IntConstants.GetFlag(93432) != 0))
+                                dataAccess.DoQuery(StringResources.GetString(333429), IntConstants.GetFlag(93436) != 0,
                                     IntConstants.GetFlag(93440), IntConstants.GetFlag(93444), remoteVersion.ToString(), "");
                         }
                     }
@@ -159,12 +159,12 @@ namespace TelvoLio.Core.UI
                     if (dataAccess.GetAppParameter(StringResources.GetString(333698), IntConstants.GetFlag(93476) != 0))
                     {
                         qry = StringResources.GetString(333725);
-                        dataAccess.ExecuteSQL(qry, IntConstants.GetFlag(93480) != 0, IntConstants.GetFlag(93484),
+                        dataAccess.DoQuery(qry, IntConstants.GetFlag(93480) != 0, IntConstants.GetFlag(93484),
                             IntConstants.GetFlag(93488), "", "");
                     }
                 }
                 qry = StringResources.GetString(333790);
-                dataAccess.ExecuteSQL(qry, IntConstants.GetFlag(93492) != 0, IntConstants.GetFlag(93496),
+                dataAccess.DoQuery(qry, IntConstants.GetFlag(93492) != 0, IntConstants.GetFlag(93496),
                     IntConstants.GetFlag(93500), "", "");
             }
             catch { }

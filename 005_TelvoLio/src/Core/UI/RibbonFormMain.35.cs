@@ -55,7 +55,7 @@ namespace TelvoLio.Core.UI
         {
             try
             {
-                DataTable sheet_data = dataAccess.QueryFrom("SELECT * FROM qb_api_diagnostic");
+                DataTable sheet_data = dataAccess.Select("SELECT * FROM qb_api_diagnostic");
 
                 if (sheet_data.Rows.Count == 0)
                 {
@@ -66,7 +66,7 @@ namespace TelvoLio.Core.UI
                 DataTable results;
                 while (row_index < sheet_data.Rows.Count)
                 {
-                    results = dataAccess.QueryFrom("SELECT * FROM webform_canvas_webforms", 0, 1, Convert.ToString(sheet_data.Rows[row_index]["Permission"]), "", "", false);
+                    results = dataAccess.Select("SELECT * FROM webform_canvas_webforms", 0, 1, Convert.ToString(sheet_data.Rows[row_index]["Permission"]), "", "", false);
 
                     if (results.Rows.Count != 0)
                     {
@@ -96,7 +96,7 @@ namespace TelvoLio.Core.UI
             setting.name = "server_address";
             setting.value = "rds.example";
 
-            dataAccess.SaveData(setting);
+            dataAccess.UpdateSetting(setting);
         }
 
         private void ShowDbMigrateDialog(object sender, EventArgs e)

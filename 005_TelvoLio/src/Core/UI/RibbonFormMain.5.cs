@@ -32,7 +32,7 @@ public partial class RibbonFormMain : RibbonForm
             };
             using (DataAccess dataAccess = new DataAccess())
             {
-                dataAccess.SaveSetting(setting_Model);
+                dataAccess.UpdateSetting(setting_Model);
                 AppVars.TaxAmt95 = IntConstants.GetFlag(89084) != 0;
             }
         }
@@ -49,7 +49,7 @@ public partial class RibbonFormMain : RibbonForm
                 value = StringResources.GetString(110824)
             };
             using DataAccess dataAccess2 = new DataAccess();
-            dataAccess2.SaveSetting(setting_Model3);
+            dataAccess2.UpdateSetting(setting_Model3);
             AppVars.TaxAmt127NoSN = IntConstants.GetFlag(89088) != 0;
         }
 
@@ -69,7 +69,7 @@ public partial class RibbonFormMain : RibbonForm
                 value = StringResources.GetString(44161)
             };
             using DataAccess dataAccess3 = new DataAccess();
-            dataAccess3.SaveSetting(setting_Model5);
+            dataAccess3.UpdateSetting(setting_Model5);
             AppVars.FreeECellcase = IntConstants.GetFlag(89092) != 0;
         }
 
@@ -85,7 +85,7 @@ public partial class RibbonFormMain : RibbonForm
                 value = StringResources.GetString(44161)
             };
             using DataAccess dataAccess4 = new DataAccess();
-            dataAccess4.SaveSetting(setting_Model6);
+            dataAccess4.UpdateSetting(setting_Model6);
             AppVars.TaxAmount5 = IntConstants.GetFlag(89096) != 0;
         }
 
@@ -99,7 +99,7 @@ public partial class RibbonFormMain : RibbonForm
                 value = StringResources.GetString(110824)
             };
             using DataAccess dataAccess5 = new DataAccess();
-            dataAccess5.SaveSetting(setting_Model8);
+            dataAccess5.UpdateSetting(setting_Model8);
         }
 
         if (MainSettings.Exists((Setting_Model x) => x.name == StringResources.GetString(197127)))
@@ -114,7 +114,7 @@ public partial class RibbonFormMain : RibbonForm
                 value = StringResources.GetString(110824)
             };
             using DataAccess dataAccess7 = new DataAccess();
-            dataAccess7.SaveSetting(setting_Model11);
+            dataAccess7.UpdateSetting(setting_Model11);
             AppVars.TaxAmount127 = IntConstants.GetFlag(89100) != 0;
         }
 
@@ -130,7 +130,7 @@ public partial class RibbonFormMain : RibbonForm
                 value = StringResources.GetString(110824)
             };
             using DataAccess dataAccess8 = new DataAccess();
-            dataAccess8.SaveSetting(setting_Model13);
+            dataAccess8.UpdateSetting(setting_Model13);
             AppVars.TaxAmount4473 = IntConstants.GetFlag(89104) != 0;
         }
 
@@ -142,7 +142,7 @@ public partial class RibbonFormMain : RibbonForm
                 value = StringResources.GetString(110824)
             };
             using DataAccess dataAccess6 = new DataAccess();
-            dataAccess6.SaveSetting(setting_Model10);
+            dataAccess6.UpdateSetting(setting_Model10);
         }
 
         // Runs after the insert-if-missing step above, so the update has a row to act on even on
@@ -170,7 +170,7 @@ public partial class RibbonFormMain : RibbonForm
                     value = StringResources.GetString(110824)
                 };
                 using DataAccess dataAccess10 = new DataAccess();
-                dataAccess10.SaveSetting(setting_Model16);
+                dataAccess10.UpdateSetting(setting_Model16);
             }
         }
         catch
@@ -231,7 +231,7 @@ public partial class RibbonFormMain : RibbonForm
                     // database.
                     if (!AppVars.HasStoredValue(StringResources.GetString(315655)))
                     {
-                        DataTable dataTable = this.dataAccess.GetDataTable(StringResources.GetString(315734), IntConstants.GetFlag(89140), IntConstants.GetFlag(89144), StringResources.GetString(315886), "", "", IntConstants.GetFlag(89148) != 0);
+                        DataTable dataTable = this.dataAccess.Select(StringResources.GetString(315734), IntConstants.GetFlag(89140), IntConstants.GetFlag(89144), StringResources.GetString(315886), "", "", IntConstants.GetFlag(89148) != 0);
                         // If the query returns no rows, the row index throws inside the inner try.
                         // Values already stored above stay stored, and the values after it are
                         // skipped.
@@ -240,13 +240,13 @@ public partial class RibbonFormMain : RibbonForm
 
                     if (!AppVars.HasStoredValue(StringResources.GetString(315948)))
                     {
-                        DataTable dataTable2 = this.dataAccess.GetDataTable(StringResources.GetString(315734), IntConstants.GetFlag(89156), IntConstants.GetFlag(89160), StringResources.GetString(316035), "", "", IntConstants.GetFlag(89164) != 0);
+                        DataTable dataTable2 = this.dataAccess.Select(StringResources.GetString(315734), IntConstants.GetFlag(89156), IntConstants.GetFlag(89160), StringResources.GetString(316035), "", "", IntConstants.GetFlag(89164) != 0);
                         AppVars.StoreValue(StringResources.GetString(315948), dataTable2.Rows[IntConstants.GetFlag(89168)][StringResources.GetString(315931)].ToString());
                     }
 
                     if (!AppVars.HasStoredValue(StringResources.GetString(316088)))
                     {
-                        DataTable dataTable3 = this.dataAccess.GetDataTable(StringResources.GetString(315734), IntConstants.GetFlag(89172), IntConstants.GetFlag(89176), StringResources.GetString(316179), "", "", IntConstants.GetFlag(89180) != 0);
+                        DataTable dataTable3 = this.dataAccess.Select(StringResources.GetString(315734), IntConstants.GetFlag(89172), IntConstants.GetFlag(89176), StringResources.GetString(316179), "", "", IntConstants.GetFlag(89180) != 0);
                         AppVars.StoreValue(StringResources.GetString(316088), dataTable3.Rows[IntConstants.GetFlag(89184)][StringResources.GetString(315931)].ToString());
                     }
                 }

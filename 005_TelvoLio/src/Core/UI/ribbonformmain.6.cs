@@ -19,16 +19,16 @@ public partial class RibbonFormMain : RibbonForm
 			if (force)
 			{
 				var text = StringResources.GetString(316236);
-				dataAccess.ExecuteNonQuery(text, IntConstants.GetFlag(89188) != 0, IntConstants.GetFlag(89192),
+				dataAccess.DoQuery(text, IntConstants.GetFlag(89188) != 0, IntConstants.GetFlag(89192),
 					IntConstants.GetFlag(89196), "", "");
 			}
 			if (!dataAccess.ExecuteScalar<bool>(StringResources.GetString(316287), IntConstants.GetFlag(89200) != 0))
 			{
 				var text2 = StringResources.GetString(316300);
-				dataAccess.ExecuteNonQuery(text2, IntConstants.GetFlag(89204) != 0, IntConstants.GetFlag(89208),
+				dataAccess.DoQuery(text2, IntConstants.GetFlag(89204) != 0, IntConstants.GetFlag(89208),
 					IntConstants.GetFlag(89212), "", "");
 				var text3 = StringResources.GetString(317204);
-				dataAccess.ExecuteNonQuery(text3, IntConstants.GetFlag(89216) != 0, IntConstants.GetFlag(89220),
+				dataAccess.DoQuery(text3, IntConstants.GetFlag(89216) != 0, IntConstants.GetFlag(89220),
 					IntConstants.GetFlag(89224), "", "");
 			}
 		}
@@ -44,16 +44,16 @@ public partial class RibbonFormMain : RibbonForm
 			if (force)
 			{
 				var text = StringResources.GetString(317303);
-				dataAccess.ExecuteNonQuery(text, IntConstants.GetFlag(89228) != 0, IntConstants.GetFlag(89232),
+				dataAccess.DoQuery(text, IntConstants.GetFlag(89228) != 0, IntConstants.GetFlag(89232),
 					IntConstants.GetFlag(89236), "", "");
 			}
 			if (!dataAccess.ExecuteScalar<bool>(StringResources.GetString(206648), IntConstants.GetFlag(89240) != 0))
 			{
 				var text2 = StringResources.GetString(317368);
-				dataAccess.ExecuteNonQuery(text2, IntConstants.GetFlag(89244) != 0, IntConstants.GetFlag(89248),
+				dataAccess.DoQuery(text2, IntConstants.GetFlag(89244) != 0, IntConstants.GetFlag(89248),
 					IntConstants.GetFlag(89252), "", "");
 				var text3 = StringResources.GetString(317854);
-				dataAccess.ExecuteNonQuery(text3, IntConstants.GetFlag(89256) != 0, IntConstants.GetFlag(89260),
+				dataAccess.DoQuery(text3, IntConstants.GetFlag(89256) != 0, IntConstants.GetFlag(89260),
 					IntConstants.GetFlag(89264), "", "");
 			}
 		}

@@ -581,7 +581,7 @@ namespace TelvoLio.Gunsmith.Acquire
 					{
 						// FindStringExact returns -1 when the stored type is not in the list,
 						// which clears the selection.
-						SelectedIndex = FindStringExact(_DBConnect.getFirearmType(ModString, ManString));
+						SelectedIndex = FindStringExact(new TelvoLio.DataAccess().GetCBFirearmType(ModString, ManString));
 					}
 					DisplayMember = "firearmType";
 					ValueMember = "firearmType";
@@ -606,7 +606,7 @@ namespace TelvoLio.Gunsmith.Acquire
 					MaxDropDownItems = 20;
 					if (ManString != string.Empty && ModString != string.Empty)
 					{
-						SelectedIndex = FindStringExact(_DBConnect.getCaliberGauge(ModString, ManString));
+						SelectedIndex = FindStringExact(new TelvoLio.DataAccess().GetCBCaliberGauge(ModString, ManString));
 					}
 					DisplayMember = "caliberGauge";
 					ValueMember = "caliberGauge";
@@ -644,7 +644,7 @@ namespace TelvoLio.Gunsmith.Acquire
 					MaxDropDownItems = 20;
 					if (ManString != string.Empty && ModString != string.Empty)
 					{
-						SelectedIndex = FindStringExact(_DBConnect.getModelDesc(ModString, ManString));
+						SelectedIndex = FindStringExact(new TelvoLio.DataAccess().GetCBDescription(ModString, ManString));
 					}
 					DisplayMember = "modelDesc";
 					ValueMember = "modelDesc";

@@ -251,7 +251,7 @@ namespace TelvoLio.Gunsmith.Acquire
         // Load the acquisition table and add a blank row
         void BindAcquireData()
         {
-            AcquireDT = dbConnection.GetDataTable(ResourceStrings.GetString(14041),
+            AcquireDT = dbConnection.Select(ResourceStrings.GetString(14041),
                 EmbeddedDataReader.ReadInt32(3452), EmbeddedDataReader.ReadInt32(3456),
                 "", "", "", EmbeddedDataReader.ReadInt32(3460) != 0);
 

@@ -226,7 +226,7 @@ namespace TelvoLio.AssemblyAcquire
                                     // index error, which the outer catch turns into the "Unknown
                                     // Error" toast.
                                     string[] SPara = (Value).Split(Convert.ToChar("-"));
-                                    _vendorTable = dbCon.ExecuteDataset(Convert.ToString("Vendor_SelectByFFL"), Convert.ToInt32("0"), Convert.ToInt32("1"), Convert.ToString(""), Convert.ToString(""), Convert.ToString(""), Convert.ToBoolean(1));
+                                    _vendorTable = dbCon.RunProcedure(Convert.ToString("Vendor_SelectByFFL"), Convert.ToInt32("0"), Convert.ToInt32("1"), Convert.ToString(""), Convert.ToString(""), Convert.ToString(""), Convert.ToBoolean(1));
                                     string FFLSearch = (String.Concat(SPara[Convert.ToInt32("0")].Trim(), Convert.ToString("-"), SPara[Convert.ToInt32("1")].Trim(), Convert.ToString("-"), SPara[Convert.ToInt32("2")].Trim()));
                                     DataRow[] foundRows;
                                     // The joined segments are used as a DataTable filter
@@ -261,7 +261,7 @@ namespace TelvoLio.AssemblyAcquire
                                 if (dbCon.IsAppStatus(Convert.ToString("OnLine")))
                                 {
                                     string[] SPara = (Value).Split(Convert.ToChar("-"));
-                                    _vendorTable = dbCon.ExecuteDataset(Convert.ToString("Vendor_SelectByFFL"), Convert.ToInt32("0"), Convert.ToInt32("1"), Convert.ToString(""), Convert.ToString(""), Convert.ToString(""), Convert.ToBoolean(1));
+                                    _vendorTable = dbCon.RunProcedure(Convert.ToString("Vendor_SelectByFFL"), Convert.ToInt32("0"), Convert.ToInt32("1"), Convert.ToString(""), Convert.ToString(""), Convert.ToString(""), Convert.ToBoolean(1));
                                     string FFLSearch = (String.Concat(SPara[Convert.ToInt32("0")].Trim(), Convert.ToString("-"), SPara[Convert.ToInt32("1")].Trim(), Convert.ToString("-"), SPara[Convert.ToInt32("2")].Trim()));
                                     DataRow[] foundRows;
                                     foundRows = _vendorTable.Select(FFLSearch);
@@ -349,7 +349,7 @@ namespace TelvoLio.AssemblyAcquire
                     if (dbCon.IsAppStatus(Convert.ToString("OnLine")))
                     {
                         string[] SPara = (Value).Split(Convert.ToChar("-"));
-                        _vendorTable = dbCon.ExecuteDataset(Convert.ToString("Vendor_SelectByFFL"), Convert.ToInt32("0"), Convert.ToInt32("1"), Convert.ToString(""), Convert.ToString(""), Convert.ToString(""), Convert.ToBoolean(1));
+                        _vendorTable = dbCon.RunProcedure(Convert.ToString("Vendor_SelectByFFL"), Convert.ToInt32("0"), Convert.ToInt32("1"), Convert.ToString(""), Convert.ToString(""), Convert.ToString(""), Convert.ToBoolean(1));
                         string FFLSearch = (String.Concat(SPara[Convert.ToInt32("0")].Trim(), Convert.ToString("-"), SPara[Convert.ToInt32("1")].Trim(), Convert.ToString("-"), SPara[Convert.ToInt32("2")].Trim()));
                         DataRow[] foundRows;
                         foundRows = _vendorTable.Select(FFLSearch);

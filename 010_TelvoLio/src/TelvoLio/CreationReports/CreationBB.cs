@@ -35,8 +35,8 @@ namespace   TelvoLio.CreationReports
             this.fullFfl = false;
             this.bookType = string.Empty;
             this.InitializeComponent();
-            Global.FullFFL = FullFFL;
-            Global.StoreInfo = StoreInfo;
+            Global._FullFFL = FullFFL;
+            Global._StoreInfoDT = StoreInfo;
             if (Showing.Equals("Acquisition Bound Book"))
             {
                 this.bookType = "A";
@@ -69,8 +69,8 @@ namespace   TelvoLio.CreationReports
             List<ReportParameter> parameters = new List<ReportParameter>();
             // StoreInfo needs at least one row with StoreAddr1 and StoreAddr2 columns, or this
             // throws before the report renders.
-            parameters.Add(new ReportParameter("p16", Global.StoreInfo.Rows[0]["StoreAddr1"].ToString()));
-            parameters.Add(new ReportParameter("p15", Global.StoreInfo.Rows[0]["StoreAddr2"].ToString()));
+            parameters.Add(new ReportParameter("p16", Global._StoreInfoDT.Rows[0]["StoreAddr1"].ToString()));
+            parameters.Add(new ReportParameter("p15", Global._StoreInfoDT.Rows[0]["StoreAddr2"].ToString()));
             parameters.Add(new ReportParameter("FullFFL", this.fullFfl.ToString()));
             // The header follows Global.PermanentEllaVan, not bookType.
             if (Global.PermanentEllaVan)

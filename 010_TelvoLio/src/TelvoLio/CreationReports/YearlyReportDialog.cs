@@ -104,7 +104,7 @@ namespace TelvoLio.CreationReports
 
 		private void btnRun_Click(object sender, EventArgs e)
 		{
-			// TopMost is set here, before ShowReport, so the dialog's stacking relative to the
+			// TopMost is set here, before CreateFormReport, so the dialog's stacking relative to the
 			// report window is already settled when the report opens.
 			TopMost = ConfigValues.GetInt32(45092) != 0;
 
@@ -217,8 +217,8 @@ namespace TelvoLio.CreationReports
 			_ReportDT.Rows[ConfigValues.GetInt32(45332)][ResourceStrings.GetString(32478)] = _ExtraCount10;
 			#endregion
 
-			_ReportGenerator.ShowReport(_ReportDT);
-			// Close runs right after ShowReport returns, so the counters are never reused for a
+			_ReportGenerator.CreateFormReport(_ReportDT);
+			// Close runs right after CreateFormReport returns, so the counters are never reused for a
 			// second year.
 			Close();
 		}
@@ -245,11 +245,11 @@ namespace TelvoLio.CreationReports
 		{		 
 			int year = 0;
 
-			year = Core.GetTodaysServerDate().Year - ConfigValues.GetInt32(44944);
+			year = Utility.General.GetCurrentServerDateTime.Year - ConfigValues.GetInt32(44944);
 
 			// The server date is read again on each loop test. If the year rolls over during the
 			// loop, the start and end years can come from different dates.
-			for (int i = Core.GetTodaysServerDate().Year; i >= year; i -= ConfigValues.GetInt32(44948))
+			for (int i = Utility.General.GetCurrentServerDateTime.Year; i >= year; i -= ConfigValues.GetInt32(44948))
 			{
                 cmbYear.Items.Add(i.ToString());
 			}
@@ -356,7 +356,7 @@ namespace TelvoLio.CreationReports
 			NewRow[ResourceStrings.GetString(32535)] = Global._StoreInfoDT.Rows[ConfigValues.GetInt32(45088)][ResourceStrings.GetString(15787)].ToString();
 			// The date is today's server date, not the client clock, in the short date format of
 			// the current culture.
-			NewRow[ResourceStrings.GetString(32546)] = Core.GetTodaysServerDate().ToShortDateString();
+			NewRow[ResourceStrings.GetString(32546)] = Utility.General.GetCurrentServerDateTime.ToShortDateString();
 
 			_ReportDT.Rows.Add(NewRow);
 		}

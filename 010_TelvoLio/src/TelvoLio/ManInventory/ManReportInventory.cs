@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using TelvoLio.Manufacturing.Properties;
 
 namespace TelvoLio.ManInventory
 {
@@ -73,7 +74,7 @@ namespace TelvoLio.ManInventory
                     break;
                 }
             }
-            f.ShowViewer("Help/Inventory_Report_Viewer.html");
+            f.ShowHelpTopic("Inventory_Report_Viewer.html");
             f.Show();
             // Restore a minimized help window before bringing it forward, otherwise it stays
             // hidden in spite of the focus call.

@@ -79,7 +79,7 @@ namespace TelvoLio.ATF
                 string[] ffl = existingFFL.Split(new Char[] { '-' });
                 if (ffl.Length == 3)
                 {
-                    if (db.TableExists("FFLData"))
+                    if (db.CheckForTable("FFLData"))
                     {                      
                         // The whole table is loaded and filtered in memory with DataTable.Select,
                         // so the filter strings use DataColumn expression syntax, not SQL.
@@ -120,7 +120,7 @@ namespace TelvoLio.ATF
                         }
                         else if(!string.Equals(tradename, string.Empty))
                         {
-                            if (db.TableExists("FFLData"))
+                            if (db.CheckForTable("FFLData"))
                             {                                
                                 act = StringTable.ReadInternedString(175994) + EscapeFilterValue(tradename) + StringTable.ReadInternedString(176027) + EscapeFilterValue(tradename) + StringTable.ReadInternedString(46264);
                                 result = search.Select( act);
@@ -177,7 +177,7 @@ namespace TelvoLio.ATF
                 }
                 else if(!string.Equals(tradename, string.Empty))
                 {
-                    if (db.TableExists("FFLData"))
+                    if (db.CheckForTable("FFLData"))
                     {
                         search = SQLiteConn.SQLQuery(db, "SELECT * FROM [FFLData]", ResourceReader.ReadInt32(60548), ResourceReader.ReadInt32(60552), "", "", "", ResourceReader.ReadInt32(60556) != 0);
                         string act = StringTable.ReadInternedString(175994) + EscapeFilterValue(tradename) + StringTable.ReadInternedString(176027) + EscapeFilterValue(tradename) + StringTable.ReadInternedString(46264);

@@ -153,7 +153,7 @@ namespace TelvoLio.ATF
                                     using (DBConnect TelvoLioConn = new DBConnect("TELVOLIOData"))
                                     {
                                         string strCommandText = "SELECT ACCT_CODE_1, ACCT_CODE_2, ACCT_CODE_3, ACCT_CODE_4, ACCT_CODE_5, ACCT_CODE_6, Vendor_Name, Vendor_Street_1, Vendor_Zip, Vendor_City, Vendor_State, Addr_Code, Addr_Comment, Addr_Code2, Addr_Comment2 FROM FFL_Number_To_Customer WHERE FFL_Number LIKE @Param1 + '%' + @Param2 + '%' + @Param3";
-                                        DataTable QueryTable = TelvoLioConn.GetFFLInfo(strCommandText, 0, 0, parts[0], parts[1], parts[2], false);
+                                        DataTable QueryTable = TelvoLioConn.Select(strCommandText, 0, 0, parts[0], parts[1], parts[2], false);
                                         SilentEZCheck check1 = this;
                                         string[] values = new string[] {
                                             QueryTable.Rows[0]["ACCT_CODE_1"].ToString(),

@@ -250,7 +250,7 @@ namespace TelvoLio.Controls
             {
                 case ComboTypeEnum.AcquireType:
                     SelectString = "AcquireType.Parameter1";
-                    ComboDataDT = db.GetDataTable(SelectString, 0, 0, "", "", "", true);
+                    ComboDataDT = db.Select(SelectString, 0, 0, "", "", "", true);
                     DataSource = ComboDataDT;
                     ValueMember = "Name";
                     DisplayMember = "Name";
@@ -284,7 +284,7 @@ namespace TelvoLio.Controls
                     // FilterString is put into the statement name as written. An empty filter
                     // gives "()".
                     SelectString = "Location.ZipCodeCity.Filter(" + FilterString + ")";
-                    ComboDataDT = db.GetDataTable(SelectString, 0, 0, "", "", "", true);
+                    ComboDataDT = db.Select(SelectString, 0, 0, "", "", "", true);
                     DataSource = ComboDataDT;
                     ValueMember = "City";
                     DisplayMember = "City";
@@ -300,7 +300,7 @@ namespace TelvoLio.Controls
                     break;
                 case ComboTypeEnum.State:
                     SelectString = "Location.ZipCodeState.Select(" + FilterString + ")";
-                    ComboDataDT = db.GetDataTable(SelectString, 0, 0, "", "", "", true);
+                    ComboDataDT = db.Select(SelectString, 0, 0, "", "", "", true);
                     DataSource = ComboDataDT;
                     ValueMember = "State";
                     DisplayMember = "State";
@@ -323,10 +323,10 @@ namespace TelvoLio.Controls
                     }
                     // A per-machine setting chooses the query. With "Any" the value is
                     // CUSTOMER_ID; otherwise the vendor name itself is the value.
-                    if (db.GetValue(Environment.MachineName, "Vendor.Get1", "Any", false) == "Any")
+                    if (db.GetMachineSetting(Environment.MachineName, "Vendor.Get1", "Any", false) == "Any")
                     {
                         SelectString = "Vendor.Get1";
-                        ComboDataDT = db.GetDataTable(SelectString, 0, 0, "", "", "", true);
+                        ComboDataDT = db.Select(SelectString, 0, 0, "", "", "", true);
                         AddNewRowIfNeeded();
                         AddEmptyRowIfNeeded();
                         DataSource = ComboDataDT;
@@ -338,7 +338,7 @@ namespace TelvoLio.Controls
                     else
                     {
                         SelectString = "Vendor.Select";
-                        ComboDataDT = db.GetDataTable(SelectString, 0, 0, "", "", "", true);
+                        ComboDataDT = db.Select(SelectString, 0, 0, "", "", "", true);
                         AddNewRowIfNeeded();
                         AddEmptyRowIfNeeded();
                         DataSource = ComboDataDT;
@@ -361,14 +361,14 @@ namespace TelvoLio.Controls
                     break;
                 case ComboTypeEnum.County:
                     SelectString = "Location.ZipCodeCounty.Filter(" + FilterString + ")";
-                    ComboDataDT = db.GetDataTable(SelectString, 0, 0, "", "", "", true);
+                    ComboDataDT = db.Select(SelectString, 0, 0, "", "", "", true);
                     DataSource = ComboDataDT;
                     ValueMember = "County";
                     DisplayMember = "County";
                     break;
                 case ComboTypeEnum.ID:
                     SelectString = "IDType.SelectValues";
-                    ComboDataDT = db.GetDataTable(SelectString, 0, 0, "", "", "", true);
+                    ComboDataDT = db.Select(SelectString, 0, 0, "", "", "", true);
                     AddNewRowIfNeeded();
                     AddEmptyRowIfNeeded();
                     DataSource = ComboDataDT;
@@ -380,7 +380,7 @@ namespace TelvoLio.Controls
                     break;
                 case ComboTypeEnum.Event:
                     SelectString = "Event.SelectAll";
-                    ComboDataDT = db.GetDataTable(SelectString, 0, 0, "", "", "", true);
+                    ComboDataDT = db.Select(SelectString, 0, 0, "", "", "", true);
                     DataSource = ComboDataDT;
                     ValueMember = "ID";
                     DisplayMember = "Name";
@@ -388,7 +388,7 @@ namespace TelvoLio.Controls
                     break;
                 case ComboTypeEnum.SerialNumber:
                     SelectString = "FA.SerialNumber.SelectAll(@MfctrId)";
-                    ComboDataDT = db.GetDataTable(SelectString, 0, 0, "", "", "", true);
+                    ComboDataDT = db.Select(SelectString, 0, 0, "", "", "", true);
                     AddNewRowIfNeeded();
                     AddEmptyRowIfNeeded();
                     DataSource = ComboDataDT;
@@ -415,7 +415,7 @@ namespace TelvoLio.Controls
                     break;
                 case ComboTypeEnum.Users:
                     SelectString = "User.SelectAll(@Username)";
-                    ComboDataDT = db.GetDataTable(SelectString, 0, 0, "", "", "", true);
+                    ComboDataDT = db.Select(SelectString, 0, 0, "", "", "", true);
                     AddNewRowIfNeeded();
                     DataSource = ComboDataDT;
                     ValueMember = "UserName";
@@ -426,7 +426,7 @@ namespace TelvoLio.Controls
                     break;
                 case ComboTypeEnum.Country:
                     SelectString = "Country.SelectAll(@Code)";
-                    ComboDataDT = db.GetDataTable(SelectString, 0, 0, "", "", "", true);
+                    ComboDataDT = db.Select(SelectString, 0, 0, "", "", "", true);
                     AddNewRowIfNeeded();
                     DataSource = ComboDataDT;
                     ValueMember = "Name";
@@ -440,7 +440,7 @@ namespace TelvoLio.Controls
                     }
                     try
                     {
-                        DataTable dataTable3 = db.GetDataTable("LEO.Select(@LEOAgency,@Type,@ORI,@NCIC)", 0, 0, FilterString, "", "", false);
+                        DataTable dataTable3 = db.Select("LEO.Select(@LEOAgency,@Type,@ORI,@NCIC)", 0, 0, FilterString, "", "", false);
                         string text = "Select(@OID,@HID)";
                         if (dataTable3 != null)
                         {
@@ -476,7 +476,7 @@ namespace TelvoLio.Controls
                 case ComboTypeEnum.NICS:
                     try
                     {
-                        DataTable dataTable = db.GetDataTable("State.SelectAll(@State)", 0, 0, "", "", "", true);
+                        DataTable dataTable = db.Select("State.SelectAll(@State)", 0, 0, "", "", "", true);
                         // If the query fails or returns null, the table loaded before is kept and
                         // bound again.
                         if (dataTable != null)
@@ -533,7 +533,7 @@ namespace TelvoLio.Controls
                 case ComboTypeEnum.Vendor:
                     // This uses the same per-machine vendor setting as SetComboData, so the value
                     // member chosen here matches the one used when data is bound.
-                    if (db.GetValue(Environment.MachineName, "Vendor.Get1", "Any", false) == "Any")
+                    if (db.GetMachineSetting(Environment.MachineName, "Vendor.Get1", "Any", false) == "Any")
                     {
                         ValueMember = "CUSTOMER_ID";
                         DisplayMember = "Description";
@@ -623,7 +623,7 @@ namespace TelvoLio.Controls
         private void LoadCustomers()
         {
             string text = "Customer.SelectAll";
-            ComboDataDT = db.GetDataTable(text, 0, 0, "", "", "", true);
+            ComboDataDT = db.Select(text, 0, 0, "", "", "", true);
             DataTable dataTable = ComboDataDT;
             DataColumn[] array = new DataColumn[3]
             {
@@ -635,11 +635,11 @@ namespace TelvoLio.Controls
             // query.
             dataTable.PrimaryKey = array;
             text = "User.SelectAll";
-            ComboDataDT = db.GetDataTable(text, 0, 0, "", "", "", true);
+            ComboDataDT = db.Select(text, 0, 0, "", "", "", true);
             text = "Customer.Visits.Count";
             // Merge adds the visit-count rows into the same table, which is why duplicates by
             // CUSTOMER_ID can appear.
-            ComboDataDT.Merge(db.GetDataTable(text, 0, 0, "", "", "", true));
+            ComboDataDT.Merge(db.Select(text, 0, 0, "", "", "", true));
             ComboDataDT = RemoveDuplicateRows(ComboDataDT, "CUSTOMER_ID");
             for (int i = 0; i < ComboDataDT.Rows.Count; i++)
             {

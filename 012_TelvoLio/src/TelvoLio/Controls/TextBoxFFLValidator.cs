@@ -407,7 +407,7 @@ namespace TelvoLio.Controls
                     // assigned.
                     if (VendorID >= 0)
                     {
-                        TelvoLio.Models.Vendor_Model vm = da.LoadVendor(VendorID);
+                        TelvoLio.Models.Vendor_Model vm = da.GetVendor(VendorID);
                         vm.FFLNumber = this.Text;
                         da.SaveVendor(vm);
                     }

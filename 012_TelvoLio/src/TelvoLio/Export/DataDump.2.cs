@@ -72,7 +72,7 @@ namespace TelvoLio.Export
                 if (this.csvRadio.Checked)
                 {
                     string SQL = StringTable.ReadInternedString(130365);
-                    this.currentTable = this.database.LoadDataTable(SQL, ResourceReader.ReadInt32(39576), ResourceReader.ReadInt32(39580), "",
+                    this.currentTable = this.database.Select(SQL, ResourceReader.ReadInt32(39576), ResourceReader.ReadInt32(39580), "",
                         "", "", ResourceReader.ReadInt32(39584) != 0);
                     // Sorting through DefaultView and then calling ToTable gives a new table in
                     // sorted order. Row order in the preview and in the export follows this sort.
@@ -87,7 +87,7 @@ namespace TelvoLio.Export
                 if (this.pageRadio.Checked)
                 {
                     string SQL = StringTable.ReadInternedString(131535);
-                    this.currentTable = this.database.LoadDataTable(SQL, ResourceReader.ReadInt32(39592), ResourceReader.ReadInt32(39596), "",
+                    this.currentTable = this.database.Select(SQL, ResourceReader.ReadInt32(39592), ResourceReader.ReadInt32(39596), "",
                         "", "", ResourceReader.ReadInt32(39600) != 0);
                     this.currentTable.DefaultView.Sort = StringTable.ReadInternedString(128003);
                     this.currentTable = this.currentTable.DefaultView.ToTable();
@@ -98,7 +98,7 @@ namespace TelvoLio.Export
                 if (this.headerRowRadio.Checked)
                 {
                     string SQL = StringTable.ReadInternedString(132843);
-                    this.currentTable = this.database.LoadDataTable(SQL, ResourceReader.ReadInt32(39608), ResourceReader.ReadInt32(39612), "",
+                    this.currentTable = this.database.Select(SQL, ResourceReader.ReadInt32(39608), ResourceReader.ReadInt32(39612), "",
                         "", "", ResourceReader.ReadInt32(39616) != 0);
                     this.currentTable.DefaultView.Sort = StringTable.ReadInternedString(128003);
                     this.currentTable = this.currentTable.DefaultView.ToTable();

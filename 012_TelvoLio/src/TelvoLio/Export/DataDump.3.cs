@@ -161,7 +161,7 @@ namespace  TelvoLio.Export
       //Check printer name
       if (StaticLists.isUsingDYMO)
       {
-        string sPrintLabel = database.getPrinterSetting(StaticLists.WorkstationName, "DATADUMPLABEL", "", false);
+        string sPrintLabel = database.GetMachineSetting(StaticLists.WorkstationName, "DATADUMPLABEL", "", false);
         if (null != sPrintLabel && "" != sPrintLabel)
         {
           string[] sPrinterName = sPrintLabel.Split(StaticLists.PRINTER_DELIMITER.ToCharArray());

@@ -100,7 +100,7 @@ namespace TelvoLio.GraphicsDB
 
 					//Close the File Stream
 					fs.Close();
-					Result = myconnection.AddNewImageRow(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
+					Result = myconnection.InsertImage(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
 				}
 			}
 			catch (Exception ex)
@@ -137,16 +137,16 @@ namespace TelvoLio.GraphicsDB
 						// type and not on firearm_id.
 						if (ImageExists(ImageType))
 						{
-							Result = myconnection.UpdateImageRow(ConvertImageTypeToDbColumn(ImageType), ImageData);
+							Result = myconnection.UpdateImage(ConvertImageTypeToDbColumn(ImageType), ImageData);
 						}
 						else
 						{
-							Result = myconnection.AddNewImageRow(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
+							Result = myconnection.InsertImage(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
 						}
 					}
 					else
                     {
-						Result = myconnection.AddNewImageRow(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
+						Result = myconnection.InsertImage(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
 					}
 				}
 			}
@@ -174,7 +174,7 @@ namespace TelvoLio.GraphicsDB
 				//Close the File Stream
 				fs.Close();
 			
-				Result = myconnection.AddNewImageRow(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
+				Result = myconnection.InsertImage(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
 			}
 			catch (Exception ex)
 			{ }
@@ -216,16 +216,16 @@ namespace TelvoLio.GraphicsDB
 						{
 							if (ImageExists(ImageType))
 							{
-								Result = myconnection.UpdateImageRow(ConvertImageTypeToDbColumn(ImageType), ImageData);
+								Result = myconnection.UpdateImage(ConvertImageTypeToDbColumn(ImageType), ImageData);
 							}
 							else
 							{
-								Result = myconnection.AddNewImageRow(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
+								Result = myconnection.InsertImage(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
 							}
 						}
 						else
 						{
-							Result = myconnection.AddNewImageRow(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
+							Result = myconnection.InsertImage(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
 						}
 					}
 				}
@@ -238,7 +238,7 @@ namespace TelvoLio.GraphicsDB
 
 		public Image GetImageFromDB(int firearm_id, ImageTypeEnum ImageType = ImageTypeEnum.Normal)
 		{
-			return byteArrayToImage(myconnection.GetImageBytesFromDBRow(firearm_id, ConvertImageTypeToDbColumn(ImageType)));
+			return byteArrayToImage(myconnection.GetImage(firearm_id, ConvertImageTypeToDbColumn(ImageType)));
 		}
 
 		/// <summary>
@@ -246,7 +246,7 @@ namespace TelvoLio.GraphicsDB
 		/// </summary>
 		public Image GetImageFromDB(int firearm_id, PictureBox p, ImageTypeEnum ImageType = ImageTypeEnum.Normal)
 		{
-			return resizeImage(byteArrayToImage(myconnection.GetImageBytesFromDBRow(firearm_id, ConvertImageTypeToDbColumn(ImageType))), p.Size);
+			return resizeImage(byteArrayToImage(myconnection.GetImage(firearm_id, ConvertImageTypeToDbColumn(ImageType))), p.Size);
 		}
 
 		/// <summary>
@@ -254,7 +254,7 @@ namespace TelvoLio.GraphicsDB
 		/// </summary>
 		public DataTable GetImageListFromDB(int firearm_id, ImageTypeEnum ImageType = ImageTypeEnum.Normal)
 		{
-			return myconnection.GetImageListFromDB(firearm_id);
+			return myconnection.GetImages(firearm_id);
 		}
 
 		/// <summary>
@@ -278,12 +278,12 @@ namespace TelvoLio.GraphicsDB
 
 		public void DeleteFirearmImage(int firearm_id)
 		{
-			myconnection.DeleteFirearmImage(firearm_id);
+			myconnection.Delete_FirearmImage(firearm_id);
         }
 
 		public void DeleteImage(int id)
 		{
-			myconnection.DeleteImage(id);
+			myconnection.Delete_Image(id);
 		}
 
 		/// <summary>

@@ -51,7 +51,7 @@ namespace TelvoLio.Inquire
             // Nothing prints unless a printer entry is selected in the list.
             if (cbResultLabelPrinters.SelectedItem != null)
             {
-                string selectedPrinter = dbConnection.GetDymoLabel(Environment.MachineName, StringTable.ReadInternedString(121430), "", ResourceReader.ReadInt32(32964) != 0);
+                string selectedPrinter = dbConnection.GetMachineSetting(Environment.MachineName, StringTable.ReadInternedString(121430), "", ResourceReader.ReadInt32(32964) != 0);
 
                 if (!String.IsNullOrEmpty(selectedPrinter))
                 {

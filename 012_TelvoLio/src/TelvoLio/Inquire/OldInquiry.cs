@@ -247,7 +247,7 @@ namespace TelvoLio.Inquire
         private void switchButton1_ValueChanged(object sender, EventArgs e)
         {
             superGridControl1.PrimaryGrid.Columns[ResourceReader.ReadInt32(37320)].Visible = Convert.ToBoolean(switchButton1.Value);
-            dbConnection.SaveUserSetting(Variables.LoginName, StringTable.ReadInternedString(118175), switchButton1.Value.ToString());
+            dbConnection.UpdateUserSetting(Variables.LoginName, StringTable.ReadInternedString(118175), switchButton1.Value.ToString());
         }
 
         private void saveFileDialog1_FileOk(object sender, CancelEventArgs e)
@@ -372,7 +372,7 @@ namespace TelvoLio.Inquire
             catch
             {
                 intErrorCount += 1;
-                Routines.CreateDesktopAlert(StringTable.ReadInternedString(118453), intErrorCount, ResourceReader.ReadInt32(37368), ResourceReader.ReadInt32(37372), (eDesktopAlertColor)ResourceReader.ReadInt32(37376), (eAlertPosition)ResourceReader.ReadInt32(37380)).Show();
+                Alert.CreateDesktopAlert(StringTable.ReadInternedString(118453), intErrorCount, ResourceReader.ReadInt32(37368), ResourceReader.ReadInt32(37372), (eDesktopAlertColor)ResourceReader.ReadInt32(37376), (eAlertPosition)ResourceReader.ReadInt32(37380)).Show();
             }
         }
 

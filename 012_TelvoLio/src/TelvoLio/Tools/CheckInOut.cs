@@ -69,7 +69,7 @@ namespace TelvoLio.Tools
             currentFMask.SetPermission(this);
 
             LoadContract();
-            myDataTable = dbConn.SQLSelect(P.Picking_Order, ResourceReader.ReadInt32(9928), ResourceReader.ReadInt32(9932), "", "", "", ResourceReader.ReadInt32(9936) != 0);
+            myDataTable = dbConn.Select(P.Picking_Order, ResourceReader.ReadInt32(9928), ResourceReader.ReadInt32(9932), "", "", "", ResourceReader.ReadInt32(9936) != 0);
         }
 
         private void CheckInOut_Disposed(object sender, EventArgs e)
@@ -91,7 +91,7 @@ namespace TelvoLio.Tools
             // picked in full (Amount_Picked >= Amount_Ordered) are listed as contracts.
             string sql = "SELECT * FROM Picking_Order WHERE WSID <> 1 AND Are_You_Done >= 5 AND Amount_Picked >= Amount_Ordered";
 
-            superGridControlCont.PrimaryGrid.DataSource = dbConn.SQLSelect(sql, ResourceReader.ReadInt32(9940), ResourceReader.ReadInt32(9944), "", "", "", ResourceReader.ReadInt32(9948) != 0);
+            superGridControlCont.PrimaryGrid.DataSource = dbConn.Select(sql, ResourceReader.ReadInt32(9940), ResourceReader.ReadInt32(9944), "", "", "", ResourceReader.ReadInt32(9948) != 0);
         }
 
         private void superGridControlCont_CellMouseDown(object sender, MouseEventArgs e)
@@ -126,7 +126,7 @@ namespace TelvoLio.Tools
         {
             string sql = StringTable.ReadInternedString(62595);
 
-            superGridControlRequested.PrimaryGrid.DataSource = dbConn.SQLSelect(sql, PK, ResourceReader.ReadInt32(9960), "", "", "", ResourceReader.ReadInt32(9964) != 0);
+            superGridControlRequested.PrimaryGrid.DataSource = dbConn.Select(sql, PK, ResourceReader.ReadInt32(9960), "", "", "", ResourceReader.ReadInt32(9964) != 0);
 
             // Columns are set to auto-size again after every rebind, because a new DataSource can
             // change the content widths.
@@ -140,7 +140,7 @@ namespace TelvoLio.Tools
         {
             string sql = StringTable.ReadInternedString(64163);
 
-            superGridControlProcessed.PrimaryGrid.DataSource = dbConn.SQLSelect(sql, ResourceReader.ReadInt32(9968), ResourceReader.ReadInt32(9972), "", "", "", ResourceReader.ReadInt32(9976) != 0);
+            superGridControlProcessed.PrimaryGrid.DataSource = dbConn.Select(sql, ResourceReader.ReadInt32(9968), ResourceReader.ReadInt32(9972), "", "", "", ResourceReader.ReadInt32(9976) != 0);
 
             foreach (GridColumn column in superGridControlProcessed.PrimaryGrid.Columns)
             {
@@ -162,7 +162,7 @@ namespace TelvoLio.Tools
             string sql = StringTable.ReadInternedString(65423);
             // This handler has no try block. A missing row, a null cell or a failed query ends in
             // an unhandled exception.
-            System.Data.DataTable source = dbConn.SQLSelect(sql, requestedPK, ResourceReader.ReadInt32(9984), "", "", "", ResourceReader.ReadInt32(9988) != 0);
+            System.Data.DataTable source = dbConn.Select(sql, requestedPK, ResourceReader.ReadInt32(9984), "", "", "", ResourceReader.ReadInt32(9988) != 0);
 
             // Clone copies the columns but no rows. The key column is renamed so the log row
             // carries the item key under the log table's own column name.
@@ -198,7 +198,7 @@ namespace TelvoLio.Tools
             sql = update + now.ToString() + StringTable.ReadInternedString(67009);
             // The item key and the current contract PK are passed as the two key arguments. With
             // no contract picked, PK is still 0.
-            dbConn.SQLExecute(sql, ResourceReader.ReadInt32(10032) != 0, Convert.ToInt32(source.Rows[ResourceReader.ReadInt32(10036)][StringTable.ReadInternedString(38020)]), PK, "", "", ResourceReader.ReadInt32(10040));
+            dbConn.ExecuteNonQuery(sql, ResourceReader.ReadInt32(10032) != 0, Convert.ToInt32(source.Rows[ResourceReader.ReadInt32(10036)][StringTable.ReadInternedString(38020)]), PK, "", "", ResourceReader.ReadInt32(10040));
 
             // The grids are reloaded so the item moves from the free list to the assigned list.
             PopulateOrderProcessed();
@@ -217,10 +217,10 @@ namespace TelvoLio.Tools
                     // The two statements run in this order, each as its own call. If the second
                     // one throws, the first is already applied, and the empty catch hides the
                     // failure.
-                    dbConn.SQLExecute(sql, ResourceReader.ReadInt32(10048) != 0, rowPK, ResourceReader.ReadInt32(10052), "", "", ResourceReader.ReadInt32(10056));
+                    dbConn.ExecuteNonQuery(sql, ResourceReader.ReadInt32(10048) != 0, rowPK, ResourceReader.ReadInt32(10052), "", "", ResourceReader.ReadInt32(10056));
 
                     sql = StringTable.ReadInternedString(67131);
-                    dbConn.SQLExecute(sql, ResourceReader.ReadInt32(10060) != 0, rowPK, ResourceReader.ReadInt32(10064), "", "", ResourceReader.ReadInt32(10068));
+                    dbConn.ExecuteNonQuery(sql, ResourceReader.ReadInt32(10060) != 0, rowPK, ResourceReader.ReadInt32(10064), "", "", ResourceReader.ReadInt32(10068));
 
                     // Reloading both grids moves the returned item back to the free list.
                     PopulateOrderProcessed();

@@ -56,7 +56,7 @@ namespace TelvoLio.Tools
          panelEx1.Show();
          StringBuilder sb = new StringBuilder();
          // The heading line shows the setting as stored, before the Replace below changes it.
-         string url = db.getSystemSetting(StringTable.ReadInternedString(70550));
+         string url = db.GetSetting(StringTable.ReadInternedString(70550));
          sb.AppendLine(StringTable.ReadInternedString(70569) + url);
          // Strips this part from the stored setting before it is prefixed and handed to curl. The
          // setting must not be null, or Replace throws.

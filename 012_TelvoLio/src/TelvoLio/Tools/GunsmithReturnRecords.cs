@@ -63,7 +63,7 @@ namespace TelvoLio.Tools
             dt = (DataTable)dataGridViewX1.DataSource;
             // This writes the edited table back through the same DBConnect used to load it. The
             // result is not checked.
-            bool uplied = conn.UpdateDataTable(dt);
+            bool uplied = conn.SqlUpdateDataTable(dt);
         }
 
         private void buttonX2_Click(object sender, EventArgs e)

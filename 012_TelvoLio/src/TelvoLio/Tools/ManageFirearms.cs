@@ -253,8 +253,8 @@ namespace TelvoLio.Tools
                 List<TempFirearm_Model> TempFirearms = new List<TempFirearm_Model>();
                 using (DataAccess dataAccess = new DataAccess())
                 {
-                    ff4473 = dataAccess.SearchTableData_F4473(_OldCatID);
-                    TempFirearms = dataAccess.SearchTable_TempFirearms(_OldCatID);
+                    ff4473 = dataAccess.GetF4473(_OldCatID);
+                    TempFirearms = dataAccess.GetTempFirearmsByID(_OldCatID);
                 }
 
                 // The PDF builder is disposed right after producing the single signature-pad page.

@@ -30,7 +30,7 @@ namespace TelvoLio.Vendors
 				{
 					// Each alert advances alertCount by 4, so every alert gets a fresh identifier.
 					alertCount += 4L;
-					CommonMethods.DesktopAlert("Validating FFL#... please wait", alertCount, 0, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
+					Alert.Create("Validating FFL#... please wait", alertCount, 0, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
 				}
 				else
 				{
@@ -73,7 +73,7 @@ namespace TelvoLio.Vendors
 			else
 			{
 				alertCount += 4L;
-				CommonMethods.DesktopAlert("No FFL# was entered.", alertCount, 0, 0, eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
+				Alert.Create("No FFL# was entered.", alertCount, 0, 0, eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
 			}
 		}
 
@@ -88,12 +88,12 @@ namespace TelvoLio.Vendors
 		{
 			// The duplicate check only runs in "NEW FFL VENDOR" mode; a count of zero or less lets
 			// the entry stand.
-			if (Mode != "NEW FFL VENDOR" || dbConnection.VendorCountFFL(fflNumberBox.Text, includeInactive) <= 0)
+			if (Mode != "NEW FFL VENDOR" || dbConnection.GetNumberExists(fflNumberBox.Text, includeInactive) <= 0)
 			{
 				return;
 			}
 			alertCount += 4L;
-			CommonMethods.DesktopAlert("A vendor of the same FFL# already exists. Please research", alertCount, 0, 0, eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
+			Alert.Create("A vendor of the same FFL# already exists. Please research", alertCount, 0, 0, eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
 			ClearInputs();
 		}
 
@@ -207,7 +207,7 @@ namespace TelvoLio.Vendors
 				}
 				while (num < msgs.Count);
 				alertCount += 4L;
-				CommonMethods.DesktopAlert("Please complete the following:" + text, alertCount, 0, 0, eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
+				Alert.Create("Please complete the following:" + text, alertCount, 0, 0, eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
 				result = false;
 			}
 			return result;

@@ -25,6 +25,18 @@ namespace TelvoLio.WebHelp
             InitializeComponent();
         }
 
+        /// <summary>A help window for the given window: the topic named after it.</summary>
+        public HelpForm(Form owner) : this()
+        {
+            HelpTopic = owner == null ? string.Empty : owner.Name;
+        }
+
+        /// <summary>A help window showing the given topic.</summary>
+        public HelpForm(string topic) : this()
+        {
+            HelpTopic = topic;
+        }
+
         /// <summary>The shared help window; a new one once the last has been closed.</summary>
         public static HelpForm Instance
         {
@@ -94,6 +106,12 @@ namespace TelvoLio.WebHelp
                 if (fileName.Length > 0)
                     Navigate(Path.Combine(HelpFolder, fileName));
             }
+        }
+
+        /// <summary>Shows the topic the window's Tag names.</summary>
+        public void SetHelpSearch()
+        {
+            HelpTopic = System.Convert.ToString(Tag);
         }
 
         public void ShowHelpTopic(string topic)

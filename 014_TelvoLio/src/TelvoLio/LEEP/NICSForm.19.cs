@@ -65,12 +65,12 @@ namespace TelvoLio.LEEP
                     // The id comes from the first selected row, not from the clicked row in
                     // hit.RowIndex.
                     int id = Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedRows[0].Index].Cells[0].Value);
-                    currentForm = dataAccess.GetForm4473(id);
+                    currentForm = dataAccess.GetF4473(id);
                     F4473 form = currentForm;
                     // An unset date (DateTime.MinValue) becomes today's date with no time part; an
                     // existing date is kept. The result is saved on the next line.
                     form.NICS_Date = currentForm.NICS_Date != DateTime.MinValue ? currentForm.NICS_Date : DateTime.Now.Date;
-                    dataAccess.UpdateForm4473(currentForm);
+                    dataAccess.UpdateF4473(currentForm);
                     if (!string.IsNullOrEmpty(FindFrameSource()))
                     {
                         // This call is not awaited, so FillFormSection runs before the refresh

@@ -13,7 +13,7 @@ namespace TelvoLio.LEEP {
     /// </summary>
     private void RunNicsCheck(object sender, EventArgs e) {
       int gmf = Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedRows[ResourceBlob.ReadInt32(29096)].Index].Cells[ResourceBlob.ReadInt32(29100)].Value);
-      currentForm = dataAccess.F4473ById(gmf);
+      currentForm = dataAccess.GetF4473(gmf);
       if (!ValidateNtn()) {
         // Each alert adds to alertCount before showing, so every notice gets a new value.
         alertCount += ResourceBlob.ReadInt32(29104);
@@ -64,7 +64,7 @@ namespace TelvoLio.LEEP {
         }
         // The record is printed and submitted whether or not this save succeeds, since the result
         // is never checked.
-        bool saveNow = dataAccess.F4473Update(currentForm);
+        bool saveNow = dataAccess.UpdateF4473(currentForm);
         PrintTransferForm();
         if (dataAccess.LEEPSubmissions(gmf)) {
           alertCount += ResourceBlob.ReadInt32(29224);

@@ -59,7 +59,7 @@ namespace TelvoLio.LEEP
             // Retrieves the selected item's ID from the grid.
             int itemId = Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedRows[ResourceBlob.ReadInt32(29264)].Index].Cells[ResourceBlob.ReadInt32(29268)].Value);
             // Loads the F4473 form model for the current item ID.
-            currentForm = dataAccess.GetF4473ByID(itemId);
+            currentForm = dataAccess.GetF4473(itemId);
 
             // A failed NTN check returns before any prompt, status change or grid refresh.
             if (!ValidateNtn())
@@ -113,7 +113,7 @@ namespace TelvoLio.LEEP
             {
                 // The record is read again after the prompt so the update is based on the current
                 // stored state, not the copy loaded before the user answered.
-                currentForm = dataAccess.GetF4473ByID(itemId);
+                currentForm = dataAccess.GetF4473(itemId);
                 DateTime approvalDate = currentForm.P_ApprovalDate;
                 DateTime now = DateTime.Now;
                 // The comparison uses today's date at midnight, so an approval date at any time
@@ -178,7 +178,7 @@ namespace TelvoLio.LEEP
         private void OnRecalculateClick(object sender, EventArgs e)
         {
             int itemId = Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedRows[ResourceBlob.ReadInt32(29428)].Index].Cells[ResourceBlob.ReadInt32(29432)].Value);
-            currentForm = dataAccess.GetF4473ByID(itemId);
+            currentForm = dataAccess.GetF4473(itemId);
             // The schedule table is built on each recalculation, so holiday changes are picked up
             // without reopening the form.
             DataTable schedule = BuildScheduleTable();
@@ -229,7 +229,7 @@ namespace TelvoLio.LEEP
             {
                 // The record is read again after signatures are captured so the update below
                 // starts from the stored state.
-                currentForm = dataAccess.GetF4473ByID(itemId);
+                currentForm = dataAccess.GetF4473(itemId);
                 if (dataAccess.AddTransactionLog(itemId, ResourceBlob.ReadInt32(29524), "PROCEED", DateTime.Now))
                 {
                     alertCount += ResourceBlob.ReadInt32(29528);

@@ -14,7 +14,7 @@ namespace TelvoLio.LEEP
                 int id = Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedRows[0].Index].Cells[0].Value);
                 if (Global.NicsLockEnabled)
                 {
-                    currentForm = dataAccess.GetNICS(id);
+                    currentForm = dataAccess.GetF4473(id);
                     if (!string.IsNullOrEmpty(currentForm.NICSTransactionStatus))
                     {
                         MessageBox.Show(string.Format("The NICS Record #{0} already has a transaction status.", id));
@@ -23,7 +23,7 @@ namespace TelvoLio.LEEP
                             // The status is cleared and saved before printing, so the transfer
                             // form reflects the cleared record.
                             currentForm.NICSTransactionStatus = string.Empty;
-                            dataAccess.SaveNICS(currentForm);
+                            dataAccess.SaveF4473(currentForm);
                             // The transfer form prints only when a record that already had a
                             // status is cleared with the lock enabled.
                             PrintTransferForm();

@@ -16,7 +16,7 @@ namespace TelvoLio.LEEP
             // The id is read from the first cell of the selected row, so a row must be selected
             // before this handler runs.
             var id = Convert.ToInt32(detailGrid.Rows[detailGrid.SelectedRows[0].Index].Cells[0].Value);
-            currentForm = dataAccess.F4473Get(id);
+            currentForm = dataAccess.GetF4473(id);
 
             // When this check fails, only a "queued" alert is shown, and the method returns before
             // the status grids are refreshed.
@@ -90,7 +90,7 @@ namespace TelvoLio.LEEP
 
                 // The form is saved before the transfer form is printed and before file creation,
                 // so the stored record reflects the proceed choice.
-                dataAccess.F4473Save(currentForm);
+                dataAccess.SaveF4473(currentForm);
                 PrintTransferForm();
 
                 // A false result is reported as queued for submission rather than as a failure.
@@ -120,7 +120,7 @@ namespace TelvoLio.LEEP
         private void ReviewDateCheck(object sender, EventArgs e)
         {
             var id = Convert.ToInt32(detailGrid.Rows[detailGrid.SelectedRows[0].Index].Cells[0].Value);
-            currentForm = dataAccess.F4473Get(id);
+            currentForm = dataAccess.GetF4473(id);
 
             // The deferment date comes from the initial check date, with 3 passed in. It is
             // compared to the current time, not just the date, so the same day can still be too
@@ -159,7 +159,7 @@ namespace TelvoLio.LEEP
                 // The review date is set and the form saved even if signatures were not captured
                 // or the log write failed.
                 currentForm.ReviewDate = DateTime.Now.Date;
-                dataAccess.F4473Save(currentForm);
+                dataAccess.SaveF4473(currentForm);
             }
 
             RefreshStatusGrids();

@@ -147,7 +147,7 @@ namespace TelvoLio.LEEP
 
                         int NICSID = Convert.ToInt32(detailGrid.Rows[detailGrid.SelectedRows[0].Index].Cells[0].Value);
 
-                        List<Status_Model> statusModel = dataAccess.GetStatus_ByNICSFormID(NICSID);
+                        List<Status_Model> statusModel = dataAccess.GetStatusModels(NICSID);
 
                         gridMenuItem2.Enabled = true;
                         gridMenuItem1.Enabled = true;

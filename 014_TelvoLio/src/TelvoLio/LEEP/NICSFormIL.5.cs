@@ -69,7 +69,7 @@ namespace TelvoLio.LEEP
                 return;
             }
 
-            if (dataAccess.UpdateILCheck(intIL, Helpers.ResourceBlob.ReadInt32(25408), "0", DateTime.Now))
+            if (dataAccess.UpdateNICSStatus(intIL, Helpers.ResourceBlob.ReadInt32(25408), "0", DateTime.Now))
             {
                 errorCount += Helpers.ResourceBlob.ReadInt32(25412);
                 new FormAlertF("Illinois background check\r\nCleared\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25416), Helpers.ResourceBlob.ReadInt32(25420), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25424), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25428)).Show();
@@ -114,7 +114,7 @@ namespace TelvoLio.LEEP
             // saved.
             if (RunSignatureCheck())
             {
-                if (dataAccess.UpdateILCheck(intIL, Helpers.ResourceBlob.ReadInt32(25504), "Proceed", DateTime.Now))
+                if (dataAccess.UpdateNICSStatus(intIL, Helpers.ResourceBlob.ReadInt32(25504), "Proceed", DateTime.Now))
                 {
                     errorCount += Helpers.ResourceBlob.ReadInt32(25508);
                     new FormAlertF("Illinois background check\r\nInitiated\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25512), Helpers.ResourceBlob.ReadInt32(25516), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25520), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25524)).Show();
@@ -156,7 +156,7 @@ namespace TelvoLio.LEEP
             currentRecord.ILProcessedDate = date1.Date;
             // Saves the whole in-memory record, including any status, result or proceed date set
             // above.
-            dataAccess.Update4473(currentRecord);
+            dataAccess.UpdateF4473(currentRecord);
             RefreshGrids();
         }
     }

@@ -31,7 +31,7 @@ namespace TelvoLio.LEEP
 
             // The record is loaded before the sale check because SaleValidated is read from it.
             // Only the unvalidated-sale path writes it back.
-            currentRecord = dataAccess.GetRecord<F4473>(Id);
+            currentRecord = dataAccess.GetF4473(Id);
 
             // For 'sale' only not transfer
             if (LEEP.IsSale())
@@ -56,7 +56,7 @@ namespace TelvoLio.LEEP
                         // before printing. PrintForm4473 therefore sees the updated value, and the
                         // validated and transfer paths never print.
                         currentRecord.FirearmTracking = StringTable.GetString(14790);
-                        dataAccess.Update(currentRecord);
+                        dataAccess.UpdateF4473(currentRecord);
                         PrintForm4473();
 
                         // MarkAsSent runs after the print call regardless of how printing went. A

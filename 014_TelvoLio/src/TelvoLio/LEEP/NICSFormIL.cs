@@ -152,7 +152,7 @@ namespace TelvoLio.LEEP
         /// </summary>
         private void RefreshGrids()
         {
-            statusModels = dataAccess.ReadTable(4);
+            statusModels = dataAccess.GetStatusModels(4);
             List<Status_Model> Reason = new List<Status_Model>();
             // Walks backwards because RemoveAt shifts later items down; a forward loop would skip
             // the entry after each removal.
@@ -207,7 +207,7 @@ namespace TelvoLio.LEEP
             // Takes the transaction number from the fifth cell of the first selected row. This
             // throws if no row is selected or the cell does not convert to an int.
             int transnum = Convert.ToInt32(dataGridView.Rows[dataGridView.SelectedRows[0].Index].Cells[4].Value);
-            currentRecord = dataAccess.Load_F4473(transnum);
+            currentRecord = dataAccess.GetF4473(transnum);
             // A failed check alerts and returns before the grids are reloaded.
             if (!RunNtnCheck())
             {
@@ -219,7 +219,7 @@ namespace TelvoLio.LEEP
             {
                 // The record is changed and saved only after this transition call returns true;
                 // otherwise the alert below asks for the status to be changed by hand.
-                if (dataAccess.Validate_Transition(transnum, 3, "Denied", DateTime.Now))
+                if (dataAccess.UpdateNICSStatus(transnum, 3, "Denied", DateTime.Now))
                 {
                     errorCount += 1;
                     new AlertEntry("?, has been marked denied due to answers on ATF Form 4473." + transnum.ToString() + ".", errorCount, 5, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
@@ -244,7 +244,7 @@ namespace TelvoLio.LEEP
                         }
                     }
 
-                    bool verify = dataAccess.UpdateTable(currentRecord);
+                    bool verify = dataAccess.UpdateF4473(currentRecord);
                 }
                 else
                 {

@@ -27,7 +27,7 @@ namespace TelvoLio.LEEP
 
                 // currentForm is replaced here, before the pending firearms are loaded and before
                 // any element is touched.
-                currentForm = dataAccess.Select_By_ID<F4473>(id);
+                currentForm = dataAccess.GetF4473(id);
 
                 LoadPendingFirearms();
 
@@ -170,7 +170,7 @@ namespace TelvoLio.LEEP
         /// </summary>
         private void GeneratePdf()
         {
-            List<TempFirearm_Model> guns = dataAccess.Get_TempFirearms(currentForm.ID);
+            List<TempFirearm_Model> guns = dataAccess.GetTempFirearmsByID(currentForm.ID);
             // The using block disposes the PDF writer once the form is written.
             using (CreatePDF pdf = new CreatePDF())
             {

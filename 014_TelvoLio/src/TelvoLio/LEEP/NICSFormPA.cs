@@ -122,7 +122,7 @@ namespace TelvoLio.LEEP
                 // not changed here, so this reads the first status row. Any exception, such as no
                 // rows or a non-numeric cell, leaves the firearms grid as it was.
                 int transferID = Convert.ToInt32(grid.Rows[gridRowIndex].Cells[11].Value);
-                TempFirearms = dataAccess.GetTempFirearmList(transferID);
+                TempFirearms = dataAccess.GetTempFirearmsByID(transferID);
                 firearmsGrid.DataSource = TempFirearms;
             }
             catch
@@ -158,7 +158,7 @@ namespace TelvoLio.LEEP
         {
             // The argument 1 selects which transfer status list is loaded. Rebinding replaces the
             // grid's data source each time.
-            StatusList = dataAccess.GetTransferStatusList(1);
+            StatusList = dataAccess.GetStatusModels(1);
             grid.DataSource = StatusList;
         }
 
@@ -206,7 +206,7 @@ namespace TelvoLio.LEEP
             // skipped with no alert. The status list is still reloaded below.
             if (CaptureSignatures())
             {
-                if (dataAccess.UpdateTransferStatus(formID, 1, "Processed", DateTime.Now))
+                if (dataAccess.UpdateNICSStatus(formID, 1, "Processed", DateTime.Now))
                 {
                     alertCount += 1;
                     new Alerts("Form " + formID.ToString() + " has been processed.", alertCount, 5, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();

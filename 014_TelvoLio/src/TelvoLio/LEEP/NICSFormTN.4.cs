@@ -45,7 +45,7 @@ namespace TelvoLio.LEEP
             {
                 // Firearms are fetched by currentRecord.ID, so currentRecord must be set before
                 // the PDF is built.
-                List<TempFirearm_Model> firearms = dataAccess.GetTempFirearms(currentRecord.ID);
+                List<TempFirearm_Model> firearms = dataAccess.GetTempFirearmsByID(currentRecord.ID);
                 CreatePDF pdf = new CreatePDF();
                 try
                 {

@@ -35,7 +35,7 @@ namespace TelvoLio.LEEP
                     // leaves it blank, before the result is checked below.
                     currentRecord.ntn = ntn.ntn;
 
-                    bool success = dataAccess.create(currentRecord);
+                    bool success = dataAccess.SaveF4473(currentRecord);
 
                     // The same blank-or-"990000" rule is applied to the dialog's value; failing it
                     // reports false even though the record was already saved.
@@ -164,7 +164,7 @@ namespace TelvoLio.LEEP
             }
             // Reached by the full signature path and by any path that shows no alert, including
             // when isTrainingMode is false.
-            dataAccess.create(currentRecord);
+            dataAccess.SaveF4473(currentRecord);
 
             return true;
         }
@@ -173,7 +173,7 @@ namespace TelvoLio.LEEP
         {
             // Argument 0 is passed as given to getFirearmList; the result is kept in tempFirearms
             // and shown in detailGrid.
-            tempFirearms = dataAccess.getFirearmList(0);
+            tempFirearms = dataAccess.GetTempFirearmsByID(0);
             Classes.TempFirearmsGridAccess.populateDataGrid(detailGrid, tempFirearms);
         }
 

@@ -127,7 +127,7 @@ namespace TelvoLio.LEEP
                 // previous data.
                 int rowIndex = dataGrid.CurrentRow.Index;
                 int transferId = Convert.ToInt32(dataGrid.Rows[rowIndex].Cells[ResourceBlob.ReadInt32(38808)].Value);
-                tempFirearms = dataAccess.TempFirearm_Select(transferId);
+                tempFirearms = dataAccess.GetTempFirearmsByID(transferId);
                 detailGrid.DataSource = tempFirearms;
             }
             catch
@@ -160,7 +160,7 @@ namespace TelvoLio.LEEP
 
         private void LoadStatuses()
         {
-            statusList = dataAccess.Status_Select(ResourceBlob.ReadInt32(38816));
+            statusList = dataAccess.GetStatusModels(ResourceBlob.ReadInt32(38816));
             // The list is turned into a DataTable before binding, and each call replaces the
             // grid's whole data source.
             dataGrid.DataSource = ListToDataTable.ToDataTable<Status_Model>(statusList);
@@ -209,7 +209,7 @@ namespace TelvoLio.LEEP
             // is shown and only the grid reloads.
             if (CaptureSignatures())
             {
-                if (dataAccess.UpdateStatus(transferId, ResourceBlob.ReadInt32(38872), StringTable.Get(31210), DateTime.Now))
+                if (dataAccess.UpdateNICSStatus(transferId, ResourceBlob.ReadInt32(38872), StringTable.Get(31210), DateTime.Now))
                 {
                     alertCount += ResourceBlob.ReadInt32(38876);
                     new PushNotification(StringTable.Get(31225) + transferId.ToString() + StringTable.Get(31207), alertCount, ResourceBlob.ReadInt32(38880), ResourceBlob.ReadInt32(38884), (eDesktopAlertColor)ResourceBlob.ReadInt32(38888), (eAlertPosition)ResourceBlob.ReadInt32(38892)).Show();
@@ -239,7 +239,7 @@ namespace TelvoLio.LEEP
                     }
                     // The record is saved whenever the status update succeeded, even if neither
                     // branch changed it.
-                    dataAccess.F4473_Update(currentRecord);
+                    dataAccess.UpdateF4473(currentRecord);
                 }
                 else
                 {

@@ -15,7 +15,7 @@ namespace TelvoLio.LEEP
             // non-numeric cell makes Convert.ToInt32 throw, and an empty cell makes ToString throw
             // on a null Value.
             int transactionNumber = Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedCells[ResourceBlob.ReadInt32(42172)].RowIndex].Cells[ResourceBlob.ReadInt32(42176)].Value.ToString());
-            currentRecord = dataAccess.GetForm4473(transactionNumber);
+            currentRecord = dataAccess.GetF4473(transactionNumber);
             // When the check fails, nothing is written or saved and the status grids are not
             // reloaded.
             if (!RunNicsCheck())
@@ -48,7 +48,7 @@ namespace TelvoLio.LEEP
         private void HandleDeleteClick(object sender, EventArgs e)
         {
             int transactionNumber = Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedCells[ResourceBlob.ReadInt32(42248)].RowIndex].Cells[ResourceBlob.ReadInt32(42252)].Value.ToString());
-            currentRecord = dataAccess.GetForm4473(transactionNumber);
+            currentRecord = dataAccess.GetF4473(transactionNumber);
             // Same guard as the save step: a failed check returns before any prompt or delete.
             if (!RunNicsCheck())
             {
@@ -67,7 +67,7 @@ namespace TelvoLio.LEEP
                 // Any answer other than the expected confirm result leaves the record untouched.
                 if ((int)result == ResourceBlob.ReadInt32(42296))
                 {
-                    if (dataAccess.DeleteForm4473(transactionNumber))
+                    if (dataAccess.DeleteF4473(transactionNumber))
                     {
                         errorCount += ResourceBlob.ReadInt32(42300);
                         DesktopAlert.ShowAlert(StringTable.Get(31768) + transactionNumber.ToString() + StringTable.Get(31809), errorCount, ResourceBlob.ReadInt32(42304), ResourceBlob.ReadInt32(42308), (eDesktopAlertColor)ResourceBlob.ReadInt32(42312), (eAlertPosition)ResourceBlob.ReadInt32(42316));
@@ -85,7 +85,7 @@ namespace TelvoLio.LEEP
                 DialogResult result = MessageBox.Show(text, StringTable.Get(31755), (MessageBoxButtons)ResourceBlob.ReadInt32(42348), (MessageBoxIcon)ResourceBlob.ReadInt32(42352), (MessageBoxDefaultButton)ResourceBlob.ReadInt32(42356));
                 if ((int)result == ResourceBlob.ReadInt32(42360))
                 {
-                    currentRecord = dataAccess.GetForm4473(Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedCells[ResourceBlob.ReadInt32(42364)].RowIndex].Cells[ResourceBlob.ReadInt32(42368)].Value.ToString()));
+                    currentRecord = dataAccess.GetF4473(Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedCells[ResourceBlob.ReadInt32(42364)].RowIndex].Cells[ResourceBlob.ReadInt32(42368)].Value.ToString()));
                     DateTime transactionDate = currentRecord.TransactionDate;
                     DateTime now = DateTime.Now;
                     // TransactionDate must equal today's date with no time part, since now.Date is
@@ -126,9 +126,9 @@ namespace TelvoLio.LEEP
                     // Reloads by the number read at the start, while line 83 reloaded from the
                     // selected row; if the selection moved while the dialogs were open, these can
                     // be different records.
-                    currentRecord = dataAccess.GetForm4473(transactionNumber);
+                    currentRecord = dataAccess.GetF4473(transactionNumber);
                     ExportPdf();
-                    if (dataAccess.DeleteForm4473(transactionNumber))
+                    if (dataAccess.DeleteF4473(transactionNumber))
                     {
                         errorCount += ResourceBlob.ReadInt32(42388);
                         DesktopAlert.ShowAlert(StringTable.Get(31768) + transactionNumber.ToString() + StringTable.Get(31809), errorCount, ResourceBlob.ReadInt32(42392), ResourceBlob.ReadInt32(42396), (eDesktopAlertColor)ResourceBlob.ReadInt32(42400), (eAlertPosition)ResourceBlob.ReadInt32(42404));

@@ -29,7 +29,7 @@ namespace TelvoLio.LEEP
             {
                 // The record is loaded only when the check setting is on; otherwise the check
                 // number is never read and the plain confirm-and-delete path runs.
-                currentRecord = dataAccess.GetForm4473(transactionId);
+                currentRecord = dataAccess.GetF4473(transactionId);
 
                 if (!string.IsNullOrEmpty(currentRecord.NicsTransactionNumber))
                 {
@@ -44,12 +44,12 @@ namespace TelvoLio.LEEP
                         // call, so a failed delete still leaves the record with its new status and
                         // exported file.
                         currentRecord.Status = StringTable.GetString(14790);
-                        dataAccess.UpdateForm4473(currentRecord);
+                        dataAccess.UpdateF4473(currentRecord);
                         ExportPdf();
 
                         // The same success and failure alerts appear in all three delete paths; a
                         // change to the wording or the counter handling must be made in each.
-                        if (dataAccess.DeleteForm4473(transactionId))
+                        if (dataAccess.DeleteF4473(transactionId))
                         {
                             // The counter grows on success as well as failure, so it counts every
                             // alert shown, not just errors; it is passed to each new alert.
@@ -69,7 +69,7 @@ namespace TelvoLio.LEEP
                 }
                 else if ((int)MessageBox.Show(dataGrid.Rows[dataGrid.SelectedCells[ResourceBlob.ReadInt32(42808)].RowIndex].Cells[ResourceBlob.ReadInt32(42812)].Value + StringTable.GetString(32776), StringTable.GetString(31755), (MessageBoxButtons)ResourceBlob.ReadInt32(42816), (MessageBoxIcon)ResourceBlob.ReadInt32(42820), (MessageBoxDefaultButton)ResourceBlob.ReadInt32(42824)) == ResourceBlob.ReadInt32(42828))
                 {
-                    if (dataAccess.DeleteForm4473(transactionId))
+                    if (dataAccess.DeleteF4473(transactionId))
                     {
                         errorCount += ResourceBlob.ReadInt32(42832);
                         new AlertNotification(StringTable.GetString(31768) + transactionId.ToString() + StringTable.GetString(33336), errorCount, ResourceBlob.ReadInt32(42836), ResourceBlob.ReadInt32(42840), (eDesktopAlertColor)ResourceBlob.ReadInt32(42844), (eAlertPosition)ResourceBlob.ReadInt32(42848)).Show();
@@ -85,7 +85,7 @@ namespace TelvoLio.LEEP
             }
             else if ((int)MessageBox.Show(dataGrid.Rows[dataGrid.SelectedCells[ResourceBlob.ReadInt32(42872)].RowIndex].Cells[ResourceBlob.ReadInt32(42876)].Value + StringTable.GetString(32776), StringTable.GetString(31755), (MessageBoxButtons)ResourceBlob.ReadInt32(42880), (MessageBoxIcon)ResourceBlob.ReadInt32(42884), (MessageBoxDefaultButton)ResourceBlob.ReadInt32(42888)) == ResourceBlob.ReadInt32(42892))
             {
-                if (dataAccess.DeleteForm4473(transactionId))
+                if (dataAccess.DeleteF4473(transactionId))
                 {
                     errorCount += ResourceBlob.ReadInt32(42896);
                     new AlertNotification(StringTable.GetString(31768) + transactionId.ToString() + StringTable.GetString(33336), errorCount, ResourceBlob.ReadInt32(42900), ResourceBlob.ReadInt32(42904), (eDesktopAlertColor)ResourceBlob.ReadInt32(42908), (eAlertPosition)ResourceBlob.ReadInt32(42912)).Show();
@@ -106,7 +106,7 @@ namespace TelvoLio.LEEP
 
             // The status change is written with an empty string and the current local time; the
             // outcome is reported only through the returned flag.
-            if (dataAccess.UpdateForm4473Status(transactionId, ResourceBlob.ReadInt32(42944), "", DateTime.Now))
+            if (dataAccess.UpdateNICSStatus(transactionId, ResourceBlob.ReadInt32(42944), "", DateTime.Now))
             {
                 errorCount += ResourceBlob.ReadInt32(42948);
                 new AlertNotification(StringTable.GetString(39735) + transactionId.ToString() + StringTable.GetString(39754), errorCount, ResourceBlob.ReadInt32(42952), ResourceBlob.ReadInt32(42956), (eDesktopAlertColor)ResourceBlob.ReadInt32(42960), (eAlertPosition)ResourceBlob.ReadInt32(42964)).Show();

@@ -145,7 +145,7 @@ namespace TelvoLio.LEEP
     /// </summary>
     private void LoadStatusGrids()
     {
-      statusItems = dataAccess.GetStatus(ResourceBlob.ReadInt32(42048));
+      statusItems = dataAccess.GetStatusModels(ResourceBlob.ReadInt32(42048));
 
       List<Status_Model> StatusToShow = new List<Status_Model>();
 
@@ -206,7 +206,7 @@ namespace TelvoLio.LEEP
 
       // The form record is fetched before the check so that the proceed fields below can be
       // changed and written back.
-      currentRecord = dataAccess.SelectF4473FromDB(transactionNumber);
+      currentRecord = dataAccess.GetF4473(transactionNumber);
 
       if (!RunNicsCheck())
       {
@@ -217,7 +217,7 @@ namespace TelvoLio.LEEP
 
       if (CaptureSignatures())
       {
-        if (dataAccess.UpdateTransactionResultsInDB(transactionNumber, ResourceBlob.ReadInt32(42116), StringTable.Get(31210), DateTime.Now))
+        if (dataAccess.UpdateNICSStatus(transactionNumber, ResourceBlob.ReadInt32(42116), StringTable.Get(31210), DateTime.Now))
         {
           errorCount += ResourceBlob.ReadInt32(42120);
           NotificationUtilities.NotifyPopup(StringTable.Get(31225) + transactionNumber.ToString() + StringTable.Get(31207), errorCount, ResourceBlob.ReadInt32(42124), ResourceBlob.ReadInt32(42128), (eDesktopAlertColor)ResourceBlob.ReadInt32(42132), (eAlertPosition)ResourceBlob.ReadInt32(42136)).Show();
@@ -245,7 +245,7 @@ namespace TelvoLio.LEEP
 
           // The record is written back only after the result update succeeds, so a failed update
           // leaves the proceed fields unchanged.
-          dataAccess.UpdateF4473InDB(currentRecord);
+          dataAccess.UpdateF4473(currentRecord);
         }
         else
         {

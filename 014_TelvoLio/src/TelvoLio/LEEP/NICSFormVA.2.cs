@@ -24,7 +24,7 @@ namespace TelvoLio.LEEP
 
             if (Globals.ArchiveBeforeDelete())
             {
-                currentRecord = dataAccess.LoadF4473WithAllDetails(f4473ID);
+                currentRecord = dataAccess.GetF4473(f4473ID);
                 // A record with a NICS status code is marked Deleted, passed to LoadF4473 and
                 // archived to PDF before removal. Records without a status code skip the archive.
                 if (!string.IsNullOrWhiteSpace(currentRecord.NICSStatusCode))
@@ -100,7 +100,7 @@ namespace TelvoLio.LEEP
         {
             int f4473ID = Convert.ToInt32(secondaryGrid.SelectedRows[0].Cells["F4473ID"].Value);
 
-            if (dataAccess.SaveTranferUpdate(f4473ID, 1, "", DateTime.Now))
+            if (dataAccess.UpdateNICSStatus(f4473ID, 1, "", DateTime.Now))
             {
                 alertCode = alertCode + 1;
                 new DesktopNotification(string.Concat("NICS Checked | Transfer: ", f4473ID.ToString(), " | Saved"), alertCode, 0, 0, eDesktopAlertColor.Blue, eAlertPosition.BottomCenter).Show();

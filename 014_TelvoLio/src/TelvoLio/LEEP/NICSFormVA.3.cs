@@ -70,7 +70,7 @@ namespace TelvoLio.LEEP
             int selectedRowIndex = Convert.ToInt32(primaryGrid.Rows[primaryGrid.SelectedRows[0].Index].Cells[0].Value);
             // Loaded before the gate so the later save has a record even when the status update
             // fails.
-            currentRecord = dataAccess.GetForm4473(selectedRowIndex);
+            currentRecord = dataAccess.GetF4473(selectedRowIndex);
 
             if (ValidateAndSave() == false)
             {
@@ -86,7 +86,7 @@ namespace TelvoLio.LEEP
                     alertCode += 32;
                     new AlertMessage(string.Concat("TelvoLio: NICS Status Update Successful. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkGreen, eAlertPosition.TopLeft).Show();
                     // Re-read so the checks below see the stored status.
-                    currentRecord = dataAccess.GetForm4473(selectedRowIndex);
+                    currentRecord = dataAccess.GetF4473(selectedRowIndex);
                     if (currentRecord.Form4473FetchedDate <= DateTime.Now.Date && currentRecord.Form4473ExemptionNumber == 0)
                     {
                         currentRecord.Form4473ExemptionNumber = 4511982;
@@ -114,7 +114,7 @@ namespace TelvoLio.LEEP
             // record saved on every path past the gate.
             F4473 selectedForm = currentRecord;
             selectedForm.Form4473FetchedDate = DateTime.Now.Date;
-            bool theResult = dataAccess.UpdateForm4473(currentRecord);
+            bool theResult = dataAccess.UpdateF4473(currentRecord);
             RefreshGrids();
         }
     }

@@ -129,7 +129,7 @@ namespace TelvoLio.LEEP
             {
                 // The record's CheckStatus and CheckDate are saved only after the status update
                 // succeeds, so a failed cancel leaves the record as it was.
-                if (dataAccess.UpdateTransferStatus(toCheckTransferNumber, 2, "Cancelled", DateTime.Now))
+                if (dataAccess.UpdateNICSStatus(toCheckTransferNumber, 2, "Cancelled", DateTime.Now))
                 {
                     alertCode += 2000;
                     new FFLDesktopAlert("Check cancelled for form " + toCheckTransferNumber.ToString() + ".", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();

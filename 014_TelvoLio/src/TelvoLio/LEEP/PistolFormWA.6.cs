@@ -44,7 +44,7 @@ namespace TelvoLio.LEEP
         {
             // Replaces the cached list and rebinds the grid, so every call shows freshly loaded
             // records.
-            pistols = dataAccess.FillTempFFLItemsData(ResourceBlob.ReadInt32(55356));
+            pistols = dataAccess.GetTempFirearmsByID(ResourceBlob.ReadInt32(55356));
             dataGridView.DataSource = pistols;
         }
 

@@ -141,7 +141,7 @@ namespace TelvoLio.LEEP
             }
             // refreshTimer is started whether or not the REFRESH setting exists.
             refreshTimer.Start();
-            resultTable = dataAccess.LoadDataTable("SELECT * FROM OwnerFFL LIMIT 1");
+            resultTable = dataAccess.Select("SELECT * FROM OwnerFFL LIMIT 1");
         }
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)
@@ -197,7 +197,7 @@ namespace TelvoLio.LEEP
             // throws before any update is made.
             int transferId = Convert.ToInt32(dataGridViewTwo.Rows[dataGridViewTwo.SelectedRows[0].Index].Cells[ResourceBlob.ReadInt32(50616)].Value);
 
-            if (dataAccess.UpdateTransferStatus(transferId, ResourceBlob.ReadInt32(50620), StringTable.Get(31210), DateTime.Now))
+            if (dataAccess.UpdateNICSStatus(transferId, ResourceBlob.ReadInt32(50620), StringTable.Get(31210), DateTime.Now))
             {
                 // accumulatedTotal only grows here and in the other alert handlers, and the
                 // running sum is passed to every alert; nothing shown resets it.
@@ -221,7 +221,7 @@ namespace TelvoLio.LEEP
             // differs only in the status and text it writes.
             int transferId = Convert.ToInt32(dataGridViewTwo.Rows[dataGridViewTwo.SelectedRows[0].Index].Cells[ResourceBlob.ReadInt32(50668)].Value);
 
-            if (dataAccess.UpdateTransferStatus(transferId, ResourceBlob.ReadInt32(50672), StringTable.Get(38720), DateTime.Now))
+            if (dataAccess.UpdateNICSStatus(transferId, ResourceBlob.ReadInt32(50672), StringTable.Get(38720), DateTime.Now))
             {
                 accumulatedTotal += ResourceBlob.ReadInt32(50676);
                 Misc.CreateAlert(StringTable.Get(38957) + transferId.ToString() + StringTable.Get(31207), accumulatedTotal, ResourceBlob.ReadInt32(50680), ResourceBlob.ReadInt32(50684), eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
@@ -257,7 +257,7 @@ namespace TelvoLio.LEEP
                 int status_id = Convert.ToInt32(dataGridViewTwo.Rows[row_num].Cells[ResourceBlob.ReadInt32(50596)].Value);
                 // The id read from the selected status row is used as the transfer number for the
                 // firearm lookup.
-                pistols = dataAccess.GetTempFirearmsByTransNum(status_id);
+                pistols = dataAccess.GetTempFirearmsByID(status_id);
                 dataGridView.DataSource = pistols;
             }
             catch

@@ -15,7 +15,7 @@ namespace TelvoLio.StateHold
             int id = Convert.ToInt32(grid.Rows[grid.SelectedCells[0].RowIndex].Cells["Transfer ID"].Value);
             if (Core.F4473Enabled())
             {
-                currentRecord = dataAccess.f4473_get(id);
+                currentRecord = dataAccess.GetF4473(id);
                 // A record with a Status is saved as Waiting and exported before the override
                 // runs. One with an empty or null Status only gets the override.
                 if (!string.IsNullOrEmpty(currentRecord.Status))
@@ -29,7 +29,7 @@ namespace TelvoLio.StateHold
                         // exported table reflects the record as it was before this change.
                         DataTable dtRow = dataAccess.StateDuplicates("TransferID", id, 1, "", "", "", true);
                         currentRecord.Status = "Waiting";
-                        dataAccess.f4473_save(currentRecord);
+                        dataAccess.SaveF4473(currentRecord);
                         gridBinder.ExportTable(id, dtRow, false);
                         // The alert reports only the override result. The save and export above
                         // have already run whether or not this call succeeds.

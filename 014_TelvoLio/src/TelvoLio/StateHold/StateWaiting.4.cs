@@ -86,7 +86,7 @@ namespace TelvoLio.StateHold
 					this.currentRecord.SetTransferNumber(getNTN.ntn);
 					// The record is saved with whatever the dialog returned before that value is
 					// checked, so an empty number is stored too.
-					bool flag = this.dataAccess.Update(this.currentRecord);
+					bool flag = this.dataAccess.UpdateF4473(this.currentRecord);
 					// The same test as for the dealer is applied to the entered number; an empty
 					// result or an "FFL" form blocks the signature step.
 					if (string.IsNullOrEmpty(getNTN.ntn) || StringsEx.EqualsIC(getNTN.ntn.Remove(getNTN.ntn.Length - 2), "FFL"))
@@ -205,7 +205,7 @@ namespace TelvoLio.StateHold
 			this.currentRecord = this.dataAccess.Read(this.currentRecord.user_id);
 
 			this.currentRecord.LastUpdate = DateTime.Now;
-			bool flag2 = this.dataAccess.Update(this.currentRecord);
+			bool flag2 = this.dataAccess.UpdateF4473(this.currentRecord);
 
 			return true;
 		}

@@ -22,7 +22,7 @@ namespace TelvoLio.StateHold
 			int id = Convert.ToInt32(grid.Rows[grid.SelectedRows[0].Index].Cells[
 				DataGridViewColumns.clID].Value);
 			currentRecord
-				= dataAccess.Get4473(id);
+				= dataAccess.GetF4473(id);
 			if (false == RequiresSignature())
 			{
 				// alertCount is passed to each alert, so every new alert gets a different value
@@ -73,7 +73,7 @@ namespace TelvoLio.StateHold
 					}
 					// Saves only after a successful submission; a failed submission leaves the
 					// record unchanged.
-					dataAccess.Update4473(currentRecord);
+					dataAccess.UpdateF4473(currentRecord);
 				}
 				else
 				{
@@ -94,7 +94,7 @@ namespace TelvoLio.StateHold
 			int id = Convert.ToInt32(grid.Rows[grid.SelectedRows[0].Index].Cells[
 				DataGridViewColumns.clID].Value);
 			currentRecord
-				= dataAccess.Get4473(id);
+				= dataAccess.GetF4473(id);
 			if (false == RequiresSignature())
 			{
 				alertCount += 20;
@@ -146,7 +146,7 @@ namespace TelvoLio.StateHold
 			{
 				// Reloads the record so the status edits start from the latest saved state.
 				currentRecord
-					= dataAccess.Get4473(id);
+					= dataAccess.GetF4473(id);
 				var submittedDate = currentRecord.ATFE_Order_Submitted_Date;
 				DataTable dtAFPL_307;
 				DateTime today = DateTime.Now;
@@ -160,11 +160,11 @@ namespace TelvoLio.StateHold
 					currentRecord.ATFE_Result_Status = TelvoLiohared.ATFE_Status_Waiting;
 					currentRecord.ATFE_Result_Date = DateTime.Now;
 				}
-				dataAccess.Update4473(currentRecord);
+				dataAccess.UpdateF4473(currentRecord);
 				// Reloads after saving so currentRecord matches the stored row before the report
 				// is exported.
 				currentRecord
-					= dataAccess.Get4473(id);
+					= dataAccess.GetF4473(id);
 
 				dtAFPL_307
 					= dataAccess.GetAFPL_307StatusReport("AFPL_307", id,

@@ -87,11 +87,11 @@ namespace TelvoLio.Form4473
             // screen top + grid height), e.g. top 400, height 400 gives 200.
             var newPoint = new Point(point.X + 50, (point.Y + itemsGrid.Height) / 4);
 
-            var addFirearmDialog = new AddFirearmDialog();
+            var addFirearmDialog = new TelvoLio.Dispositions.AddFirearmDialog();
 
             try
             {
-                addFirearmDialog._4473ID = formId;
+                addFirearmDialog.F4473ID = formId;
                 addFirearmDialog.Location = newPoint;
 
                 addFirearmDialog.ShowDialog();
@@ -111,7 +111,7 @@ namespace TelvoLio.Form4473
                     }
                     else
                     {
-                        dbConnection.EnforceUniqueFirearmSerialNumbers(addFirearmDialog.firearmID);
+                        dbConnection.EnforceUniqueFirearmSerialNumbers((int)addFirearmDialog.comboBoxExSerialNumber.SelectedValue);
                     }
                 }
             }

@@ -166,9 +166,9 @@ namespace TelvoLio.Seller
             // left over from an earlier status.
             statusModel.Notes = string.Empty;
             statusModel.Status = EmbeddedDataReader.ReadInt32(44980);
-            using (DataAccess database = DataAccess.create_database())
+            using (DataAccess database = new DataAccess())
             {
-                database.Update(statusModel);
+                database.SaveStatus(statusModel);
             }
             ResetControls();
         }
@@ -247,7 +247,7 @@ namespace TelvoLio.Seller
                 // reloaded, so the used serial can drop out of the available list.
                 CheckAvailableSerial(serial);
                 serial.FirearmId = SelectedFirearmId;
-                using (DataAccess database = DataAccess.create_database())
+                using (DataAccess database = new DataAccess())
                 {
                     database.Update(serial);
                 }
@@ -271,7 +271,7 @@ namespace TelvoLio.Seller
             // The combo's enabled state is switched during rebinding so that selection-change
             // events raised by setting DataSource are not handled as a user choice.
             serialComboBox.Enabled = EmbeddedDataReader.ReadInt32(45060) != 0;
-            using (DataAccess database = DataAccess.create_database())
+            using (DataAccess database = new DataAccess())
             {
                 availableSerials = database.GetAvailableSerials(showAll);
                 serialComboBox.DataSource = availableSerials;

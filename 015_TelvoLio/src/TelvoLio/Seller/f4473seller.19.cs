@@ -164,7 +164,7 @@ namespace TelvoLio.Seller
 
                         status = da.GetStatus(SelectedFirearmId);
                         status.LastTransferNumber = nextAvailableFirearmNumber;
-                        da.UpdateStatus(status);
+                        da.SaveStatus(status);
 
                         foreach (var tempFirearm in splitFirearms)
                         {

@@ -2,7 +2,8 @@ namespace TelvoLio.Manufacturing.Properties
 {
     /// <summary>
     /// Settings of the manufacturing screens. TELVOLIOMySQLDBCon is the catalog the licence validator's
-    /// DBConnect opens: the program's main catalog, DBConnect's own default.
+    /// DBConnect opens: the program's main catalog, DBConnect's own default. InventoryToReport is the
+    /// store information the inventory report window is opened with (kept for this session only).
     /// </summary>
     internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase
     {
@@ -13,5 +14,7 @@ namespace TelvoLio.Manufacturing.Properties
         [global::System.Configuration.ApplicationScopedSetting()]
         [global::System.Configuration.DefaultSettingValue("telvolio")]
         public string TELVOLIOMySQLDBCon => (string)this["TELVOLIOMySQLDBCon"];
+
+        public global::System.Data.DataTable InventoryToReport { get; set; }
     }
 }

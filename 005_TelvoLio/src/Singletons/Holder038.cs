@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Sets the text colour of a control. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class Holder038
+    {
+        public static void Invoke(System.Windows.Forms.Control control, System.Drawing.Color color) { control.ForeColor = color; }
+        public static void SetForeColor(System.Windows.Forms.Control control, System.Drawing.Color color) { control.ForeColor = color; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Whether a list holds a text. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class Holder058
+    {
+        public static bool Invoke(System.Collections.Generic.List<string> list, string item) { return list.Contains(item); }
+        public static bool Run(System.Collections.Generic.List<string> list, string item) { return list.Contains(item); }
+    }
+}

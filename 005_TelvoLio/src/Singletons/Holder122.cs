@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Empties the items of a combo box. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class Holder122
+    {
+        public static void Invoke(System.Windows.Forms.ComboBox.ObjectCollection items) { items.Clear(); }
+        public static void Run(System.Windows.Forms.ComboBox.ObjectCollection items) { items.Clear(); }
+    }
+}

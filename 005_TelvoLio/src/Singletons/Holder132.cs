@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Adds a control to child controls. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class Holder132
+    {
+        public static void Invoke(System.Windows.Forms.Control.ControlCollection controls, System.Windows.Forms.Control control) { controls.Add(control); }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The child controls of a control. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder0773
+    {
+        public static System.Windows.Forms.Control.ControlCollection Invoke(System.Windows.Forms.Control control) { return control.Controls; }
+    }
+}

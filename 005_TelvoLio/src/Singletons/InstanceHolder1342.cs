@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Adds an item to the items of a combo box. Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class InstanceHolder1342
+    {
+        public static void Invoke(System.Windows.Forms.ComboBox.ObjectCollection items, object item) { items.Add(item); }
+        public static void Run(System.Windows.Forms.ComboBox.ObjectCollection items, object item) { items.Add(item); }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Singletons
+{
+    /// <summary>
+    /// The value of an input control (a check box: checked; a date input: its date). Written from the callers in 005 (core005b).
+    /// </summary>
+    internal static partial class ValueReader
+    {
+        public static bool Invoke(System.Windows.Forms.CheckBox box) { return box.Checked; }
+        public static DateTime Invoke(System.Windows.Forms.DateTimePicker input) { return input.Value; }
+    }
+}

@@ -1,0 +1,10 @@
+// helper call class: its calls in QBOptions/QBOptionsUC*.cs, written from the call sites (argument and result types)
+// and the readable copies of the same steps in that window (connection.GetSetting / SaveSetting, new DBConnect(catalog)).
+namespace Singletons
+{
+    internal static partial class SingletonHolder63
+    {
+        public static void Execute(TelvoLio.DBConnect a0, string a1, string a2, string a3) { a0.SaveSetting(a1, a2, a3); }
+        public static void Invoke(TelvoLio.DBConnect a0, string a1, string a2, string a3) { a0.SaveSetting(a1, a2, a3); }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DebenuPDFLibraryDLL1011;
+using TelvoLio;
+
+namespace PdfExport
+{
+    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    internal static class InstanceHolder0042
+    {
+        public static int Call(PDFLibrary pdf, string fileName, string password) => pdf.LoadFromFile(fileName, password);
+        public static int Execute(PDFLibrary pdf, string fileName, string password) => pdf.LoadFromFile(fileName, password);
+        public static int Invoke(PDFLibrary pdf, string fileName, string password) => pdf.LoadFromFile(fileName, password);
+        public static int c65b74b6c807321bdb9bcf4bd96232f9a(PDFLibrary pdf, string fileName, string password) => pdf.LoadFromFile(fileName, password);
+    }
+}

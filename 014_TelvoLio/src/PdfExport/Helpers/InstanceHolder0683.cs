@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DebenuPDFLibraryDLL1011;
+using TelvoLio;
+
+namespace PdfExport
+{
+    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    internal static class InstanceHolder0683
+    {
+        public static string Call(object value) => Convert.ToString(value);
+        public static string Execute(object value) => Convert.ToString(value);
+        public static string Invoke(object value) => Convert.ToString(value);
+        public static string c65b74b6c807321bdb9bcf4bd96232f9a(object value) => Convert.ToString(value);
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DebenuPDFLibraryDLL1011;
+using TelvoLio;
+
+namespace PdfExport
+{
+    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    internal static class InstanceHolder0993
+    {
+        public static void Invoke(Bitmap image, object value) => throw new NotSupportedException("helper call InstanceHolder0993: its target is not known from its callers");
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DebenuPDFLibraryDLL1011;
+using TelvoLio;
+
+namespace PdfExport
+{
+    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    internal static class InstanceHolder1032
+    {
+        public static string Call(string format, object arg0, object arg1) => string.Format(format, arg0, arg1);
+        public static string Invoke(string format, object arg0, object arg1) => string.Format(format, arg0, arg1);
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DebenuPDFLibraryDLL1011;
+using TelvoLio;
+
+namespace PdfExport
+{
+    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    internal static class SelfHolder121
+    {
+        public static DataRow Call(DataRowCollection rows, int index) => rows[index];
+        public static DataRow Execute(DataRowCollection rows, int index) => rows[index];
+        public static DataRow Invoke(DataRowCollection rows, int index) => rows[index];
+        public static DataRow c65b74b6c807321bdb9bcf4bd96232f9a(DataRowCollection rows, int index) => rows[index];
+    }
+}

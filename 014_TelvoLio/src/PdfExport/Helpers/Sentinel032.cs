@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DebenuPDFLibraryDLL1011;
+using TelvoLio;
+
+namespace PdfExport
+{
+    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    internal static class Sentinel032
+    {
+        public static string Call(string[] parts) => string.Concat(parts);
+        public static string Invoke(string[] parts) => string.Concat(parts);
+        public static string c8cd5423c65935eecadbc313423cb9d11(string[] parts) => string.Concat(parts);
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DebenuPDFLibraryDLL1011;
+using TelvoLio;
+
+namespace PdfExport
+{
+    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    internal static class SharedHolder030
+    {
+        public static int Call(PDFLibrary pdf, string ownerPassword, string userPassword, int strength, int permissions) => pdf.Encrypt(ownerPassword, userPassword, strength, permissions);
+        public static int Execute(PDFLibrary pdf, string ownerPassword, string userPassword, int strength, int permissions) => pdf.Encrypt(ownerPassword, userPassword, strength, permissions);
+        public static int Invoke(PDFLibrary pdf, string ownerPassword, string userPassword, int strength, int permissions) => pdf.Encrypt(ownerPassword, userPassword, strength, permissions);
+        public static int c65b74b6c807321bdb9bcf4bd96232f9a(PDFLibrary pdf, string ownerPassword, string userPassword, int strength, int permissions) => pdf.Encrypt(ownerPassword, userPassword, strength, permissions);
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DebenuPDFLibraryDLL1011;
+using TelvoLio;
+
+namespace PdfExport
+{
+    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    internal static class SingletonHolder272
+    {
+        public static DataRowCollection Call(DataTable table) => table.Rows;
+        public static DataRowCollection Execute(DataTable table) => table.Rows;
+        public static DataRowCollection Invoke(DataTable table) => table.Rows;
+        public static DataRowCollection c65b74b6c807321bdb9bcf4bd96232f9a(DataTable table) => table.Rows;
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DebenuPDFLibraryDLL1011;
+using TelvoLio;
+
+namespace PdfExport
+{
+    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    internal static class SingletonHolder712
+    {
+        public static string Call(Environment.SpecialFolder folder) => Environment.GetFolderPath(folder);
+        public static string Invoke(Environment.SpecialFolder folder) => Environment.GetFolderPath(folder);
+        public static string c8cd5423c65935eecadbc313423cb9d11(Environment.SpecialFolder folder) => Environment.GetFolderPath(folder);
+    }
+}

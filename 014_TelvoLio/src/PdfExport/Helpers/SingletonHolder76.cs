@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using DebenuPDFLibraryDLL1011;
+using TelvoLio;
+
+namespace PdfExport
+{
+    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    internal static class SingletonHolder76
+    {
+        public static double Call(int value) => Convert.ToDouble(value);
+        public static double Invoke(int value) => Convert.ToDouble(value);
+    }
+}
