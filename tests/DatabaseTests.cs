@@ -60,5 +60,28 @@ namespace TelvoLio.Tests
                 Assert.Contains("Invalid object name 'fflDealers'", File.ReadAllText(log));
             }
         }
+    
+        [Fact]
+        public void DataAccessSavesATransferFormAndCountsItInTheDocket()
+        {
+            using (new SqlServerStandIn())
+            {
+                var data = new DataAccess();
+                DateTime day = new DateTime(2026, 3, 2, 10, 0, 0);
+                var form = new TelvoLio.Models.CT4473
+                {
+                    DateTimeStart = day, DateTimeFinish = day, EffectiveDate = day, PermitExpireDate = day.AddYears(2), F2ManuImpoDate = day, PurchaseDate = day,
+                    FFL = "1-23-456-07-8A-90123", DocketNumber = "D-1", PrintedName = "Pat Doe"
+                };
+                Assert.False(data.InsertUpdateCT4473(form));
+                Assert.Equal(1, data.GetLastDocketFFL("1-23-456-07-8A-90123", 2026));
+                Assert.Equal(0, data.GetLastDocketFFL("1-23-456-07-8A-90123", 2025));
+
+                // The upsert finds the same form again: the docket count stays.
+                form.PrintedName = "Pat Q. Doe";
+                Assert.False(data.InsertUpdateCT4473(form, Update: true));
+                Assert.Equal(1, data.GetLastDocketFFL("1-23-456-07-8A-90123", 2026));
+            }
+        }
     }
 }

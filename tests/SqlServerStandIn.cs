@@ -2,14 +2,12 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // Starts stubs/SqlServer on a free port of 127.0.0.1 with a new data folder and the program's schema scripts,
-    // and points the program's connection setting at it, as the README's start command does.
+    // Starts stubs/SqlServer on 127.0.0.1 at the port that the tests' App.config names, with a new data folder and
+    // the program's schema scripts, as the README's start command does.
     sealed class SqlServerStandIn : IDisposable
     {
         readonly Process process;
@@ -18,10 +16,8 @@ namespace TelvoLio.Tests
 
         public SqlServerStandIn()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            ConnectionString = ConfigurationManager.ConnectionStrings["conn"].ConnectionString;
+            int port = int.Parse(new System.Data.SqlClient.SqlConnectionStringBuilder(ConnectionString).DataSource.Split(',')[1]);
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
             data = Path.Combine(Path.GetTempPath(), "sqlstandin-" + Guid.NewGuid().ToString("N"));
             var psi = new ProcessStartInfo("dotnet", string.Format("\"{0}\" --port {1} --data \"{2}\" --schema \"{3}\"",
@@ -29,13 +25,16 @@ namespace TelvoLio.Tests
             { UseShellExecute = false, RedirectStandardOutput = true };
             process = Process.Start(psi);
             Assert.Contains("listening", process.StandardOutput.ReadLine());
-            ConnectionString = "Data Source=127.0.0.1," + port + ";Initial Catalog=telvolio;User ID=sa;Password=standin";
+            // Mono's settings provider does not take a connection-string setting from the config file, so the
+            // program's setting gets the same value here.
             var settings = (ApplicationSettingsBase)Type.GetType("TelvoLio.Properties.Settings, TelvoLio", true).GetProperty("Default").GetValue(null);
             settings["telvolioConnectionString"] = ConnectionString;
         }
 
         public void Dispose()
         {
+            // Pooled connections would outlive this server; the next test starts a new one on the same port.
+            System.Data.SqlClient.SqlConnection.ClearAllPools();
             process.Kill();
             process.WaitForExit();
             Directory.Delete(data, true);

@@ -404,6 +404,20 @@ CREATE TABLE dbo.[Event] (
 );
 GO
 
+-- for EventEditForm (005 Core/UI): the event log it lists and edits, key event_logid
+CREATE TABLE dbo.[event_log_table] (
+    [event_logid] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [subject] nvarchar(255) NULL,
+    [description] nvarchar(255) NULL,
+    [date_needed] nvarchar(255) NULL,
+    [time_needed] nvarchar(255) NULL,
+    [record_type] nvarchar(255) NULL,
+    [federal_firearms_licensee] nvarchar(255) NULL,
+    [priority] nvarchar(255) NULL,
+    [status] nvarchar(255) NULL
+);
+GO
+
 CREATE TABLE dbo.[F4473] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [BirthDate] datetime NULL,
@@ -1591,7 +1605,9 @@ CREATE TABLE dbo.[ManModelsFirearms] (
 GO
 
 CREATE TABLE dbo.[Manufacturers] (
-    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [OnHold] bit NULL,
+    [Active] bit NULL
 );
 GO
 

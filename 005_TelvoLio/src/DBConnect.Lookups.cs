@@ -22,6 +22,18 @@ namespace TelvoLio
             return WriteKeyValue(section, settingName, settingValue);
         }
 
+        /// <summary>Runs a batch of SQL (Execute); the flag the callers pass is not known from them and is not used.</summary>
+        public bool Execute(string sql, bool flag)
+        {
+            return Execute(sql);
+        }
+
+        /// <summary>True when the connection's catalog is on the server (CheckForDatabase).</summary>
+        public bool Exists()
+        {
+            return CheckForDatabase(Catalog);
+        }
+
         /// <summary>True when the table holds no rows (or cannot be read).</summary>
         public bool DataTableEmpty(string tableName)
         {

@@ -45,5 +45,16 @@ namespace TelvoLio
         {
             throw new NotSupportedException("DBConnect.SaveManual4473: its query is not shipped");
         }
+
+        /// <summary>
+        /// Stores the disposition of a manual 4473 entry (008 Manual4473: last acquisition date, report description, run
+        /// sequence, street, street 2, city, state, zip, acquisition record, transaction number); false when not stored.
+        /// The query is not shipped and the 008 callers do not show the table it writes.
+        /// </summary>
+        public bool SaveManual4473(string lastAcquisitionDate, string reportDescription, object runSequence, object street,
+            object street2, object city, object state, object zip, object acquisitionRecordId, object transactionNumber)
+        {
+            throw new NotSupportedException("DBConnect.SaveManual4473 (10 values): its query is not shipped");
+        }
     }
 }

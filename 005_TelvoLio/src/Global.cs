@@ -46,7 +46,7 @@ namespace TelvoLio
       {
         using (DataAccess db = new DataAccess())
         {
-          return db.SETTING_TBL_GetList();
+          return db.GetSettings();
         }
       }
     }
@@ -149,6 +149,9 @@ namespace TelvoLio
     public static bool _TransferReceipt { get; set; }
 
     public static bool _FullFFL { get; set; }
+
+    /// <summary>Set when the bound book shown is the permanent one (CreationBB heads its report by it).</summary>
+    public static bool PermanentEllaVan { get; set; }
 
     public static bool _Connected { get; set; }
 

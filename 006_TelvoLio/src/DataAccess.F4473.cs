@@ -29,7 +29,7 @@ namespace TelvoLio
         {
             try
             {
-                return UpdateRecord("F4473", "id", record.id, record) > 0;
+                return UpdateModelRow("F4473", "id", record.id, record) > 0;
             }
             catch (Exception ex)
             {
@@ -47,7 +47,7 @@ namespace TelvoLio
             }
             try
             {
-                record.id = InsertRecord("F4473", "id", record);
+                record.id = InsertModelRow("F4473", "id", record);
                 return record.id > 0;
             }
             catch (Exception ex)
@@ -55,6 +55,12 @@ namespace TelvoLio
                 WriteEventLogEntry(ex.ToString(), MethodBase.GetCurrentMethod().Name, 1);
                 return false;
             }
+        }
+
+        /// <summary>The stored state of the record (read again by its id); null when it is no longer stored.</summary>
+        public F4473 RefreshF4473(F4473 record)
+        {
+            return GetF4473(record.id);
         }
 
         /// <summary>Removes the 4473 and its status row; true when the 4473 was there.</summary>
@@ -120,9 +126,9 @@ ELSE
         {
             try
             {
-                if (UpdateRecord("Status", "id", record.id, record) == 0)
+                if (UpdateModelRow("Status", "id", record.id, record) == 0)
                 {
-                    InsertRecord("Status", null, record);
+                    InsertModelRow("Status", null, record);
                 }
             }
             catch (Exception ex)
@@ -220,7 +226,7 @@ ELSE
         }
 
         /// <summary>Updates the table's row whose key column holds keyValue from the record's fields; returns the rows changed.</summary>
-        private int UpdateRecord(string table, string keyColumn, object keyValue, object record)
+        private int UpdateModelRow(string table, string keyColumn, object keyValue, object record)
         {
             using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
             {
@@ -252,7 +258,7 @@ ELSE
         /// Inserts the record's fields as a new row of the table; an identity key column (identityColumn) is left to the
         /// server and its new value returned (0 when there is none).
         /// </summary>
-        private int InsertRecord(string table, string identityColumn, object record)
+        private int InsertModelRow(string table, string identityColumn, object record)
         {
             using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
             {

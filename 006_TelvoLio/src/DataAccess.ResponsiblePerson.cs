@@ -16,11 +16,11 @@ namespace TelvoLio
             {
                 if (person.id != 0)
                 {
-                    UpdateRecord("Responsible_Person", "id", person.id, person);
+                    UpdateModelRow("Responsible_Person", "id", person.id, person);
                 }
                 else
                 {
-                    person.id = InsertRecord("Responsible_Person", "id", person);
+                    person.id = InsertModelRow("Responsible_Person", "id", person);
                 }
             }
             catch (Exception ex)

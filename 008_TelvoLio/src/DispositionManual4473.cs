@@ -9,15 +9,11 @@ using System.Windows.Forms;
 using DYMO.Label.Framework;
 using TelvoLio.Controls;
 using TelvoLio.Core;
-using TelvoLio.Core.Dispositions;
 using DevComponents.DotNetBar;
 using System.Windows.Forms.VisualStyles;
-using TelvoLio.Core.Inventory;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
-using TelvoLio.Core.Firearms;
 using App.Payments.Receipts;
-using Excel = Microsoft.Office.Interop.Excel;
 namespace TelvoLio
 {
     public partial class DispositionManual4473 : DevComponents.DotNetBar.OfficeForm

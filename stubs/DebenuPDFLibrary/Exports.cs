@@ -24,6 +24,10 @@ namespace DebenuPDFLibrary.StandIn
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)] private delegate int SPPI(int session, IntPtr a, IntPtr b, int c);
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)] private delegate int SP(int session, IntPtr a);
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)] private delegate int SPI(int session, IntPtr a, int b);
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)] private delegate int STTII(int session, [MarshalAs(UnmanagedType.LPWStr)] string a, [MarshalAs(UnmanagedType.LPWStr)] string b, int c, int d);
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)] private delegate int SIIIIIIII(int session, int a, int b, int c, int d, int e, int f, int g, int h);
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)] private delegate int SDDDD(int session, double a, double b, double c, double d);
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)] private delegate int SDDDDI(int session, double a, double b, double c, double d, int e);
 
         private static readonly object Gate = new object();
         private static Dictionary<string, Delegate> exports;
@@ -80,6 +84,10 @@ namespace DebenuPDFLibrary.StandIn
                 ["DPLSetLineWidth"] = new SD((s, width) => Call(s, x => x.SetLineWidth(width))),
                 ["DPLSetLineColor"] = new SDDD((s, r, g, b) => Call(s, x => x.SetLineColor(r, g, b))),
                 ["DPLAddStandardFont"] = new SI((s, font) => Call(s, x => x.AddStandardFont(font))),
+                ["DPLEncrypt"] = new STTII((s, owner, user, strength, permissions) => Call(s, x => x.Encrypt(owner, user, strength, permissions))),
+                ["DPLEncodePermissions"] = new SIIIIIIII((s, a, b, c, d, e, f, g, h) => Call(s, x => Session.EncodePermissions(a, b, c, d, e, f, g, h))),
+                ["DPLDrawImage"] = new SDDDD((s, left, top, width, height) => Call(s, x => x.DrawImage(left, top, width, height))),
+                ["DPLDrawBox"] = new SDDDDI((s, left, top, width, height, options) => Call(s, x => x.DrawBox(left, top, width, height, options))),
             };
         }
 

@@ -161,7 +161,10 @@ namespace DebenuPDFLibrary.StandIn
                 Document.Save(buffer, false);
                 File.WriteAllBytes(fileName, buffer.ToArray());
             }
-            PdfDocument reopened = PdfReader.Open(new MemoryStream(File.ReadAllBytes(fileName)), PdfDocumentOpenMode.Modify);
+            string password = ReopenPassword();
+            PdfDocument reopened = password == null
+                ? PdfReader.Open(new MemoryStream(File.ReadAllBytes(fileName)), PdfDocumentOpenMode.Modify)
+                : PdfReader.Open(new MemoryStream(File.ReadAllBytes(fileName)), password, PdfDocumentOpenMode.Modify);
             documents[selectedDocument] = reopened;
             return 1;
         }

@@ -187,8 +187,14 @@ namespace DevComponents.DotNetBar.Controls
         public TextBoxX()
         {
             Border = new ElementStyle();
-            ButtonCustom = new InputButtonSettings(this, (s, e) => ButtonCustomClick?.Invoke(s, e));
+            ButtonCustom = new InputButtonSettings(this, (s, e) => OnButtonCustomClick(e));
             ButtonCustom2 = new InputButtonSettings(this, (s, e) => ButtonCustom2Click?.Invoke(s, e));
+        }
+
+        /// <summary>Raises ButtonCustomClick when the custom button is clicked.</summary>
+        protected virtual void OnButtonCustomClick(EventArgs e)
+        {
+            ButtonCustomClick?.Invoke(this, e);
         }
 
         public ElementStyle Border { get; }

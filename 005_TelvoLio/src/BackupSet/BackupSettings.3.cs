@@ -190,12 +190,12 @@ namespace TelvoLio.BackupSet
 		{
 			try
 			{
-				TelvoLio.Models.Setting_Model model = dataAccess.GetModel<TelvoLio.Models.Setting_Model>("BackupService");
+				TelvoLio.Models.Setting_Model model = dataAccess.GetSetting("BackupService");
 				switchButtonBackupService.Value = Convert.ToBoolean(model.Value);
 			}
 			catch
 			{
-				dataAccess.SetModel("BackupService", "false");
+				dataAccess.UpdateSetting("BackupService", "false");
 				switchButtonBackupService.Value = false;
 			}
 		}

@@ -138,11 +138,11 @@ namespace TelvoLio.Consignment
 							// argument.
 							if (DBNull.Value.Equals(item["consignmentDateTime"]))
 							{
-								dbConnection.ConsignmentDateImageId((int)item["consignmentIDD"], (DateTime)item["consignmentCreateDate"], (string)item["consignmentState"]);
+								dbConnection.Insert_FirearmConsignment((int)item["consignmentIDD"], (DateTime)item["consignmentCreateDate"], (string)item["consignmentState"]);
 							}
 							else
 							{
-								dbConnection.ConsignmentDateImageId((int)item["consignmentIDD"], (DateTime)item["consignmentCreateDate"], (string)item["consignmentState"], (DateTime)item["consignmentDateTime"]);
+								dbConnection.Insert_FirearmConsignment((int)item["consignmentIDD"], (DateTime)item["consignmentCreateDate"], (string)item["consignmentState"], (DateTime)item["consignmentDateTime"]);
 							}
 						}
 						catch

@@ -1,4 +1,5 @@
 using System;
+using TelvoLio.ATF;
 using System.ComponentModel;
 using System.Data;
 using DBConnect = TelvoLio.Dapper.DBConnect;

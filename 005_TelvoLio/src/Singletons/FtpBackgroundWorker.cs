@@ -1,3 +1,4 @@
+using TelvoLio.FTP;
 using System;
 using System.ComponentModel;
 using System.Threading;

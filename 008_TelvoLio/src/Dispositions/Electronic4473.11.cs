@@ -3,7 +3,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Layout;
 using TelvoLio.Core;
-using TelvoLio.Dapper;
 using TelvoLio.Models;
 using TelvoLio.NFA;
 using TelvoLio.QBDispose;

@@ -3,7 +3,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
 using TelvoLio.Controls;
-using TelvoLio.Forms;
 using TelvoLio.Models;
 using TelvoLio.Utility;
 using System;

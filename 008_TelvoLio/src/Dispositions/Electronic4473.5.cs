@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using App.Payments.Receipts;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Dapper;
 using TelvoLio.Models;
 using TelvoLio.Utility;
 

@@ -2,12 +2,9 @@ using App.Payments.Receipts;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using TelvoLio.Core;
-using TelvoLio.General;
 using TelvoLio.Models;
 using TelvoLio.Utility;
 using Microsoft.Reporting.WinForms;
-using SuperGridCheck = TelvoLio.Classes.SuperGridCheckBoxControl;
-using SuperGridComboBox = TelvoLio.Classes.SuperGridComboBoxControl;
 using System;
 using System.Windows.Forms;
 

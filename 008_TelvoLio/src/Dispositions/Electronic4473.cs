@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
-using TelvoLio.Class;
 using TelvoLio.Classes;
 using TelvoLio.Models;
 using TelvoLio.Utility;

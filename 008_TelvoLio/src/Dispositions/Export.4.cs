@@ -1,10 +1,8 @@
 using App.Payments.Receipts;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Core;
-using TelvoLio.Etc;
 using TelvoLio.Models;
 using TelvoLio.Utility;
-using TelvoLio.UtilityViews;
 using System;
 using System.Text;
 

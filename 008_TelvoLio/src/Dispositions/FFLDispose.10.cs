@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
-using TelvoLio.Anet;
 using TelvoLio.Controls;
 using TelvoLio.Core;
-using TelvoLio.Dapper;
 using TelvoLio.Models;
 using System;
 using System.Data;

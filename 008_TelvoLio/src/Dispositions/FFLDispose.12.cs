@@ -1,16 +1,9 @@
 using Dapper;
 using DevComponents.DotNetBar;
-using TelvoLio.AppRecordExport;
-using TelvoLio.Browse;
-using TelvoLio.BulkEntry;
 using TelvoLio.Core;
-using TelvoLio.Entry;
-using TelvoLio.Linking;
 using TelvoLio.NFA;
-using TelvoLio.Print;
 using TelvoLio.QuickBooks;
 using TelvoLio.Reports;
-using TelvoLio.UpdateDisposition;
 using TelvoLio.Utility;
 using Microsoft.Reporting.WinForms;
 using System;

@@ -10,7 +10,6 @@ using TelvoLio.QuickBooks;
 using TelvoLio.Utility;
 using DevComponents.DotNetBar;
 using TelvoLio.Core;
-using TelvoLio.Dapper;
 using DevComponents.DotNetBar.Layout;
 using System.Drawing.Printing;
 

@@ -4,7 +4,6 @@ using TelvoLio.Utility;
 using DevComponents.DotNetBar;
 using TelvoLio.Core;
 using System.Windows.Forms;
-using TelvoLio.Dapper;
 using TelvoLio.QuickBooks;
 
 namespace TelvoLio.Dispositions

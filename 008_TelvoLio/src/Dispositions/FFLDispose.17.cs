@@ -23,7 +23,7 @@ namespace TelvoLio.Dispositions
             string[] parts = EIN.Split(separator);
 
             string query = "SELECT DlrCustID,DlrCount FROM FFLParent WHERE SUBSTRING(DlrCustID, 1, 3)=@Param;";
-            DataTable dtParent = DBConnect.GetCamsParamFromQuery(dbConnection, query, ConstantResolver.GetValue(26576), ConstantResolver.GetValue(26580), parts[ConstantResolver.GetValue(26584)], parts[ConstantResolver.GetValue(26588)], parts[ConstantResolver.GetValue(26592)], ConstantResolver.GetValue(26596) != 0);
+            DataTable dtParent = DBConnect.GetParentValuesByDates(dbConnection, query, ConstantResolver.GetValue(26576), ConstantResolver.GetValue(26580), parts[ConstantResolver.GetValue(26584)], parts[ConstantResolver.GetValue(26588)], parts[ConstantResolver.GetValue(26592)], ConstantResolver.GetValue(26596) != 0);
 
             // These columns are not returned by the query, so they are added here before any row
             // values are assigned to them.
@@ -73,7 +73,7 @@ namespace TelvoLio.Dispositions
             parts = dealerInfo.Split(delimArray);
             // The same parent query text is run again, this time with values split from the dealer
             // settings row instead of from the entered tax ID.
-            DataTable dtDealer = DBConnect.GetCamsParamFromQuery(dbConnection, query, ConstantResolver.GetValue(26660), ConstantResolver.GetValue(26664), parts[ConstantResolver.GetValue(26668)], parts[ConstantResolver.GetValue(26672)], parts[ConstantResolver.GetValue(26676)], ConstantResolver.GetValue(26680) != 0);
+            DataTable dtDealer = DBConnect.GetParentValuesByDates(dbConnection, query, ConstantResolver.GetValue(26660), ConstantResolver.GetValue(26664), parts[ConstantResolver.GetValue(26668)], parts[ConstantResolver.GetValue(26672)], parts[ConstantResolver.GetValue(26676)], ConstantResolver.GetValue(26680) != 0);
             DataColumn colDealerFFL = dtDealer.Columns.Add(DefaultValues.GetString(17638), typeof(string));
             dtDealer.Columns.Add(DefaultValues.GetString(18220), typeof(string));
             dtDealer.Rows[ConstantResolver.GetValue(26684)][DefaultValues.GetString(17638)] = Convert.ToString(ConstantProvider.GetTable().Rows[ConstantResolver.GetValue(26688)][DefaultValues.GetString(17638)]);

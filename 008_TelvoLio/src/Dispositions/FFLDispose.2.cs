@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using App.Payments.Receipts;
 using TelvoLio.Core;
-using TelvoLio.Data;
 
 namespace TelvoLio.Dispositions
 {

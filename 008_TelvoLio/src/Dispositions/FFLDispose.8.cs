@@ -3,17 +3,12 @@ using DevComponents.DotNetBar;
 using TelvoLio.Controls;
 using System.Data.SqlClient;
 using System.Data;
-using Excel = Microsoft.Office.Interop.Excel;
 using TelvoLio.Utility;
-using TelvoLio.Sales;
 using AuthorizeNet;
 using TelvoLio.NFA;
 using Dapper;
-using TelvoLio.CustomerForm;
-using TelvoLio.NICS;
 using App.Payments.Receipts;
 using RowCounter = App.Payments.Receipts.RowCounter;
-using MetaModel = TelvoLio.Core.MetaModel;
 using AlertFactory = global::App.Payments.Receipts.AlertFactory;
 using TextSetter = global::App.Payments.Receipts.TextSetter;
 

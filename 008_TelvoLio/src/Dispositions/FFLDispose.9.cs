@@ -3,12 +3,9 @@ using System;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
-using TelvoLioMethods;
-using TelvoLio.Forms;
 using TelvoLio.Controls;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using TelvoLio.Methods;
 using App.Payments.Receipts;
 
 namespace TelvoLio.Dispositions

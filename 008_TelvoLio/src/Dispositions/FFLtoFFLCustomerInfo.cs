@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using TelvoLio.Utility;
-using TelvoLio.Main;
 
 namespace TelvoLio.Dispositions
 {

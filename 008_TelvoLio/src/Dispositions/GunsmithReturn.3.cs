@@ -6,8 +6,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;
 using TelvoLio.Core;
-using TelvoLio.Dapper.Models;
-using TelvoLio.Helpers;
 using TelvoLio.NFA;
 using App.Payments.Receipts;
 

@@ -3,13 +3,8 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
 using TelvoLio.ATF;
 using TelvoLio.Core;
-using TelvoLio.Forms;
-using TelvoLio.Forms.MasterLists;
-using TelvoLio.NFA.Forms;
-using TelvoLio.PDF;
 using TelvoLio.Properties;
 using TelvoLio.Scrap;
-using TelvoLio.Utilities;
 using System;
 using System.Data;
 using System.Diagnostics;
@@ -41,7 +36,7 @@ namespace TelvoLio.Dispositions
                 bool replaced = false;
                 // Every later field is read from row 0 of this result, so the query must return at
                 // least one row.
-                firearmTable2 = database.Select(str2, num, -1, "", "", "", false);
+                firearmTable2 = database.RunProcedure(str2, num, -1, "", "", "", false);
                 string strFirearmSerialNumber = Resources.trySerialNumber;
                 DataTable dtDispositions = firearmTable2;
                 DateTime dispositionDate = dateInput.Value;
@@ -70,7 +65,7 @@ namespace TelvoLio.Dispositions
                         dBConnect.DispositionTransaction(dispositionDate.ToShortDateString(), firearmTable2.Rows[0]["Account_FFL_HolderID"].ToString(), firearmTable2.Rows[0]["Account_FFL_CustomerID"].ToString(), firearmTable2.Rows[0]["FFL_TypeID"].ToString(), firearmTable2.Rows[0]["INVEN_ID"].ToString(), firearmTable2.Rows[0]["CurrentBookID"].ToString(), firearmTable2.Rows[0]["Model"].ToString(), firearmID, currentUserId);
                         // The replacement path records a sale with the new serial number. The
                         // scrap-only path below passes Resources.strSCRAP and an empty serial.
-                        database.RunSelectQuery(strQuery27, num, -1, Resources.typeTRANSFERRED, Resources.typeSALE, newSerialNumber);
+                        database.RunProcedure(strQuery27, num, -1, Resources.typeTRANSFERRED, Resources.typeSALE, newSerialNumber);
                         string format = Resources.strTanfBookComplete;
                         // The order must match the placeholders in Resources.strTanfBookComplete:
                         // {0} old serial, {1} line break, {2} new serial, {3} holder ID.
@@ -85,7 +80,7 @@ namespace TelvoLio.Dispositions
                     }
                     else
                     {
-                        database.RunSelectQuery(strQuery27, num, -1, Resources.typeTRANSFERRED, Resources.strSCRAP, "");
+                        database.RunProcedure(strQuery27, num, -1, Resources.typeTRANSFERRED, Resources.strSCRAP, "");
                         // {0} is the scrapped serial and {1} is a line break.
                         str = string.Format(Resources.strScrapComplete, firearmTable2.Rows[0]["SerialNumber"].ToString(), Environment.NewLine);
                     }

@@ -1,7 +1,6 @@
 using App.Payments.Receipts;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Controls;
-using TelvoLio.DAL;
 using TelvoLio.Models;
 using TelvoLio.QBDispose;
 using System;

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using TelvoLio.QuickBooks;
-using TelvoLio.Sales;
-using TelvoLio.TransactionEntry;
 using TelvoLio.Utility;
 using System.Linq;
 using TelvoLio.Strings;
-using TelvoLio.Dispositions.Controls;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TelvoLio.Dispositions
 {

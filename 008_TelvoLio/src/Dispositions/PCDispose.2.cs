@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using TelvoLio.Utility;
-using TelvoLio.Dapper;
 using TelvoLio.Controls;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Data;
 using TelvoLio.Core;
 
 namespace TelvoLio.Scrap

@@ -10,7 +10,7 @@ namespace TelvoLio.QBControls
 	/// <summary>
 	/// QuickBooks Combo Box (Text or List)
 	/// </summary>
-	public class QBComboBox : DevComponents.DotNetBar.Controls.ComboBoxEx 
+	public partial class QBComboBox : DevComponents.DotNetBar.Controls.ComboBoxEx 
 	{
 		/// <summary>
 		/// This table is replaced on every SetComboData call. Callers holding an older reference

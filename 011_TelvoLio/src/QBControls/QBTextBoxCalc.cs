@@ -104,7 +104,7 @@ namespace TelvoLio.QBControls
                     // removed in a pass; it is never reset.
                     theNumber = theNumber + 1;
 
-                    NotifyPopup.Notify("Placed Inventory", theNumber, 3000, 16, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
+                    Alert.Create("Placed Inventory", theNumber, 3000, 16, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
 
                     return;
                 }

@@ -119,15 +119,15 @@ namespace TelvoLio
 								// When the database is reachable, the number is rebuilt from the
 								// most recently updated matching record. Any failure is swallowed
 								// and leaves FFLNumber as it was.
-								if (Core.IsDatabaseAvailable())
+								if (new DBConnect().TestConnection())
 								{
 									var FFLNo = FFLNumber.Split("-".ToCharArray());
 									try
 									{
-										using (var conn = Core.OpenConnection("Default"))
+										using (var conn = new DBConnect("Default"))
 										{
 											var sql = "select FFLNumber from FirearmsDispositionRecord where replace(FFLnumber, '-','') = left(@pFFLNo,15) order by updateon desc";
-											var dt = conn.GetTable(sql, 0, 0, FFLNo[0], FFLNo[1], FFLNo[2], false);
+											var dt = conn.Select(sql, 0, 0, FFLNo[0], FFLNo[1], FFLNo[2], false);
 
 											FFLNumber = dt.Rows[0]["Region"].ToString() + "-" + dt.Rows[0]["District"].ToString() + "-" + dt.Rows[0]["County"].ToString() + "-" + dt.Rows[0]["LicenseType"].ToString() + "-" + dt.Rows[0]["Expiration"].ToString() + "-" + dt.Rows[0]["Sequence"].ToString();
 										}
@@ -170,9 +170,9 @@ namespace TelvoLio
 					// The extended expiration is used only when the printed expiration has already
 					// passed. "N/A" was mapped to empty above, so it falls back to the printed
 					// date.
-					if (pExpDate.ToDate() < Core.GetDate())
+					if (pExpDate.ToDate() < DateTime.Today)
 					{
-						ExpDate = !Library.isEmpty(pExtDate) ? pExtDate.ToDate() : pExpDate.ToDate();
+						ExpDate = !Utility.Validate.isEmpty(pExtDate) ? pExtDate.ToDate() : pExpDate.ToDate();
 					}
 					else
 					{
@@ -198,11 +198,11 @@ namespace TelvoLio
 
 						// An empty printer name means no default printer is set, so an alert is
 						// shown instead of printing.
-						if (Library.isEmpty(printSettings.PrinterName))
+						if (Utility.Validate.isEmpty(printSettings.PrinterName))
 						{
 							// The ID is incremented so each alert gets a distinct ID.
 							alertId = alertId + 1;
-							Core.CreateAlert($"A print document could not be sent to your printer ({printSettings.PrinterName}), Please check!", alertId, 10, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
+							Alert.CreateDesktopAlert($"A print document could not be sent to your printer ({printSettings.PrinterName}), Please check!", alertId, 10, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
 						}
 						else
 						{
@@ -213,7 +213,7 @@ namespace TelvoLio
 							catch
 							{
 								alertId = alertId + 1;
-								Core.CreateAlert($"A print document could not be sent to your printer ({printSettings.PrinterName}), Please check!", alertId, 10, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
+								Alert.CreateDesktopAlert($"A print document could not be sent to your printer ({printSettings.PrinterName}), Please check!", alertId, 10, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
 							}
 						}
 
@@ -236,7 +236,7 @@ namespace TelvoLio
 			for (int i = 0; i < splitMessageArr.Length; i += 2)
 			{
 				var field = splitMessageArr[i];
-				if (!Library.isEmpty(field))
+				if (!Utility.Validate.isEmpty(field))
 					switch (field)
 					{
 						// Title cells are normalised to end in exactly one colon, e.g. "NAME"

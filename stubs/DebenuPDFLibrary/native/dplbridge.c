@@ -64,7 +64,11 @@ static int stand_in_handle;  /* its address is the module handle of the stand-in
     X(DPLSetOrigin, int, (int s, int origin), (s, origin)) \
     X(DPLSetLineWidth, int, (int s, double width), (s, width)) \
     X(DPLSetLineColor, int, (int s, double r, double g, double b), (s, r, g, b)) \
-    X(DPLAddStandardFont, int, (int s, int font), (s, font))
+    X(DPLAddStandardFont, int, (int s, int font), (s, font)) \
+    X(DPLEncrypt, int, (int s, void *owner, void *user, int strength, int permissions), (s, owner, user, strength, permissions)) \
+    X(DPLEncodePermissions, int, (int s, int a, int b, int c, int d, int e, int f, int g, int h), (s, a, b, c, d, e, f, g, h)) \
+    X(DPLDrawImage, int, (int s, double l, double t, double w, double h), (s, l, t, w, h)) \
+    X(DPLDrawBox, int, (int s, double l, double t, double w, double h, int options), (s, l, t, w, h, options))
 
 #define DECLARE(name, ret, params, args) \
     static ret (*target_##name) params; \

@@ -35,7 +35,7 @@ namespace TelvoLio.Core.UI
             else
                 databaseConnection.SaveSetting(StringResources.GetString(313359), StringResources.GetString(110824));
 
-            reportBuilder.Initialize();
+            reportBuilder.StartWork();
 
             // The MDI client area is found by comparing type names as strings. Any control whose
             // type name matches is cast, and a failed cast is swallowed, so the loop never throws

@@ -75,7 +75,7 @@ namespace TelvoLio.Core.UI
             }
             try
             {
-                var localVersion = Convert.ToInt32(dataAccess.GetAppParameterValue(StringResources.GetString(333310),
+                var localVersion = Convert.ToInt32(dataAccess.GetSetting(StringResources.GetString(333310),
                     StringResources.GetString(5634), IntConstants.GetFlag(93408) != 0));
                 var remoteVersion = Convert.ToInt32(errorReporter.GetParameter(StringResources.GetString(333310)));
 

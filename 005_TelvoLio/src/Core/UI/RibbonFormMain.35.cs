@@ -227,14 +227,14 @@ namespace TelvoLio.Core.UI
         {
             isBusy = true;
             colorPicker.Tag = colorPicker.SelectedColor;
-            dataAccess.SaveData(Environment.MachineName, "TabletColorTable", Convert.ToString(colorPicker.Tag));
+            dataAccess.UpdateMachineSetting(Environment.MachineName, "TabletColorTable", Convert.ToString(colorPicker.Tag));
         }
 
         private void ResetThemeColor(object sender, EventArgs e)
         {
             try
             {
-                dataAccess.SaveData(Environment.MachineName, "TabletColorTable", string.Empty);
+                dataAccess.UpdateMachineSetting(Environment.MachineName, "TabletColorTable", string.Empty);
 
                 try
                 {

@@ -195,7 +195,7 @@ namespace TelvoLio.Core.UI
             isPrinting = false;
             // The flag is stored per user as text so RefreshStatus can read it back on the next
             // start.
-            dataAccess.SetGlobalProperty(Common.UserId, "UpdMessages", ShowDetailedStatus.ToString());
+            dataAccess.UpdateUserSetting(Common.UserId, "UpdMessages", ShowDetailedStatus.ToString());
             DevComponents.DotNetBar.ButtonItem btn = ModeItem;
             System.Drawing.Bitmap image;
             if (!ShowDetailedStatus)

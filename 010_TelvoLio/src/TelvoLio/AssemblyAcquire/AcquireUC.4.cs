@@ -1,9 +1,6 @@
 using DataAccess;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Comparison;
 using TelvoLio.Core;
-using TelvoLio.Dapper.SQLite;
-using TelvoLio.Dapper.SQLite.DAO;
 using TelvoLio.NFA;
 using TelvoLio.Utility;
 using TelvoLio.Vendors;

@@ -1,4 +1,3 @@
-using TelvoLio.Constants;
 using System;
 using System.Data;
 using System.Linq;
@@ -6,8 +5,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.ManControls;
-using TelvoLio.Menus;
-using TelvoLio.Utility.Common;
 using DataAccess;
 
 namespace TelvoLio.AssemblyDispose

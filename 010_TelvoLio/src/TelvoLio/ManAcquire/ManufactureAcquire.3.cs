@@ -1,10 +1,8 @@
 using DataAccess;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Base;
 using TelvoLio.Controls;
 using TelvoLio.ManControls;
-using TelvoLio.ManModel;
 using TelvoLio.NFA;
 using TelvoLio.Utility;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Dapper;
 using TelvoLio.Core;
 using TelvoLio.Utility;
 using DataAccess;

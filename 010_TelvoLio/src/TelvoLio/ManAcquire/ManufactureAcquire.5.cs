@@ -3,7 +3,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using TelvoLio.Dapper;
 using TelvoLio.Utility;
 using DevComponents.DotNetBar;
 using System.Data.OleDb;

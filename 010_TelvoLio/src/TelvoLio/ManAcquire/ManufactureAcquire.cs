@@ -12,7 +12,6 @@ using DevComponents.Editors.DateTimeAdv;
 using TelvoLio.ManControls;
 using GenericParsing;
 using TelvoLio.Controls;
-using TelvoLio.Utilities;
 using TelvoLio.NFA;
 using DataAccess;
 using ResourceStrings = DataAccess.ResourceStrings;

@@ -12,11 +12,11 @@ namespace TelvoLio.ManControls
         /// <summary>The restored-database value the opening window was given.</summary>
         public static string Restored { get; set; } = string.Empty;
 
-        /// <summary>True when the DYMO label printer is used.</summary>
-        public static bool dymo { get; set; }
+        /// <summary>True when the DYMO label printer is used (kept in Global._DYMO).</summary>
+        public static bool dymo { get { return Global._DYMO; } set { Global._DYMO = value; } }
 
-        /// <summary>The machine id the opening window was given.</summary>
-        public static string machineID { get; set; } = string.Empty;
+        /// <summary>The machine id the opening window was given (kept in Global._machine_id).</summary>
+        public static string machineID { get { return Global._machine_id; } set { Global._machine_id = value; } }
 
         /// <summary>Shows the extra (trace/collapse) tools of the reports; off unless set.</summary>
         public static bool SuperAccess { get; set; }

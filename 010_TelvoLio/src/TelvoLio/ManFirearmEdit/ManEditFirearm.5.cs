@@ -8,6 +8,8 @@ using System.Windows.Forms;
 
 namespace TelvoLio.ManFirearmEdit
 {
+    using Resources = TelvoLio.ManFirearmEdit.Properties.Resources;
+
     public partial class ManEditFirearm : OfficeForm
     {
         #region ButtonClicks

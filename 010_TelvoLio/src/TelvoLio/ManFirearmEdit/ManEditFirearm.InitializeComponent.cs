@@ -524,7 +524,6 @@ namespace TelvoLio.ManFirearmEdit
             this.NotesBox.Enter += new global::System.EventHandler(this.ClearTextBoxOnFocus);
             this.DescriptionBox.Enter += new global::System.EventHandler(this.ClearTextBoxOnFocus);
             this.StockNumberBox.Enter += new global::System.EventHandler(this.ClearTextBoxOnFocus);
-            this.FirearmGrid.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.HandleGridMouseDown);
             this.AddRadio.CheckedChanged += new global::System.EventHandler(this.HandleAddChecked);
             this.ViewRadio.CheckedChanged += new global::System.EventHandler(this.HandleViewChecked);
             this.DeleteRadio.CheckedChanged += new global::System.EventHandler(this.HandleEditChecked);

@@ -38,6 +38,9 @@ namespace TelvoLio.ManInventory
 
         #region variables
         private System.Drawing.StringFormat stringFormat;
+        // The constructor's arguments: whether the DYMO label printer is used, and the machine to query.
+        private bool useDymo;
+        private string machineID;
 
         private int pageNumber;
         private int columnWidthTotal;
@@ -104,7 +107,7 @@ namespace TelvoLio.ManInventory
                 }
             }
 
-            f.ChangeURL("interhelp.htm");
+            f.ShowHelpTopic("interhelp.htm");
             f.BringToFront();
             f.Show();
             f.Activate();
@@ -164,12 +167,12 @@ namespace TelvoLio.ManInventory
                 // matching.
                 if (FindAndAddItem(searchTextBox.Text.Trim()))
                 {
-                    if (playSounds)
+                    if (Global._Sound)
                     {
                         new SoundPlayer(Properties.Resources.ItemFound).Play();
                     }
                 }
-                else if (playSounds)
+                else if (Global._Sound)
                 {
                     new SoundPlayer(Properties.Resources.ItemNotFound).Play();
                 }

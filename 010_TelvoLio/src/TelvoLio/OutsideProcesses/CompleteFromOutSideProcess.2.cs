@@ -81,7 +81,7 @@ namespace TelvoLio.OutsideProcesses
 
 		void SetAllRowsChecked(bool isChecked)
 		{
-			IEnumerator chrCellEnumerator = gridView.Rows.GetEnumerator();
+			IEnumerator chrCellEnumerator = ((IEnumerable)gridView.Rows).GetEnumerator();
 			// The finally block disposes the enumerator even if setting a cell throws.
 			try
 			{

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using TelvoLio.Database;
-using TelvoLio.LookUpOptions;
-using TelvoLio.ProductionCode;
 
 namespace TelvoLio.OutsideProcesses
 {

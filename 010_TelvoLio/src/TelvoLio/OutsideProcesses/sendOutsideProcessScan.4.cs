@@ -2,16 +2,13 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 using TelvoLio.Core;
 using TelvoLio.Utility;
 using TelvoLio.Utility.Enums;
-using TelvoLio.Dapper;
 using DevComponents.DotNetBar;
 using TelvoLio.ManControls;
 using TelvoLio.Notifications;
 using DevComponents.DotNetBar.SuperGrid;
-using TelvoLio.Loading;
 using DataAccess;
 
 namespace TelvoLio.OutsideProcesses

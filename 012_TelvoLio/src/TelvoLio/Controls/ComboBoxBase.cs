@@ -15,7 +15,7 @@ using Singletons;
 
 namespace TelvoLio.Controls
 {
-    public class ComboBoxBase : ComboBoxEx
+    public partial class ComboBoxBase : ComboBoxEx
     {
         public DataTable ComboDataDT = null;
 
@@ -141,7 +141,7 @@ namespace TelvoLio.Controls
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            if (!base.DesignMode)
+            if (!base.DesignMode && LoadOnCreate)
             {
                 SetComboData();
             }

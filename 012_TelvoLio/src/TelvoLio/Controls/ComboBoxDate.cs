@@ -11,7 +11,7 @@ namespace TelvoLio.Controls
     /// tracks the day count of the chosen month. Call SetComboData after ComboType, Days or
     /// FutureYear change; the list is never rebuilt on its own.
     /// </summary>
-    public class ComboBoxDate : ComboBoxEx
+    public partial class ComboBoxDate : ComboBoxEx
     {
         #region Fields
 

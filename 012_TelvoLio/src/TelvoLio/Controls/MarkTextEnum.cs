@@ -40,6 +40,8 @@ namespace TelvoLio.Controls
         EIN,
         [Description("Date mask, 07/09/1978")]
         Date,
+        [Description("Show mask - the box's mark can be clicked to check the entry")]
+        Check,
         [Description("Regular text box, no mask (the name other windows use for Normal)")]
         None = Normal,
         [Description("Show mask - required numbers only (the name other windows use for Numbers_Only)")]

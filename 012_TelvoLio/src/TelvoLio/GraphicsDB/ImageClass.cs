@@ -12,7 +12,7 @@ namespace TelvoLio.GraphicsDB
     /// Wraps image storage for firearm records: picks files, resizes them, and reads, lists or
     /// deletes rows through one DBConnect opened in the constructor.
     /// </summary>
-    public class ImageClass : IDisposable
+    public partial class ImageClass : IDisposable
     {
 		private bool disposed = false;
 		private string dbCat;

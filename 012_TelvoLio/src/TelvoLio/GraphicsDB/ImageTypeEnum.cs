@@ -25,6 +25,18 @@ namespace TelvoLio.GraphicsDB
         /// <summary>
         /// Logo type, used by forms
         /// </summary>
-        Logo
+        Logo,
+        /// <summary>
+        /// A photo of a firearm (the scrap dialog's pictures); stored as a Normal image.
+        /// </summary>
+        Picture,
+        /// <summary>
+        /// A small picture, such as the FFL image of the options.
+        /// </summary>
+        Small,
+        /// <summary>
+        /// A picture kept as PNG, such as the company image of the transfer receipt.
+        /// </summary>
+        Png
     }
 }

@@ -5,6 +5,7 @@ using OfficeOpenXml;
 using OfficeOpenXml.Table;
 using Singletons;
 using System;
+using TelvoLio.WebHelp;
 using System.ComponentModel;
 using System.Data;
 using System.IO;

@@ -78,7 +78,7 @@ namespace TelvoLio.Tools
                     // Clears the cancellation reason and sent date and marks SENT as 'N' for every
                     // row with this RV_SERNUM, so the record is submitted again. Only the first
                     // value is bound to the single '?' parameter.
-                    conn.ExecuteWithoutTransaction("UPDATE RETURNLOG SET REASON_FF = '' ,DATESENT = '' , SENT = 'N' WHERE RV_SERNUM = ? ", serial, 0, "", "", "", "");
+                    conn.DoQuery("UPDATE RETURNLOG SET REASON_FF = '' ,DATESENT = '' , SENT = 'N' WHERE RV_SERNUM = ? ", serial, 0, "", "", "", "");
                     // Counts the records reopened while this form is open and is passed to each
                     // alert.
                     amt += 1;

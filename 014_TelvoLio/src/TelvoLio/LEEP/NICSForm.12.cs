@@ -34,7 +34,7 @@ namespace TelvoLio.LEEP
                     currentForm.NICSTransactionNumber = resp.ntn;
                     // The form is saved before the new number is judged, so whatever was entered
                     // is kept even when the method then reports a failed check.
-                    var saved = dataAccess.SaveF4473ToDatabase(currentForm);
+                    var saved = dataAccess.SaveF4473(currentForm);
                     if (string.IsNullOrEmpty(resp.ntn) || resp.ntn.Substring(resp.ntn.Length - ResourceBlob.ReadInt32(31648)) == "1111111111")
                         return ResourceBlob.ReadInt32(31652) != 0;
                 }
@@ -113,7 +113,7 @@ namespace TelvoLio.LEEP
 
             // Every path reaches this save except the two cancel returns above. That includes
             // online mode, where no signature is captured here.
-            _ = dataAccess.SaveF4473ToDatabase(currentForm);
+            _ = dataAccess.SaveF4473(currentForm);
             return ResourceBlob.ReadInt32(31808) != 0;
         }
 

@@ -104,7 +104,7 @@ namespace TelvoLio.LEEP
         {
             // The status grid is filled first, so the detail grid below can read a current row.
             LoadStatuses();
-            string statusSettings = dataAccess.Setting_Select(Environment.MachineName, StringTable.Get(38526));
+            string statusSettings = dataAccess.GetMachineSetting(Environment.MachineName, StringTable.Get(38526));
             // The blink flag and the refresh timer start only when a setting is stored for this
             // machine. Convert.ToBoolean throws on any text other than a boolean.
             if (!string.IsNullOrEmpty(statusSettings))

@@ -92,7 +92,7 @@ namespace TelvoLio.LEEP
         {
             // Grids are filled before the timers start so the first tick works on loaded data.
             RefreshGrids();
-            string path = dataAccess.GetCurrentUserRegistry(CurrentUser.GetUserId(), StringTable.Get(38526));
+            string path = dataAccess.GetUserSetting(CurrentUser.GetUserId(), StringTable.Get(38526));
 
             if (!string.IsNullOrEmpty(path))
             {

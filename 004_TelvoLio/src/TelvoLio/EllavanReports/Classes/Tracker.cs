@@ -204,7 +204,7 @@ public class Tracker : IDisposable
                         , "", "", false);
 
                     // Rows[0] expects at least one matching record; an empty result throws here.
-                    string trust_serial = Trust.Decrypt(found_table.Rows[0]["Serial_Number"].ToString());
+                    string trust_serial = TelvoLio.Utility.Encryption.Decrypt(found_table.Rows[0]["Serial_Number"].ToString());
 
                     // If decryption gives nothing, the stored value is used as is.
                     if (string.IsNullOrEmpty(trust_serial))

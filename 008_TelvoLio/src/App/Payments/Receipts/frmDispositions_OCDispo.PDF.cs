@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DebenuPDFLibraryDLL1011;
 using TelvoLio.Models;
 using System.Globalization;
-using TelvoLio.ClassLibrary;
 
 namespace App.Payments.Receipts
 {

@@ -145,7 +145,7 @@ namespace TelvoLio.Dashboad.FFLSearch
 
             // The column key read here is the same one bound to colZip, so the stored code fills
             // the target box and the first search can run with no typing.
-            DataTable searchTable = TelvoLioLocalData.GetData();
+            DataTable searchTable = DBCommon.GetAppConfig();
 
             if (searchTable.Rows.Count > ResourceReader.ReadInt32(54948))
             {
@@ -157,7 +157,7 @@ namespace TelvoLio.Dashboad.FFLSearch
 
         private void LEOSearchForm_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            SuperGridHelper.HelpMsgBox(this);
+            HelpLauncher.Show(this);
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace TelvoLio.Dashboad.FFLSearch
                 // Each alert gets a new id, so consecutive alerts do not reuse one another's id.
                 alertId += ResourceReader.ReadInt32(55080);
 
-                new AlertForm(StringTable.ReadInternedString(155627), alertId, ResourceReader.ReadInt32(55084), ResourceReader.ReadInt32(55088), (eDesktopAlertColor)ResourceReader.ReadInt32(55092), (eAlertPosition)ResourceReader.ReadInt32(55096)).Show();
+                new Alert(StringTable.ReadInternedString(155627), alertId, ResourceReader.ReadInt32(55084), ResourceReader.ReadInt32(55088), (eDesktopAlertColor)ResourceReader.ReadInt32(55092), (eAlertPosition)ResourceReader.ReadInt32(55096)).Show();
             }
             catch
             {
@@ -379,7 +379,7 @@ namespace TelvoLio.Dashboad.FFLSearch
                     }
                     alertId += ResourceReader.ReadInt32(55132);
 
-                    new AlertForm(StringTable.ReadInternedString(158623), alertId, ResourceReader.ReadInt32(55136), ResourceReader.ReadInt32(55140), (eDesktopAlertColor)ResourceReader.ReadInt32(55144), (eAlertPosition)ResourceReader.ReadInt32(55148)).Show();
+                    new Alert(StringTable.ReadInternedString(158623), alertId, ResourceReader.ReadInt32(55136), ResourceReader.ReadInt32(55140), (eDesktopAlertColor)ResourceReader.ReadInt32(55144), (eAlertPosition)ResourceReader.ReadInt32(55148)).Show();
 
                     return;
                 }

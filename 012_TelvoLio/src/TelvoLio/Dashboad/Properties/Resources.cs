@@ -32,6 +32,7 @@ namespace TelvoLio.Dashboad.Properties
             catch (global::System.Resources.MissingManifestResourceException) { return null; }
         }
 
+        internal static global::System.Drawing.Bitmap marker => (global::System.Drawing.Bitmap)Get("marker");
         internal static global::System.Drawing.Bitmap recon_btn => (global::System.Drawing.Bitmap)Get("recon_btn");
         internal static global::System.Drawing.Bitmap recon_btn_hover => (global::System.Drawing.Bitmap)Get("recon_btn_hover");
     }

@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+
+namespace TelvoLio
+{
+    /// <summary>
+    /// Calls of the 005 main window, lost-and-stolen and firearm editing windows whose statements are not shipped: each says so when called (written from its callers).
+    /// </summary>
+    public partial class DBConnect
+    {
+        /// <summary>Called from 005/Core/UI/LostandStolen.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool AddFirearmToBBIfOut(string para_string_1)
+        {
+            throw new NotSupportedException("DBConnect.AddFirearmToBBIfOut: its statement is not shipped");
+        }
+
+        /// <summary>Called from 005/Core/UI/EditFirearmForm.9.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public DataTable CreateTable(int para_int_1)
+        {
+            throw new NotSupportedException("DBConnect.CreateTable: its statement is not shipped");
+        }
+
+        /// <summary>Called from 005/Core/UI/LostandStolen.C_.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool DeleteLostStolen(int para_int_1)
+        {
+            throw new NotSupportedException("DBConnect.DeleteLostStolen: its statement is not shipped");
+        }
+
+        /// <summary>Called from 005/Core/UI/Welcome.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public DataTable GetAppIcons(int para_int_1, string para_string_1)
+        {
+            throw new NotSupportedException("DBConnect.GetAppIcons: its statement is not shipped");
+        }
+
+        /// <summary>Called from 005/Core/UI/LostandStolen.C_.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public int InsertLostStolen(string para_string_1, string para_string_2, string para_string_3, string para_string_4, string para_string_5, string para_string_6, string para_string_7, string para_string_8)
+        {
+            throw new NotSupportedException("DBConnect.InsertLostStolen: its statement is not shipped");
+        }
+
+        /// <summary>Called from 005/Core/UI/LostandStolen.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public DataTable LoadFirearms(int para_int_1)
+        {
+            throw new NotSupportedException("DBConnect.LoadFirearms: its statement is not shipped");
+        }
+
+        /// <summary>Called from 005/Core/UI/LostandStolen.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public void OpenFFLGunBooksRecord(int para_int_1)
+        {
+            throw new NotSupportedException("DBConnect.OpenFFLGunBooksRecord: its statement is not shipped");
+        }
+
+        /// <summary>Called from 005/Core/UI/LostandStolen.C_.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool SaveLostStolen(int para_int_1, string para_string_1, int para_int_2, string para_string_2, string para_string_3)
+        {
+            throw new NotSupportedException("DBConnect.SaveLostStolen: its statement is not shipped");
+        }
+
+        /// <summary>Called from 005/Core/UI/RibbonFormMain.26.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public void SetConfigurationValue(string para_string_1, string para_string_2, string para_string_3)
+        {
+            throw new NotSupportedException("DBConnect.SetConfigurationValue: its statement is not shipped");
+        }
+
+        /// <summary>Called from 005/Core/UI/EditFirearmForm.9.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool UpdateFirearm(int para_int_1)
+        {
+            throw new NotSupportedException("DBConnect.UpdateFirearm: its statement is not shipped");
+        }
+
+        /// <summary>Called from 005/Core/UI/RibbonFormMain.26.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public void WriteLog(string para_string_1, string para_string_2, string para_string_3)
+        {
+            throw new NotSupportedException("DBConnect.WriteLog: its statement is not shipped");
+        }
+    
+
+        /// <summary>Called from 005/Consignment/ConsignmentManager.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public void UpdateDistinctColumns(DataRow para_row_1, string para_string_1)
+        {
+            throw new NotSupportedException("DBConnect.UpdateDistinctColumns: its statement is not shipped");
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+
+namespace TelvoLio.Utility
+{
+    /// <summary>
+    /// Fixed values Global reads (written from its callers). Their values are not in the files shipped, so reading one
+    /// says so plainly.
+    /// </summary>
+    public static class Constants
+    {
+        /// <summary>The connection to the licence database (Global._IsPawnBroker).</summary>
+        public static DBConnect LicenseDB
+        {
+            get { throw new NotSupportedException("Constants.LicenseDB is not shipped (the licence database's catalog)"); }
+        }
+
+        /// <summary>The QuickBooks connection string with placeholders {0} company file, {1} password, {2} user name.</summary>
+        public static string QuickbooksConnectionStringFormat
+        {
+            get { throw new NotSupportedException("Constants.QuickbooksConnectionStringFormat is not shipped"); }
+        }
+    }
+}

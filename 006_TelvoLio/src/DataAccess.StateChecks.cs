@@ -1,0 +1,282 @@
+using System;
+using System.Data;
+using System.Collections.Generic;
+using TelvoLio.Models;
+
+namespace TelvoLio
+{
+    /// <summary>
+    /// Calls of the 014 state background-check (LEEP, state hold) windows whose statements are not shipped: each says so when called (written from its callers).
+    /// </summary>
+    public partial class DataAccess
+    {
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.3.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool AddTransactionLog(int para_int_1, int para_int_2, string para_string_1, DateTime para_date_1)
+        {
+            throw new NotSupportedException("DataAccess.AddTransactionLog: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormIL.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool BypassNICS(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.BypassNICS: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool DeleteNICS(int para_int_1, int para_int_2, string para_string_1, DateTime para_date_1)
+        {
+            throw new NotSupportedException("DataAccess.DeleteNICS: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormUT.8.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public string GetApprovedDealerId(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.GetApprovedDealerId: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormPA.Designer.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public F4473 GetExportWithNICS(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.GetExportWithNICS: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormTN.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public F4473 GetF4473ByTransferId(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.GetF4473ByTransferId: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.9.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public string GetFirearmStatus(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.GetFirearmStatus: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormVA.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public F4473 GetFormByTransferNumber(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.GetFormByTransferNumber: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/PistolFormWA.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public string GetLookupValue(string para_string_1, int para_int_1, int para_int_2, string para_string_2, string para_string_3, string para_string_4)
+        {
+            throw new NotSupportedException("DataAccess.GetLookupValue: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormTN.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public DataTable GetPendingF4473Records(string para_string_1)
+        {
+            throw new NotSupportedException("DataAccess.GetPendingF4473Records: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormCO.7.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public string GetPermissions(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.GetPermissions: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormIL.8.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public string GetRecordStatus(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.GetRecordStatus: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.dev.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool Get_Backgrounds_Ready_to_Go(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.Get_Backgrounds_Ready_to_Go: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormPA.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public string Get_Value(string para_string_1)
+        {
+            throw new NotSupportedException("DataAccess.Get_Value: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormVA.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool InsertStatusHistory(int para_int_1, int para_int_2, string para_string_1, DateTime para_date_1)
+        {
+            throw new NotSupportedException("DataAccess.InsertStatusHistory: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormPA.Designer.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool IsLiveEnabled(F4473 para_f4473_1)
+        {
+            throw new NotSupportedException("DataAccess.IsLiveEnabled: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool IsLockNicsHoursElapsed(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.IsLockNicsHoursElapsed: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool LEEPSubmissions(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.LEEPSubmissions: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.7.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool LeepFileCreate(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.LeepFileCreate: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormVA.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public void LoadF4473(F4473 para_f4473_1)
+        {
+            throw new NotSupportedException("DataAccess.LoadF4473: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormIL.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool LookUpNICS(int para_int_1, bool para_bool_1, string para_string_1, DateTime para_date_1)
+        {
+            throw new NotSupportedException("DataAccess.LookUpNICS: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormIL.6.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool MarkAsSent(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.MarkAsSent: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.dev.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool OpenEACFileForThisFFLBatch(int para_int_1, int para_int_2, string para_string_1, DateTime para_date_1)
+        {
+            throw new NotSupportedException("DataAccess.OpenEACFileForThisFFLBatch: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.3.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool ReceiveNICSNotice(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.ReceiveNICSNotice: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormCO.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public F4473 ReturnFormDetailsViaNICS(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.ReturnFormDetailsViaNICS: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormIL.2.Designer.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool SaveIfDirty(F4473 para_f4473_1)
+        {
+            throw new NotSupportedException("DataAccess.SaveIfDirty: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool StateCanceledTransOverride(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.StateCanceledTransOverride: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public DataTable StateDuplicates(string para_string_1, int para_int_1, int para_int_2, string para_string_2, string para_string_3, string para_string_4, bool para_bool_1)
+        {
+            throw new NotSupportedException("DataAccess.StateDuplicates: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormCO.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool Submitf4473(F4473 para_f4473_1)
+        {
+            throw new NotSupportedException("DataAccess.Submitf4473: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.7.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool TransactionLogAdd(int para_int_1, int para_int_2, string para_string_1, DateTime para_date_1)
+        {
+            throw new NotSupportedException("DataAccess.TransactionLogAdd: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormVA.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool UpdateInstantCheck1(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.UpdateInstantCheck1: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormUT.10.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public void UpdateNextF4473Number(F4473 para_f4473_1)
+        {
+            throw new NotSupportedException("DataAccess.UpdateNextF4473Number: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/PistolFormWA.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool db_PistollLetterValidate(int para_int_1)
+        {
+            throw new NotSupportedException("DataAccess.db_PistollLetterValidate: its statement is not shipped");
+        }
+    
+
+        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.dev.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public DataTable GetAFPL_307StatusReport(string para_string_1, int para_int_1, object para_value_1, object para_value_2, object para_value_3, object para_value_4, bool para_bool_1)
+        {
+            throw new NotSupportedException("DataAccess.GetAFPL_307StatusReport: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormUT.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public string GetCurrentSetting(object para_value_1, string para_string_1)
+        {
+            throw new NotSupportedException("DataAccess.GetCurrentSetting: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormPA.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public string GetNICSFormStatus(object para_value_1, string para_string_1)
+        {
+            throw new NotSupportedException("DataAccess.GetNICSFormStatus: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormIL.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public string Set_Schedule_Info(object para_value_1, string para_string_1)
+        {
+            throw new NotSupportedException("DataAccess.Set_Schedule_Info: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public F4473 Read(object para_value_1)
+        {
+            throw new NotSupportedException("DataAccess.Read: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.20.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public F4473 ReadBusinessLicense(object para_value_1)
+        {
+            throw new NotSupportedException("DataAccess.ReadBusinessLicense: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool StateHoldDelete(int para_int_1, int para_int_2, string para_string_1, object para_value_1)
+        {
+            throw new NotSupportedException("DataAccess.StateHoldDelete: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/PistolFormWA.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public bool db_PistollLetterValidateAll(int para_int_1, int para_int_2, string para_string_1, object para_value_1)
+        {
+            throw new NotSupportedException("DataAccess.db_PistollLetterValidateAll: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormVA.8.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public static bool InitiateeSTATUSCheck(DataAccess para_dataaccess_1, F4473 para_f4473_1)
+        {
+            throw new NotSupportedException("DataAccess.InitiateeSTATUSCheck: its statement is not shipped");
+        }
+
+        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormVA.8.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        public static void UpdateF4473UnlockSeller(F4473 para_f4473_1, bool para_bool_1)
+        {
+            throw new NotSupportedException("DataAccess.UpdateF4473UnlockSeller: its statement is not shipped");
+        }
+
+        /// <summary>Stores the NICS transaction number (column NTN) of the 4473 (NICSFormVA.8 calls it through the class).</summary>
+        public static void UpdateF4473NTN(F4473 record, string ntn)
+        {
+            using (DataAccess dataAccess = new DataAccess())
+            using (IDbConnection dbConnection = new System.Data.SqlClient.SqlConnection(dataAccess.ConnectionString))
+            {
+                Dapper.SqlMapper.Execute(dbConnection, "UPDATE F4473 SET NTN = @ntn WHERE id = @id", new { ntn = ntn, id = record.id });
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace DataAccess
+{
+    // Helper call: the row index a grid hit test found.
+    internal static class HitRowReader
+    {
+        public static int Invoke(DataGridView.HitTestInfo hit) => hit.RowIndex;
+    }
+}

@@ -1,0 +1,31 @@
+using System.ComponentModel;
+
+namespace TelvoLio.Controls
+{
+    /// <summary>
+    /// The names the 4473 seller window uses for ComboBoxDate's options.
+    /// </summary>
+    public partial class ComboBoxDate
+    {
+        /// <summary>
+        /// Set while a window fills the box from a record, so SelectedIndexChanged is not raised for
+        /// those changes (the same switch as HaltSelection).
+        /// </summary>
+        [Browsable(false), DefaultValue(false)]
+        public bool SuppressEvents
+        {
+            get { return HaltSelection; }
+            set { HaltSelection = value; }
+        }
+
+        /// <summary>
+        /// When true, a date part with nothing chosen shows "Unknown" as its mark.
+        /// </summary>
+        [Browsable(true), DefaultValue(false), Category("TelvoLio"), Description("If true an empty box shows Unknown")]
+        public bool AllowUnknown
+        {
+            get { return WatermarkText == "Unknown"; }
+            set { WatermarkText = value ? "Unknown" : string.Empty; }
+        }
+    }
+}
