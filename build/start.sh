@@ -8,6 +8,10 @@ home="${TELVOLIO_HOME:-$HOME/.telvolio}"
 dotnet build "$root/TelvoLio.slnx" -v q -nologo
 # Under Mono, MONO_IOMAP maps the program's C:\ProgramData\... file paths to this folder below the working folder.
 mkdir -p "$home/C:/ProgramData/Full Featured Licensing/RFID4473Seller"
+# Mono keeps a registry of its own, which lacks the Windows product name that the start reads
+# (HKLM\SOFTWARE\Microsoft\Windows NT\CurrentVersion\ProductName): it is set once in the program's registry store.
+export MONO_REGISTRY_PATH="$home/registry"
+[ -d "$MONO_REGISTRY_PATH/LocalMachine" ] || csharp -e 'Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion").SetValue("ProductName", "Windows");'
 dotnet "$root/stubs/SqlServer/bin/Debug/SqlServer.dll" --port 14330 --data "$home/sql" --schema "$root/005_TelvoLio/Database" &
 sql=$!
 trap 'kill $sql' EXIT

@@ -14,9 +14,12 @@ namespace TelvoLio.Tests
         readonly string data;
         public readonly string ConnectionString;
 
-        public SqlServerStandIn()
+        public SqlServerStandIn() : this(ConfigurationManager.ConnectionStrings["conn"].ConnectionString) { }
+
+        /// <summary>Listens at the port that the connection string names.</summary>
+        public SqlServerStandIn(string connectionString)
         {
-            ConnectionString = ConfigurationManager.ConnectionStrings["conn"].ConnectionString;
+            ConnectionString = connectionString;
             int port = int.Parse(new System.Data.SqlClient.SqlConnectionStringBuilder(ConnectionString).DataSource.Split(',')[1]);
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
             data = Path.Combine(Path.GetTempPath(), "sqlstandin-" + Guid.NewGuid().ToString("N"));

@@ -1,4 +1,6 @@
 using System;
+using System.Configuration;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -50,6 +52,49 @@ namespace TelvoLio.Tests
                 Assert.Contains(texts, t => t.Contains("administrator"));
                 Assert.Contains("Cancel", texts);
                 Assert.True(window.Controls.Cast<Control>().All(c => c.Width > 0 && c.Height > 0));
+            }
+        }
+    
+        static int Run(string file, string args, string workDir, string registry)
+        {
+            var psi = new ProcessStartInfo(file, args) { UseShellExecute = false, WorkingDirectory = workDir };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = registry;
+            using (var p = Process.Start(psi))
+            {
+                Assert.True(p.WaitForExit(120000));
+                return p.ExitCode;
+            }
+        }
+
+        // The start as the README's start command runs it: TelvoLio.exe with its own settings, the SQL Server stand-in at
+        // the address they name, the program's C:\ProgramData folder and registry store below its working folder.
+        [Fact]
+        public void TheStartReachesTheDatabaseRunsItsChecksAndLogsThem()
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TelvoLio.exe");
+            string cs = ConfigurationManager.OpenExeConfiguration(exe).ConnectionStrings
+                .ConnectionStrings["TelvoLio.Properties.Settings.telvolioConnectionString"].ConnectionString;
+            string home = Path.Combine(Path.GetTempPath(), "telvolio-" + Guid.NewGuid().ToString("N"));
+            string logFolder = Path.Combine(home, "C:/ProgramData/Full Featured Licensing/RFID4473Seller");
+            Directory.CreateDirectory(logFolder);
+            string registry = Path.Combine(home, "registry");
+            try
+            {
+                File.WriteAllText(Path.Combine(home, "seed.cs"), "Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@\"SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion\").SetValue(\"ProductName\", \"Windows\");");
+                Assert.Equal(0, Run("csharp", "seed.cs", home, registry));
+                using (new SqlServerStandIn(cs))
+                    Assert.Equal(0, Run("mono", "\"" + exe + "\"", home, registry));
+                // The probe reached the database, so the start went on to its single-instance step and, with no
+                // support files to migrate, logged whether it runs as administrator (root: True).
+                Assert.EndsWith(" True", File.ReadAllText(Path.Combine(logFolder, "ErrorLog.txt")).Trim());
+                // The compatibility flag was written for the program under the product name's first word.
+                Assert.True(Directory.Exists(Path.Combine(registry, "LocalMachine/software/microsoft/windows nt/currentversion/appcompatflags/layers")));
+            }
+            finally
+            {
+                // MONO_IOMAP in this process would map the "C:" folder's name; rm takes the names as they are.
+                Process.Start("rm", "-rf \"" + home + "\"").WaitForExit();
             }
         }
     }
