@@ -97,5 +97,25 @@ namespace TelvoLio.Tests
                 Process.Start("rm", "-rf \"" + home + "\"").WaitForExit();
             }
         }
+    
+        // A window of the 4473 part built on the DotNetBar stand-in: it shows its spinner, not yet its button.
+        [Fact]
+        public void WaitingWindowShowsItsSpinnerUnderXvfb()
+        {
+            using (var window = (Form)Activator.CreateInstance(Type.GetType("TelvoLio.Form4473.Waiting, TelvoLio", true)))
+            {
+                bool spinnerShown = false, buttonShown = true;
+                window.Shown += (s, e) =>
+                {
+                    var controls = window.Controls.Cast<Control>().ToList();
+                    spinnerShown = controls.Single(c => c.GetType().Name == "CircularProgress").Visible;
+                    buttonShown = controls.OfType<Button>().Single().Visible;
+                    window.Close();
+                };
+                window.ShowDialog();
+                Assert.True(spinnerShown);
+                Assert.False(buttonShown);
+            }
+        }
     }
 }

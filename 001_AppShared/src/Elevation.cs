@@ -16,8 +16,17 @@ namespace TelvoLio.UserElevation
         private Button buttonCancel;
 
         public Elevation()
+            : this("The database server could not be reached. Starting the SQL Server service needs administrator rights. Start the program again as administrator?",
+                   "Administrator rights needed")
+        {
+        }
+
+        /// <summary>The same offer with another reason and title (UAC).</summary>
+        protected Elevation(string message, string title)
         {
             InitializeComponent();
+            labelMessage.Text = message;
+            Text = title;
         }
 
         private void InitializeComponent()
@@ -28,7 +37,6 @@ namespace TelvoLio.UserElevation
             SuspendLayout();
             labelMessage.Location = new Point(12, 12);
             labelMessage.Size = new Size(396, 72);
-            labelMessage.Text = "The database server could not be reached. Starting the SQL Server service needs administrator rights. Start the program again as administrator?";
             buttonRunAsAdministrator.Location = new Point(172, 92);
             buttonRunAsAdministrator.Size = new Size(150, 26);
             buttonRunAsAdministrator.Text = "Run as Administrator";
@@ -47,7 +55,6 @@ namespace TelvoLio.UserElevation
             MaximizeBox = false;
             MinimizeBox = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Text = "Administrator rights needed";
             ResumeLayout(false);
         }
 

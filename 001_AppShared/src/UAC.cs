@@ -1,73 +1,14 @@
-using System;
-using System.ComponentModel;
-using System.Diagnostics;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace TelvoLio.UserElevation
 {
     /// <summary>
     /// Shown when an administrator runs the program without elevation and it cannot write in its folder: offers to start the program again elevated.
     /// </summary>
-    public class UAC : Form
+    public class UAC : Elevation
     {
-        private Label labelMessage;
-        private Button buttonRunAsAdministrator;
-        private Button buttonCancel;
-
         public UAC()
+            : base("The program cannot write in its folder. Windows User Account Control runs it without administrator rights. Start the program again as administrator?",
+                   "User Account Control")
         {
-            InitializeComponent();
-        }
-
-        private void InitializeComponent()
-        {
-            labelMessage = new Label();
-            buttonRunAsAdministrator = new Button();
-            buttonCancel = new Button();
-            SuspendLayout();
-            labelMessage.Location = new Point(12, 12);
-            labelMessage.Size = new Size(396, 72);
-            labelMessage.Text = "The program cannot write in its folder. Windows User Account Control runs it without administrator rights. Start the program again as administrator?";
-            buttonRunAsAdministrator.Location = new Point(172, 92);
-            buttonRunAsAdministrator.Size = new Size(150, 26);
-            buttonRunAsAdministrator.Text = "Run as Administrator";
-            buttonRunAsAdministrator.Click += new EventHandler(buttonRunAsAdministrator_Click);
-            buttonCancel.DialogResult = DialogResult.Cancel;
-            buttonCancel.Location = new Point(328, 92);
-            buttonCancel.Size = new Size(80, 26);
-            buttonCancel.Text = "Cancel";
-            AcceptButton = buttonRunAsAdministrator;
-            CancelButton = buttonCancel;
-            ClientSize = new Size(420, 130);
-            Controls.Add(labelMessage);
-            Controls.Add(buttonRunAsAdministrator);
-            Controls.Add(buttonCancel);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            Text = "User Account Control";
-            ResumeLayout(false);
-        }
-
-        /// <summary>Starts the program again with administrator rights and closes this dialog.</summary>
-        private void buttonRunAsAdministrator_Click(object sender, EventArgs e)
-        {
-            ProcessStartInfo info = new ProcessStartInfo(Application.ExecutablePath);
-            info.UseShellExecute = true;
-            info.Verb = "runas";
-            info.WorkingDirectory = Application.StartupPath;
-            try
-            {
-                Process.Start(info);
-                DialogResult = DialogResult.OK;
-            }
-            catch (Win32Exception ex)
-            {
-                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                DialogResult = DialogResult.Cancel;
-            }
         }
     }
 }
