@@ -11,7 +11,6 @@ using DebenuPDFLibraryDLL1011;
 using TelvoLio;
 using TelvoLio.Models;
 using Singletons;
-using LicenseContext = OfficeOpenXml.LicenseContext;
 
 namespace TelvoLio
 {

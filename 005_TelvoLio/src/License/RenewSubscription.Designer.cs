@@ -11,7 +11,6 @@ using System.Runtime.Versioning;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Drawing.Imaging;
-using SigPlusNET;
 using Microsoft.Win32;
 using System.Data.SqlClient;
 using System.Web;

@@ -1,3 +1,4 @@
+using DevComponents.DotNetBar.Notifications;
 using System;
 using System.Collections.Generic;
 using TelvoLio.Controls;

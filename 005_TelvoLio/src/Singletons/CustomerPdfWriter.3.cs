@@ -13,7 +13,6 @@ using System.Data.SqlClient;
 using TelvoLio.QuickBooks;
 using System.Management;
 using Singletons;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Drawing.Design;
 using AuthorizeNet;
 using System.Security.Policy;

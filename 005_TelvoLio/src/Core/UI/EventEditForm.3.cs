@@ -1,3 +1,4 @@
+using DevComponents.DotNetBar;
 using System;
 using System.Data;
 using System.Windows.Forms;

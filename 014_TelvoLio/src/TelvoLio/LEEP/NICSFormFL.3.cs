@@ -1,3 +1,4 @@
+using DevComponents.DotNetBar;
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;

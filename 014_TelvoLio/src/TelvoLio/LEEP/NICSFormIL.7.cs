@@ -1,3 +1,4 @@
+using DevComponents.DotNetBar.Notifications;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;

@@ -1,3 +1,4 @@
+using DevComponents.DotNetBar;
 using TelvoLio.Models;
 using System;
 using System.Windows.Forms;
