@@ -848,7 +848,7 @@ namespace TelvoLio.Core.UI
             StartPosition = FormStartPosition.CenterScreen;
             Text = "FFL Tools";
             Wire(this, "Load", "HandleFormLoad");
-            Wire(this, "Load", "InitializeAppearance");
+            Wire(commandExit, "Executed", "InitializeAppearance");
             Wire(this, "Load", "LoadRibbonState");
             Wire(this, "Shown", "InitializeControls");
             Wire(this, "Activated", "RefreshRibbonState");

@@ -73,7 +73,7 @@ public partial class RibbonFormMain : RibbonForm
 				{
 					var text = webClient.DownloadString(StringResources.GetString(317984));
 					var connectionStringBuilder =
-						new SqlConnectionStringBuilder(DataAccess.BuildConnectionString());
+						new SqlConnectionStringBuilder(dataAccess.ConnectString);
 					connectionStringBuilder.Remove(StringResources.GetString(10613));
 					var cn = new SqlConnection(connectionStringBuilder.ToString());
 					var cmd = new SqlCommand(string.Empty, cn);

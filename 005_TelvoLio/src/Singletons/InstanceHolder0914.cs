@@ -1,0 +1,25 @@
+using TelvoLio;
+
+namespace Singletons
+{
+    /// <summary>
+    /// Whether the program is connected (Global._Connected): the connected argument of AssemblyAcquire.BaseForm and AssemblyDisposition.
+    /// </summary>
+    internal static partial class InstanceHolder0914
+    {
+        public static bool Get()
+        {
+            return Global._Connected;
+        }
+
+        public static bool Call()
+        {
+            return Global._Connected;
+        }
+
+        public static bool c8cd5423c65935eecadbc313423cb9d11()
+        {
+            return Global._Connected;
+        }
+    }
+}
