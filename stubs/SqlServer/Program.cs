@@ -19,6 +19,8 @@ namespace SqlServerStandIn
         public List<string> Catalogs = new List<string> { "TelvoLio", "manufacturing", "master" };
         public bool Log;
         public string SchemaFolder;   // NAME.sql scripts, each run once into the new catalog NAME
+        public string Instance = "";             // the instance name the SQL Browser stand-in answers for; empty: none
+        public int BrowserPort = 1434;           // UDP port of the SQL Browser stand-in; 0: none
 
         /// <summary>appsettings.json beside the program (or --settings FILE), then --port N, --data DIR, --catalog NAME (repeatable), --log.</summary>
         public static Settings Load(string[] args)
@@ -35,6 +37,8 @@ namespace SqlServerStandIn
                     s.DataFolder = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(file)), d.GetString());
                 if (root.TryGetProperty("Catalogs", out var c)) s.Catalogs = c.EnumerateArray().Select(x => x.GetString()).ToList();
                 if (root.TryGetProperty("Log", out var l)) s.Log = l.GetBoolean();
+                if (root.TryGetProperty("Instance", out var inst)) s.Instance = inst.GetString();
+                if (root.TryGetProperty("BrowserPort", out var bp)) s.BrowserPort = bp.GetInt32();
             }
             var extra = new List<string>();
             for (int i = 0; i < args.Length; i++)
@@ -47,7 +51,9 @@ namespace SqlServerStandIn
                     case "--log": s.Log = true; break;
                     case "--schema": s.SchemaFolder = Path.GetFullPath(args[++i]); break;
                     case "--settings": i++; break;
-                    default: throw new ArgumentException("unknown argument " + args[i] + " (use --port N, --data DIR, --catalog NAME, --schema DIR, --log, --settings FILE)");
+                    case "--instance": s.Instance = args[++i]; break;
+                    case "--browser-port": s.BrowserPort = int.Parse(args[++i]); break;
+                    default: throw new ArgumentException("unknown argument " + args[i] + " (use --port N, --data DIR, --catalog NAME, --schema DIR, --log, --instance NAME, --browser-port N, --settings FILE)");
                 }
             }
             s.Catalogs.AddRange(extra);
@@ -80,12 +86,25 @@ namespace SqlServerStandIn
             }
             var listener = new TcpListener(IPAddress.Loopback, settings.Port);
             listener.Start();
+            if (settings.BrowserPort > 0 && !string.IsNullOrEmpty(settings.Instance))
+            {
+                // HOST\INSTANCE is reached at the address of this machine's name: listen there too.
+                foreach (var host in Browser.HostListeners(settings.Port))
+                    new Thread(() => Serve(host, catalogs, settings.Log)) { IsBackground = true, Name = "tds host listener" }.Start();
+                Browser.Start(settings.BrowserPort, settings.Instance, settings.Port);
+            }
             Console.WriteLine($"SQL Server stand-in listening on 127.0.0.1:{settings.Port}, data in {catalogs.Folder} (catalogs: {string.Join(", ", catalogs.Names())})");
+            Serve(listener, catalogs, settings.Log);
+            return 0;
+        }
+
+        static void Serve(TcpListener listener, CatalogManager catalogs, bool log)
+        {
             while (true)
             {
                 var client = listener.AcceptTcpClient();
                 client.NoDelay = true;
-                var session = new TdsSession(client, catalogs, settings.Log);
+                var session = new TdsSession(client, catalogs, log);
                 new Thread(session.Run) { IsBackground = true, Name = "tds session" }.Start();
             }
         }
