@@ -16,15 +16,15 @@ namespace TelvoLio.Tests
 
         public SqlServerStandIn() : this(ConfigurationManager.ConnectionStrings["conn"].ConnectionString) { }
 
-        /// <summary>Listens at the port that the connection string names.</summary>
-        public SqlServerStandIn(string connectionString)
+        /// <summary>Listens at the port that the connection string names; extraArgs go to the stand-in's command line.</summary>
+        public SqlServerStandIn(string connectionString, string extraArgs = "")
         {
             ConnectionString = connectionString;
             int port = int.Parse(new System.Data.SqlClient.SqlConnectionStringBuilder(ConnectionString).DataSource.Split(',')[1]);
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
             data = Path.Combine(Path.GetTempPath(), "sqlstandin-" + Guid.NewGuid().ToString("N"));
-            var psi = new ProcessStartInfo("dotnet", string.Format("\"{0}\" --port {1} --data \"{2}\" --schema \"{3}\"",
-                Path.Combine(root, "stubs/SqlServer/bin/Debug/SqlServer.dll"), port, data, Path.Combine(root, "005_TelvoLio/Database")))
+            var psi = new ProcessStartInfo("dotnet", string.Format("\"{0}\" --port {1} --data \"{2}\" --schema \"{3}\" {4}",
+                Path.Combine(root, "stubs/SqlServer/bin/Debug/SqlServer.dll"), port, data, Path.Combine(root, "005_TelvoLio/Database"), extraArgs))
             { UseShellExecute = false, RedirectStandardOutput = true };
             process = Process.Start(psi);
             Assert.Contains("listening", process.StandardOutput.ReadLine());
