@@ -104,7 +104,7 @@ namespace TelvoLio.ExportBB
             Reportviewer1.RefreshReport();
         }
 
-        private void ExportEllavan_HelpButtonClicked(object sender, HelpEventArgs hlpevent)
+        private void ExportEllavan_HelpButtonClicked(object sender, CancelEventArgs e)
         {
             TelvoLio.WebHelp.HelpForm helpForm = new TelvoLio.WebHelp.HelpForm();
             // An already open HelpForm is reused, which keeps help to one window; the new instance
@@ -169,7 +169,7 @@ namespace TelvoLio.ExportBB
             Reportviewer2 = new ReportViewer();
             ((ISupportInitialize)dataSetAllBindingSource).BeginInit();
             SuspendLayout();
-            dataSetAllBindingSource.DataSource = typeof(global::Firearms);
+            dataSetAllBindingSource.DataSource = typeof(global::StandardEllavan);
             Reportviewer1.Dock = DockStyle.Top;
             Reportviewer1.LocalReport.ReportEmbeddedResource = "TelvoLio.EllavanReports.EllaVan.rdlc";
             Reportviewer1.Location = new System.Drawing.Point(0, 0);

@@ -198,7 +198,7 @@ namespace TelvoLio.Gunsmith
             // 
             // FirearmGunsmithBindingSource
             // 
-            this.FirearmGunsmithBindingSource.DataSource = typeof(global::FirearmGunsmith);
+            this.FirearmGunsmithBindingSource.DataSource = typeof(TelvoLio.EllavanReports.FirearmGunsmith);
             // 
             // ReportViewer
             // 

@@ -187,7 +187,7 @@ namespace TelvoLio.GunsmithDated
 			ReportViewFFL = new ReportViewer();
 			((ISupportInitialize)BindingSource).BeginInit();
 			SuspendLayout();
-			BindingSource.DataSource = typeof(FirearmGunsmith);
+			BindingSource.DataSource = typeof(TelvoLio.EllavanReports.FirearmGunsmith);
 			ReportView.Dock = DockStyle.Fill;
 			reportDataSource.Name = "dsData";
 			reportDataSource.Value = BindingSource;

@@ -165,7 +165,7 @@ namespace TelvoLio.StandardDated
             }
             // The anchor must match a section in the help page for the view to land on the
             // inventory report topic.
-            hp.SetData("StandardEllavan.htm#core-inventory-report");
+            hp.ShowHelpTopic("StandardEllavan.htm#core-inventory-report");
             hp.Show();
             hp.WindowState = FormWindowState.Maximized;
             hp.BringToFront();
