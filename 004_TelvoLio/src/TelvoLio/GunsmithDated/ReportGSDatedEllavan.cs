@@ -127,12 +127,12 @@ namespace TelvoLio.GunsmithDated
 				}
 			}
 
-			helpForm.SetLanguageFile("GunsmithDatedEllavan");
+			helpForm.NavigateToPage("GunsmithDatedEllavan");
 			helpForm.Activate();
 			helpForm.WindowState = FormWindowState.Normal;
 			helpForm.BringToFront();
 			helpForm.Focus();
-			helpForm.ShowHelpD();
+			helpForm.Show();
 		}
 
 		private void ReportGSDatedEllavan_Resize(object sender, CancelEventArgs e)
