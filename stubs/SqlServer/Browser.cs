@@ -44,7 +44,7 @@ namespace SqlServerStandIn
             return browser;
         }
 
-        /// <summary>Listeners on the IPv4 addresses of this machine's name (other than loopback), started.</summary>
+        /// <summary>Listeners on the IPv4 addresses of this machine's name (other than 127.0.0.1, listened on already), started.</summary>
         public static System.Collections.Generic.List<TcpListener> HostListeners(int tcpPort)
         {
             var list = new System.Collections.Generic.List<TcpListener>();
@@ -53,7 +53,7 @@ namespace SqlServerStandIn
             catch (SocketException) { return list; }
             foreach (var address in addresses)
             {
-                if (address.AddressFamily != AddressFamily.InterNetwork || IPAddress.IsLoopback(address)) continue;
+                if (address.AddressFamily != AddressFamily.InterNetwork || address.Equals(IPAddress.Loopback)) continue;
                 var listener = new TcpListener(address, tcpPort);
                 try { listener.Start(); list.Add(listener); }
                 catch (SocketException e) { Console.Error.WriteLine($"not listening on {address}:{tcpPort}: {e.Message}"); }
