@@ -31,7 +31,7 @@ namespace TelvoLio.LEEP
                 // alertCounter grows with each alert shown and is passed to every AlertWindow this
                 // form opens.
                 alertCounter += ResourceBlob.ReadInt32(20040);
-                new AlertWindow(StringTable.Get(39162) + intRecordID.ToString() + StringTable.Get(31207), alertCounter, ResourceBlob.ReadInt32(20044), ResourceBlob.ReadInt32(20048), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
+                new TelvoLio.Alert(StringTable.Get(39162) + intRecordID.ToString() + StringTable.Get(31207), alertCounter, ResourceBlob.ReadInt32(20044), ResourceBlob.ReadInt32(20048), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
                 return;
             }
 
@@ -45,12 +45,12 @@ namespace TelvoLio.LEEP
                     if (dataAccess.SetTransferProceed(intRecordID))
                     {
                         alertCounter += ResourceBlob.ReadInt32(20084);
-                        new AlertWindow(StringTable.Get(31768) + intRecordID.ToString() + StringTable.Get(39499), alertCounter, ResourceBlob.ReadInt32(20088), ResourceBlob.ReadInt32(20092), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
+                        new TelvoLio.Alert(StringTable.Get(31768) + intRecordID.ToString() + StringTable.Get(39499), alertCounter, ResourceBlob.ReadInt32(20088), ResourceBlob.ReadInt32(20092), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
                     }
                     else
                     {
                         alertCounter += ResourceBlob.ReadInt32(20104);
-                        new AlertWindow(StringTable.Get(39618) + intRecordID.ToString() + StringTable.Get(32033), alertCounter, ResourceBlob.ReadInt32(20108), ResourceBlob.ReadInt32(20112), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
+                        new TelvoLio.Alert(StringTable.Get(39618) + intRecordID.ToString() + StringTable.Get(32033), alertCounter, ResourceBlob.ReadInt32(20108), ResourceBlob.ReadInt32(20112), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
                     }
                 }
             }
@@ -82,12 +82,12 @@ namespace TelvoLio.LEEP
                 if (dataAccess.SetTransferProceed(intRecordID))
                 {
                     alertCounter += ResourceBlob.ReadInt32(20156);
-                    new AlertWindow(StringTable.Get(31768) + intRecordID.ToString() + StringTable.Get(39499), alertCounter, ResourceBlob.ReadInt32(20160), ResourceBlob.ReadInt32(20164), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
+                    new TelvoLio.Alert(StringTable.Get(31768) + intRecordID.ToString() + StringTable.Get(39499), alertCounter, ResourceBlob.ReadInt32(20160), ResourceBlob.ReadInt32(20164), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
                 }
                 else
                 {
                     alertCounter += ResourceBlob.ReadInt32(20176);
-                    new AlertWindow(StringTable.Get(39618) + intRecordID.ToString() + StringTable.Get(32033), alertCounter, ResourceBlob.ReadInt32(20180), ResourceBlob.ReadInt32(20184), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
+                    new TelvoLio.Alert(StringTable.Get(39618) + intRecordID.ToString() + StringTable.Get(32033), alertCounter, ResourceBlob.ReadInt32(20180), ResourceBlob.ReadInt32(20184), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
                 }
             }
 
@@ -149,7 +149,7 @@ namespace TelvoLio.LEEP
             if (dtmLastDate > DateTime.Now)
             {
                 alertCounter += ResourceBlob.ReadInt32(20272);
-                new AlertWindow(string.Format(StringTable.Get(32210), dtmLastDate.ToShortDateString()), alertCounter, ResourceBlob.ReadInt32(20276), ResourceBlob.ReadInt32(20280), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
+                new TelvoLio.Alert(string.Format(StringTable.Get(32210), dtmLastDate.ToShortDateString()), alertCounter, ResourceBlob.ReadInt32(20276), ResourceBlob.ReadInt32(20280), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
             }
             else if (CaptureSignatures())
             {
@@ -160,7 +160,7 @@ namespace TelvoLio.LEEP
                 if (dataAccess.UpdateStatus(intRecordID, ResourceBlob.ReadInt32(20292), StringTable.Get(31210), DateTime.Now))
                 {
                     alertCounter += ResourceBlob.ReadInt32(20296);
-                    new AlertWindow(StringTable.Get(31225) + intRecordID.ToString() + StringTable.Get(31207), alertCounter, ResourceBlob.ReadInt32(20300), ResourceBlob.ReadInt32(20304), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
+                    new TelvoLio.Alert(StringTable.Get(31225) + intRecordID.ToString() + StringTable.Get(31207), alertCounter, ResourceBlob.ReadInt32(20300), ResourceBlob.ReadInt32(20304), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
 
                     currentRecord.Retry = ResourceBlob.ReadInt32(20316);
                     currentRecord.DateLEEPCheck = DateTime.Now;
@@ -172,7 +172,7 @@ namespace TelvoLio.LEEP
                 else
                 {
                     alertCounter += ResourceBlob.ReadInt32(20320);
-                    new AlertWindow(StringTable.Get(31296) + intRecordID.ToString() + StringTable.Get(31207), alertCounter, ResourceBlob.ReadInt32(20324), ResourceBlob.ReadInt32(20328), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
+                    new TelvoLio.Alert(StringTable.Get(31296) + intRecordID.ToString() + StringTable.Get(31207), alertCounter, ResourceBlob.ReadInt32(20324), ResourceBlob.ReadInt32(20328), eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
                 }
             }
 

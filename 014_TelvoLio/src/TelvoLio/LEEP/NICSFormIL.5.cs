@@ -23,7 +23,7 @@ namespace TelvoLio.LEEP
             {
                 // errorCount only grows and is passed to every alert this form shows.
                 errorCount += Helpers.ResourceBlob.ReadInt32(25452);
-                new FormAlertF("Illinois background check\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25456), Helpers.ResourceBlob.ReadInt32(25460), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25464), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25468)).Show();
+                new TelvoLio.Alert("Illinois background check\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25456), Helpers.ResourceBlob.ReadInt32(25460), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25464), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25468)).Show();
                 // Whether closing is cancelled comes from a stored value rather than being fixed
                 // here.
                 e.Cancel = Helpers.ResourceBlob.ReadInt32(25472) != 0;
@@ -65,19 +65,19 @@ namespace TelvoLio.LEEP
             if (!RunNtnCheck())
             {
                 errorCount += Helpers.ResourceBlob.ReadInt32(25388);
-                new FormAlertF("Unable to connect to TelvoLio SQL server\r\nPlease contact TelvoLio support\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25392), Helpers.ResourceBlob.ReadInt32(25396), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25400), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25404)).Show();
+                new TelvoLio.Alert("Unable to connect to TelvoLio SQL server\r\nPlease contact TelvoLio support\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25392), Helpers.ResourceBlob.ReadInt32(25396), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25400), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25404)).Show();
                 return;
             }
 
             if (dataAccess.UpdateNICSStatus(intIL, Helpers.ResourceBlob.ReadInt32(25408), "0", DateTime.Now))
             {
                 errorCount += Helpers.ResourceBlob.ReadInt32(25412);
-                new FormAlertF("Illinois background check\r\nCleared\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25416), Helpers.ResourceBlob.ReadInt32(25420), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25424), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25428)).Show();
+                new TelvoLio.Alert("Illinois background check\r\nCleared\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25416), Helpers.ResourceBlob.ReadInt32(25420), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25424), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25428)).Show();
             }
             else
             {
                 errorCount += Helpers.ResourceBlob.ReadInt32(25432);
-                new FormAlertF("Illinois background check\r\nError clearing\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25436), Helpers.ResourceBlob.ReadInt32(25440), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25444), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25448)).Show();
+                new TelvoLio.Alert("Illinois background check\r\nError clearing\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25436), Helpers.ResourceBlob.ReadInt32(25440), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25444), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25448)).Show();
             }
 
             // Runs after either outcome so the grids show the stored state.
@@ -106,7 +106,7 @@ namespace TelvoLio.LEEP
             if (!RunNtnCheck())
             {
                 errorCount += Helpers.ResourceBlob.ReadInt32(25484);
-                new FormAlertF("Illinois background check\r\nUnsuccessful\r\nNo Internet Connection\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25488), Helpers.ResourceBlob.ReadInt32(25492), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25496), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25500)).Show();
+                new TelvoLio.Alert("Illinois background check\r\nUnsuccessful\r\nNo Internet Connection\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25488), Helpers.ResourceBlob.ReadInt32(25492), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25496), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25500)).Show();
                 return;
             }
 
@@ -117,7 +117,7 @@ namespace TelvoLio.LEEP
                 if (dataAccess.UpdateNICSStatus(intIL, Helpers.ResourceBlob.ReadInt32(25504), "Proceed", DateTime.Now))
                 {
                     errorCount += Helpers.ResourceBlob.ReadInt32(25508);
-                    new FormAlertF("Illinois background check\r\nInitiated\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25512), Helpers.ResourceBlob.ReadInt32(25516), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25520), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25524)).Show();
+                    new TelvoLio.Alert("Illinois background check\r\nInitiated\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25512), Helpers.ResourceBlob.ReadInt32(25516), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25520), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25524)).Show();
                     // Reloads the record after UpdateILCheck so the fields tested below hold the
                     // values just stored, not the copy loaded before the update.
                     currentRecord = dataAccess.GetF4473(intIL);
@@ -146,7 +146,7 @@ namespace TelvoLio.LEEP
                 else
                 {
                     errorCount += Helpers.ResourceBlob.ReadInt32(25540);
-                    new FormAlertF("Illinois background check\r\nError Connecting to ISP\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25544), Helpers.ResourceBlob.ReadInt32(25548), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25552), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25556)).Show();
+                    new TelvoLio.Alert("Illinois background check\r\nError Connecting to ISP\r\nRecord " + intIL.ToString() + "\r\n", errorCount, Helpers.ResourceBlob.ReadInt32(25544), Helpers.ResourceBlob.ReadInt32(25548), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(25552), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(25556)).Show();
                 }
             }
 

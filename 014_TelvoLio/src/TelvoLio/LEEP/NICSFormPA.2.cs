@@ -45,12 +45,12 @@ namespace TelvoLio.LEEP
                             // alertCount grows with every alert shown and is passed to each new
                             // alert.
                             alertCount += Helpers.ResourceBlob.ReadInt32(36208);
-                            AlertHandler.CreateAlert(Helpers.StringTable.Get(31768) + idno.ToString() + Helpers.StringTable.Get(33336), alertCount, Helpers.ResourceBlob.ReadInt32(36212), Helpers.ResourceBlob.ReadInt32(36216), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36220), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36224)).Show();
+                            TelvoLio.Alert.Create(Helpers.StringTable.Get(31768) + idno.ToString() + Helpers.StringTable.Get(33336), alertCount, Helpers.ResourceBlob.ReadInt32(36212), Helpers.ResourceBlob.ReadInt32(36216), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36220), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36224)).Show();
                         }
                         else
                         {
                             alertCount += Helpers.ResourceBlob.ReadInt32(36228);
-                            AlertHandler.CreateAlert(Helpers.StringTable.Get(33459) + idno.ToString() + Helpers.StringTable.Get(32033), alertCount, Helpers.ResourceBlob.ReadInt32(36232), Helpers.ResourceBlob.ReadInt32(36236), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36240), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36244)).Show();
+                            TelvoLio.Alert.Create(Helpers.StringTable.Get(33459) + idno.ToString() + Helpers.StringTable.Get(32033), alertCount, Helpers.ResourceBlob.ReadInt32(36232), Helpers.ResourceBlob.ReadInt32(36236), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36240), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36244)).Show();
                         }
                         // This return skips the outer else-if chain. A declined prompt also ends
                         // the method, because no branch follows.
@@ -63,12 +63,12 @@ namespace TelvoLio.LEEP
                     if (Form4473.ClearanceExists(dataAccess, idno))
                     {
                         alertCount += Helpers.ResourceBlob.ReadInt32(36272);
-                        AlertHandler.CreateAlert(Helpers.StringTable.Get(31768) + idno.ToString() + Helpers.StringTable.Get(33336), alertCount, Helpers.ResourceBlob.ReadInt32(36276), Helpers.ResourceBlob.ReadInt32(36280), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36284), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36288)).Show();
+                        TelvoLio.Alert.Create(Helpers.StringTable.Get(31768) + idno.ToString() + Helpers.StringTable.Get(33336), alertCount, Helpers.ResourceBlob.ReadInt32(36276), Helpers.ResourceBlob.ReadInt32(36280), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36284), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36288)).Show();
                     }
                     else
                     {
                         alertCount += Helpers.ResourceBlob.ReadInt32(36292);
-                        AlertHandler.CreateAlert(Helpers.StringTable.Get(33459) + idno.ToString() + Helpers.StringTable.Get(32033), alertCount, Helpers.ResourceBlob.ReadInt32(36296), Helpers.ResourceBlob.ReadInt32(36300), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36304), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36308)).Show();
+                        TelvoLio.Alert.Create(Helpers.StringTable.Get(33459) + idno.ToString() + Helpers.StringTable.Get(32033), alertCount, Helpers.ResourceBlob.ReadInt32(36296), Helpers.ResourceBlob.ReadInt32(36300), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36304), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36308)).Show();
                     }
                     LoadStatusList();
                     return;
@@ -79,12 +79,12 @@ namespace TelvoLio.LEEP
                 if (Form4473.ClearanceExists(dataAccess, idno))
                 {
                     alertCount += Helpers.ResourceBlob.ReadInt32(36336);
-                    AlertHandler.CreateAlert(Helpers.StringTable.Get(31768) + idno.ToString() + Helpers.StringTable.Get(33336), alertCount, Helpers.ResourceBlob.ReadInt32(36340), Helpers.ResourceBlob.ReadInt32(36344), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36348), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36352)).Show();
+                    TelvoLio.Alert.Create(Helpers.StringTable.Get(31768) + idno.ToString() + Helpers.StringTable.Get(33336), alertCount, Helpers.ResourceBlob.ReadInt32(36340), Helpers.ResourceBlob.ReadInt32(36344), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36348), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36352)).Show();
                 }
                 else
                 {
                     alertCount += Helpers.ResourceBlob.ReadInt32(36356);
-                    AlertHandler.CreateAlert(Helpers.StringTable.Get(33459) + idno.ToString() + Helpers.StringTable.Get(32033), alertCount, Helpers.ResourceBlob.ReadInt32(36360), Helpers.ResourceBlob.ReadInt32(36364), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36368), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36372)).Show();
+                    TelvoLio.Alert.Create(Helpers.StringTable.Get(33459) + idno.ToString() + Helpers.StringTable.Get(32033), alertCount, Helpers.ResourceBlob.ReadInt32(36360), Helpers.ResourceBlob.ReadInt32(36364), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36368), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36372)).Show();
                 }
                 LoadStatusList();
             }
@@ -100,12 +100,12 @@ namespace TelvoLio.LEEP
             if (Form4473.getCIDForm(dataAccess, idno, Helpers.ResourceBlob.ReadInt32(36384), "", Program.PageLoaded))
             {
                 alertCount += Helpers.ResourceBlob.ReadInt32(36388);
-                AlertHandler.CreateAlert(Helpers.StringTable.Get(39735) + idno.ToString() + Helpers.StringTable.Get(39754), alertCount, Helpers.ResourceBlob.ReadInt32(36392), Helpers.ResourceBlob.ReadInt32(36396), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36400), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36404)).Show();
+                TelvoLio.Alert.Create(Helpers.StringTable.Get(39735) + idno.ToString() + Helpers.StringTable.Get(39754), alertCount, Helpers.ResourceBlob.ReadInt32(36392), Helpers.ResourceBlob.ReadInt32(36396), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36400), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36404)).Show();
             }
             else
             {
                 alertCount += Helpers.ResourceBlob.ReadInt32(36408);
-                AlertHandler.CreateAlert(Helpers.StringTable.Get(30970) + idno.ToString() + Helpers.StringTable.Get(39819), alertCount, Helpers.ResourceBlob.ReadInt32(36412), Helpers.ResourceBlob.ReadInt32(36416), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36420), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36424)).Show();
+                TelvoLio.Alert.Create(Helpers.StringTable.Get(30970) + idno.ToString() + Helpers.StringTable.Get(39819), alertCount, Helpers.ResourceBlob.ReadInt32(36412), Helpers.ResourceBlob.ReadInt32(36416), (eDesktopAlertColor)Helpers.ResourceBlob.ReadInt32(36420), (eAlertPosition)Helpers.ResourceBlob.ReadInt32(36424)).Show();
             }
             // Runs on both success and failure, so the list always reflects the latest fetch
             // attempt.

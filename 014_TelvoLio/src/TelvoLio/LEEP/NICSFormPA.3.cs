@@ -24,7 +24,7 @@ namespace TelvoLio.LEEP
                 // The counter is bumped before each alert so every alert shown gets its own
                 // number.
                 alertCount += ResourceBlob.ReadInt32(36436);
-                new AlertWindow(StringTable.Get(39866) + index.ToString() + StringTable.Get(31207), alertCount,
+                new TelvoLio.Alert(StringTable.Get(39866) + index.ToString() + StringTable.Get(31207), alertCount,
                                 ResourceBlob.ReadInt32(36440), ResourceBlob.ReadInt32(36444),
                                 (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceBlob.ReadInt32(36448),
                                 (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceBlob.ReadInt32(36452)).Show();
@@ -34,7 +34,7 @@ namespace TelvoLio.LEEP
             if (UnderRevokeOrCancelledForSamePurchaserAndReasonNotDRS(dataAccess, index, ResourceBlob.ReadInt32(36456), Constants.TransactionReasonType.REASON_CORRECTION, Constants.TransactionReasonType.REASON_DRS))
             {
                 alertCount += ResourceBlob.ReadInt32(36460);
-                new AlertWindow(StringTable.Get(39735) + index.ToString() + StringTable.Get(40017), alertCount,
+                new TelvoLio.Alert(StringTable.Get(39735) + index.ToString() + StringTable.Get(40017), alertCount,
                                 ResourceBlob.ReadInt32(36464), ResourceBlob.ReadInt32(36468),
                                 (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceBlob.ReadInt32(36472),
                                 (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceBlob.ReadInt32(36476)).Show();
@@ -42,7 +42,7 @@ namespace TelvoLio.LEEP
             else
             {
                 alertCount += ResourceBlob.ReadInt32(36480);
-                new AlertWindow(StringTable.Get(40072) + index.ToString() + StringTable.Get(40163), alertCount,
+                new TelvoLio.Alert(StringTable.Get(40072) + index.ToString() + StringTable.Get(40163), alertCount,
                                 ResourceBlob.ReadInt32(36484), ResourceBlob.ReadInt32(36488),
                                 (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceBlob.ReadInt32(36492),
                                 (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceBlob.ReadInt32(36496)).Show();

@@ -169,7 +169,7 @@ namespace TelvoLio.LEEP
                 // alertCount goes up before every alert and is passed to Alerts. Keep each alert
                 // incrementing it first.
                 alertCount += 1;
-                new Alerts("Please select a transfer first.", alertCount, 5, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
+                new TelvoLio.Alert("Please select a transfer first.", alertCount, 5, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
                 // Cancelling keeps the menu closed when no transfer is selected. The alert timer
                 // then keeps running because the Stop below is skipped.
                 e.Cancel = true;
@@ -198,7 +198,7 @@ namespace TelvoLio.LEEP
             if (!TrySaveForm())
             {
                 alertCount += 1;
-                new Alerts("Unable to save form " + formID.ToString() + ".", alertCount, 5, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
+                new TelvoLio.Alert("Unable to save form " + formID.ToString() + ".", alertCount, 5, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
                 return;
             }
 
@@ -209,7 +209,7 @@ namespace TelvoLio.LEEP
                 if (dataAccess.UpdateNICSStatus(formID, 1, "Processed", DateTime.Now))
                 {
                     alertCount += 1;
-                    new Alerts("Form " + formID.ToString() + " has been processed.", alertCount, 5, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
+                    new TelvoLio.Alert("Form " + formID.ToString() + " has been processed.", alertCount, 5, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
 
                     // These branches are exclusive. A form checked today with TransferStatus 0
                     // gets today's transfer date and is never asked for a proceed date, even when
@@ -240,7 +240,7 @@ namespace TelvoLio.LEEP
                 else
                 {
                     alertCount += 1;
-                    new Alerts("Unable to update form " + formID.ToString() + ".", alertCount, 5, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
+                    new TelvoLio.Alert("Unable to update form " + formID.ToString() + ".", alertCount, 5, 0, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
                 }
             }
 

@@ -23,7 +23,7 @@ namespace TelvoLio.LEEP
             if (ValidateAndSave() == false)
             {
                 alertCode += 22;
-                new AlertMessage(string.Concat("TelvoLio: NICS Administrator Access Only. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.TopLeft).Show();
+                new TelvoLio.Alert(string.Concat("TelvoLio: NICS Administrator Access Only. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.TopLeft).Show();
                 return;
             }
 
@@ -31,12 +31,12 @@ namespace TelvoLio.LEEP
             if (dataAccess.UpdateNICSStatus(selectedRowIndex, 0, "REQ \"OK\" TO PROCEED - RETURNED", DateTime.Now))
             {
                 alertCode += 8;
-                new AlertMessage(string.Concat("TelvoLio: NICS Reset Successful. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkGreen, eAlertPosition.TopLeft).Show();
+                new TelvoLio.Alert(string.Concat("TelvoLio: NICS Reset Successful. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkGreen, eAlertPosition.TopLeft).Show();
             }
             else
             {
                 alertCode += 17;
-                new AlertMessage(string.Concat("TelvoLio: NICS Reset Failed. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.TopLeft).Show();
+                new TelvoLio.Alert(string.Concat("TelvoLio: NICS Reset Failed. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.TopLeft).Show();
             }
             RefreshGrids();
         }
@@ -49,7 +49,7 @@ namespace TelvoLio.LEEP
             if (primaryGrid.SelectedRows.Count == 0)
             {
                 alertCode += 8;
-                new AlertMessage("TelvoLio: Please select a row", alertCode, 5, 0, eDesktopAlertColor.DarkGreen, eAlertPosition.TopLeft).Show();
+                new TelvoLio.Alert("TelvoLio: Please select a row", alertCode, 5, 0, eDesktopAlertColor.DarkGreen, eAlertPosition.TopLeft).Show();
                 e.Cancel = true;
                 return;
             }
@@ -75,7 +75,7 @@ namespace TelvoLio.LEEP
             if (ValidateAndSave() == false)
             {
                 alertCode += 22;
-                new AlertMessage(string.Concat("TelvoLio: NICS Administrator Access Only. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.TopLeft).Show();
+                new TelvoLio.Alert(string.Concat("TelvoLio: NICS Administrator Access Only. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.TopLeft).Show();
                 return;
             }
 
@@ -84,7 +84,7 @@ namespace TelvoLio.LEEP
                 if (dataAccess.UpdateNICSStatus(selectedRowIndex, 1, "REQ \"OK\" TO PROCEED - RETURNED", DateTime.Now))
                 {
                     alertCode += 32;
-                    new AlertMessage(string.Concat("TelvoLio: NICS Status Update Successful. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkGreen, eAlertPosition.TopLeft).Show();
+                    new TelvoLio.Alert(string.Concat("TelvoLio: NICS Status Update Successful. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkGreen, eAlertPosition.TopLeft).Show();
                     // Re-read so the checks below see the stored status.
                     currentRecord = dataAccess.GetF4473(selectedRowIndex);
                     if (currentRecord.Form4473FetchedDate <= DateTime.Now.Date && currentRecord.Form4473ExemptionNumber == 0)
@@ -106,7 +106,7 @@ namespace TelvoLio.LEEP
                 else
                 {
                     alertCode += 17;
-                    new AlertMessage(string.Concat("TelvoLio: NICS Status Update Failed. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.TopLeft).Show();
+                    new TelvoLio.Alert(string.Concat("TelvoLio: NICS Status Update Failed. Record ", selectedRowIndex.ToString(), "."), alertCode, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.TopLeft).Show();
                 }
             }
 

@@ -20,7 +20,7 @@ namespace TelvoLio.LEEP
                 // Each alert adds 2000 to alertCode, so every alert gets a code different from the
                 // ones before it.
                 alertCode += 2000;
-                new FFLDesktopAlert("Cannot run the check while the form is still being verified: #" + toCheckTransferNumber.ToString() + ".", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
+                new TelvoLio.Alert("Cannot run the check while the form is still being verified: #" + toCheckTransferNumber.ToString() + ".", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
                 return;
             }
             // With this setting off, only the Instant Check flag is set; the record is not
@@ -33,12 +33,12 @@ namespace TelvoLio.LEEP
                     if (dataAccess.UpdateInstantCheck1(toCheckTransferNumber))
                     {
                         alertCode += 2000;
-                        new FFLDesktopAlert("Instant Check value to form " + toCheckTransferNumber.ToString() + " is 'Yes' now.", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
+                        new TelvoLio.Alert("Instant Check value to form " + toCheckTransferNumber.ToString() + " is 'Yes' now.", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
                     }
                     else
                     {
                         alertCode += 2000;
-                        new FFLDesktopAlert("Something wrong happened when trying to update the Instant Check flag of " + toCheckTransferNumber.ToString() + ".", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
+                        new TelvoLio.Alert("Something wrong happened when trying to update the Instant Check flag of " + toCheckTransferNumber.ToString() + ".", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
                     }
                 }
             }
@@ -74,12 +74,12 @@ namespace TelvoLio.LEEP
                 if (dataAccess.UpdateInstantCheck1(toCheckTransferNumber))
                 {
                     alertCode += 2000;
-                    new FFLDesktopAlert("Instant Check value to form " + toCheckTransferNumber.ToString() + " is 'Yes' now.", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
+                    new TelvoLio.Alert("Instant Check value to form " + toCheckTransferNumber.ToString() + " is 'Yes' now.", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
                 }
                 else
                 {
                     alertCode += 2000;
-                    new FFLDesktopAlert("Something wrong happened when trying to update the Instant Check flag of " + toCheckTransferNumber.ToString() + ".", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
+                    new TelvoLio.Alert("Something wrong happened when trying to update the Instant Check flag of " + toCheckTransferNumber.ToString() + ".", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
                 }
             }
 
@@ -123,7 +123,7 @@ namespace TelvoLio.LEEP
             if (nextDay < DateTime.Now)
             {
                 alertCode += 2000;
-                new FFLDesktopAlert($"Form has already been over 10 days since check date ({nextDay.ToShortDateString()}) so go ahead and use the check button.", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
+                new TelvoLio.Alert($"Form has already been over 10 days since check date ({nextDay.ToShortDateString()}) so go ahead and use the check button.", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
             }
             else if (CaptureSignatures())
             {
@@ -132,7 +132,7 @@ namespace TelvoLio.LEEP
                 if (dataAccess.UpdateNICSStatus(toCheckTransferNumber, 2, "Cancelled", DateTime.Now))
                 {
                     alertCode += 2000;
-                    new FFLDesktopAlert("Check cancelled for form " + toCheckTransferNumber.ToString() + ".", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
+                    new TelvoLio.Alert("Check cancelled for form " + toCheckTransferNumber.ToString() + ".", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
                     currentRecord.CheckStatus = 2;
                     currentRecord.CheckDate = DateTime.Now;
                     bool changes = dataAccess.UpdateF4473(currentRecord);
@@ -140,7 +140,7 @@ namespace TelvoLio.LEEP
                 else
                 {
                     alertCode += 2000;
-                    new FFLDesktopAlert("Unable to cancel the check for form " + toCheckTransferNumber.ToString() + ".", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
+                    new TelvoLio.Alert("Unable to cancel the check for form " + toCheckTransferNumber.ToString() + ".", alertCode, 0, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Orange, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
                 }
             }
             RefreshGrids();

@@ -38,12 +38,12 @@ namespace TelvoLio.StateHold
                             // The counter goes up before every alert, so each alert gets a new
                             // value.
                             alertCount += 1;
-                            new TimedAlert("Changed 4473 State to Waiting for " + id.ToString() + ".", alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
+                            new TelvoLio.Alert("Changed 4473 State to Waiting for " + id.ToString() + ".", alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
                         }
                         else
                         {
                             alertCount += 1;
-                            new TimedAlert("State of 4473 " + id.ToString() + " could not be changed.", alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
+                            new TelvoLio.Alert("State of 4473 " + id.ToString() + " could not be changed.", alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
                         }
                         RefreshStatuses();
                         // Answering No skips this block and falls through without refreshing the
@@ -57,12 +57,12 @@ namespace TelvoLio.StateHold
                     if (dataAccess.StateCanceledTransOverride(id))
                     {
                         alertCount += 1;
-                        new TimedAlert(string.Format("4473 with ID: {0} was set to Waiting.", id), alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
+                        new TelvoLio.Alert(string.Format("4473 with ID: {0} was set to Waiting.", id), alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
                     }
                     else
                     {
                         alertCount += 1;
-                        new TimedAlert(string.Format("4473 with ID: {0} was not found.", id), alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
+                        new TelvoLio.Alert(string.Format("4473 with ID: {0} was not found.", id), alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
                     }
                     RefreshStatuses();
                     return;
@@ -74,12 +74,12 @@ namespace TelvoLio.StateHold
                 if (dataAccess.StateCanceledTransOverride(id))
                 {
                     alertCount += 1;
-                    new TimedAlert(string.Format("4473 with ID: {0} was set to Waiting.", id), alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
+                    new TelvoLio.Alert(string.Format("4473 with ID: {0} was set to Waiting.", id), alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
                 }
                 else
                 {
                     alertCount += 1;
-                    new TimedAlert(string.Format("4473 with ID: {0} was not found.", id), alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
+                    new TelvoLio.Alert(string.Format("4473 with ID: {0} was not found.", id), alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
                 }
                 RefreshStatuses();
             }
@@ -92,12 +92,12 @@ namespace TelvoLio.StateHold
             if (dataAccess.StateHoldDelete(id, 0, "", Core.CurrentUser()))
             {
                 alertCount += 1;
-                new TimedAlert(string.Format("Removed 4473 with ID: {0} from State Hold.", id), alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
+                new TelvoLio.Alert(string.Format("Removed 4473 with ID: {0} from State Hold.", id), alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
             }
             else
             {
                 alertCount += 1;
-                new TimedAlert(string.Format("4473 with ID: {0} could not be removed from State Hold.", id), alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
+                new TelvoLio.Alert(string.Format("4473 with ID: {0} could not be removed from State Hold.", id), alertCount, 15, 0, eDesktopAlertColor.Yellow, eAlertPosition.BottomLeft).Show();
             }
             // The list refreshes whether or not the removal succeeded.
             RefreshStatuses();

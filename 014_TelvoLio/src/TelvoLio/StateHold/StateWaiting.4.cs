@@ -120,7 +120,7 @@ namespace TelvoLio.StateHold
 				{
 					// alertCount rises before every alert so each SlideAlert gets its own number.
 					this.alertCount += 1L;
-					new SlideAlert(" @ ", this.alertCount, 0, 3000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
+					new TelvoLio.Alert(" @ ", this.alertCount, 0, 3000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
 					return false;
 				}
 			}
@@ -133,7 +133,7 @@ namespace TelvoLio.StateHold
 				if (currentSignature < now.Date)
 				{
 					this.alertCount += 1L;
-					new SlideAlert(" @ ", this.alertCount, 0, 3000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
+					new TelvoLio.Alert(" @ ", this.alertCount, 0, 3000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
 
 					CaptureSignature captureSignature = new CaptureSignature(global::TelvoLio.Signing.SignatureType.Buyer, this.currentRecord.user_id, false);
 					try
@@ -144,11 +144,11 @@ namespace TelvoLio.StateHold
 						if (!captureSignature.signatureCaptured)
 						{
 							this.alertCount += 1L;
-							new SlideAlert("• Attestation Signature Box <strong>cancelled</strong> for C&R 0 %dealer# 16s %users_id<br />• Buyer capture <strong>cancelled by buyer</strong>", this.alertCount, 0, 6000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
+							new TelvoLio.Alert("• Attestation Signature Box <strong>cancelled</strong> for C&R 0 %dealer# 16s %users_id<br />• Buyer capture <strong>cancelled by buyer</strong>", this.alertCount, 0, 6000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
 							return false;
 						}
 						this.alertCount += 1L;
-						new SlideAlert("• Attestation Signature Box <strong>captured successfully</strong> for ", this.alertCount, 0, 4000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
+						new TelvoLio.Alert("• Attestation Signature Box <strong>captured successfully</strong> for ", this.alertCount, 0, 4000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
 					}
 					finally
 					{
@@ -175,11 +175,11 @@ namespace TelvoLio.StateHold
 								if (!captureSignatureSeller.signatureCaptured)
 								{
 									this.alertCount += 1L;
-									new SlideAlert("• Attestation Signature Box <strong>cancelled</strong> for C&R %dealer# 18s %users_id<br />• Seller capture <strong>cancelled by dealer</strong>", this.alertCount, 0, 6000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
+									new TelvoLio.Alert("• Attestation Signature Box <strong>cancelled</strong> for C&R %dealer# 18s %users_id<br />• Seller capture <strong>cancelled by dealer</strong>", this.alertCount, 0, 6000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
 									return false;
 								}
 								this.alertCount += 1L;
-								new SlideAlert("• Attestation Signature Box <strong>captured successfully</strong> for ", this.alertCount, 0, 4000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
+								new TelvoLio.Alert("• Attestation Signature Box <strong>captured successfully</strong> for ", this.alertCount, 0, 4000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
 							}
 							finally
 							{

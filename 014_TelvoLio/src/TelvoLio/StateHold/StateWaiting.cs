@@ -204,11 +204,11 @@ namespace TelvoLio.StateHold {
                 // alertCount grows with every alert, success or failure, and each new Alert is
                 // given the running total.
                 alertCount += ResourceBlob.ReadInt32(8852);
-                new TelvoLio.Core.Alert(string.Concat(StringTable.GetString(30914), id.ToString(), " pushed to low priority\r\n"), alertCount, ResourceBlob.ReadInt32(8856), ResourceBlob.ReadInt32(8860), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceBlob.ReadInt32(8864), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceBlob.ReadInt32(8868)).Show();
+                new TelvoLio.Alert(string.Concat(StringTable.GetString(30914), id.ToString(), " pushed to low priority\r\n"), alertCount, ResourceBlob.ReadInt32(8856), ResourceBlob.ReadInt32(8860), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceBlob.ReadInt32(8864), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceBlob.ReadInt32(8868)).Show();
             }
             else {
                 alertCount += ResourceBlob.ReadInt32(8872);
-                new TelvoLio.Core.Alert(string.Concat(StringTable.GetString(30970), id.ToString(), " was not added (Must have last modifed date)\r\n"), alertCount, ResourceBlob.ReadInt32(8876), ResourceBlob.ReadInt32(8880), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceBlob.ReadInt32(8884), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceBlob.ReadInt32(8888)).Show();
+                new TelvoLio.Alert(string.Concat(StringTable.GetString(30970), id.ToString(), " was not added (Must have last modifed date)\r\n"), alertCount, ResourceBlob.ReadInt32(8876), ResourceBlob.ReadInt32(8880), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceBlob.ReadInt32(8884), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceBlob.ReadInt32(8888)).Show();
             }
             // Reloads the list so the grid shows the record's new state after the push attempt.
             RefreshStatuses();

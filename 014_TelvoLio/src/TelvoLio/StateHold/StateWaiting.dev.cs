@@ -28,7 +28,7 @@ namespace TelvoLio.StateHold
 				// alertCount is passed to each alert, so every new alert gets a different value
 				// from the ones before it.
 				alertCount += 10;
-				new StateHoldAlerts("State hold is not done yet for #" + id.ToString() + ".",
+				new TelvoLio.Alert("State hold is not done yet for #" + id.ToString() + ".",
 					alertCount,
 					0x4B2E83, 10,
 					eDesktopAlertColor.Purple,
@@ -45,7 +45,7 @@ namespace TelvoLio.StateHold
 				{
 					alertCount += 20;
 
-					new StateHoldAlerts("Submitted state hold for #" + id.ToString() + ".",
+					new TelvoLio.Alert("Submitted state hold for #" + id.ToString() + ".",
 						alertCount,
 						0x4B2E83, 10,
 						eDesktopAlertColor.Purple,
@@ -79,7 +79,7 @@ namespace TelvoLio.StateHold
 				{
 					alertCount += 20;
 
-					new StateHoldAlerts("Could not submit state hold for #" + id.ToString() + ".",
+					new TelvoLio.Alert("Could not submit state hold for #" + id.ToString() + ".",
 						alertCount,
 						0x4B2E83, 10,
 						eDesktopAlertColor.Purple,
@@ -99,7 +99,7 @@ namespace TelvoLio.StateHold
 			{
 				alertCount += 20;
 
-				new StateHoldAlerts("State hold not verified for #" + id.ToString() + ".",
+				new TelvoLio.Alert("State hold not verified for #" + id.ToString() + ".",
 					alertCount,
 					0x4B2E83, 10,
 					eDesktopAlertColor.Purple,
@@ -121,7 +121,7 @@ namespace TelvoLio.StateHold
 					{
 						alertCount += 20;
 
-						new StateHoldAlerts("Backgrounds for #" + id.ToString() + " are ready to go.",
+						new TelvoLio.Alert("Backgrounds for #" + id.ToString() + " are ready to go.",
 							alertCount,
 							0x4B2E83, 10,
 							eDesktopAlertColor.Purple,
@@ -131,7 +131,7 @@ namespace TelvoLio.StateHold
 					{
 						alertCount += 20;
 
-						new StateHoldAlerts("Background check for #" + id.ToString() + " is still waiting.",
+						new TelvoLio.Alert("Background check for #" + id.ToString() + " is still waiting.",
 							alertCount,
 							0x4B2E83, 10,
 							eDesktopAlertColor.Purple,
@@ -174,7 +174,7 @@ namespace TelvoLio.StateHold
 				{
 					alertCount += 20;
 
-					new StateHoldAlerts("Backgrounds for #" + id.ToString() + " are ready to go.",
+					new TelvoLio.Alert("Backgrounds for #" + id.ToString() + " are ready to go.",
 						alertCount,
 						0x4B2E83, 10,
 						eDesktopAlertColor.Purple,
@@ -184,7 +184,7 @@ namespace TelvoLio.StateHold
 				{
 					alertCount += 20;
 
-					new StateHoldAlerts("Background check for #" + id.ToString() + " is still waiting.",
+					new TelvoLio.Alert("Background check for #" + id.ToString() + " is still waiting.",
 						alertCount,
 						0x4B2E83, 10,
 						eDesktopAlertColor.Purple,

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace TelvoLio.LEEP
+{
+    // Helper call of the state check windows: the grid's rows (grid.Rows[...] in the readable windows).
+    internal static class InstanceHolder0073
+    {
+        public static DataGridViewRowCollection Invoke(DataGridView grid) => grid.Rows;
+        public static DataGridViewRowCollection Call(DataGridView grid) => grid.Rows;
+        public static DataGridViewRowCollection c65b74b6c807321bdb9bcf4bd96232f9a(DataGridView grid) => grid.Rows;
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace TelvoLio.LEEP
+{
+    // Helper call of the state check windows: the row's cells.
+    internal static class SingletonHolder143
+    {
+        public static DataGridViewCellCollection Invoke(DataGridViewRow row) => row.Cells;
+        public static DataGridViewCellCollection Call(DataGridViewRow row) => row.Cells;
+        public static DataGridViewCellCollection c65b74b6c807321bdb9bcf4bd96232f9a(DataGridViewRow row) => row.Cells;
+    }
+}
