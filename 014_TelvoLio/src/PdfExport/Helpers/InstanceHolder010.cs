@@ -12,11 +12,12 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter and the state check windows: written from its callers in PdfTableExporter and TelvoLio.LEEP.
     internal static class InstanceHolder010
     {
         public static string Call(string a, string b, string c) => string.Concat(a, b, c);
         public static string Invoke(string a, string b, string c) => string.Concat(a, b, c);
+        public static string InvokeStatic(string a, string b, string c) => string.Concat(a, b, c);
         public static string c8cd5423c65935eecadbc313423cb9d11(string a, string b, string c) => string.Concat(a, b, c);
     }
 }

@@ -12,10 +12,12 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter and the state check windows: written from its callers in PdfTableExporter and TelvoLio.LEEP.
     internal static class InstanceHolder0872
     {
         public static bool Call(string text) => string.IsNullOrEmpty(text);
         public static bool Invoke(string text) => string.IsNullOrEmpty(text);
+        public static bool Execute(string text) => string.IsNullOrEmpty(text);
+        public static bool c8cd5423c65935eecadbc313423cb9d11(string text) => string.IsNullOrEmpty(text);
     }
 }

@@ -12,11 +12,12 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter and the state check windows: written from its callers in PdfTableExporter and TelvoLio.LEEP.
     internal static class SelfHolder013
     {
         public static string Call(ref int value) => value.ToString();
         public static string Invoke(ref int value) => value.ToString();
+        public static string InvokeStatic(ref int value) => value.ToString();
         public static string c8cd5423c65935eecadbc313423cb9d11(ref int value) => value.ToString();
     }
 }

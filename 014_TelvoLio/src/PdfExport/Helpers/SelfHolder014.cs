@@ -12,9 +12,12 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter and the state check windows: written from its callers in PdfTableExporter and TelvoLio.LEEP.
     internal static class SelfHolder014
     {
         public static int Call(object value) => Convert.ToInt32(value);
+        public static int Invoke(object value) => Convert.ToInt32(value);
+        public static int InvokeStatic(object value) => Convert.ToInt32(value);
+        public static int c8cd5423c65935eecadbc313423cb9d11(object value) => Convert.ToInt32(value);
     }
 }

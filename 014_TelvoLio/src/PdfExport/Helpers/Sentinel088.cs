@@ -12,11 +12,12 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter and the state check windows: written from its callers in PdfTableExporter and TelvoLio.LEEP.
     internal static class Sentinel088
     {
         public static DateTime Call() => DateTime.Now;
         public static DateTime Invoke() => DateTime.Now;
+        public static DateTime InvokeStatic() => DateTime.Now;
         public static DateTime c8cd5423c65935eecadbc313423cb9d11() => DateTime.Now;
     }
 }

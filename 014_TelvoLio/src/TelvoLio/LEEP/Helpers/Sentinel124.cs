@@ -1,0 +1,12 @@
+using System;
+
+namespace TelvoLio.LEEP
+{
+    // Helper call of the state check windows: the day of a date and time (dtmToday.Date in the readable windows).
+    internal static class Sentinel124
+    {
+        public static DateTime Call(ref DateTime value) => value.Date;
+        public static DateTime InvokeStatic(ref DateTime value) => value.Date;
+        public static DateTime c8cd5423c65935eecadbc313423cb9d11(ref DateTime value) => value.Date;
+    }
+}
