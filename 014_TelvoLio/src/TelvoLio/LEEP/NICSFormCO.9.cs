@@ -88,7 +88,7 @@ namespace TelvoLio.LEEP
                         errorCount++;
                         new PopUp(StringTable.Get(34463), errorCount, 0, 15000, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
 
-                        using (CaptureSignature buyerSignature = new CaptureSignature(SignatureType.Buyer, currentRecord.id, false))
+                        using (CaptureSignature buyerSignature = new CaptureSignature(SignatureType.Transferee_4473_Initial, currentRecord.id, false))
                         {
                             buyerSignature.ShowDialog();
                             if (!buyerSignature.signatureCaptured)
@@ -112,7 +112,7 @@ namespace TelvoLio.LEEP
                             // fresh seller signature. Otherwise only the date is renewed.
                             if (sellerCheck.user_id != currentRecord.user_id || sellerCheck.recapture)
                             {
-                                using (CaptureSignature sellerSignature = new CaptureSignature(SignatureType.Seller, currentRecord.id, false))
+                                using (CaptureSignature sellerSignature = new CaptureSignature(SignatureType.Transferor_4473, currentRecord.id, false))
                                 {
                                     sellerSignature.ShowDialog();
                                     if (!sellerSignature.signatureCaptured)

@@ -81,7 +81,7 @@ namespace TelvoLio.LEEP
 					{
 						errorCount += 1;
 						new AlertNotificationForm("que...", errorCount, 150, 200, eDesktopAlertColor.Default, eAlertPosition.BottomRight).Show();
-						CaptureSignature captureSignature = new CaptureSignature(SignatureType.TransferBuyer, currentRecord.user_id, false);
+						CaptureSignature captureSignature = new CaptureSignature(SignatureType.Transferee_4473_Initial, currentRecord.user_id, false);
 						try
 						{
 							captureSignature.ShowDialog();
@@ -108,7 +108,7 @@ namespace TelvoLio.LEEP
 							DialogResult dialogResult = sellerSignature.ShowDialog();
 							if (sellerSignature.user_id != currentRecord.user_id || sellerSignature.recapture)
 							{
-								CaptureSignature captureSignature2 = new CaptureSignature(SignatureType.TransferSeller, currentRecord.user_id, false);
+								CaptureSignature captureSignature2 = new CaptureSignature(SignatureType.Transferor_4473, currentRecord.user_id, false);
 								try
 								{
 									DialogResult dialogResult2 = captureSignature2.ShowDialog();

@@ -88,7 +88,7 @@ namespace TelvoLio.LEEP
 
                     DesktopAlert.Show(string.Format(TelvoLio.Helpers.Languages.strings.NicsFormPABuyerSignature, alertCount), eDesktopAlertColor.Green, eAlertPosition.BottomRight);
 
-                    using (CaptureSignature buyerSignature = new CaptureSignature(SignatureType.Buyer, currentForm.form_id, false))
+                    using (CaptureSignature buyerSignature = new CaptureSignature(SignatureType.Transferee_4473_Initial, currentForm.form_id, false))
                     {
                         buyerSignature.ShowDialog();
 
@@ -117,7 +117,7 @@ namespace TelvoLio.LEEP
                         // user is signing, or when they asked to recapture.
                         if (sellerSignature.user_id != currentForm.user_id || sellerSignature.recapture)
                         {
-                            using (CaptureSignature sellerCapture = new CaptureSignature(SignatureType.Seller, currentForm.form_id, false))
+                            using (CaptureSignature sellerCapture = new CaptureSignature(SignatureType.Transferor_4473, currentForm.form_id, false))
                             {
                                 sellerCapture.ShowDialog();
 

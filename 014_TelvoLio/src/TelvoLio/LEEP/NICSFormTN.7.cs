@@ -85,7 +85,7 @@ namespace TelvoLio.LEEP
                         alertCount = alertCount + 1;
                         Classes.PersonnelAccess.desktopAlert(Classes.LangAccess.getString("ALERT_SIG_REQUIRED"), alertCount, 10, 350, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Green, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
 
-                        CaptureSignature cs = new CaptureSignature(Signing.SignatureType.Customer, currentRecord.firearmsBackgroundCheckUniqueId, false);
+                        CaptureSignature cs = new CaptureSignature(Signing.SignatureType.Transferee_4473_Initial, currentRecord.firearmsBackgroundCheckUniqueId, false);
                         try
                         {
                             DialogResult r = cs.ShowDialog();
@@ -122,7 +122,7 @@ namespace TelvoLio.LEEP
                             // existing one is kept and re-dated to today.
                             if (SellerSig.user_id != currentRecord.user_id || SellerSig.recapture == true)
                             {
-                                CaptureSignature cs2 = new CaptureSignature(Signing.SignatureType.FFL, currentRecord.firearmsBackgroundCheckUniqueId, false);
+                                CaptureSignature cs2 = new CaptureSignature(Signing.SignatureType.Transferor_4473, currentRecord.firearmsBackgroundCheckUniqueId, false);
                                 try
                                 {
                                     r = cs2.ShowDialog();

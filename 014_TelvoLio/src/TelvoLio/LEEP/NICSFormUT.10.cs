@@ -86,7 +86,7 @@ namespace TelvoLio.LEEP
 
                     // The buyer signs first. Failure stops the method before the seller step and
                     // before any save.
-                    using (TelvoLio.Signing.CaptureSignature captureForm = new TelvoLio.Signing.CaptureSignature(TelvoLio.Signing.SignatureType.Transferee, currentRecord.accountNumber, true))
+                    using (TelvoLio.Signing.CaptureSignature captureForm = new TelvoLio.Signing.CaptureSignature(TelvoLio.Signing.SignatureType.Transferee_4473_Initial, currentRecord.accountNumber, true))
                     {
                         DialogResult dr = captureForm.ShowDialog();
                         if (captureForm.signatureCaptured == false)
@@ -113,7 +113,7 @@ namespace TelvoLio.LEEP
                         // transferor signature.
                         if (captureForm.user_id != currentRecord.forms_4473_import_userID || captureForm.recapture)
                         {
-                            using (TelvoLio.Signing.CaptureSignature CaptureF4473 = new TelvoLio.Signing.CaptureSignature(TelvoLio.Signing.SignatureType.Transferor, currentRecord.accountNumber, false))
+                            using (TelvoLio.Signing.CaptureSignature CaptureF4473 = new TelvoLio.Signing.CaptureSignature(TelvoLio.Signing.SignatureType.Transferor_4473, currentRecord.accountNumber, false))
                             {
                                 DialogResult dr2 = CaptureF4473.ShowDialog();
                                 if (CaptureF4473.signatureCaptured == false)

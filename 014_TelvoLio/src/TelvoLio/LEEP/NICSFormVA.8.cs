@@ -104,7 +104,7 @@ namespace TelvoLio.LEEP
                             // Otherwise the seller lock is cleared without capture.
                             if (selSignForm.user_id != Login.LoggedInUser.ID || selSignForm.recapture)
                             {
-                                CaptureSignature sellerSignature = App.AppSettings.capSigForm(SignatureType.seller, currentRecord.f4473_id, currentRecord.saved);
+                                CaptureSignature sellerSignature = App.AppSettings.capSigForm(SignatureType.Transferor_4473, currentRecord.f4473_id, currentRecord.saved);
                                 try
                                 {
                                     sellerSignature.ShowDialog();

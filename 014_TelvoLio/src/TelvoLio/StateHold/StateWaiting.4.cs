@@ -135,7 +135,7 @@ namespace TelvoLio.StateHold
 					this.alertCount += 1L;
 					new TelvoLio.Alert(" @ ", this.alertCount, 0, 3000, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
 
-					CaptureSignature captureSignature = new CaptureSignature(global::TelvoLio.Signing.SignatureType.Buyer, this.currentRecord.user_id, false);
+					CaptureSignature captureSignature = new CaptureSignature(global::TelvoLio.Signing.SignatureType.Transferee_4473_Initial, this.currentRecord.user_id, false);
 					try
 					{
 						DialogResult dialogResult = captureSignature.ShowDialog();
@@ -168,7 +168,7 @@ namespace TelvoLio.StateHold
 						// to another user or is flagged for recapture.
 						if (sellerSignature.user_id != this.currentRecord.user_id || sellerSignature.recapture)
 						{
-							CaptureSignature captureSignatureSeller = new CaptureSignature(TelvoLio.Signing.SignatureType.Seller, this.currentRecord.user_id, false);
+							CaptureSignature captureSignatureSeller = new CaptureSignature(TelvoLio.Signing.SignatureType.Transferor_4473, this.currentRecord.user_id, false);
 							try
 							{
 								DialogResult captureDialogResult = captureSignatureSeller.ShowDialog();
