@@ -52,7 +52,7 @@ namespace TelvoLio
             {
                 if (disposing)
                 {
-                    PDFLibrary.DeletePDFLibrary(PDFDoc1);
+                    PDFDoc1.ReleaseLibrary();
                 }
 
                 disposedValue = true;

@@ -123,7 +123,7 @@ namespace App.Payments.Receipts
                 // flattening so it applies to the finished content.
                 pdfLibrary.Encrypt("", "", 5, pdfLibrary.EncodePermissions(1, 1, 1, 1, 1, 1, 1, 1));
                 pdfLibrary.SaveToFile(outputFile);
-                OpenAfterSaved(outputFile);
+                OpenExportedFile(outputFile);
             }
             else
             {

@@ -33,7 +33,7 @@ namespace App.Payments.Receipts
         {
             if (!disposed)
             {
-                PDFLibrary.DeletePDFLibrary(pdfLibrary);
+                pdfLibrary.ReleaseLibrary();
                 disposed = true;
             }
         }
