@@ -75,7 +75,7 @@ namespace App.Payments.Receipts
                 // Saving comes after every field and the stamp are set, since the saved file is
                 // what gets opened next.
                 DocumentSaver.Call(pdfLibrary, outputPath);
-                OpenReceipt(outputPath);
+                OpenExportedFile(outputPath);
             }
         }
 
@@ -129,7 +129,7 @@ namespace App.Payments.Receipts
                 }
                 ContentStamper.Call(pdfLibrary, "", "", ConstantResolver.GetInt(784), RectangleFactory.Call(pdfLibrary, ConstantResolver.GetInt(788), ConstantResolver.GetInt(792), ConstantResolver.GetInt(796), ConstantResolver.GetInt(800), ConstantResolver.GetInt(804), ConstantResolver.GetInt(808), ConstantResolver.GetInt(812), ConstantResolver.GetInt(816)));
                 DocumentSaver.Call(pdfLibrary, outputPath);
-                OpenReceipt(outputPath);
+                OpenExportedFile(outputPath);
             }
         }
     }
