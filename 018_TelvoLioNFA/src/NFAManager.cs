@@ -352,11 +352,11 @@ namespace TelvoLio.NFA {
         private DevComponents.DotNetBar.SuperTabItem fourthTabItem;
         
         public NFAManager(bool Manufacturing) {
-            // The flag is stored on the shared Bravatec state before InitializeComponent runs, so
+            // The flag is stored on the shared Global state before InitializeComponent runs, so
             // anything the designer code or later handlers read from it already sees this screen's
             // value. Because it is static, opening a second manager with a different argument
             // changes it for every open instance.
-            Bravatec.loggedin = Manufacturing;
+            Global._Manufacturing = Manufacturing;
             InitializeComponent();
         }
         

@@ -39,7 +39,7 @@ namespace TelvoLio.Seller
                 }
                 alertCount += 1;
                 new DesktopAlertMessage("Missing signature.", alertCount, 30 * 1000, 0, eDesktopAlertColor.Red, eAlertPosition.BottomLeft).Show();
-                using (var buyerSignature = new CaptureSignature(SignatureType.Transferee, currentForm.form4473FirstName, true))
+                using (var buyerSignature = new CaptureSignature(SignatureType.Transferee_4473_Initial, currentForm.ID, true))
                 {
                     DialogResult dialogResult = buyerSignature.ShowDialog();
                     if (buyerSignature.signatureCaptured == false)
@@ -58,7 +58,7 @@ namespace TelvoLio.Seller
                 }
                 // The seller is asked only after the buyer signed, and receives the record
                 // returned by the buyer dialog so the buyer signature is kept.
-                using (var CaptureSignature = new CaptureSignature(SignatureType.Transferor, currentForm.form4473FirstName, true))
+                using (var CaptureSignature = new CaptureSignature(SignatureType.Transferor_4473, currentForm.ID, true))
                 {
                     DialogResult dialogResult = CaptureSignature.ShowDialog();
                     if (CaptureSignature.signatureCaptured == false)
@@ -114,7 +114,7 @@ namespace TelvoLio.Seller
                 {
                     using (CreatePDF createPDF = new CreatePDF())
                     {
-                        createPDF.CreateF4473PDF(this.currentForm, firearms, false, false);
+                        createPDF.create4473Form(this.currentForm, firearms, false, false);
                     }
                 }
                 returnValue = true;
@@ -165,7 +165,7 @@ namespace TelvoLio.Seller
                 }
                 using (CreatePDF createPDF = new CreatePDF())
                 {
-                    createPDF.CreateNFA4PDF(this.currentForm, tempFirearm, this.nfaInfo, responsiblePersons, nfaIndex);
+                    createPDF.createForm4(this.currentForm, tempFirearm, this.nfaInfo, responsiblePersons, nfaIndex);
                 }
             }
             catch { }

@@ -96,7 +96,7 @@ namespace TelvoLio.Seller
 			foreach (TempFirearm_Model f in this.tempFirearms)
 			{
 				// First() throws if an item's type ID has no match in firearmTypes.
-				string code = this.firearmTypes.Where(m => m.ID == f.ATFFirearmTypeID).Select(m => m.Name).First<string>();
+				string code = this.firearmTypes.Where(m => m.ID == f.ATFFirearmTypeID).Select(m => m.FirearmType).First<string>();
 				if (code == EmbeddedStringReader.ReadString(21411))
 				{
 					this.currentForm.IsHandgun = true;
@@ -117,7 +117,7 @@ namespace TelvoLio.Seller
 			where m.ID == serial.ATFFirearmTypeID
 			select m;
 			// Code 0 clears the selection and code 3 sets it; any other code leaves it unchanged.
-			int num = source.Select(m => m.Code).First<int>();
+			int num = source.Select(m => System.Convert.ToInt32(m.Code)).First<int>();
 			if (num == 0)
 			{
 				serial.Selected=(false);

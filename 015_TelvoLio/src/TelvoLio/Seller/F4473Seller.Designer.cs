@@ -159,7 +159,7 @@ namespace TelvoLio.Seller
             {
                 using (CreatePDF c = new CreatePDF())
                 {
-                    c.WriteTheForm4473(f4473, firearms, mylog, false);
+                    c.create4473Form(f4473, firearms, mylog, false);
                 }
             }
         }
@@ -168,7 +168,7 @@ namespace TelvoLio.Seller
         {
             if (currentForm.PurchaserSignature == 0)
             {
-                using (var signingForm = new TelvoLio.Signing.CaptureSignature(TelvoLio.Signing.SignatureType.TRANSFEREE, currentForm.PhotoIDNo, false))
+                using (var signingForm = new TelvoLio.Signing.CaptureSignature(TelvoLio.Signing.SignatureType.Transferee_4473_Initial, currentForm.ID, false))
                 {
                     var signingResults = signingForm.ShowDialog();
                     if (!signingForm.signatureCaptured)
@@ -190,7 +190,7 @@ namespace TelvoLio.Seller
                 DateTime SDate = currentForm.LastEdited.Date;
                 if (SDate < DateTime.Now.Date)
                 {
-                    using (var signingForm = new TelvoLio.Signing.CaptureSignature(TelvoLio.Signing.SignatureType.TRANSFEREE, currentForm.PhotoIDNo, false))
+                    using (var signingForm = new TelvoLio.Signing.CaptureSignature(TelvoLio.Signing.SignatureType.Transferee_4473_Initial, currentForm.ID, false))
                     {
                         var signingResults = signingForm.ShowDialog();
                         if (!signingForm.signatureCaptured)
@@ -210,7 +210,7 @@ namespace TelvoLio.Seller
             }
             if (currentForm.PosSignature == 0)
             {
-                using (var signingForm = new TelvoLio.Signing.CaptureSignature(TelvoLio.Signing.SignatureType.PPTDNUM, currentForm.PhotoIDNo, false))
+                using (var signingForm = new TelvoLio.Signing.CaptureSignature(TelvoLio.Signing.SignatureType.Transferor_4473, currentForm.ID, false))
                 {
                     var signingResults = signingForm.ShowDialog();
                     if (!signingForm.signatureCaptured)

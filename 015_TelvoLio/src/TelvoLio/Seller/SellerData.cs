@@ -7,12 +7,12 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    /// <summary>Builds the transfer firearm of the current record: not known from its callers.</summary>
+    /// <summary>Builds the transfer firearm of the current record (the CTFirearm made from a saved transfer form).</summary>
     internal static class SellerData
     {
         public static CTFirearm GetCurrentTransferFirearm(CTTempFirearm_Model firearm, CT4473 transfer, F4473 form)
         {
-            throw new NotSupportedException("SellerData.GetCurrentTransferFirearm: its target is not known from its callers");
+            return new CTFirearm(firearm, transfer, form);
         }
     }
 }
