@@ -4,9 +4,9 @@ using System.Data.SqlClient;
 
 namespace DataAccess
 {
-    // Helper call: writes a connection error to the manufacturing event log (DatabaseGateway.WriteEventLog).
+    // Helper call: writes a connection error to the manufacturing event log (SqlDataAccess.WriteEventLog).
     internal static class ErrorLogger2
     {
-        public static void Invoke(string message) => DatabaseGateway.WriteEventLog(message, "DataConnection", 0);
+        public static void Invoke(string message) => SqlDataAccess.WriteEventLog(message, "DataConnection", 0);
     }
 }

@@ -20,7 +20,7 @@ namespace DataAccess
     /// </summary>
     internal sealed class ReportGenerator
     {
-        private DatabaseGateway dataHelper = new DatabaseGateway();
+        private SqlDataAccess dataHelper = new SqlDataAccess();
         private DebenuPDFLibraryDLL1011.PDFLibrary pdfLibrary;
         private DBConnect dbConnection = new DBConnect(ResourceStrings.Get(1894));
 

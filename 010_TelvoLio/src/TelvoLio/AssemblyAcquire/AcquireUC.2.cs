@@ -13,7 +13,7 @@ namespace TelvoLio.AssemblyAcquire
  {
   private void BindControls()
   {
-   GridBinder.Bind(this, acquisitionLog.SearchPage(ResourceStrings.GetString(150642), ConfigValues.GetInt(51900), ConfigValues.GetInt(51904), string.Empty, string.Empty, ConfigValues.GetInt(51908) != 0));
+   GridBinder.Bind(this, acquisitionLog.FillPagedTable(ResourceStrings.GetString(150642), ConfigValues.GetInt(51900), ConfigValues.GetInt(51904), string.Empty, string.Empty, ConfigValues.GetInt(51908) != 0));
    SingletonHolder107.Invoke(Singleton023.Invoke(InstanceHolder006.Get(this)), SingletonHolder0132.Invoke(InstanceHolder006.Get(this)), ConfigValues.GetInt(51912));
    SingletonHolder1083.Invoke(InstanceHolder006.Get(this));
   }
@@ -41,12 +41,12 @@ namespace TelvoLio.AssemblyAcquire
   {
    // Replaces inventoryTable with a freshly loaded page rather than appending rows. The last
    // argument is true for any nonzero config value.
-   inventoryTable = acquisitionLog.SearchPage(ResourceStrings.GetString(150642), ConfigValues.GetInt(51916), ConfigValues.GetInt(51920), string.Empty, string.Empty, ConfigValues.GetInt(51924) != 0);
+   inventoryTable = acquisitionLog.FillPagedTable(ResourceStrings.GetString(150642), ConfigValues.GetInt(51916), ConfigValues.GetInt(51920), string.Empty, string.Empty, ConfigValues.GetInt(51924) != 0);
    SingletonHolder58.Invoke(inventoryTable, ResourceStrings.GetString(46274));
   }
   private void LoadEntriesTable()
   {
-   manufacturerTable = acquisitionLog.SearchPage(ResourceStrings.GetString(150802), ConfigValues.GetInt(51928), ConfigValues.GetInt(51932), string.Empty, string.Empty, ConfigValues.GetInt(51936) != 0);
+   manufacturerTable = acquisitionLog.FillPagedTable(ResourceStrings.GetString(150802), ConfigValues.GetInt(51928), ConfigValues.GetInt(51932), string.Empty, string.Empty, ConfigValues.GetInt(51936) != 0);
    SingletonHolder58.Invoke(manufacturerTable, ResourceStrings.GetString(46024));
   }
  }

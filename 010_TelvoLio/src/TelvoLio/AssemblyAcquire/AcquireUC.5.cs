@@ -94,7 +94,7 @@ namespace TelvoLio.AssemblyAcquire
 
 		private void SaveQuantity(object sender, EventArgs e)
 		{
-			DatabaseGateway gateway = acquisitionLog;
+			SqlDataAccess gateway = acquisitionLog;
 			int partnumberID = Settings.Default.PartnumberID;
 			// Each saved setting is keyed by the part number and a resource string id; the value
 			// is stored as text.
@@ -105,7 +105,7 @@ namespace TelvoLio.AssemblyAcquire
 
 		private void SaveAutoRenew(object sender, EventArgs e)
 		{
-			DatabaseGateway gateway = acquisitionLog;
+			SqlDataAccess gateway = acquisitionLog;
 			int partnumberID = Settings.Default.PartnumberID;
 			string errorProviderSetting = ResourceStrings.GetErrorProviderSetting(150580);
 			bool autoRenew = autoRenewSwitch.Value;

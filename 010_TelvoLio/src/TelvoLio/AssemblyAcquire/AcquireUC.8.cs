@@ -114,7 +114,7 @@ namespace TelvoLio.AssemblyAcquire
         private void LoadAcquireTable()
         {
             string strSel = ResourceStrings.GetString(152081);
-            acquireTable3 = acquisitionLog.SearchPage(strSel, assemblyId, ConfigValues.GetInt(52908), "", "", ConfigValues.GetInt(52912) != 0);
+            acquireTable3 = acquisitionLog.FillPagedTable(strSel, assemblyId, ConfigValues.GetInt(52908), "", "", ConfigValues.GetInt(52912) != 0);
             assembliesGrid.DataSource = acquireTable3;
         }
 

@@ -17,7 +17,7 @@ namespace TelvoLio.AssemblyAcquire
 {
 	public partial class AcquireUC : UserControl
 	{
-		private DatabaseGateway acquisitionLog;
+		private SqlDataAccess acquisitionLog;
 
 		private int rowLimit;
 
@@ -230,7 +230,7 @@ namespace TelvoLio.AssemblyAcquire
 
 		public AcquireUC()
 		{
-			acquisitionLog = new DatabaseGateway();
+			acquisitionLog = new SqlDataAccess();
 			rowLimit = ConfigValues.GetInt(57224);
 			acquireTable = new DataTable();
 			// Random.Next returns a value from the lower bound up to but not including the upper

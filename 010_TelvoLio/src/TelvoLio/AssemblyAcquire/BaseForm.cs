@@ -20,7 +20,7 @@ namespace TelvoLio.AssemblyAcquire
         private FMask findForm;
         private IContainer components;
         private PanelEx panelEx1;
-        private DatabaseGateway DisposalRecords = new DatabaseGateway();
+        private SqlDataAccess DisposalRecords = new SqlDataAccess();
 
         /// <summary>
         /// Globals are assigned before InitializeComponent, so they are already set when the

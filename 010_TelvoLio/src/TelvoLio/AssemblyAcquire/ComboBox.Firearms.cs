@@ -21,7 +21,7 @@ namespace TelvoLio.AssemblyAcquire
         /// InitLayout and OnCreateControl is what every query uses.
         /// </summary>
         private DataAccess _da = new DataAccess();
-        private DatabaseGateway _gateway = new DatabaseGateway();
+        private SqlDataAccess _gateway = new SqlDataAccess();
         public DataTable ComboDataDT;
         private bool _required = true;
         /// <summary>
@@ -352,7 +352,7 @@ namespace TelvoLio.AssemblyAcquire
             {
                 case ComboTypeFirearmsEnum.Sku:
                     selectSql = "[usp_FirearmsSelectSKU]";
-                    ComboDataDT = _gateway.SearchPage(selectSql, 0, 0, "", "",  true);
+                    ComboDataDT = _gateway.FillPagedTable(selectSql, 0, 0, "", "",  true);
                     // SKU rows are keyed on SKU, Mfg and Model together. The same SKU can appear
                     // under different makers or models, and the duplicate pass below then reduces
                     // them to one row per index value.
@@ -364,38 +364,38 @@ namespace TelvoLio.AssemblyAcquire
                     break;
                 case ComboTypeFirearmsEnum.Manufacturer:
                     selectSql = "[usp_FirearmsSelectMfg]";
-                    ComboDataDT = _gateway.SearchPage(selectSql, 0, 0, "", "", true);
+                    ComboDataDT = _gateway.FillPagedTable(selectSql, 0, 0, "", "", true);
                     ComboDataDT.PrimaryKey = new DataColumn[1] { ComboDataDT.Columns["Mfg"] };
                     break;
                 case ComboTypeFirearmsEnum.Model:
                     selectSql = "[usp_FirearmsSelectModel]";
-                    ComboDataDT = _gateway.SearchPage(selectSql, 0, 0,"", "", true);
+                    ComboDataDT = _gateway.FillPagedTable(selectSql, 0, 0,"", "", true);
                     ComboDataDT.PrimaryKey = new DataColumn[1] { ComboDataDT.Columns["Model"] };
                     break;
                 case ComboTypeFirearmsEnum.Description:
                     selectSql = "[usp_FirearmsSelectDescription]";
-                    ComboDataDT = _gateway.SearchPage(selectSql, 0, 0, "", "", true);
+                    ComboDataDT = _gateway.FillPagedTable(selectSql, 0, 0, "", "", true);
                     ComboDataDT.PrimaryKey = new DataColumn[1] { ComboDataDT.Columns["Description"] };
                     break;
                 case ComboTypeFirearmsEnum.Customer:
                     selectSql = "[usp_CustomerSelect]";
-                    ComboDataDT = _gateway.SearchPage(selectSql, 0, 0, "", "", true);
+                    ComboDataDT = _gateway.FillPagedTable(selectSql, 0, 0, "", "", true);
                     ComboDataDT.PrimaryKey = new DataColumn[1] { ComboDataDT.Columns["Name"] };
                     break;
                 case ComboTypeFirearmsEnum.Vendor:
                     selectSql = "[usp_VendorSelect]";
-                    ComboDataDT = _gateway.SearchPage(selectSql, 0, 0, "", "", true);
+                    ComboDataDT = _gateway.FillPagedTable(selectSql, 0, 0, "", "", true);
                     ComboDataDT.PrimaryKey = new DataColumn[1] { ComboDataDT.Columns["Name"] };
                     break;
                 case ComboTypeFirearmsEnum.COO:
                     selectSql = "[usp_GetCountryOfOrigin]";
-                    ComboDataDT = _gateway.SearchPage(selectSql, 0, 0, "", "", true);
+                    ComboDataDT = _gateway.FillPagedTable(selectSql, 0, 0, "", "", true);
                     // No primary key is set for countries of origin, so only the duplicate pass
                     // below removes repeats.
                     break;
                 case ComboTypeFirearmsEnum.Importer:
                     selectSql = "[usp_ImporterSelectMfg]";
-                    ComboDataDT = _gateway.SearchPage(selectSql, 0, 0, "", "", true);
+                    ComboDataDT = _gateway.FillPagedTable(selectSql, 0, 0, "", "", true);
                     ComboDataDT.PrimaryKey = new DataColumn[1] { ComboDataDT.Columns["Mfg"] };
                     break;
                 case ComboTypeFirearmsEnum.Blank:

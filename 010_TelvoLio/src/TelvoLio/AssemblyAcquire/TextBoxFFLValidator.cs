@@ -47,7 +47,7 @@ namespace TelvoLio.AssemblyAcquire
         private bool _alreadyValidated = false;
         private long _alertCount;
         private IContainer components;
-        private DatabaseGateway DisposalRecords = new DatabaseGateway();
+        private SqlDataAccess DisposalRecords = new SqlDataAccess();
         private DBConnect dbCon = new DBConnect(global::TelvoLio.Manufacturing.Properties.Settings.Default.TELVOLIOMySQLDBCon);
         private DataTable _vendorTable = new DataTable();
         /// <summary>

@@ -26,7 +26,7 @@ namespace TelvoLio.AssemblyAcquire
         /// Required designer variable.
         /// </summary>
         private IContainer components;
-        private DatabaseGateway DisposalRecords = new DatabaseGateway();
+        private SqlDataAccess DisposalRecords = new SqlDataAccess();
 
         public TextBoxSNValidator()
         {
@@ -118,7 +118,7 @@ namespace TelvoLio.AssemblyAcquire
             string strLTmp;
 
             strLTmp = " AND T.CONFIG_ITEM='ADDSN'";
-            _dtValid = DisposalRecords.SearchPage(strLTmp, 0, 0, "", "", false);
+            _dtValid = DisposalRecords.FillPagedTable(strLTmp, 0, 0, "", "", false);
             DataUtils.TransformTable(_dtValid);
             for (int i = 0; i < _dtValid.Rows.Count; i++)
             {

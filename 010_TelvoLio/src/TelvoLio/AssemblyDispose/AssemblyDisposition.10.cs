@@ -105,7 +105,7 @@ namespace TelvoLio.AssemblyDispose
 							this.auditLog.TryInsertRow(sourceRow);
 							// The first search result is used only to decide whether firearm
 							// details must be shown before the row is copied.
-							this.disposeTable = this.auditLog.SearchPage(ResourceStrings.Get(93025), ConfigValues.GetInt(46496), ConfigValues.GetInt(46500), InstanceHolder087.Invoke(RowFieldReader.Invoke(sourceRow, ResourceStrings.Get(7472))), InstanceHolder087.Invoke(RowFieldReader.Invoke(sourceRow, ResourceStrings.Get(20920))), ConfigValues.GetInt(46504) != 0);
+							this.disposeTable = this.auditLog.FillPagedTable(ResourceStrings.Get(93025), ConfigValues.GetInt(46496), ConfigValues.GetInt(46500), InstanceHolder087.Invoke(RowFieldReader.Invoke(sourceRow, ResourceStrings.Get(7472))), InstanceHolder087.Invoke(RowFieldReader.Invoke(sourceRow, ResourceStrings.Get(20920))), ConfigValues.GetInt(46504) != 0);
 							SingletonHolder58.Invoke(this.disposeTable, ResourceStrings.Get(93313));
 							if (!this.IsRowDisposable(SingletonHolder0282.Invoke(Singleton023.Invoke(this.disposeTable), ConfigValues.GetInt(46508)), InstanceHolder087.Invoke(RowFieldReader.Invoke(sourceRow, ResourceStrings.Get(20979)))))
 							{
@@ -126,7 +126,7 @@ namespace TelvoLio.AssemblyDispose
 							}
 							// The search is run again after the details step, and the later fields
 							// read from this second result rather than from the first.
-							this.disposeTable = this.auditLog.SearchPage(ResourceStrings.Get(93025), ConfigValues.GetInt(46520), ConfigValues.GetInt(46524), InstanceHolder087.Invoke(RowFieldReader.Invoke(sourceRow, ResourceStrings.Get(7472))), InstanceHolder087.Invoke(RowFieldReader.Invoke(sourceRow, ResourceStrings.Get(20920))), ConfigValues.GetInt(46528) != 0);
+							this.disposeTable = this.auditLog.FillPagedTable(ResourceStrings.Get(93025), ConfigValues.GetInt(46520), ConfigValues.GetInt(46524), InstanceHolder087.Invoke(RowFieldReader.Invoke(sourceRow, ResourceStrings.Get(7472))), InstanceHolder087.Invoke(RowFieldReader.Invoke(sourceRow, ResourceStrings.Get(20920))), ConfigValues.GetInt(46528) != 0);
 							SingletonHolder107.Invoke(Singleton023.Invoke(acquisitionTable), SingletonHolder0132.Invoke(acquisitionTable), insertIndex);
 							SingletonHolder0072.Invoke(SingletonHolder0282.Invoke(Singleton023.Invoke(acquisitionTable), insertIndex), ResourceStrings.Get(7472), SingletonHolder079.Create(RowFieldReader.Invoke(sourceRow, ResourceStrings.Get(7472))));
 							SingletonHolder0072.Invoke(SingletonHolder0282.Invoke(Singleton023.Invoke(acquisitionTable), insertIndex), ResourceStrings.Get(9717), InstanceHolder087.Invoke(RowFieldReader.Invoke(sourceRow, ResourceStrings.Get(20979))));

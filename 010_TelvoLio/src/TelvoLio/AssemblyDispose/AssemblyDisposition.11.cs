@@ -122,7 +122,7 @@ namespace TelvoLio.AssemblyDispose
             }
 
             // The post-increment passes 0, and refStart is not read again afterwards.
-            var strFile = queryBuilder.Create_BINLBLS_File(dateDisposed.Value, acquisitionTable, BuildDisposedSummary, refStart++);
+            var strFile = queryBuilder.ExportSummary(dateDisposed.Value, acquisitionTable, BuildDisposedSummary, refStart++);
             SaveReport(strFile);
         }
 
@@ -133,7 +133,7 @@ namespace TelvoLio.AssemblyDispose
             try
             {
                 DataTable cDataTable;
-                cDataTable = auditLog.SearchPage(Global.EmptySql, 0, 0, string.Empty, string.Empty, false);
+                cDataTable = auditLog.FillPagedTable(Global.EmptySql, 0, 0, string.Empty, string.Empty, false);
                 cDataTable.TableName = "DisposalReport";
                 // The blank row goes in at index 0 so that every later line and SaveRow can
                 // address it as Rows[0].

@@ -44,7 +44,7 @@ namespace TelvoLio.AssemblyDispose
             InstanceHolder083.Invoke(this.firearmTable);
             // The old table is released before being replaced, and both views below are rebuilt on
             // the new instance so neither keeps pointing at the old one.
-            this.firearmTable = this.auditLog.LoadTable(ConfigValues.GetValue(45836) != 0, this.disposalReason);
+            this.firearmTable = this.auditLog.FillTableCopied(ConfigValues.GetValue(45836) != 0, this.disposalReason);
             SingletonHolder58.Invoke(this.firearmTable, ResourceStrings.GetString(46274));
             DataTable table = this.firearmTable;
             DataColumn[] dataColumns = new DataColumn[ConfigValues.GetValue(45840)];

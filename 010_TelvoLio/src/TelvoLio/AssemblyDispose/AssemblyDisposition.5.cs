@@ -127,7 +127,7 @@ namespace TelvoLio.AssemblyDispose
                 }
                 else
                 {
-                    queryBuilder.SaveDispositions(dispositions, BuildDispositionTable(), ReportMonth);
+                    queryBuilder.ExportTable(dispositions, BuildDispositionTable(), ReportMonth);
                 }
 
                 // This accumulates on every pass, so each alert receives a larger value than the

@@ -192,8 +192,8 @@ namespace TelvoLio.AssemblyDispose
         private DataTable firearmTable = new DataTable();
         private DataTable disposalsTable = new DataTable();
         private DataTable acquisitionTable = new DataTable();
-        private DataAccess.DatabaseGateway auditLog = new DataAccess.DatabaseGateway();
-        private DataAccess.ReportGenerator queryBuilder = new DataAccess.ReportGenerator();
+        private DataAccess.SqlDataAccess auditLog = new DataAccess.SqlDataAccess();
+        private DataAccess.PdfExporter queryBuilder = new DataAccess.PdfExporter();
         /// <summary>
         /// Field initializers run before the constructor body, so this value and the reason text
         /// below are read before any of the constructor arguments are stored. A value that should
@@ -234,7 +234,7 @@ namespace TelvoLio.AssemblyDispose
             get
             {
                 // The page search is called fresh on each read, with no cached result.
-                DataTable table = auditLog.SearchPage(DataAccess.ResourceStrings.GetString(88898), DataAccess.SingletonHolder0252.Invoke(), DataAccess.ConfigValues.GetInt(45768), string.Empty, string.Empty, DataAccess.ConfigValues.GetInt(45772) != 0);
+                DataTable table = auditLog.FillPagedTable(DataAccess.ResourceStrings.GetString(88898), DataAccess.SingletonHolder0252.Invoke(), DataAccess.ConfigValues.GetInt(45768), string.Empty, string.Empty, DataAccess.ConfigValues.GetInt(45772) != 0);
                 object first = DataAccess.RowFieldReader.Call(DataAccess.SingletonHolder0282.Call(DataAccess.Singleton023.Call(table), DataAccess.ConfigValues.GetInt(45776)), DataAccess.ResourceStrings.GetString(88993));
                 string firstText;
                 // A missing first field is passed on as null rather than converted to text. The

@@ -16,7 +16,7 @@ namespace   TelvoLio.CreationReports
     {
         private DataTable labelTable;
         private DataSet labelSet;
-        private DatabaseGateway database;
+        private SqlDataAccess database;
         private bool fullFfl;
         private string bookType;
         private IContainer components;
@@ -31,7 +31,7 @@ namespace   TelvoLio.CreationReports
         {
             this.labelTable = new DataTable();
             this.labelSet = new DataSet("dsLabels");
-            this.database = new DatabaseGateway();
+            this.database = new SqlDataAccess();
             this.fullFfl = false;
             this.bookType = string.Empty;
             this.InitializeComponent();
@@ -58,7 +58,7 @@ namespace   TelvoLio.CreationReports
 
         private void CreationBB_Load(object sender, EventArgs e)
         {
-            this.labelTable = this.database.SearchPage(this.bookType, 0, 1, "", "", true);
+            this.labelTable = this.database.FillPagedTable(this.bookType, 0, 1, "", "", true);
             // Tables[0] is read next, so labelSet must hold only this table at this point.
             this.labelSet.Tables.Add(this.labelTable);
             // "dsLabels" must match the dataset name inside BBLabels.rdlc. Clearing first replaces
@@ -95,7 +95,7 @@ namespace   TelvoLio.CreationReports
             // A DataTable can belong to only one DataSet, and Tables[0] must be the new table, so
             // the old one is removed before the add.
             this.labelSet.Tables.Clear();
-            this.labelTable = this.database.SearchPage(this.bookType, 4, 5, "", "", true);
+            this.labelTable = this.database.FillPagedTable(this.bookType, 4, 5, "", "", true);
             this.labelSet.Tables.Add(this.labelTable);
             ReportDataSource reportDataSource = new ReportDataSource("dsLabels", this.labelSet.Tables[0]);
             this.reportViewer.LocalReport.DataSources.Clear();

@@ -18,7 +18,7 @@ namespace TelvoLio.CreationReports
     {
         DataTable dtblReport = new DataTable();
         DataSet dSet = new DataSet(ProgramInfo.ReportDataSource);
-        DatabaseGateway ManDb = new DatabaseGateway();
+        SqlDataAccess ManDb = new SqlDataAccess();
         public string startDate;
         public string endDate;
         bool Printing = false;
@@ -66,7 +66,7 @@ namespace TelvoLio.CreationReports
         {
             // startDate and endDate are public fields that the caller must set before the form
             // loads, because both the query and the report parameters read them here.
-            dtblReport = ManDb.SearchPage(pShowing, Client.CheckAssyBi("Printing:"), Client.CheckAssyBi("Processing Errors:"),startDate, endDate, Client.CheckAssyBi("PrintPartsConv:") != 0);
+            dtblReport = ManDb.FillPagedTable(pShowing, Client.CheckAssyBi("Printing:"), Client.CheckAssyBi("Processing Errors:"),startDate, endDate, Client.CheckAssyBi("PrintPartsConv:") != 0);
             // This is the only table in dSet, so Tables[0] below refers to these freshly loaded
             // records.
             dSet.Tables.Add(dtblReport);
@@ -102,7 +102,7 @@ namespace TelvoLio.CreationReports
             dtblReport.Clear();
             dSet.Tables.Clear();
             // A refresh repeats the same filter and date range that the form was opened with.
-            dtblReport = ManDb.SearchPage(pShowing, Client.CheckAssyBi("Printing:"), Client.CheckAssyBi("Processing Errors:"), startDate, endDate, Client.CheckAssyBi("PrintPartsConv:") != 0);
+            dtblReport = ManDb.FillPagedTable(pShowing, Client.CheckAssyBi("Printing:"), Client.CheckAssyBi("Processing Errors:"), startDate, endDate, Client.CheckAssyBi("PrintPartsConv:") != 0);
             dSet.Tables.Add(dtblReport);
             ReportDataSource dDataSource = new ReportDataSource(ProgramInfo.ReportDataSource, dSet.Tables[0]);
             this.ReportViewer1.LocalReport.DataSources.Clear();

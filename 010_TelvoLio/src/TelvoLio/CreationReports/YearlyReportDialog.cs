@@ -21,8 +21,8 @@ namespace TelvoLio.CreationReports
 	{   
 
 		private DataTable _ReportDT = new DataTable();
-		private ReportGenerator _ReportGenerator = new ReportGenerator();
-		private DatabaseGateway DisposalRecords = new DatabaseGateway();
+		private PdfExporter _ReportGenerator = new PdfExporter();
+		private SqlDataAccess DisposalRecords = new SqlDataAccess();
 		
 		#region report counts
 		/// <summary>
@@ -118,7 +118,7 @@ namespace TelvoLio.CreationReports
 
 			// The date range and paging values are taken from the selected year text, so the year
 			// combo must hold a parseable year for the query to match anything.
-			foreach (DataRow row in DisposalRecords.SearchPage(query, ConfigValues.GetInt32(45100), ConfigValues.GetInt32(45104), startDate, endDate, ConfigValues.GetInt32(45108) != 0).Rows)
+			foreach (DataRow row in DisposalRecords.FillPagedTable(query, ConfigValues.GetInt32(45100), ConfigValues.GetInt32(45104), startDate, endDate, ConfigValues.GetInt32(45108) != 0).Rows)
 			{
 				// A record is skipped only when its flag column is false and the two compared
 				// columns hold the same text. All other records are counted.
@@ -217,7 +217,7 @@ namespace TelvoLio.CreationReports
 			_ReportDT.Rows[ConfigValues.GetInt32(45332)][ResourceStrings.GetString(32478)] = _ExtraCount10;
 			#endregion
 
-			_ReportGenerator.CreateFormReport(_ReportDT);
+			_ReportGenerator.ExportReport(_ReportDT);
 			// Close runs right after CreateFormReport returns, so the counters are never reused for a
 			// second year.
 			Close();

@@ -85,7 +85,7 @@ namespace TelvoLio.FireamEdit
         private PanelEx panelEx3;
         private ButtonX btnFindNDC2;
         private DevComponents.DotNetBar.Controls.TextBoxX txtNDCNo2;
-        private DatabaseGateway dbF = new DatabaseGateway();
+        private SqlDataAccess dbF = new SqlDataAccess();
 
         protected override void Dispose(bool disposing)
         {
@@ -106,14 +106,14 @@ namespace TelvoLio.FireamEdit
 
             // The grid is bound to this table, and the save handler later reads the same
             // DataSource back.
-            dtGrid = dbF.SearchPage(SQL, 1, 5, "", "", true);
+            dtGrid = dbF.FillPagedTable(SQL, 1, 5, "", "", true);
             this.grdSKUDesc.PrimaryGrid.DataSource = dtGrid;
 
             foreach (GridColumn gridCol in this.grdSKUDesc.PrimaryGrid.Columns)
             {
                 // Each column's filter popup is capped at the count dbF reports, fetched once per
                 // column.
-                gridCol.FilterPopupMaxItems = dbF.GetCount();
+                gridCol.FilterPopupMaxItems = dbF.ReadCount();
                 // Starts every column with no filter, so all loaded rows show when the form opens.
                 gridCol.FilterExpr = null;
             }

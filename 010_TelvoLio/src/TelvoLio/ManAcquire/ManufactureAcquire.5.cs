@@ -70,7 +70,7 @@ namespace TelvoLio.ManAcquire
                     if (DisposalRecords.CheckExists(Convert.ToString(dr["SerialNo"])))
                     {
                         DisposalRecords.TryUpdateRow(dr);
-                        c9714aac4130145ad17f07c92b04b6071 = DisposalRecords.SearchPage("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
+                        c9714aac4130145ad17f07c92b04b6071 = DisposalRecords.FillPagedTable("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
                         c9714aac4130145ad17f07c92b04b6071.TableName = "FirearmSearch";
                         // Uses the first row of the search; an empty result throws here. Details
                         // are stored only when the check fails.
@@ -81,7 +81,7 @@ namespace TelvoLio.ManAcquire
                         }
                         // Searched again after the details are stored so that Description, Model
                         // and Importer below come from the updated record.
-                        c9714aac4130145ad17f07c92b04b6071 = DisposalRecords.SearchPage("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
+                        c9714aac4130145ad17f07c92b04b6071 = DisposalRecords.FillPagedTable("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
 
                         // Each matched entry is inserted at the top in input order, so this batch
                         // lands ahead of rows already in the grid. itemRow counts only inserted

@@ -87,12 +87,12 @@ namespace TelvoLio.ManAcquire
             {
                 return;
             }
-            WriteWorkbook(queryComposer.BuildReport(acquireDateInput.Value, historyTable, DisplayName, 0));
+            WriteWorkbook(queryComposer.ExportSummary(acquireDateInput.Value, historyTable, DisplayName, 0));
         }
 
         private void WriteWorkbook(string fileName)
         {
-            DataTable logTable = dataAccess.SearchPage(ResourceStrings.GetString(93395), 0, 0, string.Empty, string.Empty, false);
+            DataTable logTable = dataAccess.FillPagedTable(ResourceStrings.GetString(93395), 0, 0, string.Empty, string.Empty, false);
             logTable.TableName = ResourceStrings.GetString(93496);
             // The new row is inserted at index 0 so every following assignment and SaveRow can
             // address it as Rows[0].

@@ -73,9 +73,9 @@ namespace TelvoLio.ManAcquire
 		LabelX unitsLabel;
 		NumericUpDown quantityUpDown;
 		LabelX noteLabel;
-		DatabaseGateway dataAccess = new DatabaseGateway();
+		SqlDataAccess dataAccess = new SqlDataAccess();
 		DBConnect dbConnection = new DBConnect("Manufactured");
-		ReportGenerator queryComposer = new ReportGenerator();
+		PdfExporter queryComposer = new PdfExporter();
 		DataTable lookupTable = new DataTable();
 		DataTable acquireRecords = new DataTable();
 		DataTable itemsTable = new DataTable();
@@ -109,7 +109,7 @@ namespace TelvoLio.ManAcquire
 				if (!string.IsNullOrEmpty(dataAccess.ReadStringValue("InventoryDate")))
 					return dataAccess.ReadStringValue("InventoryDate");
 					
-				DataTable dt = dataAccess.SearchPage(ResourceStrings.Get(88898), SingletonHolder0252.Invoke(), 0, "", "", false);
+				DataTable dt = dataAccess.FillPagedTable(ResourceStrings.Get(88898), SingletonHolder0252.Invoke(), 0, "", "", false);
 				object obja = dt.Rows[0][ResourceStrings.Get(88993)];
 				string strYear = Convert.ToString(obja);
 				string strMonth = ResourceStrings.Get(89020);

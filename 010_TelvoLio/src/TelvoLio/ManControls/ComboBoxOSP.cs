@@ -21,7 +21,7 @@ namespace TelvoLio.ManControls
         /// <summary>
         /// One gateway instance serves every query this control runs.
         /// </summary>
-        private DatabaseGateway DisposalRecords = new DatabaseGateway();
+        private SqlDataAccess DisposalRecords = new SqlDataAccess();
         private string LotStringValue = string.Empty;
         private string POStringValue = string.Empty;
         private string JobStringValue = string.Empty;
@@ -230,7 +230,7 @@ namespace TelvoLio.ManControls
                     // The command text comes from SelectString, which reads the field just
                     // assigned. If ComboFunctionName matches none of the three cases, whatever
                     // SelectString already held is run instead.
-                    ComboDataDT = DisposalRecords.SearchPage(SelectString, ConfigValues.GetInt(37928), ConfigValues.GetInt(37932), "", "", ConfigValues.GetInt(37936) != 0);
+                    ComboDataDT = DisposalRecords.FillPagedTable(SelectString, ConfigValues.GetInt(37928), ConfigValues.GetInt(37932), "", "", ConfigValues.GetInt(37936) != 0);
                     AddBlanktoComboDataDT();
                     // DataSource is assigned before ValueMember and DisplayMember, so the member
                     // names resolve against the columns of this table.
@@ -259,7 +259,7 @@ namespace TelvoLio.ManControls
                             SelectStringValue = ResourceStrings.GetString(106757);
                             break;
                     }
-                    ComboDataDT = DisposalRecords.SearchPage(SelectString, ConfigValues.GetInt(37944), ConfigValues.GetInt(37948), "", "", ConfigValues.GetInt(37952) != 0);
+                    ComboDataDT = DisposalRecords.FillPagedTable(SelectString, ConfigValues.GetInt(37944), ConfigValues.GetInt(37948), "", "", ConfigValues.GetInt(37952) != 0);
                     AddBlanktoComboDataDT();
                     base.DataSource = ComboDataDT;
                     base.Tag = ConfigValues.GetInt(37956);
@@ -284,7 +284,7 @@ namespace TelvoLio.ManControls
                             SelectStringValue = ResourceStrings.GetString(107435);
                             break;
                     }
-                    ComboDataDT = DisposalRecords.SearchPage(SelectString, ConfigValues.GetInt(37960), ConfigValues.GetInt(37964), "", "", ConfigValues.GetInt(37968) != 0);
+                    ComboDataDT = DisposalRecords.FillPagedTable(SelectString, ConfigValues.GetInt(37960), ConfigValues.GetInt(37964), "", "", ConfigValues.GetInt(37968) != 0);
                     AddBlanktoComboDataDT();
                     base.DataSource = ComboDataDT;
                     base.Tag = ConfigValues.GetInt(37972);
@@ -309,7 +309,7 @@ namespace TelvoLio.ManControls
                             SelectStringValue = ResourceStrings.GetString(108125);
                             break;
                     }
-                    ComboDataDT = DisposalRecords.SearchPage(SelectString, ConfigValues.GetInt(37976), ConfigValues.GetInt(37980), "", "", ConfigValues.GetInt(37984) != 0);
+                    ComboDataDT = DisposalRecords.FillPagedTable(SelectString, ConfigValues.GetInt(37976), ConfigValues.GetInt(37980), "", "", ConfigValues.GetInt(37984) != 0);
                     AddBlanktoComboDataDT();
                     base.DataSource = ComboDataDT;
                     base.Tag = ConfigValues.GetInt(37988);
@@ -349,7 +349,7 @@ namespace TelvoLio.ManControls
                             SelectStringValue = ResourceStrings.GetString(108741);
                             break;
                     }
-                    ComboDataDT = DisposalRecords.SearchPage(SelectString, ConfigValues.GetInt(37992), ConfigValues.GetInt(37996), "", "", ConfigValues.GetInt(38000) != 0);
+                    ComboDataDT = DisposalRecords.FillPagedTable(SelectString, ConfigValues.GetInt(37992), ConfigValues.GetInt(37996), "", "", ConfigValues.GetInt(38000) != 0);
                     AddBlanktoComboDataDT();
                     base.DataSource = ComboDataDT;
                     base.Tag = ConfigValues.GetInt(38004);

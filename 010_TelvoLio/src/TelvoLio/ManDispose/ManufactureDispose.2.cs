@@ -194,7 +194,7 @@ namespace TelvoLio.ManDispose
             // ones are loaded and assigned.
             SingletonHolder0682.Release(cacheTable);
             SingletonHolder0682.Release(detailTable);
-            cacheTable = dataAccess.LoadTable(ConfigValues.GetInt(30224) != 0, ResourceStrings.GetCurrentString(51676));
+            cacheTable = dataAccess.FillTableCopied(ConfigValues.GetInt(30224) != 0, ResourceStrings.GetCurrentString(51676));
             // Both tables get the same filter text from the same resource entry, so they stay
             // filtered alike.
             SingletonHolder58.Apply(cacheTable, ResourceStrings.GetCurrentString(46274));

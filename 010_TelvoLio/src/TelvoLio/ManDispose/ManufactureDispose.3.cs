@@ -315,7 +315,7 @@ namespace TelvoLio.ManDispose
                 else
                 {
                     // This uses gridRowIndex as left by the loop above.
-                    queryBuilder.Apply(cacheTable, BuildReportTable(gridRowIndex), selectedId);
+                    queryBuilder.ExportTable(cacheTable, BuildReportTable(gridRowIndex), selectedId);
                 }
 
                 // Rows are marked disposed before the tables are rebuilt, while the built rows are

@@ -57,7 +57,7 @@ namespace TelvoLio.ManDispose
             // at a discarded table.
             InstanceHolder083.Invoke(dataTable2);
             SingletonHolder1083.Invoke(dataTable2);
-            dataTable2 = dataAccess.SearchPage(query, ConfigValues.Get(30740), ConfigValues.Get(30744), firstFilter, secondFilter, ConfigValues.Get(30748) != 0);
+            dataTable2 = dataAccess.FillPagedTable(query, ConfigValues.Get(30740), ConfigValues.Get(30744), firstFilter, secondFilter, ConfigValues.Get(30748) != 0);
             resultGrid.DataSource = dataTable2;
             SharedHolder78.Invoke(resultGrid);
             if (SingletonHolder090.Invoke(resultGrid) > ConfigValues.Get(30752))
@@ -108,7 +108,7 @@ namespace TelvoLio.ManDispose
                     if (dataAccess.CheckExists(Convert.ToString(row[ResourceStrings.Get(20979)])))
                     {
                         dataAccess.TryInsertRow(row);
-                        matchedTable = dataAccess.SearchPage(ResourceStrings.Get(93025), ConfigValues.Get(30776), ConfigValues.Get(30780), Convert.ToString(row[ResourceStrings.Get(7472)]), Convert.ToString(row[ResourceStrings.Get(20920)]), ConfigValues.Get(30784) != 0);
+                        matchedTable = dataAccess.FillPagedTable(ResourceStrings.Get(93025), ConfigValues.Get(30776), ConfigValues.Get(30780), Convert.ToString(row[ResourceStrings.Get(7472)]), Convert.ToString(row[ResourceStrings.Get(20920)]), ConfigValues.Get(30784) != 0);
                         SingletonHolder58.Invoke(matchedTable, ResourceStrings.Get(93313));
                         // The dialog opens only when validation fails. Indexing into the matched
                         // rows throws if the search returned nothing.
@@ -121,7 +121,7 @@ namespace TelvoLio.ManDispose
                         }
                         // The search is run again after the details dialog, so the copied values
                         // reflect any edits made there.
-                        matchedTable = dataAccess.SearchPage(ResourceStrings.Get(93025), ConfigValues.Get(30804), ConfigValues.Get(30808), Convert.ToString(row[ResourceStrings.Get(7472)]), Convert.ToString(row[ResourceStrings.Get(20920)]), ConfigValues.Get(30812) != 0);
+                        matchedTable = dataAccess.FillPagedTable(ResourceStrings.Get(93025), ConfigValues.Get(30804), ConfigValues.Get(30808), Convert.ToString(row[ResourceStrings.Get(7472)]), Convert.ToString(row[ResourceStrings.Get(20920)]), ConfigValues.Get(30812) != 0);
                         // Rows are inserted at a running index rather than appended. This keeps
                         // them in the order of the cache table, ahead of any rows already in the
                         // list.

@@ -81,11 +81,11 @@ namespace TelvoLio.ManDispose {
 			if (dataTable.Rows.Count <= ConfigValues.GetInt(30876))
 				return;
 			
-			WriteReport(queryBuilder.Generate(dateInput.Value, dataTable, DisplayName, startIndex));
+			WriteReport(queryBuilder.ExportSummary(dateInput.Value, dataTable, DisplayName, startIndex));
 		}
 		
 		private void WriteReport(string report){
-			DataTable table = dataAccess.SearchPage(ResourceStrings.GetString(93395), ConfigValues.GetInt(30884), ConfigValues.GetInt(30888), string.Empty, string.Empty, ConfigValues.GetInt(30892) != 0);
+			DataTable table = dataAccess.FillPagedTable(ResourceStrings.GetString(93395), ConfigValues.GetInt(30884), ConfigValues.GetInt(30888), string.Empty, string.Empty, ConfigValues.GetInt(30892) != 0);
 			SingletonHolder58.Invoke(table, ResourceStrings.GetString(93496));
 			// A new blank row is inserted before the fields are set, so the indexed rows below
 			// must point at it.

@@ -12,13 +12,13 @@ namespace TelvoLio.ManDispose {
                 String tmpStringSerial = this.resultGrid.Rows[0].Cells["W_smallerserial"].Value.ToString();
                 String[] tmpItem = tmpStringSerial.Split(new char[] { '/' });
                 String tmpStringSmalllotLike = String.Format("{0}{1}-{2}", tmpItem[0].ToString(), tmpItem[1].ToString(), tmpItem[2].ToString());
-                _WorkTable = dataAccess.SearchPage("QueryWorkOutDate", 0, 0, tmpStringSmalllotLike, "", false);
+                _WorkTable = dataAccess.FillPagedTable("QueryWorkOutDate", 0, 0, tmpStringSmalllotLike, "", false);
             }
             else {
                 String tmpStringSerial = this.resultGrid.Rows[selectedIndex].Cells["W_smallerserial"].Value.ToString();
                 String[] tmpItem = tmpStringSerial.Split(new char[] { '/' });
                 String tmpStringSmalllotLike = String.Format("{0}{1}-{2}", tmpItem[0].ToString(), tmpItem[1].ToString(), tmpItem[2].ToString());
-                _WorkTable = dataAccess.SearchPage("QueryWorkOutDate", 0, 0, tmpStringSmalllotLike, "", false);
+                _WorkTable = dataAccess.FillPagedTable("QueryWorkOutDate", 0, 0, tmpStringSmalllotLike, "", false);
             }
 
             DataTable reportTable = new DataTable();

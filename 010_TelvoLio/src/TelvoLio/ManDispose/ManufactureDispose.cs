@@ -119,13 +119,13 @@ namespace TelvoLio.ManDispose
         private DataTable detailTable = new DataTable();
         private DataTable dataTable2 = new DataTable();
         private DataTable dataTable = new DataTable();
-        private DatabaseGateway dataAccess = new DatabaseGateway();
+        private SqlDataAccess dataAccess = new SqlDataAccess();
         /// <summary>
         /// Connection and lookup key are built from resource strings when the form is constructed,
         /// before InitializeComponent runs.
         /// </summary>
         private DBConnect connection = new DBConnect(ResourceStrings.Get(1894));
-        private ReportGenerator queryBuilder = new ReportGenerator();
+        private PdfExporter queryBuilder = new PdfExporter();
         private string lookupKey = ResourceStrings.Get(94479);
         #endregion
 
@@ -165,7 +165,7 @@ namespace TelvoLio.ManDispose
 
                 // The page search must return enough rows for both configured row indexes below,
                 // or Rows[...] throws.
-                DataTable table = dataAccess.SearchPage(ResourceStrings.Get(88898), SingletonHolder0252.Invoke(), ConfigValues.Get(30068), "", "", ConfigValues.Get(30072) != 0);
+                DataTable table = dataAccess.FillPagedTable(ResourceStrings.Get(88898), SingletonHolder0252.Invoke(), ConfigValues.Get(30068), "", "", ConfigValues.Get(30072) != 0);
                 // The null-conditional only covers a null cell value; a missing row or column
                 // still throws.
                 string first = table.Rows[ConfigValues.Get(30076)][ResourceStrings.Get(88993)]?.ToString();

@@ -20,7 +20,7 @@ namespace TelvoLio.ManFirearmEdit
         private void LoadTables()
         {
             string sql = ResourceStrings.Get(70530);
-            this.ModelTable = this.Repository.SearchPage(sql, ConfigValues.Get(23608), ConfigValues.Get(23612), "", "", ConfigValues.Get(23616) != 0);
+            this.ModelTable = this.Repository.FillPagedTable(sql, ConfigValues.Get(23608), ConfigValues.Get(23612), "", "", ConfigValues.Get(23616) != 0);
             DataRow newRow = SingletonHolder0132.Invoke(this.ModelTable);
             SingletonHolder107.Invoke(Singleton023.Invoke(this.ModelTable), newRow, ConfigValues.Get(23620));
             SingletonHolder1083.Invoke(this.ModelTable);
@@ -30,7 +30,7 @@ namespace TelvoLio.ManFirearmEdit
             InstanceHolder051.Invoke(this.ActionCombo, ResourceStrings.Get(20920));
             DisplayMemberSetter.Invoke(this.ActionCombo, ResourceStrings.Get(20920));
             string sql2 = ResourceStrings.Get(70619);
-            this.StatusTable = this.Repository.SearchPage(sql2, ConfigValues.Get(23624), ConfigValues.Get(23628), "", "", ConfigValues.Get(23632) != 0);
+            this.StatusTable = this.Repository.FillPagedTable(sql2, ConfigValues.Get(23624), ConfigValues.Get(23628), "", "", ConfigValues.Get(23632) != 0);
             DataRow dataRow = SingletonHolder0132.Invoke(this.StatusTable);
             SingletonHolder107.Invoke(Singleton023.Invoke(this.StatusTable), dataRow, ConfigValues.Get(23636));
             SingletonHolder1083.Invoke(this.StatusTable);
@@ -39,7 +39,7 @@ namespace TelvoLio.ManFirearmEdit
             InstanceHolder051.Invoke(this.ModelCombo, ResourceStrings.Get(2154));
             DisplayMemberSetter.Invoke(this.ModelCombo, ResourceStrings.Get(2154));
             string sql3 = ResourceStrings.Get(70710);
-            this.TypeTable = this.Repository.SearchPage(sql3, ConfigValues.Get(23640), ConfigValues.Get(23644), "", "", ConfigValues.Get(23648) != 0);
+            this.TypeTable = this.Repository.FillPagedTable(sql3, ConfigValues.Get(23640), ConfigValues.Get(23644), "", "", ConfigValues.Get(23648) != 0);
             DataRow dataRow2 = SingletonHolder0132.Invoke(this.TypeTable);
             SingletonHolder107.Invoke(Singleton023.Invoke(this.TypeTable), dataRow2, ConfigValues.Get(23652));
             SingletonHolder1083.Invoke(this.TypeTable);
@@ -140,7 +140,7 @@ namespace TelvoLio.ManFirearmEdit
                 }
                 // Runs the query chosen above with the current SelectedName. If PageTitle matched
                 // none of the four titles, the query text is still string.Empty here.
-                this.SourceTable = this.Repository.SearchPage(a, ConfigValues.Get(23688), ConfigValues.Get(23692), this.SelectedName, "", ConfigValues.Get(23696) != 0);
+                this.SourceTable = this.Repository.FillPagedTable(a, ConfigValues.Get(23688), ConfigValues.Get(23692), this.SelectedName, "", ConfigValues.Get(23696) != 0);
                 // PendingText is applied to the fresh SourceTable before the table goes to the
                 // grid.
                 SingletonHolderD.Invoke(InstanceHolder036.Invoke(this.SourceTable), this.PendingText);
@@ -159,7 +159,7 @@ namespace TelvoLio.ManFirearmEdit
                 }
                 // The reference query runs only after the grid has been filled. An exception
                 // anywhere above skips it and leaves the old ReferenceTable in place.
-                this.ReferenceTable = this.Repository.SearchPage(label, ConfigValues.Get(23700), ConfigValues.Get(23704), this.SelectedName, "", ConfigValues.Get(23708) != 0);
+                this.ReferenceTable = this.Repository.FillPagedTable(label, ConfigValues.Get(23700), ConfigValues.Get(23704), this.SelectedName, "", ConfigValues.Get(23708) != 0);
             }
             catch
             {

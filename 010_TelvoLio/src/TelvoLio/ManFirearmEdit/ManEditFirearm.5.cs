@@ -34,7 +34,7 @@ namespace TelvoLio.ManFirearmEdit
             {
                 // NoteTable is rebuilt on every save so notes from an earlier save are not
                 // inserted again.
-                NoteTable = Repository.SearchPage(Resources.M_8363, 0, 0, "", "", false);
+                NoteTable = Repository.FillPagedTable(Resources.M_8363, 0, 0, "", "", false);
                 DataTableFunctions.AddColumnToTable(NoteTable, Resources.M_8528);
                 if (IsCreating)
                 {
@@ -69,7 +69,7 @@ namespace TelvoLio.ManFirearmEdit
                 }
                 else
                 {
-                    HistoryTable = Repository.SearchPage(Resources.M_82976, recordId, 0, "", "", false);
+                    HistoryTable = Repository.FillPagedTable(Resources.M_82976, recordId, 0, "", "", false);
                     DataTableFunctions.AddColumnToTable(HistoryTable, Resources.M_82883);
                     if (SaveRecord(0))
                     {

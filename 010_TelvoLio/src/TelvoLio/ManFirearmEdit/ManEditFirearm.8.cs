@@ -27,7 +27,7 @@ namespace TelvoLio.ManFirearmEdit
 
             // The page is fetched only to get a table with the right schema; the new row is built
             // on it and handed to the bulk insert.
-            NoteTable = Repository.SearchPage(ResourceStrings.GetString(82761), 0, 0, "", "", false);
+            NoteTable = Repository.FillPagedTable(ResourceStrings.GetString(82761), 0, 0, "", "", false);
             // BulkInsert receives this table, so the table name set here goes with it.
             NoteTable.TableName = ResourceStrings.GetString(82846);
 
@@ -110,7 +110,7 @@ namespace TelvoLio.ManFirearmEdit
         private void OnManufacturerChanged(object sender, EventArgs e)
         {
             string sql2 = ResourceStrings.GetString(84456);
-            DataTable dtableModel = Repository.SearchPage(sql2, 0, 0, typeCombo.Text, "", false);
+            DataTable dtableModel = Repository.FillPagedTable(sql2, 0, 0, typeCombo.Text, "", false);
 
             // With no matching row the dependent combos keep their current text.
             if (dtableModel.Rows.Count > 0)
@@ -133,7 +133,7 @@ namespace TelvoLio.ManFirearmEdit
         private void OnModelChanged(object sender, EventArgs e)
         {
             string sql2 = ResourceStrings.GetString(84602);
-            DataTable dtableModel = Repository.SearchPage(sql2, 0, 0, ActionCombo.Text, "", false);
+            DataTable dtableModel = Repository.FillPagedTable(sql2, 0, 0, ActionCombo.Text, "", false);
 
             if (dtableModel.Rows.Count > 0)
             {

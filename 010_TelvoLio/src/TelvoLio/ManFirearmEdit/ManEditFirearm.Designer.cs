@@ -15,9 +15,9 @@ namespace TelvoLio.ManFirearmEdit
             {
                 return;
             }
-            NoteTable = Repository.SearchPage(ResourceStrings.Get(82761), ConfigValues.Get(24000), ConfigValues.Get(24004), "", "", ConfigValues.Get(24008) != 0);
+            NoteTable = Repository.FillPagedTable(ResourceStrings.Get(82761), ConfigValues.Get(24000), ConfigValues.Get(24004), "", "", ConfigValues.Get(24008) != 0);
             SingletonHolder58.Invoke(NoteTable, ResourceStrings.Get(82846));
-            HistoryTable = Repository.SearchPage(ResourceStrings.Get(82976), recordId, ConfigValues.Get(24012), "", "", ConfigValues.Get(24016) != 0);
+            HistoryTable = Repository.FillPagedTable(ResourceStrings.Get(82976), recordId, ConfigValues.Get(24012), "", "", ConfigValues.Get(24016) != 0);
             SingletonHolder58.Invoke(HistoryTable, ResourceStrings.Get(82883));
             if (TrySaveFirearm(ConfigValues.Get(24020)))
             {

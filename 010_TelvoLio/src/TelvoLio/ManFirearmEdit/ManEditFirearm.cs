@@ -127,7 +127,7 @@ namespace TelvoLio.ManFirearmEdit
         private ComboBoxMan manufacturerCombo;
         private ComboBoxMan CaliberCombo;
         private ComboBoxMan TypeManCombo;
-        private DatabaseGateway Repository = new DatabaseGateway();
+        private SqlDataAccess Repository = new SqlDataAccess();
         private string PageTitle = ResourceStrings.GetString(40199);
         private string SelectedName = string.Empty;
         private string PendingText = string.Empty;
@@ -196,7 +196,7 @@ namespace TelvoLio.ManFirearmEdit
                 this.recordId = SingletonHolder079.Call(SingletonHolder1412.Invoke(InstanceHolder039.Invoke(GridCellAccessor.Invoke(CellFormatter.Invoke(InstanceHolder062.Invoke(this.FirearmGrid), rowIndex)), ConfigValues.GetInt32(23384))));
                 // The result replaces sourceTable each time, so only the last clicked record is
                 // held.
-                this.sourceTable = this.Repository.SearchPage(query, this.recordId, ConfigValues.GetInt32(23388), "", "", ConfigValues.GetInt32(23392) != 0);
+                this.sourceTable = this.Repository.FillPagedTable(query, this.recordId, ConfigValues.GetInt32(23388), "", "", ConfigValues.GetInt32(23392) != 0);
                 this.FillFirearmTable(this.sourceTable, ConfigValues.GetInt32(23396) != 0);
 
                 // The print button is switched only when a field of the configured row matches a

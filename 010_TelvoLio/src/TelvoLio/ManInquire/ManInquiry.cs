@@ -21,7 +21,7 @@ namespace TelvoLio.ManInquire
         /// Used as the id of each desktop alert, so every alert gets a new value.
         /// </summary>
         private long CallBackCount;
-        private DatabaseGateway ourFFLFunctions = new DatabaseGateway();
+        private SqlDataAccess ourFFLFunctions = new SqlDataAccess();
         private DataTable DataGridDataTable;
         private bool UpdateNeeded;
         private ManInquiryDetail DetailFormRef = new ManInquiryDetail();
@@ -93,7 +93,7 @@ namespace TelvoLio.ManInquire
             {
                 // Every column's filter popup gets the same item limit, the value from GetCount,
                 // and any column filter is cleared before first display.
-                theGridColumn.FilterPopupMaxItems = ourFFLFunctions.GetCount();
+                theGridColumn.FilterPopupMaxItems = ourFFLFunctions.ReadCount();
                 theGridColumn.FilterExpr = null;
             }
 
@@ -122,7 +122,7 @@ namespace TelvoLio.ManInquire
         private void showManInquiryDataGrid()
         {
             string query = "ManInquiryView";
-            GridDT = ourFFLFunctions.SearchPage(query, 0, 0, "", "", false);
+            GridDT = ourFFLFunctions.FillPagedTable(query, 0, 0, "", "", false);
             gridManInq.PrimaryGrid.DataSource = GridDT;
         }
 

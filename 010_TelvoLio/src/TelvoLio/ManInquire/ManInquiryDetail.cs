@@ -144,7 +144,7 @@ public partial class ManInquiryDetail : OfficeForm
 
 	private Font valueFont = new("Arial", 12f, FontStyle.Bold);
 
-	private readonly DatabaseGateway dataAccessor = new();
+	private readonly SqlDataAccess dataAccessor = new();
 
 	/// <summary>
 	/// Reads and writes branchId directly. There is no range check, so zero or a negative value is

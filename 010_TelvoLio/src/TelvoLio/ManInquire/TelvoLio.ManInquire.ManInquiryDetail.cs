@@ -13,7 +13,7 @@ public partial class ManInquiryDetail : OfficeForm
 {
 	public void RegenForm()
 	{
-		detailTable = dataAccessor.SearchPage(ResourceStrings.Get(109053), branchId, ConfigValues.GetInt(38220), "", "", ConfigValues.GetInt(38224) != 0);
+		detailTable = dataAccessor.FillPagedTable(ResourceStrings.Get(109053), branchId, ConfigValues.GetInt(38220), "", "", ConfigValues.GetInt(38224) != 0);
 		// A non-empty value in this field of the chosen detail row turns printing off, and an
 		// empty one turns it on. The row index comes from configuration, so a table with fewer
 		// rows makes this throw before the history is loaded.
@@ -25,7 +25,7 @@ public partial class ManInquiryDetail : OfficeForm
 		{
 			printButton2.Enabled = true;
 		}
-		historyTable = dataAccessor.SearchPage(ResourceStrings.Get(109144), branchId, ConfigValues.GetInt(38240), "", "", ConfigValues.GetInt(38244) != 0);
+		historyTable = dataAccessor.FillPagedTable(ResourceStrings.Get(109144), branchId, ConfigValues.GetInt(38240), "", "", ConfigValues.GetInt(38244) != 0);
 		// Both tables are fetched first so that LoadFields refills the cleared inputs from the
 		// current branch's data.
 		ClearInputs();

@@ -86,7 +86,7 @@ namespace TelvoLio.ManInventory
         private System.Windows.Forms.DataGridViewCheckBoxColumn selectedColumn;
 
         // Member to receive the data from the database
-        private DatabaseGateway dataSource = new DatabaseGateway();
+        private SqlDataAccess dataSource = new SqlDataAccess();
         private System.Data.DataTable gridData = new DataTable();
 
         private ArrayList columnLefts = new ArrayList();

@@ -21,7 +21,7 @@ namespace TelvoLio.ManInventory
         private ReportViewer ManInventoryReport;
 
         #region Define Variables and Initializations
-        DatabaseGateway CommonDB_DataSet = new DatabaseGateway();
+        SqlDataAccess CommonDB_DataSet = new SqlDataAccess();
         DataTable table = new DataTable();
         DataSet ds = new DataSet("InventoryDataSet");
         string spName = "sp_get_store_Inventory";
@@ -40,7 +40,7 @@ namespace TelvoLio.ManInventory
         private void ManReportInventory_Load(object sender, EventArgs e)
         {
             // 1) Load the store inventory
-            table = CommonDB_DataSet.SearchPage(spName, 0, 0, "", "", false);
+            table = CommonDB_DataSet.FillPagedTable(spName, 0, 0, "", "", false);
             // 2) Add it to the data set
             ds.Tables.Add(table);
             // 3) Bind to a new ReportDataSource and refresh
@@ -91,7 +91,7 @@ namespace TelvoLio.ManInventory
             table.Clear();
             ds.Tables.Clear();
             
-            table = CommonDB_DataSet.SearchPage(spName, 0, 0, "", "", false);
+            table = CommonDB_DataSet.FillPagedTable(spName, 0, 0, "", "", false);
             ds.Tables.Add(table);
             ReportDataSource RDS = new ReportDataSource("TaxInventoryViewer", ds.Tables[0]);
             ManInventoryReport.LocalReport.DataSources.Clear();

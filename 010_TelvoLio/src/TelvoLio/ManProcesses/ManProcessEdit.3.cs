@@ -80,7 +80,7 @@ namespace TelvoLio.ManProcesses
             includeHidden = ConfigValues.Get(20212) != 0;
             // Rebuilding processTable replaces the grid's data source, so any rows added earlier
             // but not saved are no longer shown.
-            processTable = dataStore.SearchPage(processFilter, ConfigValues.Get(20216), ConfigValues.Get(20220), "", "", ConfigValues.Get(20224) != 0);
+            processTable = dataStore.FillPagedTable(processFilter, ConfigValues.Get(20216), ConfigValues.Get(20220), "", "", ConfigValues.Get(20224) != 0);
             processGrid.DataSource = processTable;
             processGrid.AutoResizeColumns();
             // Row styles are reset after the rebind because the grid now holds new rows.

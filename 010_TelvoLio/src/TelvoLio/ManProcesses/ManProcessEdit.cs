@@ -12,7 +12,7 @@ namespace TelvoLio.ManProcesses
 	public partial class ManProcessEdit : DevComponents.DotNetBar.OfficeForm
 	{
 
-		private DatabaseGateway dataStore;
+		private SqlDataAccess dataStore;
 
 		private DataTable processTable;
 		private string processFilter;
@@ -61,7 +61,7 @@ namespace TelvoLio.ManProcesses
 
 		public ManProcessEdit(bool fullFFL)
 		{
-			dataStore = new DatabaseGateway();
+			dataStore = new SqlDataAccess();
 			processFilter = ResourceStrings.Get(65956);
 			fullAccess = ConfigValues.GetInt32(22080) != 0;
 			currentValue = string.Empty;
@@ -79,7 +79,7 @@ namespace TelvoLio.ManProcesses
 		private void HandleFormLoad(object sender, EventArgs e)
 		{
 			firstInputBox.Enabled = ConfigValues.GetInt32(19968) != 0;
-			processTable = dataStore.SearchPage(processFilter, ConfigValues.GetInt32(19972), ConfigValues.GetInt32(19976), "", "", ConfigValues.GetInt32(19980) != 0);
+			processTable = dataStore.FillPagedTable(processFilter, ConfigValues.GetInt32(19972), ConfigValues.GetInt32(19976), "", "", ConfigValues.GetInt32(19980) != 0);
 			processGrid.DataSource = processTable;
 		}
 

@@ -73,7 +73,7 @@ namespace TelvoLio.ManScrap
         private DevComponents.DotNetBar.ButtonX buttonX1;
 
         System.Data.DataTable scrapFirearms = new System.Data.DataTable();
-        DataAccess.DatabaseGateway DisposalRecords = new DataAccess.DatabaseGateway();
+        DataAccess.SqlDataAccess DisposalRecords = new DataAccess.SqlDataAccess();
 
         string sConnectionString = ResourceStrings.Get(57875);
         string _companyName = string.Empty;
@@ -126,7 +126,7 @@ namespace TelvoLio.ManScrap
 
             // This replaces the form-level table reference. Code that reads scrapFirearms later
             // gets this page, not any earlier result.
-            scrapFirearms = DisposalRecords.SearchPage(p_Query, ConfigValues.GetInt(15260), ConfigValues.GetInt(15264), "", "", ConfigValues.GetInt(15268) != 0);
+            scrapFirearms = DisposalRecords.FillPagedTable(p_Query, ConfigValues.GetInt(15260), ConfigValues.GetInt(15264), "", "", ConfigValues.GetInt(15268) != 0);
             // Rebinding the grid can raise the row-change handler above.
             dgvScrap.DataSource = scrapFirearms;
         }
@@ -220,7 +220,7 @@ namespace TelvoLio.ManScrap
 
             // The key cell of the clicked row is converted to int. The result of this lookup
             // replaces scrapFirearms until FillListView runs again.
-            scrapFirearms = DisposalRecords.SearchPage(p_Query, System.Convert.ToInt32(dgvScrap.Rows[e.RowIndex].Cells[ResourceStrings.Get(7472)].Value), ConfigValues.GetInt(15284), "", "", ConfigValues.GetInt(15288) != 0);
+            scrapFirearms = DisposalRecords.FillPagedTable(p_Query, System.Convert.ToInt32(dgvScrap.Rows[e.RowIndex].Cells[ResourceStrings.Get(7472)].Value), ConfigValues.GetInt(15284), "", "", ConfigValues.GetInt(15288) != 0);
 
             // The date is copied into a local because a property cannot be passed by ref.
             System.DateTime filterDate = dtiFilterDate.Value;

@@ -19,7 +19,7 @@ namespace TelvoLio.ManScrap
 		private int firearmID;
 		private System.ComponentModel.IContainer components;
 		private ImageClass Imsource = new ImageClass("FFL");
-		private DatabaseGateway DisposalRecords = new DatabaseGateway();
+		private SqlDataAccess DisposalRecords = new SqlDataAccess();
 
 		public ScrapDialog(string Mode, DataTable firearm, string scrapdate, int UserID)
 		{

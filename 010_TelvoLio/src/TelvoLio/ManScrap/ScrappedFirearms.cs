@@ -70,7 +70,7 @@ namespace TelvoLio.ManScrap
         private TelvoLio.Controls.TextBoxBase txtCriteria10;
         private TelvoLio.Controls.TextBoxBase txtCriteria11;
         private System.Data.DataTable _dtLocal = new System.Data.DataTable();
-        private DatabaseGateway DisposalRecords = new DatabaseGateway();
+        private SqlDataAccess DisposalRecords = new SqlDataAccess();
         private string _ffldata = System.IO.Path.Combine(Utility.DataFolder, "TheBook.accdb");
         private string _firearms = string.Empty;
 
@@ -108,7 +108,7 @@ namespace TelvoLio.ManScrap
         private void ReloadFirearmData()
         {
             string cmd = string.Concat(_ffldata, " where About is not null");
-            _dtLocal = DisposalRecords.SearchPage(cmd, 1, 1, string.Empty, string.Empty, false);
+            _dtLocal = DisposalRecords.FillPagedTable(cmd, 1, 1, string.Empty, string.Empty, false);
             DataGridViewX1.DataSource = _dtLocal;
         }
 
@@ -185,7 +185,7 @@ namespace TelvoLio.ManScrap
             string cmd = string.Concat(_ffldata, " where [RecordID] is not null");
             // _dtLocal is overwritten here with the detail result and handed to the dialog. After
             // this call the field no longer holds the list shown in the grid.
-            _dtLocal = DisposalRecords.SearchPage(cmd, Convert.ToInt32(DataGridViewX1.Rows[e.RowIndex].Cells["RecordID"].Value.ToString()), 1, string.Empty, string.Empty, false);
+            _dtLocal = DisposalRecords.FillPagedTable(cmd, Convert.ToInt32(DataGridViewX1.Rows[e.RowIndex].Cells["RecordID"].Value.ToString()), 1, string.Empty, string.Empty, false);
             DialogResult r = Singleton035.Create("Scrapped Firearm", _dtLocal, string.Empty, SingletonHolder0252.Create()).ShowDialog();
 
             // Reloading is required after the dialog closes. It puts the full list back into

@@ -10,7 +10,7 @@ namespace TelvoLio.OutsideProcesses
 {
 	public partial class CompleteFromOutSideProcess : OfficeForm
 	{
-		private DatabaseGateway dataAccess;
+		private SqlDataAccess dataAccess;
 
 		private DataTable gridData;
 
@@ -94,7 +94,7 @@ namespace TelvoLio.OutsideProcesses
 		/// </summary>
 		public CompleteFromOutSideProcess()
 		{
-			dataAccess = new DatabaseGateway();
+			dataAccess = new SqlDataAccess();
 			outputFolder = ResourceStrings.Get(42553);
 			isEnabled = ConfigValues.Get(5220) != 0;
 			InitializeComponent();
@@ -110,7 +110,7 @@ namespace TelvoLio.OutsideProcesses
 		/// </summary>
 		private void LoadData(string query, string filter = "")
 		{
-			gridData = dataAccess.SearchPage(query, ConfigValues.Get(3620), ConfigValues.Get(3624), filter, "", ConfigValues.Get(3628) != 0);
+			gridData = dataAccess.FillPagedTable(query, ConfigValues.Get(3620), ConfigValues.Get(3624), filter, "", ConfigValues.Get(3628) != 0);
 			SingletonHolder0552.Invoke(gridView, gridData);
 			SharedHolder78.Invoke(gridView);
 		}

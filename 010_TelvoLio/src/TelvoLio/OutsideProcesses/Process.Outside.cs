@@ -57,8 +57,8 @@ namespace TelvoLio.OutsideProcesses
             SingletonHolder0682.Invoke(CustomerTable);
             SingletonHolder0682.Invoke(StoreTable);
 
-            StoreTable = CurrentUser.LoadTable(ConfigValues.Get(12976) != 0, ResourceStrings.Get(51721));
-            CustomerTable = CurrentUser.LoadTable(ConfigValues.Get(12980) != 0, ResourceStrings.Get(51676));
+            StoreTable = CurrentUser.FillTableCopied(ConfigValues.Get(12976) != 0, ResourceStrings.Get(51721));
+            CustomerTable = CurrentUser.FillTableCopied(ConfigValues.Get(12980) != 0, ResourceStrings.Get(51676));
         }
 
         private void RefreshGrid()
@@ -67,7 +67,7 @@ namespace TelvoLio.OutsideProcesses
 
             DateTime date = SingletonHolder0883.Invoke(dateInput);
 
-            DataTable tbDataOsIp = CurrentUser.SearchPage(sFindString, ConfigValues.Get(12984), ConfigValues.Get(12988), string.Empty, SingletonHolder032.Call(ref date), ConfigValues.Get(12992) != 0);
+            DataTable tbDataOsIp = CurrentUser.FillPagedTable(sFindString, ConfigValues.Get(12984), ConfigValues.Get(12988), string.Empty, SingletonHolder032.Call(ref date), ConfigValues.Get(12992) != 0);
 
             // The grid is rebound only when the row count differs from the bound table, so a tick
             // that returns the same number of rows leaves the grid untouched even if row contents
@@ -98,7 +98,7 @@ namespace TelvoLio.OutsideProcesses
             InstanceHolder083.Invoke(ItemTable);
             SingletonHolder1083.Invoke(ItemTable);
 
-            ItemTable = CurrentUser.SearchPage(sOutsideName, ConfigValues.Get(13008), ConfigValues.Get(13012), sArticleCode, sSerial, ConfigValues.Get(13016) != 0);
+            ItemTable = CurrentUser.FillPagedTable(sOutsideName, ConfigValues.Get(13008), ConfigValues.Get(13012), sArticleCode, sSerial, ConfigValues.Get(13016) != 0);
 
             SingletonHolder0552.Invoke(resultGrid, ItemTable);
             SharedHolder78.Invoke(resultGrid);

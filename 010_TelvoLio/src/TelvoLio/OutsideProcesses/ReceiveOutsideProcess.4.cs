@@ -17,9 +17,9 @@ namespace TelvoLio.OutsideProcesses
             // The old table is cleared and disposed before being replaced, so anything still bound
             // to it must not be relied on after this call.
             HistoryTable.Dispose();
-            HistoryTable = receiveAdapter.LoadTable(ConfigValues.GetInt(6500) != 0, ResourceStrings.Get(45971));
+            HistoryTable = receiveAdapter.FillTableCopied(ConfigValues.GetInt(6500) != 0, ResourceStrings.Get(45971));
             HistoryTable.TableName = ResourceStrings.Get(46024);
-            DataTable dtFound = receiveAdapter.SearchPage(ResourceStrings.Get(46065), Mode, ConfigValues.GetInt(6504), "", "", ConfigValues.GetInt(6508) != 0);
+            DataTable dtFound = receiveAdapter.FillPagedTable(ResourceStrings.Get(46065), Mode, ConfigValues.GetInt(6504), "", "", ConfigValues.GetInt(6508) != 0);
             // Rows are copied only when the found count exceeds the configured threshold;
             // otherwise the bulk insert below still runs with whatever LoadTable returned.
             if (dtFound.Rows.Count > ConfigValues.GetInt(6512))
@@ -49,7 +49,7 @@ namespace TelvoLio.OutsideProcesses
         {
             ItemsTable.Clear();
             ItemsTable.Dispose();
-            ItemsTable = receiveAdapter.LoadTable(ConfigValues.GetInt(6528) != 0, ResourceStrings.Get(46229));
+            ItemsTable = receiveAdapter.FillTableCopied(ConfigValues.GetInt(6528) != 0, ResourceStrings.Get(46229));
             ItemsTable.TableName = ResourceStrings.Get(46274);
             LinksTable.Reset();
             LinksTable.Columns.Add(ResourceStrings.Get(7472), typeof(int));
@@ -57,7 +57,7 @@ namespace TelvoLio.OutsideProcesses
 
         private void RefreshResults()
         {
-            DatabaseGateway gateway = receiveAdapter;
+            SqlDataAccess gateway = receiveAdapter;
             string searchText = HeaderText + ResourceStrings.Get(43949);
             int pageStart = ConfigValues.GetInt(6532);
             int pageSize = ConfigValues.GetInt(6536);
@@ -66,7 +66,7 @@ namespace TelvoLio.OutsideProcesses
             DateTime selectedDate = dateInput.Value;
             // The date is passed as text formatted with the current culture, so the search depends
             // on how that culture writes dates.
-            dtResults = gateway.SearchPage(searchText, pageStart, pageSize, filter, selectedDate.ToString(), ConfigValues.GetInt(6540) != 0);
+            dtResults = gateway.FillPagedTable(searchText, pageStart, pageSize, filter, selectedDate.ToString(), ConfigValues.GetInt(6540) != 0);
             // The grid is rebound only when the row count differs, so a result with the same count
             // but different rows leaves the old rows showing.
             if (dtResults.Rows.Count != OwnersTable.Rows.Count)
@@ -87,7 +87,7 @@ namespace TelvoLio.OutsideProcesses
         {
             OwnersTable.Clear();
             OwnersTable.Dispose();
-            OwnersTable = receiveAdapter.SearchPage(vStringJobno, ConfigValues.GetInt(6556), ConfigValues.GetInt(6560), vStringPartnumber, vStringRev, ConfigValues.GetInt(6564) != 0);
+            OwnersTable = receiveAdapter.FillPagedTable(vStringJobno, ConfigValues.GetInt(6556), ConfigValues.GetInt(6560), vStringPartnumber, vStringRev, ConfigValues.GetInt(6564) != 0);
 
             RecordGrid.DataSource = OwnersTable;
             RecordGrid.Refresh();

@@ -99,7 +99,7 @@ namespace TelvoLio.OutsideProcesses
         private DataTable OwnersTable = new DataTable();
         private DataTable LinksTable = new DataTable();
         private DataTable HistoryTable = new DataTable();
-        private DatabaseGateway receiveAdapter = new DatabaseGateway();
+        private SqlDataAccess receiveAdapter = new SqlDataAccess();
         private string HeaderText = ResourceStrings.Get(47838);
 
         /// <summary>

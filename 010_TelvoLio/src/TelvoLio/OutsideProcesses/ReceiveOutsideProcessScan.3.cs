@@ -110,7 +110,7 @@ namespace TelvoLio.OutsideProcesses
                         // The list is reloaded from the data service, so the grid, the count label
                         // and the export button reflect what is stored rather than the local
                         // tables.
-                        exportTable = dataService.SearchPage(commandText, scanId,
+                        exportTable = dataService.FillPagedTable(commandText, scanId,
                                    ConfigValues.GetInt(9108), "", "",
                                    ConfigValues.GetInt(9112) != 0);
                         resultGrid.DataSource = exportTable;
@@ -166,7 +166,7 @@ namespace TelvoLio.OutsideProcesses
                 processTable.AcceptChanges();
                 resultTable.Rows[e.RowIndex].Delete();
                 resultTable.AcceptChanges();
-                exportTable = dataService.SearchPage(commandText, scanId,
+                exportTable = dataService.FillPagedTable(commandText, scanId,
                     ConfigValues.GetInt(9140), "", "", ConfigValues.GetInt(9144) != 0);
                 resultGrid.DataSource = exportTable;
                 if (exportTable.Rows.Count > ConfigValues.GetInt(9148))

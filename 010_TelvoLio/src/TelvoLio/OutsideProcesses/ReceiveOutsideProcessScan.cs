@@ -71,7 +71,7 @@ namespace TelvoLio.OutsideProcesses
         private DataTable processTable = new DataTable();
         private DataTable resultTable = new DataTable();
         private DataTable exportTable = new DataTable();
-        private DatabaseGateway dataService = new DatabaseGateway();
+        private SqlDataAccess dataService = new SqlDataAccess();
         private string commandText = "outside_process";
         private string lastKeyword = string.Empty;
 
@@ -127,7 +127,7 @@ namespace TelvoLio.OutsideProcesses
             this.resultTable.Columns.Add("per_id", typeof(int));
 
             this.exportTable.Clear();
-            this.exportTable = this.dataService.SearchPage(this.commandText, this.scanId, 0, string.Empty, string.Empty, false);
+            this.exportTable = this.dataService.FillPagedTable(this.commandText, this.scanId, 0, string.Empty, string.Empty, false);
 
             // Until an item is scanned, the grid shows rows already saved under this scanId.
             this.resultGrid.DataSource = this.exportTable;
@@ -139,7 +139,7 @@ namespace TelvoLio.OutsideProcesses
             DateTime ProcessDate = this.dateInput.Value;
             // The scan date is passed as text in the current culture's format, and this lookup
             // uses a scan id of 0.
-            DataTable dtb = this.dataService.SearchPage(this.commandText, 0, 0, Barcode, ProcessDate.ToString(), false);
+            DataTable dtb = this.dataService.FillPagedTable(this.commandText, 0, 0, Barcode, ProcessDate.ToString(), false);
 
             if (dtb.Rows.Count >= 1)
             {
@@ -157,7 +157,7 @@ namespace TelvoLio.OutsideProcesses
                     this.dataService.UpdateStatus(this.scanId, TelvoLio.Utility.ExtensionMethods.ConvertToInt32(dtb.Rows[0]["per_id"]));
                     // Reload the whole result set for this scan rather than appending the row, so
                     // the grid shows what the database now holds.
-                    this.exportTable = this.dataService.SearchPage(this.commandText, this.scanId, 0, string.Empty, string.Empty, false);
+                    this.exportTable = this.dataService.FillPagedTable(this.commandText, this.scanId, 0, string.Empty, string.Empty, false);
                     this.resultGrid.DataSource = this.exportTable;
                     if (this.exportTable.Rows.Count > 0)
                     {

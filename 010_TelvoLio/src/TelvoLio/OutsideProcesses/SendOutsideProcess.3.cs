@@ -80,7 +80,7 @@ namespace TelvoLio.OutsideProcesses
             }
             // The screen is refreshed and rebound even when the notification step returns false
             // and nothing is sent.
-            this.OutputSettings.Apply(this.StoreTable, this.BuildProcessTable(), this.Counter);
+            this.OutputSettings.ExportTable(this.StoreTable, this.BuildProcessTable(), this.Counter);
             GridSourceBinder.Invoke(Singleton023.Invoke(this.StoreTable));
             GridSourceBinder.Invoke(Singleton023.Invoke(this.CustomerTable));
             this.BindControls();

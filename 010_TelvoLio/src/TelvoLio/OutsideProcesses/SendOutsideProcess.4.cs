@@ -18,7 +18,7 @@ namespace TelvoLio.OutsideProcesses
         {
             // The search is keyed by the package number from the first StoreTable row, so both
             // tables describe the same package.
-            DataTable dtSend = CurrentUser.SearchPage(FilterTypes.NonProductiveLabor, 0, 0, StoreTable.Rows[0][ColumnName.PKGNo].ToString(), "", true);
+            DataTable dtSend = CurrentUser.FillPagedTable(FilterTypes.NonProductiveLabor, 0, 0, StoreTable.Rows[0][ColumnName.PKGNo].ToString(), "", true);
 
             DataTable XLSend = new DataTable();
             // Every column is a string, so the date and numbers are stored as formatted text

@@ -188,9 +188,9 @@ namespace TelvoLio.OutsideProcesses
 
         private DataTable ResultTable = new DataTable();
 
-        private DatabaseGateway CurrentUser = new DatabaseGateway();
+        private SqlDataAccess CurrentUser = new SqlDataAccess();
 
-        private ReportGenerator OutputSettings = new ReportGenerator();
+        private PdfExporter OutputSettings = new PdfExporter();
 
         /// <summary>
         /// The title is resolved once, at construction. The send handler combines it with a suffix

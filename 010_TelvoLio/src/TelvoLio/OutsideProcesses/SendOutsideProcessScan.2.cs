@@ -46,14 +46,14 @@ namespace TelvoLio.OutsideProcesses
 		private bool ScanPart(string barcodeValue)
 		{
 			bool result = false;
-			DatabaseGateway database = dataReader;
+			SqlDataAccess database = dataReader;
 			string sPresetDispatchDesc = ResourceStrings.GetString(51917);
 			int employeeID = ConfigValues.GetValue(10900);
 			int operationID = ConfigValues.GetValue(10904);
 			string sBarcodeValue = barcodeValue;
 			// The lookup uses the chosen dispatch date, not the current time.
 			DateTime dtmDispDate = scanDateInput.Value;
-			DataTable b = database.SearchPage(sPresetDispatchDesc, employeeID, operationID, sBarcodeValue, SingletonHolder032.Invoke(ref dtmDispDate), ConfigValues.GetValue(10908) != 0);
+			DataTable b = database.FillPagedTable(sPresetDispatchDesc, employeeID, operationID, sBarcodeValue, SingletonHolder032.Invoke(ref dtmDispDate), ConfigValues.GetValue(10908) != 0);
 			// Rows are added only when the lookup returns at least the configured count.
 			if (b.Rows.Count >= ConfigValues.GetValue(10912))
 			{

@@ -22,7 +22,7 @@ namespace TelvoLio.OutsideProcesses
 		{
 			// The process key from the first row is the search value, and its result supplies the
 			// detail columns.
-			DataTable detailTable = dataReader.SearchPage(ResourceStrings.GetString(52944), ConfigValues.GetInt(11196), ConfigValues.GetInt(11200), processTable.Rows[0][ResourceStrings.GetString(20830)].ToString(), "", ConfigValues.GetInt(11208) != 0);
+			DataTable detailTable = dataReader.FillPagedTable(ResourceStrings.GetString(52944), ConfigValues.GetInt(11196), ConfigValues.GetInt(11200), processTable.Rows[0][ResourceStrings.GetString(20830)].ToString(), "", ConfigValues.GetInt(11208) != 0);
 			DataTable dataTable = new DataTable();
 			dataTable.Columns.Add(ResourceStrings.GetString(32756), typeof(string));
 			dataTable.Columns.Add(ResourceStrings.GetString(32681), typeof(string));

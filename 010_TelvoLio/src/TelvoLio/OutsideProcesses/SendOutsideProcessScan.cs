@@ -80,8 +80,8 @@ namespace TelvoLio.OutsideProcesses
         DataTable finishedTable = new DataTable();
         DataTable pendingTable = new DataTable();
         DataTable pendingTable2 = new DataTable();
-        DatabaseGateway dataReader = new DatabaseGateway();
-        ReportGenerator scanLogger = new ReportGenerator();
+        SqlDataAccess dataReader = new SqlDataAccess();
+        PdfExporter scanLogger = new PdfExporter();
         string selectedProcessName = string.Empty;
         string lastScanTime = string.Empty;
 
@@ -122,8 +122,8 @@ namespace TelvoLio.OutsideProcesses
             SingletonHolder0682.Reset(finishedTable);
             SingletonHolder0682.Reset(processTable);
             SingletonHolder0682.Reset(pendingTable2);
-            finishedTable = dataReader.LoadTable(ConfigValues.Get(10636) != 0, ResourceStrings.Get(51676));
-            processTable = dataReader.LoadTable(ConfigValues.Get(10640) != 0, ResourceStrings.Get(51721));
+            finishedTable = dataReader.FillTableCopied(ConfigValues.Get(10636) != 0, ResourceStrings.Get(51676));
+            processTable = dataReader.FillTableCopied(ConfigValues.Get(10640) != 0, ResourceStrings.Get(51721));
             DataView view1 = DataViewFactory.Create(processTable);
             string tableName = ResourceStrings.Get(51762);
             bool distinct = ConfigValues.Get(10644) != 0;

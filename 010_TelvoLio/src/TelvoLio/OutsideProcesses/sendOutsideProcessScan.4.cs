@@ -90,7 +90,7 @@ namespace TelvoLio.OutsideProcesses
                     dataReader.ClearRecord(scanKey);
                     // The report is built from processTable as it stands, before the view is
                     // reinitialised.
-                    scanLogger.GenerateReport(processTable, CreateResultTable(), scanKey);
+                    scanLogger.ExportTable(processTable, CreateResultTable(), scanKey);
                     InitializeScanView();
                     UpdateScanButton();
                     return;

@@ -19,7 +19,7 @@ namespace TelvoLio.VendorReport
 {
 	public partial class ReferenceReport : OfficeForm
 	{
-		private DatabaseGateway dFunctions;
+		private SqlDataAccess dFunctions;
 
 		private DataTable gridDT;
 
@@ -85,7 +85,7 @@ namespace TelvoLio.VendorReport
 
         public ReferenceReport(string Restored, bool DYMO, string MachineID)
 		{
-			dFunctions = new DatabaseGateway();
+			dFunctions = new SqlDataAccess();
 			groupBG = new Background[]
 			{
 				new Background(Color.White),
@@ -121,7 +121,7 @@ namespace TelvoLio.VendorReport
 			foreach (GridColumn gridColumn in superGridControl1.PrimaryGrid.Columns)
 			{
 				// Every column gets the same width, taken from GetCount.
-				gridColumn.Width = dFunctions.GetCount();
+				gridColumn.Width = dFunctions.ReadCount();
 				gridColumn.EditorType = null;
 				if (!Program.SuperAccess)
 				{
@@ -287,7 +287,7 @@ namespace TelvoLio.VendorReport
 		{
 			string text = "SELECT Sales.REF,Sales.ID, (Customer.First+' '+Customer.Last) As Name,Sales.MakeModel AS 'Make/Model',Sales.UID AS 'Serial #', Sales.SKU,Sales.Type, '' AS Status,Sales.Lot, Sales.Cost,Sales.Profit, '' AS Received, '' AS Paid, Sales.Price, Sales.DateSS AS 'Sold Date', Sales.DateRealized AS 'Realized', Sales.Rack, user.First + ' ' + user.Last AS Salesman FROM  user INNER JOIN Sales ON user.ID=Sales.User INNER JOIN Customer ON Sales.CustID = Customer.ID";
 			// Rows come from page 1 with a page size of 500 for this query.
-			gridDT = dFunctions.SearchPage(text, 1, 500, "", "", true);
+			gridDT = dFunctions.FillPagedTable(text, 1, 500, "", "", true);
 			superGridControl1.PrimaryGrid.DataSource = gridDT;
 		}
 
