@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using TelvoLio.Utility;
 
 namespace DataAccess {
-    internal sealed partial class DatabaseGateway : IDisposable {
+    internal sealed partial class SqlDataAccess : IDisposable {
 
         /// <summary>
         /// Saves one validation result per row of dt, read from its "Validation Result" column.
@@ -12,7 +12,7 @@ namespace DataAccess {
         /// </summary>
         public void SaveRows(DataTable dt) {
             string SQL = "usp_ATF_SaveWeaponValidation";
-            if (OpenConnection()) {
+            if (TryOpenConnection()) {
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
                     int i = 0;
@@ -33,14 +33,14 @@ namespace DataAccess {
                     WriteEventLog(ex.Message, "ATF_Eform_Validation", 297);
                 }
                 finally {
-                    bool flag = CloseConnection();
+                    bool flag = TryCloseConnection();
                 }
             }
         }
 
         public void SaveRows(int WIT_ID) {
             string SQL = "usp_ATF_SaveWeaponValidation";
-            if (OpenConnection()) {
+            if (TryOpenConnection()) {
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
                     COM.Parameters.AddWithValue("@Result", (object)WIT_ID);
@@ -51,7 +51,7 @@ namespace DataAccess {
                     WriteEventLog(ex.Message, "ATF_Eform_Validation", 308);
                 }
                 finally {
-                    bool flag = CloseConnection();
+                    bool flag = TryCloseConnection();
                 }
             }
         }
@@ -63,8 +63,8 @@ namespace DataAccess {
         public DataTable QueryTable(string spname, int ID = 0, int PairID = 0, string A = "", string B = "") {
             DataTable dt = new DataTable();
 
-            if (OpenConnection()) {
-                connection.ChangeDatabase(ResourceStrings.GetString(1894));
+            if (TryOpenConnection()) {
+                connection.ChangeDatabase(Queries.DatabaseName);
                 try {
                     SqlDataAdapter SQL = new SqlDataAdapter();
 
@@ -81,7 +81,7 @@ namespace DataAccess {
                     WriteEventLog(e.Message, "ATF_Eform_Validation", 326);
                 }
                 finally {
-                    bool flag = CloseConnection();
+                    bool flag = TryCloseConnection();
                     // This runs even when Fill failed, so a partial result is still trimmed and
                     // returned. Rows whose first column is null are dropped.
                     int j = 0;
@@ -115,8 +115,8 @@ namespace DataAccess {
             string[] Parameters = KeyList.Split(new char[] { ',' });
             string SQL = "usp_ATF_GetCascadingResultExecute";
 
-            if (OpenConnection()) {
-                connection.ChangeDatabase(ResourceStrings.GetString(1894));
+            if (TryOpenConnection()) {
+                connection.ChangeDatabase(Queries.DatabaseName);
 
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
@@ -135,7 +135,7 @@ namespace DataAccess {
                     ErrorLogger.Write(e.Message, "ATF_Eform_Validation", 391);
                 }
                 finally {
-                    bool flag = CloseConnection();
+                    bool flag = TryCloseConnection();
                 }
             }
 
@@ -149,8 +149,8 @@ namespace DataAccess {
             bool Exists = false;
             string SQL = ResourceStrings.GetString(24435);
 
-            if (OpenConnection()) {
-                connection.ChangeDatabase(ResourceStrings.GetString(1894));
+            if (TryOpenConnection()) {
+                connection.ChangeDatabase(Queries.DatabaseName);
 
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
@@ -163,7 +163,7 @@ namespace DataAccess {
                     ErrorLogger.Write(e.Message, "ATF_Eform_Validation", ConfigValues.GetValue(952));
                 }
                 finally {
-                    bool flag = CloseConnection();
+                    bool flag = TryCloseConnection();
                 }
             }
 
@@ -177,7 +177,7 @@ namespace DataAccess {
             bool Inserted = false;
             string SQL = ResourceStrings.GetString(24553);
 
-            if (OpenConnection()) {
+            if (TryOpenConnection()) {
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
                     SqlParameter First = COM.Parameters.AddWithValue(ResourceStrings.GetString(5717), row["Validation Result"]);
@@ -191,7 +191,7 @@ namespace DataAccess {
                 catch {
                 }
                 finally {
-                    bool flag = CloseConnection();
+                    bool flag = TryCloseConnection();
                 }
             }
 
@@ -206,7 +206,7 @@ namespace DataAccess {
             bool Updated = false;
             string SQL = ResourceStrings.GetString(24553);
 
-            if (OpenConnection()) {
+            if (TryOpenConnection()) {
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
                     SqlParameter First = COM.Parameters.AddWithValue(ResourceStrings.GetString(5717), row["Validation Result"]);
@@ -218,7 +218,7 @@ namespace DataAccess {
                 catch {
                 }
                 finally {
-                    bool flag = CloseConnection();
+                    bool flag = TryCloseConnection();
                 }
             }
 
@@ -232,7 +232,7 @@ namespace DataAccess {
             string SQL = ResourceStrings.GetString(24709);
             bool Updated = false;
 
-            if (OpenConnection()) {
+            if (TryOpenConnection()) {
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
                     COM.Parameters.AddWithValue("Validation Result", ResultValue);
@@ -247,7 +247,7 @@ namespace DataAccess {
                 catch {
                 }
                 finally {
-                    bool flag = CloseConnection();
+                    bool flag = TryCloseConnection();
                 }
             }
 
@@ -258,8 +258,8 @@ namespace DataAccess {
             string Found = string.Empty;
             string SQL = ResourceStrings.GetString(24969);
 
-            if (OpenConnection()) {
-                connection.ChangeDatabase(ResourceStrings.GetString(1894));
+            if (TryOpenConnection()) {
+                connection.ChangeDatabase(Queries.DatabaseName);
 
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
@@ -273,7 +273,7 @@ namespace DataAccess {
                     ErrorLogger.Write(e.Message, "ATF_Eform_Validation", ConfigValues.GetValue(984));
                 }
                 finally {
-                    CloseConnection();
+                    TryCloseConnection();
                 }
             }
 
@@ -287,7 +287,7 @@ namespace DataAccess {
         public void DeleteRecord(int ID) {
             string SQL = ResourceStrings.GetString(25088);
 
-            if (OpenConnection()) {
+            if (TryOpenConnection()) {
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
                     SqlParameter IDParam = COM.Parameters.AddWithValue(ResourceStrings.GetString(7947), (object)ID);
@@ -298,7 +298,7 @@ namespace DataAccess {
                     ErrorLogger.Write(e.Message, "ATF_Eform_Validation", ConfigValues.GetValue(988));
                 }
                 finally {
-                    bool flag = CloseConnection();
+                    bool flag = TryCloseConnection();
                 }
             }
         }
@@ -310,7 +310,7 @@ namespace DataAccess {
         public void DeleteRecord(string Name, int ID) {
             string SQL = ResourceStrings.GetString(25306);
 
-            if (OpenConnection()) {
+            if (TryOpenConnection()) {
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
                     SqlParameter NameParam = COM.Parameters.AddWithValue(ResourceStrings.GetString(9692), Name);
@@ -323,7 +323,7 @@ namespace DataAccess {
                     ErrorLogger.Write(e.Message, "ATF_Eform_Validation", ConfigValues.GetValue(992));
                 }
                 finally {
-                    CloseConnection();
+                    TryCloseConnection();
                 }
             }
         }

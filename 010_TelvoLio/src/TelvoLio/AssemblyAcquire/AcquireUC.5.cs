@@ -161,7 +161,7 @@ namespace TelvoLio.AssemblyAcquire
 			{
 				// Rows are saved only when the grid has at least one row, so an empty grid writes
 				// nothing.
-				acquisitionLog.SaveRows(GetAssemblyTable(this), assemblyId);
+				acquisitionLog.SaveRecords(GetAssemblyTable(this), assemblyId);
 			}
 		}
 

@@ -110,7 +110,7 @@ namespace TelvoLio.AssemblyAcquire
               // The supplier details are written only when the postal code passes the
               // acquisitionLog check. A code that fails it changes neither the record nor the
               // panels.
-              if (acquisitionLog.HasValueFlag(SingletonHolder144.Invoke(zipTextBox.Text, ConfigValues.GetInt(52736), ConfigValues.GetInt(52740))))
+              if (acquisitionLog.ExecuteFlagQuery(SingletonHolder144.Invoke(zipTextBox.Text, ConfigValues.GetInt(52736), ConfigValues.GetInt(52740))))
               {
                   // The firearm text is read once, and every value is then written into one column
                   // of the current record.

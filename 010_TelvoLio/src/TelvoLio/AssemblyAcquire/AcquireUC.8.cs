@@ -35,7 +35,7 @@ namespace TelvoLio.AssemblyAcquire
                 // The record id is read from the grid cell before LoadAcquireTable rebinds the
                 // grid, because after the reload the selection no longer points at this row.
                 int selectedIndex = assembliesGrid.SelectedRows[ConfigValues.GetInt(52860)].Index;
-                acquisitionLog.DeleteRecord2(Convert.ToInt32(assembliesGrid.Rows[selectedIndex].Cells[ConfigValues.GetInt(52864)].Value.ToString()));
+                acquisitionLog.ArchiveRecord(Convert.ToInt32(assembliesGrid.Rows[selectedIndex].Cells[ConfigValues.GetInt(52864)].Value.ToString()));
 
                 LoadAcquireTable();
                 // Must run after LoadAcquireTable, since it counts the rows of the grid's new data
@@ -135,7 +135,7 @@ namespace TelvoLio.AssemblyAcquire
                 // Writes the picked date into a single row of the table and saves the whole table
                 // against assemblyId; nothing happens while the grid has too few rows.
                 GetAcquireDataTable().Rows[ConfigValues.GetInt(52920)][ResourceStrings.GetString(13678)] = dateAcquire.Value;
-                acquisitionLog.SaveRows(GetAcquireDataTable(), assemblyId);
+                acquisitionLog.SaveRecords(GetAcquireDataTable(), assemblyId);
             }
         }
 

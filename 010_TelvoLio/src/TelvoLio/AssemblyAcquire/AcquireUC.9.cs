@@ -49,19 +49,19 @@ namespace TelvoLio.AssemblyAcquire
 					{
 						InstanceHolder038.Invoke(fflNumberBox, textBoxFFLValidator.VendorPhone);
 					}
-					textBoxFFLValidator.VendorID = acquisitionLog.FindRecordId(SingletonHolder126.Invoke(textBoxFFLValidator));
+					textBoxFFLValidator.VendorID = acquisitionLog.GetRecordCount(SingletonHolder126.Invoke(textBoxFFLValidator));
 					int comboBoxCurrentItem = ConfigValues.Get(52948);
 					try
 					{
 						// Tries to update the supplier record under the looked-up id; if that
 						// throws, the catch saves it as a new record instead, so either way
 						// comboBoxCurrentItem holds the record id used for reselection below.
-						comboBoxCurrentItem = acquisitionLog.UpdateOrSaveRecord(textBoxFFLValidator.VendorID, textBoxFFLValidator.VendorName, SingletonHolder126.Invoke(nameTextBox), SingletonHolder126.Invoke(addressTextBox), SingletonHolder126.Invoke(cityComboBox), SingletonHolder126.Invoke(stateComboBox), SingletonHolder126.Invoke(zipTextBox), SingletonHolder126.Invoke(fflNumberBox),
+						comboBoxCurrentItem = acquisitionLog.UpdateRecord(textBoxFFLValidator.VendorID, textBoxFFLValidator.VendorName, SingletonHolder126.Invoke(nameTextBox), SingletonHolder126.Invoke(addressTextBox), SingletonHolder126.Invoke(cityComboBox), SingletonHolder126.Invoke(stateComboBox), SingletonHolder126.Invoke(zipTextBox), SingletonHolder126.Invoke(fflNumberBox),
 														SingletonHolder126.Invoke(textBoxFFLValidator), SingletonHolder0883.Invoke(dateBox), InstanceHolder094.Call());
 					}
 					catch
 					{
-						comboBoxCurrentItem = acquisitionLog.SaveRecord(textBoxFFLValidator.VendorName, SingletonHolder126.Invoke(nameTextBox), SingletonHolder126.Invoke(addressTextBox), SingletonHolder126.Invoke(cityComboBox), SingletonHolder126.Invoke(stateComboBox), SingletonHolder126.Invoke(zipTextBox), SingletonHolder126.Invoke(fflNumberBox),
+						comboBoxCurrentItem = acquisitionLog.AddRecord(textBoxFFLValidator.VendorName, SingletonHolder126.Invoke(nameTextBox), SingletonHolder126.Invoke(addressTextBox), SingletonHolder126.Invoke(cityComboBox), SingletonHolder126.Invoke(stateComboBox), SingletonHolder126.Invoke(zipTextBox), SingletonHolder126.Invoke(fflNumberBox),
 														SingletonHolder126.Invoke(textBoxFFLValidator), SingletonHolder0883.Invoke(dateBox), InstanceHolder094.Call(), ConfigValues.Get(52952));
 					}
 					// The selection handler is detached while the combo is refreshed and attached
@@ -152,7 +152,7 @@ namespace TelvoLio.AssemblyAcquire
 			}
 			// Called both before the bulk insert and after rebinding the grid.
 			SingletonHolder1083.Invoke(manufacturerTable);
-			acquisitionLog.BulkInsert(manufacturerTable);
+			acquisitionLog.BulkCopyTable(manufacturerTable);
 			GridSourceBinder.Invoke(Singleton023.Invoke(manufacturerTable));
 			SingletonHolder1083.Invoke(manufacturerTable);
 		}
@@ -170,7 +170,7 @@ namespace TelvoLio.AssemblyAcquire
 			{
 				int rowIndex = SingletonHolder011.Invoke(SelectedItemGetter.Invoke(SelectedRowsGetter.Invoke(assembliesGrid), ConfigValues.Get(53004)));
 				var cell = GridCellAccessor.Invoke(CellFormatter.Invoke(InstanceHolder062.Invoke(assembliesGrid), rowIndex), ConfigValues.Get(53008));
-				acquisitionLog.DeleteRecord2(SingletonHolder079.Call(SingletonHolder1412.Invoke(InstanceHolder039.Invoke(cell))));
+				acquisitionLog.ArchiveRecord(SingletonHolder079.Call(SingletonHolder1412.Invoke(InstanceHolder039.Invoke(cell))));
 				// After deletion the table is reloaded first, so the next assembly number is
 				// computed from the remaining rows.
 				LoadAcquireTable();

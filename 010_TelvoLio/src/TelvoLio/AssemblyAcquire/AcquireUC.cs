@@ -308,7 +308,7 @@ namespace TelvoLio.AssemblyAcquire
 			// A true value counts as 1, so the footer shows only when that 1 or 0 is greater than
 			// the configured threshold.
 			footerPanel.Visible = (Singleton033.Get() ? 1 : 0) > ConfigValues.GetInt(51880);
-			string savedCountry = acquisitionLog.ReadStringValue(ResourceStrings.GetString(150549));
+			string savedCountry = acquisitionLog.ExecuteStringQuery(ResourceStrings.GetString(150549));
 			// A saved value that is empty or missing falls back to the default resource string.
 			comboCountry.Text = (savedCountry != string.Empty) ? savedCountry : ResourceStrings.GetString(45817);
 			manufacturerBox.Text = comboCountry.Text;
@@ -319,7 +319,7 @@ namespace TelvoLio.AssemblyAcquire
 			// designer default. The same holds for the quantity read below.
 			try
 			{
-				autoRenewSwitch.Value = Convert.ToBoolean(acquisitionLog.FetchValueById(SingletonHolder0252.Get(), ResourceStrings.GetString(150580)));
+				autoRenewSwitch.Value = Convert.ToBoolean(acquisitionLog.ExecuteParameterizedQuery(SingletonHolder0252.Get(), ResourceStrings.GetString(150580)));
 			}
 			catch
 			{
@@ -328,7 +328,7 @@ namespace TelvoLio.AssemblyAcquire
 			{
 				// NumericUpDown throws when the value falls outside Minimum and Maximum. That case
 				// lands in the empty catch too, leaving the previous value in place.
-				quantityInput.Value = Convert.ToInt32(acquisitionLog.FetchValueById(SingletonHolder0252.Get(), ResourceStrings.GetString(150611)));
+				quantityInput.Value = Convert.ToInt32(acquisitionLog.ExecuteParameterizedQuery(SingletonHolder0252.Get(), ResourceStrings.GetString(150611)));
 			}
 			catch
 			{
@@ -351,7 +351,7 @@ namespace TelvoLio.AssemblyAcquire
 		{
 			// Updates the session record using the id chosen at construction, whether or not the
 			// close is later cancelled.
-			acquisitionLog.UpdateRecord(assemblyId);
+			acquisitionLog.RemoveItem(assemblyId);
 		}
 	}
 }

@@ -218,7 +218,7 @@ namespace TelvoLio.AssemblyAcquire
                                 // raised.
                                 Expired = FFL.Expired;
                                 this.Value = FFL.FFLNumber;
-                                DisposalRecords.AppendLogEntry(previousFFL, Value, VendorStreet1, VendorZip, ExpDate, DateTime.Now);
+                                DisposalRecords.InsertHistory(previousFFL, Value, VendorStreet1, VendorZip, ExpDate, DateTime.Now);
 
                                 if (dbCon.IsAppStatus(Convert.ToString("OnLine")))
                                 {
@@ -400,7 +400,7 @@ namespace TelvoLio.AssemblyAcquire
                         text[Convert.ToInt32("2")];
                     if (VendorID >= Convert.ToInt32("1"))
                     {
-                        DisposalRecords.MarkRecordProcessed(VendorID, Value);
+                        DisposalRecords.DeleteRecord(VendorID, Value);
                     }
                     // ResetTimer runs before the recursive check on the shortened number.
                     ResetTimer();

@@ -27,7 +27,7 @@ namespace TelvoLio.AssemblyDispose
                 this.selectedRowIndex = DataAccess.RowIndexFinder.Invoke(DataAccess.Singleton023.Invoke(this.firearmTable), matchingRow);
                 // The audit record is written before the row is changed and the fields are filled,
                 // so the gateway receives the row exactly as it stood when clicked.
-                this.auditLog.DeleteRecord3(DataAccess.SingletonHolder079.ToInt32(DataAccess.RowFieldReader.Invoke(DataAccess.SingletonHolder0282.Invoke(DataAccess.Singleton023.Invoke(this.firearmTable), this.selectedRowIndex), DataAccess.ResourceStrings.GetString(7472))));
+                this.auditLog.Delete(DataAccess.SingletonHolder079.ToInt32(DataAccess.RowFieldReader.Invoke(DataAccess.SingletonHolder0282.Invoke(DataAccess.Singleton023.Invoke(this.firearmTable), this.selectedRowIndex), DataAccess.ResourceStrings.GetString(7472))));
                 DataAccess.SingletonHolder0072.Invoke(DataAccess.SingletonHolder0282.Invoke(DataAccess.Singleton023.Invoke(this.firearmTable), this.selectedRowIndex), DataAccess.ResourceStrings.GetString(10052), DataAccess.ConfigValues.GetValue(45896) != 0);
                 DataAccess.InstanceHolder038.Invoke(this.FirearmIdBox, DataAccess.InstanceHolder087.Invoke(DataAccess.RowFieldReader.Invoke(DataAccess.SingletonHolder0282.Invoke(DataAccess.Singleton023.Invoke(this.firearmTable), this.selectedRowIndex), DataAccess.ResourceStrings.GetString(9639))));
                 DataAccess.InstanceHolder038.Invoke(this.DescriptionBox, DataAccess.InstanceHolder087.Invoke(DataAccess.RowFieldReader.Invoke(DataAccess.SingletonHolder0282.Invoke(DataAccess.Singleton023.Invoke(this.firearmTable), this.selectedRowIndex), DataAccess.ResourceStrings.GetString(9681))));

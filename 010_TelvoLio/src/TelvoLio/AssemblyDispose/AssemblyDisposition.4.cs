@@ -55,7 +55,7 @@ namespace TelvoLio.AssemblyDispose
             this.SerialNumberBox.Text = GetSelectedSerial();
             // Reads the values back from the row after they were written, so the log gets the
             // fallback values when a combo was left empty.
-            this.auditLog.UpdateRecord(
+            this.auditLog.Update(
                 Convert.ToInt32(this.firearmTable.Rows[this.selectedRowIndex][ResourceStrings.GetString(7472)]),
                 Convert.ToString(this.firearmTable.Rows[this.selectedRowIndex][ResourceStrings.GetString(20920)]),
                 Convert.ToString(this.firearmTable.Rows[this.selectedRowIndex][ResourceStrings.GetString(2154)]),

@@ -50,13 +50,13 @@ public partial class AssemblyDisposition : OfficeForm
 					int id = 0;
 					try
 					{
-						id = auditLog.UpdateOrSaveRecord(textBoxFFLValidator.VendorID, textBoxFFLValidator.VendorName, modelBox.GetEntryText(), barrelLengthBox.GetEntryText(), dispositionTypeBox.GetEntryText(), caliberCombo.GetEntryText(), notesTextBox.GetEntryText(), importerBox.GetEntryText(), textBoxFFLValidator.GetEntryText(), dateAcquired.GetTextAsDate(), DateTime.Now);
+						id = auditLog.UpdateRecord(textBoxFFLValidator.VendorID, textBoxFFLValidator.VendorName, modelBox.GetEntryText(), barrelLengthBox.GetEntryText(), dispositionTypeBox.GetEntryText(), caliberCombo.GetEntryText(), notesTextBox.GetEntryText(), importerBox.GetEntryText(), textBoxFFLValidator.GetEntryText(), dateAcquired.GetTextAsDate(), DateTime.Now);
 					}
 					catch
 					{
 						// If the update throws, the record is saved as a new one with a trailing
 						// 0.
-						id = auditLog.SaveRecord(textBoxFFLValidator.VendorName, modelBox.GetEntryText(), barrelLengthBox.GetEntryText(), dispositionTypeBox.GetEntryText(), caliberCombo.GetEntryText(), notesTextBox.GetEntryText(), importerBox.GetEntryText(), textBoxFFLValidator.GetEntryText(), dateAcquired.GetTextAsDate(), DateTime.Now, 0);
+						id = auditLog.AddRecord(textBoxFFLValidator.VendorName, modelBox.GetEntryText(), barrelLengthBox.GetEntryText(), dispositionTypeBox.GetEntryText(), caliberCombo.GetEntryText(), notesTextBox.GetEntryText(), importerBox.GetEntryText(), textBoxFFLValidator.GetEntryText(), dateAcquired.GetTextAsDate(), DateTime.Now, 0);
 					}
 					firearmsComboBox.FillCombo();
 					if (id > 0)

@@ -136,7 +136,7 @@ namespace TelvoLio.FireamEdit
             dtGrid = (DataTable)this.grdSKUDesc.PrimaryGrid.DataSource;
             // The name is assigned on every save, just before the table goes to UpdateRecords.
             dtGrid.TableName = "ManSKUDescEdit";
-            bool bSaved = dbF.UpdateRecords(dtGrid);
+            bool bSaved = dbF.UpdateTable(dtGrid);
         }
 
         private void btnClearFilters_Click(object sender, EventArgs e)

@@ -79,11 +79,11 @@ public partial class ManufactureAcquire : OfficeForm
         // AcceptChanges marks the new rows as Unchanged before the bulk insert.
         acquireRecords.AcceptChanges();
         BeginSave();
-        if (dataAccess.BulkInsert(acquireRecords))
+        if (dataAccess.BulkCopyTable(acquireRecords))
         {
             if (SingletonHolder0013.IsEnabled())
             {
-                DataTable records = dataAccess.GetRecordsById(defaultCount);
+                DataTable records = dataAccess.LoadRowsById(defaultCount);
                 LoadHistory(records);
                 // Once the history grows past the configured limit it is exported and both tables
                 // are emptied.
@@ -108,7 +108,7 @@ public partial class ManufactureAcquire : OfficeForm
             ClearEntryFields();
             if (SingletonHolder0013.IsEnabled())
             {
-                dataAccess.SyncRecords();
+                dataAccess.SyncRows();
             }
         }
     }

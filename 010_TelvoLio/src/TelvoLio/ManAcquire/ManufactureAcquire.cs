@@ -106,8 +106,8 @@ namespace TelvoLio.ManAcquire
 		{
 			get
 			{
-				if (!string.IsNullOrEmpty(dataAccess.ReadStringValue("InventoryDate")))
-					return dataAccess.ReadStringValue("InventoryDate");
+				if (!string.IsNullOrEmpty(dataAccess.ExecuteStringQuery("InventoryDate")))
+					return dataAccess.ExecuteStringQuery("InventoryDate");
 					
 				DataTable dt = dataAccess.FillPagedTable(ResourceStrings.Get(88898), SingletonHolder0252.Invoke(), 0, "", "", false);
 				object obja = dt.Rows[0][ResourceStrings.Get(88993)];
@@ -137,11 +137,11 @@ namespace TelvoLio.ManAcquire
 			// New-entry mode depends on both the store flag and the record count being above a
 			// configured threshold. Each branch takes a different configured value, and nonzero
 			// means true.
-			isNewMode = (storeFlag && dataAccess.GetRecordCount() > ConfigValues.Get(33880) ? ConfigValues.Get(33888) : ConfigValues.Get(33884)) != 0;
+			isNewMode = (storeFlag && dataAccess.GetIntValue() > ConfigValues.Get(33880) ? ConfigValues.Get(33888) : ConfigValues.Get(33884)) != 0;
 			
 			// The active records are loaded before the item columns are built, so this table is
 			// ready before any result columns are added.
-			acquireRecords = dataAccess.GetActiveRecords();
+			acquireRecords = dataAccess.LoadRowsByConstant();
 			SingletonHolder58.Call(acquireRecords, ResourceStrings.Get(46274));
 			
 			// These columns are added to the same table on every load, so running the load handler

@@ -47,7 +47,7 @@ namespace TelvoLio.ManDispose
             {
                 // One command is issued per cached row, with no shared transaction, so a failure
                 // partway leaves the earlier rows already marked.
-                dataAccess.RunCommand(ResourceStrings.Get(92869), ConfigValues.Get(30732), Convert.ToInt32(row[ResourceStrings.Get(7472)]), ConfigValues.Get(30736), "", "");
+                dataAccess.WriteLog(ResourceStrings.Get(92869), ConfigValues.Get(30732), Convert.ToInt32(row[ResourceStrings.Get(7472)]), ConfigValues.Get(30736), "", "");
             }
         }
 

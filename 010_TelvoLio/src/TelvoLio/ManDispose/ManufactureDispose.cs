@@ -158,9 +158,9 @@ namespace TelvoLio.ManDispose
             {
                 // The stored value is read twice, once for the check and once for the return, so
                 // it is looked up again rather than reused.
-                if (!StringChecker.Invoke(dataAccess.ReadStringValue(ResourceStrings.Get(88859))))
+                if (!StringChecker.Invoke(dataAccess.ExecuteStringQuery(ResourceStrings.Get(88859))))
                 {
-                    return dataAccess.ReadStringValue(ResourceStrings.Get(88859));
+                    return dataAccess.ExecuteStringQuery(ResourceStrings.Get(88859));
                 }
 
                 // The page search must return enough rows for both configured row indexes below,

@@ -90,7 +90,7 @@ namespace TelvoLio.ManFirearmEdit
             {
                 query = ResourceStrings.Get(70177);
             }
-            ActionTable = Repository.GetDataTable(query, ConfigValues.Get(23556), ConfigValues.Get(23560), "", "", ConfigValues.Get(23564) != 0);
+            ActionTable = Repository.FillPagedTable(query, ConfigValues.Get(23556), ConfigValues.Get(23560), "", "", ConfigValues.Get(23564) != 0);
             blankRow = ActionTable.NewRow();
             // The new row has every column null, which gives the drop-down a blank first choice.
             ActionTable.Rows.InsertAt(blankRow, ConfigValues.Get(23568));
@@ -113,7 +113,7 @@ namespace TelvoLio.ManFirearmEdit
         private void AddDefaultFirearmRows()
         {
             string caliberQuery = ResourceStrings.Get(70380);
-            CaliberTable = Repository.GetDataTable(caliberQuery, ConfigValues.Get(23576), ConfigValues.Get(23580), "", "", ConfigValues.Get(23584) != 0);
+            CaliberTable = Repository.FillPagedTable(caliberQuery, ConfigValues.Get(23576), ConfigValues.Get(23580), "", "", ConfigValues.Get(23584) != 0);
             DataRow caliberRow = CaliberTable.NewRow();
             CaliberTable.Rows.InsertAt(caliberRow, ConfigValues.Get(23588));
             CaliberTable.AcceptChanges();
@@ -122,7 +122,7 @@ namespace TelvoLio.ManFirearmEdit
             typeCombo.DisplayMember = ResourceStrings.Get(9788);
 
             string manufacturerQuery = ResourceStrings.Get(70447);
-            ManufacturerTable = Repository.GetDataTable(manufacturerQuery, ConfigValues.Get(23592), ConfigValues.Get(23596), "", "", ConfigValues.Get(23600) != 0);
+            ManufacturerTable = Repository.FillPagedTable(manufacturerQuery, ConfigValues.Get(23592), ConfigValues.Get(23596), "", "", ConfigValues.Get(23600) != 0);
             DataRow manufacturerRow = ManufacturerTable.NewRow();
             ManufacturerTable.Rows.InsertAt(manufacturerRow, ConfigValues.Get(23604));
             ManufacturerTable.AcceptChanges();

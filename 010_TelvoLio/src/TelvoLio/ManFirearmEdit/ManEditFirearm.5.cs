@@ -59,8 +59,8 @@ namespace TelvoLio.ManFirearmEdit
                     if (added >= 1)
                     {
                         message = string.Concat(message, added.ToString(), Resources.M_82908);
-                        Repository.BulkInsert(HistoryTable);
-                        Repository.BulkInsert(NoteTable);
+                        Repository.BulkCopyTable(HistoryTable);
+                        Repository.BulkCopyTable(NoteTable);
                     }
                     else
                     {
@@ -88,12 +88,12 @@ namespace TelvoLio.ManFirearmEdit
                         HistoryTable.Rows[0][Resources.M_46983] = sourceTable.Rows[0][Resources.M_46983];
                         HistoryTable.Rows[0][Resources.M_45824] = 0;
                         HistoryTable.AcceptChanges();
-                        Repository.SaveRow(HistoryTable.Rows[0], Resources.M_7472);
+                        Repository.WriteRowTextChunks(HistoryTable.Rows[0], Resources.M_7472);
                     }
                     else
                     {
-                        Repository.BulkInsert(HistoryTable);
-                        Repository.BulkInsert(NoteTable);
+                        Repository.BulkCopyTable(HistoryTable);
+                        Repository.BulkCopyTable(NoteTable);
                     }
                 }
 

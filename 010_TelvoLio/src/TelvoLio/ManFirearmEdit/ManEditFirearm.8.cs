@@ -45,11 +45,11 @@ namespace TelvoLio.ManFirearmEdit
 
             NoteTable.Rows.Add(dr);
 
-            if (Repository.BulkInsert(NoteTable))
+            if (Repository.BulkCopyTable(NoteTable))
             {
                 // This command runs only after the insert succeeded, so no follow-up happens
                 // without its history row.
-                Repository.RunCommand(ResourceStrings.GetString(84162), 0, 0, recordId, "", "");
+                Repository.WriteLog(ResourceStrings.GetString(84162), 0, 0, recordId, "", "");
                 AddRadio.Checked = false;
                 saveButton.Enabled = false;
                 alertText = string.Format(ResourceStrings.GetString(84388), alertText, SearchBox.Text);

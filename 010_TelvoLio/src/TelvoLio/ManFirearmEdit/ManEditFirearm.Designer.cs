@@ -33,12 +33,12 @@ namespace TelvoLio.ManFirearmEdit
                 SingletonHolder0072.Invoke(SingletonHolder0282.Invoke(Singleton023.Invoke(HistoryTable), ConfigValues.Get(24028)), ResourceStrings.Get(46983), RowFieldReader.Invoke(SingletonHolder0282.Invoke(Singleton023.Invoke(sourceTable), ConfigValues.Get(24032)), ResourceStrings.Get(46983)));
                 SingletonHolder0072.Invoke(SingletonHolder0282.Invoke(Singleton023.Invoke(HistoryTable), ConfigValues.Get(24036)), ResourceStrings.Get(45824), (object)ConfigValues.Get(24040));
                 SingletonHolder1083.Invoke(HistoryTable);
-                Repository.SaveRow(SingletonHolder0282.Invoke(Singleton023.Invoke(HistoryTable), ConfigValues.Get(24044)), ResourceStrings.Get(7472));
+                Repository.WriteRowTextChunks(SingletonHolder0282.Invoke(Singleton023.Invoke(HistoryTable), ConfigValues.Get(24044)), ResourceStrings.Get(7472));
             }
             else
             {
-                Repository.BulkInsert(HistoryTable);
-                Repository.BulkInsert(NoteTable);
+                Repository.BulkCopyTable(HistoryTable);
+                Repository.BulkCopyTable(NoteTable);
             }
             alertSequence += ConfigValues.Get(24048);
             DesktopAlertService.Invoke(SingletonHolder1392.Invoke(message, alertSequence, ConfigValues.Get(24052), ConfigValues.Get(24056), (eDesktopAlertColor)ConfigValues.Get(24060), (eAlertPosition)ConfigValues.Get(24064)));

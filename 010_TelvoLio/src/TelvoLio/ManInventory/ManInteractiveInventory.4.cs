@@ -54,7 +54,7 @@ namespace TelvoLio.ManInventory
 			var page = gridData.Copy();
 
 			gridData.Clear();
-			gridData = dataSource.GetAllRecords();
+			gridData = dataSource.LoadAllRows();
 			var dataColumn = new DataColumn("isRetail", typeof(bool));
 
 			gridData.Columns.Add(dataColumn);

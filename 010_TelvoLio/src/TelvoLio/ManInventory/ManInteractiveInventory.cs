@@ -122,7 +122,7 @@ namespace TelvoLio.ManInventory
 
         private void PopulateItemGrid(object sender, EventArgs e)
         {
-            gridData = dataSource.GetAllRecords();
+            gridData = dataSource.LoadAllRows();
             // The tick column is appended after loading, so it is always the last column of the
             // table.
             gridData.Columns.Add(ResourceStrings.GetString(66312), typeof(bool));
@@ -135,7 +135,7 @@ namespace TelvoLio.ManInventory
             // Set the read only columns
             foreach (GridColumn col in gridControl.PrimaryGrid.Columns)
             {
-                col.ReadOnly = dataSource.GetCount();
+                col.ReadOnly = dataSource.ReadCount();
 
                 col.EditorType = null;
 

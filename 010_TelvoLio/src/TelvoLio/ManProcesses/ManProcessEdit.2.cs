@@ -46,7 +46,7 @@ namespace TelvoLio.ManProcesses
                 // `cells` should not be used after this.
                 if (includeHidden)
                 {
-                  dataStore.InsertEntry(InstanceHolder087.Invoke(SingletonHolder1412.Invoke(SingletonHolder0603.Invoke(cells, ResourceStrings.Get(51779)))), silentEzCheck.VendorName, currentValue, silentEzCheck.ExpDate, InstanceHolder094.Call(), ConfigValues.Value(20056), silentEzCheck.VendorStreet1, silentEzCheck.VendorCity, silentEzCheck.VendorState, silentEzCheck.VendorZip);
+                  dataStore.SaveRecord(InstanceHolder087.Invoke(SingletonHolder1412.Invoke(SingletonHolder0603.Invoke(cells, ResourceStrings.Get(51779)))), silentEzCheck.VendorName, currentValue, silentEzCheck.ExpDate, InstanceHolder094.Call(), ConfigValues.Value(20056), silentEzCheck.VendorStreet1, silentEzCheck.VendorCity, silentEzCheck.VendorState, silentEzCheck.VendorZip);
                   Singleton109.Invoke(SingletonHolder0603.Invoke(cells, ResourceStrings.Get(17343)), (object) ConfigValues.Value(20060));
                   LoadProcesses();
                 }

@@ -147,7 +147,7 @@ namespace TelvoLio.ManProcesses
 			{
 				// Each click in the assignment column writes that row's two cell values straight
 				// to the store, without waiting for the Apply button.
-				dataStore.ApplyAssignment(
+				dataStore.SaveStatus(
 					Convert.ToInt32(processGrid.Rows[e.RowIndex].Cells[ResourceStrings.Get(7472)].Value),
 					Convert.ToInt32(processGrid.Rows[e.RowIndex].Cells[ResourceStrings.Get(17343)].Value));
 			}
@@ -231,7 +231,7 @@ namespace TelvoLio.ManProcesses
 			regex = new Regex(ResourceStrings.Get(63131));
 			if (regex.Match(value).Success)
 			{
-				isKnownName = dataStore.FillFromDelimited(value);
+				isKnownName = dataStore.CheckValues(value);
 			}
 
 			// Order matters: a name that is neither matched nor known is settled first, then a

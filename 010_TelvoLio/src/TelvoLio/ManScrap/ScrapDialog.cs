@@ -30,7 +30,7 @@ namespace TelvoLio.ManScrap
             // The firearm ID is read from the first row's buUserGroup column, so the table must
             // have at least one row, and that value must convert to an Int32.
             firearmID = Convert.ToInt32(Firearm.Rows[0]["buUserGroup"]);
-            Filter = DisposalRecords.FetchAllTableOpened();
+            Filter = DisposalRecords.LoadTableFresh();
             // This sets a shared static user ID. OnClickButtonNext later passes that same value to
             // ExecuteProcedure.
             ManageProperties.currUserID = UserID;
@@ -121,7 +121,7 @@ namespace TelvoLio.ManScrap
                 // and does nothing.
                 if (TaskDialog.Show(PrintReceipt()).ToString() == "Yes")
                 {
-                    if (DisposalRecords.ExecuteProcedure(firearmID, scrapdate, ManageProperties.currUserID, Filter))
+                    if (DisposalRecords.SaveBatch(firearmID, scrapdate, ManageProperties.currUserID, Filter))
                     {
                         // scrapcount goes up on success and on failure, so it counts attempts made
                         // while this dialog was open, for example 1, 2, 3.

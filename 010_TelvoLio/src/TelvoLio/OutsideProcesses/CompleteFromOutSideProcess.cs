@@ -219,7 +219,7 @@ namespace TelvoLio.OutsideProcesses
 					// The check cell is converted to bool, so rows left unticked are skipped.
 					if (BoolConverter.Call(SingletonHolder1412.Invoke(SingletonHolder0603.Invoke(GridCellAccessor.Invoke(val), ResourceStrings.Get(39932)))))
 					{
-						dataAccess.RunCommand(ResourceStrings.Get(39949), SingletonHolder079.Call(SingletonHolder1412.Invoke(SingletonHolder0603.Invoke(GridCellAccessor.Invoke(val), ResourceStrings.Get(5717)))), ConfigValues.Get(3644), ConfigValues.Get(3648), ResourceStrings.Get(40137), "");
+						dataAccess.WriteLog(ResourceStrings.Get(39949), SingletonHolder079.Call(SingletonHolder1412.Invoke(SingletonHolder0603.Invoke(GridCellAccessor.Invoke(val), ResourceStrings.Get(5717)))), ConfigValues.Get(3644), ConfigValues.Get(3648), ResourceStrings.Get(40137), "");
 						dataAccess.SaveRows(SingletonHolder079.Call(SingletonHolder1412.Invoke(SingletonHolder0603.Invoke(GridCellAccessor.Invoke(val), ResourceStrings.Get(7472)))));
 					}
 				}

@@ -42,7 +42,7 @@ namespace TelvoLio.OutsideProcesses
                     HistoryTable.Rows.Add(drNew);
                 }
             }
-            receiveAdapter.BulkInsert(HistoryTable);
+            receiveAdapter.BulkCopyTable(HistoryTable);
         }
 
         private void ConfigureLookupTable()

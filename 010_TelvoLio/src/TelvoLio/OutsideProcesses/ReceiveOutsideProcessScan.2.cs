@@ -92,7 +92,7 @@ public partial class ReceiveOutsideProcessScan : OfficeForm
         }
         SingletonHolder1083.Invoke(processTable);
         SingletonHolder58.Invoke(processTable, ResourceStrings.Get(46274));
-        if (dataService.BulkInsert(processTable))
+        if (dataService.BulkCopyTable(processTable))
         {
             // Result rows are saved only after the bulk insert reports success.
             dataService.SaveRows(resultTable);

@@ -104,7 +104,7 @@ namespace TelvoLio.OutsideProcesses
 
                         foreach (int recordId in recordIds)
                         {
-                            dataService.MarkRecord(recordId);
+                            dataService.CancelItem(recordId);
                         }
 
                         // The list is reloaded from the data service, so the grid, the count label
@@ -161,7 +161,7 @@ namespace TelvoLio.OutsideProcesses
             // Clicks that do not land on a data row are ignored before the row index is used.
             if (e.RowIndex != ConfigValues.GetInt(9136))
             {
-                dataService.MarkRecord(Convert.ToInt32(resultTable.Rows[e.RowIndex][ResourceStrings.Get(7472)]));
+                dataService.CancelItem(Convert.ToInt32(resultTable.Rows[e.RowIndex][ResourceStrings.Get(7472)]));
                 processTable.Rows[e.RowIndex].Delete();
                 processTable.AcceptChanges();
                 resultTable.Rows[e.RowIndex].Delete();

@@ -96,7 +96,7 @@ namespace TelvoLio.OutsideProcesses
         private void OnFormClosing(object sender, FormClosingEventArgs e)
         {
             // Runs on every close. If the form closes before it is shown, scanId is still 0.
-            dataService.ResetRecord(this.scanId);
+            dataService.ReleaseItem(this.scanId);
         }
 
         private void InitializeScreen()
@@ -154,7 +154,7 @@ namespace TelvoLio.OutsideProcesses
 
                     // Only the first matching row's per_id is marked, even when the lookup returns
                     // several rows.
-                    this.dataService.UpdateStatus(this.scanId, TelvoLio.Utility.ExtensionMethods.ConvertToInt32(dtb.Rows[0]["per_id"]));
+                    this.dataService.UpdateIdAndValue(this.scanId, TelvoLio.Utility.ExtensionMethods.ConvertToInt32(dtb.Rows[0]["per_id"]));
                     // Reload the whole result set for this scan rather than appending the row, so
                     // the grid shows what the database now holds.
                     this.exportTable = this.dataService.FillPagedTable(this.commandText, this.scanId, 0, string.Empty, string.Empty, false);

@@ -79,7 +79,7 @@ namespace TelvoLio.OutsideProcesses
             // processTable is inserted first and finishedTable is saved only when that succeeds.
             // The scan record is cleared only when both succeed and removed when the second step
             // fails.
-            if (dataReader.BulkInsert(processTable))
+            if (dataReader.BulkCopyTable(processTable))
             {
                 if (dataReader.Save(finishedTable))
                 {
@@ -87,7 +87,7 @@ namespace TelvoLio.OutsideProcesses
                     // resetting on each save.
                     alertTotal += ConfigValues.GetValue(11104);
                     new DesktopNotice(string.Format(ResourceStrings.GetText(52532), processTable.Rows.Count, selectedProcessName), alertTotal, ConfigValues.GetValue(11108), ConfigValues.GetValue(11112), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ConfigValues.GetValue(11116), (DevComponents.DotNetBar.Controls.eAlertPosition)ConfigValues.GetValue(11120)).Show();
-                    dataReader.ClearRecord(scanKey);
+                    dataReader.FinalizeItem(scanKey);
                     // The report is built from processTable as it stands, before the view is
                     // reinitialised.
                     scanLogger.ExportTable(processTable, CreateResultTable(), scanKey);
@@ -97,7 +97,7 @@ namespace TelvoLio.OutsideProcesses
                 }
                 alertTotal += ConfigValues.GetValue(11124);
                 new DesktopNotice(string.Format(ResourceStrings.GetText(52627), selectedProcessName, General.GetInput()), alertTotal, ConfigValues.GetValue(11128), ConfigValues.GetValue(11132), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ConfigValues.GetValue(11136), (DevComponents.DotNetBar.Controls.eAlertPosition)ConfigValues.GetValue(11140)).Show();
-                dataReader.RemoveRecord(scanKey);
+                dataReader.ApproveItem(scanKey);
                 return;
             }
             alertTotal += ConfigValues.GetValue(11144);
