@@ -77,3 +77,17 @@ BEGIN
     DELETE FROM dbo.[Mfg_ProcessFlow] WHERE [InvoiceID] = @InvoiceID;
 END
 GO
+
+-- The manufactured firearms the manufacturing drop-downs (010's ComboBoxMan, through the statements of
+-- DataAccess.COM) list: Sku, manufacturer, model, type, caliber or gauge and description; Disposed is 0 until
+-- the firearm is disposed of.
+CREATE TABLE dbo.[ManufacturedFirearms] (
+    [Sku] nvarchar(50) NOT NULL PRIMARY KEY,
+    [Manufacturer] nvarchar(255) NULL,
+    [Model] nvarchar(255) NULL,
+    [FirearmType] nvarchar(255) NULL,
+    [Caliber_Gauge] nvarchar(255) NULL,
+    [Description] nvarchar(255) NULL,
+    [Disposed] bit NOT NULL DEFAULT 0
+);
+GO

@@ -1,0 +1,46 @@
+using System.Data;
+using System.Data.SqlClient;
+using TelvoLio.ManControls;
+using Xunit;
+
+namespace TelvoLio.Tests
+{
+    // The manufacturing part (010) against the SQL Server stand-in with the shipped schema.
+    public class ManufacturingTests
+    {
+        static void AddFirearm(SqlConnection con, string sku, string manufacturer, string model)
+        {
+            var insert = new SqlCommand("INSERT INTO ManufacturedFirearms (Sku, Manufacturer, Model, FirearmType, Caliber_Gauge, Description, Disposed) VALUES (@s, @m, @mo, 'Rifle', '.308', 'Bolt action', 0)", con);
+            insert.Parameters.AddWithValue("@s", sku);
+            insert.Parameters.AddWithValue("@m", manufacturer);
+            insert.Parameters.AddWithValue("@mo", model);
+            insert.ExecuteNonQuery();
+        }
+
+        [Fact]
+        public void SkuDropDownListsTheChosenManufacturersFirearmsAfterABlankChoice()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    con.ChangeDatabase("ManufacturingDb");
+                    AddFirearm(con, "AC-200", "Acme", "Ranger");
+                    AddFirearm(con, "BX-100", "Boxwood", "Scout");
+                    AddFirearm(con, "AC-100", "Acme", "Ranger");
+                }
+                using (var combo = new ComboBoxMan { ComboType = ComboTypeManEnum.Sku, ManString = "Acme" })
+                {
+                    combo.SetComboData();
+                    DataTable skus = combo.ComboDataDT;
+                    Assert.Equal(3, skus.Rows.Count);
+                    Assert.True(skus.Rows[0].IsNull("Sku"));
+                    Assert.Equal("AC-100", skus.Rows[1]["Sku"]);
+                    Assert.Equal("AC-200", skus.Rows[2]["Sku"]);
+                    Assert.Equal("Sku", combo.ValueMember);
+                }
+            }
+        }
+    }
+}
