@@ -20,9 +20,9 @@ namespace TelvoLio.ManAcquire
         private void WriteDR(DataRow dr)
         {
             // With no label loaded there is nothing to fill.
-            if (ce3ec0ffe9b9e02885c9749d3f13a6063 == null)
+            if (labelDocument == null)
                 return;
-            foreach (string l in ce3ec0ffe9b9e02885c9749d3f13a6063.ObjectNames)
+            foreach (string l in labelDocument.ObjectNames)
             {
                 if (!string.IsNullOrEmpty(l))
                 {
@@ -33,26 +33,26 @@ namespace TelvoLio.ManAcquire
                         case "invManufTime":
                         case "ManufTime":
                             // A null column becomes an empty string, which clears the field.
-                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Manufact_Delivery"]));
+                            labelDocument.SetObjectText(l, Convert.ToString(dr["Manufact_Delivery"]));
                             break;
                         case "invDistributor":
                         case "Distributor":
-                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Distributor"]));
+                            labelDocument.SetObjectText(l, Convert.ToString(dr["Distributor"]));
                             break;
                         case "invManufacturer":
                         case "Manufacturer":
-                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Manufacture"]));
+                            labelDocument.SetObjectText(l, Convert.ToString(dr["Manufacture"]));
                             break;
                         case "invCaliber":
                         case "Caliber":
-                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Cartridge_0"]));
+                            labelDocument.SetObjectText(l, Convert.ToString(dr["Cartridge_0"]));
                             break;
                         case "invType":
                         case "Type":
-                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["PTypeA_Desc"]));
+                            labelDocument.SetObjectText(l, Convert.ToString(dr["PTypeA_Desc"]));
                             break;
                         case "Name":
-                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Description_0"]));
+                            labelDocument.SetObjectText(l, Convert.ToString(dr["Description_0"]));
                             break;
                     }
                 }

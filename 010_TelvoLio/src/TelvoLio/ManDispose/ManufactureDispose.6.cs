@@ -12,16 +12,16 @@ namespace TelvoLio.ManDispose
     public partial class ManufactureDispose: OfficeForm
     {
         /// <summary>
-        /// Does nothing while ce3ec0ffe9b9e02885c9749d3f13a6063 is null. Every column read below
+        /// Does nothing while labelWriter is null. Every column read below
         /// must exist in the row or the indexer throws, and a DBNull value prints as an empty
         /// string.
         /// </summary>
         private void dymoPrint(DataRow dr)
         {
-            if (ce3ec0ffe9b9e02885c9749d3f13a6063 != null)
+            if (labelWriter != null)
             {
                 //设置打印文本框的值
-                var names = ce3ec0ffe9b9e02885c9749d3f13a6063.ObjectNames;
+                var names = labelWriter.ObjectNames;
                 foreach (var name in names)
                 {
                     // Blank object names are skipped before matching.
@@ -33,27 +33,27 @@ namespace TelvoLio.ManDispose
                         {
                             case "TXT_SN_FRONT":
                             case "TXT_SN_BACK":
-                                ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(name, dr["SERIAL_CODE"].ToString());
+                                labelWriter.SetObjectText(name, dr["SERIAL_CODE"].ToString());
                                 break;
                             case "TXT_COLOR_FRONT":
                             case "TXT_COLOR_BACK":
-                                ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(name, dr["COLOR"].ToString());
+                                labelWriter.SetObjectText(name, dr["COLOR"].ToString());
                                 break;
                             case "TXT_CODE_FRONT":
                             case "TXT_CODE_BACK":
-                                ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(name, dr["PRODUCT_CODE"].ToString());
+                                labelWriter.SetObjectText(name, dr["PRODUCT_CODE"].ToString());
                                 break;
                             case "TXT_NAME_FRONT":
                             case "TXT_NAME_BACK":
-                                ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(name, dr["PRODUCT_NAME"].ToString());
+                                labelWriter.SetObjectText(name, dr["PRODUCT_NAME"].ToString());
                                 break;
                             case "TXT_PWDID_FRONT":
                             case "TXT_PWDID_BACK":
-                                ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(name, dr["PDA_ID"].ToString());
+                                labelWriter.SetObjectText(name, dr["PDA_ID"].ToString());
                                 break;
                             // Origin has a single object with no front/back pair.
                             case "TXT_MADEIN":
-                                ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(name, dr["MADE_IN"].ToString());
+                                labelWriter.SetObjectText(name, dr["MADE_IN"].ToString());
                                 break;
                         }
                     }
