@@ -184,7 +184,7 @@ namespace DataAccess
 
             if (pdfLib.LoadFromFile(templatePath, "") == NumberTable.GetInt(1168))
             {
-                DataRow company = CompanyInfo.GetCompanyTable().Rows[NumberTable.GetInt(1172)];
+                DataRow company = PdfExport.CompanyInfo.GetCompanyInfo().Rows[NumberTable.GetInt(1172)];
                 DataRow header = headerTable.Rows[NumberTable.GetInt(1216)];
                 string companyAddress = string.Concat(new string[]
                 {
@@ -402,7 +402,7 @@ namespace DataAccess
             int rowCount = summaryTable.Rows.Count;
             string datePart = DateTime.Now.ToString(StringTable.Get(31761));
             string lookupName = StringTable.Get(31800);
-            DataRow company = CompanyInfo.GetCompanyTable().Rows[NumberTable.GetInt(1660)];
+            DataRow company = PdfExport.CompanyInfo.GetCompanyInfo().Rows[NumberTable.GetInt(1660)];
 
             //Split the licence number of the company into its parts
             char[] separators = new char[NumberTable.GetInt(1664)];
@@ -588,7 +588,7 @@ namespace DataAccess
             // The viewer path is stored per Windows user name.
             using (TelvoLio.DataAccess settings = new TelvoLio.DataAccess())
             {
-                viewerPath = settings.GetSetting(Environment.UserName, StringTable.Get(33594));
+                viewerPath = settings.GetSetting(Environment.UserName, StringTable.Get(33594), false);
             }
 
             //Use the configured viewer, else the default application
