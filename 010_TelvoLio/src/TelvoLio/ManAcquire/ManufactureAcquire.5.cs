@@ -20,9 +20,9 @@ namespace TelvoLio.ManAcquire
         private void WriteDR(DataRow dr)
         {
             // With no label loaded there is nothing to fill.
-            if (ce3ec0ffe9b9e02885c9749d3f13a6063 == null)
+            if (labelDocument == null)
                 return;
-            foreach (string l in ce3ec0ffe9b9e02885c9749d3f13a6063.ObjectNames)
+            foreach (string l in labelDocument.ObjectNames)
             {
                 if (!string.IsNullOrEmpty(l))
                 {
@@ -33,26 +33,26 @@ namespace TelvoLio.ManAcquire
                         case "invManufTime":
                         case "ManufTime":
                             // A null column becomes an empty string, which clears the field.
-                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Manufact_Delivery"]));
+                            labelDocument.SetObjectText(l, Convert.ToString(dr["Manufact_Delivery"]));
                             break;
                         case "invDistributor":
                         case "Distributor":
-                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Distributor"]));
+                            labelDocument.SetObjectText(l, Convert.ToString(dr["Distributor"]));
                             break;
                         case "invManufacturer":
                         case "Manufacturer":
-                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Manufacture"]));
+                            labelDocument.SetObjectText(l, Convert.ToString(dr["Manufacture"]));
                             break;
                         case "invCaliber":
                         case "Caliber":
-                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Cartridge_0"]));
+                            labelDocument.SetObjectText(l, Convert.ToString(dr["Cartridge_0"]));
                             break;
                         case "invType":
                         case "Type":
-                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["PTypeA_Desc"]));
+                            labelDocument.SetObjectText(l, Convert.ToString(dr["PTypeA_Desc"]));
                             break;
                         case "Name":
-                            ce3ec0ffe9b9e02885c9749d3f13a6063.SetObjectText(l, Convert.ToString(dr["Description_0"]));
+                            labelDocument.SetObjectText(l, Convert.ToString(dr["Description_0"]));
                             break;
                     }
                 }
@@ -70,7 +70,7 @@ namespace TelvoLio.ManAcquire
                     if (DisposalRecords.CheckExists(Convert.ToString(dr["SerialNo"])))
                     {
                         DisposalRecords.TryUpdateRow(dr);
-                        c9714aac4130145ad17f07c92b04b6071 = DisposalRecords.SearchPage("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
+                        c9714aac4130145ad17f07c92b04b6071 = DisposalRecords.FillPagedTable("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
                         c9714aac4130145ad17f07c92b04b6071.TableName = "FirearmSearch";
                         // Uses the first row of the search; an empty result throws here. Details
                         // are stored only when the check fails.
@@ -81,7 +81,7 @@ namespace TelvoLio.ManAcquire
                         }
                         // Searched again after the details are stored so that Description, Model
                         // and Importer below come from the updated record.
-                        c9714aac4130145ad17f07c92b04b6071 = DisposalRecords.SearchPage("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
+                        c9714aac4130145ad17f07c92b04b6071 = DisposalRecords.FillPagedTable("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
 
                         // Each matched entry is inserted at the top in input order, so this batch
                         // lands ahead of rows already in the grid. itemRow counts only inserted

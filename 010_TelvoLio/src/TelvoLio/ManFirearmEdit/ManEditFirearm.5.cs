@@ -34,7 +34,7 @@ namespace TelvoLio.ManFirearmEdit
             {
                 // NoteTable is rebuilt on every save so notes from an earlier save are not
                 // inserted again.
-                NoteTable = Repository.SearchPage(Resources.M_8363, 0, 0, "", "", false);
+                NoteTable = Repository.FillPagedTable(Resources.M_8363, 0, 0, "", "", false);
                 DataTableFunctions.AddColumnToTable(NoteTable, Resources.M_8528);
                 if (IsCreating)
                 {
@@ -59,8 +59,8 @@ namespace TelvoLio.ManFirearmEdit
                     if (added >= 1)
                     {
                         message = string.Concat(message, added.ToString(), Resources.M_82908);
-                        Repository.BulkInsert(HistoryTable);
-                        Repository.BulkInsert(NoteTable);
+                        Repository.BulkCopyTable(HistoryTable);
+                        Repository.BulkCopyTable(NoteTable);
                     }
                     else
                     {
@@ -69,7 +69,7 @@ namespace TelvoLio.ManFirearmEdit
                 }
                 else
                 {
-                    HistoryTable = Repository.SearchPage(Resources.M_82976, recordId, 0, "", "", false);
+                    HistoryTable = Repository.FillPagedTable(Resources.M_82976, recordId, 0, "", "", false);
                     DataTableFunctions.AddColumnToTable(HistoryTable, Resources.M_82883);
                     if (SaveRecord(0))
                     {
@@ -88,12 +88,12 @@ namespace TelvoLio.ManFirearmEdit
                         HistoryTable.Rows[0][Resources.M_46983] = sourceTable.Rows[0][Resources.M_46983];
                         HistoryTable.Rows[0][Resources.M_45824] = 0;
                         HistoryTable.AcceptChanges();
-                        Repository.SaveRow(HistoryTable.Rows[0], Resources.M_7472);
+                        Repository.WriteRowTextChunks(HistoryTable.Rows[0], Resources.M_7472);
                     }
                     else
                     {
-                        Repository.BulkInsert(HistoryTable);
-                        Repository.BulkInsert(NoteTable);
+                        Repository.BulkCopyTable(HistoryTable);
+                        Repository.BulkCopyTable(NoteTable);
                     }
                 }
 

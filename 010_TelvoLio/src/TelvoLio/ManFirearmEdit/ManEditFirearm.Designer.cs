@@ -15,9 +15,9 @@ namespace TelvoLio.ManFirearmEdit
             {
                 return;
             }
-            NoteTable = Repository.SearchPage(ResourceStrings.Get(82761), ConfigValues.Get(24000), ConfigValues.Get(24004), "", "", ConfigValues.Get(24008) != 0);
+            NoteTable = Repository.FillPagedTable(ResourceStrings.Get(82761), ConfigValues.Get(24000), ConfigValues.Get(24004), "", "", ConfigValues.Get(24008) != 0);
             SingletonHolder58.Invoke(NoteTable, ResourceStrings.Get(82846));
-            HistoryTable = Repository.SearchPage(ResourceStrings.Get(82976), recordId, ConfigValues.Get(24012), "", "", ConfigValues.Get(24016) != 0);
+            HistoryTable = Repository.FillPagedTable(ResourceStrings.Get(82976), recordId, ConfigValues.Get(24012), "", "", ConfigValues.Get(24016) != 0);
             SingletonHolder58.Invoke(HistoryTable, ResourceStrings.Get(82883));
             if (TrySaveFirearm(ConfigValues.Get(24020)))
             {
@@ -33,12 +33,12 @@ namespace TelvoLio.ManFirearmEdit
                 SingletonHolder0072.Invoke(SingletonHolder0282.Invoke(Singleton023.Invoke(HistoryTable), ConfigValues.Get(24028)), ResourceStrings.Get(46983), RowFieldReader.Invoke(SingletonHolder0282.Invoke(Singleton023.Invoke(sourceTable), ConfigValues.Get(24032)), ResourceStrings.Get(46983)));
                 SingletonHolder0072.Invoke(SingletonHolder0282.Invoke(Singleton023.Invoke(HistoryTable), ConfigValues.Get(24036)), ResourceStrings.Get(45824), (object)ConfigValues.Get(24040));
                 SingletonHolder1083.Invoke(HistoryTable);
-                Repository.SaveRow(SingletonHolder0282.Invoke(Singleton023.Invoke(HistoryTable), ConfigValues.Get(24044)), ResourceStrings.Get(7472));
+                Repository.WriteRowTextChunks(SingletonHolder0282.Invoke(Singleton023.Invoke(HistoryTable), ConfigValues.Get(24044)), ResourceStrings.Get(7472));
             }
             else
             {
-                Repository.BulkInsert(HistoryTable);
-                Repository.BulkInsert(NoteTable);
+                Repository.BulkCopyTable(HistoryTable);
+                Repository.BulkCopyTable(NoteTable);
             }
             alertSequence += ConfigValues.Get(24048);
             DesktopAlertService.Invoke(SingletonHolder1392.Invoke(message, alertSequence, ConfigValues.Get(24052), ConfigValues.Get(24056), (eDesktopAlertColor)ConfigValues.Get(24060), (eAlertPosition)ConfigValues.Get(24064)));

@@ -12,7 +12,7 @@ namespace TelvoLio.ManProcesses
 	public partial class ManProcessEdit : DevComponents.DotNetBar.OfficeForm
 	{
 
-		private DatabaseGateway dataStore;
+		private SqlDataAccess dataStore;
 
 		private DataTable processTable;
 		private string processFilter;
@@ -61,7 +61,7 @@ namespace TelvoLio.ManProcesses
 
 		public ManProcessEdit(bool fullFFL)
 		{
-			dataStore = new DatabaseGateway();
+			dataStore = new SqlDataAccess();
 			processFilter = ResourceStrings.Get(65956);
 			fullAccess = ConfigValues.GetInt32(22080) != 0;
 			currentValue = string.Empty;
@@ -79,7 +79,7 @@ namespace TelvoLio.ManProcesses
 		private void HandleFormLoad(object sender, EventArgs e)
 		{
 			firstInputBox.Enabled = ConfigValues.GetInt32(19968) != 0;
-			processTable = dataStore.SearchPage(processFilter, ConfigValues.GetInt32(19972), ConfigValues.GetInt32(19976), "", "", ConfigValues.GetInt32(19980) != 0);
+			processTable = dataStore.FillPagedTable(processFilter, ConfigValues.GetInt32(19972), ConfigValues.GetInt32(19976), "", "", ConfigValues.GetInt32(19980) != 0);
 			processGrid.DataSource = processTable;
 		}
 
@@ -147,7 +147,7 @@ namespace TelvoLio.ManProcesses
 			{
 				// Each click in the assignment column writes that row's two cell values straight
 				// to the store, without waiting for the Apply button.
-				dataStore.ApplyAssignment(
+				dataStore.SaveStatus(
 					Convert.ToInt32(processGrid.Rows[e.RowIndex].Cells[ResourceStrings.Get(7472)].Value),
 					Convert.ToInt32(processGrid.Rows[e.RowIndex].Cells[ResourceStrings.Get(17343)].Value));
 			}
@@ -231,7 +231,7 @@ namespace TelvoLio.ManProcesses
 			regex = new Regex(ResourceStrings.Get(63131));
 			if (regex.Match(value).Success)
 			{
-				isKnownName = dataStore.FillFromDelimited(value);
+				isKnownName = dataStore.CheckValues(value);
 			}
 
 			// Order matters: a name that is neither matched nor known is settled first, then a

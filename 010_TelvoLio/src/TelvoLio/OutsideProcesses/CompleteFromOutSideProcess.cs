@@ -10,7 +10,7 @@ namespace TelvoLio.OutsideProcesses
 {
 	public partial class CompleteFromOutSideProcess : OfficeForm
 	{
-		private DatabaseGateway dataAccess;
+		private SqlDataAccess dataAccess;
 
 		private DataTable gridData;
 
@@ -94,7 +94,7 @@ namespace TelvoLio.OutsideProcesses
 		/// </summary>
 		public CompleteFromOutSideProcess()
 		{
-			dataAccess = new DatabaseGateway();
+			dataAccess = new SqlDataAccess();
 			outputFolder = ResourceStrings.Get(42553);
 			isEnabled = ConfigValues.Get(5220) != 0;
 			InitializeComponent();
@@ -110,7 +110,7 @@ namespace TelvoLio.OutsideProcesses
 		/// </summary>
 		private void LoadData(string query, string filter = "")
 		{
-			gridData = dataAccess.SearchPage(query, ConfigValues.Get(3620), ConfigValues.Get(3624), filter, "", ConfigValues.Get(3628) != 0);
+			gridData = dataAccess.FillPagedTable(query, ConfigValues.Get(3620), ConfigValues.Get(3624), filter, "", ConfigValues.Get(3628) != 0);
 			SingletonHolder0552.Invoke(gridView, gridData);
 			SharedHolder78.Invoke(gridView);
 		}
@@ -219,7 +219,7 @@ namespace TelvoLio.OutsideProcesses
 					// The check cell is converted to bool, so rows left unticked are skipped.
 					if (BoolConverter.Call(SingletonHolder1412.Invoke(SingletonHolder0603.Invoke(GridCellAccessor.Invoke(val), ResourceStrings.Get(39932)))))
 					{
-						dataAccess.RunCommand(ResourceStrings.Get(39949), SingletonHolder079.Call(SingletonHolder1412.Invoke(SingletonHolder0603.Invoke(GridCellAccessor.Invoke(val), ResourceStrings.Get(5717)))), ConfigValues.Get(3644), ConfigValues.Get(3648), ResourceStrings.Get(40137), "");
+						dataAccess.WriteLog(ResourceStrings.Get(39949), SingletonHolder079.Call(SingletonHolder1412.Invoke(SingletonHolder0603.Invoke(GridCellAccessor.Invoke(val), ResourceStrings.Get(5717)))), ConfigValues.Get(3644), ConfigValues.Get(3648), ResourceStrings.Get(40137), "");
 						dataAccess.SaveRows(SingletonHolder079.Call(SingletonHolder1412.Invoke(SingletonHolder0603.Invoke(GridCellAccessor.Invoke(val), ResourceStrings.Get(7472)))));
 					}
 				}

@@ -104,13 +104,13 @@ namespace TelvoLio.OutsideProcesses
 
                         foreach (int recordId in recordIds)
                         {
-                            dataService.MarkRecord(recordId);
+                            dataService.CancelItem(recordId);
                         }
 
                         // The list is reloaded from the data service, so the grid, the count label
                         // and the export button reflect what is stored rather than the local
                         // tables.
-                        exportTable = dataService.SearchPage(commandText, scanId,
+                        exportTable = dataService.FillPagedTable(commandText, scanId,
                                    ConfigValues.GetInt(9108), "", "",
                                    ConfigValues.GetInt(9112) != 0);
                         resultGrid.DataSource = exportTable;
@@ -161,12 +161,12 @@ namespace TelvoLio.OutsideProcesses
             // Clicks that do not land on a data row are ignored before the row index is used.
             if (e.RowIndex != ConfigValues.GetInt(9136))
             {
-                dataService.MarkRecord(Convert.ToInt32(resultTable.Rows[e.RowIndex][ResourceStrings.Get(7472)]));
+                dataService.CancelItem(Convert.ToInt32(resultTable.Rows[e.RowIndex][ResourceStrings.Get(7472)]));
                 processTable.Rows[e.RowIndex].Delete();
                 processTable.AcceptChanges();
                 resultTable.Rows[e.RowIndex].Delete();
                 resultTable.AcceptChanges();
-                exportTable = dataService.SearchPage(commandText, scanId,
+                exportTable = dataService.FillPagedTable(commandText, scanId,
                     ConfigValues.GetInt(9140), "", "", ConfigValues.GetInt(9144) != 0);
                 resultGrid.DataSource = exportTable;
                 if (exportTable.Rows.Count > ConfigValues.GetInt(9148))

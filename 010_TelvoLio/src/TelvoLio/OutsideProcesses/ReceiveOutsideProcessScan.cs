@@ -71,7 +71,7 @@ namespace TelvoLio.OutsideProcesses
         private DataTable processTable = new DataTable();
         private DataTable resultTable = new DataTable();
         private DataTable exportTable = new DataTable();
-        private DatabaseGateway dataService = new DatabaseGateway();
+        private SqlDataAccess dataService = new SqlDataAccess();
         private string commandText = "outside_process";
         private string lastKeyword = string.Empty;
 
@@ -96,7 +96,7 @@ namespace TelvoLio.OutsideProcesses
         private void OnFormClosing(object sender, FormClosingEventArgs e)
         {
             // Runs on every close. If the form closes before it is shown, scanId is still 0.
-            dataService.ResetRecord(this.scanId);
+            dataService.ReleaseItem(this.scanId);
         }
 
         private void InitializeScreen()
@@ -127,7 +127,7 @@ namespace TelvoLio.OutsideProcesses
             this.resultTable.Columns.Add("per_id", typeof(int));
 
             this.exportTable.Clear();
-            this.exportTable = this.dataService.SearchPage(this.commandText, this.scanId, 0, string.Empty, string.Empty, false);
+            this.exportTable = this.dataService.FillPagedTable(this.commandText, this.scanId, 0, string.Empty, string.Empty, false);
 
             // Until an item is scanned, the grid shows rows already saved under this scanId.
             this.resultGrid.DataSource = this.exportTable;
@@ -139,7 +139,7 @@ namespace TelvoLio.OutsideProcesses
             DateTime ProcessDate = this.dateInput.Value;
             // The scan date is passed as text in the current culture's format, and this lookup
             // uses a scan id of 0.
-            DataTable dtb = this.dataService.SearchPage(this.commandText, 0, 0, Barcode, ProcessDate.ToString(), false);
+            DataTable dtb = this.dataService.FillPagedTable(this.commandText, 0, 0, Barcode, ProcessDate.ToString(), false);
 
             if (dtb.Rows.Count >= 1)
             {
@@ -154,10 +154,10 @@ namespace TelvoLio.OutsideProcesses
 
                     // Only the first matching row's per_id is marked, even when the lookup returns
                     // several rows.
-                    this.dataService.UpdateStatus(this.scanId, TelvoLio.Utility.ExtensionMethods.ConvertToInt32(dtb.Rows[0]["per_id"]));
+                    this.dataService.UpdateIdAndValue(this.scanId, TelvoLio.Utility.ExtensionMethods.ConvertToInt32(dtb.Rows[0]["per_id"]));
                     // Reload the whole result set for this scan rather than appending the row, so
                     // the grid shows what the database now holds.
-                    this.exportTable = this.dataService.SearchPage(this.commandText, this.scanId, 0, string.Empty, string.Empty, false);
+                    this.exportTable = this.dataService.FillPagedTable(this.commandText, this.scanId, 0, string.Empty, string.Empty, false);
                     this.resultGrid.DataSource = this.exportTable;
                     if (this.exportTable.Rows.Count > 0)
                     {
