@@ -27,9 +27,9 @@ namespace TelvoLio.Acquire
         {
             circularProgress.Visible = true;
             circularProgress.IsRunning = true;
-            if (!Utilities.IsNullRef(prefixBox.Text) ||
-                !Utilities.IsNullRef(textBoxStart.Text) ||
-                !Utilities.IsNullRef(fromSerialBox.Text))
+            if (!Utilities.IsNullOrEmpty(prefixBox.Text) ||
+                !Utilities.IsNullOrEmpty(textBoxStart.Text) ||
+                !Utilities.IsNullOrEmpty(fromSerialBox.Text))
             {
                 // Convert.ToInt32 throws when the start box is empty or not a number, although the
                 // branch is entered when any of the three boxes has text.
@@ -66,7 +66,7 @@ namespace TelvoLio.Acquire
 
         private void AddSerialNumber()
         {
-            if (!Utilities.IsNullRef(inputTextBox.Text))
+            if (!Utilities.IsNullOrEmpty(inputTextBox.Text))
             {
                 // The local check looks for a row whose ProposalID equals the entered text and
                 // whose SerialNumber is null; single quotes are doubled so the text stays one
@@ -94,7 +94,7 @@ namespace TelvoLio.Acquire
                     ToastNotification.CustomGlowColor = Color.FromArgb(255, 0, 0);
                     ToastNotification.ToastFont = new Font("Segoe UI", 12f);
                     ToastNotification.Show(this, "Serial number " + inputTextBox.Text + " is already in use.", 3000, eToastPosition.MiddleCenter);
-                    if (Program.PlaySounds)
+                    if (Global._Sound)
                     {
                         new SoundPlayer(Properties.Resources.ErrorSound).Play();
                     }
@@ -134,7 +134,7 @@ namespace TelvoLio.Acquire
                     ToastNotification.CustomGlowColor = Color.FromArgb(255, 0, 0);
                     ToastNotification.ToastFont = new Font("Segoe UI", 12f);
                     ToastNotification.Show(this, "Serial number " + rStaging[i] + " is already in use.", 3000, eToastPosition.MiddleCenter);
-                    if (Program.PlaySounds)
+                    if (Global._Sound)
                     {
                         new SoundPlayer(Properties.Resources.ErrorSound).Play();
                     }
@@ -142,7 +142,7 @@ namespace TelvoLio.Acquire
 
                 // The scan sound plays for every pasted line, even after the error sound for a
                 // duplicate.
-                if (Program.PlaySounds)
+                if (Global._Sound)
                 {
                     new SoundPlayer(Properties.Resources.ScanSound).Play();
                 }

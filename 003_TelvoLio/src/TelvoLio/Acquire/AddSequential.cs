@@ -157,8 +157,8 @@ namespace TelvoLio.Acquire
                 return;
             }
 
-            int start = Val.ToInt(textBoxStart.Text);
-            int count = Val.ToInt(fromSerialBox.Text);
+            int start = StringExtensions.ToInt(textBoxStart.Text);
+            int count = StringExtensions.ToInt(fromSerialBox.Text);
             string serialNumber = string.Empty;
             string fullSerial = string.Empty;
 
