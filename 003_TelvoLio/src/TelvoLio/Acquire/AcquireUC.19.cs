@@ -4,6 +4,7 @@ using DevComponents.Editors.DateTimeAdv;
 using TelvoLio.Controls;
 using System;
 using System.Windows.Forms;
+using Singletons;
 
 namespace TelvoLio.Acquire
 {

@@ -4,6 +4,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Singletons;
 
 namespace TelvoLio.Acquire
 {
