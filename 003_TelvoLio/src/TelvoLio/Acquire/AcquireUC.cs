@@ -226,5 +226,14 @@ namespace TelvoLio.Acquire
         /// </summary>
         private OfficeForm parentForm;
         private string currentFilter;
+
+        /// <summary>
+        /// The acquisition's own record (row 0: date, seller, licence), as AcquireManUC.AcquireDT.
+        /// </summary>
+        public DataTable AcquireTable
+        {
+            get { return acquireTable2; }
+            set { acquireTable2 = value; }
+        }
     }
 }
