@@ -21,31 +21,31 @@ namespace TelvoLio.Acquire
 
             foreach (DataRow row in sourceTable.Rows)
             {
-                if (dataAccess.IsListedFirearmTypeDescription(row[Support.ColumnNames.Get(9355)].ToString()))
+                if (dataAccess.IsListedFirearmTypeDescription(row[Singletons.ColumnNames.Get(9355)].ToString()))
                 {
                     bool bCancelled = false;
 
-                    categoriesTable = dataAccess.Select(Support.ColumnNames.Get(19549),
+                    categoriesTable = dataAccess.Select(Singletons.ColumnNames.Get(19549),
                                                                     EmbeddedBlob.ReadInt32(21492), EmbeddedBlob.ReadInt32(21496),
-                                                                    row[Support.ColumnNames.Get(2219)].ToString(),
-                                                                    row[Support.ColumnNames.Get(19837)].ToString(),
+                                                                    row[Singletons.ColumnNames.Get(2219)].ToString(),
+                                                                    row[Singletons.ColumnNames.Get(19837)].ToString(),
                                                                     "", EmbeddedBlob.ReadInt32(21500) != 0);
                     if (categoriesTable.Rows.Count == 0)
                     {
                         // not in inventory yet - add it and look it up again
                         dataAccess.AddAcquisitionItem(row);
-                        categoriesTable = dataAccess.Select(Support.ColumnNames.Get(19549),
+                        categoriesTable = dataAccess.Select(Singletons.ColumnNames.Get(19549),
                                                                         EmbeddedBlob.ReadInt32(21504), EmbeddedBlob.ReadInt32(21508),
-                                                                        row[Support.ColumnNames.Get(2219)].ToString(),
-                                                                        row[Support.ColumnNames.Get(19837)].ToString(),
+                                                                        row[Singletons.ColumnNames.Get(2219)].ToString(),
+                                                                        row[Singletons.ColumnNames.Get(19837)].ToString(),
                                                                         "", EmbeddedBlob.ReadInt32(21512) != 0);
                     }
-                    categoriesTable.TableName = Support.ColumnNames.Get(19844);
+                    categoriesTable.TableName = Singletons.ColumnNames.Get(19844);
 
                     // Extra capture is skipped when any of the checked flag columns of the first
                     // inventory match is already true; this assumes the lookup above returned at
                     // least one row, otherwise Rows[0] throws.
-                    if (!HasMatchingCode(categoriesTable.Rows[0], row[Support.ColumnNames.Get(9355)].ToString()))
+                    if (!HasMatchingCode(categoriesTable.Rows[0], row[Singletons.ColumnNames.Get(9355)].ToString()))
                     {
                         NFAFirearmData nfaData = new NFAFirearmData(categoriesTable, true, true, EmbeddedBlob.ReadInt32(21528) != 0);
                         try
@@ -79,30 +79,30 @@ namespace TelvoLio.Acquire
                         bAllSuccess = false;
                         // Undoes this item's link to the acquisition, since its extra details were
                         // never captured.
-                        dataAccess.RemoveFromAcquisition(Convert.ToInt32(row[Support.ColumnNames.Get(2219)]), acquireId);
+                        dataAccess.RemoveFromAcquisition(Convert.ToInt32(row[Singletons.ColumnNames.Get(2219)]), acquireId);
                     }
                     else if (isEditable)
                     {
                         // Looked up again after capture so the category values copied below
                         // reflect anything the capture form stored.
-                        categoriesTable = dataAccess.Select(Support.ColumnNames.Get(19549),
+                        categoriesTable = dataAccess.Select(Singletons.ColumnNames.Get(19549),
                                                                         EmbeddedBlob.ReadInt32(21560), EmbeddedBlob.ReadInt32(21564),
-                                                                        row[Support.ColumnNames.Get(2219)].ToString(),
-                                                                        row[Support.ColumnNames.Get(19837)].ToString(),
+                                                                        row[Singletons.ColumnNames.Get(2219)].ToString(),
+                                                                        row[Singletons.ColumnNames.Get(19837)].ToString(),
                                                                         "", EmbeddedBlob.ReadInt32(21568) != 0);
 
                         // Each accepted item is inserted at nRow rather than appended, so accepted
                         // items keep their incoming order ahead of any rows already in
                         // acquireTable.
                         acquireTable.Rows.InsertAt(acquireTable.NewRow(), nRow);
-                        acquireTable.Rows[nRow][Support.ColumnNames.Get(2219)] = Convert.ToInt32(row[Support.ColumnNames.Get(2219)]);
-                        acquireTable.Rows[nRow][Support.ColumnNames.Get(9355)] = row[Support.ColumnNames.Get(9355)].ToString();
-                        acquireTable.Rows[nRow][Support.ColumnNames.Get(17809)] = categoriesTable.Rows[0][Support.ColumnNames.Get(19995)].ToString();
-                        acquireTable.Rows[nRow][Support.ColumnNames.Get(9579)] = row[Support.ColumnNames.Get(9579)].ToString();
-                        acquireTable.Rows[nRow][Support.ColumnNames.Get(9507)] = row[Support.ColumnNames.Get(9507)].ToString();
-                        acquireTable.Rows[nRow][Support.ColumnNames.Get(17887)] = categoriesTable.Rows[0][Support.ColumnNames.Get(17887)].ToString();
-                        acquireTable.Rows[nRow][Support.ColumnNames.Get(17917)] = categoriesTable.Rows[0][Support.ColumnNames.Get(17917)].ToString();
-                        acquireTable.Rows[nRow][Support.ColumnNames.Get(9409)] = row[Support.ColumnNames.Get(9409)].ToString();
+                        acquireTable.Rows[nRow][Singletons.ColumnNames.Get(2219)] = Convert.ToInt32(row[Singletons.ColumnNames.Get(2219)]);
+                        acquireTable.Rows[nRow][Singletons.ColumnNames.Get(9355)] = row[Singletons.ColumnNames.Get(9355)].ToString();
+                        acquireTable.Rows[nRow][Singletons.ColumnNames.Get(17809)] = categoriesTable.Rows[0][Singletons.ColumnNames.Get(19995)].ToString();
+                        acquireTable.Rows[nRow][Singletons.ColumnNames.Get(9579)] = row[Singletons.ColumnNames.Get(9579)].ToString();
+                        acquireTable.Rows[nRow][Singletons.ColumnNames.Get(9507)] = row[Singletons.ColumnNames.Get(9507)].ToString();
+                        acquireTable.Rows[nRow][Singletons.ColumnNames.Get(17887)] = categoriesTable.Rows[0][Singletons.ColumnNames.Get(17887)].ToString();
+                        acquireTable.Rows[nRow][Singletons.ColumnNames.Get(17917)] = categoriesTable.Rows[0][Singletons.ColumnNames.Get(17917)].ToString();
+                        acquireTable.Rows[nRow][Singletons.ColumnNames.Get(9409)] = row[Singletons.ColumnNames.Get(9409)].ToString();
                         // AcceptChanges marks the new rows unchanged, so they are not reported as
                         // pending edits of the table.
                         acquireTable.AcceptChanges();
@@ -127,7 +127,7 @@ namespace TelvoLio.Acquire
                 {
                     // Failures for a single row, including an empty cell value, are swallowed so
                     // the remaining rows are still linked.
-                    dataAccess.LinkItemToAcquisition(firearmsGrid.Rows[nRow].Cells[Support.ColumnNames.Get(9409)].Value.ToString(), acquireId);
+                    dataAccess.LinkItemToAcquisition(firearmsGrid.Rows[nRow].Cells[Singletons.ColumnNames.Get(9409)].Value.ToString(), acquireId);
                 }
                 catch
                 {
@@ -158,7 +158,7 @@ namespace TelvoLio.Acquire
                         break;
                     case 5:
                         if (Convert.ToBoolean(row[nColumn].ToString()) &&
-                            dataAccess.GetFirearmTypeCode(sTypeDescription) == Support.ColumnNames.Get(30254))
+                            dataAccess.GetFirearmTypeCode(sTypeDescription) == Singletons.ColumnNames.Get(30254))
                             bMatch = true;
                         break;
                 }

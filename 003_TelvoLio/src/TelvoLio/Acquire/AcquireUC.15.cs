@@ -25,7 +25,7 @@ namespace TelvoLio.Acquire
             this.acquireTable.Columns.Add(Singletons.ColumnNames.Get(9409), typeof(string));
         }
 
-        private void ShowAcquireReport()
+        private void SaveAcquisition()
         {
             // A table with no more rows than the stored threshold produces no report.
             // GenerateReport depends on this guard because it trims the joined key string.
