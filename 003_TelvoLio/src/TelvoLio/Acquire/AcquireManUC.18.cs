@@ -36,7 +36,7 @@ namespace TelvoLio.Acquire
                         // same two columns used for every reload below. Those column keys must
                         // stay the same in all three calls, or later reads will look at a
                         // different record.
-                        pendingTable = SingletonHolder1342.Invoke(
+                        pendingTable = Singletons.SingletonHolder1342.Invoke(
                             dataAccess,
                             ColumnNames.Get(19549),
                             EmbeddedBlob.ReadInt32(11536),
@@ -53,7 +53,7 @@ namespace TelvoLio.Acquire
                         if (SingletonHolder120.Invoke(ComboDataSource.Invoke(pendingTable)) == 0)
                         {
                             bool saved = SelfInstanceHolder002.Invoke(dataAccess, row);
-                            pendingTable = SingletonHolder1342.Invoke(
+                            pendingTable = Singletons.SingletonHolder1342.Invoke(
                                 dataAccess,
                                 ColumnNames.Get(19549),
                                 EmbeddedBlob.ReadInt32(11548),
@@ -122,7 +122,7 @@ namespace TelvoLio.Acquire
                         {
                             // Reloads the pending record a third time so the fields copied below
                             // reflect any changes made in the dialog.
-                            pendingTable = SingletonHolder1342.Invoke(
+                            pendingTable = Singletons.SingletonHolder1342.Invoke(
                                 dataAccess,
                                 ColumnNames.Get(19549),
                                 EmbeddedBlob.ReadInt32(11604),
