@@ -170,7 +170,7 @@ namespace TelvoLio.Controls
                     object selectedItem = SelectedItem;
                     string selectedText = selectedItem?.ToString();
                     string message = "С FFL " + Text + " X REZ" + selectedText;
-                    new UserAlert(message, _AlertID, 6196, 3000, eDesktopAlertColor.Orange, eAlertPosition.BottomRight).Show();
+                    new Alert(message, _AlertID, 6196, 3000, eDesktopAlertColor.Orange, eAlertPosition.BottomRight).Show();
                 }
                 // This closes the list and collapses the highlighted text, so the next control
                 // gets focus with no open drop-down.
@@ -311,7 +311,7 @@ namespace TelvoLio.Controls
                     if (_ManufacturingComboBox)
                     {
                         SelectString = "Manufacturing.Vendor.Get1";
-                        ComboDataDT = db.GetDataTable(SelectString, _ManufacturingComboBox);
+                        ComboDataDT = db.Select(SelectString, _ManufacturingComboBox);
                         AddNewRowIfNeeded();
                         AddEmptyRowIfNeeded();
                         DataSource = ComboDataDT;
@@ -446,7 +446,7 @@ namespace TelvoLio.Controls
                         {
                             // Rows[0] needs at least one match. An empty result throws, and
                             // control passes to the catch below.
-                            ComboDataDT = db.GetDataTable(text, Convert.ToInt32(dataTable3.Rows[0]["OID"]), Convert.ToInt32(dataTable3.Rows[0]["HID"]), 0);
+                            ComboDataDT = db.Select(text, Convert.ToInt32(dataTable3.Rows[0]["OID"]), Convert.ToInt32(dataTable3.Rows[0]["HID"]));
                         }
                     }
                     catch
