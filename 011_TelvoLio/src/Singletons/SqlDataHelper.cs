@@ -616,7 +616,7 @@ namespace Singletons
             int diff = Width - Text.Length;
             return new string((char)IntConstants.GetIndex(212), diff / IntConstants.GetIndex(216))
                 + Text
-                + new string((char)IntConstants.GetIndex(220), (int)(diff / IntConstants.c85b7d4ce7bf748746cc13c4a482d4627(224) + IntConstants.c85b7d4ce7bf748746cc13c4a482d4627(232)));
+                + new string((char)IntConstants.GetIndex(220), (int)(diff / IntConstants.GetDouble(224) + IntConstants.GetDouble(232)));
         }
 
         /// <summary>

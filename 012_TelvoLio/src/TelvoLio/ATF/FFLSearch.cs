@@ -83,7 +83,7 @@ namespace TelvoLio.ATF
                     {                      
                         // The whole table is loaded and filtered in memory with DataTable.Select,
                         // so the filter strings use DataColumn expression syntax, not SQL.
-                        search = SQLiteConn.SQLQuery(db, "SELECT * FROM [FFLData]", ResourceReader.ReadInt32(59896), ResourceReader.ReadInt32(59900), "", "", "", ResourceReader.ReadInt32(59904) != 0);
+                        search = db.Select("SELECT * FROM [FFLData]", ResourceReader.ReadInt32(59896), ResourceReader.ReadInt32(59900), "", "", "", ResourceReader.ReadInt32(59904) != 0);
                         // Each licence part is escaped before it goes into the DataTable.Select
                         // filter, so a quote in the input can't end the literal early.
                         string act = StringTable.ReadInternedString(174800) + EscapeFilterValue(Convert.ToString(ffl[0]).Trim()) + StringTable.ReadInternedString(174825) + EscapeFilterValue(Convert.ToString(ffl[1]).Trim()) + StringTable.ReadInternedString(174862) + EscapeFilterValue(Convert.ToString(ffl[2]).Trim()) + StringTable.ReadInternedString(46264);
@@ -179,7 +179,7 @@ namespace TelvoLio.ATF
                 {
                     if (db.CheckForTable("FFLData"))
                     {
-                        search = SQLiteConn.SQLQuery(db, "SELECT * FROM [FFLData]", ResourceReader.ReadInt32(60548), ResourceReader.ReadInt32(60552), "", "", "", ResourceReader.ReadInt32(60556) != 0);
+                        search = db.Select("SELECT * FROM [FFLData]", ResourceReader.ReadInt32(60548), ResourceReader.ReadInt32(60552), "", "", "", ResourceReader.ReadInt32(60556) != 0);
                         string act = StringTable.ReadInternedString(175994) + EscapeFilterValue(tradename) + StringTable.ReadInternedString(176027) + EscapeFilterValue(tradename) + StringTable.ReadInternedString(46264);
                         result = search.Select( act);
 
