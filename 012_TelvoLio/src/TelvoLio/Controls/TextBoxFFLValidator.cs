@@ -23,6 +23,15 @@ namespace TelvoLio.Controls
         public TelvoLio.Models.Vendor_Model vendor = new TelvoLio.Models.Vendor_Model();
         public int VendorID;
         public bool SkipValidation;
+
+        /// <summary>
+        /// Whether the program demands the long (full) FFL number: the program's FullFFL setting, which the
+        /// online check (SilentEZCheck's FullFFL) is also given.
+        /// </summary>
+        public bool DemandLongFormat
+        {
+            get { return Global._FullFFL; }
+        }
         private bool _bypasslogic = false;
         public bool PrintCheck;
         private DataAccess da = new DataAccess();
@@ -78,7 +87,7 @@ namespace TelvoLio.Controls
                 // The counter gives each alert its own id, so repeated alerts are not treated as
                 // one.
                 iRunTimeNotify += 1;
-                new AlertNotify(e.ToastMessage, iRunTimeNotify, 0, 5000,
+                new Alert(e.ToastMessage, iRunTimeNotify, 0, 5000,
                     eDesktopAlertColor.Default,
                     eAlertPosition.BottomRight).Show();
             }
@@ -110,7 +119,7 @@ namespace TelvoLio.Controls
                 if (words[1] == "PGS")
                 {
                     iRunTimeNotify += 1;
-                    new AlertNotify("Private Gun Sale", iRunTimeNotify, 0, 5000,
+                    new Alert("Private Gun Sale", iRunTimeNotify, 0, 5000,
                         eDesktopAlertColor.Default,
                         eAlertPosition.BottomRight).Show();
                 }
@@ -129,7 +138,7 @@ namespace TelvoLio.Controls
             if (words[0] == "PGS")
             {
                 iRunTimeNotify += 1;
-                new AlertNotify("Private Gun Sale", iRunTimeNotify, 0, 5000,
+                new Alert("Private Gun Sale", iRunTimeNotify, 0, 5000,
                     eDesktopAlertColor.Default,
                     eAlertPosition.BottomRight).Show();
                 // The bypass flag is never cleared inside this control, so once a PGS value is
@@ -167,7 +176,7 @@ namespace TelvoLio.Controls
                 return;
 
             // Check first to see if you are online.
-            if (CheckForInternetConnection())
+            if (TelvoLio.Core.UI.UiServices.IsConnected())
             {
                 if (!string.IsNullOrWhiteSpace(this.Text))
                 {
@@ -196,9 +205,9 @@ namespace TelvoLio.Controls
                                 }
 
                                 // The result is treated as a fresh, successful lookup only when
-                                // ExpDate equals today's short date string. Any other value,
-                                // including null, takes the MistyRose branch.
-                                if (_eZCheck.ExpDate != null && _eZCheck.ExpDate == System.DateTime.Now.ToShortDateString())
+                                // ExpDate's short date is today's. Any other date takes the
+                                // MistyRose branch.
+                                if (_eZCheck.ExpDate.ToShortDateString() == System.DateTime.Now.ToShortDateString())
                                 {
                                     this.BackColor = Color.LightGreen;
                                     this.ButtonCustom.Image = global::TelvoLio.Properties.Resources.check;
@@ -378,7 +387,7 @@ namespace TelvoLio.Controls
                                 // vendor already holds.
                                 if (Convert.ToBoolean(Properties.Settings.Default["AutoUpdateFFLRule"]) == true)
                                     vendor.FFLNumberRule = (findrow[0]["FFLNumberRule"].ToString() ?? "");
-                                this.SetWatermark(vendor.FFLNumberRule + " - Iterate through the characters to convert the old FFL to the new one.");
+                                this.WatermarkText = (vendor.FFLNumberRule + " - Iterate through the characters to convert the old FFL to the new one.");
                             }
                             catch
                             {

@@ -152,7 +152,7 @@ namespace TelvoLio.Export
             // The count accumulates over the form's lifetime and is never reset by
             // ApplyControlStates.
             this.alertSequence += ResourceReader.ReadInt32(39632);
-            new AlertBox("Number of exported items so far: ", this.alertSequence, ResourceReader.ReadInt32(39636), ResourceReader.ReadInt32(39640),
+            new Alert("Number of exported items so far: ", this.alertSequence, ResourceReader.ReadInt32(39636), ResourceReader.ReadInt32(39640),
                                     (eDesktopAlertColor)ResourceReader.ReadInt32(39644), (eAlertPosition)ResourceReader.ReadInt32(39648)).Show();
         }
         /// <summary>

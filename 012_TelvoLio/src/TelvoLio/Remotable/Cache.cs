@@ -52,7 +52,7 @@ namespace TelvoLio.Remotable
             {
                 // Setting formID before Attach throws NullReferenceException, because Observer is
                 // still null.
-                Observer.SetID(value);
+                Observer.Notify(value);
             }         
         }
 

@@ -118,13 +118,13 @@ namespace TelvoLio.Signing
 						// countdown. Running this code more than once on the same instance would
 						// lengthen the countdown each time.
 						m_CountdownCounter += ResourceReader.ReadInt32(15736);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15740), ResourceReader.ReadInt32(15744), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15748), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15752)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15740), ResourceReader.ReadInt32(15744), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15748), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15752)).Show();
 					}
 					else if (_btn == StringTable.ReadInternedString(79913))
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(15756);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15760), ResourceReader.ReadInt32(15764), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15768), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15772)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15760), ResourceReader.ReadInt32(15764), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15768), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15772)).Show();
 					}
 					else if (_btn == StringTable.ReadInternedString(79932))
 					{
@@ -138,31 +138,31 @@ namespace TelvoLio.Signing
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(15816);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15820), ResourceReader.ReadInt32(15824), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15828), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15832)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15820), ResourceReader.ReadInt32(15824), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15828), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15832)).Show();
 					}
 					else if (_btn == StringTable.ReadInternedString(79989))
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(15836);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15840), ResourceReader.ReadInt32(15844), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15848), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15852)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15840), ResourceReader.ReadInt32(15844), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15848), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15852)).Show();
 					}
 					else if (_btn == StringTable.ReadInternedString(80008))
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(15856);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15860), ResourceReader.ReadInt32(15864), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15868), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15872)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15860), ResourceReader.ReadInt32(15864), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15868), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15872)).Show();
 					}
 					else if (_btn == StringTable.ReadInternedString(80027))
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(15776);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15780), ResourceReader.ReadInt32(15784), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15788), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15792)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15780), ResourceReader.ReadInt32(15784), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15788), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15792)).Show();
 					}
 					else if (_btn == StringTable.ReadInternedString(80044))
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(15796);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15800), ResourceReader.ReadInt32(15804), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15808), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15812)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15800), ResourceReader.ReadInt32(15804), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15808), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15812)).Show();
 					}
 					// The caption is a fixed prefix followed by the detected pad type.
 					Text = StringTable.ReadInternedString(80147) + _btn;
@@ -188,13 +188,13 @@ namespace TelvoLio.Signing
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(15928);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15932), ResourceReader.ReadInt32(15936), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15940), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15944)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15932), ResourceReader.ReadInt32(15936), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15940), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15944)).Show();
 					}
 					else if (_btn == StringTable.ReadInternedString(79913))
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(15948);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15952), ResourceReader.ReadInt32(15956), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15960), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15964)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15952), ResourceReader.ReadInt32(15956), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15960), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15964)).Show();
 					}
 					else if (_btn == StringTable.ReadInternedString(79932))
 					{
@@ -208,31 +208,31 @@ namespace TelvoLio.Signing
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(16008);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(16012), ResourceReader.ReadInt32(16016), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(16020), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(16024)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(16012), ResourceReader.ReadInt32(16016), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(16020), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(16024)).Show();
 					}
 					else if (_btn == StringTable.ReadInternedString(79989))
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(16028);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(16032), ResourceReader.ReadInt32(16036), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(16040), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(16044)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(16032), ResourceReader.ReadInt32(16036), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(16040), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(16044)).Show();
 					}
 					else if (_btn == StringTable.ReadInternedString(80008))
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(16048);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(16052), ResourceReader.ReadInt32(16056), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(16060), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(16064)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(16052), ResourceReader.ReadInt32(16056), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(16060), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(16064)).Show();
 					}
 					else if (_btn == StringTable.ReadInternedString(80027))
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(15968);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15972), ResourceReader.ReadInt32(15976), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15980), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15984)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15972), ResourceReader.ReadInt32(15976), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(15980), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(15984)).Show();
 					}
 					else if (_btn == StringTable.ReadInternedString(80044))
 					{
 						btnSign.Click += btnSign_Click;
 						m_CountdownCounter += ResourceReader.ReadInt32(15988);
-						new AlertCustom($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15992), ResourceReader.ReadInt32(15996), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(16000), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(16004)).Show();
+						new Alert($"Use your ASDK ({_btn}) for Signature.", m_CountdownCounter, ResourceReader.ReadInt32(15992), ResourceReader.ReadInt32(15996), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ResourceReader.ReadInt32(16000), (DevComponents.DotNetBar.Controls.eAlertPosition)ResourceReader.ReadInt32(16004)).Show();
 					}
 					Text = StringTable.ReadInternedString(80147) + _btn;
 					return;
