@@ -17,7 +17,7 @@ namespace TelvoLio.QBDispose
 			{
 				int[] array = new int[checked(itemGrid.Rows.Count - 1 + 1)];
 				int num = 0;
-				var enumerator = itemGrid.Rows.GetEnumerator();
+				var enumerator = ((System.Collections.IEnumerable)itemGrid.Rows).GetEnumerator();
 				while (enumerator.MoveNext())
 				{
 					var dataGridViewRow = (DataGridViewRow)enumerator.Current;
@@ -32,7 +32,7 @@ namespace TelvoLio.QBDispose
 				// order.
 				array = WithoutIndex(array, SelectedIndex);
 				num = 0;
-				var enumerator2 = itemGrid.Rows.GetEnumerator();
+				var enumerator2 = ((System.Collections.IEnumerable)itemGrid.Rows).GetEnumerator();
 				while (enumerator2.MoveNext())
 				{
 					var dataGridViewRow2 = (DataGridViewRow)enumerator2.Current;

@@ -137,7 +137,7 @@ namespace TelvoLio.Export
             int num = 0;
             if (e.ColumnIndex == 0)
             {
-                IEnumerator enumerator = previewGrid.Rows.GetEnumerator();
+                IEnumerator enumerator = ((IEnumerable)previewGrid.Rows).GetEnumerator();
                 while (enumerator.MoveNext())
                 {
                     // A row counts as ticked only when its cell converts to exactly 1.0, so any
@@ -183,7 +183,7 @@ namespace TelvoLio.Export
             int num = 0;
             if (e.ColumnIndex == 0)
             {
-                IEnumerator enumerator = dataGridView.Rows.GetEnumerator();
+                IEnumerator enumerator = ((IEnumerable)dataGridView.Rows).GetEnumerator();
                 while (enumerator.MoveNext())
                 {
                     if (WTStrings.StrDbl(((DataGridViewRow)enumerator.Current).Cells[ResourceReader.ReadInt32(40088)].Value) == 1.0)

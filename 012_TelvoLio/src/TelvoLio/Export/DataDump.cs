@@ -67,6 +67,8 @@ namespace TelvoLio.Export
         private DataGridViewCheckBoxXColumn includeColumn;
         private DBConnect database = new DBConnect(StringTable.ReadInternedString(53955));
         private DataTable currentTable = new DataTable();
+        private bool dymo;
+        private string machineid;
 
         public DataDump(bool dymo, string machineid)
         {

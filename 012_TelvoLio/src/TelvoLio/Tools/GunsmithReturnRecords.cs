@@ -84,7 +84,7 @@ namespace TelvoLio.Tools
                     amt += 1;
                     // The alert reads Cells[2] before ReloadData rebinds the grid, so it names the
                     // same row that was shown in the confirmation.
-                    new AlertForm("重開完成：" + dataGridViewX1.Rows[dataGridViewX1.SelectedRows[0].Index].Cells[2].Value, amt, 2500, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Warning, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
+                    new Alert("重開完成：" + dataGridViewX1.Rows[dataGridViewX1.SelectedRows[0].Index].Cells[2].Value, amt, 2500, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Warning, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
                     ReloadData();
                 }
             }
