@@ -115,6 +115,27 @@ namespace TelvoLio
             return done;
         }
 
+        /// <summary>Rewrites a setting of ffl_settings (Insert_Setting found its name taken). On its own connection,
+        /// since Insert_Setting's is still open; a failure is logged.</summary>
+        public void Update_Setting(string name, string value)
+        {
+            try
+            {
+                using (SqlConnection con = new SqlConnection(SecretProvider.GetLocalSqlServerString()))
+                {
+                    con.Open();
+                    SqlCommand cmd = new SqlCommand("UPDATE ffl_settings SET value = @value WHERE name = @name", con);
+                    cmd.Parameters.AddWithValue("@name", name);
+                    cmd.Parameters.AddWithValue("@value", value);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            catch (SqlException err)
+            {
+                Log.add(err.Message, "DBConnect", 0);
+            }
+        }
+
         private int RunSettingCommand(string sql, string name, string value)
         {
             int rows = 0;

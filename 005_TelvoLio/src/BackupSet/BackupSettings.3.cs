@@ -191,7 +191,7 @@ namespace TelvoLio.BackupSet
 			try
 			{
 				TelvoLio.Models.Setting_Model model = dataAccess.GetSetting("BackupService");
-				switchButtonBackupService.Value = Convert.ToBoolean(model.Value);
+				switchButtonBackupService.Value = Convert.ToBoolean(model.value);
 			}
 			catch
 			{

@@ -2,18 +2,18 @@
 namespace Singletons
 {
     /// <summary>
-    /// Reads a company setting.
+    /// Reads a setting of a machine (machine id, name, default value, created with the default when missing).
     /// </summary>
     internal static class SelfHolder004
     {
         public static string Invoke(TelvoLio.DataAccess dataAccess, string company, string name, string defaultValue, bool create)
         {
-            return dataAccess.GetSetting(company, name, defaultValue, create);
+            return dataAccess.GetMachineSetting(company, name, defaultValue, create);
         }
 
         public static string Apply(TelvoLio.DataAccess dataAccess, string company, string name, string defaultValue, bool create)
         {
-            return dataAccess.GetSetting(company, name, defaultValue, create);
+            return dataAccess.GetMachineSetting(company, name, defaultValue, create);
         }
     }
 }

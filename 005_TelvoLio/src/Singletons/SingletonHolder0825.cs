@@ -2,18 +2,18 @@
 namespace Singletons
 {
     /// <summary>
-    /// Saves a company setting.
+    /// Saves a setting of a machine (machine id, name, value).
     /// </summary>
     internal static class SingletonHolder0825
     {
         public static void Invoke(TelvoLio.DataAccess dataAccess, string company, string name, string value)
         {
-            dataAccess.SaveSetting(company, name, value);
+            dataAccess.UpdateMachineSetting(company, name, value);
         }
 
         public static void Apply(TelvoLio.DataAccess dataAccess, string company, string name, string value)
         {
-            dataAccess.SaveSetting(company, name, value);
+            dataAccess.UpdateMachineSetting(company, name, value);
         }
     }
 }
