@@ -98,9 +98,9 @@ namespace TelvoLio.Notifications
             {
                 try
                 {
-                    versionToCheck = objSubscription.LicenseOwner;
-                    changeLog = objSubscription.SubscriptionID.ToString();
-                    telvolioURL = objSubscription.LicenseKey;
+                    versionToCheck = objSubscription._LicensedUser;
+                    changeLog = objSubscription._SubscriptionID.ToString();
+                    telvolioURL = objSubscription._SubscriptionCode;
                 }
                 catch { }
 
@@ -110,7 +110,7 @@ namespace TelvoLio.Notifications
             }
             else
             {
-                lblLicenseInfo.Text = StringResources.GetString(228837) + objSubscription.DaysRemaining.ToString();
+                lblLicenseInfo.Text = StringResources.GetString(228837) + objSubscription._LicensedDaysRemaining.ToString();
                 lblUnlicensed.Visible = true;
             }
 
@@ -271,7 +271,7 @@ namespace TelvoLio.Notifications
                     // build_ID grows with every alert shown while this dialog is open and is
                     // passed to each AlertMessage. It starts from 0 for each new dialog.
                     build_ID += IntConstants.GetFlag(46616);
-                    new AlertMessage(StringResources.GetString(229295), build_ID,
+                    new DesktopAlertMessage(StringResources.GetString(229295), build_ID,
                                      IntConstants.GetFlag(46620), IntConstants.GetFlag(46624),
                                      (eDesktopAlertColor)IntConstants.GetFlag(46628),
                                      (eAlertPosition)IntConstants.GetFlag(46632)).Show();
@@ -279,7 +279,7 @@ namespace TelvoLio.Notifications
                 else
                 {
                     build_ID += IntConstants.GetFlag(46636);
-                    new AlertMessage(StringResources.GetString(229376), build_ID,
+                    new DesktopAlertMessage(StringResources.GetString(229376), build_ID,
                                      IntConstants.GetFlag(46640), IntConstants.GetFlag(46644),
                                      (eDesktopAlertColor)IntConstants.GetFlag(46648),
                                      (eAlertPosition)IntConstants.GetFlag(46652)).Show();

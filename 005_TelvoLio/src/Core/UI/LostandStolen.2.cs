@@ -30,7 +30,7 @@ namespace TelvoLio.Core.UI
                 {
                     // Each alert adds 3 to pendingTotal before it is passed to the alert.
                     pendingTotal += 3;
-                    new AlertMessage(
+                    new DesktopAlertMessage(
                         "Firearm s/n " + addFirearmGui.comboBoxExSerialNumber.Text + " was added to the EllaVan and Form 4473s for this transfer.",
                         pendingTotal, 5, 0, eDesktopAlertColor.Default, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
 
@@ -77,7 +77,7 @@ namespace TelvoLio.Core.UI
                         firearmGrid.Refresh();
                         CheckRestrictedModels();
                         pendingTotal += 3;
-                        new AlertMessage(
+                        new DesktopAlertMessage(
                             "Firearm s/n " + SerialNumber + " was submitted as lost or stolen in the Bound Book.",
                             pendingTotal, 5, 0, eDesktopAlertColor.Default, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
                     }
@@ -86,7 +86,7 @@ namespace TelvoLio.Core.UI
                 {
                     firearmGrid.Refresh();
                     pendingTotal += 3;
-                    new AlertMessage(
+                    new DesktopAlertMessage(
                         "The selected firearm has no serial number.",
                         pendingTotal, 5, 0, eDesktopAlertColor.Default, DevComponents.DotNetBar.Controls.eAlertPosition.BottomRight).Show();
                 }

@@ -91,7 +91,7 @@ namespace TelvoLio.Core.UI
 
         private void SaveSettingsModel(object sender, EventArgs e)
         {
-            string server_ip = PropertyHelper.GetPropertyValue(dataAccess, "server_address", "rds.example", true);
+            string server_ip = dataAccess.GetSetting("server_address", "rds.example", true);
             Setting_Model setting = new Setting_Model();
             setting.name = "server_address";
             setting.value = "rds.example";
