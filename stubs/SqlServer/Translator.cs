@@ -184,6 +184,7 @@ namespace SqlServerStandIn
             public override void Visit(NamedTableReference node) { if (node.TableHints.Count > 0) t.Register(node); }
             public override void Visit(InsertSpecification node) => t.Register(node);
             public override void Visit(DeleteSpecification node) => t.Register(node);
+            public override void Visit(AssignmentSetClause node) { if (node.Column?.MultiPartIdentifier?.Count > 1) t.Register(node); }
         }
 
         // ---------- rendering ----------
@@ -274,6 +275,9 @@ namespace SqlServerStandIn
                                " LIMIT " + Render(top.Expression);
                     }
                 case InsertSpecification ins: return Insert(ins);
+                case AssignmentSetClause set:
+                    // SQLite takes only the bare column name in SET (T-SQL allows UPDATE T SET T.col = ...)
+                    return Q(set.Column.MultiPartIdentifier.Identifiers.Last().Value) + " " + Render(set.Column.LastTokenIndex + 1, set.LastTokenIndex);
                 case DeleteSpecification del:
                     {
                         // T-SQL lets FROM be left out: DELETE t WHERE ...

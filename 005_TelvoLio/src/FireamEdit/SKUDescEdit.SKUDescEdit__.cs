@@ -88,7 +88,7 @@ public partial class SKUDescEdit : OfficeForm
         InitializeComponent();
         // The comparison with the settings value becomes 1 or 0 and is then compared to a flag.
         // Column restriction applies only when that flag is below the result.
-        if ((string.Equals(AppSettings.GetSettingsTable().Rows[IntConstants.GetFlag(61388)][StringResources.GetString(11701)].ToString(),
+        if ((string.Equals(Globals.SettingsTable.Rows[IntConstants.GetFlag(61388)][StringResources.GetString(11701)].ToString(),
                 StringResources.GetString(242229)) ? 1 : 0) > IntConstants.GetFlag(61392))
         {
             restrictColumns = true;

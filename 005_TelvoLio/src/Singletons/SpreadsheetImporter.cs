@@ -55,7 +55,7 @@ namespace Singletons {
 
 		private static bool IsExtendedLayout()
 		{
-			return Convert.ToString(ApplicationSettings.GetSettingsTable().Rows[0][StringResources.GetString(11701)]) == StringResources.GetString(242229);
+			return Convert.ToString(TelvoLio.Globals.SettingsTable.Rows[0][StringResources.GetString(11701)]) == StringResources.GetString(242229);
 		}
 
 		/// <summary>

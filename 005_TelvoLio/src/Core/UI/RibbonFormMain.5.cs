@@ -162,7 +162,7 @@ public partial class RibbonFormMain : RibbonForm
         // default setting and lets startup continue.
         try
         {
-            if (StaticServices.Settings.Rows[IntConstants.GetFlag(89108)][StringResources.GetString(11701)].ToString() == StringResources.GetString(205500))
+            if (Globals.SettingsTable.Rows[IntConstants.GetFlag(89108)][StringResources.GetString(11701)].ToString() == StringResources.GetString(205500))
             {
                 Setting_Model setting_Model16 = new Setting_Model
                 {
@@ -182,7 +182,7 @@ public partial class RibbonFormMain : RibbonForm
         AppVars.DymoPrinterCount = IntConstants.GetFlag(89112);
         try
         {
-            foreach (IPrinter printer in StaticServices.GetPrinters())
+            foreach (IPrinter printer in Framework.GetPrinters())
             {
                 AppVars.DymoPrinterCount = AppVars.DymoPrinterCount + IntConstants.GetFlag(89116);
             }
@@ -222,7 +222,7 @@ public partial class RibbonFormMain : RibbonForm
         // query is tried again on the next call.
         try
         {
-            if (StaticServices.Settings.Rows[IntConstants.GetFlag(89136)][StringResources.GetString(11701)].ToString() != StringResources.GetString(205500))
+            if (Globals.SettingsTable.Rows[IntConstants.GetFlag(89136)][StringResources.GetString(11701)].ToString() != StringResources.GetString(205500))
             {
                 try
                 {

@@ -1,0 +1,28 @@
+using Xunit;
+
+namespace TelvoLio.Tests
+{
+    // 005_TelvoLio: the main window's data access (DBConnect's user settings) against the SQL Server stand-in.
+    public class Core005Tests
+    {
+        [Fact]
+        public void DBConnectCreatesAUserSettingOnFirstReadAndUpdatesItPerUser()
+        {
+            using (new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                // Without create a missing setting reads as empty and nothing is stored.
+                Assert.Equal("", db.GetUserSetting(7, "Theme", "Dark"));
+                Assert.Equal("", db.GetUserSetting(7, "Theme"));
+                // With create the default is stored and returned.
+                Assert.Equal("Dark", db.GetUserSetting(7, "Theme", "Dark", create: true));
+                db.UpdateUserSetting(7, "Theme", "Light");
+                Assert.Equal("Light", db.GetUserSetting(7, "Theme", "Dark", create: true));
+                // An update that matches no row adds the setting for that user only.
+                db.UpdateUserSetting(8, "Theme", "Blue");
+                Assert.Equal("Blue", db.GetUserSetting(8, "Theme"));
+                Assert.Equal("Light", db.GetUserSetting(7, "Theme"));
+            }
+        }
+    }
+}
