@@ -24,5 +24,21 @@ namespace TelvoLio.Tests
                 Assert.Equal("Light", db.GetUserSetting(7, "Theme"));
             }
         }
+        [Fact]
+        public void DBConnectKeepsAFirearmsImagesByType()
+        {
+            using (new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                byte[] picture = { 0x89, 0x50, 0x4E, 0x47, 0x00, 0xFF }, scrap = { 1, 2, 3 };
+                Assert.True(db.InsertImage(5, 1, picture));
+                Assert.True(db.InsertImage(5, 2, scrap));
+                Assert.Equal(picture, db.GetImage(5, 1));
+                Assert.Equal(scrap, db.GetImage(5, 2));
+                Assert.Equal(2, db.GetImages(5).Rows.Count);
+                // No image of that firearm and type: null, not an empty array.
+                Assert.Null(db.GetImage(6, 1));
+            }
+        }
     }
 }
