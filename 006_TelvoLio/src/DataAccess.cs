@@ -18,7 +18,8 @@ namespace TelvoLio
             set { catalogName = value; }
         }
 
-        private string staticConnectStringValue;
+        // The server the built-in string names is not this machine's: the "conn" setting points it here.
+        private string staticConnectStringValue = System.Configuration.ConfigurationManager.ConnectionStrings["conn"]?.ConnectionString;
         public string staticConnectString
         {
             get { return staticConnectStringValue; }
