@@ -47,10 +47,10 @@ namespace TelvoLio
                 Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Brightwater TelvoLio"));
             }
 
-            var frm4473Path = Path.Combine(Machine.Folders.ProgramPath, @"Forms\4473\ATF_Form_4473_8-25_Updated_-_Fillable_2024+.pdf");
+            var frm4473Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Forms\4473\ATF_Form_4473_8-25_Updated_-_Fillable_2024+.pdf");
             // The timestamp in the name goes down to the second, so two runs for the same record
             // get different files unless they fall in the same second.
-            string filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Brightwater TelvoLio", Functions.SafeFileName(string.Format("4473_{2}_{1}_{0}.pdf", DateTime.Now.ToString("MM_dd_yyyy HH mm ss"), (object)f4473.ID, f4473.Last_Name)));
+            string filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Brightwater TelvoLio", CleanFileName(string.Format("4473_{2}_{1}_{0}.pdf", DateTime.Now.ToString("MM_dd_yyyy HH mm ss"), (object)f4473.ID, f4473.Last_Name)));
 
             // A file with this name is still open in a viewer if the delete fails. The user is
             // asked to close it and the delete is tried once more, so a second failure throws out
@@ -165,7 +165,7 @@ namespace TelvoLio
                         // Making white transparent lets the form's line and text show through the
                         // signature's background.
                         signatureImage.MakeTransparent(Color.White);
-                        int imageId = PDFDoc1.AddImageFromString(Functions.ImageToByteArray(signatureImage), 0);
+                        int imageId = PDFDoc1.AddImageFromString(new DataAccess().ImageToByteArray(signatureImage), 0);
                         PDFDoc1.SelectImage(imageId);
                         PDFDoc1.SelectPage(2);
                         // SetOrigin(1) measures positions from the top-left of the page, so a
@@ -338,7 +338,7 @@ namespace TelvoLio
                     {
                         Bitmap recertificationImage = (Bitmap)Image.FromFile(f4473.Recertification_Signature);
                         recertificationImage.MakeTransparent(Color.White);
-                        int imageId = PDFDoc1.AddImageFromString(Functions.ImageToByteArray(recertificationImage), 0);
+                        int imageId = PDFDoc1.AddImageFromString(new DataAccess().ImageToByteArray(recertificationImage), 0);
                         PDFDoc1.SelectImage(imageId);
                         PDFDoc1.SelectPage(3);
                         PDFDoc1.SetOrigin(1);
@@ -378,7 +378,7 @@ namespace TelvoLio
                         {
                             Bitmap sellerImage = (Bitmap)Image.FromFile(f4473.Seller_Signature);
                             sellerImage.MakeTransparent(Color.White);
-                            int imageId = PDFDoc1.AddImageFromString(Functions.ImageToByteArray(sellerImage), 0);
+                            int imageId = PDFDoc1.AddImageFromString(new DataAccess().ImageToByteArray(sellerImage), 0);
                             PDFDoc1.SelectImage(imageId);
                             PDFDoc1.SelectPage(3);
                             PDFDoc1.SetOrigin(1);

@@ -67,16 +67,16 @@ namespace TelvoLio
 
         private void AddAttachment(string att, string Filename, bool Overwrite)
         {
-            PDFDoc1.SetAttachmentFilenameFromText(att, String.Empty);
-            // Each ID is read from the attachment count straight after the matching
-            // SetAttachmentFilenameFromText call, so the order of these calls decides which ID
+            PDFDoc1.LoadFromFile(att, String.Empty);
+            // Each ID is read from the selected document straight after the matching
+            // LoadFromFile call, so the order of these calls decides which ID
             // each value gets.
-            int FileID = PDFDoc1.GetAttachmentCount();
-            int namefile = PDFDoc1.SetAttachmentFilenameFromText(Filename, String.Empty);
-            int NameID = PDFDoc1.GetAttachmentCount();
-            int NameRes = PDFDoc1.AddAttachmentFromFile(NameID);
-            int FileRes = PDFDoc1.AddCommentWithFileAttachmentAnnotation(FileID);
-            int AddFileAttachmentRes = PDFDoc1.AddCommentWithFileAttachmentAnnotationFromFile(Filename);
+            int FileID = PDFDoc1.SelectedDocument();
+            int namefile = PDFDoc1.LoadFromFile(Filename, String.Empty);
+            int NameID = PDFDoc1.SelectedDocument();
+            int NameRes = PDFDoc1.SelectDocument(NameID);
+            int FileRes = PDFDoc1.MergeDocument(FileID);
+            int AddFileAttachmentRes = PDFDoc1.SaveToFile(Filename);
             if (Overwrite)
             {
                 if (File.Exists(att))

@@ -62,6 +62,7 @@ namespace DebenuPDFLibrary.StandIn
                 ["DPLMergeDocument"] = new SI((s, id) => Call(s, x => x.MergeDocument(id))),
                 ["DPLPageCount"] = new S(s => Call(s, x => x.PageCount)),
                 ["DPLSelectPage"] = new SI((s, page) => Call(s, x => x.SelectPage(page))),
+                ["DPLDeletePages"] = new SII((s, start, count) => Call(s, x => x.DeletePages(start, count))),
                 ["DPLNewPage"] = new S(s => Call(s, x => x.NewPage())),
                 ["DPLSetPageSize"] = new ST((s, name) => Call(s, x => x.SetPageSize(name))),
                 ["DPLFormFieldCount"] = new S(s => Call(s, x => x.FormFieldCount)),

@@ -204,6 +204,18 @@ namespace DebenuPDFLibrary.StandIn
             return 1;
         }
 
+        /// <summary>Removes pages start..start+count-1 and gives the pages left; 0 (nothing removed) when they are
+        /// not all in the document or none would be left.</summary>
+        public int DeletePages(int start, int count)
+        {
+            if (start < 1 || count < 1 || start + count - 1 > Document.PageCount || count >= Document.PageCount)
+                return 0;
+            for (int page = start + count - 1; page >= start; page--)
+                Document.Pages.RemoveAt(page - 1);
+            selectedPage = Math.Min(selectedPage, Document.PageCount);
+            return Document.PageCount;
+        }
+
         /// <summary>Adds a page at the end, selects it and gives the new page count.</summary>
         public int NewPage()
         {

@@ -43,6 +43,7 @@ static int stand_in_handle;  /* its address is the module handle of the stand-in
     X(DPLMergeDocument, int, (int s, int id), (s, id)) \
     X(DPLPageCount, int, (int s), (s)) \
     X(DPLSelectPage, int, (int s, int page), (s, page)) \
+    X(DPLDeletePages, int, (int s, int start, int count), (s, start, count)) \
     X(DPLNewPage, int, (int s), (s)) \
     X(DPLSetPageSize, int, (int s, void *name), (s, name)) \
     X(DPLFormFieldCount, int, (int s), (s)) \
