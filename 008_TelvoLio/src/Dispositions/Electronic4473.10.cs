@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using TelvoLio.Models;
-using TelvoLio.Strings;
 
 namespace TelvoLio.Dispositions
 {

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using Dapper;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Dispositions.Resources;
 using TelvoLio.Models;
 using TelvoLio.Utility;
 

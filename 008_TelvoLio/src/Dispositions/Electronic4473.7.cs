@@ -1,5 +1,4 @@
 using TelvoLio.Inquire;
-using TelvoLio.Reporting;
 using TelvoLio.Utility;
 using System;
 using System.Windows.Forms;

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 
 using App.Payments.Receipts;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Reporting;
 using TelvoLio.Utility;
 
 

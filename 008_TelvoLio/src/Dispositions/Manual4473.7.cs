@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using TelvoLio.QuickBooks;
 using TelvoLio.Utility;
 using System.Linq;
-using TelvoLio.Strings;
 
 namespace TelvoLio.Dispositions
 {

@@ -1,6 +1,5 @@
 using TelvoLio.Core;
 using TelvoLio.Inquire;
-using TelvoLio.Reporting;
 using TelvoLio.Utility;
 using System;
 using System.Data;
