@@ -12,7 +12,7 @@ namespace App.Payments.Receipts
         /// status. Otherwise nothing is written and no error is raised. The items table is not read
         /// here.
         /// </summary>
-        public void WriteCardSaleReceipt(DataTable items, PdfExport.ReportMailer payment, createTransactionResponse response, int amount, string description, string businessName)
+        public void WriteCardSaleReceipt(DataTable items, PaymentRecord payment, createTransactionResponse response, int amount, string description, string businessName)
         {
             // The receipt subfolder under the special folder is created when missing, before the
             // output path inside it is used.
@@ -84,7 +84,7 @@ namespace App.Payments.Receipts
         /// the business-specific fields take fixed strings instead of businessName, and the
         /// quantity field shows itemCount.
         /// </summary>
-        public void WriteRefundReceipt(PdfExport.ReportMailer payment, createTransactionResponse response, double amount, int itemCount, string description)
+        public void WriteRefundReceipt(PaymentRecord payment, createTransactionResponse response, double amount, int itemCount, string description)
         {
             if (!DirectoryGateway.Invoke(PathCombiner.Invoke(FolderLocator.Invoke((Environment.SpecialFolder)ConstantResolver.GetInt(760)), DefaultValues.GetString(4603))))
             {
