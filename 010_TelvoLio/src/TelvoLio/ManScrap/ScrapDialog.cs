@@ -50,8 +50,8 @@ namespace TelvoLio.ManScrap
 			FirearmPic = Imsource.CollectImages(firearmID, ImageTypeEnum.Picture);	//Load firearm images.
 			if (FirearmPic.Rows.Count > 0)  //Load the spot holder.
 			{
-				this.imageFirearm.Image = FirearmPic;
-				this.imageFirearm.SetImage();
+				this.imageFirearm.ImageIndex = FirearmPic;
+				this.imageFirearm.SetInitialImage();
 			}
 		}
 		private void ScrapDialog_Shown(object sender, System.EventArgs e)
@@ -94,8 +94,8 @@ namespace TelvoLio.ManScrap
             // picture just uploaded.
             FirearmPic.Clear();
             FirearmPic = Imsource.CollectImages(firearmID, ImageTypeEnum.Picture);
-            this.imageFirearm.Image = FirearmPic;
-            this.imageFirearm.SetImage();
+            this.imageFirearm.ImageIndex = FirearmPic;
+            this.imageFirearm.SetInitialImage();
             if (mode == "MO")
             {
                 buttonNext.Visible = true;
