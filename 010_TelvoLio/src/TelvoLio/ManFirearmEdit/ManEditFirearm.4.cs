@@ -82,10 +82,10 @@ namespace TelvoLio.ManFirearmEdit
                 {
                     str = str + stringList[index] + Environment.NewLine;
                 }
-                // Each alert gets a new sequence number, passed to alertNotifcation with the
+                // Each alert gets a new sequence number, passed to DesktopAlertMessage with the
                 // message.
                 alertSequence += 1;
-                new alertNotifcation(
+                new DesktopAlertMessage(
                     string.Format("Empty Text Validation:{0}{1}", Environment.NewLine, str),
                     alertSequence, 0, 0,
                     eDesktopAlertColor.Red,
