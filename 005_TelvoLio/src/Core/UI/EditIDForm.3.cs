@@ -90,7 +90,7 @@ namespace TelvoLio.Core.UI
 
 		private void OnFormClosing(object sender, EventArgs e)
 		{
-			APP.UI_CLoseForm(this);
+			UtilityHelper.CloseForm(this);
 		}
 
 		/// <summary>
