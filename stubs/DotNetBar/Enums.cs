@@ -27,6 +27,7 @@ namespace DevComponents.DotNetBar
     public enum eTaskDialogIcon { None, Information, Help, Exclamation, Stop, Shield, ShieldOk, ShieldHelp, ShieldStop, ShieldWarning, Warning, CheckMark1, CheckMark2, Hand, BlueStop }
     public enum eTaskDialogBackgroundColor { Default, Blue, Silver, Tan, DarkBlue, Red, Green, Purple, Orange, Yellow, Aqua }
     public enum eTaskDialogResult { None, Ok, Yes, No, Cancel, Retry, Close, Custom1, Custom2, Custom3 }
+    public enum eToastGlowColor { None, Red, Blue, Green, Orange }
     public enum eToastPosition { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
     public enum eStyle { Office2007Blue, Office2007Silver, Office2007Black, Office2007VistaGlass, Office2010Silver, Office2010Blue, Office2010Black, Windows7Blue, VisualStudio2010Blue, Office2013, Metro, VisualStudio2012Light, VisualStudio2012Dark, Office2016, OfficeMobile2014 }
     public enum eCheckBoxStyle { CheckBox, RadioButton }

@@ -219,6 +219,15 @@ namespace DevComponents.DotNetBar
             Show(parent, message, null, timeoutInterval, position);
         }
 
+        /// <summary>Shows the toast with a border in the given glow colour (None: no border).</summary>
+        public static void Show(Control parent, string message, Image image, int timeoutInterval, eToastGlowColor glowColor, eToastPosition position)
+        {
+            Color saved = CustomGlowColor;
+            CustomGlowColor = glowColor == eToastGlowColor.None ? Color.Empty : Color.FromName(glowColor.ToString());
+            try { Show(parent, message, image, timeoutInterval, position); }
+            finally { CustomGlowColor = saved; }
+        }
+
         public static void Show(Control parent, string message, Image image, int timeoutInterval, eToastPosition position)
         {
             var label = new Label

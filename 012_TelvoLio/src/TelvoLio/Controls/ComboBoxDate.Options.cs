@@ -1,4 +1,6 @@
 using System.ComponentModel;
+using System.Windows.Forms;
+using DataAccess;
 
 namespace TelvoLio.Controls
 {
@@ -26,6 +28,19 @@ namespace TelvoLio.Controls
         {
             get { return WatermarkText == "Unknown"; }
             set { WatermarkText = value ? "Unknown" : string.Empty; }
+        }
+
+        /// <summary>Gives the box the look (font, colours) of the window that holds it.</summary>
+        private void setControlStyle()
+        {
+            SkinEngine.SetControlStyle(this, FindForm());
+        }
+
+        /// <summary>Compact list: the drop-down is sized to its items, at most the twelve a month or year list holds.</summary>
+        private void setLayoutToCompact()
+        {
+            IntegralHeight = true;
+            MaxDropDownItems = 12;
         }
     }
 }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Windows.Forms;
+using TelvoLio.Utility;
 
 namespace TelvoLio.Controls
 {
@@ -176,7 +177,7 @@ namespace TelvoLio.Controls
                 // Control. Any exception it throws is swallowed so the base key handling below
                 // still runs.
                 if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Enter)
-                    General.DoEnterKey(this, e,
+                    ControlKeys.DoEnterKey(this, e,
                         (e.Shift == true ? true : false), (e.Alt == true ? true : false), (e.Control == true ? true : false),
                         (e.Control == true ? false : true));
             }
@@ -192,7 +193,7 @@ namespace TelvoLio.Controls
         {
             // base.OnKeyPress is not called, so the base key press handling never runs for this
             // control.
-            General.StopEnterKeySound(this, e);
+            ControlKeys.StopEnterKeySound(this, e);
         }
 
         /// <summary>
