@@ -82,5 +82,13 @@ namespace TelvoLio.Controls
             get { return WatermarkText == "Unknown"; }
             set { WatermarkText = value ? "Unknown" : string.Empty; }
         }
+
+        /// <summary>A choice must be made in the box (the signature and vendor windows' designers set it).</summary>
+        [Browsable(true), DefaultValue(false), Category("TelvoLio"), Description("If true a choice is required")]
+        public bool Mandatory { get; set; }
+
+        /// <summary>The message shown when a required choice is missing.</summary>
+        [Browsable(true), DefaultValue(""), Category("TelvoLio")]
+        public string RequiredMessage { get; set; } = string.Empty;
     }
 }
