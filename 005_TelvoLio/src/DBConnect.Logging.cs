@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 
 namespace TelvoLio
 {
@@ -20,6 +21,18 @@ namespace TelvoLio
         public static void ReportException(string message, string source, int eventId)
         {
             ErrorLog.Write(message, source, eventId);
+        }
+
+        /// <summary>
+        /// The error log of the NFA form calls: the error with the file and the calling method it
+        /// came from. Nested in DBConnect, since TelvoLio.Tools names a namespace.
+        /// </summary>
+        private static class Tools
+        {
+            public static void LogToFileWithMethodName(string message, string fileName, [CallerMemberName] string methodName = "")
+            {
+                ErrorLogger.AddtoLog(fileName + " " + methodName + ": " + message);
+            }
         }
 
         /// <summary>

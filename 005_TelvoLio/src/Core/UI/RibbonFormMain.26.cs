@@ -127,7 +127,7 @@ namespace TelvoLio.Core.UI
                 }
             }
 
-            NFA.eForm4 eForm = new NFA.eForm4(DataAccess.Instance);
+            NFA.eForm4 eForm = new NFA.eForm4(Global._user_id);
             // As an owned window it stays above this form and closes with it.
             eForm.Owner = this;
             eForm.WindowState = FormWindowState.Normal;
