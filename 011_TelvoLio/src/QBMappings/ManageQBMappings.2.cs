@@ -28,7 +28,7 @@ namespace TelvoLio.QBMappings
             customerControl.textBoxZip.Text = itemsGrid2.Rows[e.RowIndex].Cells["ZipCode"].Value.ToString();
             // Only a row with a QB_Id loads the linked name, id and xref id. Otherwise the combo
             // box is cleared, so the values of a previously clicked row don't carry over.
-            if (!itemsGrid2.Rows[e.RowIndex].Cells["QB_Id"].Value.ToString().IsNullOrEmpty())
+            if (!string.IsNullOrEmpty(itemsGrid2.Rows[e.RowIndex].Cells["QB_Id"].Value.ToString()))
             {
                 customerControl.qbComboBoxCustomer.Text = itemsGrid2.Rows[e.RowIndex].Cells["QB_Name"].Value.ToString();
                 customerControl.qbCustomer_Id = itemsGrid2.Rows[e.RowIndex].Cells["QB_Id"].Value.ToString();

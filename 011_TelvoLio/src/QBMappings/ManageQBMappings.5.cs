@@ -101,7 +101,7 @@ namespace TelvoLio.QBMappings {
         /// </summary>
         private void AdjustLayout() => itemsLayoutPanel.ColumnStyles[IntConstants.GetIndex(10032)] = accountsGridView.Controls.OfType<VScrollBar>().First<VScrollBar>().Visible ? new ColumnStyle(SizeType.Absolute, 18f) : new ColumnStyle(SizeType.Absolute, 13f);
 
-        private void HandleHelpRequested(object sender, HelpEventArgs e) => HelpViewer.Show(HelpViewer.GetTopic(this));
+        private void HandleHelpRequested(object sender, HelpEventArgs e) => new global::DataAccess.HelpViewer(this).Show();
 
         protected override void Dispose(bool disposing)
         {
