@@ -99,12 +99,12 @@ public partial class ReceiveOutsideProcessScan : OfficeForm
             // The tick value accumulates across saves and is passed to the desktop alert.
             lastRefreshTicks += ConfigValues.GetInt(9016);
             DesktopAlertService.Show(
-                SingletonHolder1392.Invoke(string.Format(ResourceStrings.Get(49330), processTable.Rows.Count)),
+                SingletonHolder1392.Invoke(string.Format(ResourceStrings.Get(49330), processTable.Rows.Count),
                 lastRefreshTicks,
                 ConfigValues.GetInt(9020),
                 ConfigValues.GetInt(9024),
                 (eDesktopAlertColor)ConfigValues.GetInt(9028),
-                (eAlertPosition)ConfigValues.GetInt(9032));
+                (eAlertPosition)ConfigValues.GetInt(9032)));
         }
         // The screen is reset whether or not the insert succeeded.
         InitializeScreen();
