@@ -380,6 +380,8 @@ namespace Singletons
             _ExtractPageRanges = Bind<Native_i_s__i>("DPLExtractPageRanges");
             _ExtractPageTextBlocks = Bind<Native_i_i__i>("DPLExtractPageTextBlocks");
             _ExtractPages = Bind<Native_i_i_i__i>("DPLExtractPages");
+            _PageCount = Bind<Native_i__i>("DPLPageCount");
+            _DeletePages = Bind<Native_i_i_i__i>("DPLDeletePages");
             _FileListCount = Bind<Native_i_s__i>("DPLFileListCount");
             _FileListItem = Bind<Native_i_s_i__p>("DPLFileListItem");
             _FindFonts = Bind<Native_i__i>("DPLFindFonts");
@@ -1201,6 +1203,8 @@ namespace Singletons
         private Native_i_s__i _ExtractPageRanges;
         private Native_i_i__i _ExtractPageTextBlocks;
         private Native_i_i_i__i _ExtractPages;
+        private Native_i__i _PageCount;
+        private Native_i_i_i__i _DeletePages;
         private Native_i_s__i _FileListCount;
         private Native_i_s_i__p _FileListItem;
         private Native_i__i _FindFonts;
@@ -2015,6 +2019,8 @@ namespace Singletons
         public int ExtractPageRanges(int p0, string p1) { return _ExtractPageRanges(p0, p1); }
         public int ExtractPageTextBlocks(int p0, int p1) { return _ExtractPageTextBlocks(p0, p1); }
         public int ExtractPages(int p0, int p1, int p2) { return _ExtractPages(p0, p1, p2); }
+        public int PageCount(int p0) { return _PageCount(p0); }
+        public int DeletePages(int p0, int p1, int p2) { return _DeletePages(p0, p1, p2); }
         public int FileListCount(int p0, string p1) { return _FileListCount(p0, p1); }
         public IntPtr FileListItem(int p0, string p1, int p2) { return _FileListItem(p0, p1, p2); }
         public int FindFonts(int p0) { return _FindFonts(p0); }
