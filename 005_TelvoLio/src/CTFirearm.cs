@@ -16,15 +16,15 @@ namespace TelvoLio
             using (var db = new DBConnect("telvolioConnectionString"))
             {
                 var dt = GlobalClass.GetFirearmsTable();
-                var ti = DBFunctions.GetData(db, "SELECT ft.fid AS firearmid,ti.barreldesc AS description,lm.manu AS manufacturer,lmm.model,ft.serialnumber,lft.firearmtype,ctft.ctfirearmtype,ti.barrellength,ti.pistoltype AS calibergauge,ft.trade_id FROM firearmtable ft LEFT JOIN typeinformation ti ON ti.typeid = ft.typeid LEFT JOIN lkup_manufacturers lm ON lm.idManufacturer = ti.manuid LEFT JOIN lkup_manufacturers_models lmm ON lmm.idModel = ti.typenumberid LEFT JOIN lkup_firearmtypes lft ON lft.idFirearmType = ti.typenumberid LEFT JOIN ctfirearmtype ctft ON ctft.firearmid = ft.fid WHERE ft.fid = @fireid", fireid, 0, "", "", "", false);
+                var ti = DBFunctions.GetData(db, "SELECT ft.fid AS firearmid,ti.barreldesc AS description,lm.manu AS manufacturer,lmm.model,ft.serialnumber,lft.firearmtype,ctft.ctfirearmtype,ti.barrellength,ti.pistoltype AS calibergauge,ft.trade_id FROM firearmtable ft LEFT JOIN typeinformation ti ON ti.typeid = ft.typeid LEFT JOIN lkup_manufacturers lm ON lm.idManufacturer = ti.manuid LEFT JOIN lkup_manufacturers_models lmm ON lmm.idModel = ti.typenumberid LEFT JOIN lkup_firearmtypes lft ON lft.idFirearmType = ti.typenumberid LEFT JOIN ctfirearmtype ctft ON ctft.firearmid = ft.fid WHERE ft.fid = @para_int_1", fireid, 0, "", "", "", false);
                 // The 4473 id must be set before the two queries below, which use it as their
                 // parameter.
                 this.Form4473Id = GlobalClass.Get4473Id(db, fireid);
 
                 // Only a disposition reads the form tables. An acquisition gets empty tables, so
                 // every read of dt2 and dt3 below sits behind an acquire check.
-                var dt2 = !acquire ? DBFunctions.GetData(db, "SELECT * FROM ct4473 WHERE f4473id = @fireid", this.Form4473Id, 0, "", "", "", false) : new DataTable();
-                var dt3 = acquire ? new DataTable() : DBFunctions.GetData(db, "SELECT * FROM f4473 WHERE f4473id = @fireid", this.Form4473Id, 0, "", "", "", false);
+                var dt2 = !acquire ? DBFunctions.GetData(db, "SELECT * FROM ct4473 WHERE f4473id = @para_int_1", this.Form4473Id, 0, "", "", "", false) : new DataTable();
+                var dt3 = acquire ? new DataTable() : DBFunctions.GetData(db, "SELECT * FROM f4473 WHERE f4473id = @para_int_1", this.Form4473Id, 0, "", "", "", false);
 
                 // Every Rows[0] read assumes its query returned a row. An empty result throws here
                 // rather than giving blank fields.
@@ -38,7 +38,7 @@ namespace TelvoLio
                 this.barrellength = ti.Rows[0]["barrellength"].ToString();
                 // The type is matched by its text. When several rows match, only the first is
                 // used, and no match throws.
-                this.ctfirearmtype = DBFunctions.GetData(db, "SELECT TOP(1) ctfirearmtype FROM ctfirearmtype WHERE firearmtype = @firearmtype", 0, 0, this.firearmtype, "", "", false).Rows[0]["ctfirearmtype"].ToString();
+                this.ctfirearmtype = DBFunctions.GetData(db, "SELECT TOP(1) ctfirearmtype FROM ctfirearmtype WHERE firearmtype = @para_string_1", 0, 0, this.firearmtype, "", "", false).Rows[0]["ctfirearmtype"].ToString();
 
                 // A disposition is dated when the record is built. The month name follows the
                 // current culture.
@@ -60,6 +60,11 @@ namespace TelvoLio
                 this.sellername = acquire ? ti.Rows[0]["sellername"].ToString() : dt.Rows[0]["businessname"].ToString();
                 this.selleraddress = !acquire ? string.Format("{0}, {1}, {2} {3}", !string.IsNullOrEmpty(dt.Rows[0]["address_two"].ToString()) ? string.Format("{0}, {1}", dt.Rows[0]["address_one"].ToString(), dt.Rows[0]["address_two"].ToString()) : dt.Rows[0]["address_one"].ToString(), dt.Rows[0]["city"].ToString(), dt.Rows[0]["state"].ToString(), dt.Rows[0]["zip"].ToString()) : string.Format("{0}, {1}, {2} {3}", !string.IsNullOrEmpty(ti.Rows[0]["selleraddress2"].ToString()) ? string.Format("{0}, {1}", ti.Rows[0]["selleraddress1"].ToString(), ti.Rows[0]["selleraddress2"].ToString()) : ti.Rows[0]["selleraddress1"].ToString(), ti.Rows[0]["sellercity"].ToString(), ti.Rows[0]["sellerstate"].ToString(), ti.Rows[0]["sellerzip"].ToString());
                 this.sellerpermit = acquire ? ti.Rows[0]["b2permitnumber"].ToString() : dt.Rows[0]["permitnumber"].ToString();
+                // The seller's address parts, from the same rows as selleraddress.
+                this.AcquiredFromAddress = acquire ? ti.Rows[0]["selleraddress1"].ToString() : dt.Rows[0]["address_one"].ToString();
+                this.AcquiredFromCity = acquire ? ti.Rows[0]["sellercity"].ToString() : dt.Rows[0]["city"].ToString();
+                this.AcquiredFromState = acquire ? ti.Rows[0]["sellerstate"].ToString() : dt.Rows[0]["state"].ToString();
+                this.AcquiredFromZip = acquire ? ti.Rows[0]["sellerzip"].ToString() : dt.Rows[0]["zip"].ToString();
                 // Seller birth date is filled only on an acquisition. A disposition seller is the
                 // store, which has none.
                 this.sellerdob = !acquire ? string.Empty : Convert.ToDateTime(ti.Rows[0]["sellerdob"]).ToString("MMMM d, yyyy");
@@ -103,6 +108,10 @@ namespace TelvoLio
             this.buyerpob = string.IsNullOrEmpty(F4473Controller.GetF4473BirthState(f4473)) ? F4473Controller.GetF4473BirthCountry(f4473) : F4473Controller.GetF4473BirthState(f4473);
             this.buyerpermit = CT4473Controller.GetCT4473PermitNumber(ct4473);
             this.sellerpermit = s.permitnumber;
+            this.AcquiredFromAddress = s.im_addr1;
+            this.AcquiredFromCity = s.im_city;
+            this.AcquiredFromState = s.im_state;
+            this.AcquiredFromZip = s.im_zipcode;
         }
 
         public int firearmid { get; set; }
@@ -125,5 +134,26 @@ namespace TelvoLio
         public string selleraddress { get; set; }
         public string sellerpermit { get; set; }
         public string sellerdob { get; set; }
+
+        // The names the firearm face sheet (CustomerPdfExporter.ExportFirearmForm) reads: the firearm and the
+        // party it came from. The face sheet's own fields (importer, capacity, condition, cost, stock number,
+        // notes) are not part of a transfer record and stay empty until set.
+        public string Manufacturer { get { return manufacturer; } }
+        public string Model { get { return model; } }
+        public string SerialNo { get { return serialnumber; } }
+        public string FirearmType { get { return firearmtype; } }
+        public string CaliberGauge { get { return calibergauge; } }
+        public string AcquiredFrom { get { return sellername; } }
+        public string AcquiredFromLicense { get { return sellerpermit; } }
+        public string AcquiredFromAddress { get; set; }
+        public string AcquiredFromCity { get; set; }
+        public string AcquiredFromState { get; set; }
+        public string AcquiredFromZip { get; set; }
+        public string Importer { get; set; }
+        public string CapacitySize { get; set; }
+        public string Condition { get; set; }
+        public string Cost { get; set; }
+        public string StockNumber { get; set; }
+        public string OtherNotes { get; set; }
     }
 }
