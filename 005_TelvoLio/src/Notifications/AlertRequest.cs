@@ -14,6 +14,12 @@ namespace TelvoLio.Notifications
         /// <summary>The address the request goes to (none is shipped).</summary>
         public string Target { get; private set; } = string.Empty;
 
+        /// <summary>What the request is for, as a payment receipt prints it (CustomerPdfWriter.WriteTransactionReceipt).</summary>
+        public string Name { get; set; }
+        public string Description { get; set; }
+        public string Reference { get; set; }
+        public int Count { get; set; }
+
         public void Initialize()
         {
         }

@@ -4,6 +4,7 @@ using System;
 using System.Windows.Forms;
 
 using Singletons;
+using TelvoLio.Notifications;
 
 #endregion
 

@@ -9,5 +9,7 @@ namespace Singletons
     {
         public static string Invoke(string text, int start, int length) { return text.Substring(start, length); }
         public static string Run(string text, int start, int length) { return text.Substring(start, length); }
+        /// <summary>The text without a part (start, count): CustomerPdfWriter.NormalizeText's trim, as PdfTableExporter's copy writes it.</summary>
+        public static string Call(string text, int start, int count) { return text.Remove(start, count); }
     }
 }
