@@ -48,6 +48,18 @@ namespace TelvoLio.Utility
             throw new NotSupportedException("CommonFunctions.TimeEncryptionForComparison is not shipped");
         }
 
+        /// <summary>The manufacturing edition of this installation: Custom when the settings name the custom type (Global._ManufacturingType).</summary>
+        public static TelvoLio.Utility.ManufacturingType ManufacturingType()
+        {
+            return Global._ManufacturingType ? TelvoLio.Utility.ManufacturingType.Custom : TelvoLio.Utility.ManufacturingType.Standard;
+        }
+
+        /// <summary>Whether this installation has manufacturing (Global._Manufacturing).</summary>
+        public static bool IsManufacturer()
+        {
+            return Global._Manufacturing;
+        }
+
         /// <summary>The current date and time (Date.Now).</summary>
         public static class Date
         {
@@ -56,5 +68,12 @@ namespace TelvoLio.Utility
                 get { return DateTime.Now; }
             }
         }
+    }
+
+    /// <summary>The manufacturing editions (CommonFunctions.ManufacturingType).</summary>
+    public enum ManufacturingType
+    {
+        Standard,
+        Custom
     }
 }

@@ -75,7 +75,7 @@ namespace TelvoLio.Core.UI
                 {
                     // This is the same single-instance rule, matched on the exact LostandStolen
                     // type.
-                    if (form.GetType() == typeof(TelvoLio.Dispositions.LostandStolen))
+                    if (form.GetType() == typeof(LostandStolen))
                     {
                         Singletons.SelfHolder061.Call(form);
                         return;

@@ -30,7 +30,7 @@ namespace TelvoLio.Core.UI
                     return;
                 }
             }
-            var tf = new TraceForm(DataAccess.ConnectionString);
+            var tf = new TraceForm(Global._StoreInfoDT);
             // MdiParent is set before Show so the form opens as a child inside this window and not
             // as a separate top-level window.
             tf.MdiParent = this;
@@ -161,8 +161,7 @@ namespace TelvoLio.Core.UI
                     return;
                 }
             }
-            // The second argument is always false for screens opened from this menu.
-            var maqf = new ManufactureAcquire(DataAccess.AllowCopiedLicense, false, DataAccess.UserSeq, DataAccess.UserId, DataAccess.ConnectionString, DataAccess.InvSeqNo);
+            var maqf = new ManufactureAcquire(user_id, Global._FullFFL, Global._DYMO, Global._machine_id, Global._StoreInfoDT, Global._NFAFeature);
             maqf.MdiParent = this;
             maqf.WindowState = FormWindowState.Maximized;
             maqf.Show();

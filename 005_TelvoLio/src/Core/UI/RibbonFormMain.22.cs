@@ -87,7 +87,7 @@ namespace TelvoLio.Core.UI
                 }
             }
 
-            Vendors.VendorEditForm f5 = new Vendors.VendorEditForm(IntConstants.GetFlag(92072) != 0, IntConstants.GetFlag(92076) != 0);
+            Vendors.VendorEditForm f5 = new Vendors.VendorEditForm(Global._UserName, IntConstants.GetFlag(92076) != 0);
             f5.MdiParent = this;
             f5.WindowState = (FormWindowState)IntConstants.GetFlag(92080);
             f5.Show();

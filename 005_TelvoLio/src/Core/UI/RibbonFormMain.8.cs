@@ -6,6 +6,7 @@ using DevComponents.DotNetBar;
 using TelvoLio.Dispositions;
 using TelvoLio.NFA;
 using TelvoLio.Seller;
+using TelvoLio.Utility;
 using Singletons;
 
 namespace TelvoLio.Core.UI

@@ -12,5 +12,11 @@ namespace TelvoLio.Core.UI
             Rectangle bounds = over.Bounds;
             window.Location = new Point(bounds.Left + (bounds.Width - window.Width) / 2, bounds.Top + (bounds.Height - window.Height) / 2);
         }
+
+        /// <summary>The customer's account type: the licence type this installation records (Global._LicenseType).</summary>
+        public static string getCustomerAccountType()
+        {
+            return Global._LicenseType;
+        }
     }
 }
