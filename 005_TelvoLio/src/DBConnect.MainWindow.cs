@@ -56,10 +56,10 @@ namespace TelvoLio
             throw new NotSupportedException("DBConnect.SaveLostStolen: its statement is not shipped");
         }
 
-        /// <summary>Called from 005/Core/UI/RibbonFormMain.26.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>Stores a configuration value of a database: the setting under the database's section (WriteKeyValue).</summary>
         public void SetConfigurationValue(string para_string_1, string para_string_2, string para_string_3)
         {
-            throw new NotSupportedException("DBConnect.SetConfigurationValue: its statement is not shipped");
+            WriteKeyValue(para_string_1, para_string_2, para_string_3);
         }
 
         /// <summary>Called from 005/Core/UI/EditFirearmForm.9.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
@@ -68,10 +68,13 @@ namespace TelvoLio
             throw new NotSupportedException("DBConnect.UpdateFirearm: its statement is not shipped");
         }
 
-        /// <summary>Called from 005/Core/UI/RibbonFormMain.26.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// Records a value under a name (and section) in the settings: the main window logs its start time under the
+        /// name the news refresh stores its time under (CommonFunctions.SetLocalSetting).
+        /// </summary>
         public void WriteLog(string para_string_1, string para_string_2, string para_string_3)
         {
-            throw new NotSupportedException("DBConnect.WriteLog: its statement is not shipped");
+            SaveSetting(para_string_1, para_string_2, para_string_3);
         }
     
 

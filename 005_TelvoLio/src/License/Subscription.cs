@@ -9,7 +9,7 @@ using Singletons;
 
 namespace TelvoLio.License
 {
-    public class Subscription : IDisposable
+    public partial class Subscription : IDisposable
     {
         #region Variables
 

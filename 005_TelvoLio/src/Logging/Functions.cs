@@ -12,5 +12,17 @@ namespace TelvoLio
             ErrorLog.Write(message, caption, eventId);
             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
+
+        /// <summary>Writes an error to the error log.</summary>
+        public static void LogError(string message, string caption, int eventId)
+        {
+            ErrorLog.Write(message, caption, eventId);
+        }
+
+        /// <summary>True when a network connection is up.</summary>
+        public static bool InternetAvailable()
+        {
+            return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+        }
     }
 }

@@ -60,6 +60,66 @@ namespace TelvoLio.Utility
             return Global._Manufacturing;
         }
 
+        /// <summary>True when a network connection is up.</summary>
+        public static bool IsOnline()
+        {
+            return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+        }
+
+        /// <summary>Stores a setting of this installation's database (DBConnect.SaveSetting, under a section when one is given).</summary>
+        public static bool SetLocalSetting(DBConnect connection, string name, string value, string section)
+        {
+            return connection.SaveSetting(name, value, section);
+        }
+
+        /// <summary>Writes a table's rows to the database table of its name (DBConnect.SqlUpdateDataTable).</summary>
+        public static bool UpdateTable(DBConnect connection, System.Data.DataTable table)
+        {
+            return connection.SqlUpdateDataTable(table);
+        }
+
+        /// <summary>Whether the news the main window last read holds unread messages.</summary>
+        public static bool HasUnreadMessages { get; set; }
+
+        /// <summary>The signed-in user's settings.</summary>
+        public static UserSettingValues UserSettings
+        {
+            get { return new UserSettingValues(Global._user_id); }
+        }
+
+        /// <summary>A user's news settings, read from the user settings (DataAccess.GetUserSetting).</summary>
+        public class UserSettingValues
+        {
+            private readonly int userId;
+
+            public UserSettingValues(int userId)
+            {
+                this.userId = userId;
+            }
+
+            /// <summary>Whether the user checks for news (setting CheckForUpdates, "False" when not set).</summary>
+            public bool CheckForUpdates
+            {
+                get
+                {
+                    bool value;
+                    using (DataAccess dataAccess = new DataAccess())
+                        return bool.TryParse(dataAccess.GetUserSetting(userId, "CheckForUpdates", "False"), out value) && value;
+                }
+            }
+
+            /// <summary>Minutes between news checks (setting NewsCheckMinutes, 0 when not set).</summary>
+            public int NewsCheckMinutes
+            {
+                get
+                {
+                    int value;
+                    using (DataAccess dataAccess = new DataAccess())
+                        return int.TryParse(dataAccess.GetUserSetting(userId, "NewsCheckMinutes", "0"), out value) ? value : 0;
+                }
+            }
+        }
+
         /// <summary>The current date and time (Date.Now).</summary>
         public static class Date
         {

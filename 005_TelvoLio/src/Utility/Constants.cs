@@ -8,6 +8,12 @@ namespace TelvoLio.Utility
     /// </summary>
     public static class Constants
     {
+        /// <summary>The tag of a status button whose counter is hidden (not a number, so its count is not read back).</summary>
+        public const string MENU_HIDE = "MENU_HIDE";
+
+        /// <summary>The step through the status button columns: every column.</summary>
+        public const int PROGRESS_UPDATE_INCREMENT = 1;
+
         /// <summary>The connection to the licence database (Global._IsPawnBroker).</summary>
         public static DBConnect LicenseDB
         {

@@ -41,5 +41,17 @@ namespace TelvoLio.Utility
             if (combo != null) return combo.SelectedIndex < 0 && string.IsNullOrWhiteSpace(combo.Text);
             return string.IsNullOrWhiteSpace(comboBox.Text);
         }
+
+        /// <summary>Shows a mode on a button (its text).</summary>
+        public static void AssignButton(DevComponents.DotNetBar.ButtonItem button, string mode)
+        {
+            button.Text = mode ?? string.Empty;
+        }
+
+        /// <summary>True when a network connection is up.</summary>
+        public static bool CheckInternetConnection()
+        {
+            return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+        }
     }
 }

@@ -29,12 +29,12 @@ namespace TelvoLio.Core.UI
             if (Global.RestoreStatus == StringResources.GetString(287475))
             {
                 foreach (Form form in Application.OpenForms)
-                    if (form.GetType() == typeof(Backups.RestoreWait))
+                    if (form.GetType() == typeof(TelvoLio.Backups.RestoreWait))
                     {
                         form.Activate();
                         return;
                     }
-                using (var child = new Backups.RestoreWait())
+                using (var child = new TelvoLio.Backups.RestoreWait())
                     child.ShowDialog();
             }
         }

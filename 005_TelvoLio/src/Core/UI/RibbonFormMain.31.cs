@@ -52,11 +52,11 @@ namespace TelvoLio.Core.UI
                     SMTP smtp = new SMTP();
                     smtp.message.IsBodyHtml = IntConstants.GetFlag(93708) != 0;
                     smtp.message.Subject = "TelvoLio - No Provider Files";
-                    smtp.message.To.Add("notifications@inbound.example");
-                    smtp.message.Body = str;
+                    smtp.message.To = "notifications@inbound.example";
+                    smtp.message.HtmlBody = str;
                     // This runs on the UI thread after the completion event, so the send happens
                     // before the progress timer is restarted below.
-                    smtp.SendNoSplit();
+                    smtp.SendMessage();
                     this.blinkButton.Visible = IntConstants.GetFlag(93712) != 0;
                 }
             }
