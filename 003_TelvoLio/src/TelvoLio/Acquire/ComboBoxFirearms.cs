@@ -11,7 +11,7 @@ using TelvoLio.Utility;
 
 namespace TelvoLio.Acquire
 {
-    public class ComboBoxFirearms : DevComponents.DotNetBar.Controls.ComboBoxEx
+    public partial class ComboBoxFirearms : DevComponents.DotNetBar.Controls.ComboBoxEx
     {
         private DataAccess da;
         public DataTable ComboDataDT;

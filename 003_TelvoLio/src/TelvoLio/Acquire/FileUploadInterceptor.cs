@@ -29,12 +29,15 @@ namespace TelvoLio.Acquire
 		ImportSeller = 9,
 		Country = 10,
 		BarrelLength = 11,
-		COO = 12
+		COO = 12,
+		All = 13,
+		OnlyAvailableByManufacturer = 14
 	}
 
 	public enum DBCatalogEnum 
 	{
 		TelvoLio = 0,
-		Manufacturing = 1
+		Manufacturing = 1,
+		Customer = 2
 	}
 }

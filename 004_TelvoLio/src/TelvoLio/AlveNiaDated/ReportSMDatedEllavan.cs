@@ -126,7 +126,7 @@ namespace TelvoLio.AlveNiaDated
                     break;
                 }
             }
-            frm.CurrentSelect = VariablesWeb.helpSimp;
+            frm.HelpTopic = VariablesWeb.helpSimp;
             frm.BringToFront();
             frm.WindowState = FormWindowState.Normal;
             frm.Activate();

@@ -131,7 +131,7 @@ namespace TelvoLio.ExportDated
                     break;
                 }
             }
-            helpForm.SearchKeyword(Statics.ExportDatedSearch);
+            helpForm.HelpTopic = Statics.ExportDatedSearch;
             helpForm.Show();
             helpForm.WindowState = FormWindowState.Maximized;
             helpForm.BringToFront();
@@ -199,7 +199,7 @@ namespace TelvoLio.ExportDated
             // 
             // firearmsInventoryBindingSource
             // 
-            this.firearmsInventoryBindingSource.DataSource = typeof(global::Firearms);
+            this.firearmsInventoryBindingSource.DataSource = typeof(global::StandardEllavan);
             // 
             // ReportViewer2
             // 
