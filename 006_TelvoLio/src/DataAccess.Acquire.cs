@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Linq;
+using Dapper;
 using TelvoLio.Models;
 
 namespace TelvoLio
@@ -20,28 +22,55 @@ namespace TelvoLio
         }
     
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.14.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// Puts the acquisition's firearm into the book (table firearms): the row's columns that the book has,
+        /// except its id, are inserted as a new firearm.
+        /// </summary>
         public void AddAcquisitionItem(DataRow para_row_1)
         {
-            throw new NotSupportedException("DataAccess.AddAcquisitionItem: its statement is not shipped");
+            using (IDbConnection cnn = OpenConnection())
+            {
+                var book = new DataTable();
+                book.Load(cnn.ExecuteReader("SELECT TOP 0 * FROM firearms"));
+                var names = new System.Collections.Generic.List<string>();
+                var p = new DynamicParameters();
+                foreach (DataColumn column in para_row_1.Table.Columns)
+                {
+                    if (!book.Columns.Contains(column.ColumnName) || string.Equals(column.ColumnName, "id", StringComparison.OrdinalIgnoreCase))
+                        continue;
+                    p.Add("@p" + names.Count, para_row_1.IsNull(column) ? null : para_row_1[column]);
+                    names.Add(column.ColumnName);
+                }
+                cnn.Execute("INSERT INTO firearms ([" + string.Join("], [", names) + "]) VALUES ("
+                    + string.Join(", ", names.Select((n, i) => "@p" + i)) + ")", p);
+            }
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.15.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>Takes the firearm with this id out of the book.</summary>
         public void DeleteAcquireDetail(int para_int_1)
         {
-            throw new NotSupportedException("DataAccess.DeleteAcquireDetail: its statement is not shipped");
+            using (IDbConnection cnn = OpenConnection())
+            {
+                cnn.Execute("DELETE FROM firearms WHERE id = @id", new { id = para_int_1 });
+            }
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireManUC.19.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>Takes the acquisition's firearms (those under its id) out of the book.</summary>
         public void DeleteAcquisition(int para_int_1)
         {
-            throw new NotSupportedException("DataAccess.DeleteAcquisition: its statement is not shipped");
+            using (IDbConnection cnn = OpenConnection())
+            {
+                cnn.Execute("DELETE FROM firearms WHERE tempid = @id", new { id = para_int_1 });
+            }
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.14.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>The ATF code of a firearm type (ATFFirearmType); null when the type is not listed.</summary>
         public string GetFirearmTypeCode(string para_string_1)
         {
-            throw new NotSupportedException("DataAccess.GetFirearmTypeCode: its statement is not shipped");
+            using (IDbConnection cnn = OpenConnection())
+            {
+                return cnn.ExecuteScalar<string>("SELECT FirearmCode FROM ATFFirearmType WHERE FirearmType = @type", new { type = para_string_1 });
+            }
         }
 
         /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.13.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
@@ -50,22 +79,31 @@ namespace TelvoLio
             throw new NotSupportedException("DataAccess.GetValue: its statement is not shipped");
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.14.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>True when the firearm type is one of the ATF firearm types (ATFFirearmType).</summary>
         public bool IsListedFirearmTypeDescription(string para_string_1)
         {
-            throw new NotSupportedException("DataAccess.IsListedFirearmTypeDescription: its statement is not shipped");
+            using (IDbConnection cnn = OpenConnection())
+            {
+                return cnn.ExecuteScalar<int>("SELECT COUNT(*) FROM ATFFirearmType WHERE FirearmType = @type", new { type = para_string_1 }) > 0;
+            }
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.14.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>Puts the book's firearm with this serial number under the acquisition's id.</summary>
         public void LinkItemToAcquisition(string para_string_1, int para_int_1)
         {
-            throw new NotSupportedException("DataAccess.LinkItemToAcquisition: its statement is not shipped");
+            using (IDbConnection cnn = OpenConnection())
+            {
+                cnn.Execute("UPDATE firearms SET tempid = @acquireId WHERE serialnumber = @serial", new { acquireId = para_int_1, serial = para_string_1 });
+            }
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.14.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>Takes the firearm out from under the acquisition's id.</summary>
         public void RemoveFromAcquisition(int para_int_1, int para_int_2)
         {
-            throw new NotSupportedException("DataAccess.RemoveFromAcquisition: its statement is not shipped");
+            using (IDbConnection cnn = OpenConnection())
+            {
+                cnn.Execute("UPDATE firearms SET tempid = NULL WHERE id = @id AND tempid = @acquireId", new { id = para_int_1, acquireId = para_int_2 });
+            }
         }
 
         /// <summary>Called from 003/TelvoLio/Acquire/AcquireManUC.19.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
@@ -86,22 +124,64 @@ namespace TelvoLio
             throw new NotSupportedException("DataAccess.SetVendorTranID: its statement is not shipped");
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireManUC.19.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>Sets the firearm's acquisition date and where it came from.</summary>
         public void UpdateAcquireDate(int para_int_1, DateTime para_date_1, string para_string_1)
         {
-            throw new NotSupportedException("DataAccess.UpdateAcquireDate: its statement is not shipped");
+            using (IDbConnection cnn = OpenConnection())
+            {
+                cnn.Execute("UPDATE firearms SET acquiredate = @date, acquirename = @source WHERE id = @id", new { id = para_int_1, date = para_date_1, source = para_string_1 });
+            }
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.15.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>Sets the firearm's acquisition date and where it came from (as UpdateAcquireDate).</summary>
         public void UpdateGunStatus(int para_int_1, DateTime para_date_1, string para_string_1)
         {
-            throw new NotSupportedException("DataAccess.UpdateGunStatus: its statement is not shipped");
+            UpdateAcquireDate(para_int_1, para_date_1, para_string_1);
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireManUC.17.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>Sets the serial number of the book's firearm with this id.</summary>
         public void UpdateRecordSerial(string para_string_1, int para_int_1)
         {
-            throw new NotSupportedException("DataAccess.UpdateRecordSerial: its statement is not shipped");
+            using (IDbConnection cnn = OpenConnection())
+            {
+                cnn.Execute("UPDATE firearms SET serialnumber = @serial WHERE id = @id", new { serial = para_string_1, id = para_int_1 });
+            }
+        }
+
+        /// <summary>
+        /// Saves the acquisition's own record (row 0 of its table: date, seller, licence ...) onto the book's
+        /// firearms of this acquisition (those under its id): each of the record's columns that the book has,
+        /// except the ids, is written.
+        /// </summary>
+        public void SaveAcquisition(DataTable acquisition, int acquireId)
+        {
+            if (acquisition.Rows.Count == 0)
+                return;
+            DataRow record = acquisition.Rows[0];
+            using (IDbConnection cnn = OpenConnection())
+            {
+                var book = new DataTable();
+                book.Load(cnn.ExecuteReader("SELECT TOP 0 * FROM firearms"));
+                var sets = new System.Collections.Generic.List<string>();
+                var p = new DynamicParameters();
+                p.Add("@acquireId", acquireId);
+                foreach (DataColumn column in acquisition.Columns)
+                {
+                    if (!book.Columns.Contains(column.ColumnName) || string.Equals(column.ColumnName, "id", StringComparison.OrdinalIgnoreCase)
+                        || string.Equals(column.ColumnName, "tempid", StringComparison.OrdinalIgnoreCase))
+                        continue;
+                    p.Add("@p" + sets.Count, record.IsNull(column) ? null : record[column]);
+                    sets.Add("[" + column.ColumnName + "] = @p" + sets.Count);
+                }
+                if (sets.Count > 0)
+                    cnn.Execute("UPDATE firearms SET " + string.Join(", ", sets) + " WHERE tempid = @acquireId", p);
+            }
+        }
+
+        /// <summary>A stored setting (table settings) by name; empty when none is stored.</summary>
+        public string this[string name]
+        {
+            get { return GetSettingByName(name); }
         }
 
         /// <summary>True when a connection to the database opens (FFLSearch checks this before reading). The flag the caller

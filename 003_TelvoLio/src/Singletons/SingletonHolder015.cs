@@ -6,5 +6,6 @@ namespace Singletons
         public static System.DateTime Get() => System.DateTime.Today;
         public static System.DateTime Call() => System.DateTime.Today;
         public static System.DateTime Invoke() => System.DateTime.Today;
+        public static System.DateTime Evaluate() => System.DateTime.Today;
     }
 }

@@ -72,7 +72,7 @@ namespace TelvoLio.Acquire
             typeof(Panel).InvokeMember(ResourceStrings.Get(49641), flags, null, target, args);
         }
 
-        private OfficeForm MyParent
+        internal OfficeForm MyParent
         {
             get { return mainForm; }
             set { mainForm = value; }
