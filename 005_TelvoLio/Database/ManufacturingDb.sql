@@ -38,7 +38,8 @@ CREATE TABLE dbo.[Mfg_ProcessFlow] (
     [RollID] int NULL,
     [Step] nvarchar(255) NULL,
     [Status] nvarchar(255) NULL,
-    [lAuto] int NULL
+    [lAuto] int NULL,
+    [UserID] int NULL
 );
 GO
 
@@ -89,5 +90,14 @@ CREATE TABLE dbo.[ManufacturedFirearms] (
     [Caliber_Gauge] nvarchar(255) NULL,
     [Description] nvarchar(255) NULL,
     [Disposed] bit NOT NULL DEFAULT 0
+);
+GO
+
+-- The received outside-process items (010's ReceiveOutsideProcess: SqlDataAccess.SaveLinks writes one row a
+-- received item, UpdateMode stamps the rows of one receipt with its key).
+CREATE TABLE dbo.[Mfg_ReceivedLinks] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ItemID] int NULL,
+    [BatchID] int NULL
 );
 GO

@@ -2192,6 +2192,7 @@ CREATE TABLE dbo.[users] (
     [user_pass] nvarchar(255) NULL,
     [user_title] nvarchar(255) NULL,
     [workstation] nvarchar(255) NULL,
+    [receive_all] bit NULL,
     [user_name] nvarchar(255) NULL,
     [password] nvarchar(255) NULL,
     [first_name] nvarchar(255) NULL,

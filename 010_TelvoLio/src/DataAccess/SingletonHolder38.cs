@@ -6,5 +6,8 @@ namespace DataAccess
     internal static class SingletonHolder38
     {
         public static string AsString(object value) => Convert.ToString(value);
+
+        // (designer): the text colour of the grid's cells.
+        public static System.Drawing.Color Get() => System.Drawing.SystemColors.ControlText;
     }
 }

@@ -1,7 +1,7 @@
 using DataAccess;
 using TelvoLio.Inquire;
 using TelvoLio.Properties;
-using TelvoLio.Reporting;
+using TelvoLio.VendorReport;
 using System;
 using System.Windows.Forms;
 
@@ -176,9 +176,9 @@ namespace TelvoLio.AssemblyAcquire
 			}
 			foreach (Form form in Application.OpenForms)
 			{
-				if (form.GetType() == typeof(VendorReferenceReport))
+				if (form.GetType() == typeof(ReferenceReport))
 				{
-					(form as VendorReferenceReport).Visible = true;
+					(form as ReferenceReport).Visible = true;
 				}
 			}
 		}

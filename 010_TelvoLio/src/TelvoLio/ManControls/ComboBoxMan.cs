@@ -50,6 +50,24 @@ namespace TelvoLio.ManControls
       set { required = value; }
     }
 
+    [Browsable(true), Category("TelvoLio"), DefaultValue(""), Description("Division the list is narrowed to")]
+    public string DivisionFilter { get; set; } = string.Empty;
+
+    [Browsable(true), Category("TelvoLio"), DefaultValue(""), Description("Lookup the list is narrowed to")]
+    public string LookupFilter { get; set; } = string.Empty;
+
+    [Browsable(true), Category("TelvoLio"), DefaultValue(""), Description("Manufacturer the list is narrowed to")]
+    public string ManufacturerFilter { get; set; } = string.Empty;
+
+    [Browsable(true), Category("TelvoLio"), DefaultValue(""), Description("Status the list is narrowed to")]
+    public string StatusFilter { get; set; } = string.Empty;
+
+    [Browsable(true), Category("TelvoLio"), DefaultValue(false), Description("If true the list offers an item for all entries")]
+    public bool ShowAllItem { get; set; }
+
+    [Browsable(true), Category("TelvoLio"), DefaultValue(""), Description("Code of the selected entry")]
+    public string SelectedCode { get; set; } = string.Empty;
+
     [Browsable(true), Category("TelvoLio"), DefaultValue(false), Description("If true only allows CAPS in ComboBoxMan")]
     public bool CapsOnly
     {

@@ -170,7 +170,7 @@ namespace TelvoLio.ManDispose
                 {
                     if ((int)InstanceHolder095.ShowMessage(ResourceStrings.GetCurrentString(45469), ResourceStrings.GetCurrentString(45590), (MessageBoxButtons)ConfigValues.GetInt(30192), (MessageBoxIcon)ConfigValues.GetInt(30196)) == ConfigValues.GetInt(30200))
                     {
-                        RefreshResults();
+                        DisposeSelectedItems();
                         return;
                     }
                     // The alert id is raised each time so a new alert gets an id different from
@@ -180,7 +180,7 @@ namespace TelvoLio.ManDispose
                     return;
                 }
             }
-            RefreshResults();
+            DisposeSelectedItems();
         }
 
         private void HandleFormShown(object sender, EventArgs e)

@@ -29,12 +29,12 @@ namespace TelvoLio.OutsideProcesses
             this.pathColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.inputLayout = new System.Windows.Forms.TableLayoutPanel();
             this.cancelButton = new DevComponents.DotNetBar.ButtonX();
-            this.valueBox4 = new TelvoLio.Controls.TextBoxEx();
-            this.valueBox5 = new TelvoLio.Controls.TextBoxEx();
-            this.valueBox6 = new TelvoLio.Controls.TextBoxEx();
-            this.valueBox1 = new TelvoLio.Controls.TextBoxEx();
-            this.valueBox2 = new TelvoLio.Controls.TextBoxEx();
-            this.valueBox3 = new TelvoLio.Controls.TextBoxEx();
+            this.valueBox4 = new TelvoLio.Controls.TextBoxBase();
+            this.valueBox5 = new TelvoLio.Controls.TextBoxBase();
+            this.valueBox6 = new TelvoLio.Controls.TextBoxBase();
+            this.valueBox1 = new TelvoLio.Controls.TextBoxBase();
+            this.valueBox2 = new TelvoLio.Controls.TextBoxBase();
+            this.valueBox3 = new TelvoLio.Controls.TextBoxBase();
             this.applyButton = new DevComponents.DotNetBar.ButtonX();
             this.tooltip = new DevComponents.DotNetBar.SuperTooltip();
             this.optionsPanel = new DevComponents.DotNetBar.Controls.GroupPanel();
@@ -45,7 +45,7 @@ namespace TelvoLio.OutsideProcesses
             this.radioFour = new System.Windows.Forms.RadioButton();
             this.radioFive = new System.Windows.Forms.RadioButton();
             this.actionButton = new DevComponents.DotNetBar.ButtonX();
-            this.processComboBox = new TelvoLio.ManControls.ComboEmptyText();
+            this.processComboBox = new TelvoLio.ManControls.ComboBoxOSP();
             this.mainLayout.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
             this.inputLayout.SuspendLayout();
@@ -581,8 +581,8 @@ namespace TelvoLio.OutsideProcesses
             // 
             // processComboBox
             // 
-            this.processComboBox.FunctionType = ((TelvoLio.ManControls.ComboFunctionEnum)(ConfigValues.GetInt32(5140)));
-            this.processComboBox.Type = ((TelvoLio.ManControls.ComboTypeOSPEnum)(ConfigValues.GetInt32(5144)));
+            this.processComboBox.ComboFunctionName = ((TelvoLio.ManControls.ComboFunctionEnum)(ConfigValues.GetInt32(5140)));
+            this.processComboBox.ComboType = ((TelvoLio.ManControls.ComboTypeOSPEnum)(ConfigValues.GetInt32(5144)));
             this.processComboBox.DrawMode = ((System.Windows.Forms.DrawMode)(ConfigValues.GetInt32(5148)));
             this.processComboBox.FormattingEnabled = ConfigValues.GetInt32(5152) != 0;
             this.processComboBox.ItemHeight = ConfigValues.GetInt32(5156);

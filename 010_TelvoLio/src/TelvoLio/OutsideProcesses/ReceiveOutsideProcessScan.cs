@@ -5,6 +5,7 @@ using TelvoLio.Core;
 using DevComponents.DotNetBar;
 using DataAccess;
 using ExtensionMethods = TelvoLio.Utility.ExtensionMethods;
+using Session = TelvoLio.Utility.Session;
 
 namespace TelvoLio.OutsideProcesses
 {
@@ -110,7 +111,7 @@ namespace TelvoLio.OutsideProcesses
             this.recordCountLabel.Text = string.Empty;
 
             // Set scanId before LoadResultTable, because the initial grid query filters on it.
-            scanId = (int)TelvoLio.Utility.ExtensionMethods.ConvertToInt32(Session.User, 2);
+            scanId = (int)TelvoLio.Utility.ExtensionMethods.ConvertToInt32(((DataRow)Session.User)[2]);
             LoadResultTable();
             this.dateInput.ValueChanged += new EventHandler(this.RunScan);
         }

@@ -119,7 +119,7 @@ namespace TelvoLio.OutsideProcesses
 
             // The new scan window shares this form's MDI parent. This form closes only after the
             // new window is shown.
-            SendOutsideProcessScan s = new SendOutsideProcessScan(DateTime.Now, IsFormOpened);
+            SendOutsideProcessScan s = new SendOutsideProcessScan(Global._user_id, Global._StoreInfoDT);
             s.MdiParent = this.MdiParent;
             s.WindowState = FormWindowState.Maximized;
             s.Show();

@@ -70,10 +70,10 @@ namespace TelvoLio.OutsideProcesses {
             this.userLabel = new DevComponents.DotNetBar.LabelX();
             this.warningLabel = new DevComponents.DotNetBar.LabelX();
             this.dateLabel = new DevComponents.DotNetBar.LabelX();
-            this.notesTextBox = new TelvoLio.Controls.MarkTextBox();
+            this.notesTextBox = new TelvoLio.Controls.TextBoxBase();
             this.countLabel = new DevComponents.DotNetBar.LabelX();
             this.statusLabel = new DevComponents.DotNetBar.LabelX();
-            this.processComboBox = new TelvoLio.Controls.ComboBoxMan();
+            this.processComboBox = new TelvoLio.ManControls.ComboBoxMan();
             this.mainLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.scanGrid)).BeginInit();
             this.filterLayoutPanel.SuspendLayout();

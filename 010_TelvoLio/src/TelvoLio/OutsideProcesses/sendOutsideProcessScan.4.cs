@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using TelvoLio.Core;
 using TelvoLio.Utility;
-using TelvoLio.Utility.Enums;
 using DevComponents.DotNetBar;
 using TelvoLio.ManControls;
 using TelvoLio.Notifications;

@@ -1,0 +1,10 @@
+using System.Drawing;
+
+namespace DataAccess
+{
+    // Helper call (designer): the back colour of selected grid cells.
+    internal static class InstanceHolder098
+    {
+        public static Color Get() => SystemColors.Highlight;
+    }
+}
