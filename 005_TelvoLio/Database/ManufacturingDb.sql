@@ -101,3 +101,11 @@ CREATE TABLE dbo.[Mfg_ReceivedLinks] (
     [BatchID] int NULL
 );
 GO
+
+-- The acquisition batches saved (010's ManufactureAcquire: SqlDataAccess.SetRecordFlag, one row a saved batch key).
+CREATE TABLE dbo.[Mfg_SavedBatches] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [BatchID] int NULL,
+    [SavedOn] datetime NULL
+);
+GO

@@ -305,40 +305,5 @@ namespace DataAccess
 
             return result;
         }
-
-        /// <summary>
-        /// True when a routing with this id exists, even if its station code is NULL, because
-        /// ExecuteScalar returns DBNull rather than null for a NULL column. Returns false when no
-        /// row is found or on any error.
-        /// </summary>
-        public bool RecordExists(int routingId)
-        {
-            bool exists = false;
-            // NOLOCK reads without waiting on writers, so the answer can reflect uncommitted
-            // changes.
-            string query = "SELECT [PallettingStationCode] FROM [tblManufacturingRouting] WITH (NOLOCK) WHERE [M" +
-                "anufacturingRoutingId] = @ManufacturingRoutingId";
-            if (this.OpenConnection())
-            {
-                try
-                {
-                    SqlCommand command = new SqlCommand(query, this.connection);
-                    command.Parameters.AddWithValue("@ManufacturingRoutingId", routingId);
-                    command.ExecuteNonQuery();
-                    exists = command.ExecuteScalar() != null;
-                }
-                catch (Exception ex)
-                {
-                    WriteEventLog(ex.Message, "Github_TelvoLio", 17);
-                }
-
-                finally
-                {
-                    this.CloseConnection();
-                }
-            }
-
-            return exists;
-        }
     }
 }

@@ -4,5 +4,6 @@ namespace DataAccess
     internal static class SingletonHolder048
     {
         public static string Call() => System.DateTime.Today.ToShortDateString();
+        public static string Invoke() => System.DateTime.Today.ToShortDateString();
     }
 }

@@ -8,8 +8,8 @@ namespace DataAccess
         /// <summary>
         /// True when a routing with this id exists, even if its station code is NULL, because
         /// ExecuteScalar returns DBNull rather than null for a NULL column. Returns false when no
-        /// row is found or on any error. (DatabaseGateway.11's RecordExists, which SqlDataAccess
-        /// lacked, on SqlDataAccess's connection.)
+        /// row is found or on any error. (The one copy of RecordExists: DatabaseGateway.11 held the
+        /// same method, which nothing calls on that class.)
         /// </summary>
         public bool RecordExists(int routingId)
         {
@@ -24,7 +24,6 @@ namespace DataAccess
                 {
                     SqlCommand command = new SqlCommand(query, connection);
                     command.Parameters.AddWithValue("@ManufacturingRoutingId", routingId);
-                    command.ExecuteNonQuery();
                     exists = command.ExecuteScalar() != null;
                 }
                 catch (Exception ex)

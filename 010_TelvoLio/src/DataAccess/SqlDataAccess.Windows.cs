@@ -63,6 +63,22 @@ namespace DataAccess
         }
 
         /// <summary>
+        /// The acquisition records already stored, which new codes are checked against.
+        /// </summary>
+        public DataTable CreateAcquireTable()
+        {
+            return LoadAllRows();
+        }
+
+        /// <summary>
+        /// Records that the acquisition rows carrying this key were saved.
+        /// </summary>
+        public void SetRecordFlag(int batchKey)
+        {
+            RunStatement("INSERT INTO dbo.[Mfg_SavedBatches] ([BatchID], [SavedOn]) VALUES (@BatchID, GETDATE())", new SqlParameter("@BatchID", batchKey));
+        }
+
+        /// <summary>
         /// Writes the received outside-process items into the table their DataTable is named after.
         /// </summary>
         public bool SaveItems(DataTable items)

@@ -31,7 +31,7 @@ namespace TelvoLio.ManAcquire
 			{
 				return ConfigValues.GetInt(34340) != 0;
 			}
-			List<string> list = SingletonHolder0803.Invoke();
+			List<string> list = global::DataAccess.SingletonHolder0803.Invoke();
 			// This selection check shows its own alert at once and also adds to the list, so one
 			// failure can raise two alerts.
 			if (Singleton116.Call(comboBox, SingletonHolder126.Call(comboBox)) == ConfigValues.GetInt(34344))

@@ -84,7 +84,7 @@ public partial class ManufactureAcquire : OfficeForm
             if (SingletonHolder0013.IsEnabled())
             {
                 DataTable records = dataAccess.LoadRowsById(defaultCount);
-                LoadHistory(records);
+                AddFirearmDetailFromGrid(records);
                 // Once the history grows past the configured limit it is exported and both tables
                 // are emptied.
                 if (historyTable.Rows.Count > ConfigValues.Get(34476))

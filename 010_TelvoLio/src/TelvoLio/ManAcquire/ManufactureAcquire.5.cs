@@ -70,34 +70,34 @@ namespace TelvoLio.ManAcquire
                     if (DisposalRecords.CheckExists(Convert.ToString(dr["SerialNo"])))
                     {
                         DisposalRecords.TryUpdateRow(dr);
-                        c9714aac4130145ad17f07c92b04b6071 = DisposalRecords.FillPagedTable("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
-                        c9714aac4130145ad17f07c92b04b6071.TableName = "FirearmSearch";
+                        manufacturerTable = DisposalRecords.FillPagedTable("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
+                        manufacturerTable.TableName = "FirearmSearch";
                         // Uses the first row of the search; an empty result throws here. Details
                         // are stored only when the check fails.
-                        if (!ValidateRow(c9714aac4130145ad17f07c92b04b6071.Rows[0], Convert.ToString(dr["SerialNo"])))
+                        if (!ValidateRow(manufacturerTable.Rows[0], Convert.ToString(dr["SerialNo"])))
                         {
-                            using (NFAFirearmData fad = NFAManager.GetFirearmsData(c9714aac4130145ad17f07c92b04b6071, false, false, false))
+                            using (NFAFirearmData fad = new NFAFirearmData(manufacturerTable, false, false, false))
                                 AddManfFirearmsDetails(fad);
                         }
                         // Searched again after the details are stored so that Description, Model
                         // and Importer below come from the updated record.
-                        c9714aac4130145ad17f07c92b04b6071 = DisposalRecords.FillPagedTable("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
+                        manufacturerTable = DisposalRecords.FillPagedTable("Firearms", 0, 1, Convert.ToString(dr["ItemID"]), Convert.ToString(dr["Cartridge_0"]), false);
 
                         // Each matched entry is inserted at the top in input order, so this batch
                         // lands ahead of rows already in the grid. itemRow counts only inserted
                         // rows, which keeps the batch's own order.
-                        c19c7b7c815db73fb8d0fa8795a11c646.Rows.InsertAt(c19c7b7c815db73fb8d0fa8795a11c646.NewRow(), itemRow);
-                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["ItemID"] = Convert.ToInt32(dr["ItemID"]);
-                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["SerialNo"] = Convert.ToString(dr["SerialNo"]);
-                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["Description_0"] = Convert.ToString(c9714aac4130145ad17f07c92b04b6071.Rows[0]["Description"]);
-                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["Manufacture"] = Convert.ToString(dr["Manufacture"]);
-                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["PTypeA_Desc"] = Convert.ToString(dr["PTypeA_Desc"]);
-                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["Model"] = Convert.ToString(c9714aac4130145ad17f07c92b04b6071.Rows[0]["Model"]);
-                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["Importer"] = Convert.ToString(c9714aac4130145ad17f07c92b04b6071.Rows[0]["Importer"]);
-                        c19c7b7c815db73fb8d0fa8795a11c646.Rows[itemRow]["Manufact_Delivery"] = Convert.ToString(dr["Manufact_Delivery"]);
+                        historyTable.Rows.InsertAt(historyTable.NewRow(), itemRow);
+                        historyTable.Rows[itemRow]["ItemID"] = Convert.ToInt32(dr["ItemID"]);
+                        historyTable.Rows[itemRow]["SerialNo"] = Convert.ToString(dr["SerialNo"]);
+                        historyTable.Rows[itemRow]["Description_0"] = Convert.ToString(manufacturerTable.Rows[0]["Description"]);
+                        historyTable.Rows[itemRow]["Manufacture"] = Convert.ToString(dr["Manufacture"]);
+                        historyTable.Rows[itemRow]["PTypeA_Desc"] = Convert.ToString(dr["PTypeA_Desc"]);
+                        historyTable.Rows[itemRow]["Model"] = Convert.ToString(manufacturerTable.Rows[0]["Model"]);
+                        historyTable.Rows[itemRow]["Importer"] = Convert.ToString(manufacturerTable.Rows[0]["Importer"]);
+                        historyTable.Rows[itemRow]["Manufact_Delivery"] = Convert.ToString(dr["Manufact_Delivery"]);
                         // Marks the inserted row as unchanged, so it is not reported as an added
                         // row.
-                        c19c7b7c815db73fb8d0fa8795a11c646.AcceptChanges();
+                        historyTable.AcceptChanges();
                         itemRow += 1;
                     }
                 }

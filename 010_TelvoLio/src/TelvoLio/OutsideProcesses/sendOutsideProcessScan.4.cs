@@ -26,7 +26,7 @@ namespace TelvoLio.OutsideProcesses
                 // mismatch the process is not selected and existing scans keep their old details.
                 if (User.GetUserPin() != Convert.ToDecimal(dr[ResourceStrings.GetText(52349)]))
                 {
-                    scanButton.Text = string.Format(ResourceStrings.GetText(52441), General.GetInput(), dr[ResourceStrings.GetText(51779)].ToString());
+                    scanButton.Text = string.Format(ResourceStrings.GetText(52441), SingletonHolder048.Call(), dr[ResourceStrings.GetText(51779)].ToString());
                     scanButton.Enabled = ConfigValues.GetValue(11092) != 0;
                     return;
                 }
@@ -95,12 +95,12 @@ namespace TelvoLio.OutsideProcesses
                     return;
                 }
                 alertTotal += ConfigValues.GetValue(11124);
-                new DesktopNotice(string.Format(ResourceStrings.GetText(52627), selectedProcessName, General.GetInput()), alertTotal, ConfigValues.GetValue(11128), ConfigValues.GetValue(11132), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ConfigValues.GetValue(11136), (DevComponents.DotNetBar.Controls.eAlertPosition)ConfigValues.GetValue(11140)).Show();
+                new DesktopNotice(string.Format(ResourceStrings.GetText(52627), selectedProcessName, SingletonHolder048.Call()), alertTotal, ConfigValues.GetValue(11128), ConfigValues.GetValue(11132), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ConfigValues.GetValue(11136), (DevComponents.DotNetBar.Controls.eAlertPosition)ConfigValues.GetValue(11140)).Show();
                 dataReader.ApproveItem(scanKey);
                 return;
             }
             alertTotal += ConfigValues.GetValue(11144);
-            new DesktopNotice(string.Format(ResourceStrings.GetText(52627), selectedProcessName, General.GetInput()), alertTotal, ConfigValues.GetValue(11148), ConfigValues.GetValue(11152), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ConfigValues.GetValue(11156), (DevComponents.DotNetBar.Controls.eAlertPosition)ConfigValues.GetValue(11160));
+            new DesktopNotice(string.Format(ResourceStrings.GetText(52627), selectedProcessName, SingletonHolder048.Call()), alertTotal, ConfigValues.GetValue(11148), ConfigValues.GetValue(11152), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ConfigValues.GetValue(11156), (DevComponents.DotNetBar.Controls.eAlertPosition)ConfigValues.GetValue(11160));
         }
 
         private void ConfirmExit(object sender, EventArgs e)
