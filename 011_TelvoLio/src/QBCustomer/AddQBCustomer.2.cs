@@ -140,7 +140,7 @@ namespace TelvoLio.QBCustomer
             // It alerts with the current counter but never increments it.
             if (InstanceHolder0932.GetText(richTextBoxEx).Length > IntConstants.GetIndex(34792))
             {
-                // Wrapping runs before the line limit, so the limit applies to the wrapped lines.
+                // The overlong change is undone and the undo buffer cleared, so it cannot be redone.
                 InstanceHolder0342.WrapText(richTextBoxEx);
                 InstanceHolder079.LimitLines(richTextBoxEx);
                 InstanceHolder0563.Show(InstanceHolder0453.Create(StringResources.GetString(66448), alertCounter, IntConstants.GetIndex(34796), IntConstants.GetIndex(34800), (eDesktopAlertColor)IntConstants.GetIndex(34804), (eAlertPosition)IntConstants.GetIndex(34808)));

@@ -41,7 +41,7 @@ namespace TelvoLio.QBCustomer {
 
                 qbCustomersDT.AcceptChanges();
 
-                dbConnection.parseInsertRows(customerName, qbCustomerID, customerMemo);
+                dbConnection.InsertQBCustomerxRef(customerName, qbCustomerID, customerMemo);
 
                 // Each flag is true when its IntConstants lookup is nonzero.
                 newqbCustomer = IntConstants.GetIndex(34988) != 0;

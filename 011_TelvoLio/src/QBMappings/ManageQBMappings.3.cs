@@ -25,15 +25,15 @@ namespace TelvoLio.QBMappings
             vendorControl.textBoxState.Text = ((DataTable)mappingGrid.DataSource).Rows[e.RowIndex]["VendorState"].ToString();
             vendorControl.textBoxZip.Text = ((DataTable)mappingGrid.DataSource).Rows[e.RowIndex]["VendorZip"].ToString();
             vendorControl.textBoxXFFL.Text = ((DataTable)mappingGrid.DataSource).Rows[e.RowIndex]["xRefIDVendor"].ToString();
-            // Throws if vendor_id is not a valid Guid, so every grid row must carry one.
-            vendorControl.vendor_id = Guid.Parse(((DataTable)mappingGrid.DataSource).Rows[e.RowIndex]["vendor_id"].ToString());
-            // A QBVendor_id that is not a Guid (empty or DBNull) means the vendor is unlinked, so
-            // the combo box is cleared instead of reading QBxRefId.
-            if (((DataTable)mappingGrid.DataSource).Rows[e.RowIndex]["QBVendor_id"].ToString().IsGuid())
+            // Throws if vendor_id is not a number, so every grid row must carry one.
+            vendorControl.vendor_id = Convert.ToInt32(((DataTable)mappingGrid.DataSource).Rows[e.RowIndex]["vendor_id"]);
+            // An empty QBVendor_id (empty or DBNull) means the vendor is unlinked, so the combo box
+            // is cleared instead of reading QBxRefId.
+            if (!string.IsNullOrEmpty(((DataTable)mappingGrid.DataSource).Rows[e.RowIndex]["QBVendor_id"].ToString()))
             {
                 vendorControl.qbComboBoxVendor.Text = ((DataTable)mappingGrid.DataSource).Rows[e.RowIndex]["QBVendorName"].ToString();
-                vendorControl.qbVendor_Id = Guid.Parse(((DataTable)mappingGrid.DataSource).Rows[e.RowIndex]["QBVendor_id"].ToString());
-                vendorControl.xrefid = Guid.Parse(((DataTable)mappingGrid.DataSource).Rows[e.RowIndex]["QBxRefId"].ToString());
+                vendorControl.qbVendor_Id = ((DataTable)mappingGrid.DataSource).Rows[e.RowIndex]["QBVendor_id"].ToString();
+                vendorControl.xrefid = Convert.ToInt32(((DataTable)mappingGrid.DataSource).Rows[e.RowIndex]["QBxRefId"]);
             }
             else
             {

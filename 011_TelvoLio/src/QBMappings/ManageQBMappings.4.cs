@@ -31,7 +31,7 @@ namespace TelvoLio.QBMappings
 			{
 				itemsControl.qbComboBoxItem.Text = itemsGrid.Rows[e.RowIndex].Cells[dgvTxtQBid.Index].Value.ToString();
 				itemsControl.qbItem_Id = itemsGrid.Rows[e.RowIndex].Cells[dgvTxtQBitemId.Index].Value.ToString();
-				itemsControl.xrefid = itemsGrid.Rows[e.RowIndex].Cells[dgvTxtXrefid.Index].Value.ToString();
+				itemsControl.xrefid = Convert.ToInt32(itemsGrid.Rows[e.RowIndex].Cells[dgvTxtXrefid.Index].Value);
 			}
 			else
 			{

@@ -299,7 +299,7 @@ namespace TelvoLio.QBMappings
             // because setting FirstDisplayedScrollingRowIndex out of range throws.
             if (!string.IsNullOrEmpty(searchText))
             {
-                ApplyItemSearch();
+                ManageItemsGridView();
             }
             else
             {

@@ -32,6 +32,8 @@ namespace TelvoLio.QBMappings
         public TextBoxX textBoxCity;
         public TextBoxX textBoxStreet;
         public QBComboBox qbComboBoxVendor;
+        /// <summary>The mapped vendor's name box, shown while a vendor row is picked (ManageQBMappings.LoadVendorDetails).</summary>
+        public TextBoxX qbtextBoxMappingVendor = new TextBoxX { Visible = false };
 
         public QBVendorsUC()
         {

@@ -15,7 +15,7 @@ namespace TelvoLio.QBVendor
     {
         private void AddQBVendorLoad(object sender, EventArgs e)
         {
-            this.Text = "QBV "+Global.version;// 加入版本號
+            this.Text = "QBV "+ProductVersion;// 加入版本號
             this.Size = new Size(400, 200);//定义窗口的大小
             mainPanel.Visible = false;
             layoutPanel.Visible = false;

@@ -10,7 +10,7 @@ public partial class AddQBVendor : OfficeForm
 {
     private void OnFormLoad(object sender, EventArgs e)
     {
-        Common.updateUserLastUsedDate(frmMain.userDefaultCompany);
+        Common.updateUserLastUsedDate(Convert.ToString(Global._user_id));
         // A terms entry must be selected here; its text becomes qbVendorID.
         qbVendorID = termsComboBox.SelectedItem.ToString();
         QBClass.UpdateQBVendorList(ref database, vendorId, qbVendorID, termsComboBox.Text);

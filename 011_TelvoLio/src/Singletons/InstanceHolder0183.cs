@@ -7,5 +7,6 @@ namespace Singletons
         public static int GetCount(System.Data.DataColumnCollection a0) { return a0.Count; }
         public static int GetCount(System.Data.DataRowCollection a0) { return a0.Count; }
         public static int Invoke(System.Data.DataColumnCollection a0) { return a0.Count; }
+        public static int Invoke(System.Data.DataRowCollection a0) { return a0.Count; }
     }
 }

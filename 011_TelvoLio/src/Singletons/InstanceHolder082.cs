@@ -3,6 +3,8 @@ namespace Singletons
 {
     internal static partial class InstanceHolder082
     {
-        public static System.Text.RegularExpressions.MatchCollection Matches(string a0, string a1) { return System.Text.RegularExpressions.Regex.Matches(a0, a1); }
+        // AddQBVendor: the blank choice is added only when the list's first value is not already the blank marker, as the
+        // readable copies of the same step do (AddQBCustomer, AddQBInvCustomer: Rows[..][..].ToString() != marker).
+        public static bool Matches(string a0, string a1) { return a0 != a1; }
     }
 }

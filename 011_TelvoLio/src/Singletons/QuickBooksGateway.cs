@@ -10,7 +10,7 @@ namespace Singletons
     /// Wraps one driver connection that each public operation opens, uses and closes again, so no
     /// connection stays open between calls.
     /// </summary>
-    internal sealed class QuickBooksGateway : IDisposable
+    internal sealed partial class QuickBooksGateway : IDisposable
     {
         #region Variable Declaration
 

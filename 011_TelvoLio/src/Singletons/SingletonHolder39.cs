@@ -9,5 +9,6 @@ namespace Singletons
         public static string ParseAmount(string a0) { return a0.Normalize(); }
         public static string ToNumber(string a0) { return a0.Normalize(); }
         public static string Transform(string a0) { return a0.Normalize(); }
+        public static string ToLower(string a0) { return a0.ToLower(); }
     }
 }

@@ -4,6 +4,5 @@ namespace Singletons
     internal static partial class SlotHolder019
     {
         public static void Bind(DevComponents.DotNetBar.Controls.DataGridViewComboBoxExColumn a0, string a1) { a0.ValueMember = a1; }
-        public static void Invoke(TelvoLio.Lookups.AddressLookup a0, System.Windows.Forms.FormStartPosition a1) { a0.StartPosition = a1; }
     }
 }

@@ -5,5 +5,6 @@ namespace Singletons
     {
         public static string SliceFrom(string a0, int a1) { return a0.Substring(a1); }
         public static string SubstringFrom(string a0, int a1) { return a0.Substring(a1); }
+        public static string Substring(string a0, int a1) { return a0.Substring(a1); }
     }
 }

@@ -699,7 +699,7 @@ namespace Singletons
             _DE_OptionalContentGroupCount = Bind<Native_i__i>("DPLDE_OptionalContentGroupCount");
             _DE_OutlineCount = Bind<Native_i__i>("DPLDE_OutlineCount");
             _DE_OutlineTitle = Bind<Native_i_i__p>("DPLDE_OutlineTitle");
-            _DE_PageCount = Bind<Native_i__i>("DPLDE_PageCount");
+            _DE_PageCount = Bind<Native_i__i>("DPLPageCount");
             _DE_PageHasFontResources = Bind<Native_i_i__i>("DPLDE_PageHasFontResources");
             _DE_PageHeight = Bind<Native_i__d>("DPLDE_PageHeight");
             _DE_PageJavaScriptAction = Bind<Native_i_s_s__i>("DPLDE_PageJavaScriptAction");

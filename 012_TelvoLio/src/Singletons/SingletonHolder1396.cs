@@ -9,6 +9,5 @@ namespace Singletons
         public static void Call(DevComponents.DotNetBar.PanelEx a0, string a1) { a0.Name = a1; }
         public static void Call(System.Windows.Forms.TableLayoutPanel a0, string a1) { a0.Name = a1; }
         public static void Call(System.Windows.Forms.WebBrowser a0, string a1) { a0.Name = a1; }
-        public static void Invoke(TelvoLio.Lookups.AddressLookup a0, string a1) { a0.Name = a1; }
     }
 }

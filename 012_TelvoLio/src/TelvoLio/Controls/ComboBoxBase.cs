@@ -441,7 +441,7 @@ namespace TelvoLio.Controls
                     try
                     {
                         DataTable dataTable3 = db.Select("LEO.Select(@LEOAgency,@Type,@ORI,@NCIC)", 0, 0, FilterString, "", "", false);
-                        string text = "Select(@OID,@HID)";
+                        string text = "Select(@para_int_1,@para_int_2)";
                         if (dataTable3 != null)
                         {
                             // Rows[0] needs at least one match. An empty result throws, and

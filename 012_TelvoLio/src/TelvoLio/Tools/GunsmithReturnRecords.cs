@@ -77,8 +77,8 @@ namespace TelvoLio.Tools
                 {
                     // Clears the cancellation reason and sent date and marks SENT as 'N' for every
                     // row with this RV_SERNUM, so the record is submitted again. Only the first
-                    // value is bound to the single '?' parameter.
-                    conn.DoQuery("UPDATE RETURNLOG SET REASON_FF = '' ,DATESENT = '' , SENT = 'N' WHERE RV_SERNUM = ? ", serial, 0, "", "", "", "");
+                    // value is used, bound as @para_1.
+                    conn.DoQuery("UPDATE RETURNLOG SET REASON_FF = '' ,DATESENT = '' , SENT = 'N' WHERE RV_SERNUM = @para_1 ", serial, 0, "", "", "", "");
                     // Counts the records reopened while this form is open and is passed to each
                     // alert.
                     amt += 1;

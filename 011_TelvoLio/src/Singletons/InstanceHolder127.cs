@@ -1,0 +1,9 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder127
+    {
+        public static void Invoke(System.Data.DataTable a0, string a1) { a0.TableName = a1; }
+        public static void Load(System.Data.DataTable a0, string a1) { a0.TableName = a1; }
+    }
+}

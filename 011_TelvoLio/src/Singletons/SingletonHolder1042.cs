@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder1042
+    {
+        public static void Update(TelvoLio.DBConnect a0, string a1, string a2, string a3) { a0.InsertQBItemxRef(a1, a2, a3); }
+    }
+}

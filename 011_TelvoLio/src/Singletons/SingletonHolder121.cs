@@ -1,0 +1,9 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder121
+    {
+        public static string GetHelpLink(System.Windows.Forms.Form a0) { return System.IO.Path.Combine(TelvoLio.WebHelp.HelpForm.HelpFolder, a0.Name + ".htm"); }
+        public static string Create(System.Windows.Forms.Form a0) { return a0.Name; }
+    }
+}

@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder130
+    {
+        public static void Invoke(TelvoLio.DBConnect a0, int a1, string a2, string a3) { a0.InsertQBVendorxRef(a1, a2, a3); }
+    }
+}

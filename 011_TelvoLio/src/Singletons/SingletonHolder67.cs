@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder67
+    {
+        public static void Apply(DevComponents.DotNetBar.Controls.ComboBoxEx a0, bool a1) { a0.Enabled = a1; }
+    }
+}

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types); the address lookup window's overloads.
+namespace Singletons
+{
+    internal static partial class SlotHolder019
+    {
+        public static void Invoke(TelvoLio.Lookups.AddressLookup a0, System.Windows.Forms.FormStartPosition a1) { a0.StartPosition = a1; }
+    }
+}

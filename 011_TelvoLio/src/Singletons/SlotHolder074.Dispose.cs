@@ -1,0 +1,9 @@
+// generated-helper: helper call class, written from its call sites (argument and result types); the disposition windows' overloads.
+namespace Singletons
+{
+    internal static partial class SlotHolder074
+    {
+        public static void Close(TelvoLio.QBDispose.QBSalesInvoice a0) { a0.Close(); }
+        public static void CloseForm(TelvoLio.QBDispose.QBAcceptPayments a0) { a0.Close(); }
+    }
+}

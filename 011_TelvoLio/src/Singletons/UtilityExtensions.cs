@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class UtilityExtensions
+    {
+        public static void OpenHelp(System.Type a0) { TelvoLio.Utility.Utility.ShowHelpString(a0.Name); }
+    }
+}
