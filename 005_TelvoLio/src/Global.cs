@@ -16,7 +16,7 @@ namespace TelvoLio
   /// Static holder for session state and database-backed settings. Most getters open a new
   /// DefaultConnection and query it on every access, so repeated reads cost a round trip each.
   /// </summary>
-  public class Global
+  public partial class Global
   {
     private static bool _UseIntegrationValue = false;
     private static bool _IntegrationValue = false;

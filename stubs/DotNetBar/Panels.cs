@@ -331,8 +331,10 @@ namespace DevComponents.DotNetBar
                 if (!value) { expandedWidth = Width; Width = Math.Max(32, buttons.PreferredSize.Width); }
                 else if (expandedWidth > 0) Width = expandedWidth;
                 if (SelectedPanel != null) SelectedPanel.Visible = value;
+                ExpandedChanged?.Invoke(this, new ExpandedChangeEventArgs(eEventSource.Code, value));
             }
         }
+        public event ExpandChangeEventHandler ExpandedChanged;
         public int ItemPaddingBottom { get; set; }
         public int ItemPaddingTop { get; set; }
         public int NavigationBarHeight { get { return buttons.Height; } set { buttons.AutoSize = false; buttons.Height = value; } }

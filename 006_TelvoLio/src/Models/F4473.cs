@@ -5,7 +5,7 @@ namespace TelvoLio.Models
     /// <summary>
     /// One row of F4473: the 4473 form record, read and written through the columns of FirearmTransferRecord plus the names the form windows use.
     /// </summary>
-    public class F4473 : FirearmTransferRecord
+    public partial class F4473 : FirearmTransferRecord
     {
         public bool AdditionalFirearmsListed { get; set; }
         public string Address { get; set; }

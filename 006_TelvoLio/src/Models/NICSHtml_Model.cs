@@ -5,7 +5,7 @@ namespace TelvoLio.Models
     /// <summary>
     /// One NICS dialog page kept while a background check runs: its id, its html and the choices read from it.
     /// </summary>
-    public class NICSHtml_Model
+    public partial class NICSHtml_Model
     {
         public int DialogID { get; set; }
         public string Html { get; set; }

@@ -1,7 +1,7 @@
 namespace TelvoLio.Models
 {
     // Provides parameters for iFrame management functions.
-    public class NICSiFrame_Model
+    public partial class NICSiFrame_Model
     {
         public string iFrameName { get; set; }
         public bool activeiFrame { get; set; } = false;

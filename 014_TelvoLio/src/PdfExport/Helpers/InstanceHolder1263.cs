@@ -16,6 +16,7 @@ namespace PdfExport
     internal static class InstanceHolder1263
     {
         public static DataTable Call() => StoreInfo.Read();
+        public static DataTable Execute() => StoreInfo.Read();
         public static DataTable GetTable() => StoreInfo.Read();
         public static DataTable Invoke() => StoreInfo.Read();
     }

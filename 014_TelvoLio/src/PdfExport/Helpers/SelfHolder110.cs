@@ -16,5 +16,6 @@ namespace PdfExport
     internal static class SelfHolder110
     {
         public static bool Call(string a, string b) => a == b;
+        public static bool Execute(string a, string b) => a == b;
     }
 }

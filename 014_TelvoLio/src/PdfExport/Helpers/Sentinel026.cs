@@ -16,6 +16,7 @@ namespace PdfExport
     internal static class Sentinel026
     {
         public static bool Call(string a, string b) => a == b;
+        public static bool Execute(string a, string b) => a == b;
         public static bool Invoke(string a, string b) => a == b;
     }
 }

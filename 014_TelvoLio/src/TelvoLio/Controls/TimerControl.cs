@@ -15,7 +15,7 @@ namespace TelvoLio.Controls
     {
         public CircularProgress circularProgressRefresh;
         public TextBox textBoxSeconds;
-        public ButtonX buttonRefreshGrid;
+        public RefreshButton buttonRefreshGrid;
         public CheckBox checkBoxAutoRefresh;
         public Timer Timer;
         private int interval = 60;
@@ -24,7 +24,7 @@ namespace TelvoLio.Controls
         {
             circularProgressRefresh = new CircularProgress { Dock = DockStyle.Left, Width = 32 };
             textBoxSeconds = new TextBox { Dock = DockStyle.Left, Width = 40, ReadOnly = true };
-            buttonRefreshGrid = new ButtonX { Dock = DockStyle.Left, Text = "Refresh" };
+            buttonRefreshGrid = new RefreshButton(this) { Dock = DockStyle.Left, Text = "Refresh" };
             checkBoxAutoRefresh = new CheckBox { Dock = DockStyle.Left, Text = "Auto refresh", Checked = true };
             Timer = new Timer { Interval = 1000 };
             Controls.Add(checkBoxAutoRefresh);
@@ -81,6 +81,23 @@ namespace TelvoLio.Controls
             }
             circularProgressRefresh.Value = left;
             textBoxSeconds.Text = left.ToString();
+        }
+    }
+
+    /// <summary>The refresh button of a TimerControl; its Value is the control's refresh interval in seconds.</summary>
+    public class RefreshButton : ButtonX
+    {
+        private readonly TimerControl owner;
+
+        public RefreshButton(TimerControl owner)
+        {
+            this.owner = owner;
+        }
+
+        public int Value
+        {
+            get { return owner.Interval; }
+            set { owner.Interval = value; }
         }
     }
 }

@@ -66,7 +66,7 @@ namespace TelvoLio.LEEP
                 genForm = new CreatePDF();
 
                 // The generator is disposed even when PDF generation throws.
-                genForm.HandleDataAndGeneration(currentForm, tempFirearms, true, false);
+                genForm.create4473Form(currentForm, tempFirearms, true, false);
             }
             finally
             {

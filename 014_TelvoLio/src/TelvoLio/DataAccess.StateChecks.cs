@@ -1,6 +1,9 @@
 using System;
-using System.Data;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using Dapper;
 using TelvoLio.Models;
 
 namespace TelvoLio
@@ -10,6 +13,63 @@ namespace TelvoLio
     /// </summary>
     public partial class DataAccess
     {
+        /// <summary>The id column of the state check windows' grids.</summary>
+        public const string ID = "ID";
+
+        /// <summary>Runs the query with the values as its parameters (@para_int_1, @para_int_2, @para_string_1..3) and returns the first value as text; empty when there is none.</summary>
+        public string GetFieldValue(string query, int para_int_1, int para_int_2, string para_string_1, string para_string_2, string para_string_3)
+        {
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                object value = dbConnection.ExecuteScalar(query, new { para_int_1, para_int_2, para_string_1, para_string_2, para_string_3 });
+                return value == null || value == DBNull.Value ? string.Empty : Convert.ToString(value);
+            }
+        }
+
+        /// <summary>The firearms put on the 4473 (its TempFirearm rows).</summary>
+        public List<TempFirearm_Model> GetTempFirearms(int id)
+        {
+            return GetTempFirearmsByID(id);
+        }
+
+        /// <summary>The ID type row (identificationtype: id, type, description) the 4473's identification names; an empty row (id 0) when there is none.</summary>
+        public NICS_ID_Model GetNICSIdType(int f4473Id)
+        {
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                return dbConnection.Query<NICS_ID_Model>(@"SELECT t.id AS id, t.idtype AS name, t.iddescription AS value
+FROM identificationtype t INNER JOIN F4473 f ON f.IdentificationType = t.idtype WHERE f.id = @id", new { id = f4473Id }).FirstOrDefault()
+                    ?? new NICS_ID_Model();
+            }
+        }
+
+        /// <summary>The 4473s with their check status (ID, Name, DateRequested, Status), newest first.</summary>
+        public DataTable GetNICSRequests()
+        {
+            return StateCheckTable(@"SELECT f.id AS ID, f.TransfereeName AS Name, f.Date AS DateRequested, s.status_text AS Status
+FROM F4473 f LEFT JOIN Status s ON s.id = f.id ORDER BY f.Date DESC");
+        }
+
+        /// <summary>The check status rows (ID, Name, DateTime, Status, TransferNumber), newest first.</summary>
+        public DataTable GetNICSResponses()
+        {
+            return StateCheckTable(@"SELECT s.id AS ID, f.TransfereeName AS Name, s.StatusDate AS DateTime, s.status_text AS Status, s.TransferNumber AS TransferNumber
+FROM Status s INNER JOIN F4473 f ON f.id = s.id ORDER BY s.StatusDate DESC");
+        }
+
+        private DataTable StateCheckTable(string sql)
+        {
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                DataTable table = new DataTable();
+                using (IDataReader reader = dbConnection.ExecuteReader(sql))
+                {
+                    table.Load(reader);
+                }
+                return table;
+            }
+        }
+
         /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.3.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
         public bool AddTransactionLog(int para_int_1, int para_int_2, string para_string_1, DateTime para_date_1)
         {

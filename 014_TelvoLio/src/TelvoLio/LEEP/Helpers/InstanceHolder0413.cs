@@ -1,0 +1,13 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using TelvoLio.Models;
+
+namespace TelvoLio.LEEP
+{
+    // Helper call of the state check windows: marks the dialog as filled (IsFilled, as the readable FillFormFields marks it).
+    internal static class InstanceHolder0413
+    {
+        public static void Invoke(NICSHtml_Model model, bool filled) => model.IsFilled = filled;
+    }
+}

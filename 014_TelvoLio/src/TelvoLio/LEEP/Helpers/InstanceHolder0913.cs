@@ -1,0 +1,13 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using TelvoLio.Models;
+
+namespace TelvoLio.LEEP
+{
+    // Helper call of the state check windows: sets the 4473's proceed date (ProceedDate in the readable transfer handler).
+    internal static class InstanceHolder0913
+    {
+        public static void Invoke(F4473 form, DateTime date) => form.ProceedDate = date;
+    }
+}

@@ -1,0 +1,297 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Resources;
+using System.Windows.Forms;
+using Dapper;
+using DevComponents.DotNetBar.Controls;
+using TelvoLio.Models;
+
+namespace TelvoLio.LEEP
+{
+    // Classes the state background-check windows call by name (written from their callers).
+
+    /// <summary>A desktop alert of the state check windows (new Notification(text, id, seconds, delay, colour, corner).Show()).</summary>
+    public class Notification : Alert
+    {
+        public Notification(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            : base(text, alertId, seconds, delay, color, position)
+        {
+        }
+    }
+
+    /// <summary>A desktop alert of the state check windows, under the name some of them use.</summary>
+    public class PopupNotification : Alert
+    {
+        public PopupNotification(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            : base(text, alertId, seconds, delay, color, position)
+        {
+        }
+    }
+
+    /// <summary>A desktop alert of the state check windows, under the name some of them use.</summary>
+    public class AlertForm : Alert
+    {
+        public AlertForm(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            : base(text, alertId, seconds, delay, color, position)
+        {
+        }
+    }
+
+    /// <summary>The alert component a window places on itself (desktopAlert1): shows desktop alerts, with or without an image.</summary>
+    public class DesktopAlertBox : Component
+    {
+        public void Show(string text, Image image, int milliseconds, eDesktopAlertColor color, eAlertPosition position)
+        {
+            DevComponents.DotNetBar.DesktopAlert.Show(text, color, milliseconds, 0, position);
+        }
+
+        public void Show(string text, int milliseconds, eDesktopAlertColor color, eAlertPosition position)
+        {
+            DevComponents.DotNetBar.DesktopAlert.Show(text, color, milliseconds, 0, position);
+        }
+    }
+
+    /// <summary>The 4473 records as the window's repository (f4473Repo) reads and writes them.</summary>
+    public class F4473Repository
+    {
+        public F4473 GetForm(DataAccess data, int id)
+        {
+            return data.GetF4473(id);
+        }
+
+        /// <summary>True when the 4473's firearms were transferred (it has a transfer date).</summary>
+        public bool IsTransferred(DataAccess data, int id)
+        {
+            F4473 form = data.GetF4473(id);
+            return form != null && form.TransferDate != DateTime.MinValue;
+        }
+
+        public bool Update(DataAccess data, F4473 form)
+        {
+            return data.UpdateF4473(form);
+        }
+    }
+
+    /// <summary>Texts of the state check windows' messages and the column keys they use.</summary>
+    internal static class Strings
+    {
+        /// <summary>Message texts (a resource class; the window's .resx resources are not in the tree, so each read reports them missing).</summary>
+        internal static class Input
+        {
+            private static ResourceManager resourceManager;
+
+            private static string Text(string name)
+            {
+                if (resourceManager == null)
+                {
+                    resourceManager = new ResourceManager("TelvoLio.LEEP.Strings", typeof(Input).Assembly);
+                }
+                return resourceManager.GetString(name, CultureInfo.CurrentUICulture);
+            }
+
+            internal static string NICSAttempt => Text("NICSAttempt");
+            internal static string NICSChanged => Text("NICSChanged");
+            internal static string NICSERROR4 => Text("NICSERROR4");
+            internal static string NICSERROR5 => Text("NICSERROR5");
+            internal static string NICSErrorTitle => Text("NICSErrorTitle");
+            internal static string NICSFillError => Text("NICSFillError");
+            internal static string NICSNEEPChanged => Text("NICSNEEPChanged");
+            internal static string NICSPrompt => Text("NICSPrompt");
+            internal static string NICSResultColumn => Text("NICSResultColumn");
+            internal static string ProceedDateTitle => Text("ProceedDateTitle");
+        }
+
+        /// <summary>The column of the closed-days table.</summary>
+        internal static class Schedule
+        {
+            internal const string Date = "Date";
+        }
+    }
+
+    /// <summary>Images of the state check windows, from the program's resources.</summary>
+    internal static class Resources
+    {
+        internal static Image hand_49334_640 => (Image)TelvoLio.Resources.ResourceManager.GetObject("hand_49334_640", TelvoLio.Resources.Culture);
+    }
+
+    internal static class Common
+    {
+        /// <summary>Set once the NICS notice of the session was received.</summary>
+        public static bool NICSNoticeReceived;
+    }
+
+    internal static class SettingsModel
+    {
+        /// <summary>Checks go through the ATF (Global.UsingATF).</summary>
+        public static bool OfflineMode => Global.UsingATF;
+
+        /// <summary>Buyer and seller sign on the signature pad (Global.UsingSignaturePad).</summary>
+        public static bool SellerAndBuyerSignWithTrackPad => Global.UsingSignaturePad;
+    }
+
+    /// <summary>The program's application settings (AppSetting rows) as a store the windows ask for a name.</summary>
+    internal sealed class SettingsManager
+    {
+        public static readonly SettingsManager Instance = new SettingsManager();
+
+        /// <summary>True when a value is stored under the name.</summary>
+        public bool Contains(string name)
+        {
+            using (DBConnect db = new DBConnect("DefaultConnection"))
+            {
+                return !string.IsNullOrEmpty(db.GetSetting(name));
+            }
+        }
+    }
+
+    internal static class FileTransfer
+    {
+        /// <summary>True when the program's data folder (where the FFL files are kept) is there.</summary>
+        public static bool OpenFF()
+        {
+            return !string.IsNullOrEmpty(Global._dataRootPath) && Directory.Exists(Global._dataRootPath);
+        }
+    }
+
+    internal static class NICsConstants
+    {
+        /// <summary>The record id column of the status grid.</summary>
+        public const string recID = "ID";
+
+        /// <summary>The 4473 column that holds the automation result.</summary>
+        public const string automationResult = "AutomationResult";
+    }
+
+    internal static class F4473Constants
+    {
+        public const string YES = "Y";
+    }
+
+    internal static class AutomationSetting
+    {
+        /// <summary>The checks are automated (the NICSAUTOMATION setting).</summary>
+        public static bool isAutomationEnabled => Utility.ExtensionMethods.ConvertToBool(Utility.CommonFunctions.AppSetting("NICSAUTOMATION"));
+    }
+
+    internal static class AutomationHelper
+    {
+        public static string CurrentUserName() => Global._UserName;
+    }
+
+    internal static class MessageHelper
+    {
+        public static DialogResult Box(string text) => MessageBox.Show(text);
+
+        public static DialogResult Box(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+            => MessageBox.Show(text, caption, buttons, icon, defaultButton);
+    }
+
+    /// <summary>The 4473 rows (table F4473) as the automated checks read and mark them.</summary>
+    internal static class Address
+    {
+        public static F4473 GetAnF4473FromForm4473Table(DataAccess data, int id) => data.GetF4473(id);
+
+        public static bool UpdateArecordInForm4473Table(DataAccess data, F4473 form) => data.UpdateF4473(form);
+
+        /// <summary>Marks the 4473 immediately transferable; true when it was marked.</summary>
+        public static bool SetIssueImmediatelyInForm4473Table(DataAccess data, int id)
+        {
+            using (IDbConnection connection = new SqlConnection(data.ConnectionString))
+            {
+                return connection.Execute("UPDATE F4473 SET ISSUEIMMEDIATELY = @yes WHERE id = @id", new { yes = F4473Constants.YES, id = id }) > 0;
+            }
+        }
+
+        /// <summary>Stores the automation result text (in the named column) and who set it; true when stored.</summary>
+        public static bool UpdateAutomationResultInForm4473Table(DataAccess data, int id, string column, string result, string userName)
+        {
+            using (IDbConnection connection = new SqlConnection(data.ConnectionString))
+            {
+                return connection.Execute("UPDATE F4473 SET [" + column.Replace("]", "]]") + "] = @result, AutomationUser = @user WHERE id = @id", new { result = result, user = userName, id = id }) > 0;
+            }
+        }
+    }
+
+    internal static class UserPermissions
+    {
+        /// <summary>True when the program runs in administrator mode.</summary>
+        public static bool IsAdministrator() => Global._AdminMode;
+    }
+
+    internal static class Utils
+    {
+        /// <summary>The text, or "N/A" when it is empty.</summary>
+        public static string CheckForNA(string text) => string.IsNullOrEmpty(text) ? "N/A" : text;
+    }
+
+    internal static class LeepHelper
+    {
+        /// <summary>The text the check site shows for a response state (the part before any "_" suffix).</summary>
+        public static string strNICSTransactionStates(string state)
+        {
+            if (string.IsNullOrEmpty(state))
+            {
+                return "N/A";
+            }
+            return state.Split('_')[0];
+        }
+    }
+
+    internal static class F4473Helper
+    {
+        /// <summary>"true" when the transferor's residence ZIP code starts with the licence's premises digits (characters 7 to 10).</summary>
+        public static string ComparestransferorResidenceAndRABD(string residenceZip, string licenseNumber)
+        {
+            if (string.IsNullOrEmpty(residenceZip) || string.IsNullOrEmpty(licenseNumber) || licenseNumber.Length < 10)
+            {
+                return "false";
+            }
+            return residenceZip.StartsWith(licenseNumber.Substring(6, 4), StringComparison.Ordinal) ? "true" : "false";
+        }
+    }
+
+    internal static class DAFarm
+    {
+        /// <summary>The number of firearms put on the 4473 (its TempFirearm rows).</summary>
+        public static int GetItemCountFromAFIDT(int f4473Id, int transferorId)
+        {
+            using (DataAccess data = new DataAccess())
+            {
+                return data.GetTempFirearmsByID(f4473Id).Count;
+            }
+        }
+    }
+
+    internal static class FFLHelper
+    {
+        public static DataAccess GetDataAccess() => new DataAccess();
+    }
+
+    /// <summary>The exemptions from the NICS check a 4473 may claim.</summary>
+    public enum EnumNICSException
+    {
+        None,
+        SmallArmsCurios,
+        CuriosRelics,
+        PersonalCollection
+    }
+
+    public static class LicenseModel
+    {
+        /// <summary>The local ordinances a check site's frame asks about.</summary>
+        public enum OrdinanceCode
+        {
+            None,
+            State,
+            County,
+            City,
+            Other
+        }
+    }
+}

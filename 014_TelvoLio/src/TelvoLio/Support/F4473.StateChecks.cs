@@ -1,0 +1,198 @@
+using System;
+using TelvoLio.Signing;
+
+namespace TelvoLio.Models
+{
+    /// <summary>
+    /// The names the state background-check windows (014: LEEP, state hold) read and write on a 4473. Where a window
+    /// names a field the record already holds, the name stands for that field.
+    /// </summary>
+    public partial class F4473
+    {
+        /// <summary>The NICS transaction number (NTN).</summary>
+        public string Dealer { get { return NTN; } set { NTN = value; } }
+
+        /// <summary>When the NICS transaction number was given (NICS_TransmitDate).</summary>
+        public DateTime question_token { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+
+        /// <summary>When the NICS transaction number was given (NICS_TransmitDate).</summary>
+        public DateTime NICSApprovedDateTime { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+
+        /// <summary>The user who made the 4473.</summary>
+        public int user_id { get { return User_Id; } set { User_Id = value; } }
+
+        /// <summary>When the 4473 was last changed.</summary>
+        public DateTime LastUpdate { get { return LastUpdateDate; } set { LastUpdateDate = value; } }
+
+        /// <summary>Stores the NICS transaction number.</summary>
+        public void SetTransferNumber(string ntn)
+        {
+            NTN = ntn;
+        }
+
+        /// <summary>The date of the buyer's signature.</summary>
+        public DateTime CurrentSignature()
+        {
+            return Buyer_Signature_Date;
+        }
+
+        /// <summary>The window that shows the seller's signature of this 4473.</summary>
+        public SellerSignature GetSellerSignature()
+        {
+            return new SellerSignature(this);
+        }
+
+        // ATF eForms state of the 4473 (state hold window).
+        public int ATFE_ID { get; set; }
+        public DateTime ATFE_Order_Submitted_Date { get; set; }
+        public DateTime ATFE_OrderProcessedOn { get; set; }
+        public int ATFE_Result { get; set; }
+        public DateTime ATFE_Result_Date { get; set; }
+        public int ATFE_Result_Status { get; set; }
+        public int ATFE_Status { get; set; }
+        public int ATFE_Status_Report { get; set; }
+
+        // The default state check window (NICSForm).
+        /// <summary>The NICS transaction number (NTN).</summary>
+        public string NICSTransactionNumber { get { return NTN; } set { NTN = value; } }
+        public string NICSTransactionNo { get { return NTN; } set { NTN = value; } }
+        public int F4473id { get { return id; } set { id = value; } }
+        public int TempFormID { get { return id; } set { id = value; } }
+        /// <summary>The seller: the user who made the 4473.</summary>
+        public int sellerId { get { return User_Id; } set { User_Id = value; } }
+        public DateTime CustomerSigDateTime { get { return Buyer_Signature_Date; } set { Buyer_Signature_Date = value; } }
+        /// <summary>The date of the seller's (FFL's) signature.</summary>
+        public DateTime SellerSigDateTime { get { return FFL_Date; } set { FFL_Date = value; } }
+        public DateTime NICSDate { get { return Nics_Date; } set { Nics_Date = value; } }
+        public DateTime NICS_Date { get { return Nics_Date; } set { Nics_Date = value; } }
+        public string TransfereeFirstName { get { return transferee_first_name; } set { transferee_first_name = value; } }
+        public string TransfereeLastName { get { return transferee_last_name; } set { transferee_last_name = value; } }
+        public string TransfereeMiddleName { get { return transferee_middle_name; } set { transferee_middle_name = value; } }
+        public string TransferorName { get { return transferor_name; } set { transferor_name = value; } }
+        public string TransfereeSSN { get { return SSN; } set { SSN = value; } }
+        public string TransfereeAddress { get { return Street_Address; } set { Street_Address = value; } }
+        public string TransfereeCity { get { return City; } set { City = value; } }
+        public string TransfereeState { get { return State; } set { State = value; } }
+        public string TransfereeZip { get { return Zipcode; } set { Zipcode = value; } }
+        public string F4473TranfereeIDNumber { get { return Id_Number; } set { Id_Number = value; } }
+        /// <summary>The transferee's date of birth; null when none is stored.</summary>
+        public DateTime? F4473TranfereeDOB
+        {
+            get { return DOB == DateTime.MinValue ? (DateTime?)null : DOB; }
+            set { DOB = value ?? DateTime.MinValue; }
+        }
+        public DateTime? ATFFormEntryDate { get; set; }
+        public DateTime? DealerCompleteDate { get; set; }
+        public string DealerInitials { get; set; }
+        public int DelayReason { get; set; }
+        public string DeniedRefferalNo { get; set; }
+        public bool DllIsNICSException { get; set; }
+        public string eForm4473NICSFirearmsBackgroundCheckReasons { get; set; }
+        public TelvoLio.LEEP.EnumNICSException enumNicsException { get; set; }
+        public string F4473ATFEntryNumber { get; set; }
+        public DateTime F4473FFLExpirationDate { get; set; }
+        public int F4473_PurchasedCurrent { get; set; }
+        public string F4473TransfereeHasProvidedTransferee { get; set; }
+        public string F4473TransfereeLivingSameAsAddress { get; set; }
+        public string F4473TransferorAttemptingToObtain { get; set; }
+        public string F4473TransferorSuspectedStraw { get; set; }
+        public string FFLEmail { get; set; }
+        public string FFLPhone { get; set; }
+        public string FFLPremiseAddress_Raw { get; set; }
+        public DateTime HandgunDealDate { get; set; }
+        public DateTime InitialCheckDate { get; set; }
+        public bool IsEventCancelled { get; set; }
+        public bool IsNicsCancelled { get; set; }
+        public bool IsNICSDelayed { get; set; }
+        public bool IsNICSDenied { get; set; }
+        public bool IsNICSProceed { get; set; }
+        public string ISSUEIMMEDIATELY { get; set; }
+        public string LeepPrefferedResponse { get; set; }
+        public string LeepPurposeCode { get; set; }
+        public string LicenseTypeCode { get; set; }
+        public string ManifestNumber { get; set; }
+        public DateTime NICS20DayProceed { get; set; }
+        public DateTime NICSCheckDate { get; set; }
+        public DateTime? NICSDateFirearmMayBeTransferred { get; set; }
+        public DateTime NICSDatetime { get; set; }
+        public int NICSDetermination { get; set; }
+        public int NICSProcess { get; set; }
+        public int NICSResponse { get; set; }
+        public string NICSResponseType { get; set; }
+        public int NICSResult { get; set; }
+        public int NICSSessionLogID { get; set; }
+        public int NICSSessionNum { get; set; }
+        public int NICSStatus { get; set; }
+        public string NICSTransactionStatus { get; set; }
+        public string NICS_ProceedNumber { get; set; }
+        public string NICS_ProceedToCode { get; set; }
+        public DateTime NICS_ResponseDate { get; set; }
+        public string NICS_ResponseState { get; set; }
+        public string NICS_ResponseTime { get; set; }
+        public string NICS_ResponseTimeRaw { get; set; }
+        public string NICS_Transaction { get; set; }
+        public string NOTYETSUBMITTED { get; set; }
+        public string NRATransfereeZip { get; set; }
+        public DateTime P_ApprovalDate { get; set; }
+        public DateTime P_ExpirationDateTime { get; set; }
+        public int PleaseProceed { get; set; }
+        public DateTime ProceedDate { get; set; }
+        public int RecordStatus { get; set; }
+        public DateTime ReviewDate { get; set; }
+        public int ReviewStatus { get; set; }
+        public string TransfereeType { get; set; }
+        public string TransferorAgency { get; set; }
+        public int TransferorID { get; set; }
+        public string TransferorResidence_Zip { get; set; }
+        public int TransferStatus { get; set; }
+        public string TransferrorRABDLicenseNo { get; set; }
+        public string vNICSAccessNumbers { get; set; }
+        public string vNICSCheckNo { get; set; }
+        public string AutomationResult { get; set; }
+        public string AutomationUser { get; set; }
+
+        /// <summary>The entry of the 4473 as the check site's forms read it (entry and licence dates, the transferee's state).</summary>
+        public F4473Entry _NewF4473 { get; set; } = new F4473Entry();
+    }
+
+    /// <summary>The entry data of a 4473 the state check windows read as F4473._NewF4473.</summary>
+    public class F4473Entry
+    {
+        public DateTime Date { get; set; }
+        public DateTime? Entry_Date { get; set; }
+        public DateTime F4473AdditionalDateOfIssue { get; set; }
+        public DateTime? Ffl_Expiration { get; set; }
+        public string Transferee_State { get; set; }
+    }
+
+    /// <summary>The names the state check windows use on a check site's frame.</summary>
+    public partial class NICSiFrame_Model
+    {
+        /// <summary>The frame's name.</summary>
+        public string ID { get { return iFrameName; } set { iFrameName = value; } }
+        /// <summary>The frame is shown.</summary>
+        public bool Visible { get { return activeiFrame; } set { activeiFrame = value; } }
+        public string Source { get; set; } = string.Empty;
+        public string selectName { get; set; }
+        public TelvoLio.LEEP.LicenseModel.OrdinanceCode ordinance { get; set; }
+        public string NICS_Transaction { get; set; }
+        public bool RequestingFullDoc { get; set; }
+        public bool Recived { get; set; }
+        public bool RecivedTokenID { get; set; }
+        public bool RecivedFrame { get; set; }
+        public bool Transfer_Exception { get; set; }
+        public bool Declined_Exception { get; set; }
+        public bool Permit_Exception_State { get; set; }
+        public bool is_selected { get; set; }
+        public bool is_validated { get; set; }
+        public bool is_appended { get; set; }
+    }
+
+    /// <summary>The names the state check windows use on a check site's dialog.</summary>
+    public partial class NICSHtml_Model
+    {
+        /// <summary>The dialog's fields were entered.</summary>
+        public bool IsFilled { get; set; }
+        public string Status { get; set; }
+    }
+}

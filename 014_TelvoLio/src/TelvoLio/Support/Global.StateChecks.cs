@@ -1,0 +1,41 @@
+using static TelvoLio.Utility.CommonFunctions;
+
+namespace TelvoLio
+{
+    /// <summary>
+    /// The switches of the state background-check windows (written from their callers). Each is an application
+    /// setting (AppSetting row of that name), read on every access as the other Global switches are.
+    /// </summary>
+    public partial class Global
+    {
+        /// <summary>The store keeps its 4473s in the program.</summary>
+        public static bool F4473Enabled
+        {
+            get { return Utility.ExtensionMethods.ConvertToBool(AppSetting("F4473ENABLED")); }
+        }
+
+        /// <summary>The store runs its checks through the ATF (NICS): a check needs its NICS transaction number and signatures of today.</summary>
+        public static bool UsingATF
+        {
+            get { return Utility.ExtensionMethods.ConvertToBool(AppSetting("USINGATF")); }
+        }
+
+        /// <summary>A NICS record keeps its transaction status locked until an administrator clears it.</summary>
+        public static bool NicsLockEnabled
+        {
+            get { return Utility.ExtensionMethods.ConvertToBool(AppSetting("NICSLOCKENABLED")); }
+        }
+
+        /// <summary>A proceed date is asked for and stored with each check.</summary>
+        public static bool UseProceedDate
+        {
+            get { return Utility.ExtensionMethods.ConvertToBool(AppSetting("USEPROCEEDDATE")); }
+        }
+
+        /// <summary>Signatures are captured on the signature pad (_TopazCapture).</summary>
+        public static bool UsingSignaturePad
+        {
+            get { return _TopazCapture; }
+        }
+    }
+}
