@@ -26,6 +26,70 @@ namespace TelvoLio
             }
         }
 
+        /// <summary>The row of the table named like the model type, by its id; null when there is none.</summary>
+        public T Get<T>(int id)
+        {
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                return dbConnection.Query<T>("SELECT * FROM [" + typeof(T).Name + "] WHERE id = @id", new { id = id }).FirstOrDefault();
+            }
+        }
+
+        /// <summary>The 4473 with this id (GetF4473), under the names the state check windows use.</summary>
+        public F4473 F4473(int id) => GetF4473(id);
+
+        public F4473 getByID(int id) => GetF4473(id);
+
+        /// <summary>Stores the 4473 (SaveF4473 / UpdateF4473), under the names the state check windows use.</summary>
+        public bool Save(F4473 record) => SaveF4473(record);
+
+        public bool Update(F4473 record) => UpdateF4473(record);
+
+        public bool updateF4473(F4473 record) => UpdateF4473(record);
+
+        /// <summary>Stores the 4473 before its check is made; true when stored.</summary>
+        public bool NICSCheckAllow(F4473 record) => UpdateF4473(record);
+
+        /// <summary>Records a check status on the 4473 (UpdateNICSStatus), under the names the state check windows use.</summary>
+        public bool UpdateStatus(int id, int status, string statusText, DateTime date) => UpdateNICSStatus(id, status, statusText, date);
+
+        public bool SetStatus(int id, int status, string statusText, DateTime date) => UpdateNICSStatus(id, status, statusText, date);
+
+        /// <summary>Marks the 4473's transfer as proceeding (TransferStatus 1); true when it was marked.</summary>
+        public bool SetTransferProceed(int id)
+        {
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                return dbConnection.Execute("UPDATE F4473 SET TransferStatus = 1 WHERE id = @id", new { id = id }) > 0;
+            }
+        }
+
+        /// <summary>Marks the 4473 void (its Status); true when it was marked.</summary>
+        public bool VoidRecord(int id)
+        {
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                return dbConnection.Execute("UPDATE F4473 SET Status = 'Void' WHERE id = @id", new { id = id }) > 0;
+            }
+        }
+
+        /// <summary>True when a check answer is stored for the 4473 (its status row has a status date).</summary>
+        public bool apdateStampExists(int id)
+        {
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                return dbConnection.ExecuteScalar<int>("SELECT COUNT(*) FROM Status WHERE id = @id AND StatusDate IS NOT NULL", new { id = id }) > 0;
+            }
+        }
+
+        /// <summary>The check status text of the 4473 (GetNICSStatus), under the names the state check windows use.</summary>
+        public string GetRecordID(int id) => GetNICSStatus(id);
+
+        public string GetFormStatus(int id) => GetNICSStatus(id);
+
+        /// <summary>The firearms put on the 4473 (its TempFirearm rows).</summary>
+        public List<TempFirearm_Model> TempFirearm_SelectByForm(int id) => GetTempFirearmsByID(id);
+
         /// <summary>The firearms put on the 4473 (its TempFirearm rows).</summary>
         public List<TempFirearm_Model> GetTempFirearms(int id)
         {

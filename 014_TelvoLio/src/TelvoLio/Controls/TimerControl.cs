@@ -60,6 +60,18 @@ namespace TelvoLio.Controls
         /// <summary>Set when the countdown reaches zero or the refresh button is pressed.</summary>
         public bool RefreshRequested { get; set; }
 
+        /// <summary>The same flag as RefreshRequested, under the names other windows read and clear it by.</summary>
+        public bool timerStarted
+        {
+            get { return RefreshRequested; }
+        }
+
+        public bool StartTimer
+        {
+            get { return RefreshRequested; }
+            set { RefreshRequested = value; }
+        }
+
         /// <summary>Starts the countdown from Interval.</summary>
         public void Start()
         {

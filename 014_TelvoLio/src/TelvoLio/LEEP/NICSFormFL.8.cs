@@ -105,7 +105,7 @@ namespace TelvoLio.LEEP
 
                     // The preview capture comes first; the seller prompt below depends on
                     // currentRecord having been replaced with the form returned by the capture.
-                    var signForm = new CaptureSignature(SignatureType.SellerSignaturePreview, currentRecord.form_id,
+                    var signForm = new CaptureSignature(SignatureType.Transferee_4473_Initial, currentRecord.form_id,
                         ResourceBlob.ReadInt32(22908) != 0);
 
                     try
@@ -152,7 +152,7 @@ namespace TelvoLio.LEEP
                         {
                             // The preview form was already disposed in the finally above, so
                             // reusing the variable for the override form is intended.
-                            signForm = new CaptureSignature(SignatureType.SellerSignatureOverride, currentRecord.form_id,
+                            signForm = new CaptureSignature(SignatureType.Transferor_4473, currentRecord.form_id,
                                 ResourceBlob.ReadInt32(22960) != 0);
 
                             try

@@ -49,7 +49,7 @@ namespace TelvoLio.LEEP
             this.toolMenuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.reprintMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.refreshControl = new RefreshControl();
+            this.refreshControl = new TelvoLio.Controls.TimerControl();
             this.navigationButton = new DevComponents.DotNetBar.ButtonItem();
             this.alertTimer = new System.Windows.Forms.Timer(this.components);
             this.browser = new System.Windows.Forms.WebBrowser();

@@ -64,9 +64,9 @@ namespace TelvoLio.LEEP
 
                 // Status is changed only for a record that was checked today and still has status
                 // zero; any other record gets its Retry and LEEP date set instead.
-                if (currentRecord.DateNICSCheck == dtmToday.Date && currentRecord.Status == 0)
+                if (currentRecord.DateNICSCheck == dtmToday.Date && currentRecord.TransferStatus == 0)
                 {
-                    currentRecord.Status = ResourceBlob.ReadInt32(20148);
+                    currentRecord.TransferStatus = ResourceBlob.ReadInt32(20148);
                 }
                 else
                 {

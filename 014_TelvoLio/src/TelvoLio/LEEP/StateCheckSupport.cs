@@ -124,6 +124,12 @@ namespace TelvoLio.LEEP
     {
         /// <summary>Set once the NICS notice of the session was received.</summary>
         public static bool NICSNoticeReceived;
+
+        /// <summary>The checks need an NTN and signatures of today (Global.UsingATF).</summary>
+        public static bool IsGunshopVersion() => Global.UsingATF;
+
+        /// <summary>Signatures are taken on the pad (Global.UsingSignaturePad).</summary>
+        public static bool IsSpecial1Version() => Global.UsingSignaturePad;
     }
 
     internal static class SettingsModel
@@ -293,5 +299,107 @@ namespace TelvoLio.LEEP
             City,
             Other
         }
+    }
+
+    /// <summary>Switches of the Premium window (written from its callers).</summary>
+    internal static class Cfg
+    {
+        /// <summary>The store keeps its 4473s in the program (Global.F4473Enabled).</summary>
+        public static bool UseElectronic4473 => Global.F4473Enabled;
+    }
+
+    internal static class Funcs
+    {
+        /// <summary>True when the program's licence (Global._license) is available and not expired, so the batch commands may run.</summary>
+        public static bool IsLicensedForBatch()
+        {
+            return Global._license != null && Global._license._LicenseAvailable && !Global._license._IsExpired;
+        }
+    }
+
+    /// <summary>The batch of 4473s sent to the state check together (F4473.BatchStatus).</summary>
+    internal static class NICSFormBatch
+    {
+        /// <summary>Puts the 4473 in the batch; true when it was marked.</summary>
+        public static bool AddBatchEntry(DataAccess data, int id)
+        {
+            using (IDbConnection connection = new SqlConnection(data.ConnectionString))
+            {
+                return connection.Execute("UPDATE F4473 SET BatchStatus = 1 WHERE id = @id", new { id = id }) > 0;
+            }
+        }
+
+        /// <summary>Records the check status of a batch entry (DataAccess.UpdateNICSStatus).</summary>
+        public static bool ValidateEntry(DataAccess data, int id, int status, string statusText, DateTime date)
+        {
+            return data.UpdateNICSStatus(id, status, statusText, date);
+        }
+    }
+
+    internal static class Notifications
+    {
+        public static Alert CreateDesktopAlert(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+        {
+            return new Alert(text, alertId, seconds, delay, color, position);
+        }
+    }
+
+    /// <summary>The 4473 records (table F4473) as some state check windows read and write them through this class.</summary>
+    internal static class Form4473
+    {
+        public static F4473 GetF4473(DataAccess data, int id) => data.GetF4473(id);
+    }
+
+    /// <summary>The alert, connection and NICS helpers the Premium window calls as Functions.*.</summary>
+    internal static class Functions
+    {
+        internal static class Alert
+        {
+            public static DialogResult ShowMessageBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+                => MessageBox.Show(text, caption, buttons, icon, defaultButton);
+
+            public static TelvoLio.Alert CreateDesktopAlert(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+                => new TelvoLio.Alert(text, alertId, seconds, delay, color, position);
+        }
+
+        internal static class Authentication
+        {
+            /// <summary>True when the program is connected (Global._Connected).</summary>
+            public static bool IsOnline() => Global._Connected;
+        }
+
+        internal static class NICS
+        {
+            /// <summary>True when a NICS transaction number is given.</summary>
+            public static bool VerifyNICSNumber(string number) => !string.IsNullOrWhiteSpace(number);
+        }
+    }
+
+    /// <summary>What the dealer's forms show (settings).</summary>
+    internal static class DealerIdentity
+    {
+        public static bool ShowBarCodesOnNRForm => Utility.ExtensionMethods.ConvertToBool(Utility.CommonFunctions.AppSetting("SHOWBARCODESONNRFORM"));
+        public static bool ShowQRCodesOnNRForm => Utility.ExtensionMethods.ConvertToBool(Utility.CommonFunctions.AppSetting("SHOWQRCODESONNRFORM"));
+    }
+
+    internal static class SaveSettings
+    {
+        /// <summary>Release forms are printed when a check is submitted (setting).</summary>
+        public static bool AutoPrintReleasesOnSubmission => Utility.ExtensionMethods.ConvertToBool(Utility.CommonFunctions.AppSetting("AUTOPRINTRELEASES"));
+    }
+
+    /// <summary>Texts of the Premium window (a resource class; its .resx resources are not in the tree, so a read reports them missing).</summary>
+    internal static class StringResources
+    {
+        public static string SignMethodNegativeSellerMethodText()
+        {
+            return new ResourceManager("TelvoLio.LEEP.StringResources", typeof(StringResources).Assembly).GetString("SignMethodNegativeSellerMethodText", CultureInfo.CurrentUICulture);
+        }
+    }
+
+    internal static class StateCheckExtensions
+    {
+        /// <summary>The value as a whole number.</summary>
+        public static int cToInt(this object value) => Convert.ToInt32(value);
     }
 }

@@ -151,6 +151,22 @@ namespace TelvoLio.Models
         public string AutomationResult { get; set; }
         public string AutomationUser { get; set; }
 
+        // The Premium window (NICSFormFL).
+        public string ntn { get { return NTN; } set { NTN = value; } }
+        public string NICSNumber { get { return NTN; } set { NTN = value; } }
+        public DateTime LE_etsNTNdate { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+        public DateTime DateNICSCheck { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public DateTime opCheckDateStamp { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public DateTime opCheckDate { get { return ProceedDate; } set { ProceedDate = value; } }
+        public int status { get { return TransferStatus; } set { TransferStatus = value; } }
+        public int FormPk { get { return id; } set { id = value; } }
+        public DateTime DateLEEPCheck { get; set; }
+        public string F4473Number { get; set; }
+        public DateTime form_entry_date { get; set; }
+        public string NICSApprovalNumber { get; set; }
+        public int Retry { get; set; }
+        public string seller_sign_method { get; set; }
+
         /// <summary>The entry of the 4473 as the check site's forms read it (entry and licence dates, the transferee's state).</summary>
         public F4473Entry _NewF4473 { get; set; } = new F4473Entry();
     }
