@@ -12,9 +12,11 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter and the state check windows: whether the store keeps its 4473s in the program
+    // (Global.F4473Enabled; the readable Premium window tests Cfg.UseElectronic4473 at the same place).
     internal static class InstanceHolder1153
     {
-        public static bool Call() => throw new NotSupportedException("helper call InstanceHolder1153: its target is not known from its callers");
+        public static bool Call() => TelvoLio.Global.F4473Enabled;
+        public static bool Invoke() => TelvoLio.Global.F4473Enabled;
     }
 }

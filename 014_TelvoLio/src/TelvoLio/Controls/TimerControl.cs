@@ -72,6 +72,14 @@ namespace TelvoLio.Controls
             set { RefreshRequested = value; }
         }
 
+        /// <summary>The user whose lists the countdown refreshes.</summary>
+        public int UserId { get; private set; }
+
+        public void SetUser(int userId)
+        {
+            UserId = userId;
+        }
+
         /// <summary>Starts the countdown from Interval.</summary>
         public void Start()
         {

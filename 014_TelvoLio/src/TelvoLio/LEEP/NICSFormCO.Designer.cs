@@ -45,7 +45,7 @@ namespace TelvoLio.LEEP
             refreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             treeMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
             expandMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            refreshControl = new System.Windows.Forms.TreeView();
+            refreshControl = new TelvoLio.Controls.TimerControl();
             navigationButton = new DevComponents.DotNetBar.ButtonItem();
             browser = new System.Windows.Forms.WebBrowser();
             alertTimer = new System.Windows.Forms.Timer(components);
@@ -232,7 +232,7 @@ namespace TelvoLio.LEEP
             menuFilterItem.Name = StringTable.Get(41184);
             menuFilterItem.Size = new System.Drawing.Size(ResourceBlob.ReadInt32(16000), ResourceBlob.ReadInt32(16004));
             menuFilterItem.Text = StringTable.Get(25438);
-            menuFilterItem.Click += HandleNicsCheck;
+            menuFilterItem.Click += HandleNicsCheck2;
             // 
             // menuValidateItem
             // 
@@ -415,14 +415,10 @@ namespace TelvoLio.LEEP
             // 
             refreshControl.BorderStyle = (System.Windows.Forms.BorderStyle)ResourceBlob.ReadInt32(16416);
             refreshControl.Dock = (System.Windows.Forms.DockStyle)ResourceBlob.ReadInt32(16420);
-            refreshControl.ItemHeight = ResourceBlob.ReadInt32(16424);
             refreshControl.Location = new System.Drawing.Point(ResourceBlob.ReadInt32(16428), ResourceBlob.ReadInt32(16432));
             refreshControl.Name = StringTable.Get(42344);
-            refreshControl.Scrollable = ResourceBlob.ReadInt32(16436) != 0;
-            refreshControl.SelectedImageKey = StringTable.Get(38526);
             refreshControl.Size = new System.Drawing.Size(ResourceBlob.ReadInt32(16440), ResourceBlob.ReadInt32(16444));
             refreshControl.TabIndex = ResourceBlob.ReadInt32(16448);
-            refreshControl.Indent = ResourceBlob.ReadInt32(16452);
             // 
             // navigationButton
             // 

@@ -218,9 +218,9 @@ namespace TelvoLio.LEEP
                     DateTime now = DateTime.Now;
                     // Compares against midnight today, so a proceed time from yesterday at 15:00
                     // qualifies when it is now 09:00 today, but one from today at 08:00 does not.
-                    if (proceedTime < now.Date && currentRecord.Status == 0)
+                    if (proceedTime < now.Date && currentRecord.TransferStatus == 0)
                     {
-                        currentRecord.Status = 1;
+                        currentRecord.TransferStatus = 1;
                         // Only the date part is stored, so the time is midnight of today.
                         currentRecord.Modified_Date = DateTime.Now.Date;
                     }

@@ -86,7 +86,7 @@ namespace TelvoLio.LEEP
         {
             private static ResourceManager resourceManager;
 
-            private static string Text(string name)
+            internal static string Text(string name)
             {
                 if (resourceManager == null)
                 {
@@ -106,6 +106,9 @@ namespace TelvoLio.LEEP
             internal static string NICSResultColumn => Text("NICSResultColumn");
             internal static string ProceedDateTitle => Text("ProceedDateTitle");
         }
+
+        internal static string NICS_ASKCONTINUE => Input.Text("NICS_ASKCONTINUE");
+        internal static string NICS_ASKCONTINUE_TITLE => Input.Text("NICS_ASKCONTINUE_TITLE");
 
         /// <summary>The column of the closed-days table.</summary>
         internal static class Schedule
@@ -401,5 +404,40 @@ namespace TelvoLio.LEEP
     {
         /// <summary>The value as a whole number.</summary>
         public static int cToInt(this object value) => Convert.ToInt32(value);
+    }
+
+    /// <summary>A desktop alert of the state check windows, under the name some of them use.</summary>
+    public class PopUp : Alert
+    {
+        public PopUp(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            : base(text, alertId, seconds, delay, color, position)
+        {
+        }
+    }
+
+    internal static class Program
+    {
+        /// <summary>An alert that records a failed step (the text, its running count, time and corner).</summary>
+        public static Alert audit(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            => new Alert(text, alertId, seconds, delay, color, position);
+    }
+
+    /// <summary>The 4473 records and their check status as the Health Organization window reads and writes them.</summary>
+    internal static class F44Utilities
+    {
+        public static F4473 getF4473(DataAccess data, int id) => data.GetF4473(id);
+
+        public static bool savePurchaserF4473(DataAccess data, F4473 record) => data.SaveF4473(record);
+
+        public static bool saveNICSStatus(DataAccess data, int id, int status, string statusText, DateTime date) => data.UpdateNICSStatus(id, status, statusText, date);
+
+        /// <summary>True when the store keeps its 4473s in the program (Global.F4473Enabled).</summary>
+        public static bool isNJFFLSale() => Global.F4473Enabled;
+    }
+
+    internal static class NationalInstantCriminalBackgroundCheckSystem
+    {
+        /// <summary>Marks the 4473's transfer as proceeding after its check (DataAccess.SetTransferProceed).</summary>
+        public static bool NICS(DataAccess data, int id) => data.SetTransferProceed(id);
     }
 }

@@ -167,6 +167,20 @@ namespace TelvoLio.Models
         public int Retry { get; set; }
         public string seller_sign_method { get; set; }
 
+        // The Health Organization window (NICSFormCO).
+        public string coLoanId { get { return NTN; } set { NTN = value; } }
+        public DateTime co_ntn_date { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+        public DateTime buyer_signature_date { get { return Buyer_Signature_Date; } set { Buyer_Signature_Date = value; } }
+        public DateTime seller_signature_date { get { return FFL_Date; } set { FFL_Date = value; } }
+        public DateTime purchaseDate { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public int NumberOfReturns { get { return TransferStatus; } set { TransferStatus = value; } }
+        public DateTime proceedDate { get { return ProceedDate; } set { ProceedDate = value; } }
+        public DateTime DTNICSLastCheckedDate { get { return DateLEEPCheck; } set { DateLEEPCheck = value; } }
+        public string NICSTransaction { get { return NICSResponseType; } set { NICSResponseType = value; } }
+        public DateTime Proceed { get { return ProceedDate; } set { ProceedDate = value; } }
+        public int Modified_By { get; set; }
+        public DateTime Modified_Date { get; set; }
+
         /// <summary>The entry of the 4473 as the check site's forms read it (entry and licence dates, the transferee's state).</summary>
         public F4473Entry _NewF4473 { get; set; } = new F4473Entry();
     }

@@ -32,6 +32,18 @@ namespace TelvoLio
             get { return Utility.ExtensionMethods.ConvertToBool(AppSetting("USEPROCEEDDATE")); }
         }
 
+        /// <summary>The state check lists refresh by themselves.</summary>
+        public static bool AutoRefresh
+        {
+            get { return Utility.ExtensionMethods.ConvertToBool(AppSetting("AUTOREFRESH")); }
+        }
+
+        /// <summary>The state whose check the store runs by default (empty when none is set).</summary>
+        public static string DefaultState
+        {
+            get { return AppSetting("DEFAULTSTATE"); }
+        }
+
         /// <summary>Signatures are captured on the signature pad (_TopazCapture).</summary>
         public static bool UsingSignaturePad
         {
