@@ -17,6 +17,7 @@ namespace TelvoLio.Controls
         public TextBox textBoxSeconds;
         public RefreshButton buttonRefreshGrid;
         public CheckBox checkBoxAutoRefresh;
+        public Label labelStatus;
         public Timer Timer;
         private int interval = 60;
 
@@ -26,7 +27,9 @@ namespace TelvoLio.Controls
             textBoxSeconds = new TextBox { Dock = DockStyle.Left, Width = 40, ReadOnly = true };
             buttonRefreshGrid = new RefreshButton(this) { Dock = DockStyle.Left, Text = "Refresh" };
             checkBoxAutoRefresh = new CheckBox { Dock = DockStyle.Left, Text = "Auto refresh", Checked = true };
+            labelStatus = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
             Timer = new Timer { Interval = 1000 };
+            Controls.Add(labelStatus);
             Controls.Add(checkBoxAutoRefresh);
             Controls.Add(buttonRefreshGrid);
             Controls.Add(textBoxSeconds);
@@ -78,6 +81,29 @@ namespace TelvoLio.Controls
         public void SetUser(int userId)
         {
             UserId = userId;
+        }
+
+        public void UpdateStatus(int userId)
+        {
+            SetUser(userId);
+        }
+
+        /// <summary>Shows when the next transfer is due.</summary>
+        public void Update_Timer_Label(string text)
+        {
+            labelStatus.Text = text;
+        }
+
+        /// <summary>Highlights the next-transfer text.</summary>
+        public void Update_Label_Color()
+        {
+            labelStatus.ForeColor = System.Drawing.Color.DarkRed;
+        }
+
+        public bool RefreshPending
+        {
+            get { return RefreshRequested; }
+            set { RefreshRequested = value; }
         }
 
         /// <summary>Starts the countdown from Interval.</summary>

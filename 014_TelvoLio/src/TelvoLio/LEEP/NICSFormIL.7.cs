@@ -1,4 +1,5 @@
 using DevComponents.DotNetBar.Notifications;
+using Form = TelvoLio.LEEP.FormValue;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;

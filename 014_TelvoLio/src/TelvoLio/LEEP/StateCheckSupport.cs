@@ -133,6 +133,11 @@ namespace TelvoLio.LEEP
 
         /// <summary>Signatures are taken on the pad (Global.UsingSignaturePad).</summary>
         public static bool IsSpecial1Version() => Global.UsingSignaturePad;
+
+        public static int getIntValue(object value) => Convert.ToInt32(value);
+
+        /// <summary>The date of the 4473's NICS check.</summary>
+        public static DateTime getDateTimeValue(F4473 record) => record.NICSCheckDate;
     }
 
     internal static class SettingsModel
@@ -185,7 +190,7 @@ namespace TelvoLio.LEEP
     internal static class AutomationSetting
     {
         /// <summary>The checks are automated (the NICSAUTOMATION setting).</summary>
-        public static bool isAutomationEnabled => Utility.ExtensionMethods.ConvertToBool(Utility.CommonFunctions.AppSetting("NICSAUTOMATION"));
+        public static bool isAutomationEnabled => TelvoLio.Utility.ExtensionMethods.ConvertToBool(TelvoLio.Utility.CommonFunctions.AppSetting("NICSAUTOMATION"));
     }
 
     internal static class AutomationHelper
@@ -231,6 +236,8 @@ namespace TelvoLio.LEEP
     {
         /// <summary>True when the program runs in administrator mode.</summary>
         public static bool IsAdministrator() => Global._AdminMode;
+
+        public static bool CanDeleteRecords() => Global._AdminMode;
     }
 
     internal static class Utils
@@ -381,14 +388,14 @@ namespace TelvoLio.LEEP
     /// <summary>What the dealer's forms show (settings).</summary>
     internal static class DealerIdentity
     {
-        public static bool ShowBarCodesOnNRForm => Utility.ExtensionMethods.ConvertToBool(Utility.CommonFunctions.AppSetting("SHOWBARCODESONNRFORM"));
-        public static bool ShowQRCodesOnNRForm => Utility.ExtensionMethods.ConvertToBool(Utility.CommonFunctions.AppSetting("SHOWQRCODESONNRFORM"));
+        public static bool ShowBarCodesOnNRForm => TelvoLio.Utility.ExtensionMethods.ConvertToBool(TelvoLio.Utility.CommonFunctions.AppSetting("SHOWBARCODESONNRFORM"));
+        public static bool ShowQRCodesOnNRForm => TelvoLio.Utility.ExtensionMethods.ConvertToBool(TelvoLio.Utility.CommonFunctions.AppSetting("SHOWQRCODESONNRFORM"));
     }
 
     internal static class SaveSettings
     {
         /// <summary>Release forms are printed when a check is submitted (setting).</summary>
-        public static bool AutoPrintReleasesOnSubmission => Utility.ExtensionMethods.ConvertToBool(Utility.CommonFunctions.AppSetting("AUTOPRINTRELEASES"));
+        public static bool AutoPrintReleasesOnSubmission => TelvoLio.Utility.ExtensionMethods.ConvertToBool(TelvoLio.Utility.CommonFunctions.AppSetting("AUTOPRINTRELEASES"));
     }
 
     /// <summary>Texts of the Premium window (a resource class; its .resx resources are not in the tree, so a read reports them missing).</summary>
@@ -439,5 +446,182 @@ namespace TelvoLio.LEEP
     {
         /// <summary>Marks the 4473's transfer as proceeding after its check (DataAccess.SetTransferProceed).</summary>
         public static bool NICS(DataAccess data, int id) => data.SetTransferProceed(id);
+    }
+
+    /// <summary>A desktop alert of the state check windows, under the names some of them use.</summary>
+    public class AlertEntry : Alert
+    {
+        public AlertEntry(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            : base(text, alertId, seconds, delay, color, position)
+        {
+        }
+    }
+
+    public class AlertNotificationForm : Alert
+    {
+        public AlertNotificationForm(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            : base(text, alertId, seconds, delay, color, position)
+        {
+        }
+    }
+
+    internal static class AlertMessage
+    {
+        public static Alert Create(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            => new Alert(text, alertId, seconds, delay, color, position);
+    }
+
+    internal static class Utilities
+    {
+        public static Alert CreateDesktopAlert(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            => new Alert(text, alertId, seconds, delay, color, position);
+    }
+
+    internal static class CommonLogic
+    {
+        internal static class DistAlert
+        {
+            public static Alert CreateDesktopAlert(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+                => new Alert(text, alertId, seconds, delay, color, position);
+
+            public static void ShowDesktopAlert(Alert alert) => alert.Show();
+        }
+    }
+
+    /// <summary>Texts of the Government Entity window, kept in the hidden string table under their index (not shipped: each read says so).</summary>
+    internal static class FormsText
+    {
+        internal static string _31207 => StringTable.GetString(31207);
+        internal static string _31210 => StringTable.GetString(31210);
+        internal static string _31225 => StringTable.GetString(31225);
+        internal static string _31296 => StringTable.GetString(31296);
+        internal static string _31755 => StringTable.GetString(31755);
+        internal static string _31768 => StringTable.GetString(31768);
+        internal static string _32033 => StringTable.GetString(32033);
+        internal static string _32183 => StringTable.GetString(32183);
+        internal static string _32210 => StringTable.GetString(32210);
+        internal static string _39162 => StringTable.GetString(39162);
+        internal static string _39289 => StringTable.GetString(39289);
+        internal static string _39499 => StringTable.GetString(39499);
+        internal static string _39618 => StringTable.GetString(39618);
+    }
+
+    /// <summary>Switches of the Government Entity and Law Enforcement windows.</summary>
+    internal static class Settings
+    {
+        /// <summary>A check needs its NICS transaction number and signatures of today (Global.UsingATF).</summary>
+        public static bool ForceTransfer => Global.UsingATF;
+    }
+
+    internal static class LEEPMain
+    {
+        /// <summary>Signatures are taken again on the pad (Global.UsingSignaturePad).</summary>
+        public static bool ReplayMode => Global.UsingSignaturePad;
+    }
+
+    internal static class LEEP
+    {
+        /// <summary>True when the store keeps its 4473s, so a check belongs to a sale recorded in the program (Global.F4473Enabled).</summary>
+        public static bool IsSale() => Global.F4473Enabled;
+    }
+
+    internal static class ApplicationState
+    {
+        /// <summary>The state the store checks for by default (Global.DefaultState).</summary>
+        public static string GetStatus() => Global.DefaultState;
+    }
+
+    /// <summary>The 4473 records and their check status as the Government Entity window reads and writes them.</summary>
+    internal static class DataLogic
+    {
+        public static F4473 f4473_Load(DataAccess data, int id) => data.GetF4473(id);
+
+        public static bool f4473_save(DataAccess data, F4473 record) => data.SaveF4473(record);
+
+        public static bool f4473_NICSProceed(DataAccess data, int id) => data.SetTransferProceed(id);
+
+        public static bool f4473_NICSUpdate(DataAccess data, int id, int status, string statusText, DateTime date) => data.UpdateNICSStatus(id, status, statusText, date);
+    }
+
+    internal static class DataModels
+    {
+        /// <summary>The check status text of the 4473.</summary>
+        public static string GetStatus4473(DataAccess data, int id) => data.GetNICSStatus(id);
+    }
+
+    internal static class Firearm
+    {
+        public static System.Collections.Generic.List<TempFirearm_Model> GetTempFirearms(DataAccess data, int id) => data.GetTempFirearmsByID(id);
+    }
+
+    internal static class PDF
+    {
+        public static CreatePDF NewPDF() => new CreatePDF();
+    }
+
+    internal static class Forms
+    {
+        /// <summary>Makes the signed 4473 form with its firearms (the program's receipts are that form).</summary>
+        public static void Receipts(CreatePDF pdf, F4473 record, System.Collections.Generic.List<TempFirearm_Model> firearms, bool customerReceipt, bool dealerReceipt)
+        {
+            if (customerReceipt || dealerReceipt)
+            {
+                pdf.create4473Form(record, firearms, true);
+            }
+        }
+    }
+
+    /// <summary>Values read as whole numbers (a 4473 by its id, a setting by its value).</summary>
+    internal static class FormValue
+    {
+        public static int SafeValue(F4473 record) => record == null ? 0 : record.id;
+
+        public static long SafeValue(object value)
+        {
+            long result;
+            return value != null && long.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), NumberStyles.Integer, CultureInfo.InvariantCulture, out result) ? result : 0L;
+        }
+    }
+
+    /// <summary>The receipts printed with a 4473 (settings).</summary>
+    internal sealed class ReceiptSettings
+    {
+        public string CustomerReceipts => TelvoLio.Utility.CommonFunctions.AppSetting("CUSTOMERRECEIPTS");
+        public string DealerReceipts => TelvoLio.Utility.CommonFunctions.AppSetting("DEALERRECEIPTS");
+    }
+
+    internal static class Permissions
+    {
+        /// <summary>Documents may be attached when the documents database is in use.</summary>
+        public static bool CanAttachDocuments() => Global._UseDocumentsDB;
+    }
+
+    internal static class ServerAccess
+    {
+        public static bool IsAlive() => Global._Connected;
+    }
+
+    internal static class Connect_WebAPI
+    {
+        /// <summary>The connection the schedule is read over (the program's database connection string).</summary>
+        public static string Connection() => new DataAccess().ConnectionString;
+    }
+
+    internal static class Validate_MethodLib
+    {
+        public static bool IsBlank(string text) => string.IsNullOrWhiteSpace(text);
+
+        /// <summary>A stored date as the window shows it; the text itself when it is no date.</summary>
+        public static string Return_DtString(string text)
+        {
+            DateTime date;
+            return DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date) ? date.ToString("g", CultureInfo.CurrentCulture) : text;
+        }
+    }
+
+    internal static class HelpFormExtensions
+    {
+        /// <summary>Points the help window at the topic it should start at.</summary>
+        public static void SetStartAt(this TelvoLio.WebHelp.HelpForm form, string topic) => form.HelpTopic = topic;
     }
 }

@@ -181,6 +181,35 @@ namespace TelvoLio.Models
         public int Modified_By { get; set; }
         public DateTime Modified_Date { get; set; }
 
+        // The Government Entity window (NICSFormIL).
+        public DateTime transfer_date { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+        public DateTime replay_date { get { return Buyer_Signature_Date; } set { Buyer_Signature_Date = value; } }
+        public DateTime s2s_completed { get { return FFL_Date; } set { FFL_Date = value; } }
+        public DateTime CreateTime { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public int Proceeded { get { return TransferStatus; } set { TransferStatus = value; } }
+        public int Status_Code { get { return TransferStatus; } set { TransferStatus = value; } }
+        public DateTime Create_Time { get { return TransferDate; } set { TransferDate = value; } }
+        public int Proceed_Status { get { return NICSResponse; } set { NICSResponse = value; } }
+        public int Proceed_Code { get { return NICSResponse; } set { NICSResponse = value; } }
+        public DateTime Proceed_Date { get { return ProceedDate; } set { ProceedDate = value; } }
+        public DateTime dd_ProceedDate { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public int BypassReason { get { return TransferStatus; } set { TransferStatus = value; } }
+        public DateTime BypassProceedDate { get { return ProceedDate; } set { ProceedDate = value; } }
+        public bool dd_IsDelayed { get { return IsNICSDelayed; } set { IsNICSDelayed = value; } }
+        public bool IsNICSBypassed { get; set; }
+        public int NICS_Lookup { get { return TransferStatus; } set { TransferStatus = value; } }
+        public int NICS_Status { get { return NICSStatus; } set { NICSStatus = value; } }
+        public DateTime NICS_Lookup_Date { get { return DateLEEPCheck; } set { DateLEEPCheck = value; } }
+        public int NICS_Result { get { return NICSResult; } set { NICSResult = value; } }
+        public DateTime NICS_Result_Date { get { return NICSDatetime; } set { NICSDatetime = value; } }
+        public DateTime ILCheckDate { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public int ILStatus { get { return TransferStatus; } set { TransferStatus = value; } }
+        public int ILResult { get { return NICSResponse; } set { NICSResponse = value; } }
+        public string ILProceedDate { get; set; }
+        public DateTime ILProcessedDate { get { return TransferDate; } set { TransferDate = value; } }
+        public int SaleValidated { get; set; }
+        public string FirearmTracking { get { return NICSApprovalNumber; } set { NICSApprovalNumber = value; } }
+
         /// <summary>The entry of the 4473 as the check site's forms read it (entry and licence dates, the transferee's state).</summary>
         public F4473Entry _NewF4473 { get; set; } = new F4473Entry();
     }
