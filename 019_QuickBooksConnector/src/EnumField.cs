@@ -88,6 +88,17 @@ namespace QuickBooksConnector {
                          ">";
         }
 
+        internal void r (int value)
+        {
+            SetValue (value);
+        }
+
+        /// <summary>The option's number (0: none).</summary>
+        internal int J ()
+        {
+            return GetValue ();
+        }
+
         public bool GetOwner ()
         {
             return isPresent;

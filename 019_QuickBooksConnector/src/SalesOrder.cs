@@ -128,7 +128,7 @@ internal sealed class SalesOrder : SalesTransactionBase{
 	/// in SetQbxmlVersion.
 	/// </summary>
 	protected internal override void ThrowUpdateUnsupported() {
-		bool isSupported = IsVersionNewerThan("3.0");
+		bool isSupported = ((QbConnection)this).IsVersionNewerThan("3.0");
 		if (!isSupported) {
 			throw new QbErrorException(752, "QBXMLVersion must be 3.0 or higher to modify Sales Orders.");
 		}

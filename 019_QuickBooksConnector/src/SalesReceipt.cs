@@ -285,7 +285,7 @@ internal sealed class SalesReceipt : SalesTransactionBase{
 	/// Modifying a sales receipt needs qbXML 5.0 or later, a higher bar than sales orders.
 	/// </summary>
 	protected internal override void ThrowUpdateUnsupported() {
-		bool isSupported = IsVersionNewerThan("5.0");
+		bool isSupported = ((QbConnection)this).IsVersionNewerThan("5.0");
 		if (!isSupported) {
 			throw new QbErrorException(752, "QBXMLVersion must be 5.0 or higher to modify Sales Receipts.");
 		}

@@ -1530,7 +1530,7 @@ namespace QuickBooksConnector {
                         // An entry for which F returns 0 when compared with "ListID" counts as
                         // ListID being present. When no entry matches, ListID is appended, so the
                         // reply always carries the ID that the parser needs.
-                        ap = !(F(ag[aj], "ListID") == 0);
+                        ap = !(string.Compare(ag[aj], "ListID", System.StringComparison.OrdinalIgnoreCase) == 0);
                         if (!ap) {
                             ai = true;
                         }

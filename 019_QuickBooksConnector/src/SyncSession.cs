@@ -191,6 +191,10 @@ internal sealed class SyncSession : IServerService
     {
         timeoutMillis = value * 1000;
     }
+    public string O()
+    {
+        return GetSessionTicket();
+    }
     public string GetSessionTicket()
     {
         string res = sessionTicket;

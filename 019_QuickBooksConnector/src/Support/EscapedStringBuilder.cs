@@ -29,6 +29,11 @@ namespace QuickBooksConnector
             return builder.ToString();
         }
 
+        public string GetResult()
+        {
+            return builder.ToString();
+        }
+
         public string GetString()
         {
             return builder.ToString();

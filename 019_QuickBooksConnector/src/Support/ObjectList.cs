@@ -28,6 +28,15 @@ namespace QuickBooksConnector
         /// <summary>The last entry.</summary>
         public object d() { return this[Count - 1]; }
 
+        /// <summary>Sets the entry at the index.</summary>
+        public void d(object value, int i) { this[i] = value; }
+
+        /// <summary>Appends the entry.</summary>
+        public void r(object value) { Add(value); }
+
+        /// <summary>Removes the entry at the index.</summary>
+        public void V(int i) { RemoveAt(i); }
+
         /// <summary>Puts value at index i.</summary>
         public void SetAt(object value, int i) { this[i] = value; }
 

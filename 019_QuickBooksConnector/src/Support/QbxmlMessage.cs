@@ -22,13 +22,15 @@ namespace QuickBooksConnector
             value = isGet ? "" : text.Substring(eq + 1);
             if (value.Length >= 2 && value[0] == '"' && value[value.Length - 1] == '"')
                 value = value.Substring(1, value.Length - 2);
+            // The index may close the name ("LineItems.Quantity[2]") or follow its first part ("LineItems[2].Quantity").
             int open = name.IndexOf('[');
-            if (open != -1 && name.EndsWith("]"))
+            int close = open == -1 ? -1 : name.IndexOf(']', open);
+            if (close != -1)
             {
                 int parsed;
-                if (int.TryParse(name.Substring(open + 1, name.Length - open - 2), out parsed))
+                if (int.TryParse(name.Substring(open + 1, close - open - 1), out parsed))
                     index = parsed;
-                name = name.Substring(0, open);
+                name = name.Substring(0, open) + name.Substring(close + 1);
             }
         }
 
@@ -37,6 +39,8 @@ namespace QuickBooksConnector
 
         /// <summary>The value after '=' ("" when reading).</summary>
         public string GetValue() { return value; }
+
+        public string pH() { return name; }
 
         /// <summary>The index given in brackets, or -1.</summary>
         public int GetIndex() { return index; }

@@ -90,6 +90,12 @@ namespace QuickBooksConnector
 
         public static string[] y(string text, string separator) { return Split(text, separator); }
 
+        /// <summary>UTF-8 text of XML with its entities (&amp;amp; &amp;lt; ...) read back; the flags are not used.</summary>
+        public static byte[] l(int flags, byte[] data)
+        {
+            return ToBytes(XmlResponseReader.UnescapeXml(FromBytes(data)));
+        }
+
         public static string Nx(int value) { return value.ToString(); }
 
         /// <summary>A whole number from text; text that is no number gives 0.</summary>

@@ -31,6 +31,15 @@ namespace QuickBooksConnector
         /// <summary>The child elements.</summary>
         public ObjectList n() { return children; }
 
+        /// <summary>The first child element of the name, or null.</summary>
+        public XmlNode FindChild(string name)
+        {
+            foreach (XmlNode child in children)
+                if (child.name == name)
+                    return child;
+            return null;
+        }
+
         public int ChildCount() { return children.Count; }
 
         public int GetChildCount() { return children.Count; }

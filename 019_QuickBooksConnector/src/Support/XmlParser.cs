@@ -19,11 +19,41 @@ namespace QuickBooksConnector
         private XmlNode current;
         private string currentPath = "";
         private bool buildDom = true;
+        private ParserCallbacks callbacks;
+        private bool reportEvents = true;
+        private XmlNode started;
 
         public XmlParser(string text, object owner)
         {
             if (text != null)
                 Parse(text);
+        }
+
+        /// <summary>A parser that reports what it reads to the callbacks as it goes.</summary>
+        public XmlParser(ParserCallbacks callbacks, object owner)
+        {
+            this.callbacks = callbacks;
+        }
+
+        /// <summary>Whether the callbacks are told of each element and text (on by default).</summary>
+        public void tt(bool value) { reportEvents = value; }
+
+        /// <summary>An attribute of the element whose start is being reported ("" when it has none of the name).</summary>
+        public string tC(string name)
+        {
+            if (started != null)
+                foreach (aDf attribute in started.w)
+                    if (attribute.m() == name)
+                        return attribute.d();
+            return "";
+        }
+
+        private bool Reporting { get { return callbacks != null && reportEvents; } }
+
+        private void ReportText(string text)
+        {
+            if (Reporting && text.Length > 0)
+                callbacks.OnCharacters(StringUtil.ToBytes(text));
         }
 
         /// <summary>The parsed text from start to end.</summary>
@@ -60,11 +90,14 @@ namespace QuickBooksConnector
                     int lt = cvh.IndexOf('<', pos);
                     if (lt == -1)
                     {
-                        if (open != document) open.text += cvh.Substring(pos);
+                        if (open != document) { open.text += cvh.Substring(pos); ReportText(cvh.Substring(pos)); }
                         break;
                     }
                     if (lt > pos && open != document)
+                    {
                         open.text += cvh.Substring(pos, lt - pos);
+                        ReportText(cvh.Substring(pos, lt - pos));
+                    }
                     if (Starts(lt, "<?"))
                         pos = End(cvh.IndexOf("?>", lt), lt) + 2;
                     else if (Starts(lt, "<!--"))
@@ -83,6 +116,8 @@ namespace QuickBooksConnector
                         string name = cvh.Substring(lt + 2, gt - lt - 2).Trim();
                         if (open == document || open.name != name)
                             throw new QbException(901, "XML error: unexpected end tag </" + name + ">.");
+                        if (Reporting)
+                            callbacks.OnEndElement("", name, name, false);
                         open.K = lt;
                         open.dmv = gt + 1;
                         open = open.parent;
@@ -97,6 +132,14 @@ namespace QuickBooksConnector
                         node.X = gt + 1;
                         node.parent = open;
                         open.children.Add(node);
+                        if (Reporting)
+                        {
+                            started = node;
+                            callbacks.OnStartElement("", node.name, node.name, empty);
+                            started = null;
+                            if (empty)
+                                callbacks.OnEndElement("", node.name, node.name, true);
+                        }
                         if (empty)
                         {
                             node.K = gt + 1;
@@ -252,6 +295,12 @@ namespace QuickBooksConnector
         }
 
         public ObjectList GetChildren() { return Current().children; }
+
+        /// <summary>The element of the path, or null when there is none.</summary>
+        public XmlNode SelectNode(string path) { return Find(path); }
+
+        /// <summary>The element the path points at.</summary>
+        public XmlNode H { get { return Current(); } }
 
         public ObjectList GetChildElements() { return GetChildren(); }
 

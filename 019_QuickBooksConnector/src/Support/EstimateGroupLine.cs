@@ -1,0 +1,28 @@
+namespace QuickBooksConnector
+{
+    /// <summary>An estimate line: its element names are the EstimateLine family (element, group, return and group return).</summary>
+    internal sealed class EstimateGroupLine : ServiceLineItem
+    {
+        public EstimateGroupLine()
+        {
+            Initialize("EstimateLine", 1, 1, 2);
+        }
+
+        /// <summary>The given value (a line of a response) is also kept as EmptyOverride.</summary>
+        public EstimateGroupLine(string value)
+        {
+            Initialize("EstimateLine", 1, 1, 2);
+            SetValue(value);
+            EmptyOverride = value;
+        }
+
+        protected internal override void OnInitialized()
+        {
+            base.OnInitialized();
+            SetElementName("EstimateLine");
+            ((AddModCompositeField)this).SetAlias("EstimateLineGroup");
+            ((AddModCompositeField)this).SetDependsOn("EstimateLineRet");
+            ((AddModCompositeField)this).SetAltName("EstimateLineGroupRet");
+        }
+    }
+}

@@ -1,0 +1,189 @@
+using System;
+
+namespace QuickBooksConnector
+{
+    /// <summary>
+    /// Base of the provider's object components (customer, invoice, bill, ...) that its operations use: each wraps the
+    /// connector's record of its object and reaches the record's fields by name (Config "Field=Value", "Field"), its lines
+    /// by index, and its requests (add, modify, delete, get by id). Values read come back as plain text.
+    /// </summary>
+    internal abstract class ObjectComponent<TRecord> where TRecord : RequestProcessorBase
+    {
+        protected internal readonly TRecord Record;
+
+        protected ObjectComponent(TRecord record)
+        {
+            Record = record;
+        }
+
+        /// <summary>Sets ("Name=Value") or reads ("Name") a field or setting of the record.</summary>
+        public string Config(string setting)
+        {
+            return Record.Config(setting);
+        }
+
+        /// <summary>A field's value as plain text.</summary>
+        protected string Value(string field)
+        {
+            return StringHelpers.nn(Record.Config(field));
+        }
+
+        protected void SetValue(string field, string value)
+        {
+            Record.Config(field + "=" + (value ?? ""));
+        }
+
+        protected bool BoolValue(string field)
+        {
+            return StringHelpers.V(Record.Config(field), false);
+        }
+
+        protected void SetBoolValue(string field, bool value)
+        {
+            SetValue(field, value ? "true" : "false");
+        }
+
+        protected int IntValue(string field)
+        {
+            return StringHelpers.Q(Record.Config(field), 0);
+        }
+
+        // ---- connection and requests ----
+
+        /// <summary>The connection to QuickBooks (URL="..." User="..." ...).</summary>
+        protected void SetConnection(string connection)
+        {
+            Record.SetRequestXml(connection ?? "");
+        }
+
+        protected string GetConnection()
+        {
+            return Record.GetRequestXml();
+        }
+
+        protected void SetQbxmlVersion(string version)
+        {
+            Record.SetQbxmlVersion(version);
+        }
+
+        protected string GetQbxmlVersion()
+        {
+            return Record.GetQbxmlVersion();
+        }
+
+        /// <summary>Adds the object to QuickBooks; the record then holds what QuickBooks returned.</summary>
+        protected void AddObject()
+        {
+            Record.AddRequest();
+        }
+
+        /// <summary>Modifies the object in QuickBooks (its id and edit sequence must be set).</summary>
+        protected void UpdateObject()
+        {
+            Record.ModRequest();
+        }
+
+        /// <summary>Deletes the object of the record's id from QuickBooks.</summary>
+        protected void DeleteObject()
+        {
+            Record.BuildRequest();
+        }
+
+        /// <summary>Reads the object of the id from QuickBooks into the record.</summary>
+        protected void GetObject(string id)
+        {
+            Record.GetRequest(id ?? "");
+        }
+
+        /// <summary>The last request sent (or built) and the last response.</summary>
+        protected string RequestXml()
+        {
+            return Record.GetRequestXml2();
+        }
+
+        protected string ResponseXml()
+        {
+            return Record.GetResponseXml();
+        }
+
+        /// <summary>Loads a returned object (its Ret element) into the record.</summary>
+        protected void LoadResponse(string xml)
+        {
+            Record.ParseResponseXml(xml ?? "");
+        }
+
+        protected void SetCustomField(string name, string value)
+        {
+            Record.SetCustomField(name, value);
+        }
+
+        // ---- lines ----
+
+        /// <summary>How many children a list field (lines, linked transactions, ...) holds.</summary>
+        protected static int Count(LineCollection list)
+        {
+            ObjectList children = list.GetChildren();
+            return children == null ? 0 : children.GetCount();
+        }
+
+        protected static CompositeField Child(LineCollection list, int index)
+        {
+            return (CompositeField)list.GetChildren().GetItem(index);
+        }
+
+        /// <summary>Adds an empty child at the end.</summary>
+        protected static void AddChild(LineCollection list)
+        {
+            list.AddChild("");
+        }
+
+        protected static void RemoveChild(LineCollection list, int index)
+        {
+            list.GetChildren().RemoveAt(index);
+        }
+
+        protected static void ClearChildren(LineCollection list)
+        {
+            ObjectList children = list.GetChildren();
+            if (children != null)
+                children.Truncate(0);
+        }
+
+        /// <summary>A plain field of the child at the index, as text.</summary>
+        protected static string ChildValue(LineCollection list, int index, string field)
+        {
+            return StringHelpers.nn(Child(list, index).GetChildXml(field));
+        }
+
+        protected static void SetChildValue(LineCollection list, int index, string field, string value)
+        {
+            Child(list, index).SetChildValue(field, value ?? "");
+        }
+
+        /// <summary>The name (or, with id, the list id) of a reference field of the child at the index.</summary>
+        protected static string ChildRef(LineCollection list, int index, string field, bool id)
+        {
+            ReferenceField reference = new ReferenceField(null, "", "", "", 0, 0, 2);
+            reference.SetValue(Child(list, index).GetChildXml(field));
+            return StringHelpers.nn(id ? reference.GetListId() : reference.GetMaxLength());
+        }
+
+        protected static void SetChildRef(LineCollection list, int index, string field, bool id, string value)
+        {
+            string element = id ? "ListID" : "FullName";
+            Child(list, index).SetChildValue(field, "<" + element + ">" + XmlResponseReader.EscapeXml(value ?? "") + "</" + element + ">");
+        }
+
+        /// <summary>The child at the index as XML: as the response gave it while no field of it is changed.</summary>
+        protected static string ChildXml(LineCollection list, int index)
+        {
+            return ((ValueCompositeField)Child(list, index)).GetValueXml();
+        }
+
+        /// <summary>Makes the child at the index the one the XML describes (written as given).</summary>
+        protected static void SetChildXml(LineCollection list, int index, string xml)
+        {
+            ((ValueCompositeField)Child(list, index)).SetValueOverride(xml ?? "");
+        }
+    }
+}
