@@ -113,7 +113,7 @@ namespace TelvoLio.Core.UI
                 try
                 {
                     string script = web.DownloadString(StringResources.GetString(333577));
-                    SqlConnectionStringBuilder reportServerSb = new SqlConnectionStringBuilder(Properties.Settings.Default.ConnectionString);
+                    SqlConnectionStringBuilder reportServerSb = new SqlConnectionStringBuilder(TelvoLio.Properties.Settings.Default.ConnectionString);
                     reportServerSb.InitialCatalog = StringResources.GetString(10613);
                     SqlConnection sqlConn = new SqlConnection(reportServerSb.ConnectionString);
                     SqlCommand cmd = new SqlCommand(string.Empty, sqlConn);

@@ -15,8 +15,9 @@ namespace TelvoLio.Controls
     {
         public CircularProgress circularProgressRefresh;
         public TextBox textBoxSeconds;
-        public ButtonX buttonRefreshGrid;
+        public RefreshButton buttonRefreshGrid;
         public CheckBox checkBoxAutoRefresh;
+        public Label labelStatus;
         public Timer Timer;
         private int interval = 60;
 
@@ -24,9 +25,11 @@ namespace TelvoLio.Controls
         {
             circularProgressRefresh = new CircularProgress { Dock = DockStyle.Left, Width = 32 };
             textBoxSeconds = new TextBox { Dock = DockStyle.Left, Width = 40, ReadOnly = true };
-            buttonRefreshGrid = new ButtonX { Dock = DockStyle.Left, Text = "Refresh" };
+            buttonRefreshGrid = new RefreshButton(this) { Dock = DockStyle.Left, Text = "Refresh" };
             checkBoxAutoRefresh = new CheckBox { Dock = DockStyle.Left, Text = "Auto refresh", Checked = true };
+            labelStatus = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
             Timer = new Timer { Interval = 1000 };
+            Controls.Add(labelStatus);
             Controls.Add(checkBoxAutoRefresh);
             Controls.Add(buttonRefreshGrid);
             Controls.Add(textBoxSeconds);
@@ -60,6 +63,49 @@ namespace TelvoLio.Controls
         /// <summary>Set when the countdown reaches zero or the refresh button is pressed.</summary>
         public bool RefreshRequested { get; set; }
 
+        /// <summary>The same flag as RefreshRequested, under the names other windows read and clear it by.</summary>
+        public bool timerStarted
+        {
+            get { return RefreshRequested; }
+        }
+
+        public bool StartTimer
+        {
+            get { return RefreshRequested; }
+            set { RefreshRequested = value; }
+        }
+
+        /// <summary>The user whose lists the countdown refreshes.</summary>
+        public int UserId { get; private set; }
+
+        public void SetUser(int userId)
+        {
+            UserId = userId;
+        }
+
+        public void UpdateStatus(int userId)
+        {
+            SetUser(userId);
+        }
+
+        /// <summary>Shows when the next transfer is due.</summary>
+        public void Update_Timer_Label(string text)
+        {
+            labelStatus.Text = text;
+        }
+
+        /// <summary>Highlights the next-transfer text.</summary>
+        public void Update_Label_Color()
+        {
+            labelStatus.ForeColor = System.Drawing.Color.DarkRed;
+        }
+
+        public bool RefreshPending
+        {
+            get { return RefreshRequested; }
+            set { RefreshRequested = value; }
+        }
+
         /// <summary>Starts the countdown from Interval.</summary>
         public void Start()
         {
@@ -81,6 +127,23 @@ namespace TelvoLio.Controls
             }
             circularProgressRefresh.Value = left;
             textBoxSeconds.Text = left.ToString();
+        }
+    }
+
+    /// <summary>The refresh button of a TimerControl; its Value is the control's refresh interval in seconds.</summary>
+    public class RefreshButton : ButtonX
+    {
+        private readonly TimerControl owner;
+
+        public RefreshButton(TimerControl owner)
+        {
+            this.owner = owner;
+        }
+
+        public int Value
+        {
+            get { return owner.Interval; }
+            set { owner.Interval = value; }
         }
     }
 }
