@@ -80,12 +80,6 @@ namespace TelvoLio
             }
         }
 
-        /// <summary>True when Windows runs the program as an administrator.</summary>
-        public static bool IsAdministrator
-        {
-            get { return TelvoLioGlobalHelpers.IsAdministrator(); }
-        }
-
         /// <summary>The store's licence rows (Global._StoreInfoDT), as SelfHolder110.GetLicenseTable reads them.</summary>
         public static DataTable LicenseTable
         {

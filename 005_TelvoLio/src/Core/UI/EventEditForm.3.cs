@@ -137,8 +137,8 @@ namespace TelvoLio.Core.UI
                 }
             }
     
-            frmHelp?.ShowHelp("Context.htm");
-            frmHelp?.ShowContents();
+            frmHelp?.ShowHelpTopic("Context.htm");
+            frmHelp?.Show();
             frmHelp.WindowState = FormWindowState.Normal;
             frmHelp?.Focus();
             bool shownDialog = frmHelp?.Visible == true;

@@ -20,10 +20,10 @@ namespace TelvoLio.Core.UI
             Point aboveLocation = new Point(
                 pt.X + 20,
                 (pt.Y + firearmGrid.Bottom) / 2);
-            Form4473.AddFirearmDialog addFirearmGui = new AddFirearmDialog();
+            TelvoLio.Dispositions.AddFirearmDialog addFirearmGui = new TelvoLio.Dispositions.AddFirearmDialog();
             try
             {
-                addFirearmGui._4473ID = currentUserId;
+                addFirearmGui.F4473ID = currentUserId;
                 addFirearmGui.Location = aboveLocation;
                 DialogResult result = addFirearmGui.ShowDialog();
                 if (!string.IsNullOrEmpty(addFirearmGui.comboBoxExSerialNumber.Text))

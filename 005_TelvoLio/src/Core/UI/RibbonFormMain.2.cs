@@ -286,7 +286,7 @@ namespace TelvoLio.Core.UI
                         buttonBackupRestore.Visible = IntConstants.GetFlag(88784) != 0;
                         buttonCheckIntegrity.Visible = IntConstants.GetFlag(88788) != 0;
 
-                        if (!Globals.IsAdministrator)
+                        if (!Globals.IsAdministrator())
                         {
                             dataAccess.UpdateSetting(StringResources.GetString(109281), StringResources.GetString(110824));
                         }
