@@ -6,6 +6,16 @@ namespace TelvoLio.Utility
     /// <summary>Lenient conversions of database values (null and DBNull give false / 0).</summary>
     public static class ExtensionMethods
     {
+        /// <summary>A connection string with the value of one key ("Initial Catalog=" and the like) changed.</summary>
+        public static string ChangeTo(this string connectionString, string key, string value)
+        {
+            int start = connectionString.IndexOf(key, StringComparison.OrdinalIgnoreCase);
+            if (start < 0) return connectionString;
+            start += key.Length;
+            int end = connectionString.IndexOf(';', start);
+            return connectionString.Substring(0, start) + value + (end < 0 ? string.Empty : connectionString.Substring(end));
+        }
+
         public static bool ConvertToBool(object value)
         {
             if (value == null || value is DBNull) return false;
