@@ -1,8 +1,12 @@
+using System;
+using System.Data.SqlClient;
+using TelvoLio.Models;
 using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // 005_TelvoLio: the main window's data access (DBConnect's user settings) against the SQL Server stand-in.
+    // 005_TelvoLio: the main window's data access (DBConnect's user and machine settings, images) and the transfer
+    // report record (CTFirearm) against the SQL Server stand-in.
     public class Core005Tests
     {
         [Fact]
@@ -38,6 +42,55 @@ namespace TelvoLio.Tests
                 Assert.Equal(2, db.GetImages(5).Rows.Count);
                 // No image of that firearm and type: null, not an empty array.
                 Assert.Null(db.GetImage(6, 1));
+            }
+        }
+
+        [Fact]
+        public void DBConnectReadsBackTheMachineSettingsItStores()
+        {
+            using (new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                Assert.Equal("", db.GetMachineSetting("PC1", "PdfViewer"));
+                // An update that matches no row adds the setting; a second one changes it.
+                db.UpdateMachineSetting("PC1", "PdfViewer", "viewer.exe");
+                Assert.Equal("viewer.exe", db.GetMachineSetting("PC1", "PdfViewer"));
+                db.UpdateMachineSetting("PC1", "PdfViewer", "other.exe");
+                Assert.Equal("other.exe", db.GetMachineSetting("PC1", "PdfViewer", "x", create: true));
+                Assert.Equal("", db.GetMachineSetting("PC2", "PdfViewer"));
+            }
+        }
+
+        [Fact]
+        public void CTFirearmFromASavedTransferFormTakesTheStoreAsSellerAndTheFormPersonAsBuyer()
+        {
+            using (var server = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(server.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO Store (Store_Trade_Name, Store_Address, Address2, Store_Address_City, Store_Address_State, Store_Address_Zip, permitnumber) VALUES ('Valley Arms', '12 Main St', '', 'Hartford', 'CT', '06101', 'P-778');" +
+                        "INSERT INTO firearmtable (fid, serialnumber, typeid) VALUES (41, 'CT123', 9);" +
+                        "INSERT INTO typeinformation (typeid, barreldesc, barrellength) VALUES (9, 'Semi-automatic pistol', '4.5');" +
+                        "INSERT INTO ctfirearmtype (ctfirearmtype, firearmtype) VALUES ('Pistol', 'Handgun');", con).ExecuteNonQuery();
+                }
+                var firearm = new CTTempFirearm_Model { FirearmID = 41, Manufacturer = "Colt", Model = "1911", SerialNumber = "CT123", Caliber = ".45", Type = "Handgun" };
+                var form = new F4473 { First_Name = "Ann", Middle = "", Last_Name = "Lee", Suffix = "Jr", Address = "5 Elm", City = "Avon", State = "CT", Zip = "06001", Birth_State = "", Birth_Country = "Canada", Date_of_Birth = new DateTime(1980, 3, 5) };
+                var record = new CTFirearm(firearm, new CT4473 { PermitNumber = "B-55" }, form);
+
+                Assert.Equal("Ann  Lee, Jr", record.buyername);
+                Assert.Equal("5 Elm, Avon, CT 06001", record.buyeraddress);
+                Assert.Equal("Canada", record.buyerpob);
+                Assert.Equal("B-55", record.buyerpermit);
+                // The store sells; its empty second address line is left out.
+                Assert.Equal("Valley Arms", record.AcquiredFrom);
+                Assert.Equal("12 Main St, Hartford, CT 06101", record.selleraddress);
+                Assert.Equal("P-778", record.AcquiredFromLicense);
+                // Description, barrel length and the Connecticut type come from the firearm's type records.
+                Assert.Equal("Semi-automatic pistol", record.description);
+                Assert.Equal("4.5", record.barrellength);
+                Assert.Equal("Pistol", record.ctfirearmtype);
+                Assert.Equal("CT123", record.SerialNo);
             }
         }
     }

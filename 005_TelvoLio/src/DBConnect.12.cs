@@ -204,7 +204,7 @@ namespace TelvoLio
         {
             // Any failure, including a duplicate machine and setting pair, is silently ignored,
             // and the caller cannot tell whether the row exists.
-            string SQL = "INSERT INTO ffl_machine_settings (machine_id, setting, setting_value) VALUES(@machine_id, @setting, @setting_value); SELECT SCOPE_IDENTITY();";
+            string SQL = "INSERT INTO Settings (machine_id, name, value) VALUES(@machine_id, @setting, @setting_value); SELECT SCOPE_IDENTITY();";
 
             if (TryOpen())
             {

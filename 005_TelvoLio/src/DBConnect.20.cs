@@ -291,15 +291,14 @@ namespace TelvoLio
         }
 
         /// <summary>
-        /// Machine settings share the UserSettings table, with the machine identifier stored in the
-        /// UserId column, so a machine and a user setting with the same key live side by side. If
-        /// the update touches no rows, the setting is created through Insert_MachineSetting.
+        /// Machine settings are the machine_id/name/value rows of Settings, the rows GetMachineSetting
+        /// reads. If the update touches no rows, the setting is created through Insert_MachineSetting.
         /// </summary>
         public void UpdateMachineSetting(string machine_id, string setting, string setting_value)
         {
-            var sql = "UPDATE UserSettings " +
-                "SET UserSettings.Value = @setting_value " +
-                "WHERE UserSettings.UserId = @machine_id AND UserSettings.Setting = @setting";
+            var sql = "UPDATE Settings " +
+                "SET Settings.value = @setting_value " +
+                "WHERE Settings.machine_id = @machine_id AND Settings.name = @setting";
             if (TryOpen() == true)
             {
                 try

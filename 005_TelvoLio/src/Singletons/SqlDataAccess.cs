@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using TelvoLio;
+using TelvoLio.Utility;
 
 namespace Singletons
 {

@@ -7,6 +7,13 @@ namespace TelvoLio.Utility
     /// <summary>Short notices shown over a window.</summary>
     public static class Utils
     {
+        /// <summary>Writes a database error to the error log and shows it.</summary>
+        public static void showSqlError(string message, string caption, int eventId)
+        {
+            ErrorLog.Write(message, caption, eventId);
+            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
         /// <summary>Shows the message as a toast over the window, in the corner the alert position names, for five seconds.</summary>
         public static void ToastNotification(Control parent, string message, eDesktopAlertColor color, eAlertPosition position)
         {
