@@ -45,7 +45,7 @@ public partial class DBConnect : IDisposable
 					}
 					// The stamped rows are written back only after all of them have been filled
 					// in.
-					flag = UpdateDataTable(table, true);
+					flag = SqlUpdateDataTable(table, true);
 				}
 				catch (SqlException ex)
 				{
@@ -95,7 +95,7 @@ public partial class DBConnect : IDisposable
 						sqlCommand.Parameters.AddWithValue("@SentLicense", disIIC);
 						int num2 = sqlCommand.ExecuteNonQuery();
 					}
-					result = UpdateDataTable(table, true);
+					result = SqlUpdateDataTable(table, true);
 				}
 				catch (SqlException ex)
 				{

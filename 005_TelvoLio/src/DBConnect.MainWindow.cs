@@ -83,5 +83,11 @@ namespace TelvoLio
         {
             throw new NotSupportedException("DBConnect.UpdateDistinctColumns: its statement is not shipped");
         }
+
+        /// <summary>Whether a handgun's disposal clears its approval (the application setting IsApprovalRequired).</summary>
+        public bool IsApprovalRequired()
+        {
+            return TelvoLio.Utility.ExtensionMethods.ConvertToBool(GetSetting("IsApprovalRequired"));
+        }
     }
 }
