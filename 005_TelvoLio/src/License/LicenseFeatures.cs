@@ -21,6 +21,12 @@ namespace TelvoLio
             return license != null && license._LicenseAvailable && !license._IsExpired;
         }
 
+        /// <summary>Whether the licence grants the FFL lookup (EZ Check), as it grants every feature.</summary>
+        public bool ValidateEZCheck()
+        {
+            return license != null && license._LicenseAvailable && !license._IsExpired;
+        }
+
         public bool ComplyWith(LicenseFeatureEnum feature, string edition)
         {
             return ComplyWith(feature);

@@ -1,6 +1,8 @@
-namespace TelvoLio.License
+using TelvoLio.License;
+
+namespace TelvoLio
 {
-    /// <summary>The licence state the main window's update and status checks ask for (written from its callers).</summary>
+    /// <summary>The licence state the main window's update and status checks and the vendor report ask for (written from their callers).</summary>
     public static class Licensing
     {
         /// <summary>Whether the stored subscription is active (licensed).</summary>
@@ -17,6 +19,16 @@ namespace TelvoLio.License
         public static Subscription GetBroadcast()
         {
             return new Subscription();
+        }
+
+        /// <summary>The program's licence as the vendor report asks it.</summary>
+        public static class LicenseController
+        {
+            /// <summary>The features of the session's licence (LicenseProvider).</summary>
+            public static LicenseFeatures TelvoLioLicense()
+            {
+                return LicenseProvider.Instance.Get();
+            }
         }
     }
 }

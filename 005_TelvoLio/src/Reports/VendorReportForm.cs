@@ -2,7 +2,6 @@ using System;
 using TelvoLio.ATF;
 using System.ComponentModel;
 using System.Data;
-using DBConnect = TelvoLio.Dapper.DBConnect;
 using System.Drawing;
 using System.Linq;
 using System.Text;
@@ -144,7 +143,7 @@ namespace TelvoLio.Reports
                                 ez.FFLNumber = fflNumber;
                                 System.Windows.Forms.DialogResult dialogResult = ez.ShowDialog();
 
-                                string expDate = ez.ExpDate;
+                                string expDate = ez.ExpDate.ToShortDateString();
 
                                 // Target columns by index are: 6 EndDate, 10 confirmationdate, 1
                                 // VendorName, 3 address, 4 Zipcode, 5 FFLNumber. Reordering the
