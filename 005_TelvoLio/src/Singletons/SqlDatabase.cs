@@ -12,7 +12,7 @@ namespace Singletons
     /// never open it. Each public method runs on its own connection built from the current
     /// settings.
     /// </summary>
-    class SqlDatabase : IDisposable
+    partial class SqlDatabase : IDisposable
     {
         private SqlConnection connection;
 

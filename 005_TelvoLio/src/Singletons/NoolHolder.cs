@@ -1,0 +1,10 @@
+namespace Singletons
+{
+    /// <summary>
+    /// The default cursor.
+    /// </summary>
+    internal static partial class NoolHolder
+    {
+        public static System.Windows.Forms.Cursor Call() { return System.Windows.Forms.Cursors.Default; }
+    }
+}
