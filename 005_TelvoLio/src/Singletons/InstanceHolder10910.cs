@@ -7,7 +7,7 @@ namespace Singletons
     /// <summary>
     /// Joins two texts.
     /// </summary>
-    internal static class InstanceHolder10910
+    internal static partial class InstanceHolder10910
     {
         public static string Invoke(string first, string second)
         {
@@ -15,5 +15,6 @@ namespace Singletons
         }
         public static string Call(string first, string second) { return string.Concat(first, second); }
         public static string InvokeStatic(string first, string second) { return string.Concat(first, second); }
+        public static string Run(string first, string second) { return string.Concat(first, second); }
     }
 }

@@ -6,5 +6,6 @@ namespace Singletons
     internal static partial class SingletonHolder011
     {
         public static string Invoke() { return System.Environment.MachineName; }
+        public static string Run() { return System.Environment.MachineName; }
     }
 }

@@ -7,7 +7,7 @@ namespace Singletons
     /// <summary>
     /// The text of a value (an exception, a cell, a scalar).
     /// </summary>
-    internal static class StaticHolder013
+    internal static partial class StaticHolder013
     {
         public static string Call(object value)
         {
@@ -23,5 +23,6 @@ namespace Singletons
         {
             return Convert.ToString(value);
         }
+        public static string Apply(object value) { return System.Convert.ToString(value); }
     }
 }

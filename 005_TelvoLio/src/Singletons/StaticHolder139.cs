@@ -6,5 +6,6 @@ namespace Singletons
     internal static partial class StaticHolder139
     {
         public static System.Drawing.Color Call() { return System.Drawing.Color.Empty; }
+        public static System.Drawing.Color Run() { return System.Drawing.Color.Empty; }
     }
 }

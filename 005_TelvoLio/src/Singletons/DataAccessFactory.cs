@@ -1,0 +1,10 @@
+namespace Singletons
+{
+    /// <summary>
+    /// A new data access.
+    /// </summary>
+    internal static partial class DataAccessFactory
+    {
+        public static TelvoLio.DataAccess Run() { return new TelvoLio.DataAccess(); }
+    }
+}
