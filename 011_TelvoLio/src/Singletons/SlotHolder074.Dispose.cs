@@ -3,7 +3,6 @@ namespace Singletons
 {
     internal static partial class SlotHolder074
     {
-        public static void Close(TelvoLio.QBDispose.QBSalesInvoice a0) { a0.Close(); }
         public static void CloseForm(TelvoLio.QBDispose.QBAcceptPayments a0) { a0.Close(); }
     }
 }

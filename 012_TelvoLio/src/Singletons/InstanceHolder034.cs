@@ -5,5 +5,6 @@ namespace Singletons
     internal static partial class InstanceHolder034
     {
         public static string Call(string[] a0) { return string.Concat(a0); }
+        public static string Invoke(string[] a0) { return string.Concat(a0); }
     }
 }

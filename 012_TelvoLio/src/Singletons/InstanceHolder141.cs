@@ -5,5 +5,6 @@ namespace Singletons
     internal static partial class InstanceHolder141
     {
         public static bool Call(string a0, string a1) { return a0 == a1; }
+        public static bool Invoke(string a0, string a1) { return string.Equals(a0, a1); }
     }
 }

@@ -235,7 +235,7 @@ namespace TelvoLio.Lookups
             {
                 SingletonHolder0553.Call(this.components);
             }
-            InstanceHolder083.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -1,0 +1,8 @@
+// generated-helper: helper call class, written from its call sites (argument and result types); the sales invoice window's overloads.
+namespace Singletons
+{
+    internal static partial class SlotHolder074
+    {
+        public static void Close(TelvoLio.QBDispose.QBSalesInvoice a0) { a0.Close(); }
+    }
+}

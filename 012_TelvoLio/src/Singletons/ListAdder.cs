@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types); in designer code, the property of that control type that takes the value, in the order sibling designers set them.
+namespace Singletons
+{
+    internal static partial class ListAdder
+    {
+        public static void Call(System.Collections.Generic.List<string> a0, string a1) { a0.Add(a1); }
+    }
+}

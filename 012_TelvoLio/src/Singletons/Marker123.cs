@@ -1,0 +1,9 @@
+// helper call class, written from its call sites (argument and result types); in designer code, the property of that control type that takes the value, in the order sibling designers set them.
+namespace Singletons
+{
+    internal static partial class Marker123
+    {
+        public static void Call(System.Windows.Forms.Control a0, bool a1) { a0.ResumeLayout(a1); }
+        public static void Invoke(System.Windows.Forms.Form a0, bool a1) { a0.ResumeLayout(a1); }
+    }
+}

@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types); in designer code, the property of that control type that takes the value, in the order sibling designers set them.
+namespace Singletons
+{
+    internal static partial class SingletonHolder0812
+    {
+        public static string Call(System.Windows.Forms.HtmlElement a0) { return a0.InnerText; }
+    }
+}

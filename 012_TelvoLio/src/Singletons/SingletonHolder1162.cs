@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types); in designer code, the property of that control type that takes the value, in the order sibling designers set them.
+namespace Singletons
+{
+    internal static partial class SingletonHolder1162
+    {
+        public static DevComponents.DotNetBar.ElementStyle Call(DevComponents.DotNetBar.LabelX a0) { return a0.BackgroundStyle; }
+    }
+}
