@@ -5,5 +5,6 @@ namespace Singletons
     internal static partial class SingletonHolder1035
     {
         public static int Invoke(string a0) { return a0.Length; }
+        public static int Call(string a0) { return a0.Length; }
     }
 }

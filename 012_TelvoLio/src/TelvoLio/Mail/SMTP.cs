@@ -6,7 +6,7 @@ namespace TelvoLio.Mail
     /// <summary>
     /// SMTP Mail
     /// </summary>
-    public class SMTP
+    public partial class SMTP
     {
         public MailMessage_Model message = new MailMessage_Model();
         public SMTP()

@@ -18,7 +18,7 @@ namespace TelvoLio.Tools
     /// pending firearm entries (superGridControl1) for the selected one; _OldCatID holds the ID of
     /// the current selection, 0 meaning none.
     /// </summary>
-    public class ManageFirearms : OfficeForm
+    public partial class ManageFirearms : OfficeForm
     {
         private int _OldCatID;
         private long _NotifyCount;
@@ -72,7 +72,7 @@ namespace TelvoLio.Tools
         {
             // The mask covers the form while the grids load; it is disposed in Shown, so Load must
             // run first.
-            _FMask = FMask.GetInstance(this);
+            _FMask = new FMask(this);
 
             _FMask.Show(this);
 

@@ -44,7 +44,7 @@ namespace TelvoLio.Tools
             {
                 // If GetStore throws, the finally still disposes the connection, and the exception
                 // leaves the handler before any mail is built or sent.
-                store = StoreDataAccess.GetStore(sql);
+                store = StoreController.GetStore(sql);
             }
             finally
             {

@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class CheckedStateReader
+    {
+        public static bool Apply(DevComponents.DotNetBar.ButtonX a0) { a0.Checked = !a0.Checked; return a0.Checked; }
+    }
+}

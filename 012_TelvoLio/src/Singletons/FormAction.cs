@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class FormAction
+    {
+        public static void Invoke(System.Windows.Forms.Form a0) { a0.Validate(); }
+    }
+}

@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class Holder114
+    {
+        public static System.Drawing.Color Invoke() { return System.Drawing.SystemColors.Window; }
+    }
+}

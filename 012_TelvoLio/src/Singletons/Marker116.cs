@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class Marker116
+    {
+        public static System.Drawing.Graphics Invoke(System.Drawing.Printing.PrintPageEventArgs a0) { return a0.Graphics; }
+    }
+}

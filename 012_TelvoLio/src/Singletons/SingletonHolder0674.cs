@@ -1,0 +1,9 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder0674
+    {
+        public static bool Call() { return TelvoLio.Global._UseDROS; }
+        public static bool Invoke() { return TelvoLio.Global._UseDROS; }
+    }
+}
