@@ -1,9 +1,12 @@
 using System;
 using System.ComponentModel;
+using System.Data;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
+using TelvoLio.QBMappings;
 using TelvoLio.QBOptions;
 using Xunit;
 
@@ -47,6 +50,45 @@ namespace TelvoLio.Tests
                 host.Kill();
                 host.WaitForExit();
                 File.Delete(data);
+            }
+        }
+
+        // The mapping window's item tab (the ribbon's QuickBooks Mappings): every SKU with the QuickBooks item it is
+        // linked to, as DBConnect.InsertQBItemxRef stores the link when an item is mapped.
+        [Fact]
+        public void MappingWindowListsEachSkuWithItsQuickBooksItem()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    var insert = new SqlCommand("INSERT INTO SkuItems (sku, manufacturer, model, caliberGauge, modelDesc) VALUES (@s, @m, @o, @c, @d)", con);
+                    foreach (var sku in new[] { new[] { "G17", "Glock", "17", "9mm", "Pistol" }, new[] { "M1911", "Colt", "1911", ".45 ACP", "Pistol" } })
+                    {
+                        insert.Parameters.Clear();
+                        insert.Parameters.AddWithValue("@s", sku[0]);
+                        insert.Parameters.AddWithValue("@m", sku[1]);
+                        insert.Parameters.AddWithValue("@o", sku[2]);
+                        insert.Parameters.AddWithValue("@c", sku[3]);
+                        insert.Parameters.AddWithValue("@d", sku[4]);
+                        insert.ExecuteNonQuery();
+                    }
+                }
+                db.InsertQBItemxRef("G17", "42", "Glock 17 Pistol");
+
+                var window = (ManageQBMappings)FormatterServices.GetUninitializedObject(typeof(ManageQBMappings));
+                GC.SuppressFinalize(window);
+                string query = (string)typeof(ManageQBMappings).GetMethod("GetItemMappingQry", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, null);
+                DataTable items = db.Select(query, 0, 0, "", "", "", false);
+
+                Assert.Equal(2, items.Rows.Count);
+                DataRow mapped = items.Select("Sku = 'G17'")[0];
+                Assert.Equal("Glock 17 Pistol", Convert.ToString(mapped["QBItem"]));
+                Assert.Equal("42", Convert.ToString(mapped["QBItemId"]));
+                Assert.Equal("9mm", Convert.ToString(mapped["CaliberGauge"]));
+                Assert.True(items.Select("Sku = 'M1911'")[0].IsNull("QBItem"));
             }
         }
     }

@@ -1755,6 +1755,20 @@ CREATE TABLE dbo.[remote_backup_MAC] (
 GO
 
 -- for DataAccess.SaveResponsiblePerson (the Form 4 responsible persons, Responsible_Person_Model)
+-- The gunsmith return log the Gunsmith Returns window (012 Tools/GunsmithReturnRecords) lists, edits
+-- (DBConnect.SqlUpdateDataTable on RETURNLOG) and reopens (SENT = 'N' by RV_SERNUM).
+CREATE TABLE dbo.[RETURNLOG] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [RV_SERNUM] int NULL,
+    [RV_DATE] nvarchar(50) NULL,
+    [RV_ITEM] nvarchar(255) NULL,
+    [RV_SERIAL] nvarchar(255) NULL,
+    [REASON_FF] nvarchar(255) NULL,
+    [DATESENT] nvarchar(50) NULL,
+    [SENT] nvarchar(1) NULL
+);
+GO
+
 CREATE TABLE dbo.[Responsible_Person] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [F4473id] int NULL,

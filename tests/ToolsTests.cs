@@ -1,0 +1,53 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Runtime.Serialization;
+using DevComponents.DotNetBar.Controls;
+using TelvoLio.Tools;
+using Xunit;
+
+namespace TelvoLio.Tests
+{
+    // Jobs of the shared tool windows of 012 through the program's own classes, against the SQL Server stand-in.
+    public class ToolsTests
+    {
+        static object Run(object target, string method)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        // The Gunsmith Returns window lists the return log (RETURNLOG) and writes an edited reason back on Save.
+        [Fact]
+        public void GunsmithReturnsListsTheLogAndSavesAnEditedReason()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO RETURNLOG (RV_SERNUM, RV_DATE, RV_ITEM, RV_SERIAL, REASON_FF, DATESENT, SENT) VALUES " +
+                        "(101, '2026-01-05', 'Barrel', 'AB123', 'Worn', '2026-01-06', 'Y'), (102, '2026-01-07', 'Slide', 'CD456', '', '', 'N')", con).ExecuteNonQuery();
+                }
+
+                var window = (GunsmithReturnRecords)FormatterServices.GetUninitializedObject(typeof(GunsmithReturnRecords));
+                GC.SuppressFinalize(window);
+                typeof(GunsmithReturnRecords).GetField("conn", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, new DBConnect("FaunDB3"));
+                var grid = new DataGridViewX();
+                typeof(GunsmithReturnRecords).GetField("dataGridViewX1", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, grid);
+
+                Run(window, "GunsmithReturnRecords_Load");
+                var log = (DataTable)grid.DataSource;
+                Assert.Equal(new[] { "AB123", "CD456" }, new[] { log.Rows[0]["RV_SERIAL"], log.Rows[1]["RV_SERIAL"] });
+
+                log.Rows[1]["REASON_FF"] = "Cracked";
+                Run(window, "buttonX1_Click");
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    Assert.Equal("Cracked", new SqlCommand("SELECT REASON_FF FROM RETURNLOG WHERE RV_SERNUM = 102", con).ExecuteScalar());
+                }
+            }
+        }
+    }
+}
