@@ -325,6 +325,17 @@ CREATE TABLE dbo.[eighteeng_acquire_types] (
 );
 GO
 
+-- The DYMO label templates the label window (012 DYMO/AddLabel) uploads: AlertService.addLabel.
+CREATE TABLE dbo.[DymoLabels] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [LabelName] nvarchar(255) NULL,
+    [FileName] nvarchar(255) NULL,
+    [LabelFile] varbinary(max) NULL,
+    [PrinterType] nvarchar(255) NULL,
+    [FileHash] nvarchar(255) NULL
+);
+GO
+
 CREATE TABLE dbo.[ellatra-business-store-management-product-v1-016.Customer_TBL] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [ReallifeName] nvarchar(255) NULL

@@ -13,7 +13,7 @@ namespace TelvoLio
     /// takes), saves edited tables back, and exports a result table to an Excel 2007 workbook.
     /// Written from its callers (AddLabel, LEOSearchForm, Diagnostics, ComboBoxBase).
     /// </summary>
-    public class AlertService
+    public partial class AlertService
     {
         private readonly string connectionString;
 

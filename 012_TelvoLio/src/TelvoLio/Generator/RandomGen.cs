@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using TelvoLio.Remotable;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder020
+    {
+        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Controls.TextBoxBase a0, int a1, int a2) { a0.Select(a1, a2); }
+    }
+}

@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder0692
+    {
+        public static bool c8cd5423c65935eecadbc313423cb9d11(string a0, string a1) { return string.Equals(a0, a1); }
+    }
+}

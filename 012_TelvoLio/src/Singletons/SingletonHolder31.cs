@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder31
+    {
+        public static void c65b74b6c807321bdb9bcf4bd96232f9a(System.Data.DataTable a0, string a1) { a0.TableName = a1; }
+    }
+}
