@@ -373,7 +373,7 @@ namespace TelvoLio.QBAcquire
 				else
 				{
 					genBill = (Singletons.IntConstants.GetIndex(43052) != 0);
-					LoadSuggestions();
+					loadClass();
 				}
 				// Returns early, so a supplier that is already linked never opens the add dialog.
 				return;
@@ -381,7 +381,7 @@ namespace TelvoLio.QBAcquire
 			if (VendorHasPayLoad())
 			{
 				genBill = (Singletons.IntConstants.GetIndex(43056) != 0);
-				LoadSuggestions();
+				loadClass();
 				return;
 			}
 			// The dialog gets the caller's table, the record id, the supplier list and the padded
@@ -406,7 +406,7 @@ namespace TelvoLio.QBAcquire
 					else
 					{
 						genBill = (Singletons.IntConstants.GetIndex(43064) != 0);
-						LoadSuggestions();
+						loadClass();
 					}
 				}
 			}

@@ -10,5 +10,6 @@ namespace Singletons
         public static System.Data.DataRow GetItem(System.Data.DataRowCollection a0, int a1) { return a0[a1]; }
         public static System.Data.DataRow GetRow(System.Data.DataRowCollection a0, int a1) { return a0[a1]; }
         public static System.Data.DataRow Row(System.Data.DataRowCollection a0, int a1) { return a0[a1]; }
+        public static System.Data.DataRow Invoke(System.Data.DataRowCollection a0, int a1) { return a0[a1]; }
     }
 }

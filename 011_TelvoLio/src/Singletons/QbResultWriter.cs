@@ -38,6 +38,12 @@ namespace Singletons
             worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
         }
 
+        /// <summary>The named QuickBooks lists (vendors, items) are refreshed by the same worker as StartCleanup.</summary>
+        public void RecacheLists(string[] lists)
+        {
+            StartCleanup(lists);
+        }
+
         public void StartCleanup(string[] theCustomerRefWhiteList)
         {
             // Must not be null, since the worker enumerates it. RunWorkerAsync throws
