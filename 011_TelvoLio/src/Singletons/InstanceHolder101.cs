@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class InstanceHolder101
+    {
+        public static string Get(TelvoLio.Models.F4473 a0) { return a0.MiddleName; }
+    }
+}
