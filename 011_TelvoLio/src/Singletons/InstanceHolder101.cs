@@ -4,5 +4,6 @@ namespace Singletons
     internal static partial class InstanceHolder101
     {
         public static string Get(TelvoLio.Models.F4473 a0) { return a0.MiddleName; }
+        public static string Read(TelvoLio.Models.F4473 a0) { return a0.MiddleName; }
     }
 }

@@ -3,6 +3,7 @@ namespace Singletons
 {
     internal static partial class SingletonHolder049
     {
-        public static string Get(TelvoLio.Models.F4473 a0) { return a0.LastName; }
+        public static string Get(TelvoLio.Models.F4473 a0) { return a0.FirstName; }
+        public static string Read(TelvoLio.Models.F4473 a0) { return a0.FirstName; }
     }
 }

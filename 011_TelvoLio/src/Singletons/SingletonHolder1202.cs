@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SingletonHolder1202
+    {
+        public static void SetUserId(int a0) { TelvoLio.Global._user_id = a0; }
+    }
+}
