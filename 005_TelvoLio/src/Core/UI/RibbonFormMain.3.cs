@@ -30,7 +30,7 @@ namespace TelvoLio.Core.UI
                 FooterText = StringResources.GetString(314310),
                 DialogButtons = disableLicenseDialog,
                 DialogColor = (eTaskDialogBackgroundColor) Enum.Parse(typeof(eTaskDialogBackgroundColor), "Red"),
-                FooterImage = Properties.Resources.LicenseFooter,
+                FooterImage = TelvoLio.Properties.Resources.LicenseFooter,
                 Text = @"<b>Access to FFL Tools is Restricted and we are unable to read your license.</b>"
                        +
                        "\r\nPlease contact technical support if this problem persists. " +

@@ -63,7 +63,7 @@ namespace TelvoLio.Core.UI
             else
             {    /* a message box to tell user that 4473 is not available */
                 // The dialog result is not used. The box only informs the user.
-                DialogResult d = MessageBox.Show(Properties.Resources.MSG_4473_NOT_AVAILABLE);
+                DialogResult d = MessageBox.Show(TelvoLio.Properties.Resources.MSG_4473_NOT_AVAILABLE);
             }
         }
 
@@ -102,7 +102,7 @@ namespace TelvoLio.Core.UI
             else
             {    
                 /* a message box to tell user that 4473 is not available */
-                DialogResult d = MessageBox.Show(Properties.Resources.MSG_4473_NOT_AVAILABLE);
+                DialogResult d = MessageBox.Show(TelvoLio.Properties.Resources.MSG_4473_NOT_AVAILABLE);
             }
         }
 
@@ -136,7 +136,7 @@ namespace TelvoLio.Core.UI
             }
             else
             {    /* a message box to tell user that 4473 is not available */
-                DialogResult d = MessageBox.Show(Properties.Resources.MSG_4473_NOT_AVAILABLE);
+                DialogResult d = MessageBox.Show(TelvoLio.Properties.Resources.MSG_4473_NOT_AVAILABLE);
             }
         }
         /// <summary>
@@ -170,7 +170,7 @@ namespace TelvoLio.Core.UI
             }
             else
             {    /* a message box to tell user that 4473 is not available */
-                DialogResult d = MessageBox.Show(Properties.Resources.MSG_4473_NOT_AVAILABLE);
+                DialogResult d = MessageBox.Show(TelvoLio.Properties.Resources.MSG_4473_NOT_AVAILABLE);
             }
         }
         /// <summary>
@@ -202,7 +202,7 @@ namespace TelvoLio.Core.UI
             }
             else
             {    /* a message box to tell user that 4473 is not available */
-                DialogResult d = MessageBox.Show(Properties.Resources.MSG_4473_NOT_AVAILABLE);
+                DialogResult d = MessageBox.Show(TelvoLio.Properties.Resources.MSG_4473_NOT_AVAILABLE);
             }
         }
         /// <summary>
@@ -234,7 +234,7 @@ namespace TelvoLio.Core.UI
             }
             else
             {    /* a message box to tell user that 4473 is not available */
-                DialogResult d = MessageBox.Show(Properties.Resources.MSG_4473_NOT_AVAILABLE);
+                DialogResult d = MessageBox.Show(TelvoLio.Properties.Resources.MSG_4473_NOT_AVAILABLE);
             }
         }
         /// <summary>
@@ -267,7 +267,7 @@ namespace TelvoLio.Core.UI
             }
             else
             {    /* a message box to tell user that 4473 is not available */
-                DialogResult d = MessageBox.Show(Properties.Resources.MSG_4473_NOT_AVAILABLE);
+                DialogResult d = MessageBox.Show(TelvoLio.Properties.Resources.MSG_4473_NOT_AVAILABLE);
             }
         }
     }
