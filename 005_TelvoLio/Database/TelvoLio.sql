@@ -43,10 +43,29 @@ CREATE TABLE dbo.[Acquire_type] (
 );
 GO
 
+-- The manufacturer's acquisitions (003 AcquireManUC: DB.acquisitions_master; its firearms go to [Acquisitions]).
+CREATE TABLE dbo.[acquisitions_master] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ffl] nvarchar(255) NULL,
+    [description] nvarchar(255) NULL,
+    [exempt] nvarchar(255) NULL,
+    [created] datetime NULL
+);
+GO
+
 CREATE TABLE dbo.[Acquisitions] (
     [manufacturer] nvarchar(255) NULL,
     [model] nvarchar(255) NULL,
-    [modelPin] nvarchar(255) NULL
+    [modelPin] nvarchar(255) NULL,
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [acquisition_master_id] int NULL,
+    [manufacturer_id] int NULL,
+    [caliber] nvarchar(255) NULL,
+    [serial] nvarchar(255) NULL,
+    [mfg] nvarchar(255) NULL,
+    [cost] nvarchar(255) NULL,
+    [notes] nvarchar(max) NULL,
+    [gun_condition] nvarchar(255) NULL
 );
 GO
 
@@ -2305,6 +2324,28 @@ BEGIN
     -- 1 when the firearm was acquired on or before the disposition date, else 0.
     SELECT CASE WHEN [acquiredate] <= @disposeDate THEN 1 ELSE 0 END AS [Result]
     FROM dbo.[firearms] WHERE [id] = @id;
+END
+GO
+
+-- The bound book, every transaction (004 ReportEllavan, "ALL"): one line a firearm in the book, in the order
+-- acquired, with its acquisition and disposition. The report's DBConnect sends its five values.
+CREATE PROCEDURE dbo.[getEllavanAllTransactions]
+    @para_int_1 int = 0,
+    @para_int_2 int = 0,
+    @para_string_1 nvarchar(255) = '',
+    @para_string_2 nvarchar(255) = '',
+    @para_string_3 nvarchar(255) = ''
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT [id] AS [Id], [Manufacturer] AS [manufacturer], [importer], [model], [serialnumber], [firearmtype], [calibergauge],
+        [coo] AS [CountryOfOrigin], [sku] AS [Sku], [description],
+        [acquiredate], [acquirename], [acquirestreet1], [acquirestreet2], [acquirecity], [acquirestate], [acquirezip], [acquireffl], [acquiretype],
+        [dispositiondate], [dispositionname], [dispositionstreet1], [dispositionstreet2], [dispositioncity], [dispositionstate], [dispositionzip],
+        [dispositionnumber], [dispositionffl], [dispositiontype], [multiple], [parent_id], [tempid], [voided], [dros] AS [DealerRecordOfSale]
+    FROM dbo.[firearms]
+    WHERE ISNULL([deleted], 0) = 0
+    ORDER BY [acquiredate], [id];
 END
 GO
 

@@ -22,5 +22,11 @@ namespace TelvoLio
         {
             return db.Select(sql, para_int_1, para_int_2, "", "", "", false);
         }
+
+        /// <summary>The table of firearms sold the acquisition window keeps its results in.</summary>
+        public const string tableHardwareSold = "HardwareSold";
+
+        /// <summary>The order of that table's rows.</summary>
+        public const string sortHardwareSold = "AcquireDate";
     }
 }

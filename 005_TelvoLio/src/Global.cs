@@ -321,6 +321,18 @@ namespace TelvoLio
     }
 
     /// <summary>
+    /// The store's own licence number (FFLNumber of the store's row), which the manufacturer's acquisition
+    /// window records its acquisitions under. It needs _StoreInfoDT to hold at least one row.
+    /// </summary>
+    public static string ExpressFFL
+    {
+      get
+      {
+        return System.Convert.ToString(_StoreInfoDTValue.Rows[0]["FFLNumber"]);
+      }
+    }
+
+    /// <summary>
     /// Starts with four state codes; callers can replace or extend the list at runtime.
     /// </summary>
     public static List<string> _BorderStates { get; set; } = new List<string>(new string[] { "AL", "AR", "AZ", "CA" });

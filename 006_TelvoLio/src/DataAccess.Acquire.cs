@@ -178,6 +178,55 @@ namespace TelvoLio
             }
         }
 
+        /// <summary>
+        /// The rows of a table with this id (@para_int_1); id 0 gives the table's columns with no rows. The
+        /// table is named after the database table, so SqlUpdateDataTable writes it back there.
+        /// </summary>
+        public static DataTable GetSchema(DataAccess data, string tableName, int para_int_1, int para_int_2, string para_string_1, string para_string_2, string para_string_3, bool purgeEmpty)
+        {
+            DataTable table = data.Select("SELECT * FROM [" + tableName + "] WHERE id = @para_int_1", para_int_1, para_int_2, para_string_1, para_string_2, para_string_3, purgeEmpty);
+            table.TableName = tableName;
+            return table;
+        }
+
+        /// <summary>Clears the row errors of a table before it is written.</summary>
+        public static void Reset(DataTable table)
+        {
+            foreach (DataRow row in table.Rows)
+                row.ClearErrors();
+        }
+
+        /// <summary>Attaches the procedure that runs after the table is written (see AttemptExecute).</summary>
+        public static void SetDatablockValue(DataTable table, string procedure)
+        {
+            table.ExtendedProperties["procedure"] = procedure;
+        }
+
+        /// <summary>Writes the table back (DBConnect.SqlUpdateDataTable), then runs its attached procedure; true when both succeed.</summary>
+        public static bool AttemptExecute(DBConnect connection, DataTable table, bool manufacturing)
+        {
+            if (!connection.SqlUpdateDataTable(table, manufacturing))
+                return false;
+            string procedure = table.ExtendedProperties["procedure"] as string;
+            return string.IsNullOrEmpty(procedure) || connection.Execute("EXEC [" + procedure + "]");
+        }
+
+        /// <summary>Starts a new acquisition of the manufacturer: a row of acquisitions_master (licence, description, exempt flag).</summary>
+        public static void AddAcquisitionMaster(DataAccess data, string ffl, string description, string exempt)
+        {
+            using (IDbConnection cnn = data.OpenConnection())
+            {
+                cnn.Execute("INSERT INTO acquisitions_master (ffl, description, exempt, created) VALUES (@ffl, @description, @exempt, GETDATE())",
+                    new { ffl, description, exempt });
+            }
+        }
+
+        /// <summary>True when the program keeps its data in the web database (the WebDb setting).</summary>
+        public bool getWebDbFlag()
+        {
+            return GetSettingBool("WebDb");
+        }
+
         /// <summary>A stored setting (table settings) by name; empty when none is stored.</summary>
         public string this[string name]
         {

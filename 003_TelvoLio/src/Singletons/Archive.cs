@@ -5,5 +5,6 @@ namespace Singletons
     {
         public static string Call(ref System.DateTime date, string format) => date.ToString(format);
         public static string Invoke(ref System.DateTime date, string format) => date.ToString(format);
+        public static string Run(ref System.DateTime date, string format) => date.ToString(format);
     }
 }

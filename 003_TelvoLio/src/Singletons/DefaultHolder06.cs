@@ -4,5 +4,6 @@ namespace Singletons
     internal static partial class DefaultHolder06
     {
         public static bool Call(string path) => System.IO.Directory.Exists(path);
+        public static bool Run(string path) => System.IO.Directory.Exists(path);
     }
 }

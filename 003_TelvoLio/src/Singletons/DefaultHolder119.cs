@@ -5,5 +5,6 @@ namespace Singletons
     {
         public static string Call(string a, string b, string c) => string.Concat(a, b, c);
         public static string Invoke(string a, string b, string c) => string.Concat(a, b, c);
+        public static string Run(string a, string b, string c) => string.Concat(a, b, c);
     }
 }

@@ -8,5 +8,6 @@ namespace Singletons
         public static bool Apply(string text) => string.IsNullOrEmpty(text);
         public static bool Evaluate(string text) => string.IsNullOrEmpty(text);
         public static bool InvokeStatic(string text) => string.IsNullOrEmpty(text);
+        public static bool Run(string text) => string.IsNullOrEmpty(text);
     }
 }

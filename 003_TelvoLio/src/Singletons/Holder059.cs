@@ -6,5 +6,6 @@ namespace Singletons
         public static string Call(string a, string b) => string.Concat(a, b);
         public static string Invoke(string a, string b) => string.Concat(a, b);
         public static string Evaluate(string a, string b) => string.Concat(a, b);
+        public static string Run(string a, string b) => string.Concat(a, b);
     }
 }

@@ -6,5 +6,6 @@ namespace Singletons
         public static System.AppDomain InvokeStatic() => System.AppDomain.CurrentDomain;
         public static System.AppDomain Call() => System.AppDomain.CurrentDomain;
         public static System.AppDomain Invoke() => System.AppDomain.CurrentDomain;
+        public static System.AppDomain Run() => System.AppDomain.CurrentDomain;
     }
 }

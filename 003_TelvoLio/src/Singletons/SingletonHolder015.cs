@@ -7,5 +7,6 @@ namespace Singletons
         public static System.DateTime Call() => System.DateTime.Today;
         public static System.DateTime Invoke() => System.DateTime.Today;
         public static System.DateTime Evaluate() => System.DateTime.Today;
+        public static System.DateTime Run() => System.DateTime.Today;
     }
 }

@@ -7,5 +7,6 @@ namespace Singletons
         public static bool Apply(string a, string b) => a == b;
         public static bool Call(string a, string b) => a == b;
         public static bool Invoke(string a, string b) => a == b;
+        public static bool Run(string a, string b) => a == b;
     }
 }

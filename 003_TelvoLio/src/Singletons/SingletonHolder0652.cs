@@ -5,5 +5,6 @@ namespace Singletons
     {
         public static string Call(System.Environment.SpecialFolder folder) => System.Environment.GetFolderPath(folder);
         public static string Invoke(System.Environment.SpecialFolder folder) => System.Environment.GetFolderPath(folder);
+        public static string Run(System.Environment.SpecialFolder folder) => System.Environment.GetFolderPath(folder);
     }
 }

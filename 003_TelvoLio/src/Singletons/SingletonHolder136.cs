@@ -4,5 +4,6 @@ namespace Singletons
     internal static partial class SingletonHolder136
     {
         public static string Invoke(string text) => text.ToUpper();
+        public static string Call(string text) => text.ToUpper();
     }
 }

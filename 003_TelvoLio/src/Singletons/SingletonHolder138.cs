@@ -5,5 +5,6 @@ namespace Singletons
     {
         public static string Call(ref int value) => value.ToString();
         public static string Invoke(ref int value) => value.ToString();
+        public static string Run(ref int value) => value.ToString();
     }
 }

@@ -39,7 +39,7 @@ namespace TelvoLio.Acquire
             {
                 return;
             }
-            ExportAcquireReport(acquireReporter.BuildReport(dateAcquire.Value, acquireTable2, ComposedLabel));
+            ExportAcquireReport(acquireReporter.ExportTableToPdf(dateAcquire.Value, acquireTable2, ComposedLabel));
         }
 
         private void ExportAcquireReport(string reportText)

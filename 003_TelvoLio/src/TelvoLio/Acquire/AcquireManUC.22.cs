@@ -111,7 +111,7 @@ namespace TelvoLio.Acquire
                 {
                     flatFee = 5000;
                 }
-                QBBill qb = new QBBill(userCountry, sourceTable, descriptionTextBox.Text, flatFee);
+                QBBill qb = new QBBill((DataTable)firearmCombo2.DataSource, sourceTable, descriptionTextBox.Text, flatFee);
                 try
                 {
                     DialogResult dr = qb.ShowDialog();

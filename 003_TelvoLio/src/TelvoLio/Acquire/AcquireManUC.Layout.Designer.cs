@@ -14,6 +14,10 @@ namespace TelvoLio.Acquire
         /// Creates the window's controls (the fields the class declares), lays them out plainly and wires
         /// the handlers whose control the class names.
         /// </summary>
+        private System.Windows.Forms.NumericUpDown numericFirearms;
+        private System.Windows.Forms.CheckBox chkInactiveJobs;
+        private System.Windows.Forms.DataGridView dgvJobs;
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -144,6 +148,9 @@ namespace TelvoLio.Acquire
             this.barcodeTextBox = new TelvoLio.Controls.TextBoxBase();
             this.checkBoxConfirm = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.buttonViewBills = new DevComponents.DotNetBar.ButtonX();
+            this.numericFirearms = new System.Windows.Forms.NumericUpDown();
+            this.chkInactiveJobs = new System.Windows.Forms.CheckBox();
+            this.dgvJobs = new System.Windows.Forms.DataGridView();
             this.exemptSwitch = new DevComponents.DotNetBar.Controls.SwitchButton();
             this.exemptLabel = new DevComponents.DotNetBar.LabelX();
             this.firearmCombo = new ComboBoxFirearms();
@@ -414,6 +421,20 @@ namespace TelvoLio.Acquire
             this.cancelButton.Size = new System.Drawing.Size(210, 23);
             this.cancelButton.TabIndex = 44;
             this.cancelButton.Text = "";
+            // chkInactiveJobs
+            this.chkInactiveJobs.Name = "chkInactiveJobs";
+            this.chkInactiveJobs.Text = "Inactive jobs";
+            this.chkInactiveJobs.Location = new System.Drawing.Point(520, 340);
+            this.chkInactiveJobs.Size = new System.Drawing.Size(110, 23);
+            // dgvJobs
+            this.dgvJobs.Name = "dgvJobs";
+            this.dgvJobs.Location = new System.Drawing.Point(640, 340);
+            this.dgvJobs.Size = new System.Drawing.Size(240, 60);
+            this.dgvJobs.ReadOnly = true;
+            // numericFirearms
+            this.numericFirearms.Name = "numericFirearms";
+            this.numericFirearms.Location = new System.Drawing.Point(450, 340);
+            this.numericFirearms.Size = new System.Drawing.Size(60, 23);
             // buttonGenerateBill
             this.buttonGenerateBill.Name = "buttonGenerateBill";
             this.buttonGenerateBill.Location = new System.Drawing.Point(230, 340);
@@ -832,6 +853,9 @@ namespace TelvoLio.Acquire
             // AcquireManUC
             this.Size = new System.Drawing.Size(900, 1430);
             this.AutoScroll = true;
+            this.Controls.Add(this.numericFirearms);
+            this.Controls.Add(this.chkInactiveJobs);
+            this.Controls.Add(this.dgvJobs);
             this.Controls.Add(this.detailPanel);
             this.Controls.Add(this.manualPanel);
             this.Controls.Add(this.contentPanel);

@@ -33,7 +33,7 @@ namespace TelvoLio.Acquire
             {
                 return;
             }
-            this.GenerateReport(this.acquisitionRecord.ExportReport(this.dateAcquire.Value, this.acquireTable, this.FilterExpression));
+            this.GenerateReport(this.acquisitionRecord.ExportTableToPdf(this.dateAcquire.Value, this.acquireTable, this.FilterExpression));
         }
 
         private void GenerateReport(string reportPath)

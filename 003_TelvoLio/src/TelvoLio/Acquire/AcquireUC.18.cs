@@ -19,7 +19,7 @@ namespace TelvoLio.Acquire
         private void CreateBill()
         {
             int receiptNbr = 0;
-            if (firearmCombo.ComboType == ComboType.Vendor)
+            if (firearmCombo.ComboType == ComboTypeFirearmsEnum.Vendor)
             {
                 DataRow row;
                 // A failed row lookup (bad cast, null source or index -1 when nothing is selected)
@@ -43,7 +43,7 @@ namespace TelvoLio.Acquire
                     return;
                 }
 
-                QBBill qBBill = new QBBill(this.FindForm(), sourceTable, amountTextBox.Text, receiptNbr);
+                QBBill qBBill = new QBBill((DataTable)firearmCombo.DataSource, sourceTable, amountTextBox.Text, receiptNbr);
                 try
                 {
                     var diaR = qBBill.ShowDialog();

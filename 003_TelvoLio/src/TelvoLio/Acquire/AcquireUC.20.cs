@@ -12,8 +12,8 @@ namespace TelvoLio.Acquire {
         /// table is still passed to UpdateAcquisition.
         /// </summary>
         private void LoadFirearms() {
-            DataTable dt = TelvoLio.Utility.GetAcquisitionByID(dataAccess, ResourceStrings.Get(39924), acquireId, EmbeddedBlob.ReadInt32(22200), "", "", "", EmbeddedBlob.ReadInt32(22204) != 0);
-            DataTable dt_new = TelvoLio.Utility.GetAcquisitionByID(dataAccess, ResourceStrings.Get(40033), EmbeddedBlob.ReadInt32(22208), EmbeddedBlob.ReadInt32(22212), "", "", "", EmbeddedBlob.ReadInt32(22216) != 0);
+            DataTable dt = SingletonHolder1342.Invoke(dataAccess, ResourceStrings.Get(39924), acquireId, EmbeddedBlob.ReadInt32(22200), "", "", "", EmbeddedBlob.ReadInt32(22204) != 0);
+            DataTable dt_new = SingletonHolder1342.Invoke(dataAccess, ResourceStrings.Get(40033), EmbeddedBlob.ReadInt32(22208), EmbeddedBlob.ReadInt32(22212), "", "", "", EmbeddedBlob.ReadInt32(22216) != 0);
 
             foreach (DataRow row_org in dt.Rows) {
                 DataRow row = dt_new.NewRow();
@@ -39,17 +39,17 @@ namespace TelvoLio.Acquire {
             // handed to UpdateAcquisition.
             dt_new.AcceptChanges();
             dt_new.TableName = ResourceStrings.Get(40221);
-            bool rs = TelvoLio.Utility.UpdateAcquisition(dbConnection, dt_new, EmbeddedBlob.ReadInt32(22220) != 0);
+            bool rs = SingletonHolder0362.Invoke(dbConnection, dt_new, EmbeddedBlob.ReadInt32(22220) != 0);
         }
 
         void OnSwitchChanged(object sender, EventArgs e) {
             // The return stops the fall-through write below from replacing the value just stored.
             if (switchFilter.Value) {
-                TelvoLio.Utility.PutConfig(dataAccess, Keys.AcquireCurFirearm, ResourceStrings.Get(32589), ResourceStrings.Get(32612));
+                SingletonHolder0032.Invoke(dataAccess, DefaultHolder19.Call(), ResourceStrings.Get(32589), ResourceStrings.Get(32612));
                 return;
             }
 
-            TelvoLio.Utility.PutConfig(dataAccess, Keys.AcquireCurFirearm, ResourceStrings.Get(32589), ResourceStrings.Get(40260));
+            SingletonHolder0032.Invoke(dataAccess, DefaultHolder19.Call(), ResourceStrings.Get(32589), ResourceStrings.Get(40260));
         }
 
         void HandleAddFirearmClick(object sender, EventArgs e) {

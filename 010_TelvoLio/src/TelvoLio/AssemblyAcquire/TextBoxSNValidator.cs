@@ -17,7 +17,7 @@ namespace TelvoLio.AssemblyAcquire
     /// <summary>
     /// Summary description for TextBoxSNValidator.
     /// </summary>
-    public class TextBoxSNValidator : TextBoxBase
+    public partial class TextBoxSNValidator : TextBoxBase
     {
         private DataTable _dtValid;
         private long _intMaxCountSN;

@@ -40,6 +40,7 @@ namespace TelvoLio.Properties
         internal static global::System.Drawing.Bitmap CardTypeUnknownImage => (global::System.Drawing.Bitmap)Get("CardTypeUnknownImage");
         internal static global::System.Drawing.Bitmap CheckAll => (global::System.Drawing.Bitmap)Get("CheckAll");
         internal static string DefinedMaterial => (string)Get("DefinedMaterial");
+        internal static string FirearmValidate => (string)Get("FirearmValidate");
         internal static global::System.IO.UnmanagedMemoryStream ErrorSound => (global::System.IO.UnmanagedMemoryStream)Get("ErrorSound");
         internal static global::System.IO.UnmanagedMemoryStream ItemFound => (global::System.IO.UnmanagedMemoryStream)Get("ItemFound");
         internal static global::System.IO.UnmanagedMemoryStream ItemNotFound => (global::System.IO.UnmanagedMemoryStream)Get("ItemNotFound");
