@@ -24,6 +24,14 @@ namespace TelvoLio
         }
 
         /// <summary>
+        /// The whole number a cell holds as text, 0 when it holds none (DBNull included).
+        /// </summary>
+        public static int ToInt(object value)
+        {
+            return ToInt(System.Convert.ToString(value));
+        }
+
+        /// <summary>
         /// True for "true", "yes" or a number other than 0 (case and surrounding spaces ignored).
         /// </summary>
         public static bool ToBool(this string value)
