@@ -5,7 +5,7 @@ namespace TelvoLio.AssemblyAcquire
     /// <summary>
     /// What the acquisition windows (003 AcquireUC, AcquireManUC) read from the serial number box.
     /// </summary>
-    public partial class TextBoxSNValidator
+    public partial class TextBoxSNValidator : TelvoLio.Controls.TextBoxBase
     {
         /// <summary>
         /// The book's firearms (table firearms) with the serial number in the box: Make, Model, Type, Gauge,
