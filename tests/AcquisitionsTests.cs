@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -7,7 +8,8 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // The acquisitions part (003_TelvoLio): the sequential serial number window.
+    // The acquisitions part (003_TelvoLio): the sequential serial number window, the acquire windows' save into the
+    // book and the firearm lists of their combos.
     public class AcquisitionsTests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -46,6 +48,79 @@ namespace TelvoLio.Tests
                     Assert.Equal("2", ((Control)window.GetType().GetField("countBox", Private).GetValue(window)).Text);
                     // The entry boxes are emptied for the next run.
                     Assert.Equal("", ((Control)window.GetType().GetField("textBoxStart", Private).GetValue(window)).Text);
+                }
+            }
+        }
+
+        // A helper call of the acquire windows (internal to the program), by name.
+        static object Helper(string name, params object[] args)
+        {
+            var type = System.Type.GetType("Singletons." + name + ", TelvoLio", true);
+            return type.GetMethod("Invoke", args.Select(a => a.GetType()).ToArray()).Invoke(null, args);
+        }
+
+        [Fact]
+        public void AnAcquisitionSavedAsTheAcquireWindowSavesItShowsInTheBoundBook()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                var data = new DataAccess();
+                const int acquireId = 4711;
+                // AddFirearmClick: the acquisition's firearm table, a new row with the entered firearm and the
+                // acquisition's record, written back through the window's connection.
+                var firearms = (DataTable)Helper("SingletonHolder1342", data, "SELECT * FROM firearms WHERE tempid = @para_int_1", acquireId, 0, "", "", "", false);
+                Helper("InstanceHolder44", firearms, "firearms");
+                DataRow row = firearms.NewRow();
+                row["Manufacturer"] = "COLT";
+                row["model"] = "1911";
+                row["serialnumber"] = "CX1234";
+                row["firearmtype"] = "Pistol";
+                row["calibergauge"] = ".45";
+                row["tempid"] = acquireId;
+                row["acquiredate"] = new DateTime(2024, 3, 1);
+                row["acquirename"] = "Acme Arms";
+                firearms.Rows.Add(row);
+                Assert.True((bool)Helper("SingletonHolder0362", db, firearms, false));
+
+                // UpdateAcquireDate: the acquisition's record with a new date, saved under the acquisition's id.
+                var record = firearms.Clone();
+                record.Rows.Add(record.NewRow());
+                record.Rows[0]["acquiredate"] = new DateTime(2024, 3, 4);
+                record.Rows[0]["acquirename"] = "Acme Arms";
+                record.Rows[0]["acquireffl"] = "3-36-012-01-2F-12345";
+                Helper("SingletonHolder029", data, record, acquireId);
+
+                // The bound book (ReportEllavan, all transactions) reads it back.
+                DataTable book = TelvoLio.Standard.AdoUtility.GetReportDataTable(new DBConnect("EllavanReports"), "getEllavanAllTransactions", 0, 5, "", "", "", false);
+                DataRow line = Assert.Single(book.Rows.Cast<DataRow>());
+                Assert.Equal("COLT", line["manufacturer"]);
+                Assert.Equal("CX1234", line["serialnumber"]);
+                Assert.Equal(new DateTime(2024, 3, 4), line["acquiredate"]);
+                Assert.Equal("3-36-012-01-2F-12345", line["acquireffl"]);
+            }
+        }
+
+        [Fact]
+        public void AFirearmComboListsEachValueOfItsColumnOnceAndTheInStockFirearms()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO firearms (Manufacturer, model) VALUES ('RUGER', '10/22'), ('COLT', '1911'), ('RUGER', 'LCP')", con).ExecuteNonQuery();
+                    new SqlCommand("UPDATE firearms SET dispositiondate = '2024-05-01' WHERE model = 'LCP'", con).ExecuteNonQuery();
+                }
+                using (var combo = new TelvoLio.Acquire.ComboBoxFirearms { ComboType = TelvoLio.Acquire.ComboTypeFirearmsEnum.Manufacturer })
+                {
+                    combo.LoadFirearms();
+                    Assert.Equal(new[] { "RUGER", "COLT" }, combo.ComboDataDT.Rows.Cast<DataRow>().Select(r => (string)r["Manufacturer"]));
+
+                    combo.ComboType = TelvoLio.Acquire.ComboTypeFirearmsEnum.OnlyAvailableByManufacturer;
+                    combo.LoadFirearms();
+                    Assert.Equal(new[] { "COLT", "RUGER" }, combo.ComboDataDT.Rows.Cast<DataRow>().Select(r => (string)r["Manufacturer"]));
+                    Assert.Equal("10/22", combo.ComboDataDT.Rows[1]["Model"]);
                 }
             }
         }

@@ -150,8 +150,8 @@ namespace TelvoLio
 
         /// <summary>
         /// Saves the acquisition's own record (row 0 of its table: date, seller, licence ...) onto the book's
-        /// firearms of this acquisition (those under its id): each of the record's columns that the book has,
-        /// except the ids, is written.
+        /// firearms of this acquisition (those under its id): each of the record's filled columns that the book
+        /// has, except the ids, is written; the firearms' own columns, empty in the record, are left alone.
         /// </summary>
         public void SaveAcquisition(DataTable acquisition, int acquireId)
         {
@@ -167,10 +167,10 @@ namespace TelvoLio
                 p.Add("@acquireId", acquireId);
                 foreach (DataColumn column in acquisition.Columns)
                 {
-                    if (!book.Columns.Contains(column.ColumnName) || string.Equals(column.ColumnName, "id", StringComparison.OrdinalIgnoreCase)
+                    if (record.IsNull(column) || !book.Columns.Contains(column.ColumnName) || string.Equals(column.ColumnName, "id", StringComparison.OrdinalIgnoreCase)
                         || string.Equals(column.ColumnName, "tempid", StringComparison.OrdinalIgnoreCase))
                         continue;
-                    p.Add("@p" + sets.Count, record.IsNull(column) ? null : record[column]);
+                    p.Add("@p" + sets.Count, record[column]);
                     sets.Add("[" + column.ColumnName + "] = @p" + sets.Count);
                 }
                 if (sets.Count > 0)
