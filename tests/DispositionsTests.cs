@@ -1,3 +1,7 @@
+using System;
+using System.Data.SqlClient;
+using TelvoLio.Dispositions;
+using TelvoLio.Models;
 using Xunit;
 
 namespace TelvoLio.Tests
@@ -12,6 +16,52 @@ namespace TelvoLio.Tests
         {
             Assert.Equal("4473_Smith_3-4-2024.pdf", CreatePDF.CleanFileName("4473_Smith_3/4/2024\0.pdf"));
             Assert.Equal(256, CreatePDF.CleanFileName(new string('a', 300)).Length);
+        }
+
+        // The electronic 4473's save: the firearms of the form are disposed of to its buyer in one transaction
+        // (the disposal procedure of the shipped schema), and the firearm reads back as disposed on that date.
+        [Fact]
+        public void ElectronicFormSaveDisposesTheFormsFirearmToItsBuyer()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                int firearmId;
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    firearmId = Convert.ToInt32(new SqlCommand("INSERT INTO firearms (serialnumber, make, model, acquiredate) VALUES ('RX-1001', 'Acme', 'Ranger', '2026-01-05'); SELECT SCOPE_IDENTITY();", con).ExecuteScalar());
+                    var temp = new SqlCommand("INSERT INTO TempFirearm (current4473id, Firearm_ID, SerialNumber, Manufacturer, Model) VALUES (7, @id, 'RX-1001', 'Acme', 'Ranger')", con);
+                    temp.Parameters.AddWithValue("@id", firearmId);
+                    temp.ExecuteNonQuery();
+                }
+                var sale = new DateTime(2026, 3, 2);
+                var buyer = new F4473 { Buyer_First_Name = "Pat", Buyer_Last_Name = "Doe", Buyer_Address = "1 Main St", Buyer_City = "Springfield", DL_Exp_Date = new DateTime(2030, 1, 1) };
+                using (var db = new DataAccess())
+                {
+                    var firearms = Firearms_Repository.GetFirearmsByFormID(db, 7);
+                    Assert.Equal(firearmId, Assert.Single(firearms).firearm_id);
+                    Assert.False(Firearms_Repository.IsAlreadyDisposed(db, firearmId, sale));
+
+                    db.StartTransaction();
+                    Firearms_Repository.DisposeFirearm(db, sale, firearms[0], buyer);
+                    db.CommitTransaction();
+
+                    Assert.True(Firearms_Repository.IsAlreadyDisposed(db, firearmId, sale));
+                    Assert.False(Firearms_Repository.IsAlreadyDisposed(db, firearmId, sale.AddDays(-1)));
+                }
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    var read = new SqlCommand("SELECT dispositiondate, dispositionname FROM firearms WHERE id = @id", con);
+                    read.Parameters.AddWithValue("@id", firearmId);
+                    using (var row = read.ExecuteReader())
+                    {
+                        Assert.True(row.Read());
+                        Assert.Equal(sale, row.GetDateTime(0));
+                        Assert.StartsWith("Pat  Doe 1 Main St, Springfield", row.GetString(1));
+                    }
+                }
+            }
         }
     }
 }

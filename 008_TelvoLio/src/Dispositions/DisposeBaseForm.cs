@@ -8,9 +8,11 @@ namespace TelvoLio.Dispositions
     /// <summary>
     /// The disposition window: a row of radio buttons, one per kind of disposition, over the
     /// entry control of the chosen kind (the UserControls of this folder). A control is built the
-    /// first time its kind is chosen and kept while the window is open.
+    /// first time its kind is chosen and kept while the window is open. Each kind's control is
+    /// offered by its own part of this class (DisposeBaseForm.&lt;Kind&gt;.cs), which joins the build
+    /// with its control; a kind whose part is not in the build keeps its choice disabled.
     /// </summary>
-    public class DisposeBaseForm : OfficeForm
+    public partial class DisposeBaseForm : OfficeForm
     {
         public RadioButton radioButton4473;
         public RadioButton radioButtonManual4473;
@@ -48,15 +50,24 @@ namespace TelvoLio.Dispositions
             panelChoices = new FlowLayoutPanel();
             panelContent = new Panel();
             labelStatus = new Label();
-            radioButton4473 = Choice("Electronic 4473", typeof(Electronic4473));
-            radioButtonManual4473 = Choice("Manual 4473", typeof(Manual4473));
-            radioButtonFFL = Choice("FFL to FFL", typeof(FFLDispose));
-            radioButtonForm3 = Choice("Form 3", typeof(Form3Dispose));
-            radioButtonPC = Choice("Personal Collection", typeof(PCDispose));
-            radioButtonExport = Choice("Export", typeof(Export));
-            radioButtonScrap = Choice("Scrap", typeof(Scrap));
-            radioButtonGSReturn = Choice("Gunsmith Return", typeof(GSReturn));
-            radioButtonGunSmith = Choice("Gunsmith", typeof(GunsmithReturn));
+            radioButton4473 = Choice("Electronic 4473");
+            radioButtonManual4473 = Choice("Manual 4473");
+            radioButtonFFL = Choice("FFL to FFL");
+            radioButtonForm3 = Choice("Form 3");
+            radioButtonPC = Choice("Personal Collection");
+            radioButtonExport = Choice("Export");
+            radioButtonScrap = Choice("Scrap");
+            radioButtonGSReturn = Choice("Gunsmith Return");
+            radioButtonGunSmith = Choice("Gunsmith");
+            OfferElectronic4473();
+            OfferManual4473();
+            OfferFFLDispose();
+            OfferForm3Dispose();
+            OfferPCDispose();
+            OfferExport();
+            OfferScrap();
+            OfferGSReturn();
+            OfferGunsmithReturn();
             SuspendLayout();
             panelChoices.Dock = DockStyle.Top;
             panelChoices.Height = 32;
@@ -73,35 +84,56 @@ namespace TelvoLio.Dispositions
             ResumeLayout(false);
         }
 
-        private RadioButton Choice(string text, Type controlType)
+        // Each kind's part of this class sets its choice's entry control (Offer, below).
+        partial void OfferElectronic4473();
+        partial void OfferManual4473();
+        partial void OfferFFLDispose();
+        partial void OfferForm3Dispose();
+        partial void OfferPCDispose();
+        partial void OfferExport();
+        partial void OfferScrap();
+        partial void OfferGSReturn();
+        partial void OfferGunsmithReturn();
+
+        private RadioButton Choice(string text)
         {
             RadioButton radio = new RadioButton();
             radio.AutoSize = true;
             radio.Text = text;
-            radio.Tag = controlType;
+            radio.Enabled = false;
             radio.CheckedChanged += new EventHandler(OnChoiceChanged);
             panelChoices.Controls.Add(radio);
             return radio;
         }
 
+        /// <summary>Makes a choice build the given kind of entry control.</summary>
+        private void Offer(RadioButton radio, Func<Control> createEntry)
+        {
+            radio.Tag = createEntry;
+            radio.Enabled = true;
+        }
+
         private void OnChoiceChanged(object sender, EventArgs e)
         {
             RadioButton radio = (RadioButton)sender;
-            Type controlType = (Type)radio.Tag;
-            foreach (Control control in panelContent.Controls)
-            {
-                control.Visible = control.GetType() == controlType && radio.Checked;
-            }
-            if (!radio.Checked)
+            Func<Control> createEntry = radio.Tag as Func<Control>;
+            if (createEntry == null)
                 return;
+            Control entry = null;
             foreach (Control control in panelContent.Controls)
             {
-                if (control.GetType() == controlType)
-                    return;
+                if (control.Tag == radio)
+                    entry = control;
             }
-            Control entry = (Control)Activator.CreateInstance(controlType);
-            entry.Dock = DockStyle.Fill;
-            panelContent.Controls.Add(entry);
+            if (entry == null && radio.Checked)
+            {
+                entry = createEntry();
+                entry.Tag = radio;
+                entry.Dock = DockStyle.Fill;
+                panelContent.Controls.Add(entry);
+            }
+            if (entry != null)
+                entry.Visible = radio.Checked;
         }
     }
 }

@@ -138,10 +138,10 @@ namespace TelvoLio.Dispositions
 
             foreach (Form form in Application.OpenForms)
             {
-                if (form.GetType() == typeof(VendorReferenceReport))
+                if (form.GetType() == typeof(VendorReport.ReferenceReport))
                 {
                     InstanceHolder0973.InvokeStatic(InstanceHolder011.InvokeStatic(), InstanceHolder0454.InvokeStatic(), BirchTunnel.InvokeStatic());
-                    InstanceHolder0663.Invoke(form as VendorReferenceReport, ConstantResolver.ReadInt32(35520) != 0);
+                    InstanceHolder0663.Invoke(form as VendorReport.ReferenceReport, ConstantResolver.ReadInt32(35520) != 0);
                 }
             }
         }

@@ -7,6 +7,7 @@ using App.Payments.Receipts;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Scrap;
+using TelvoLio.ManScrap;
 
 namespace TelvoLio.Dispositions
 {
@@ -35,7 +36,7 @@ namespace TelvoLio.Dispositions
 				DataTable dt = detailTable;
 				ScrapDialog dlg;
 				DateTime value = dateInput.Value;
-				dlg = new ScrapDialog(sql, dt, value.ToString(), Environment.UserName);
+				dlg = new ScrapDialog(sql, dt, value.ToString(), Global._user_id);
 				try
 				{
 					dlg.ShowDialog();
@@ -106,7 +107,7 @@ namespace TelvoLio.Dispositions
 				// The running total grows with every confirmed disposition and is passed to each
 				// alert.
 				pendingTotal += ConstantResolver.ReadInt32(35828);
-				new Growl(error, pendingTotal, ConstantResolver.ReadInt32(35832), ConstantResolver.ReadInt32(35836), (eDesktopAlertColor)ConstantResolver.ReadInt32(35840), (eAlertPosition)ConstantResolver.ReadInt32(35844)).Show();
+				new Alert(error, pendingTotal, ConstantResolver.ReadInt32(35832), ConstantResolver.ReadInt32(35836), (eDesktopAlertColor)ConstantResolver.ReadInt32(35840), (eAlertPosition)ConstantResolver.ReadInt32(35844)).Show();
 			}
 			// These steps also run when the dialog was not confirmed.
 			ResetInputs();

@@ -5,6 +5,7 @@ using TelvoLio.ATF;
 using TelvoLio.Core;
 using TelvoLio.Properties;
 using TelvoLio.Scrap;
+using TelvoLio.ManScrap;
 using System;
 using System.Data;
 using System.Diagnostics;

@@ -56,7 +56,7 @@ namespace TelvoLio.Dispositions
             this.licenseBox = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.emailTextBox = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.leftPanel = new System.Windows.Forms.Panel();
-            this.gunsmithCombo = new CustomComboBox();
+            this.gunsmithCombo = new ComboBoxGunsmith();
             this.firstTextBox = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.mainLayout = new System.Windows.Forms.TableLayoutPanel();
             this.rightPanel = new System.Windows.Forms.Panel();

@@ -11,6 +11,8 @@ namespace TelvoLio.ManScrap
 	public class ScrapDialog : OfficeForm
 	{
 		private long scrapcount = 0;
+		/// <summary>True once this dialog recorded the scrap (its callers read it after ShowDialog).</summary>
+		public bool scrapped;
 		private string mode = string.Empty;
 		private System.Data.DataTable Firearm = new System.Data.DataTable();
 		private System.Data.DataTable FirearmPic = new System.Data.DataTable();
@@ -123,6 +125,7 @@ namespace TelvoLio.ManScrap
                 {
                     if (DisposalRecords.SaveBatch(firearmID, scrapdate, ManageProperties.currUserID, Filter))
                     {
+                        scrapped = true;
                         // scrapcount goes up on success and on failure, so it counts attempts made
                         // while this dialog was open, for example 1, 2, 3.
                         scrapcount += 1;

@@ -1,0 +1,10 @@
+namespace TelvoLio.Dispositions
+{
+    public partial class DisposeBaseForm
+    {
+        partial void OfferFFLDispose()
+        {
+            Offer(radioButtonFFL, () => new FFLDispose());
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace TelvoLio.Dispositions
+{
+    // Helper call: whether QuickBooks is connected (Global._QuickBooksConnected).
+    internal static partial class InstanceHolder1002
+    {
+        public static bool InvokeStatic() => Global._QuickBooksConnected;
+    }
+}
