@@ -2949,3 +2949,80 @@ BEGIN
     UPDATE dbo.[firearms] SET [form2] = @procedure WHERE [serialnumber] = @serial;
 END
 GO
+
+-- The scrap (destruction) disposition forms the dispositions window's Scrap list shows (008 Scrap: procedure
+-- Masterdisp), the firearms of each form (Config.SelItemDisp), the licence holders of the Class 5 scrap manager and
+-- their scrap records (008 ScrapManager: spScrapCustomers_Filter, spScrapForm_Get; GSReturn writes scraps too).
+CREATE TABLE dbo.[DispositionForms] (
+    [SoldBy] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ManuDate] datetime NULL,
+    [Firearm] nvarchar(255) NULL,
+    [Title] nvarchar(255) NULL,
+    [Status] nvarchar(255) NULL,
+    [SubmittedDate] datetime NULL,
+    [approvedDate] datetime NULL
+);
+GO
+
+CREATE TABLE dbo.[DispositionFormItems] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [FormID] int NULL,
+    [FirearmID] int NULL
+);
+GO
+
+CREATE PROCEDURE dbo.[Masterdisp]
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT * FROM dbo.[DispositionForms];
+END
+GO
+
+CREATE TABLE dbo.[ScrapCustomers] (
+    [CJFLID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name] nvarchar(255) NULL,
+    [TradeName] nvarchar(255) NULL,
+    [LicenseNo] nvarchar(255) NULL,
+    [CertType] nvarchar(255) NULL,
+    [Address] nvarchar(255) NULL,
+    [Phone] nvarchar(255) NULL,
+    [EMail] nvarchar(255) NULL
+);
+GO
+
+CREATE TABLE dbo.[scraps] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [FID] int NULL,
+    [UID] int NULL,
+    [DispoDate] datetime NULL,
+    [Qty] int NULL,
+    [Location] nvarchar(255) NULL,
+    [Reason] nvarchar(255) NULL,
+    [Type] nvarchar(255) NULL,
+    [Comments] nvarchar(max) NULL,
+    [CJFLID] int NULL
+);
+GO
+
+CREATE PROCEDURE dbo.[spScrapCustomers_Filter]
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT c.[CJFLID], c.[Name], c.[TradeName], c.[LicenseNo], c.[CertType], c.[Address], c.[Phone], c.[EMail], COUNT(s.[id]) AS [RecordCount]
+    FROM dbo.[ScrapCustomers] c LEFT JOIN dbo.[scraps] s ON s.[CJFLID] = c.[CJFLID]
+    GROUP BY c.[CJFLID], c.[Name], c.[TradeName], c.[LicenseNo], c.[CertType], c.[Address], c.[Phone], c.[EMail];
+END
+GO
+
+CREATE PROCEDURE dbo.[spScrapForm_Get]
+    @CJFLID int,
+    @CabinetType int
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT s.*, f.[serialnumber], f.[make], f.[model]
+    FROM dbo.[scraps] s LEFT JOIN dbo.[firearms] f ON f.[id] = s.[FID]
+    WHERE s.[CJFLID] = @CJFLID;
+END
+GO

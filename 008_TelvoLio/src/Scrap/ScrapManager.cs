@@ -188,19 +188,19 @@ namespace TelvoLio.Scrap
                 case "Name":
                     // The trailing * makes a prefix match: typing "Sm" keeps rows whose column
                     // starts with "Sm".
-                    customers.RowFilter = string.Format("{0}{1}*", Constants.FILTER_LASTNAME, textBoxFilter.Text);
+                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_LASTNAME, textBoxFilter.Text);
                     break;
                 case "License No":
-                    customers.RowFilter = string.Format("{0}{1}*", Constants.FILTER_FFLNO, textBoxFilter.Text);
+                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_FFLNO, textBoxFilter.Text);
                     break;
                 case "Certificate Type":
-                    customers.RowFilter = string.Format("{0}{1}*", Constants.FILTER_FFLTYPEDESC, textBoxFilter.Text);
+                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_FFLTYPEDESC, textBoxFilter.Text);
                     break;
                 case "Address":
-                    customers.RowFilter = string.Format("{0}{1}*", Constants.FILTER_ADDRESS, textBoxFilter.Text);
+                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_ADDRESS, textBoxFilter.Text);
                     break;
                 case "Description":
-                    customers.RowFilter = string.Format("{0}{1}*", Constants.FILTER_FFLNAME, textBoxFilter.Text);
+                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_FFLNAME, textBoxFilter.Text);
                     break;
                 default:
                     break;
