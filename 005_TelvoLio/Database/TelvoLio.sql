@@ -344,6 +344,17 @@ CREATE TABLE dbo.[eighteeng_acquire_types] (
 );
 GO
 
+-- The DYMO label templates the label window (012 DYMO/AddLabel) uploads: AlertService.addLabel.
+CREATE TABLE dbo.[DymoLabels] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [LabelName] nvarchar(255) NULL,
+    [FileName] nvarchar(255) NULL,
+    [LabelFile] varbinary(max) NULL,
+    [PrinterType] nvarchar(255) NULL,
+    [FileHash] nvarchar(255) NULL
+);
+GO
+
 CREATE TABLE dbo.[ellatra-business-store-management-product-v1-016.Customer_TBL] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [ReallifeName] nvarchar(255) NULL
@@ -1774,6 +1785,20 @@ CREATE TABLE dbo.[remote_backup_MAC] (
 GO
 
 -- for DataAccess.SaveResponsiblePerson (the Form 4 responsible persons, Responsible_Person_Model)
+-- The gunsmith return log the Gunsmith Returns window (012 Tools/GunsmithReturnRecords) lists, edits
+-- (DBConnect.SqlUpdateDataTable on RETURNLOG) and reopens (SENT = 'N' by RV_SERNUM).
+CREATE TABLE dbo.[RETURNLOG] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [RV_SERNUM] int NULL,
+    [RV_DATE] nvarchar(50) NULL,
+    [RV_ITEM] nvarchar(255) NULL,
+    [RV_SERIAL] nvarchar(255) NULL,
+    [REASON_FF] nvarchar(255) NULL,
+    [DATESENT] nvarchar(50) NULL,
+    [SENT] nvarchar(1) NULL
+);
+GO
+
 CREATE TABLE dbo.[Responsible_Person] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [F4473id] int NULL,
