@@ -18,7 +18,7 @@ namespace TelvoLio.Controls
         public RefreshButton buttonRefreshGrid;
         public CheckBox checkBoxAutoRefresh;
         public Label labelStatus;
-        public Timer Timer;
+        public Timer countdown;
         private int interval = 60;
 
         public TimerControl()
@@ -28,7 +28,7 @@ namespace TelvoLio.Controls
             buttonRefreshGrid = new RefreshButton(this) { Dock = DockStyle.Left, Text = "Refresh" };
             checkBoxAutoRefresh = new CheckBox { Dock = DockStyle.Left, Text = "Auto refresh", Checked = true };
             labelStatus = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
-            Timer = new Timer { Interval = 1000 };
+            countdown = new Timer { Interval = 1000 };
             Controls.Add(labelStatus);
             Controls.Add(checkBoxAutoRefresh);
             Controls.Add(buttonRefreshGrid);
@@ -36,7 +36,7 @@ namespace TelvoLio.Controls
             Controls.Add(circularProgressRefresh);
             Height = 32;
             buttonRefreshGrid.Click += (s, e) => RefreshRequested = true;
-            Timer.Tick += (s, e) => CountDown();
+            countdown.Tick += (s, e) => CountDown();
             Interval = interval;
         }
 
@@ -83,6 +83,23 @@ namespace TelvoLio.Controls
             UserId = userId;
         }
 
+        public void SetUserID(int userId)
+        {
+            SetUser(userId);
+        }
+
+        /// <summary>Shows a status text (given as HTML) beside the countdown.</summary>
+        public void SetStatusHtml(string html)
+        {
+            labelStatus.Text = System.Text.RegularExpressions.Regex.Replace(html ?? string.Empty, "<[^>]*>", string.Empty);
+        }
+
+        /// <summary>Starts the countdown.</summary>
+        public void Timer()
+        {
+            Start();
+        }
+
         public void UpdateStatus(int userId)
         {
             SetUser(userId);
@@ -110,7 +127,7 @@ namespace TelvoLio.Controls
         public void Start()
         {
             Interval = interval;
-            Timer.Start();
+            countdown.Start();
         }
 
         private void CountDown()

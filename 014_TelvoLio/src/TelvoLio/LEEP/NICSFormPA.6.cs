@@ -5,7 +5,6 @@ using AuthorizeNet.Api.Contracts.V1;
 using TelvoLio.Signing;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using TelvoLio.Admin;
 
 namespace TelvoLio.LEEP
 {
@@ -18,7 +17,7 @@ namespace TelvoLio.LEEP
         private bool TrySaveForm()
         {
             // Without a receiver there is nothing to save against, so the form counts as saved.
-            if (!TelvoLio.Helpers.Settings.ReceiverHasBeenEntered())
+            if (!Settings.ReceiverHasBeenEntered())
                 return true;
 
             // Prompts when the NTN is empty or ends with the pending suffix. A full NTN skips the
@@ -58,7 +57,7 @@ namespace TelvoLio.LEEP
         {
             // With capture disabled and a transfer dated today, this returns early. The record
             // update at the end is skipped on that path.
-            if (!TelvoLio.Helpers.Settings.SignatureCaptureEnabled() && TelvoLio.Helpers.Settings.ReceiverHasBeenEntered())
+            if (!Settings.SignatureCaptureEnabled() && Settings.ReceiverHasBeenEntered())
             {
                 DateTime transferDate = currentForm.transfer_date;
                 DateTime now = SqliteHelper.currentServerTime();
@@ -71,13 +70,13 @@ namespace TelvoLio.LEEP
                     // alert gets a distinct number.
                     ++alertCount;
 
-                    DesktopAlert.Show(string.Format(TelvoLio.Helpers.Languages.strings.NicsFormPASaved, alertCount), eDesktopAlertColor.Green, eAlertPosition.BottomRight);
+                    DesktopAlert.Show(string.Format(Languages.strings.NicsFormPASaved, alertCount), eDesktopAlertColor.Green, eAlertPosition.BottomRight);
 
                     return true;
                 }
             }
 
-            if (TelvoLio.Helpers.Settings.SignatureCaptureEnabled() && TelvoLio.Helpers.Settings.ReceiverHasBeenEntered())
+            if (Settings.SignatureCaptureEnabled() && Settings.ReceiverHasBeenEntered())
             {
                 DateTime transferDate = currentForm.transfer_date;
                 DateTime now = SqliteHelper.currentServerTime();
@@ -86,7 +85,7 @@ namespace TelvoLio.LEEP
                 {
                     ++alertCount;
 
-                    DesktopAlert.Show(string.Format(TelvoLio.Helpers.Languages.strings.NicsFormPABuyerSignature, alertCount), eDesktopAlertColor.Green, eAlertPosition.BottomRight);
+                    DesktopAlert.Show(string.Format(Languages.strings.NicsFormPABuyerSignature, alertCount), eDesktopAlertColor.Green, eAlertPosition.BottomRight);
 
                     using (CaptureSignature buyerSignature = new CaptureSignature(SignatureType.Transferee_4473_Initial, currentForm.form_id, false))
                     {
@@ -96,7 +95,7 @@ namespace TelvoLio.LEEP
                         {
                             ++alertCount;
 
-                            DesktopAlert.Show(string.Format(TelvoLio.Helpers.Languages.strings.NicsFormPABuyerSignatureMissing, alertCount), eDesktopAlertColor.Red, eAlertPosition.BottomRight);
+                            DesktopAlert.Show(string.Format(Languages.strings.NicsFormPABuyerSignatureMissing, alertCount), eDesktopAlertColor.Red, eAlertPosition.BottomRight);
 
                             return false;
                         }
@@ -106,7 +105,7 @@ namespace TelvoLio.LEEP
                         currentForm = buyerSignature.currentF4473;
                         ++alertCount;
 
-                        DesktopAlert.Show(string.Format(TelvoLio.Helpers.Languages.strings.NicsFormPABuyerSignatureSaved, alertCount), eDesktopAlertColor.Green, eAlertPosition.BottomRight);
+                        DesktopAlert.Show(string.Format(Languages.strings.NicsFormPABuyerSignatureSaved, alertCount), eDesktopAlertColor.Green, eAlertPosition.BottomRight);
                     }
 
                     using (SellerSignature sellerSignature = new SellerSignature(currentForm))
@@ -125,7 +124,7 @@ namespace TelvoLio.LEEP
                                 {
                                     ++alertCount;
 
-                                    DesktopAlert.Show(string.Format(TelvoLio.Helpers.Languages.strings.NicsFormPASellerSignatureMissing, alertCount), eDesktopAlertColor.Red, eAlertPosition.BottomRight);
+                                    DesktopAlert.Show(string.Format(Languages.strings.NicsFormPASellerSignatureMissing, alertCount), eDesktopAlertColor.Red, eAlertPosition.BottomRight);
 
                                     return false;
                                 }
@@ -133,7 +132,7 @@ namespace TelvoLio.LEEP
                                 currentForm = sellerCapture.currentF4473;
                                 ++alertCount;
 
-                                DesktopAlert.Show(string.Format(TelvoLio.Helpers.Languages.strings.NicsFormPASellerSignatureSaved, alertCount), eDesktopAlertColor.Green, eAlertPosition.BottomRight);
+                                DesktopAlert.Show(string.Format(Languages.strings.NicsFormPASellerSignatureSaved, alertCount), eDesktopAlertColor.Green, eAlertPosition.BottomRight);
                             }
                         }
                         else

@@ -358,6 +358,37 @@ namespace TelvoLio.LEEP
     internal static class Form4473
     {
         public static F4473 GetF4473(DataAccess data, int id) => data.GetF4473(id);
+
+        public static F4473 GetByID(DataAccess data, int id) => data.GetF4473(id);
+
+        public static bool Save(DataAccess data, F4473 record) => data.SaveF4473(record);
+
+        public static bool Update(DataAccess data, F4473 record) => data.UpdateF4473(record);
+
+        /// <summary>True when the 4473 table can be read.</summary>
+        public static bool TableExists()
+        {
+            using (DataAccess data = new DataAccess())
+            using (IDbConnection connection = new SqlConnection(data.ConnectionString))
+            {
+                return connection.ExecuteScalar<int>("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'F4473'") > 0;
+            }
+        }
+
+        public static bool IsNull(string value) => string.IsNullOrEmpty(value);
+
+        /// <summary>True when the 4473's check was cleared (its transfer may proceed).</summary>
+        public static bool ClearanceExists(DataAccess data, int id)
+        {
+            F4473 record = data.GetF4473(id);
+            return record != null && record.TransferStatus != 0;
+        }
+
+        /// <summary>Records the state's check form request of the 4473 (its check status, the request text); true when recorded.</summary>
+        public static bool getCIDForm(DataAccess data, int id, int status, string statusText, bool pageLoaded)
+        {
+            return pageLoaded && data.UpdateNICSStatus(id, status, statusText, DateTime.Now);
+        }
     }
 
     /// <summary>The alert, connection and NICS helpers the Premium window calls as Functions.*.</summary>
@@ -424,6 +455,9 @@ namespace TelvoLio.LEEP
 
     internal static class Program
     {
+        /// <summary>Set once the check site's page has loaded.</summary>
+        public static bool PageLoaded;
+
         /// <summary>An alert that records a failed step (the text, its running count, time and corner).</summary>
         public static Alert audit(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
             => new Alert(text, alertId, seconds, delay, color, position);
@@ -511,12 +545,28 @@ namespace TelvoLio.LEEP
     {
         /// <summary>A check needs its NICS transaction number and signatures of today (Global.UsingATF).</summary>
         public static bool ForceTransfer => Global.UsingATF;
+
+        /// <summary>The checks need their NICS transaction number (Global.UsingATF).</summary>
+        public static bool ReceiverHasBeenEntered() => Global.UsingATF;
+
+        /// <summary>Signatures are taken on the pad (Global.UsingSignaturePad).</summary>
+        public static bool SignatureCaptureEnabled() => Global.UsingSignaturePad;
     }
 
     internal static class LEEPMain
     {
         /// <summary>Signatures are taken again on the pad (Global.UsingSignaturePad).</summary>
         public static bool ReplayMode => Global.UsingSignaturePad;
+
+        /// <summary>Set while the program closes, so the windows stop refreshing.</summary>
+        public static bool blnClosing;
+
+        /// <summary>Whether a user is signed in; null until the sign-in has run.</summary>
+        public static bool? blnUserLoggedIn;
+
+        public static void circularProgressRefreshValue(CircularProgress progress, int value) => progress.Value = value;
+
+        public static void textBoxSecondsSetText(TextBox box, int seconds) => box.Text = seconds.ToString(CultureInfo.CurrentCulture);
     }
 
     internal static class LEEP
@@ -623,5 +673,59 @@ namespace TelvoLio.LEEP
     {
         /// <summary>Points the help window at the topic it should start at.</summary>
         public static void SetStartAt(this TelvoLio.WebHelp.HelpForm form, string topic) => form.HelpTopic = topic;
+    }
+
+    /// <summary>Values of the Commercial Vendor window.</summary>
+    internal static class Constants
+    {
+        /// <summary>The end of a NICS transaction number that stands in until the real one is given.</summary>
+        public const string PENDING_NTN_SUFFIX = "1111111111";
+
+        /// <summary>Why a check record is revoked or cancelled.</summary>
+        public enum TransactionReasonType
+        {
+            REASON_CORRECTION,
+            REASON_DRS
+        }
+    }
+
+    /// <summary>The message texts of the Commercial Vendor window (a resource class; its .resx resources are not in the tree, so a read reports them missing).</summary>
+    internal static class Languages
+    {
+        internal static class strings
+        {
+            private static string Text(string name) => new ResourceManager("TelvoLio.LEEP.Languages", typeof(Languages).Assembly).GetString(name, CultureInfo.CurrentUICulture);
+
+            internal static string NicsFormPABuyerSignature => Text("NicsFormPABuyerSignature");
+            internal static string NicsFormPABuyerSignatureMissing => Text("NicsFormPABuyerSignatureMissing");
+            internal static string NicsFormPABuyerSignatureSaved => Text("NicsFormPABuyerSignatureSaved");
+            internal static string NicsFormPASaved => Text("NicsFormPASaved");
+            internal static string NicsFormPASellerSignatureMissing => Text("NicsFormPASellerSignatureMissing");
+            internal static string NicsFormPASellerSignatureSaved => Text("NicsFormPASellerSignatureSaved");
+        }
+    }
+
+    internal static class SqliteHelper
+    {
+        /// <summary>The database server's time.</summary>
+        public static DateTime currentServerTime()
+        {
+            using (DataAccess data = new DataAccess())
+            using (IDbConnection connection = new SqlConnection(data.ConnectionString))
+            {
+                return connection.ExecuteScalar<DateTime>("SELECT GETDATE()");
+            }
+        }
+    }
+
+    internal static class datagridview_helper
+    {
+        public static void setDataSourceForDataGridViewDisplay(DataGridView grid, object source) => grid.DataSource = source;
+    }
+
+    internal static class WebHelperForGlobalUse
+    {
+        /// <summary>The status text as a small HTML page.</summary>
+        public static string GenerateCustomHtmlText(string text) => "<html><body>" + System.Net.WebUtility.HtmlEncode(text) + "</body></html>";
     }
 }

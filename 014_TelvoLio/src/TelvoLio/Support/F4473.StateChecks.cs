@@ -210,6 +210,32 @@ namespace TelvoLio.Models
         public int SaleValidated { get; set; }
         public string FirearmTracking { get { return NICSApprovalNumber; } set { NICSApprovalNumber = value; } }
 
+        // The Commercial Vendor window (NICSFormPA).
+        public string FormNumber { get { return F4473Number; } set { F4473Number = value; } }
+        public string formattedTransNumber { get { return NTN; } }
+        public DateTime ntn_date { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+        public DateTime seller_signed_date { get { return FFL_Date; } set { FFL_Date = value; } }
+        public DateTime FindingTT { get; set; }
+        public string Person_Type { get; set; }
+        public int Person_State { get; set; }
+        public int Redemption { get; set; }
+        public string Acquired_Other { get; set; }
+        public int Answer_1 { get; set; }
+        public int Answer_2 { get; set; }
+        public int Answer_3 { get; set; }
+        public int Answer_4 { get; set; }
+        public int Answer_5 { get; set; }
+        public int Answer_6 { get; set; }
+        public int Answer_7 { get; set; }
+        public int Answer_8 { get; set; }
+        public int Answer_9 { get; set; }
+
+        /// <summary>Records the NICS approval number the form was found under.</summary>
+        public void GetByFormNumber(string number)
+        {
+            NICSApprovalNumber = number;
+        }
+
         /// <summary>The entry of the 4473 as the check site's forms read it (entry and licence dates, the transferee's state).</summary>
         public F4473Entry _NewF4473 { get; set; } = new F4473Entry();
     }

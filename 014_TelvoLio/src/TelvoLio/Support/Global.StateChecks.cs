@@ -44,6 +44,18 @@ namespace TelvoLio
             get { return AppSetting("DEFAULTSTATE"); }
         }
 
+        /// <summary>The program's settings file (the settings of this machine, as DBConnect reads them), handed to the status query.</summary>
+        public static string ReadIniFile()
+        {
+            return _machine_id;
+        }
+
+        /// <summary>Records the user who works in the state check windows (the session's user).</summary>
+        public static void SetActivityAccess(int userId)
+        {
+            _user_id = userId;
+        }
+
         /// <summary>Signatures are captured on the signature pad (_TopazCapture).</summary>
         public static bool UsingSignaturePad
         {
