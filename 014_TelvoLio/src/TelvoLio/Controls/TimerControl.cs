@@ -76,11 +76,30 @@ namespace TelvoLio.Controls
         }
 
         /// <summary>The user whose lists the countdown refreshes.</summary>
-        public int UserId { get; private set; }
+        public int UserId { get; set; }
 
         public void SetUser(int userId)
         {
             UserId = userId;
+        }
+
+        public int user_id
+        {
+            get { return UserId; }
+            set { UserId = value; }
+        }
+
+        /// <summary>Turns the automatic refresh on or off (its check box).</summary>
+        public void chk_Blink(bool on)
+        {
+            checkBoxAutoRefresh.Checked = on;
+        }
+
+        /// <summary>The same flag as RefreshRequested, under the name the Club/Association window reads and clears it by.</summary>
+        public bool checkBoxRefreshGrid
+        {
+            get { return RefreshRequested; }
+            set { RefreshRequested = value; }
         }
 
         public void SetUserID(int userId)

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
+using TelvoLio.Classes;
 using TelvoLio.Controls;
 using TelvoLio.Models;
 using TelvoLio.WebHelp;
@@ -110,7 +111,7 @@ namespace TelvoLio.LEEP
             if (!string.IsNullOrEmpty(statusSettings))
             {
                 refreshControl.chk_Blink(Convert.ToBoolean(statusSettings));
-                refreshControl.StartTimer();
+                refreshControl.Start();
             }
             // alertTimer always starts, whether or not a setting was found.
             alertTimer.Start();

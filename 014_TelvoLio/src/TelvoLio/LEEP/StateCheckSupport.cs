@@ -673,6 +673,9 @@ namespace TelvoLio.LEEP
     {
         /// <summary>Points the help window at the topic it should start at.</summary>
         public static void SetStartAt(this TelvoLio.WebHelp.HelpForm form, string topic) => form.HelpTopic = topic;
+
+        /// <summary>Shows the page (topic) in the help window.</summary>
+        public static void LoadPage(this TelvoLio.WebHelp.HelpForm form, string topic) => form.HelpTopic = topic;
     }
 
     /// <summary>Values of the Commercial Vendor window.</summary>
@@ -727,5 +730,76 @@ namespace TelvoLio.LEEP
     {
         /// <summary>The status text as a small HTML page.</summary>
         public static string GenerateCustomHtmlText(string text) => "<html><body>" + System.Net.WebUtility.HtmlEncode(text) + "</body></html>";
+    }
+
+    /// <summary>A desktop alert of the state check windows, under the name the Club/Association window uses.</summary>
+    public class PushNotification : Alert
+    {
+        public PushNotification(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            : base(text, alertId, seconds, delay, color, position)
+        {
+        }
+    }
+
+    /// <summary>Reads the value of the current cell of its window's grid.</summary>
+    internal sealed class TNExtraCrap
+    {
+        private Form owner;
+
+        public void SetOwner(Form form)
+        {
+            owner = form;
+        }
+
+        /// <summary>The value of the current cell of the window's first grid that has one; empty when there is none.</summary>
+        public object GetResult()
+        {
+            foreach (DataGridView grid in GridsOf(owner))
+            {
+                if (grid.CurrentCell != null)
+                {
+                    return grid.CurrentCell.Value ?? string.Empty;
+                }
+            }
+            return string.Empty;
+        }
+
+        private static System.Collections.Generic.IEnumerable<DataGridView> GridsOf(Control parent)
+        {
+            if (parent == null)
+            {
+                yield break;
+            }
+            foreach (Control child in parent.Controls)
+            {
+                DataGridView grid = child as DataGridView;
+                if (grid != null)
+                {
+                    yield return grid;
+                }
+                foreach (DataGridView inner in GridsOf(child))
+                {
+                    yield return inner;
+                }
+            }
+        }
+    }
+
+    internal static class Initial_Checks
+    {
+        /// <summary>Records the user the window is opened for (TelvoLio.Core.C.SecurityC.userId).</summary>
+        public static void set_user_id(int userId)
+        {
+            TelvoLio.Core.C.SecurityC.userId = userId;
+        }
+    }
+
+    internal static class clsUtility
+    {
+        /// <summary>The empty rectangle: no screen.</summary>
+        public static readonly Rectangle DefaultRect = Rectangle.Empty;
+
+        /// <summary>The bounds of the main screen (empty when there is none).</summary>
+        public static Rectangle ScreenRectangle() => Screen.PrimaryScreen == null ? Rectangle.Empty : Screen.PrimaryScreen.Bounds;
     }
 }

@@ -12,6 +12,12 @@ namespace TelvoLio
             create4473Form(f4473, firearms, true);
         }
 
+        /// <summary>Makes the 4473 form of the Club/Association window's record (create4473Form).</summary>
+        public void CreateNICSForm(F4473 f4473, List<TempFirearm_Model> firearms, bool signed, bool nfa)
+        {
+            create4473Form(f4473, firearms, signed, nfa);
+        }
+
         /// <summary>Makes the 4473 form of the Commercial Vendor window's record (create4473Form).</summary>
         public void CreatePA4473(F4473 f4473, List<TempFirearm_Model> firearms, bool signed, bool nfa)
         {

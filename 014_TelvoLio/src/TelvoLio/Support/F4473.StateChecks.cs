@@ -236,6 +236,14 @@ namespace TelvoLio.Models
             NICSApprovalNumber = number;
         }
 
+        // The Club/Association window (NICSFormTN).
+        public int Days_Old { get { return NICSResponse; } set { NICSResponse = value; } }
+        public DateTime Status_Date { get { return TransferDate; } set { TransferDate = value; } }
+        public int firearmsBackgroundCheckUniqueId { get { return id; } set { id = value; } }
+        public DateTime ntnDate { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+        public DateTime purchaserSigDate { get { return Buyer_Signature_Date; } set { Buyer_Signature_Date = value; } }
+        public DateTime sellerSigDate { get { return FFL_Date; } set { FFL_Date = value; } }
+
         /// <summary>The entry of the 4473 as the check site's forms read it (entry and licence dates, the transferee's state).</summary>
         public F4473Entry _NewF4473 { get; set; } = new F4473Entry();
     }
