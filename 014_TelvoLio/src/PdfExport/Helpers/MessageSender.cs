@@ -15,8 +15,8 @@ namespace PdfExport
     // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
     internal static class MessageSender
     {
-        public static void Call(string text) => MessageBox.Show(text);
-        public static void Invoke(string text) => MessageBox.Show(text);
-        public static void Show(string text) => MessageBox.Show(text);
+        public static DialogResult Call(string text) => MessageBox.Show(text);
+        public static DialogResult Invoke(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text) => MessageBox.Show(text);
     }
 }

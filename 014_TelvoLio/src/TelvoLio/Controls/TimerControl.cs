@@ -102,6 +102,20 @@ namespace TelvoLio.Controls
             set { RefreshRequested = value; }
         }
 
+        /// <summary>Sets the countdown up for the user and starts it.</summary>
+        public void SetTimer(int userId)
+        {
+            SetUser(userId);
+            Start();
+        }
+
+        /// <summary>The same flag as RefreshRequested, under the name the window of an account without a type reads and clears it by.</summary>
+        public bool AutoRefresh
+        {
+            get { return RefreshRequested; }
+            set { RefreshRequested = value; }
+        }
+
         public void SetUserID(int userId)
         {
             SetUser(userId);

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;
+using TelvoLio.Signing;
 
 namespace TelvoLio.LEEP
 {
@@ -111,7 +112,7 @@ namespace TelvoLio.LEEP
                         DialogResult dr = captureForm.ShowDialog();
                         // A user other than the import user, or a recapture request, forces a new
                         // transferor signature.
-                        if (captureForm.user_id != currentRecord.forms_4473_import_userID || captureForm.recapture)
+                        if (captureForm.user_id.ToString() != currentRecord.forms_4473_import_userID || captureForm.recapture)
                         {
                             using (TelvoLio.Signing.CaptureSignature CaptureF4473 = new TelvoLio.Signing.CaptureSignature(TelvoLio.Signing.SignatureType.Transferor_4473, currentRecord.accountNumber, false))
                             {

@@ -33,7 +33,7 @@ namespace TelvoLio.LEEP
             {
                 errorCount += ResourceBlob.ReadInt32(42204);
                 DesktopAlert.ShowAlert(StringTable.Get(38957) + transactionNumber.ToString() + StringTable.Get(31207), errorCount, ResourceBlob.ReadInt32(42208), ResourceBlob.ReadInt32(42212), (eDesktopAlertColor)ResourceBlob.ReadInt32(42216), (eAlertPosition)ResourceBlob.ReadInt32(42220));
-                currentRecord.Status = ResourceBlob.ReadInt32(42224);
+                currentRecord.TransferStatus = ResourceBlob.ReadInt32(42224);
                 dataAccess.SaveF4473(currentRecord);
             }
             else
@@ -92,7 +92,7 @@ namespace TelvoLio.LEEP
                     // TransactionDate must equal today's date with no time part, since now.Date is
                     // midnight; a stored time of day makes this false and sends the flow to the
                     // proceed-date prompt.
-                    if (transactionDate == now.Date && currentRecord.Status == 0)
+                    if (transactionDate == now.Date && currentRecord.TransferStatus == 0)
                     {
                         currentRecord.Response = ResourceBlob.ReadInt32(42372);
                     }
@@ -117,7 +117,7 @@ namespace TelvoLio.LEEP
                             // Response.
                             currentRecord.DateProceed = proceedDate;
                             currentRecord.ProceedStatus = ResourceBlob.ReadInt32(42380);
-                            currentRecord.Status = ResourceBlob.ReadInt32(42384);
+                            currentRecord.TransferStatus = ResourceBlob.ReadInt32(42384);
                         }
                     }
                     // The save must come before the reload and export so the PDF reflects the

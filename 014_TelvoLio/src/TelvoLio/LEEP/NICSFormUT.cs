@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using TelvoLio.Classes;
 using TelvoLio.WebHelp;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Controls;
@@ -239,7 +240,7 @@ namespace TelvoLio.LEEP
             using (ProceedDate myPD = new ProceedDate(StringTable.Get(14832)))
             {
               myPD.ShowDialog();
-              currentRecord.delayedProceedDate = myPD.dateTimeInputProceed.Date;
+              currentRecord.delayedProceedDate = myPD.dateTimeInputProceed.Value.Date;
             }
           }
 

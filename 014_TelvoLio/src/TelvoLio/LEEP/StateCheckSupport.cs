@@ -120,6 +120,9 @@ namespace TelvoLio.LEEP
     /// <summary>Images of the state check windows, from the program's resources.</summary>
     internal static class Resources
     {
+        /// <summary>A tip text of the FFL tips table, read by its number (hidden table: not shipped, each read says so).</summary>
+        internal static string GetFFLTip(int index) => throw new NotSupportedException("hidden table FFLTip is not shipped (index " + index + ")");
+
         internal static Image hand_49334_640 => (Image)TelvoLio.Resources.ResourceManager.GetObject("hand_49334_640", TelvoLio.Resources.Culture);
     }
 
@@ -138,6 +141,9 @@ namespace TelvoLio.LEEP
 
         /// <summary>The date of the 4473's NICS check.</summary>
         public static DateTime getDateTimeValue(F4473 record) => record.NICSCheckDate;
+
+        /// <summary>Set while the program closes, so the windows stop refreshing.</summary>
+        public static bool AppIsClosing;
     }
 
     internal static class SettingsModel
@@ -442,6 +448,32 @@ namespace TelvoLio.LEEP
     {
         /// <summary>The value as a whole number.</summary>
         public static int cToInt(this object value) => Convert.ToInt32(value);
+
+        /// <summary>The value as a whole number; 0 when it is empty or no number.</summary>
+        public static long ToLong(this object value) => FormValue.SafeValue(value);
+
+        /// <summary>The text, empty for null.</summary>
+        public static string ToStr(this string text) => text ?? string.Empty;
+
+        /// <summary>The value as text, empty for null.</summary>
+        public static string ToStr1(this object value) => value == null ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
+
+        public static bool IsNullOrWhiteSpace(this string text) => string.IsNullOrWhiteSpace(text);
+
+        /// <summary>The whole number in the named column of the grid's selected row; null when there is none.</summary>
+        public static int? FindCellValue(this DataGridView grid, string column)
+        {
+            if (grid.SelectedRows.Count == 0 || !grid.Columns.Contains(column))
+            {
+                return null;
+            }
+            object value = grid.SelectedRows[0].Cells[column].Value;
+            int number;
+            return value != null && int.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), out number) ? number : (int?)null;
+        }
+
+        /// <summary>Clears an attribute of a page element.</summary>
+        public static void RemoveAttribute(this HtmlElement element, string attribute) => element.SetAttribute(attribute, string.Empty);
     }
 
     /// <summary>A desktop alert of the state check windows, under the name some of them use.</summary>
@@ -801,5 +833,104 @@ namespace TelvoLio.LEEP
 
         /// <summary>The bounds of the main screen (empty when there is none).</summary>
         public static Rectangle ScreenRectangle() => Screen.PrimaryScreen == null ? Rectangle.Empty : Screen.PrimaryScreen.Bounds;
+    }
+
+    /// <summary>Switches of the state check window of an account without a type.</summary>
+    internal static class LEEPSettings
+    {
+        /// <summary>A check needs its NICS transaction number and signatures of today (Global.UsingATF).</summary>
+        public static bool DealerRestrictionAccess => Global.UsingATF;
+
+        /// <summary>Expired signatures are taken again on the pad (Global.UsingSignaturePad).</summary>
+        public static bool RecaptureExpiredSignatures => Global.UsingSignaturePad;
+    }
+
+    internal static class SystemSettings
+    {
+        /// <summary>A proceed date is asked for and stored with each check (Global.UseProceedDate).</summary>
+        public static bool UseProceedDate => Global.UseProceedDate;
+    }
+
+    /// <summary>The check status and date switch of the window of an account without a type.</summary>
+    internal static class NICSCommons
+    {
+        public static bool TransactionNumberWrite(DataAccess data, int id, int status, string statusText, DateTime date) => data.UpdateNICSStatus(id, status, statusText, date);
+
+        /// <summary>True when the store keeps its 4473s, so a check is stored and printed with its dates (Global.F4473Enabled).</summary>
+        public static bool IsDateCheckRequired() => Global.F4473Enabled;
+    }
+
+    /// <summary>Model rows read, changed and removed by their id (tables named like the model type).</summary>
+    internal static class Mapper
+    {
+        public static T Get<T>(DataAccess data, int id) => data.Get<T>(id);
+
+        public static bool Update<T>(DataAccess data, T record) where T : F4473 => data.UpdateF4473(record);
+
+        public static bool Delete<T>(DataAccess data, int id) where T : F4473 => data.DeleteF4473(id);
+    }
+
+    internal static class F4473_Repository
+    {
+        public static System.Collections.Generic.List<TempFirearm_Model> GetFirearms(DataAccess data, int id) => data.GetTempFirearmsByID(id);
+    }
+
+    internal static class PdfHelpers
+    {
+        public static CreatePDF CreatePdf() => new CreatePDF();
+    }
+
+    internal static class AlertHelper
+    {
+        /// <summary>Shows a desktop alert for the seconds given.</summary>
+        public static void DesktopAlert(string text, long alertId, DevComponents.DotNetBar.eToolTipIcon icon, eDesktopAlertColor color, int seconds)
+        {
+            DevComponents.DotNetBar.DesktopAlert.Show(text, alertId, seconds, color, eAlertPosition.BottomRight);
+        }
+    }
+
+    internal static class NotificationUtilities
+    {
+        public static Alert NotifyPopup(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            => new Alert(text, alertId, seconds, delay, color, position);
+    }
+
+    internal static class Messaging
+    {
+        public static void ShowWarningAlert(Alert alert) => alert.Show();
+    }
+
+    /// <summary>Values of the state check windows' grids and alerts.</summary>
+    internal static class Helper
+    {
+        /// <summary>A cell value as a whole number (0 when it is empty).</summary>
+        public static int G(object value) => value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);
+
+        /// <summary>An alert whose text is the format filled with its count.</summary>
+        public static Alert C(string format, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            => new Alert(string.Format(format, alertId, string.Empty), alertId, seconds, delay, color, position);
+    }
+
+    internal static class FormUtilities
+    {
+        public static TelvoLio.WebHelp.HelpForm GetHelpForm() => TelvoLio.WebHelp.HelpForm.Instance;
+    }
+
+    /// <summary>The signed-in user as the state check windows read and set it.</summary>
+    internal static class Login
+    {
+        internal static class LoginState
+        {
+            /// <summary>Records the user the window works for (the session's user).</summary>
+            public static void ActiveUser(int userId) => Global._user_id = userId;
+
+            /// <summary>The session's token: the machine the user signed in on (Global._machine_id).</summary>
+            public static object GetActiveToken() => Global._machine_id;
+        }
+
+        internal static class LoggedInUser
+        {
+            public static int ID => Global._user_id;
+        }
     }
 }

@@ -244,6 +244,24 @@ namespace TelvoLio.Models
         public DateTime purchaserSigDate { get { return Buyer_Signature_Date; } set { Buyer_Signature_Date = value; } }
         public DateTime sellerSigDate { get { return FFL_Date; } set { FFL_Date = value; } }
 
+        // The window of an account without a type (NICSFormUT).
+        public DateTime transfereeCompletedDate { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+        public DateTime transferorCompletedDate { get { return Buyer_Signature_Date; } set { Buyer_Signature_Date = value; } }
+        public int accountNumber { get { return id; } set { id = value; } }
+        public int KeyId { get { return id; } set { id = value; } }
+        public string NicsTransactionNumber { get { return NTN; } set { NTN = value; } }
+        public DateTime TransactionDate { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public DateTime DateProceed { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public DateTime GUN_NSTS { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public int Response { get { return PleaseProceed; } set { PleaseProceed = value; } }
+        public int ProceedStatus { get { return NICSResponse; } set { NICSResponse = value; } }
+        public int NFF_DAYS { get { return TransferStatus; } set { TransferStatus = value; } }
+        public DateTime PROCEED_DATE { get { return ProceedDate; } set { ProceedDate = value; } }
+        public int proceedStatus { get { return TransferStatus; } set { TransferStatus = value; } }
+        public int delayStatus { get { return NICSResponse; } set { NICSResponse = value; } }
+        public DateTime delayedProceedDate { get { return ProceedDate; } set { ProceedDate = value; } }
+        public string forms_4473_import_userID { get; set; }
+
         /// <summary>The entry of the 4473 as the check site's forms read it (entry and licence dates, the transferee's state).</summary>
         public F4473Entry _NewF4473 { get; set; } = new F4473Entry();
     }
