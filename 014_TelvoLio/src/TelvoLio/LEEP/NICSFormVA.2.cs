@@ -35,7 +35,7 @@ namespace TelvoLio.LEEP
                     {
                         // The status is set before LoadF4473 and GeneratePdf, so the archived
                         // record already reads Deleted.
-                        currentRecord.TransferStatus = "Deleted";
+                        currentRecord.Status = "Deleted";
                         dataAccess.LoadF4473(currentRecord);
                         // The PDF is generated before DeleteF4473. Reordering these steps would
                         // archive a record that is already gone.

@@ -47,7 +47,7 @@ namespace TelvoLio.LEEP
             {
                 // Only a form that arrived today with status 0 counts as an instant check;
                 // anything else is a proceed approval and needs a date.
-                if (currentRecord.ArrivalDate == DateTime.Now.Date && currentRecord.Status == 0)
+                if (currentRecord.ArrivalDate == DateTime.Now.Date && currentRecord.TransferStatus == 0)
                 {
                     currentRecord.InstantCheck = 1;
                 }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data.Common;
-using System.Windows;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Models;
 using System.Reflection;

@@ -74,7 +74,7 @@ namespace TelvoLio.LEEP
                         MessageBox.Show("ATF_NICS_Form.vb line 1145 - " + alertCode.ToString() + ", " + BackgroundValues.Value[65] + "\r\n" + BackgroundValues.Value[66] + " - " + BackgroundValues.Value[67]);
                         // Buyer and seller signatures are only captured when both authorizeMILVet
                         // and estatusCheck are on and the wait has elapsed.
-                        CaptureSignature capsig = App.AppSettings.capSigForm(SignatureType.F4473, currentRecord.f4473_id, currentRecord.saved);
+                        CaptureSignature capsig = App.AppSettings.capSigForm(SignatureType.Transferee_4473_Initial, currentRecord.f4473_id, currentRecord.saved);
                         try
                         {
                             capsig.ShowDialog();

@@ -141,10 +141,10 @@ namespace TelvoLio.LEEP
             {
                 // Entries with a null or empty status stay in statusList and show in the secondary
                 // grid.
-                if (!string.IsNullOrEmpty(statusList[i].Status))
+                if (!string.IsNullOrEmpty(statusList[i].status_text))
                 {
                     // Trim lets a status padded with spaces still match the pending text.
-                    if (statusList[i].Status.Trim() == StringTable.Get(38720))
+                    if (statusList[i].status_text.Trim() == StringTable.Get(38720))
                     {
                         pendingList.Add(statusList[i]);
                         statusList.RemoveAt(i);

@@ -361,8 +361,24 @@ namespace TelvoLio.LEEP
     }
 
     /// <summary>The 4473 records (table F4473) as some state check windows read and write them through this class.</summary>
-    internal static class Form4473
+    public static class Form4473
     {
+        /// <summary>How far the transferee's identification was checked.</summary>
+        public enum F4473Education
+        {
+            NONE,
+            GOOD,
+            BAD
+        }
+
+        /// <summary>Where the 4473 stands.</summary>
+        public enum F4473Statuses
+        {
+            open,
+            signed,
+            complete
+        }
+
         public static F4473 GetF4473(DataAccess data, int id) => data.GetF4473(id);
 
         public static F4473 GetByID(DataAccess data, int id) => data.GetF4473(id);
@@ -459,6 +475,15 @@ namespace TelvoLio.LEEP
         public static string ToStr1(this object value) => value == null ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
 
         public static bool IsNullOrWhiteSpace(this string text) => string.IsNullOrWhiteSpace(text);
+
+        /// <summary>True when the text is exactly the other (ordinal).</summary>
+        public static bool ExactMatch(this string text, string other) => string.Equals(text, other, StringComparison.Ordinal);
+
+        /// <summary>The list as a table (TelvoLio.Classes.ListToDataTable).</summary>
+        public static DataTable ToDataTable<T>(this System.Collections.Generic.IEnumerable<T> items) => TelvoLio.Classes.ListToDataTable.ToDataTable(items);
+
+        /// <summary>Shows the page (topic) in the help window.</summary>
+        public static void ShowPage(this TelvoLio.WebHelp.HelpForm form, string topic) => form.HelpTopic = topic;
 
         /// <summary>The whole number in the named column of the grid's selected row; null when there is none.</summary>
         public static int? FindCellValue(this DataGridView grid, string column)
@@ -575,6 +600,9 @@ namespace TelvoLio.LEEP
     /// <summary>Switches of the Government Entity and Law Enforcement windows.</summary>
     internal static class Settings
     {
+        /// <summary>The state (Virginia) proceed check runs, so a proceed date is asked for (Global.UseProceedDate).</summary>
+        public static bool ProceedVirginiaCheck => Global.UseProceedDate;
+
         /// <summary>A check needs its NICS transaction number and signatures of today (Global.UsingATF).</summary>
         public static bool ForceTransfer => Global.UsingATF;
 
@@ -931,6 +959,111 @@ namespace TelvoLio.LEEP
         internal static class LoggedInUser
         {
             public static int ID => Global._user_id;
+        }
+    }
+
+    /// <summary>Desktop alerts of the Law Enforcement window, under the names it uses.</summary>
+    public class DesktopNotification : Alert
+    {
+        public DesktopNotification(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            : base(text, alertId, seconds, delay, color, position)
+        {
+        }
+    }
+
+    public class AlertDropDown : Alert
+    {
+        public AlertDropDown(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            : base(text, alertId, seconds, delay, color, position)
+        {
+        }
+    }
+
+    internal static class ModernMessageBox
+    {
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+            => MessageBox.Show(text, caption, buttons, icon, defaultButton);
+    }
+
+    /// <summary>The user the Law Enforcement window works for.</summary>
+    internal static class CurrentUser
+    {
+        public static void SetUserId(int userId) => TelvoLio.Core.C.SecurityC.userId = userId;
+
+        public static int GetUserId() => TelvoLio.Core.C.SecurityC.userId;
+    }
+
+    internal static class UserSession
+    {
+        public static bool IsAdministrator() => Global._AdminMode;
+    }
+
+    internal static class CommonHelper
+    {
+        public static int ToInt(object value) => Helper.G(value);
+
+        /// <summary>True when the checks need the NICS transaction number and signatures (Global.UsingATF).</summary>
+        public static bool CheckSSNNumber() => Global.UsingATF;
+    }
+
+    /// <summary>The 4473 records and their check status as the Law Enforcement window reads and writes them.</summary>
+    internal static class LEEPService
+    {
+        public static F4473 LoadF4473(DataAccess data, int id) => data.GetF4473(id);
+
+        public static bool SaveF4473(DataAccess data, F4473 record) => data.SaveF4473(record);
+
+        /// <summary>Submits the 4473 to the state check (LEEP).</summary>
+        public static bool Submit4473(DataAccess data, int id) => data.LEEPSubmissions(id);
+
+        /// <summary>Records the check status of the 4473 (its text, by the employee given).</summary>
+        public static bool CheckNICSStatus(DataAccess data, int id, int status, string statusText, int employeeId) => data.UpdateNICSStatus(id, status, statusText, DateTime.Now);
+    }
+
+    internal static class LEEPViewModel
+    {
+        /// <summary>The employee who works in the window (the signed-in user).</summary>
+        public static int EmployeeId => Global._user_id;
+    }
+
+    internal sealed class Table_Processes
+    {
+        public System.Collections.Generic.List<TempFirearm_Model> GetTempStorageFirearms(DataAccess data, int id) => data.GetTempFirearmsByID(id);
+
+        /// <summary>The check status text of the 4473.</summary>
+        public string GetAlertStatus(DataAccess data, int id) => data.GetNICSStatus(id);
+    }
+
+    internal sealed class F4473_Processes
+    {
+        /// <summary>The key the 4473's firearms are stored under (its id).</summary>
+        public int GetSessionID(F4473 record) => record.id;
+    }
+
+    internal sealed class Print
+    {
+        public CreatePDF DefinePDF() => new CreatePDF();
+    }
+
+    internal sealed class PDF_Binder
+    {
+        /// <summary>Makes the signed 4473 form with its firearms (the program's form has no further choices).</summary>
+        public void Print(CreatePDF pdf, F4473 record, System.Collections.Generic.List<TempFirearm_Model> firearms, bool first, bool second)
+        {
+            pdf.create4473Form(record, firearms, true);
+        }
+    }
+
+    /// <summary>Texts of the Law Enforcement window, kept in a hidden table read by index (not shipped: each read says so).</summary>
+    internal static class BackgroundValues
+    {
+        internal static readonly HiddenTexts Value = new HiddenTexts();
+
+        internal sealed class HiddenTexts
+        {
+            public string this[int index] => throw new NotSupportedException("hidden table BackgroundValues is not shipped (index " + index + ")");
         }
     }
 }

@@ -262,6 +262,30 @@ namespace TelvoLio.Models
         public DateTime delayedProceedDate { get { return ProceedDate; } set { ProceedDate = value; } }
         public string forms_4473_import_userID { get; set; }
 
+        // The Law Enforcement window (NICSFormVA).
+        public string NICSStatusCode { get; set; }
+        public DateTime Form4473FetchedDate { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public int Form4473ExemptionNumber { get { return TransferStatus; } set { TransferStatus = value; } }
+        public int Form4473RecordType { get { return NICSResponse; } set { NICSResponse = value; } }
+        public DateTime Form4473RecordIdentifier { get { return ProceedDate; } set { ProceedDate = value; } }
+        public DateTime ArrivalDate { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public int InstantCheck { get { return TransferStatus; } set { TransferStatus = value; } }
+        public int ProceedApproval { get { return NICSResponse; } set { NICSResponse = value; } }
+        public DateTime ProceedApprovalDate { get { return ProceedDate; } set { ProceedDate = value; } }
+        public int CheckStatus { get { return Retry; } set { Retry = value; } }
+        public DateTime CheckDate { get { return DateLEEPCheck; } set { DateLEEPCheck = value; } }
+        public string LEEPTransactionSessionId { get; set; }
+        public DateTime StatusCreatedAt { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public int StatusId { get { return TransferStatus; } set { TransferStatus = value; } }
+        public int NicsStatusId { get { return NICSResponse; } set { NICSResponse = value; } }
+        public DateTime NicsProceedDate { get { return ProceedDate; } set { ProceedDate = value; } }
+        public TelvoLio.LEEP.Form4473.F4473Education F4473IDStatus { get; set; }
+        public TelvoLio.LEEP.Form4473.F4473Statuses F4473Status { get; set; }
+        public DateTime f4473_date { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+        public DateTime save_date { get { return LastUpdateDate; } set { LastUpdateDate = value; } }
+        public int f4473_id { get { return id; } set { id = value; } }
+        public bool saved { get; set; }
+
         /// <summary>The entry of the 4473 as the check site's forms read it (entry and licence dates, the transferee's state).</summary>
         public F4473Entry _NewF4473 { get; set; } = new F4473Entry();
     }

@@ -17,6 +17,12 @@ namespace TelvoLio
             return new Alert(text, alertId, seconds, delay, color, position);
         }
 
+        /// <summary>True when a record is archived before it is deleted (the ARCHIVEBEFOREDELETE setting).</summary>
+        public static bool ArchiveBeforeDelete()
+        {
+            return Utility.ExtensionMethods.ConvertToBool(Utility.CommonFunctions.AppSetting("ARCHIVEBEFOREDELETE"));
+        }
+
         /// <summary>True when a window of that name is open.</summary>
         public static bool FindOpenForm(string name)
         {
