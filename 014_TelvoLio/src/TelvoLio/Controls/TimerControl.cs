@@ -14,7 +14,7 @@ namespace TelvoLio.Controls
     public class TimerControl : UserControl
     {
         public CircularProgress circularProgressRefresh;
-        public TextBox textBoxSeconds;
+        public TextBoxX textBoxSeconds;
         public RefreshButton buttonRefreshGrid;
         public CheckBox checkBoxAutoRefresh;
         public Label labelStatus;
@@ -24,7 +24,7 @@ namespace TelvoLio.Controls
         public TimerControl()
         {
             circularProgressRefresh = new CircularProgress { Dock = DockStyle.Left, Width = 32 };
-            textBoxSeconds = new TextBox { Dock = DockStyle.Left, Width = 40, ReadOnly = true };
+            textBoxSeconds = new TextBoxX { Dock = DockStyle.Left, Width = 40, ReadOnly = true };
             buttonRefreshGrid = new RefreshButton(this) { Dock = DockStyle.Left, Text = "Refresh" };
             checkBoxAutoRefresh = new CheckBox { Dock = DockStyle.Left, Text = "Auto refresh", Checked = true };
             labelStatus = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };

@@ -113,7 +113,7 @@ namespace TelvoLio.LEEP
             InitializeComponent();
             // refreshPanel only exists after InitializeComponent, so the timer must be started
             // after it and not before.
-            Core.Timer.StartTimer(refreshPanel, user_id);
+            refreshPanel.SetTimer(user_id);
             TelvoLio.Classes.GlobalFeatures.FunctionChecker(user_id);
 
             // Load EZChek

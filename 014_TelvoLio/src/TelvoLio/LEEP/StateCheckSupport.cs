@@ -436,6 +436,23 @@ namespace TelvoLio.LEEP
             /// <summary>True when a NICS transaction number is given.</summary>
             public static bool VerifyNICSNumber(string number) => !string.IsNullOrWhiteSpace(number);
         }
+
+        /// <summary>The settings reads of the WA pistol sales window.</summary>
+        internal static class Misc
+        {
+            /// <summary>The groups a setting is read from; the system settings are the settings table's rows.</summary>
+            public enum cSettings
+            {
+                SYSTEM_SETTINGS,
+                USER_SETTINGS
+            }
+
+            /// <summary>A setting's value (settings table, DataAccess.GetSettingByName); empty when none is stored.</summary>
+            public static string GetSetting(DataAccess data, cSettings group, string name)
+            {
+                return data.GetSettingByName(name);
+            }
+        }
     }
 
     /// <summary>What the dealer's forms show (settings).</summary>
@@ -736,6 +753,8 @@ namespace TelvoLio.LEEP
 
         /// <summary>Shows the page (topic) in the help window.</summary>
         public static void LoadPage(this TelvoLio.WebHelp.HelpForm form, string topic) => form.HelpTopic = topic;
+
+        public static void LoadTopic(this TelvoLio.WebHelp.HelpForm form, string topic) => form.HelpTopic = topic;
     }
 
     /// <summary>Values of the Commercial Vendor window.</summary>

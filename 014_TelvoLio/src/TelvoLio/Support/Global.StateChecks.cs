@@ -8,6 +8,18 @@ namespace TelvoLio
     /// </summary>
     public partial class Global
     {
+        /// <summary>
+        /// The file the Utah transaction window keeps its agent and POC numbers in (an XML list of two texts) under the
+        /// program's common application data folder.
+        /// </summary>
+        public static string UtahConfigPath
+        {
+            get
+            {
+                return System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "TelvoLio", "UtahTransaction.xml");
+            }
+        }
+
         /// <summary>The store keeps its 4473s in the program.</summary>
         public static bool F4473Enabled
         {
