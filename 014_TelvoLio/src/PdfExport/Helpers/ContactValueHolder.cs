@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the firearm's stock number (as ExportFirearmForm).
     internal static class ContactValueHolder
     {
-        public static string Invoke(CTFirearm firearm) => throw new NotSupportedException("helper call ContactValueHolder: its target is not known from its callers");
+        public static string Invoke(CTFirearm firearm) => firearm.StockNumber;
     }
 }

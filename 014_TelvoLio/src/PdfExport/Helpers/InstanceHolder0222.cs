@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the firearm's type (fifth field of the firearm form, as ExportFirearmForm).
     internal static class InstanceHolder0222
     {
-        public static string Invoke(CTFirearm firearm) => throw new NotSupportedException("helper call InstanceHolder0222: its target is not known from its callers");
+        public static string Invoke(CTFirearm firearm) => firearm.FirearmType;
     }
 }

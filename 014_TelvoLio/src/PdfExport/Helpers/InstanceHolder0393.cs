@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the store's own licence type code (Global._LicenseType).
     internal static class InstanceHolder0393
     {
-        public static string Call() => throw new NotSupportedException("helper call InstanceHolder0393: its target is not known from its callers");
+        public static string Call() => TelvoLio.Global._LicenseType;
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: adds a page to the document (ExportPages, as AppendPages).
     internal static class InstanceHolder045
     {
-        public static int Invoke(PDFLibrary pdf) => throw new NotSupportedException("helper call InstanceHolder045: its target is not known from its callers");
+        public static int Invoke(PDFLibrary pdf) => pdf.NewPage();
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the title of a form field by its number (ExportPages lists them, as CustomerPdfExporter.AppendPages).
     internal static class InstanceHolder082
     {
-        public static string Invoke(PDFLibrary pdf, int page) => throw new NotSupportedException("helper call InstanceHolder082: its target is not known from its callers");
+        public static string Invoke(PDFLibrary pdf, int index) => pdf.GetFormFieldTitle(index);
     }
 }

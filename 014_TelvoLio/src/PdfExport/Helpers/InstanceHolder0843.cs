@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the acquired-from ZIP code (as ExportFirearmForm).
     internal static class InstanceHolder0843
     {
-        public static string Invoke(CTFirearm firearm) => throw new NotSupportedException("helper call InstanceHolder0843: its target is not known from its callers");
+        public static string Invoke(CTFirearm firearm) => firearm.AcquiredFromZip;
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: shows or hides a form field by its number (the long list's first page, before it is saved).
     internal static class InstanceHolder088
     {
-        public static int Invoke(PDFLibrary pdf, int a, int b) => throw new NotSupportedException("helper call InstanceHolder088: its target is not known from its callers");
+        public static int Invoke(PDFLibrary pdf, int index, int visible) => pdf.SetFormFieldVisible(index, visible);
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the firearm's serial number (fourth field and the saved file's name, as ExportFirearmForm).
     internal static class InstanceHolder0892
     {
-        public static string Invoke(CTFirearm firearm) => throw new NotSupportedException("helper call InstanceHolder0892: its target is not known from its callers");
+        public static string Invoke(CTFirearm firearm) => firearm.SerialNo;
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: makes a colour of a picture transparent before it is placed on the form.
     internal static class InstanceHolder0993
     {
-        public static void Invoke(Bitmap image, object value) => throw new NotSupportedException("helper call InstanceHolder0993: its target is not known from its callers");
+        public static void Invoke(Bitmap image, Color color) => image.MakeTransparent(color);
     }
 }

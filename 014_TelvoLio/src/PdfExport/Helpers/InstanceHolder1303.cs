@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the acquired-from city (as ExportFirearmForm).
     internal static class InstanceHolder1303
     {
-        public static string Invoke(CTFirearm firearm) => throw new NotSupportedException("helper call InstanceHolder1303: its target is not known from its callers");
+        public static string Invoke(CTFirearm firearm) => firearm.AcquiredFromCity;
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the background colour of a signature picture (white), made transparent before it is placed.
     internal static class InstanceHolder1363
     {
-        public static object Call() => throw new NotSupportedException("helper call InstanceHolder1363: its target is not known from its callers");
+        public static Color Call() => Color.White;
     }
 }

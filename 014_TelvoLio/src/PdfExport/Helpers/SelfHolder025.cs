@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: deletes a file (the earlier form of the same name, as ExportReport and ExportFirearmForm do).
     internal static class SelfHolder025
     {
-        public static void Call(string text) => throw new NotSupportedException("helper call SelfHolder025: its target is not known from its callers");
+        public static void Call(string path) => File.Delete(path);
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: sets the line width (as FillFormFields).
     internal static class SelfHolder037
     {
-        public static int Invoke(PDFLibrary pdf, double value) => throw new NotSupportedException("helper call SelfHolder037: its target is not known from its callers");
+        public static int Invoke(PDFLibrary pdf, double width) => pdf.SetLineWidth(width);
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: sets the page size by its paper name (the first drawing call, as CustomerPdfExporter.FillFormFields).
     internal static class SelfHolder103
     {
-        public static int Invoke(PDFLibrary pdf, string name) => throw new NotSupportedException("helper call SelfHolder103: its target is not known from its callers");
+        public static int Invoke(PDFLibrary pdf, string name) => pdf.SetPageSize(name);
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the firearm's importer (second field of the firearm form, as ExportFirearmForm).
     internal static class SelfHolder107
     {
-        public static string Invoke(CTFirearm firearm) => throw new NotSupportedException("helper call SelfHolder107: its target is not known from its callers");
+        public static string Invoke(CTFirearm firearm) => firearm.Importer;
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the firearm's capacity or size (seventh field of the firearm form, as ExportFirearmForm).
     internal static class SelfHolder118
     {
-        public static string Invoke(CTFirearm firearm) => throw new NotSupportedException("helper call SelfHolder118: its target is not known from its callers");
+        public static string Invoke(CTFirearm firearm) => firearm.CapacitySize;
     }
 }

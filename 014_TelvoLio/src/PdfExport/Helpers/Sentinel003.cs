@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the store's row (Store table: name, address, licence number), read by the exporter's forms.
     internal static class Sentinel003
     {
-        public static DataTable Invoke(DBConnect db) => throw new NotSupportedException("helper call Sentinel003: its target is not known from its callers");
+        public static DataTable Invoke(DBConnect db) => db.Select("SELECT TOP(1) * FROM Store", 0, 0, "", "", "", false);
     }
 }

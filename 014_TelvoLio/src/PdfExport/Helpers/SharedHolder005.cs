@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the program's default picture (ProductImageDefault) as image data for the PDF library.
     internal static class SharedHolder005
     {
-        public static byte[] Invoke() => throw new NotSupportedException("helper call SharedHolder005: its target is not known from its callers");
+        public static byte[] Invoke() => ImageBytes.Png(TelvoLio.Properties.Resources.ProductImageDefault);
     }
 }

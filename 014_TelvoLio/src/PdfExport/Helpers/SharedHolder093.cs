@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: a user's data lists (id, badge number, workstation, process type, admin flag, status: DBConnect.GetUserData).
     internal static class SharedHolder093
     {
-        public static List<string>[] Invoke(DBConnect db, int id) => throw new NotSupportedException("helper call SharedHolder093: its target is not known from its callers");
+        public static List<string>[] Invoke(DBConnect db, int id) => db.GetUserData(id);
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the text the form's three check boxes are marked by (the firearm's Condition, as ExportFirearmForm marks its three).
     internal static class SharedHolder099
     {
-        public static string Invoke(CTFirearm firearm) => throw new NotSupportedException("helper call SharedHolder099: its target is not known from its callers");
+        public static string Invoke(CTFirearm firearm) => firearm.Condition;
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: ends the loading of a log table's rows before the table is saved (its added rows stay to be inserted).
     internal static class SharedHolder132
     {
-        public static void Invoke(DataTable table) => throw new NotSupportedException("helper call SharedHolder132: its target is not known from its callers");
+        public static void Invoke(DataTable table) => table.EndLoadData();
     }
 }

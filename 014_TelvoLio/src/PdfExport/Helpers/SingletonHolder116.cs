@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: sets the line colour (red, green, blue; as FillFormFields).
     internal static class SingletonHolder116
     {
-        public static int Invoke(PDFLibrary pdf, double a, double b, double c) => throw new NotSupportedException("helper call SingletonHolder116: its target is not known from its callers");
+        public static int Invoke(PDFLibrary pdf, double red, double green, double blue) => pdf.SetLineColor(red, green, blue);
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: whom the firearm was acquired from (first field after the check boxes, as ExportFirearmForm).
     internal static class SingletonHolder136
     {
-        public static string Invoke(CTFirearm firearm) => throw new NotSupportedException("helper call SingletonHolder136: its target is not known from its callers");
+        public static string Invoke(CTFirearm firearm) => firearm.AcquiredFrom;
     }
 }

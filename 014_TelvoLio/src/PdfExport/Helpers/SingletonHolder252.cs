@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: a text cut to at most the given length (a form field's room).
     internal static class SingletonHolder252
     {
-        public static string Invoke(string text, int length) => throw new NotSupportedException("helper call SingletonHolder252: its target is not known from its callers");
+        public static string Invoke(string text, int length) => text == null || text.Length <= length ? text : text.Substring(0, length);
     }
 }

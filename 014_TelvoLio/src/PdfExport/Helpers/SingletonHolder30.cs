@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the packing slip's layout switch (Global._FFLPackingSlipPortrait): it picks the template, its rows per page and the store picture.
     internal static class SingletonHolder30
     {
-        public static bool Invoke() => throw new NotSupportedException("helper call SingletonHolder30: its target is not known from its callers");
+        public static bool Invoke() => TelvoLio.Global._FFLPackingSlipPortrait;
     }
 }

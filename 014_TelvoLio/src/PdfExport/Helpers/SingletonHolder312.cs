@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the 4473 record the form is filled for, by its id (the state hold window hands the 4473's id).
     internal static class SingletonHolder312
     {
-        public static DataTable Invoke(DBConnect db, int id) => throw new NotSupportedException("helper call SingletonHolder312: its target is not known from its callers");
+        public static DataTable Invoke(DBConnect db, int id) => db.Select("SELECT * FROM F4473 WHERE id = @para_int_1", id, 0, "", "", "", false);
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: the firearm's manufacturer (first field of the firearm form, as CustomerPdfExporter.ExportFirearmForm fills it).
     internal static class SingletonHolder8
     {
-        public static string Invoke(CTFirearm firearm) => throw new NotSupportedException("helper call SingletonHolder8: its target is not known from its callers");
+        public static string Invoke(CTFirearm firearm) => firearm.Manufacturer;
     }
 }

@@ -12,9 +12,9 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: its target is not known from its callers (throws).
+    // Helper call of the PDF exporter: adds a standard font by its number (after the origin, as FillFormFields).
     internal static class SingletonHolder90
     {
-        public static int Invoke(PDFLibrary pdf, int value) => throw new NotSupportedException("helper call SingletonHolder90: its target is not known from its callers");
+        public static int Invoke(PDFLibrary pdf, int font) => pdf.AddStandardFont(font);
     }
 }
