@@ -210,6 +210,82 @@ namespace TelvoLio.Models
         public int SaleValidated { get; set; }
         public string FirearmTracking { get { return NICSApprovalNumber; } set { NICSApprovalNumber = value; } }
 
+        // The Commercial Vendor window (NICSFormPA).
+        public string FormNumber { get { return F4473Number; } set { F4473Number = value; } }
+        public string formattedTransNumber { get { return NTN; } }
+        public DateTime ntn_date { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+        public DateTime seller_signed_date { get { return FFL_Date; } set { FFL_Date = value; } }
+        public DateTime FindingTT { get; set; }
+        public string Person_Type { get; set; }
+        public int Person_State { get; set; }
+        public int Redemption { get; set; }
+        public string Acquired_Other { get; set; }
+        public int Answer_1 { get; set; }
+        public int Answer_2 { get; set; }
+        public int Answer_3 { get; set; }
+        public int Answer_4 { get; set; }
+        public int Answer_5 { get; set; }
+        public int Answer_6 { get; set; }
+        public int Answer_7 { get; set; }
+        public int Answer_8 { get; set; }
+        public int Answer_9 { get; set; }
+
+        /// <summary>Records the NICS approval number the form was found under.</summary>
+        public void GetByFormNumber(string number)
+        {
+            NICSApprovalNumber = number;
+        }
+
+        // The Club/Association window (NICSFormTN).
+        public int Days_Old { get { return NICSResponse; } set { NICSResponse = value; } }
+        public DateTime Status_Date { get { return TransferDate; } set { TransferDate = value; } }
+        public int firearmsBackgroundCheckUniqueId { get { return id; } set { id = value; } }
+        public DateTime ntnDate { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+        public DateTime purchaserSigDate { get { return Buyer_Signature_Date; } set { Buyer_Signature_Date = value; } }
+        public DateTime sellerSigDate { get { return FFL_Date; } set { FFL_Date = value; } }
+
+        // The window of an account without a type (NICSFormUT).
+        public DateTime transfereeCompletedDate { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+        public DateTime transferorCompletedDate { get { return Buyer_Signature_Date; } set { Buyer_Signature_Date = value; } }
+        public int accountNumber { get { return id; } set { id = value; } }
+        public int KeyId { get { return id; } set { id = value; } }
+        public string NicsTransactionNumber { get { return NTN; } set { NTN = value; } }
+        public DateTime TransactionDate { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public DateTime DateProceed { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public DateTime GUN_NSTS { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public int Response { get { return PleaseProceed; } set { PleaseProceed = value; } }
+        public int ProceedStatus { get { return NICSResponse; } set { NICSResponse = value; } }
+        public int NFF_DAYS { get { return TransferStatus; } set { TransferStatus = value; } }
+        public DateTime PROCEED_DATE { get { return ProceedDate; } set { ProceedDate = value; } }
+        public int proceedStatus { get { return TransferStatus; } set { TransferStatus = value; } }
+        public int delayStatus { get { return NICSResponse; } set { NICSResponse = value; } }
+        public DateTime delayedProceedDate { get { return ProceedDate; } set { ProceedDate = value; } }
+        public string forms_4473_import_userID { get; set; }
+
+        // The Law Enforcement window (NICSFormVA).
+        public string NICSStatusCode { get; set; }
+        public DateTime Form4473FetchedDate { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public int Form4473ExemptionNumber { get { return TransferStatus; } set { TransferStatus = value; } }
+        public int Form4473RecordType { get { return NICSResponse; } set { NICSResponse = value; } }
+        public DateTime Form4473RecordIdentifier { get { return ProceedDate; } set { ProceedDate = value; } }
+        public DateTime ArrivalDate { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public int InstantCheck { get { return TransferStatus; } set { TransferStatus = value; } }
+        public int ProceedApproval { get { return NICSResponse; } set { NICSResponse = value; } }
+        public DateTime ProceedApprovalDate { get { return ProceedDate; } set { ProceedDate = value; } }
+        public int CheckStatus { get { return Retry; } set { Retry = value; } }
+        public DateTime CheckDate { get { return DateLEEPCheck; } set { DateLEEPCheck = value; } }
+        public string LEEPTransactionSessionId { get; set; }
+        public DateTime StatusCreatedAt { get { return NICSCheckDate; } set { NICSCheckDate = value; } }
+        public int StatusId { get { return TransferStatus; } set { TransferStatus = value; } }
+        public int NicsStatusId { get { return NICSResponse; } set { NICSResponse = value; } }
+        public DateTime NicsProceedDate { get { return ProceedDate; } set { ProceedDate = value; } }
+        public TelvoLio.LEEP.Form4473.F4473Education F4473IDStatus { get; set; }
+        public TelvoLio.LEEP.Form4473.F4473Statuses F4473Status { get; set; }
+        public DateTime f4473_date { get { return NICS_TransmitDate; } set { NICS_TransmitDate = value; } }
+        public DateTime save_date { get { return LastUpdateDate; } set { LastUpdateDate = value; } }
+        public int f4473_id { get { return id; } set { id = value; } }
+        public bool saved { get; set; }
+
         /// <summary>The entry of the 4473 as the check site's forms read it (entry and licence dates, the transferee's state).</summary>
         public F4473Entry _NewF4473 { get; set; } = new F4473Entry();
     }
