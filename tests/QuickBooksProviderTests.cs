@@ -113,5 +113,51 @@ namespace TelvoLio.Tests
                 File.Delete(data);
             }
         }
+
+        [Fact]
+        public void InsertsAnInvoiceWithTwoLinesAndSelectsItBackWithItsLines()
+        {
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
+                using (var conn = new QuickBooksConnection(cs))
+                {
+                    conn.Open();
+                    var customer = new QuickBooksCommand("INSERT INTO Customers (Name, Phone) VALUES (@name, '555-0177')", conn);
+                    customer.Parameters.AddWithValue("@name", "Sporting Goods Co");
+                    Assert.Equal(1, customer.ExecuteNonQuery());
+
+                    // One row of values for each line; the invoice's own columns are read from the first.
+                    var insert = new QuickBooksCommand("INSERT INTO InvoiceLineItems (CustomerName, ReferenceNumber, ItemName, ItemDescription, ItemQuantity, ItemRate) " +
+                        "VALUES (@customer, 'INV-1001', 'Rifle scope', 'Scope 4x32', 2, 150), (@customer, 'INV-1001', 'Cleaning kit', 'Kit', 1, 25.5)", conn);
+                    insert.Parameters.AddWithValue("@customer", "Sporting Goods Co");
+                    object id = insert.ExecuteScalar();
+                    Assert.False(string.IsNullOrEmpty(id as string));
+
+                    var invoice = new DataTable();
+                    var byId = new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, ReferenceNumber, CustomerName, Subtotal FROM Invoices WHERE ID = @id", conn));
+                    byId.SelectCommand.Parameters.AddWithValue("@id", id);
+                    Assert.Equal(1, byId.Fill(invoice));
+                    Assert.Equal("INV-1001", invoice.Rows[0]["ReferenceNumber"]);
+                    Assert.Equal("Sporting Goods Co", invoice.Rows[0]["CustomerName"]);
+                    Assert.Equal(325.5m, decimal.Parse((string)invoice.Rows[0]["Subtotal"], System.Globalization.CultureInfo.InvariantCulture));
+
+                    var lines = new DataTable();
+                    var search = new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, ItemName, ItemQuantity, ItemRate, ItemAmount FROM InvoiceLineItems WHERE ReferenceNumber = 'INV-1001'", conn));
+                    Assert.Equal(2, search.Fill(lines));
+                    Assert.Equal(new[] { "Rifle scope", "Cleaning kit" }, new[] { lines.Rows[0]["ItemName"], lines.Rows[1]["ItemName"] });
+                    Assert.Equal(id, lines.Rows[1]["ID"]);
+                    Assert.Equal(300m, decimal.Parse((string)lines.Rows[0]["ItemAmount"], System.Globalization.CultureInfo.InvariantCulture));
+                    Assert.Equal("1", lines.Rows[1]["ItemQuantity"]);
+                }
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
     }
 }

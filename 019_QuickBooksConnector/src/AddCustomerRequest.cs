@@ -14,7 +14,7 @@ namespace QuickBooksConnector
             message.QL(null);
             try
             {
-                this.oP(context, message);
+                this.ApplyConnectionSettingsToAddMessage(context, message);
                 // Field mapping comes after the base setup in oP, so any field set here is applied
                 // on top of what that setup produced.
                 FillAddRequest(context, message);

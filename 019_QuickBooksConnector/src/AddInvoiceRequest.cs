@@ -14,7 +14,7 @@ namespace QuickBooksConnector
 			// Any failure during preparation or adding is rethrown wrapped as an AdapterException.
 			try
 			{
-				PrepareRequest(context,invoice);
+				ApplyConnectionSettingsToInvoice(context,invoice);
 				AddInvoice(context,invoice);
 			}
 			catch (Exception error)
@@ -44,7 +44,7 @@ namespace QuickBooksConnector
 		private void AddInvoice(RequestContext3 context,InvoiceData invoice)
 		{
 			AddMessageBuilder message=new AddMessageBuilder();
-			this.InitializeMessage(context,message);
+			this.ApplyConnectionSettingsToAddMessage(context,message);
 			string customerName=context.GetInput("customername");
 			string customerId=context.GetInput("customerid");
 			System.Globalization.CultureInfo culture;

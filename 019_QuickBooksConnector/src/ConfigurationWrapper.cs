@@ -585,6 +585,11 @@ namespace QuickBooksConnector {
     /// Listener callbacks: each forwards to the owner unchanged and does nothing when there is no
     /// owner. They are virtual so a subclass can intercept them before they are forwarded.
     /// </summary>
+    // The record reports to its listener: a warning, a status report and a trace message.
+    void ConnectionListener.CU(int code, string message) { OnItemUpdated(code, message); }
+    void ConnectionListener.CY(int code, string message) { OnItemChanged(code, message); }
+    void ConnectionListener.Yz(string message) { OnNameChanged(message); }
+
     public virtual void OnItemChanged(int requestID, string response) {
       if (m_BindingSourceRef != null) {
         m_BindingSourceRef.FireItemChanged(requestID, response);

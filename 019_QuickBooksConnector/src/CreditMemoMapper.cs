@@ -54,7 +54,7 @@ namespace QuickBooksConnector
 					builder.Qn(connection);
 				}
 				
-				this.oP(request, builder);
+				this.ApplyConnectionSettingsToAddMessage(request, builder);
 				if (!StringHelpers.mj(customerName))
 				{
 					builder.HQ(customerName);

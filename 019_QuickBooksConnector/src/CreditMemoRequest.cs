@@ -64,7 +64,7 @@ namespace QuickBooksConnector
 			AddMessageBuilder options = new AddMessageBuilder();
 			try
 			{
-				this.oP(optable, options);
+				this.ApplyConnectionSettingsToAddMessage(optable, options);
 				
 				// The request goes ahead when either customername or customerid passes this check;
 				// only when both fail is error 500 raised.

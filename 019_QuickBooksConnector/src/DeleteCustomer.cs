@@ -17,7 +17,7 @@ namespace QuickBooksConnector
 			AddMessageBuilder customer = new AddMessageBuilder();
 			try 
 			{
-				this.oP(context, customer); 
+				this.ApplyConnectionSettingsToAddMessage(context, customer); 
 				// The id is checked before LogRequest, so no request is logged for a missing id.
 				bool idMissing = StringHelpers.mj(context.jq("id")); 
 				if (!idMissing) 

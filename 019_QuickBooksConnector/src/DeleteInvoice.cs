@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 			InvoiceData invoice = new InvoiceData();
 			try 
 			{
-				Hc(context, invoice); 
+				ApplyConnectionSettingsToInvoice(context, invoice); 
 				// The id is checked before logging, so no request is logged for a missing id.
 				bool idMissing = StringHelpers.mj(context.jq("id")); 
 				if (!idMissing) 

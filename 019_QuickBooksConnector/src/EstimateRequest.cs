@@ -46,7 +46,7 @@ namespace QuickBooksConnector
 		private void AddEstimate(RequestContext3 g, EstimateDeleteRequest k)
 		{
 			AddMessageBuilder p = new AddMessageBuilder();
-			this.oP(g, p);
+			this.ApplyConnectionSettingsToAddMessage(g, p);
 			string q = g.jq("customername");
 			string s = g.jq("customerid");
 			// At least one of customername or customerid must be non-empty, otherwise the request

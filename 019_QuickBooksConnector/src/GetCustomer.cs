@@ -19,7 +19,7 @@ namespace QuickBooksConnector
 		    /*
 		    Do any common processing for all input
 		    */
-		    this.oP( ctx, msgSetObj );
+		    this.ApplyConnectionSettingsToAddMessage( ctx, msgSetObj );
 		    LogRequest( ctx, msgSetObj );
 
 		    /*

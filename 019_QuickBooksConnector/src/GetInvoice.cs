@@ -26,7 +26,7 @@ namespace QuickBooksConnector
 	        /*
 	          Do any common processing for all input
 	        */
-                Hc( ctx, msgSetObj );
+                ApplyConnectionSettingsToInvoice( ctx, msgSetObj );
 
 	        /*
 		    Validate required and unallowed input.

@@ -319,7 +319,7 @@ namespace QuickBooksConnector
                         }
                         try
                         {
-                            this.oP(argsInst, blb);
+                            this.ApplyConnectionSettingsToAddMessage(argsInst, blb);
                             LogRequest(argsInst, blb);
                             blb.HQ(name);
                             ProcessResponse(argsInst, blb);

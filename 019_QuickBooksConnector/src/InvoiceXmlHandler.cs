@@ -234,8 +234,8 @@ namespace QuickBooksConnector
                 invoice.S(context.jq("account"));
             if (context.jq("accountid") != null)
                 invoice.c(context.jq("accountid"));
-            if (!StringHelpers.mj(context.jq("")))
-                invoice.Hc(BoolConverter.d(context.jq("")));
+            if (!StringHelpers.mj(context.jq("includelinkedtxns")))
+                invoice.Hc(BoolConverter.d(context.jq("includelinkedtxns")));
             if (!StringHelpers.mj(context.jq("istobeemailed")))
                 invoice.KS("IsToBeEmailed=" + StringHelpers.V(context.jq("istobeemailed"), false));
             if (!StringHelpers.mj(context.jq("istobeprinted")))
@@ -361,7 +361,7 @@ namespace QuickBooksConnector
 
                     if (!StringHelpers.mj(itemgroup) || !StringHelpers.mj(itemgroupid) || !StringHelpers.mj(itemlineid))
                     {
-                        if (G(items, 3, context, j))
+                        if (ApplyLineItem(items, 3, context, j))
                         {
                             continue;
                         }

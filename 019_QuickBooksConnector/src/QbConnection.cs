@@ -1179,6 +1179,12 @@ namespace QuickBooksConnector
 			}
 		}
 
+		/// <summary>Releases the connection: a session this component left open with the company file is closed.</summary>
+		public void Dispose()
+		{
+			Session.CloseSession();
+		}
+
 		public void NotifyMessage(string v)
 		{
 			if (Listener != null)

@@ -4,7 +4,7 @@ namespace QuickBooksConnector
     using System.Globalization;
     using System.Security;
 
-    internal class QbXmlBuilder
+    internal partial class QbXmlBuilder
     {
         public static string NamespaceDeclaration = "<ns prefix=qb name=http://www.ops-schema.example/ns?QbOps/v1/>";
         protected internal static ValueMap ResultRegistry = new ValueMap();
@@ -1221,11 +1221,11 @@ namespace QuickBooksConnector
         {
             try
             {
-                string setting = context.jq("");
+                string setting = context.jq("qbxmlversion");
                 session.l(setting);
                 session.r(true);
                 session.J(true);
-                if (!StringHelpers.mj(context.jq("")) && context.jq("").ToLower().Equals("false"))
+                if (!StringHelpers.mj(context.jq("includelinkedtxns")) && context.jq("includelinkedtxns").ToLower().Equals("false"))
                 {
                     session.r(false);
                 }
@@ -1348,7 +1348,7 @@ namespace QuickBooksConnector
             string serviceDate = context.Hv("itemservicedate", row);
             string manuallyClosed = context.Hv("itemmanuallyclosed", row);
             string behavior = context.Hv("item_behavior", row);
-            string groupSetting = context.jq("");
+            string groupSetting = context.jq("qbxmlversion");
             int lineIndex = -1;
             LineItemRecord record = null;
             for (int i = 0; i < lines.F(); i++)
@@ -1968,7 +1968,7 @@ namespace QuickBooksConnector
                 session.Jh("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToSession(context, session);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             session.l(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -1999,7 +1999,7 @@ namespace QuickBooksConnector
                 session.Jh("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToSession(context, session);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             session.l(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2021,7 +2021,7 @@ namespace QuickBooksConnector
                 target.QC("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToAddMessage(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.Qr(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2043,7 +2043,7 @@ namespace QuickBooksConnector
                 target.V("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToDocument(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.W(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2065,7 +2065,7 @@ namespace QuickBooksConnector
                 target.ps("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToAccountDelete(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.pG(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2087,7 +2087,7 @@ namespace QuickBooksConnector
                 target.Pi("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToBillDelete(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.PU(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2109,7 +2109,7 @@ namespace QuickBooksConnector
                 target.wx("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToBillPayment(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.wh(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2131,7 +2131,7 @@ namespace QuickBooksConnector
                 target.Hr("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToCreditCardChargeDelete(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.HE(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2153,7 +2153,7 @@ namespace QuickBooksConnector
                 target.wU("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToCreditCardCreditDelete(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.wK(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2175,7 +2175,7 @@ namespace QuickBooksConnector
                 target.KL("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToCheckDelete(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.KW(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2197,7 +2197,7 @@ namespace QuickBooksConnector
                 target.SO("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToLineItemQuery(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.SS(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2219,7 +2219,7 @@ namespace QuickBooksConnector
                 target.rU("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToDepositMessage(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.rH(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2241,7 +2241,7 @@ namespace QuickBooksConnector
                 target.Kz("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToEmployee(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.KP(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2263,7 +2263,7 @@ namespace QuickBooksConnector
                 target.iQ("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToEstimateDelete(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.iy(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2285,7 +2285,7 @@ namespace QuickBooksConnector
                 target.jb("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToInventoryAdjustmentDelete(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.jQ(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2307,7 +2307,7 @@ namespace QuickBooksConnector
                 target.KS("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToInvoice(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.LP(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2329,7 +2329,7 @@ namespace QuickBooksConnector
                 target.ci("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToItemDelete(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.cf(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2351,7 +2351,7 @@ namespace QuickBooksConnector
                 target.yV("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToEntryBuilder(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.yA(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2373,7 +2373,7 @@ namespace QuickBooksConnector
                 target.KH("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToResponseWriter(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.Mw(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2395,7 +2395,7 @@ namespace QuickBooksConnector
                 target.pI("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToVendor(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.pe(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2417,7 +2417,7 @@ namespace QuickBooksConnector
                 target.Translate("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToConfiguration(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.SetTitle(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2439,7 +2439,7 @@ namespace QuickBooksConnector
                 target.Translate("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToExtendedConfiguration(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.SetTrailer(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2461,7 +2461,7 @@ namespace QuickBooksConnector
                 target.nv("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToRequestWriter(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.nn(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2483,7 +2483,7 @@ namespace QuickBooksConnector
                 target.Nc("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToInvoiceRecord(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.O(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2505,7 +2505,7 @@ namespace QuickBooksConnector
                 target.ww("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToRequestBuilder(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.m(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2527,7 +2527,7 @@ namespace QuickBooksConnector
                 target.yg("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToVendorCredit(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.yr(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2549,7 +2549,7 @@ namespace QuickBooksConnector
                 target.l("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToCompanyInfo(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.m(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2571,7 +2571,7 @@ namespace QuickBooksConnector
                 target.PL("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToRequestBuffer(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.PN(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))
@@ -2593,7 +2593,7 @@ namespace QuickBooksConnector
                 target.r("DelayAfterOpen=" + delay);
             }
             this.ApplyRecordToFileToRequestXmlWriter(context, target);
-            string setting = context.jq("");
+            string setting = context.jq("qbxmlversion");
             target.c(setting);
             string connection = context.jq("conn");
             if (!StringHelpers.mj(connection))

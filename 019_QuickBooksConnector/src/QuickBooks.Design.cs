@@ -989,6 +989,11 @@ namespace QuickBooksConnector {
     /// Each callback forwards unchanged to the owner, or is dropped when there is no owner. They
     /// are virtual so subclasses can intercept them.
     /// </summary>
+    // The record reports to its listener: a warning, a status report and a trace message.
+    void ConnectionListener.CU(int code, string message) { OnItemUpdated(code, message); }
+    void ConnectionListener.CY(int code, string message) { OnItemChanged(code, message); }
+    void ConnectionListener.Yz(string message) { OnNameChanged(message); }
+
     public virtual void OnItemChanged(int requestID, string response) {
       if (m_BindingSourceRef != null) {
         m_BindingSourceRef.FireItemChanged(requestID, response);

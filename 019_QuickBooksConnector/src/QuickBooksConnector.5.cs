@@ -59,9 +59,9 @@ namespace QuickBooksConnector
             // The element name is "InvoiceLine", and it also answers to "InvoiceLineGroup".
             // Response parsing goes through "InvoiceLineRet" and "InvoiceLineGroupRet".
             this.SetElementName("InvoiceLine");
-            this.SetAlias("InvoiceLineGroup");
-            this.SetDependsOn("InvoiceLineRet");
-            this.SetAltName("InvoiceLineGroupRet");
+            ((AddModCompositeField)this).SetAlias("InvoiceLineGroup");
+            ((AddModCompositeField)this).SetDependsOn("InvoiceLineRet");
+            ((AddModCompositeField)this).SetAltName("InvoiceLineGroupRet");
         }
 
         public string GetMaxLength()

@@ -275,7 +275,7 @@ namespace QuickBooksConnector
       AddMessageBuilder opts = new AddMessageBuilder();
       try
       {
-        this.oP(prop, opts);
+        this.ApplyConnectionSettingsToAddMessage(prop, opts);
         this.CustomerUpdate(prop, opts);
       } catch (Exception thr)
       {
@@ -508,7 +508,7 @@ namespace QuickBooksConnector
     internal void parseEstimateEdit(RequestContext3 prop, EstimateDeleteRequest opts)
     {
       AddMessageBuilder cstmrAdd = new AddMessageBuilder();
-      this.oP(prop, cstmrAdd);
+      this.ApplyConnectionSettingsToAddMessage(prop, cstmrAdd);
       string b;
       string s;
       bool required = StringHelpers.mj(prop.jq("includeretelements"));
@@ -589,7 +589,7 @@ namespace QuickBooksConnector
       InvoiceData opts = new InvoiceData();
       try
       {
-        Hc(prop, opts);
+        ApplyConnectionSettingsToInvoice(prop, opts);
         this.InvoiceUpdate(prop, opts);
       } catch (Exception thr)
       {
@@ -624,7 +624,7 @@ namespace QuickBooksConnector
     private void InvoiceUpdate(RequestContext3 prop, InvoiceData opts)
     {
       AddMessageBuilder cstmrAdd = new AddMessageBuilder();
-      this.oP(prop, cstmrAdd);
+      this.ApplyConnectionSettingsToAddMessage(prop, cstmrAdd);
       string b;
       string s;
       System.Globalization.CultureInfo ci;

@@ -10,14 +10,15 @@ using System.Xml.Linq;
 namespace QuickBooksConnector
 {
     /// <summary>
-    /// One prepared SQL statement on a connection, executed as qbXML requests: SELECT as XxxQueryRq (ID, Name/FullName and
+    /// One prepared SQL statement on a connection. A table the provider's operations serve (OperationTable) is run by them
+    /// (see AdoStatement.Operations); any other is executed as qbXML requests: SELECT as XxxQueryRq (ID, Name/FullName and
     /// RefNumber conditions go to QuickBooks as filters; every condition is also applied to the returned records),
     /// INSERT as XxxAddRq (through the connector's record class where it has one), UPDATE as XxxModRq and DELETE as
     /// ListDelRq/TxnDelRq for each matching record. Records become rows: plain elements are columns of their name, ListID
     /// or TxnID is ID, a reference XxxRef gives XxxId and XxxName, an address gives Address_Part columns, an item its Type
     /// (Service, Inventory, ... from ItemServiceRet, ...); line items are left out.
     /// </summary>
-    internal sealed class AdoStatement
+    internal sealed partial class AdoStatement
     {
         private static readonly string[] RefPrefixes =
         {
@@ -55,8 +56,15 @@ namespace QuickBooksConnector
         public ResultSetWrapper ExecuteReader(ExpressionList<QueryParameter> queryParameters)
         {
             parameters = queryParameters == null ? new List<QueryParameter>() : new List<QueryParameter>(queryParameters);
+            // A table whose statement the provider's operations run hands it to them.
+            OperationTable operations = OperationTable.Find(statement.Table);
+            ResultSetWrapper result = operations == null ? null : RunOperations(operations);
+            if (result != null)
+            {
+                connection.lastResult["RecordsAffected"] = result.RecordsAffected;
+                return result;
+            }
             QbTable table = QbTable.Find(statement.Table);
-            ResultSetWrapper result;
             switch (statement.Kind)
             {
                 case ParsedStatement.StatementKind.Select:

@@ -38,6 +38,11 @@ namespace QuickBooksConnector
             return ReadProperty(new QbxmlMessage(setting));
         }
 
+        public override string ResolveValue(string setting)
+        {
+            return Config(setting);
+        }
+
         /// <summary>The settings every component knows: Timeout. Others are refused.</summary>
         protected internal virtual string ReadProperty(QbxmlMessage message)
         {

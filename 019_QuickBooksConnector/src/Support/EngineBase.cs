@@ -14,6 +14,12 @@ namespace QuickBooksConnector
             Owner = owner;
         }
 
+        /// <summary>Sets ("Name=Value") or reads ("Name") a configuration setting; a component with no settings knows none.</summary>
+        public virtual string ResolveValue(string setting)
+        {
+            throw new QbErrorException(113, "Unknown configuration setting: " + setting);
+        }
+
         /// <summary>The length of a text, 0 for null.</summary>
         public int GetLength(string text)
         {

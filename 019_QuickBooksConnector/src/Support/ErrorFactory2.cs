@@ -17,9 +17,19 @@ namespace QuickBooksConnector
             return Create(code, MessageFor(code));
         }
 
-        /// <summary>A QuickBooksException passes unchanged; a connector error keeps its code; anything else becomes 500.</summary>
+        /// <summary>A QuickBooksException passes unchanged; a connector or operation error keeps its code; anything else becomes 500.</summary>
         public static Exception Wrap(Exception e)
         {
+            // An operation's error is the error it wraps; an operation's own error keeps its code ("500").
+            while (e is AdapterException && e.InnerException != null)
+                e = e.InnerException;
+            if (e is AttributeException)
+            {
+                int code;
+                return new QuickBooksException(e.Message, int.TryParse(((AttributeException)e).Code, out code) ? code : 500, e);
+            }
+            if (e is EngineWrapperException)
+                return new QuickBooksException(e.Message, ((EngineWrapperException)e).Code, e);
             if (e is QuickBooksException)
                 return e;
             if (e is QbException)

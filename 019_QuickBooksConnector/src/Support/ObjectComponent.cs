@@ -7,13 +7,19 @@ namespace QuickBooksConnector
     /// connector's record of its object and reaches the record's fields by name (Config "Field=Value", "Field"), its lines
     /// by index, and its requests (add, modify, delete, get by id). Values read come back as plain text.
     /// </summary>
-    internal abstract class ObjectComponent<TRecord> where TRecord : RequestProcessorBase
+    internal abstract class ObjectComponent<TRecord> where TRecord : QbConnection
     {
         protected internal readonly TRecord Record;
 
         protected ObjectComponent(TRecord record)
         {
             Record = record;
+        }
+
+        /// <summary>The record as an object record (add, modify, delete, get); the search record is none.</summary>
+        private RequestProcessorBase Processor
+        {
+            get { return (RequestProcessorBase)(QbConnection)Record; }
         }
 
         /// <summary>Sets ("Name=Value") or reads ("Name") a field or setting of the record.</summary>
@@ -74,50 +80,69 @@ namespace QuickBooksConnector
         /// <summary>Adds the object to QuickBooks; the record then holds what QuickBooks returned.</summary>
         protected void AddObject()
         {
-            Record.AddRequest();
+            Processor.AddRequest();
         }
 
         /// <summary>Modifies the object in QuickBooks (its id and edit sequence must be set).</summary>
         protected void UpdateObject()
         {
-            Record.ModRequest();
+            Processor.ModRequest();
         }
 
         /// <summary>Deletes the object of the record's id from QuickBooks.</summary>
         protected void DeleteObject()
         {
-            Record.BuildRequest();
+            Processor.BuildRequest();
         }
 
         /// <summary>Reads the object of the id from QuickBooks into the record.</summary>
         protected void GetObject(string id)
         {
-            Record.GetRequest(id ?? "");
+            Processor.GetRequest(id ?? "");
         }
 
         /// <summary>The last request sent (or built) and the last response.</summary>
         protected string RequestXml()
         {
-            return Record.GetRequestXml2();
+            return Processor.GetRequestXml2();
         }
 
         protected string ResponseXml()
         {
-            return Record.GetResponseXml();
+            return Processor.GetResponseXml();
         }
 
         /// <summary>Loads a returned object (its Ret element) into the record.</summary>
         protected void LoadResponse(string xml)
         {
-            Record.ParseResponseXml(xml ?? "");
+            Processor.ParseResponseXml(xml ?? "");
         }
 
         protected void SetCustomField(string name, string value)
         {
-            Record.SetCustomField(name, value);
+            Processor.SetCustomField(name, value);
         }
 
         // ---- lines ----
+
+        /// <summary>The item lines of a transaction record (none for other records).</summary>
+        protected ObjectList ItemLines()
+        {
+            LineTransaction transaction = (QbConnection)Record as LineTransaction;
+            ObjectList lines = transaction == null ? null : transaction.GetItemLines();
+            return lines ?? new ObjectList();
+        }
+
+        protected int ItemLineCount()
+        {
+            return ItemLines().GetCount();
+        }
+
+        /// <summary>A plain field of the item line at the index, as text.</summary>
+        protected string ItemLineValue(int index, string field)
+        {
+            return StringHelpers.nn(((CompositeField)ItemLines().GetItem(index)).GetChildXml(field));
+        }
 
         /// <summary>How many children a list field (lines, linked transactions, ...) holds.</summary>
         protected static int Count(LineCollection list)

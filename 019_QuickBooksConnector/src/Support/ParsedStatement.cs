@@ -4,7 +4,7 @@ namespace QuickBooksConnector
 {
     /// <summary>
     /// One SQL statement as StatementParser reads it: SELECT [columns|*] FROM table [WHERE c op v AND ...] [ORDER BY c [ASC|DESC]],
-    /// INSERT INTO table (columns) VALUES (values), UPDATE table SET c = v, ... WHERE ..., DELETE FROM table WHERE ...
+    /// INSERT INTO table (columns) VALUES (values)[, (values) ...], UPDATE table SET c = v, ... WHERE ..., DELETE FROM table WHERE ...
     /// A value is a literal or a parameter (@name, or ? by position); op is =, &lt;&gt;, LIKE.
     /// </summary>
     internal sealed class ParsedStatement
@@ -30,6 +30,8 @@ namespace QuickBooksConnector
         public string Alias;
         public readonly List<string> Columns = new List<string>();
         public readonly List<Value> Values = new List<Value>();
+        /// <summary>Each row of an INSERT's values (Values is the first).</summary>
+        public readonly List<List<Value>> Rows = new List<List<Value>>();
         public readonly List<KeyValuePair<string, Value>> Sets = new List<KeyValuePair<string, Value>>();
         public readonly List<Condition> Conditions = new List<Condition>();
         public string OrderBy;

@@ -22,7 +22,7 @@ namespace QuickBooksConnector
         }
 
         /// <summary>
-        /// Gives each input the operation's description declares with a default (&lt;input name=x ... default='y'/&gt;) that
+        /// Gives each input the operation's description declares with a default (&lt;input name=x ... default='y'/&gt;, or def='y') that
         /// value, where no value was given.
         /// </summary>
         public void ApplyDefaults(string description)
@@ -30,7 +30,7 @@ namespace QuickBooksConnector
             foreach (Match input in Regex.Matches(description ?? "", "<input\\s[^>]*>", RegexOptions.IgnoreCase))
             {
                 Match name = Regex.Match(input.Value, "\\bname\\s*=\\s*['\"]?([^'\"\\s/>]+)", RegexOptions.IgnoreCase);
-                Match value = Regex.Match(input.Value, "\\bdefault\\s*=\\s*(?:'([^']*)'|\"([^\"]*)\")", RegexOptions.IgnoreCase);
+                Match value = Regex.Match(input.Value, "\\b(?:default|def)\\s*=\\s*(?:'([^']*)'|\"([^\"]*)\")", RegexOptions.IgnoreCase);
                 if (name.Success && value.Success && inputs.XX(name.Groups[1].Value) == 0)
                     inputs.Ho(name.Groups[1].Value, value.Groups[1].Success ? value.Groups[1].Value : value.Groups[2].Value);
             }

@@ -9,6 +9,7 @@ namespace QuickBooksConnector
     {
         private readonly List<string> names = new List<string>();
         private readonly Dictionary<string, List<string>> values = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
+        private readonly HashSet<string> lists = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>A list name may be given with its '#' mark ("itemname#"); it names the same list.</summary>
         private static string Key(string name)
@@ -35,6 +36,7 @@ namespace QuickBooksConnector
             List<string> list = List(name, true);
             list.Clear();
             list.Add(value);
+            lists.Remove(Key(name));
         }
 
         public string Xj(string name)
@@ -51,6 +53,7 @@ namespace QuickBooksConnector
         public void D(string name, string value, int index)
         {
             List<string> list = List(name, true);
+            lists.Add(Key(name));
             while (list.Count <= index)
                 list.Add("");
             list[index] = value;
@@ -78,6 +81,13 @@ namespace QuickBooksConnector
         public void XI(string name, string value)
         {
             List(name, true).Add(value);
+            lists.Add(Key(name));
+        }
+
+        /// <summary>True when the name holds a list (its values were set by index or appended).</summary>
+        public bool IsList(string name)
+        {
+            return lists.Contains(Key(name));
         }
 
         /// <summary>The names set, in the order they were first set.</summary>

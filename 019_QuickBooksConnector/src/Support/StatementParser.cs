@@ -63,13 +63,21 @@ namespace QuickBooksConnector
                 while (Accept(","));
                 Expect(")");
                 Expect("VALUES");
-                Expect("(");
+                // Several rows of values (a transaction's lines) may follow, each in its own parentheses.
                 do
-                    s.Values.Add(ParseValue());
+                {
+                    List<ParsedStatement.Value> row = new List<ParsedStatement.Value>();
+                    Expect("(");
+                    do
+                        row.Add(ParseValue());
+                    while (Accept(","));
+                    Expect(")");
+                    if (s.Columns.Count != row.Count)
+                        throw new QbErrorException(500, "The INSERT statement names " + s.Columns.Count + " columns but gives " + row.Count + " values.");
+                    s.Rows.Add(row);
+                }
                 while (Accept(","));
-                Expect(")");
-                if (s.Columns.Count != s.Values.Count)
-                    throw new QbErrorException(500, "The INSERT statement names " + s.Columns.Count + " columns but gives " + s.Values.Count + " values.");
+                s.Values.AddRange(s.Rows[0]);
             }
             else if (Accept("UPDATE"))
             {

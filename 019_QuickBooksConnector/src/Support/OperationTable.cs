@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+
+namespace QuickBooksConnector
+{
+    /// <summary>
+    /// The provider's operations behind a table: the one that adds a record, searches records, reads one by id,
+    /// modifies one and deletes one, and the kind of row a search answers with (outputitem: a transaction, or one row per
+    /// line item). A statement on the table is run by these operations; a table, or a statement, with no operation here
+    /// is run by the statement layer's own requests.
+    /// </summary>
+    internal sealed class OperationTable
+    {
+        /// <summary>One operation: made new for each call, described (its inputs and outputs) and run in a context.</summary>
+        internal sealed class Operation
+        {
+            private readonly Func<object> create;
+            private readonly Action<object, RequestContext3> run;
+            private readonly Func<object, string> describe;
+
+            private Operation(Func<object> create, Action<object, RequestContext3> run, Func<object, string> describe)
+            {
+                this.create = create;
+                this.run = run;
+                this.describe = describe;
+            }
+
+            public static Operation Of<T>(Action<T, RequestContext3> run, Func<T, string> describe) where T : new()
+            {
+                return new Operation(() => new T(), (o, c) => run((T)o, c), o => describe((T)o));
+            }
+
+            /// <summary>Runs the operation with the inputs (its declared defaults filled in); the rows it answers with.</summary>
+            public IList<IRequestParams> Run(RequestParams inputs)
+            {
+                object operation = create();
+                RequestContext3 context = new RequestContext3(inputs);
+                context.ApplyDefaults(describe(operation));
+                run(operation, context);
+                return context.Rows;
+            }
+
+            /// <summary>The names of the operation's inputs, and of its list inputs ("itemname#", one value per line).</summary>
+            public ICollection<string> Inputs() { return Declared("input", false); }
+            public ICollection<string> ListInputs() { return Declared("input", true); }
+
+            private ICollection<string> Declared(string kind, bool listsOnly)
+            {
+                HashSet<string> names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                foreach (Match m in Regex.Matches(describe(create()), "<" + kind + "\\s+name\\s*=\\s*['\"]?([^'\"\\s/>#]+)(#?)"))
+                    if (!listsOnly || m.Groups[2].Value == "#")
+                        names.Add(m.Groups[1].Value);
+                return names;
+            }
+        }
+
+        public readonly string Name;
+        public readonly string OutputItem;
+        public Operation Insert;
+        public Operation Search;
+        public Operation Get;
+        public Operation Update;
+        public Operation Delete;
+
+        private OperationTable(string name, string outputItem)
+        {
+            Name = name;
+            OutputItem = outputItem;
+        }
+
+        private static readonly List<OperationTable> all = new List<OperationTable>();
+
+        static OperationTable()
+        {
+            OperationTable customers = Add("Customers", "entity");
+            customers.Insert = Operation.Of<AddCustomerRequest>((o, c) => o.Execute(c), o => o.BuildSchema());
+            customers.Get = Operation.Of<GetCustomer>((o, c) => o.Execute(c), o => o.Describe());
+            customers.Delete = Operation.Of<DeleteCustomer>((o, c) => o.Execute(c), o => o.GetDescription());
+
+            foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })
+            {
+                invoices.Insert = Operation.Of<AddInvoiceRequest>((o, c) => o.Execute(c), o => o.DescribeOperation());
+                invoices.Search = Operation.Of<InvoiceSearch>((o, c) => o.Process(c), o => o.GetDescription());
+                invoices.Get = Operation.Of<GetInvoice>((o, c) => o.Execute(c), o => o.Describe());
+                invoices.Delete = Operation.Of<DeleteInvoice>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+        }
+
+        private static OperationTable Add(string name, string outputItem)
+        {
+            OperationTable table = new OperationTable(name, outputItem);
+            all.Add(table);
+            return table;
+        }
+
+        /// <summary>The operations of the table (ignoring case and [ ] quoting), or null when it has none.</summary>
+        public static OperationTable Find(string name)
+        {
+            string n = name.Trim().Trim('[', ']', '"');
+            n = n.Substring(n.LastIndexOf('.') + 1);
+            return all.Find(t => string.Equals(t.Name, n, StringComparison.OrdinalIgnoreCase));
+        }
+    }
+}
