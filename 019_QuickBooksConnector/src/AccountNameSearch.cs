@@ -47,7 +47,7 @@ namespace QuickBooksConnector
 
 				try 
 				{
-					this.DG(context, request);
+					this.ApplyConnectionSettingsToRequestXmlWriter(context, request);
 					LogRequest(context, request);
 
 					// Get fullname

@@ -22,7 +22,7 @@ namespace QuickBooksConnector
 				CheckMinimumQbxmlVersion(conn, 6.0d);
 
 				AccountDeleteRequest request = new AccountDeleteRequest();
-				ox(context, request);
+				ApplyConnectionSettingsToAccountDelete(context, request);
 				if (!StringHelpers.mj(context.jq("includeretelements")))
 				{
 					request.ps("IncludeRetElements=" + context.jq("includeretelements"));

@@ -10,7 +10,7 @@ namespace QuickBooksConnector
             EmployeeRecord g = new EmployeeRecord();
             try
             {
-                PrepareRequest(d, g);
+                ApplyConnectionSettingsToEmployee(d, g);
                 ProcessRequest(d, g);                
             }
             catch (Exception h)

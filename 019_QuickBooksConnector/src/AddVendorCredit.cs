@@ -14,7 +14,7 @@ namespace QuickBooksConnector
 		public void Execute(RequestContext3 context)
 		{
 			VendorCreditData vendorCredit = new VendorCreditData();
-			this.DI(context, vendorCredit);
+			this.ApplyConnectionSettingsToVendorCredit(context, vendorCredit);
 			ApplyHeaderFields(context, vendorCredit); 
 			this.LogRequest(context, vendorCredit); 
 			// The file path is taken only when the writetofile input passes this check; otherwise

@@ -23,7 +23,7 @@ namespace QuickBooksConnector
 
                 BillPaymentBuilder request = new BillPaymentBuilder();
                 request.wy(0);
-                oc(context, request);
+                ApplyConnectionSettingsToBillPayment(context, request);
                 if (!StringHelpers.mj(context.jq("includeretelements")))
                 {
                      request.wx("IncludeRetElements=" + context.jq("includeretelements"));

@@ -21,7 +21,7 @@ namespace QuickBooksConnector
 			try
 			{
 				BillDeleteRequest request = new BillDeleteRequest();
-				ow(context, request);
+				ApplyConnectionSettingsToBillDelete(context, request);
 				// id
 				String id = context.jq("id");
 				if (id == null || id.Equals(""))

@@ -28,7 +28,7 @@ namespace QuickBooksConnector
 					{
 						session.n(conn);
 					}
-					oV(context, session);
+					ApplyConnectionSettingsToDocument(context, session);
 					session.g();
 					context.Hf("success", "true");
 					context.XU();

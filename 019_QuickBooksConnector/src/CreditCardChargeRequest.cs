@@ -12,7 +12,7 @@ namespace QuickBooksConnector
 		{
 			CreditCardChargeDeleteRequest qbcmdinfo = new CreditCardChargeDeleteRequest();
 
-			oZ(sqlInfo, qbcmdinfo);
+			ApplyConnectionSettingsToCreditCardChargeDelete(sqlInfo, qbcmdinfo);
 
 			MapRequestToTransaction(sqlInfo, qbcmdinfo);
 			LogRequest(sqlInfo, qbcmdinfo);

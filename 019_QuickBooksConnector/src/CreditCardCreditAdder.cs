@@ -8,7 +8,7 @@ namespace QuickBooksConnector {
 		public void Execute(RequestContext3 context) {
 
 			CreditCardCreditDeleteRequest request = new CreditCardCreditDeleteRequest();
-			HS(context, request);
+			ApplyConnectionSettingsToCreditCardCreditDelete(context, request);
 			ApplyTransactionFields(context, request);
 			LogRequest(context, request);
 

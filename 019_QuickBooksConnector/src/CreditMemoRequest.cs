@@ -17,7 +17,7 @@ namespace QuickBooksConnector
 			try
 			{
 				// HE must prepare the shared LineItemQuery before AddCreditMemo fills it.
-				HE(d, f);
+				ApplyConnectionSettingsToLineItemQuery(d, f);
 				AddCreditMemo(d, f);
 			}
 			catch (Exception e)

@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 			AccountDeleteRequest account = new AccountDeleteRequest();
 			try 
 			{
-				this.ox(context, account); 
+				this.ApplyConnectionSettingsToAccountDelete(context, account); 
 				bool idMissing = StringHelpers.mj(context.jq("id")); 
 				// The id is read again here and on output, so the value sent and the value echoed
 				// back are the same input.

@@ -14,7 +14,7 @@ namespace QuickBooksConnector
 		public void Execute(RequestContext3 context)
 		{
 			BillDeleteRequest bill = new BillDeleteRequest();
-			this.ow(context, bill);
+			this.ApplyConnectionSettingsToBillDelete(context, bill);
 			String id = context.jq("id"); 
 			// Null and empty ids are both rejected with a 500 error before any request is built
 			// further.

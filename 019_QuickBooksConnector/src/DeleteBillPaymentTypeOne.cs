@@ -34,7 +34,7 @@ namespace QuickBooksConnector
 			BillPaymentBuilder payment = new BillPaymentBuilder(); 
 			try 
 			{
-				oc(context, payment); 
+				ApplyConnectionSettingsToBillPayment(context, payment); 
 				// This value is the only difference from DeleteBillPaymentTypeZero, which passes
 				// 0.
 				payment.wy(1); 

@@ -34,7 +34,7 @@ namespace QuickBooksConnector
 			BillPaymentBuilder payment = new BillPaymentBuilder();
 			try 
 			{
-				oc(context, payment); 
+				ApplyConnectionSettingsToBillPayment(context, payment); 
 				// This value is the only difference from DeleteBillPaymentTypeOne, which passes 1.
 				payment.wy(0); 
 				bool idMissing = StringHelpers.mj(context.jq("id")); 

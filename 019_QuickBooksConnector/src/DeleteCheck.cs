@@ -14,7 +14,7 @@ namespace QuickBooksConnector
 		public void Execute(RequestContext3 context)
 		{
 			CheckDeleteRequest check = new CheckDeleteRequest();
-			Hn(context, check); 
+			ApplyConnectionSettingsToCheckDelete(context, check); 
 			String id = context.jq("id"); 
 			// Null and empty ids are both rejected with a 500 error.
 			bool hasId = id != null && !id.Equals(""); 

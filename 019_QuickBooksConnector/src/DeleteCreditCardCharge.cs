@@ -14,7 +14,7 @@ namespace QuickBooksConnector
 		public void Execute(RequestContext3 context)
 		{
 			CreditCardChargeDeleteRequest charge = new CreditCardChargeDeleteRequest();
-			oZ(context, charge); 
+			ApplyConnectionSettingsToCreditCardChargeDelete(context, charge); 
 			String id = context.jq("id"); 
 			// Null and empty ids are both rejected with a 500 error before the id is applied.
 			bool hasId = id != null && !id.Equals(""); 

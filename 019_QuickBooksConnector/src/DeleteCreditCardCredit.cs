@@ -14,7 +14,7 @@ namespace QuickBooksConnector
 		public void Execute(RequestContext3 context)
 		{
 			CreditCardCreditDeleteRequest credit = new CreditCardCreditDeleteRequest();
-			HS(context, credit); 
+			ApplyConnectionSettingsToCreditCardCreditDelete(context, credit); 
 			String id = context.jq("id"); 
 			// Null and empty ids are both rejected with a 500 error.
 			bool hasId = id != null && !id.Equals(""); 

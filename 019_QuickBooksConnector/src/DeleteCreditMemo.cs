@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 			LineItemQuery creditMemo = new LineItemQuery();
 			try 
 			{
-				HE(context, creditMemo); 
+				ApplyConnectionSettingsToLineItemQuery(context, creditMemo); 
 				bool idMissing = StringHelpers.mj(context.jq("id")); 
 				if (!idMissing) 
 				{

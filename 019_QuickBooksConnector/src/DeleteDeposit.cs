@@ -14,7 +14,7 @@ namespace QuickBooksConnector
 		public void Execute(RequestContext3 context)
 		{
 			DepositMessageBuilder deposit = new DepositMessageBuilder();
-			HQ(context, deposit); 
+			ApplyConnectionSettingsToDepositMessage(context, deposit); 
 			String id = context.jq("id"); 
 			// Null and empty ids are both rejected with a 500 error.
 			bool hasId = id != null && !id.Equals(""); 

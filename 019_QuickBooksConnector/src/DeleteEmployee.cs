@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 			EmployeeRecord employee = new EmployeeRecord();
 			try 
 			{
-				HP(context, employee); 
+				ApplyConnectionSettingsToEmployee(context, employee); 
 				// The id check runs before logging, so a missing id never produces a logged
 				// request.
 				bool idMissing = StringHelpers.mj(context.jq("id")); 

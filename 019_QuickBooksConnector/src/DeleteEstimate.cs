@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 			EstimateDeleteRequest estimate = new EstimateDeleteRequest();
 			try 
 			{
-				HV(context, estimate); 
+				ApplyConnectionSettingsToEstimateDelete(context, estimate); 
 				// The id is checked before logging, so no request is logged for a missing id.
 				bool idMissing = StringHelpers.mj(context.jq("id")); 
 				if (!idMissing) 

@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 			InventoryAdjustmentDeleteRequest adjustment = new InventoryAdjustmentDeleteRequest();
 			try 
 			{
-				Hx(context, adjustment); 
+				ApplyConnectionSettingsToInventoryAdjustmentDelete(context, adjustment); 
 				// The check runs before LogRequest, so a missing id never produces a logged
 				// request.
 				bool idMissing = StringHelpers.mj(context.jq("id")); 

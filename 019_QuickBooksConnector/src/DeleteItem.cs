@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 			ItemDeleteRequest item = new ItemDeleteRequest();
 			try 
 			{
-				HZ(context, item); 
+				ApplyConnectionSettingsToItemDelete(context, item); 
 				// The id is checked before r runs, so nothing further happens for a missing id.
 				bool idMissing = StringHelpers.mj(context.jq("id")); 
 				if (!idMissing) 

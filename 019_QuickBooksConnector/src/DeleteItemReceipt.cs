@@ -13,7 +13,7 @@ namespace QuickBooksConnector
 		public void Execute(RequestContext3 context)
 		{
 			RequestBuffer receipt = new RequestBuffer();
-			DL(context, receipt); 
+			ApplyConnectionSettingsToRequestBuffer(context, receipt); 
 			String id = context.jq("id"); 
 			// Null and empty ids are both rejected with a 500 error.
 			bool hasId = id != null && !id.Equals(""); 

@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 			EntryBuilder entry = new EntryBuilder();
 			try 
 			{
-				DB(context, entry); 
+				ApplyConnectionSettingsToEntryBuilder(context, entry); 
 				// The id is checked before logging, so no request is logged for a missing id.
 				bool idMissing = StringHelpers.mj(context.jq("id")); 
 				if (!idMissing) 

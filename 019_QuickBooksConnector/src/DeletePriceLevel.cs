@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 			RequestXmlWriter priceLevel = new RequestXmlWriter();
 			try 
 			{
-				this.DG(context, priceLevel); 
+				this.ApplyConnectionSettingsToRequestXmlWriter(context, priceLevel); 
 				// The id is checked before logging, so no request is logged for a missing id.
 				bool idMissing = StringHelpers.mj(context.jq("id")); 
 				if (!idMissing) 

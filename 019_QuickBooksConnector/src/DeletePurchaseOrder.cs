@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 			ResponseXmlWriter purchaseOrder = new ResponseXmlWriter();
 			try 
 			{
-				this.Da(context, purchaseOrder); 
+				this.ApplyConnectionSettingsToResponseWriter(context, purchaseOrder); 
 				// The id is checked before logging, so no request is logged for a missing id.
 				bool idMissing = StringHelpers.mj(context.jq("id")); 
 				if (!idMissing) 

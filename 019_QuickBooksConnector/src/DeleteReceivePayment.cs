@@ -34,7 +34,7 @@ namespace QuickBooksConnector
 			ConfigurationWrapper payment = new ConfigurationWrapper();
 			try 
 			{
-				this.Do(context, payment); 
+				this.ApplyConnectionSettingsToConfiguration(context, payment); 
 				// The id is checked before logging, so no request is logged for a missing id.
 				bool idMissing = StringHelpers.mj(context.jq("id")); 
 				if (!idMissing) 

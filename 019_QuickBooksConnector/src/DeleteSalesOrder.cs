@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 			ExtendedConfigurationWrapper salesOrder = new ExtendedConfigurationWrapper();
 			try 
 			{
-				DH(context, salesOrder); 
+				ApplyConnectionSettingsToExtendedConfiguration(context, salesOrder); 
 				// The id is checked before logging, so no request is logged for a missing id.
 				bool idMissing = StringHelpers.mj(context.jq("id")); 
 				if (!idMissing) 

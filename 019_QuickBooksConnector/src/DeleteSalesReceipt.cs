@@ -20,7 +20,7 @@ namespace QuickBooksConnector
 	        /*
 	         Do any common processing for all input
 	        */
-	        this.DD( ctx, msgSetObj );
+	        this.ApplyConnectionSettingsToRequestWriter( ctx, msgSetObj );
 
                 /*
                     Validate required and unallowed input.

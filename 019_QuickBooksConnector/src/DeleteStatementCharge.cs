@@ -20,7 +20,7 @@ namespace QuickBooksConnector
 	        /*
 	         Do any common processing for all input
 	        */
-	        this.DR( ctx, msgSetObj );
+	        this.ApplyConnectionSettingsToInvoiceRecord( ctx, msgSetObj );
 
                 /*
                     Validate required and unallowed input.

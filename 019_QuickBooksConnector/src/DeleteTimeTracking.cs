@@ -20,7 +20,7 @@ namespace QuickBooksConnector
 	        /*
 	         Do any common processing for all input
 	        */
-	        this.Df( ctx, msgSetObj );
+	        this.ApplyConnectionSettingsToRequestBuilder( ctx, msgSetObj );
 
                 /*
                     Validate required and unallowed input.

@@ -20,7 +20,7 @@ namespace QuickBooksConnector
 	        /*
 	         Do any common processing for all input
 	        */
-	        this.DM( ctx, msgSetObj );
+	        this.ApplyConnectionSettingsToVendor( ctx, msgSetObj );
 
                 /*
                     Validate required and unallowed input.

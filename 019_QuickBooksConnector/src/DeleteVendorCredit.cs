@@ -19,7 +19,7 @@ namespace QuickBooksConnector
 	    /*
 	      Do any common processing for all input
 	    */
-	    this.DI( ctx, msgSetObj );
+	    this.ApplyConnectionSettingsToVendorCredit( ctx, msgSetObj );
 
 	    /*
 	      Validate required and unallowed input.

@@ -10,7 +10,7 @@ namespace QuickBooksConnector
         public void Execute(RequestContext3 context)
         {
             DepositMessageBuilder message = new DepositMessageBuilder();
-            HQ(context, message);
+            ApplyConnectionSettingsToDepositMessage(context, message);
             ApplyDepositHeader(context, message);
             this.LogRequest(context, message);
             bool skip = !QuickBooksConnector.StringHelpers.mj(context.jq("writetofile"));

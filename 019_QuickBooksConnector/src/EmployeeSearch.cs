@@ -70,7 +70,7 @@ namespace QuickBooksConnector
 
                 try
                 {
-                    HP(d, ini);
+                    ApplyConnectionSettingsToEmployee(d, ini);
                     this.LogRequest(d, ini);
 
                     ini.wK(name);

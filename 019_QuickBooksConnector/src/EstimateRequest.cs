@@ -13,7 +13,7 @@ namespace QuickBooksConnector
 			EstimateDeleteRequest k = new EstimateDeleteRequest();
 			try
 			{
-				HV(g, k);
+				ApplyConnectionSettingsToEstimateDelete(g, k);
 				this.AddEstimate(g, k);
 			}
 			catch (Exception p)

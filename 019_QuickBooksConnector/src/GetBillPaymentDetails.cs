@@ -20,7 +20,7 @@ namespace QuickBooksConnector
 	        /*
 	          Do any common processing for all input
 	        */
-                oc( ctx, msgSetObj );
+                ApplyConnectionSettingsToBillPayment( ctx, msgSetObj );
 
 	        /*
 		    Validate required and unallowed input.

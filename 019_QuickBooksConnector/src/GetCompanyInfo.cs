@@ -27,7 +27,7 @@ namespace QuickBooksConnector
 		    if ( !StringHelpers.mj(cert) ) {
 			    msgSetObj.l( "SSLAcceptServerCert=" + cert );
 		    }
-		    this.DS( ctx, msgSetObj );
+		    this.ApplyConnectionSettingsToCompanyInfo( ctx, msgSetObj );
 
 		    /*
 		    Send the message set to QuickBooks

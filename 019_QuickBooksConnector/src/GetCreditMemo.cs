@@ -19,7 +19,7 @@ namespace QuickBooksConnector
 		    /*
 		    Do any common processing for all input
 		    */
-		    HE( ctx, msgSetObj );
+		    ApplyConnectionSettingsToLineItemQuery( ctx, msgSetObj );
 
 		    /*
 		    Validate required and unallowed input.

@@ -19,7 +19,7 @@ namespace QuickBooksConnector
 		    /*
 		    Do any common processing for all input
 		    */
-		    HP( ctx, msgSetObj );
+		    ApplyConnectionSettingsToEmployee( ctx, msgSetObj );
 		    this.LogRequest( ctx, msgSetObj );
 
 		    /*

@@ -19,7 +19,7 @@ namespace QuickBooksConnector
 		    /*
 		    Do any common processing for all input
 		    */
-		    HV( ctx, msgSetObj );
+		    ApplyConnectionSettingsToEstimateDelete( ctx, msgSetObj );
 
 		    /*
 		    Validate required and unallowed input.

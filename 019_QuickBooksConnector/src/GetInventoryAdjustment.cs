@@ -19,7 +19,7 @@ namespace QuickBooksConnector
 		    /*
 		    Do any common processing for all input
 		    */
-		    Hx( ctx, msgSetObj );
+		    ApplyConnectionSettingsToInventoryAdjustmentDelete( ctx, msgSetObj );
 
 		    /*
 		    Validate required and unallowed input.

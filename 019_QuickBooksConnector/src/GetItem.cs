@@ -19,7 +19,7 @@ namespace QuickBooksConnector
 		    /*
 		    Do any common processing for all input
 		    */
-		    this.HZ( ctx, msgSetObj );
+		    this.ApplyConnectionSettingsToItemDelete( ctx, msgSetObj );
 		    this.r( ctx, msgSetObj );
 
 		    /*

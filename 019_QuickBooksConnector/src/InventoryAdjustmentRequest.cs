@@ -13,7 +13,7 @@ namespace QuickBooksConnector
 			InventoryAdjustmentDeleteRequest g = new InventoryAdjustmentDeleteRequest();
 			try
 			{
-				this.Hx(d, g);
+				this.ApplyConnectionSettingsToInventoryAdjustmentDelete(d, g);
 				this.AddInventoryAdjustment(d, g);
 			}
 			catch (Exception h)

@@ -10,7 +10,7 @@ namespace QuickBooksConnector
 		{
 			RequestBuffer xRequest = new RequestBuffer();
 
-			DL(nf, xRequest);
+			ApplyConnectionSettingsToRequestBuffer(nf, xRequest);
 			ReadTransactionHeader(nf, xRequest);
 			LogRequest(nf, xRequest);
 

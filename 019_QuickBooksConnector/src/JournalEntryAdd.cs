@@ -14,7 +14,7 @@ namespace QuickBooksConnector
 
 			try
 			{
-				DB(nf, xRequest);
+				ApplyConnectionSettingsToEntryBuilder(nf, xRequest);
 				ApplyHeader(nf, xRequest);
 				ApplyLines(nf, xRequest);
 				LogRequest(nf, xRequest);

@@ -290,7 +290,7 @@ protected internal RequestContext3 Request;
 public void Execute(RequestContext3 rexec){
 	this.AttachRequest(rexec);
 	QbXmlDocument request = new QbXmlDocument();
-	this.oV(Request, request);
+	this.ApplyConnectionSettingsToDocument(Request, request);
 	bool isNotDone = this.ApplyRequestHeader(request);
 	if ( isNotDone) {
 		return ;
@@ -337,7 +337,7 @@ protected internal override int GetQbxmlMode(){
 public void Execute(RequestContext3 rexec){
 	AccountDeleteRequest quickbooks = new AccountDeleteRequest();
 	try {
-		this.ox(rexec, quickbooks);
+		this.ApplyConnectionSettingsToAccountDelete(rexec, quickbooks);
 		// The name is required; the check runs before any field is read.
 		if ( StringHelpers.mj(rexec.jq("name"))) {
 			throw ErrorFactory.CreateError("500", "Account name is missing.", new object[0]);

@@ -13,7 +13,7 @@ namespace QuickBooksConnector
             RequestXmlWriter request = new RequestXmlWriter();
             try
             {
-                this.DG(context, request);
+                this.ApplyConnectionSettingsToRequestXmlWriter(context, request);
                 if (StringHelpers.mj(context.jq("name")))
                 {
                     throw ErrorFactory.CreateError("500", "PriceLevel name is missing.", new object[0]);

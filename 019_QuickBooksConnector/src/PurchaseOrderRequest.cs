@@ -15,7 +15,7 @@ namespace QuickBooksConnector
             {
                 // This runs before AddPurchaseOrder, so the shared settings are already on the
                 // writer when the vendor and the fields are set.
-                this.Da(input, purchaseOrder);
+                this.ApplyConnectionSettingsToResponseWriter(input, purchaseOrder);
                 AddPurchaseOrder(input, purchaseOrder);
 
             }
@@ -52,7 +52,7 @@ namespace QuickBooksConnector
             VendorRecord vendor = new VendorRecord();
             try
             {
-                this.DM(input, vendor);
+                this.ApplyConnectionSettingsToVendor(input, vendor);
                 // At least one of vendorname or vendorid must be given. When both are empty the
                 // request fails before anything is sent.
                 if (QuickBooksConnector.StringHelpers.mj(input.jq("vendorname")) && QuickBooksConnector.StringHelpers.mj(input.jq("vendorid")))

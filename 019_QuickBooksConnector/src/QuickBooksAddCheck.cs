@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 			CheckDeleteRequest request = new CheckDeleteRequest();
 			
 			// Add the QBFC header info.
-			AddHeader(context, request);
+			ApplyConnectionSettingsToCheckDelete(context, request);
 			
 			// Add the query parameters.
 			ApplyCheckFields(context, request);

@@ -593,7 +593,7 @@ namespace QuickBooksConnector
             {
                 // The shared settings are applied first. MapPaymentFields then fills the header
                 // and the AppliedTo lines, and the request is logged only after both have run.
-                this.Do(input, payment);
+                this.ApplyConnectionSettingsToConfiguration(input, payment);
                 MapPaymentFields(input, payment);
                 LogRequest(input, payment);
                 // With no writetofile value the request is sent and the result rows are returned.

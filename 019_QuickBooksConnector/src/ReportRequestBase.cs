@@ -179,7 +179,7 @@ namespace QuickBooksConnector {
             string version = context.GetSetting("");
             document.SetVersion(version);
             document.AddOption("AuthFlags=15");
-            ConfigureDocument(context, document);
+            ApplyConnectionSettingsToDocument(context, document);
             string request = BuildRequestXml(version);
             LogMessage(context, "Report Request: " + request);
             document.SetRequest(request);

@@ -20,7 +20,7 @@ namespace QuickBooksConnector
 
             try
             {
-                this.InitializeConnection(context, request);
+                this.ApplyConnectionSettingsToRequestWriter(context, request);
                 AddSalesReceipt(context, request);
             }
             catch (Exception e)

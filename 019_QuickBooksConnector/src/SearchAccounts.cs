@@ -20,7 +20,7 @@ namespace QuickBooksConnector
 		    /*
 		    Do any common processing for all input
 		    */
-		    this.ox( ctx, msgSetObj );
+		    this.ApplyConnectionSettingsToAccountDelete( ctx, msgSetObj );
 		    LogRequest( ctx, msgSetObj );
 
 		    /*

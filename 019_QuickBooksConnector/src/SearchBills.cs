@@ -19,7 +19,7 @@ namespace QuickBooksConnector
 	    /*
 	     Do any common processing for all input
 	    */
-	    this.ow( ctx, msgSetObj );
+	    this.ApplyConnectionSettingsToBillDelete( ctx, msgSetObj );
 
 	    /*
 	     Validate required and unallowed input.

@@ -19,7 +19,7 @@ namespace QuickBooksConnector
 	    /*
 	     Do any common processing for all input
 	    */
-	    Hn( ctx, msgSetObj );
+	    ApplyConnectionSettingsToCheckDelete( ctx, msgSetObj );
 
 	    /*
 	     Validate required and unallowed input.

@@ -19,7 +19,7 @@ namespace QuickBooksConnector
 	    /*
 	     Do any common processing for all input
 	    */
-	    oZ( ctx, msgSetObj );
+	    ApplyConnectionSettingsToCreditCardChargeDelete( ctx, msgSetObj );
 
 	    /*
 	     Validate required and unallowed input.

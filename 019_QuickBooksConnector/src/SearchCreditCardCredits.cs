@@ -19,7 +19,7 @@ namespace QuickBooksConnector
 	    /*
 	     Do any common processing for all input
 	    */
-	    HS( ctx, msgSetObj );
+	    ApplyConnectionSettingsToCreditCardCreditDelete( ctx, msgSetObj );
 
 	    /*
 	     Validate required and unallowed input.

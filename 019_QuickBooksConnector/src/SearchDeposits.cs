@@ -19,7 +19,7 @@ namespace QuickBooksConnector
 	    /*
 	    Do any common processing for all input
 	    */
-	    HQ( ctx, msgSetObj );
+	    ApplyConnectionSettingsToDepositMessage( ctx, msgSetObj );
 
 	    /*
 	    Validate required and unallowed input.

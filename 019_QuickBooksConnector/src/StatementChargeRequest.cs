@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 
             try
             {
-                this.InitializeConnection(context, charge);
+                this.ApplyConnectionSettingsToInvoiceRecord(context, charge);
                 AddStatementCharge(context, charge);
             }
             catch (Exception e)

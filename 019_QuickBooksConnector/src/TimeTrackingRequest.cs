@@ -21,7 +21,7 @@ namespace QuickBooksConnector
             try
             {
 
-                this.InitializeConnection(context, entry);
+                this.ApplyConnectionSettingsToRequestBuilder(context, entry);
                 AddTimeTracking(context, entry);
 
             }

@@ -38,7 +38,7 @@ namespace QuickBooksConnector
 			{
 				String version = context.GetInput("");
 				CheckMinimumQbxmlVersion(version, 6.0);
-				InitializeReceivePayment(context, payment);
+				ApplyConnectionSettingsToConfiguration(context, payment);
 
 				Boolean isEmpty = StringHelpers.IsEmpty(context.GetInput("includeretelements"));
 				if (false == isEmpty) 

@@ -15,7 +15,7 @@ namespace QuickBooksConnector
 
 			try
 			{
-				InitializeSalesOrder(context, order);
+				ApplyConnectionSettingsToExtendedConfiguration(context, order);
 				UpdateSalesOrder(context, order);
 			}
 			catch (Exception ex)
@@ -51,7 +51,7 @@ namespace QuickBooksConnector
 			 
 			try
 			{
-				InitializeCustomerLookup(context, customer);
+				ApplyConnectionSettingsToAddMessage(context, customer);
 
 				String address, shipaddress;
                 Boolean isEmpty = StringHelpers.IsEmpty(context.GetInput("includeretelements"));

@@ -15,7 +15,7 @@ namespace QuickBooksConnector
 
 			try
 			{
-				InitializeSalesReceipt(context, receipt);
+				ApplyConnectionSettingsToRequestWriter(context, receipt);
                 Boolean isEmpty = StringHelpers.IsEmpty(context.GetInput("id"));
 				if (false == isEmpty) 
 				{
@@ -58,7 +58,7 @@ namespace QuickBooksConnector
 
 			try
 			{
-				InitializeCustomerLookup(context, customer);
+				ApplyConnectionSettingsToAddMessage(context, customer);
 
 				String address, shipaddress;
                 Boolean isEmpty = StringHelpers.IsEmpty(context.GetInput("includeretelements"));

@@ -16,7 +16,7 @@ namespace QuickBooksConnector
 
 			try
 			{
-				InitializeStatementCharge(context, charge);
+				ApplyConnectionSettingsToInvoiceRecord(context, charge);
 				UpdateStatementCharge(context, charge);
 			}
 			catch (Exception ex)

@@ -14,7 +14,7 @@ namespace QuickBooksConnector
 			RequestBuilder entry = new RequestBuilder();
 			try
 			{
-				InitializeTimeTracking(context, entry);
+				ApplyConnectionSettingsToRequestBuilder(context, entry);
 
                 Boolean isEmpty = StringHelpers.IsEmpty(context.GetInput("includeretelements"));
 				if (false == isEmpty)

@@ -13,7 +13,7 @@ namespace QuickBooksConnector
 		{
 			VendorCreditData credit = new VendorCreditData();
 
-			InitializeVendorCredit(context, credit);
+			ApplyConnectionSettingsToVendorCredit(context, credit);
 			
 			String id = context.GetInput("id");
 

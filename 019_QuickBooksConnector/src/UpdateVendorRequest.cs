@@ -15,7 +15,7 @@ namespace QuickBooksConnector
 
 			try
 			{
-				InitializeVendor(context, vendor);
+				ApplyConnectionSettingsToVendor(context, vendor);
                 Boolean isEmpty = StringHelpers.IsEmpty(context.GetInput("includeretelements"));
 				if (false == isEmpty) 
 				{

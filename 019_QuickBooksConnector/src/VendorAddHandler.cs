@@ -17,7 +17,7 @@ namespace QuickBooksConnector
 
             try
             {
-                SetFilter(oAction, oNewData);
+                ApplyConnectionSettingsToVendor(oAction, oNewData);
 
                 // Name is required for an add, so the request is refused before any fields are
                 // mapped.

@@ -11,7 +11,7 @@ namespace QuickBooksConnector
             VendorCreditData vendorcredit;
             String vendorcreditID;
             vendorcredit = new VendorCreditData();
-            this.DI(command, vendorcredit);
+            this.ApplyConnectionSettingsToVendorCredit(command, vendorcredit);
             vendorcredit.Oy(true);
             vendorcreditID = command.jq("id");
             // Both null and empty IDs are rejected with a 500 error before logging.

@@ -147,7 +147,7 @@ namespace QuickBooksConnector
 						}
 						try
 						{
-							DM(context, vendor);
+							ApplyConnectionSettingsToVendor(context, vendor);
 							vendor.po(name);
 							WriteFieldsExcept(context, vendor, retElements);
 						}

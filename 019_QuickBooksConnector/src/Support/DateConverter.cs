@@ -34,6 +34,7 @@ namespace QuickBooksConnector
         }
 
         public static DateConverter A(string text) { return q(text, false, true); }
+        public static DateConverter Parse(string text) { return q(text, false, true); }
 
         /// <summary>Now.</summary>
         public static DateConverter J() { return new DateConverter(DateTime.Now); }
@@ -45,6 +46,7 @@ namespace QuickBooksConnector
             return value.ToString(string.IsNullOrEmpty(format) ? "yyyy-MM-ddTHH:mm:ss" : format, CultureInfo.InvariantCulture);
         }
         public string Format(string format) { return Z(format); }
+        public override string ToString() { return Z(""); }
 
         public void g(int minutes) { value = value.AddMinutes(minutes); }
         public void AddYears(int count) { value = value.AddYears(count); }

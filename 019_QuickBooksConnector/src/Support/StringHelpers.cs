@@ -115,6 +115,15 @@ namespace QuickBooksConnector
         public static string getAPIName(object operation) { return rr(operation); }
         public static string GetTypeName(object operation) { return rr(operation); }
 
+        /// <summary>The SQL name of a function: its class name without "Function", in capitals (CharIndexFunction gives CHARINDEX).</summary>
+        public static string getFunctionName(object function)
+        {
+            string name = function.GetType().Name;
+            return (name.EndsWith("Function") ? name.Substring(0, name.Length - "Function".Length) : name).ToUpperInvariant();
+        }
+
+        public static string Join(string separator, string[] parts) { return string.Join(separator, parts); }
+
         /// <summary>Copies each value of the source into the target (overwrite: also where the target has the name).</summary>
         public static void g(IRequestParams source, IRequestParams target, bool overwrite)
         {
