@@ -139,7 +139,7 @@ namespace QuickBooksConnector {
                 includeAccounts.WriteTo(builder);
             }
             if (((asOfFilter != null) 
-                        && asOfFilter.IsSet())) {
+                        && asOfFilter.IsEnabled2())) {
                 asOfFilter.WriteTo(builder);
             }
             if ((reportBasis != null)) {
@@ -176,7 +176,7 @@ namespace QuickBooksConnector {
             }
             string response = "";
             document.AddOption("IgnoreQBOEWarnings=True");
-            string version = context.GetSetting("");
+            string version = context.GetSetting("qbxmlversion");
             document.SetVersion(version);
             document.AddOption("AuthFlags=15");
             ApplyConnectionSettingsToDocument(context, document);

@@ -14,7 +14,23 @@ namespace QuickBooksConnector
         public void n(string connection) { SetConnection(connection); }
         public void W(string version) { SetQbxmlVersion(version); }
 
+        private string request = "";
+        private string response = "";
+
+        public string AddOption(string setting) { return Config(setting); }
+        public void SetConnectionString(string connection) { SetConnection(connection); }
+        public void SetVersion(string version) { SetQbxmlVersion(version); }
+
         /// <summary>Sends a complete qbXML request (with its envelope) and keeps the response.</summary>
-        public void l(string requestXml) { Config("SendRawXML=" + requestXml); }
+        public void l(string requestXml) { SetRequest(requestXml); ProcessRequest(); }
+
+        /// <summary>The request to send; sending it gives QuickBooks' whole response.</summary>
+        public void SetRequest(string requestXml) { request = requestXml ?? ""; }
+        public string ProcessRequest()
+        {
+            response = Record.SendRawRequest(request);
+            return response;
+        }
+        public string r() { return response; }
     }
 }

@@ -17,6 +17,7 @@ namespace QuickBooksConnector
         public static bool isNull(string text) { return mj(text); }
 
         public static string[] n(string text, bool trim, string separator) { return Split(text, trim, separator); }
+        public static string[] Split(string text, string separator) { return Split(text, false, separator); }
 
         /// <summary>The text split at the separator, parts trimmed and empty parts dropped.</summary>
         public static string[] aI(string text, char separator) { return Split(text, true, separator.ToString()); }
