@@ -88,7 +88,7 @@ namespace QuickBooksConnector
 
 				maxresults = context.jq("maxresults");
 			
-				t(context, resultSet, startdate, enddate, maxresults);
+				ApplyListSearchFilters(context, resultSet, startdate, enddate, maxresults);
 
 				this.oQ(context, resultSet);
 
@@ -100,7 +100,7 @@ namespace QuickBooksConnector
 					maxCount = (int)BoolConverter.u(maxresults);
 				}
 				
-				this.Mn(context, resultSet);
+				this.LogSearchRequest(context, resultSet);
 				resultSet.F();
 				
 				int index = 0;

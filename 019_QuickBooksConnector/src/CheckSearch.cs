@@ -97,9 +97,9 @@ namespace QuickBooksConnector
                     {
                         search.AddConfig("IncludeRetElements=" + includeRetElements);
                     }
-                    this.AddSearchFilters(context, search, referenceNumber, payee, payeeId, account, accountId, startDate, endDate, startModifiedDateTime, endModifiedDateTime, maxResultsText);
+                    this.ApplyTransactionSearchFilters(context, search, referenceNumber, payee, payeeId, account, accountId, startDate, endDate, startModifiedDateTime, endModifiedDateTime, maxResultsText);
                     search.SetIncludeLineItems(false);
-                    this.ApplyIncludeOptions(context, search);
+                    this.LogSearchRequest(context, search);
                     if (pageSize > 0)
                     {
                         if ((maxResults <= 0) || (maxResults > pageSize))

@@ -97,7 +97,7 @@ namespace QuickBooksConnector
                     {
                         search.AddConfig("IncludeRetElements=" + includeRetElements);
                     }
-                    this.AddSearchFilters(context, search, referenceNumber, payeeName, payeeId, accountName, accountId, startDate, endDate, startModifiedDateTime, endModifiedDateTime, maxResultsText);
+                    this.ApplyTransactionSearchFilters(context, search, referenceNumber, payeeName, payeeId, accountName, accountId, startDate, endDate, startModifiedDateTime, endModifiedDateTime, maxResultsText);
                     search.SetIncludeLineItems(false);
                     string paidStatus = context.GetInput("paidstatus").ToLower();
                     search.SetPaidStatus(0);
@@ -129,7 +129,7 @@ namespace QuickBooksConnector
                             search.SetPaidStatus(3);
                         }
                     }
-                    this.ApplyIncludeOptions(context, search);
+                    this.LogSearchRequest(context, search);
                     if (pageSize > 0)
                     {
                         if ((maxResults <= 0) || (maxResults > pageSize))

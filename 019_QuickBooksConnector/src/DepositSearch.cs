@@ -100,11 +100,11 @@ namespace QuickBooksConnector
 				        querier.Jh("IncludeRetElements=" + includeRetElements);
 
                     //NOTE: We always want to provide the general filter options
-				    l(d, querier, refnumber, entity, entityid, deposittoarAccount,deposittoarAccountID, startDate, endDate,startModifiedDate,endModifiedDate, reqMaxResults);
+				    ApplyTransactionSearchFilters(d, querier, refnumber, entity, entityid, deposittoarAccount,deposittoarAccountID, startDate, endDate,startModifiedDate,endModifiedDate, reqMaxResults);
                     
 					querier.r(false);
 
-					this.Mn(d,querier);
+					this.LogSearchRequest(d,querier);
 					
 					if(neededRows > 0) 
                     {

@@ -33,7 +33,7 @@ namespace QuickBooksConnector
                     if (!"".Equals(includeRetElements))
                         results.Jh("IncludeRetElements=" + includeRetElements);
 
-                    t(d, results, startDate, endDate, maxResults);
+                    ApplyListSearchFilters(d, results, startDate, endDate, maxResults);
 
                     // setting this to 0 to return all
                     int iMaxResults = 0;
@@ -44,7 +44,7 @@ namespace QuickBooksConnector
 
                     oQ(d, results);
 
-                    this.Mn(d, results);
+                    this.LogSearchRequest(d, results);
 
                     results.F();
                     for (int pos = 0; ((iMaxResults <= 0 || numReturned < iMaxResults) && pos < results.m()); ++pos)

@@ -280,7 +280,7 @@ namespace QuickBooksConnector
                         }
                     }
 
-                    this.Mn(d,querier);
+                    this.LogSearchRequest(d,querier);
 					ApplyDefaultConnectionSettings(d,querier);
 
 					querier.F();

@@ -111,10 +111,10 @@ namespace QuickBooksConnector
                         request.addRequestSpecifier("IncludeRetElements=" + includeRetElementsStr);
                     }
 
-                    setParameters(parameterParser, request, refNum, custName, custID, "", "", startStr, endStr, startModStr, endModStr, numStr);
+                    ApplyTransactionSearchFilters(parameterParser, request, refNum, custName, custID, "", "", startStr, endStr, startModStr, endModStr, numStr);
 
 
-                    setOutputOptions(parameterParser, request);
+                    LogSearchRequest(parameterParser, request);
 
                     if (pageSize > 0)
                     {

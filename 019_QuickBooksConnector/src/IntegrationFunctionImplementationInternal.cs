@@ -101,8 +101,8 @@ namespace QuickBooksConnector
                     {
                         rgs.Jh("IncludeRetElements=" + incRetElements);
                     }
-                    l(argsInst, rgs, strReferenceNumber, customerName, customerId, sAccountsReceivable, accountsReceivableId, startFilterDate, endFilterDate, startModifiedDate, endModifiedDate, maxResultString);
-                    this.Mn(argsInst, rgs);
+                    ApplyTransactionSearchFilters(argsInst, rgs, strReferenceNumber, customerName, customerId, sAccountsReceivable, accountsReceivableId, startFilterDate, endFilterDate, startModifiedDate, endModifiedDate, maxResultString);
+                    this.LogSearchRequest(argsInst, rgs);
                     if (pageSizeInt > 0)
                     {
                         if ((maximumResultsInt <= 0) || (maximumResultsInt > pageSizeInt))
@@ -366,8 +366,8 @@ namespace QuickBooksConnector
                         {
                             rgs.JB(minbalance);
                         }
-                        this.t(argsInst, rgs, s, str4, maxResultString);
-                        this.Mn(argsInst, rgs);
+                        this.ApplyListSearchFilters(argsInst, rgs, s, str4, maxResultString);
+                        this.LogSearchRequest(argsInst, rgs);
                         if (pageSizeInt > 0)
                         {
                             if ((maximumResultsInt <= 0) || (maximumResultsInt > pageSizeInt))

@@ -114,7 +114,7 @@ namespace QuickBooksConnector
                         request.addRequestSpecifier("IncludeRetElements=" + includeRetElementsStr);
                     }
 
-                    setParameters(parameterParser, request, refNum, custName, custID, accName, accID, startStr, endStr, startModStr, endModStr, numStr);
+                    ApplyTransactionSearchFilters(parameterParser, request, refNum, custName, custID, accName, accID, startStr, endStr, startModStr, endModStr, numStr);
 
                     string getPaidStatus = parameterParser.getParameter("paidstatus").ToLower();
                     if (getPaidStatus.Equals("all"))
@@ -148,7 +148,7 @@ namespace QuickBooksConnector
                         }
                     }
 
-                    setOutputOptions(parameterParser, request);
+                    LogSearchRequest(parameterParser, request);
 
                     if (pageSize > 0)
                     {

@@ -115,7 +115,7 @@ namespace QuickBooksConnector
                     {
                         query.appendMiscDetail("IncludeRetElements=" + includeretelements);
                     }
-                    buildSearchQuery(state, query, referencenumber, customername, customerid, account, accountid, startdate, enddate, startmodifieddate, endmodifieddate, maxreps);
+                    ApplyTransactionSearchFilters(state, query, referencenumber, customername, customerid, account, accountid, startdate, enddate, startmodifieddate, endmodifieddate, maxreps);
 
                     string paidstatus = state.getValue("paidstatus").ToLower();
 
@@ -149,7 +149,7 @@ namespace QuickBooksConnector
                         }
                     }
 
-                    buildLinkedTxnsSearchQuery(state, query);
+                    LogSearchRequest(state, query);
 
                     if (pageSize > 0)
                     {

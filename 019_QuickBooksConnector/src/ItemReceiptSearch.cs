@@ -119,9 +119,9 @@ namespace QuickBooksConnector {
 					if (!StringHelpers.IsNullOrEmpty(maxReturned)) {
 						qbxmlOps.AddConfig("IncludeRetElements=" + maxReturned);
 					}
-					ApplySearchFilters(api, qbxmlOps, referenceNumber, vendorName, vendorId, apName, apId, startDate, endDate, startModifiedDate, endModifiedDate, maxResultsStr);
+					ApplyTransactionSearchFilters(api, qbxmlOps, referenceNumber, vendorName, vendorId, apName, apId, startDate, endDate, startModifiedDate, endModifiedDate, maxResultsStr);
 
-					this.ApplyCommonFilters(api, qbxmlOps);
+					this.LogSearchRequest(api, qbxmlOps);
 
 					// Set paging if appropriate
 					if (pageSize > 0)

@@ -143,7 +143,7 @@ namespace QuickBooksConnector {
 					{
 						qbxmlOps.AddConfig("IncludeRetElements=" + maxReturned);
 					}
-					ApplySearchFilters(api, qbxmlOps, startDate, endDate, maxResultsStr);
+					ApplyListSearchFilters(api, qbxmlOps, startDate, endDate, maxResultsStr);
 
 					// limit results by type
 					// by default, we search for all item types
@@ -197,7 +197,7 @@ namespace QuickBooksConnector {
 						qbxmlOps.SetItemType(7);
 					}
 
-					this.ApplyCommonFilters(api, qbxmlOps);
+					this.LogSearchRequest(api, qbxmlOps);
 
 					// Set paging if appropriate
 					if (pageSize > 0)

@@ -125,11 +125,11 @@ namespace QuickBooksConnector {
 						qbxmlOps.AddConfig("IncludeRetElements=" + maxReturned);
 					}
 
-					ApplySearchFilters(api, qbxmlOps, referenceNumber, lineEntityName, lineEntityId, lineAccount, lineAccountId, startDate, endDate, startModifiedDate, endModifiedDate, maxResultsStr);
+					ApplyTransactionSearchFilters(api, qbxmlOps, referenceNumber, lineEntityName, lineEntityId, lineAccount, lineAccountId, startDate, endDate, startModifiedDate, endModifiedDate, maxResultsStr);
 
 					qbxmlOps.SetFlag(false);
 
-					this.ApplyCommonFilters(api, qbxmlOps);
+					this.LogSearchRequest(api, qbxmlOps);
 
 					// Set paging if appropriate
 					if (pageSize > 0)

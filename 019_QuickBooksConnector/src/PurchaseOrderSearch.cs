@@ -135,9 +135,9 @@ namespace QuickBooksConnector
 						resultBuffer.Jh("IncludeRetElements=" + includeRetElements);
 					}
 						
-					l(context, resultBuffer, refNumber, vendorName, vendorid, "", "", startTxnDate, endTxnDate, startModified, endModified, maxresults);
+					ApplyTransactionSearchFilters(context, resultBuffer, refNumber, vendorName, vendorid, "", "", startTxnDate, endTxnDate, startModified, endModified, maxresults);
 
-					this.Mn(context, resultBuffer);
+					this.LogSearchRequest(context, resultBuffer);
 
 					// Set request buffer size to the root parent when paging is used and the page size is set.
 					if (pageSize > 0)

@@ -22,7 +22,7 @@ namespace QuickBooksConnector
         public void Execute(RequestContext3 command) {
             ConfigurationWrapper receiptPayment;
             try {
-                this.Do(command, receiptPayment = new ConfigurationWrapper());
+                this.ApplyConnectionSettingsToConfiguration(command, receiptPayment = new ConfigurationWrapper());
                 // The request is logged and sent only when an ID is present; otherwise a 500 error
                 // is raised.
                 if (!StringHelpers.mj(command.jq("id"))) {

@@ -177,10 +177,10 @@ namespace QuickBooksConnector
 						resultBuffer.Jh("IncludeRetElements=" + includeRetElements);
 					}
 						
-					l(context, resultBuffer, refNumber, customerName, customerId, depositAccountName, depositAccountId, startTxnDate, endTxnDate, startModified, endModified, maxresults);
+					ApplyTransactionSearchFilters(context, resultBuffer, refNumber, customerName, customerId, depositAccountName, depositAccountId, startTxnDate, endTxnDate, startModified, endModified, maxresults);
 					
 					resultBuffer.r(false);
-					this.Mn(context, resultBuffer);
+					this.LogSearchRequest(context, resultBuffer);
 
 					// Set request buffer size to the root parent when paging is used and the page size is set.
 					if (pageSize > 0)

@@ -115,8 +115,8 @@ namespace QuickBooksConnector
                     {
                         query.appendMiscDetail("IncludeRetElements=" + includeretelements);
                     }
-                    buildSearchQuery(state, query, referencenumber, customername, customerid, customeraddress, customeraddressid, startdate, enddate, startmodifieddate, endmodifieddate, maxreps);
-                    buildLinkedTxnsSearchQuery(state, query);
+                    ApplyTransactionSearchFilters(state, query, referencenumber, customername, customerid, customeraddress, customeraddressid, startdate, enddate, startmodifieddate, endmodifieddate, maxreps);
+                    LogSearchRequest(state, query);
                     if (pageSize > 0)
                     {
                         if (resultsReturned <= 0 || resultsReturned > pageSize)

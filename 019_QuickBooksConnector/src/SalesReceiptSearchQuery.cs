@@ -116,10 +116,10 @@ namespace QuickBooksConnector
                     {
                         query.appendMiscDetail("IncludeRetElements=" + includeretelements);
                     }
-                    buildSearchQuery(state, query, referencenumber, customername, customerid, account, accountid, startdate, enddate, startmodifieddate, endmodifieddate, maxreps);
+                    ApplyTransactionSearchFilters(state, query, referencenumber, customername, customerid, account, accountid, startdate, enddate, startmodifieddate, endmodifieddate, maxreps);
 
                     query.setQueryFieldEnableIncludeLineItems(false);
-                    buildLinkedTxnsSearchQuery(state, query);
+                    LogSearchRequest(state, query);
                     if (pageSize > 0)
                     {
                         if (resultsReturned <= 0 || resultsReturned > pageSize)

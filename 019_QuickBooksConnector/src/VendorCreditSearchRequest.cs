@@ -178,7 +178,7 @@ namespace QuickBooksConnector
 					{
 						query.Jh("IncludeRetElements=" + include_ret_elements);
 					}
-					l(context, query, referenceNumber, vendorName, vendorId, accountsPayable, accountsPayableId, startDate, endDate,
+					ApplyTransactionSearchFilters(context, query, referenceNumber, vendorName, vendorId, accountsPayable, accountsPayableId, startDate, endDate,
 						startModifiedDate, endModifiedDate, maxResults);
 					String paidStatus = context.jq("paidstatus").ToLower();
 					if (paidStatus.Equals("all"))
@@ -197,7 +197,7 @@ namespace QuickBooksConnector
 					{
 						query.JQ(TxnPaidStatus.NOTSPECIFIED);
 					}
-					Mn(context, query);
+					LogSearchRequest(context, query);
 					// if user has specified a pagesize, then restrict the total number of results to
 					// the minimum of pagesize and maxresults
 					if (pageSize > 0)

@@ -195,8 +195,8 @@ namespace QuickBooksConnector
 						{
 							query.Jh("IncludeRetElements=" + include_ret_elements);
 						}
-						t(context, query, startDate, endDate, maxResults);
-						Mn(context, query);
+						ApplyListSearchFilters(context, query, startDate, endDate, maxResults);
+						LogSearchRequest(context, query);
 						// if user has specified a pagesize, then restrict the total number of results to
 						// the minimum of pagesize and maxresults
 						if (pageSize > 0)

@@ -68,7 +68,7 @@ namespace QuickBooksConnector
                 return null;
             answer = used.Run(inputs);
 
-            bool lines = operations.OutputItem == "lineitem";
+            bool lines = operations.ListRows;
             DataTable result = new DataTable(statement.GetAlias());
             foreach (IRequestParams row in answer)
             {

@@ -57,6 +57,12 @@ namespace QuickBooksConnector
 
         public readonly string Name;
         public readonly string OutputItem;
+
+        /// <summary>True for a table of lines (line items, applied-to transactions): a list output is one of its columns.</summary>
+        public bool ListRows
+        {
+            get { return OutputItem != "transaction" && OutputItem != "entity"; }
+        }
         public Operation Insert;
         public Operation Search;
         public Operation Get;
@@ -77,6 +83,15 @@ namespace QuickBooksConnector
             customers.Insert = Operation.Of<AddCustomerRequest>((o, c) => o.Execute(c), o => o.BuildSchema());
             customers.Get = Operation.Of<GetCustomer>((o, c) => o.Execute(c), o => o.Describe());
             customers.Delete = Operation.Of<DeleteCustomer>((o, c) => o.Execute(c), o => o.GetDescription());
+
+            foreach (OperationTable payments in new OperationTable[] { Add("ReceivePayments", "transaction"), Add("ReceivePaymentAppliedTo", "applyto") })
+            {
+                payments.Insert = Operation.Of<ReceivePaymentRequest2>((o, c) => o.Execute(c), o => o.BuildRequestInfo());
+                payments.Search = Operation.Of<ReceivePaymentSearch>((o, c) => o.ExecuteReceivePaymentQuery(c), o => o.BuildReceivePaymentDescriptor());
+                payments.Get = Operation.Of<ReceivePaymentQuery>((o, c) => o.Execute(c), o => o.Describe());
+                payments.Update = Operation.Of<UpdateReceivePaymentRequest>((o, c) => o.Execute(c), o => o.BuildRequestXml());
+                payments.Delete = Operation.Of<DeleteReceivePayment>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
 
             foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })
             {
@@ -99,6 +114,8 @@ namespace QuickBooksConnector
         {
             string n = name.Trim().Trim('[', ']', '"');
             n = n.Substring(n.LastIndexOf('.') + 1);
+            if (string.Equals(n, "Payments", StringComparison.OrdinalIgnoreCase))
+                n = "ReceivePayments";
             return all.Find(t => string.Equals(t.Name, n, StringComparison.OrdinalIgnoreCase));
         }
     }
