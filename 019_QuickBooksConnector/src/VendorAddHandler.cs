@@ -31,12 +31,12 @@ namespace QuickBooksConnector
                 // set the log
                 LogRequest(oAction, oNewData);
 
-                if (!StringHelpers.isNull(oAction.GetParam("writetofile")))
+                if (StringHelpers.isNull(oAction.GetParam("writetofile")))
                 {
-                    // don't talk to QuickBooks
+                    // Sends the add to QuickBooks.
                     oNewData.PrepareRequest();
-                    // Custom fields are applied after PrepareRequest, and the fields are written
-                    // back as output without a response from QuickBooks.
+                    // Custom fields are applied after the add, and the returned fields are written
+                    // back as output.
                     ApplyCustomFields(oAction, oNewData);
                     WriteAllFields(oAction, oNewData);
                 }

@@ -11,7 +11,7 @@ namespace QuickBooksConnector
             VendorRecord vendor;
             try {
                 String id = null;
-                this.DM(command, vendor = new VendorRecord());
+                this.ApplyConnectionSettingsToVendor(command, vendor = new VendorRecord());
                 // Logging happens before the id and name checks, so requests lacking both are
                 // still logged.
                 this.LogRequest(command, vendor);

@@ -9,7 +9,8 @@ namespace QuickBooksConnector
     internal sealed class FieldFilter<T> : List<T>
     {
         /// <summary>How many entries the list holds.</summary>
-        public int c() { return Count; }
+        public int c() { return base.Count; }
+        public new int Count() { return base.Count; }
 
         /// <summary>The entry at the index.</summary>
         public T b(int index) { return this[index]; }

@@ -29,7 +29,7 @@ namespace QuickBooksConnector
         }
         public void write(int level, string text) { A(level, text); }
         public void Log(int level, string text) { A(level, text); }
-        public void DebugInfo(string text) { A(3, text); }
+        public void DebugInfo(int level, string text) { A(level, text); }
 
         /// <summary>Writes the text as the file's content (a saved request).</summary>
         public void a(int level, string text, object unused)

@@ -84,6 +84,13 @@ namespace QuickBooksConnector
             customers.Get = Operation.Of<GetCustomer>((o, c) => o.Execute(c), o => o.Describe());
             customers.Delete = Operation.Of<DeleteCustomer>((o, c) => o.Execute(c), o => o.GetDescription());
 
+            OperationTable vendors = Add("Vendors", "entity");
+            vendors.Insert = Operation.Of<VendorAddHandler>((o, c) => o.Handle(c), o => o.GetSchema());
+            vendors.Search = Operation.Of<VendorSearchRequest>((o, c) => o.Execute(c), o => o.Describe());
+            vendors.Get = Operation.Of<VendorQuery>((o, c) => o.Execute(c), o => o.Describe());
+            vendors.Update = Operation.Of<UpdateVendorRequest>((o, c) => o.Execute(c), o => o.BuildRequestXml());
+            vendors.Delete = Operation.Of<DeleteVendor>((o, c) => o.Execute(c), o => o.Describe());
+
             foreach (OperationTable payments in new OperationTable[] { Add("ReceivePayments", "transaction"), Add("ReceivePaymentAppliedTo", "applyto") })
             {
                 payments.Insert = Operation.Of<ReceivePaymentRequest2>((o, c) => o.Execute(c), o => o.BuildRequestInfo());

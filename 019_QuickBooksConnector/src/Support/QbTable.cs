@@ -61,14 +61,13 @@ namespace QuickBooksConnector
         }
 
         /// <summary>
-        /// The connector's own record class for this table, where one is built (Customers, Vendors, Accounts); else null.
+        /// The connector's own record class for this table, where one is built and no operation adds its records (Accounts);
+        /// else null.
         /// </summary>
         public RequestProcessorBase CreateRecord()
         {
             switch (Entity)
             {
-                case "Customer": return new CustomerRecord(null, new object());
-                case "Vendor": return new Vendor(null, new object());
                 case "Account": return new AccountRecord(null, new object());
                 default: return null;
             }

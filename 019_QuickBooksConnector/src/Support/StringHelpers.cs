@@ -44,6 +44,7 @@ namespace QuickBooksConnector
 
         /// <summary>A boolean as qbXML writes it: true or false.</summary>
         public static string ms(bool value) { return value ? "true" : "false"; }
+        public static string getStringFromBool(bool value) { return ms(value); }
 
         /// <summary>The text as a number in the culture; empty or not a number gives the default.</summary>
         public static double U(string text, double defaultValue, IFormatProvider culture)
@@ -115,6 +116,7 @@ namespace QuickBooksConnector
         public static string rr(object operation) { return operation.GetType().Name; }
         public static string getAPIName(object operation) { return rr(operation); }
         public static string GetTypeName(object operation) { return rr(operation); }
+        public static string getActionName(object operation) { return rr(operation); }
 
         /// <summary>The SQL name of a function: its class name without "Function", in capitals (CharIndexFunction gives CHARINDEX).</summary>
         public static string getFunctionName(object function)
