@@ -664,7 +664,7 @@ namespace QuickBooksConnector
 					// group records gathered at the start, and then it is skipped here. This check
 					// runs before the behavior is read, so such a row never reaches the add,
 					// delete or update handling below.
-					if (((StringHelpers.mj(strGroupName) == false) || (StringHelpers.mj(strGroupId) == false) || (StringHelpers.mj(strLineId) == false)) && UseGroupGenerated(itemGroups, 6, context, i) == true)
+					if (((StringHelpers.mj(strGroupName) == false) || (StringHelpers.mj(strGroupId) == false) || (StringHelpers.mj(strLineId) == false)) && ApplyLineItem(itemGroups, 6, context, i) == true)
 						continue;
 
 					// An ADD row gets the line id "-1", and a new line is appended to the request.

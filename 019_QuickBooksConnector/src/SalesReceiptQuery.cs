@@ -10,7 +10,7 @@ namespace QuickBooksConnector
         public void Execute(RequestContext3 command) {
             IRequestWriter salesReceipt;
             try {
-                this.DD(command, salesReceipt = new IRequestWriter());
+                this.ApplyConnectionSettingsToRequestWriter(command, salesReceipt = new IRequestWriter());
                 // The request is logged and sent only when an ID is present; otherwise a 500 error
                 // is raised.
                 if (!StringHelpers.mj(command.jq("id"))) {

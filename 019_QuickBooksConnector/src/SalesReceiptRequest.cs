@@ -67,7 +67,7 @@ namespace QuickBooksConnector
 
             try
             {
-                this.ReadAddressInputs(context, message);
+                this.ApplyConnectionSettingsToAddMessage(context, message);
 
                 String customerName = context.GetInput("customername");
                 String customerId = context.GetInput("customerid");

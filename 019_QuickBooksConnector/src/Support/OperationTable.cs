@@ -91,6 +91,15 @@ namespace QuickBooksConnector
             vendors.Update = Operation.Of<UpdateVendorRequest>((o, c) => o.Execute(c), o => o.BuildRequestXml());
             vendors.Delete = Operation.Of<DeleteVendor>((o, c) => o.Execute(c), o => o.Describe());
 
+            foreach (OperationTable receipts in new OperationTable[] { Add("SalesReceipts", "transaction"), Add("SalesReceiptLineItems", "lineitem") })
+            {
+                receipts.Insert = Operation.Of<SalesReceiptRequest>((o, c) => o.Execute(c), o => o.GetSalesReceiptInfo());
+                receipts.Search = Operation.Of<SalesReceiptSearchQuery>((o, c) => o.ExecuteQuery(c), o => o.DescribeQuery());
+                receipts.Get = Operation.Of<SalesReceiptQuery>((o, c) => o.Execute(c), o => o.Describe());
+                receipts.Update = Operation.Of<UpdateSalesReceiptRequest>((o, c) => o.Execute(c), o => o.BuildRequestXml());
+                receipts.Delete = Operation.Of<DeleteSalesReceipt>((o, c) => o.Execute(c), o => o.Describe());
+            }
+
             foreach (OperationTable payments in new OperationTable[] { Add("ReceivePayments", "transaction"), Add("ReceivePaymentAppliedTo", "applyto") })
             {
                 payments.Insert = Operation.Of<ReceivePaymentRequest2>((o, c) => o.Execute(c), o => o.BuildRequestInfo());

@@ -32,5 +32,14 @@ namespace QuickBooksConnector
             return response;
         }
         public string r() { return response; }
+
+        /// <summary>Takes XML to read (a response, or an object as returned) and reads an element's text (the first of the name).</summary>
+        public void b(string xml) { response = xml ?? ""; }
+        public void LoadXml(string xml) { b(xml); }
+        public string A(string element)
+        {
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(response, "<" + element + ">([^<]*)</" + element + ">");
+            return m.Success ? StringHelpers.nn(m.Groups[1].Value) : "";
+        }
     }
 }

@@ -46,8 +46,8 @@ namespace QuickBooksConnector
 
         public void J(bool value) { Record.SetIncludeLineItems(value); }
         public void SetIncludeLineItems(bool value) { J(value); }
-        public void setQueryFieldEnableIncludeLineItems(bool value) { J(value); }
         public void r(bool value) { Record.SetIncludeLinkedTxns(value); }
+        public void setQueryFieldEnableIncludeLineItems(bool value) { r(value); }
         public bool x() { return Record.GetIterateResults(); }
 
         // ---- criteria ----
@@ -103,6 +103,7 @@ namespace QuickBooksConnector
         public void nextPage() { k(); }
         public void NextPage() { k(); }
         public void FetchNextPage() { k(); }
+        public void clearValues() { k(); }
 
         /// <summary>How many records the last request returned, and how many are left for the pages after it.</summary>
         public int m() { return Record.GetResponseData().GetCount(); }
