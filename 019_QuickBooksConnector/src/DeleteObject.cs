@@ -15,7 +15,7 @@ namespace QuickBooksConnector
 		{
 			AttachRequest(context);
 			QbXmlDocument document = new QbXmlDocument();
-			oV(this.Request, document);
+			ApplyConnectionSettingsToDocument(this.Request, document);
 			String id;
 			bool result = this.ApplyRequestHeader(document); 
 			if (!result) 

@@ -20,7 +20,7 @@ namespace QuickBooksConnector
 		{
 			AttachRequest(context);
 			QbXmlDocument document = new QbXmlDocument();
-			oV(Request, document);
+			ApplyConnectionSettingsToDocument(Request, document);
 			if (!ApplyRequestHeader(document))
 			{
 				String id = context.jq("id");

@@ -12,7 +12,7 @@ namespace QuickBooksConnector
 
 	    msgSetObj = new QbXmlDocument();
 	    AttachRequest( ctx );
-	    oV( this.Request, msgSetObj );
+	    ApplyConnectionSettingsToDocument( this.Request, msgSetObj );
 
 	    if ( !ApplyRequestHeader( msgSetObj ) ) {
 	        /*

@@ -8,7 +8,7 @@ namespace QuickBooksConnector {
         public void Execute(RequestContext3 context) {
             ExtendedConfigurationWrapper config = new ExtendedConfigurationWrapper();
             try {
-                Initialize(context, config);
+                ApplyConnectionSettingsToExtendedConfiguration(context, config);
                 this.AddSalesOrder(context, config);
             } catch (Exception ex) {
                 // Every failure, including the missing-customer error, reaches the caller as an
@@ -41,7 +41,7 @@ namespace QuickBooksConnector {
         private void AddSalesOrder(RequestContext3 context, ExtendedConfigurationWrapper config) {
             AddMessageBuilder message = new AddMessageBuilder();
             try {
-                this.ApplyCommonFields(context, message);
+                this.ApplyConnectionSettingsToAddMessage(context, message);
                 string customerName = context.GetInput("customername");
                 string customerId = context.GetInput("customerid");
                 // At least one of customername or customerid must be non-empty, otherwise the

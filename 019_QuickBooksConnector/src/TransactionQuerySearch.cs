@@ -20,7 +20,7 @@ internal class TransactionQuerySearch:QbXmlBuilder, IRequest
 
         try
         {
-            InitializeRequest(context, xml);
+            ApplyConnectionSettingsToDocument(context, xml);
             var id = context.GetInput("id");
             if (StringHelpers.IsNullOrEmpty(id) == false)
                 request += WrapOptionalElement("TxnID", id);

@@ -35,7 +35,26 @@ namespace QuickBooksConnector
 
         /// <summary>Takes XML to read (a response, or an object as returned) and reads an element's text (the first of the name).</summary>
         public void b(string xml) { response = xml ?? ""; }
-        public void LoadXml(string xml) { b(xml); }
+        public void LoadXml(string xml)
+        {
+            b(xml);
+            navigator = new XmlPathNavigator();
+            navigator.Parse(response);
+        }
+
+        private XmlPathNavigator navigator;
+
+        /// <summary>Sends a complete qbXML request and gives QuickBooks' whole response.</summary>
+        public string SendRequest(string requestXml)
+        {
+            SetRequest(requestXml);
+            return ProcessRequest();
+        }
+
+        /// <summary>Moves to the element of the path in the XML loaded; its text and how many children it has.</summary>
+        public void SelectPath(string path) { navigator.SetXPath(path.TrimEnd('/')); }
+        public string GetValue() { return StringHelpers.nn(navigator.GetText()); }
+        public int GetCount() { return navigator.GetChildCount(); }
         public string A(string element)
         {
             System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(response, "<" + element + ">([^<]*)</" + element + ">");

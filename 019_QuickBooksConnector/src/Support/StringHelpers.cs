@@ -84,6 +84,9 @@ namespace QuickBooksConnector
             return (text ?? "").Replace("\\", "\\\\").Replace(":", "\\:").Replace(",", "\\,");
         }
 
+        /// <summary>A value made ready to stand as an element's text in a request (XML-escaped).</summary>
+        public static string NormalizeValue(string text) { return nm(text); }
+
         public static string S(string text, string find, string replacement) { return text.Replace(find, replacement); }
 
         public static string RegexReplace(string text, string pattern, string replacement) { return Regex.Replace(text, pattern, replacement); }
