@@ -1680,6 +1680,24 @@ CREATE TABLE dbo.[NFA_Disposal] (
 );
 GO
 
+-- The acquisition windows' form records (003 AcquireManUC: DataAccess.Save of an NFA_Forms_Model).
+CREATE TABLE dbo.[NFA_Forms] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Form_Type] int NULL,
+    [Transferee] nvarchar(255) NULL,
+    [Date_Created] datetime NULL,
+    [Date_Completed] datetime NULL,
+    [Form_Name] nvarchar(255) NULL,
+    [Form_Path] nvarchar(255) NULL,
+    [Status] int NULL,
+    [F4473_Id] int NULL,
+    [Firearm_Ids] nvarchar(max) NULL,
+    [Vendor_Id] int NULL,
+    [FormNumber] int NULL,
+    [Form_Display] nvarchar(max) NULL
+);
+GO
+
 CREATE TABLE dbo.[NFA_Form_Status] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [complete_date] datetime NULL,

@@ -106,16 +106,30 @@ namespace TelvoLio
             }
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireManUC.19.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>Keeps the acquisition's form record (table NFA_Forms); its id is set from the new row.</summary>
         public void Save(NFA_Forms_Model para_nfa_forms_1)
         {
-            throw new NotSupportedException("DataAccess.Save: its statement is not shipped");
+            using (IDbConnection cnn = OpenConnection())
+            {
+                para_nfa_forms_1.id = cnn.ExecuteScalar<int>(
+                    "INSERT INTO NFA_Forms (Form_Type, Transferee, Date_Created, Date_Completed, Form_Name, Form_Path, Status, F4473_Id, Firearm_Ids, Vendor_Id, FormNumber, Form_Display) "
+                    + "VALUES (@Form_Type, @Transferee, @Date_Created, @Date_Completed, @Form_Name, @Form_Path, @Status, @F4473_Id, @Firearm_Ids, @Vendor_Id, @FormNumber, @Form_Display); "
+                    + "SELECT CAST(SCOPE_IDENTITY() AS int);", para_nfa_forms_1);
+            }
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.15.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// Writes the acquisition's form record as XML beside its report: the report's file name with ".xml",
+        /// in the folder the record names (created when missing).
+        /// </summary>
         public void SaveNFA_FormToXml(NFA_Forms_Model para_nfa_forms_1)
         {
-            throw new NotSupportedException("DataAccess.SaveNFA_FormToXml: its statement is not shipped");
+            System.IO.Directory.CreateDirectory(para_nfa_forms_1.Form_Path);
+            string file = System.IO.Path.Combine(para_nfa_forms_1.Form_Path, System.IO.Path.ChangeExtension(para_nfa_forms_1.Form_Name, ".xml"));
+            using (var stream = System.IO.File.Create(file))
+            {
+                new System.Xml.Serialization.XmlSerializer(typeof(NFA_Forms_Model)).Serialize(stream, para_nfa_forms_1);
+            }
         }
 
         /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.8.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
