@@ -29,12 +29,12 @@ namespace TelvoLio.Core.UI
             if (Global.RestoreStatus == StringResources.GetString(287475))
             {
                 foreach (Form form in Application.OpenForms)
-                    if (form.GetType() == typeof(Backups.RestoreWait))
+                    if (form.GetType() == typeof(TelvoLio.Backups.RestoreWait))
                     {
                         form.Activate();
                         return;
                     }
-                using (var child = new Backups.RestoreWait())
+                using (var child = new TelvoLio.Backups.RestoreWait())
                     child.ShowDialog();
             }
         }
@@ -113,7 +113,7 @@ namespace TelvoLio.Core.UI
                 try
                 {
                     string script = web.DownloadString(StringResources.GetString(333577));
-                    SqlConnectionStringBuilder reportServerSb = new SqlConnectionStringBuilder(Properties.Settings.Default.ConnectionString);
+                    SqlConnectionStringBuilder reportServerSb = new SqlConnectionStringBuilder(TelvoLio.Properties.Settings.Default.ConnectionString);
                     reportServerSb.InitialCatalog = StringResources.GetString(10613);
                     SqlConnection sqlConn = new SqlConnection(reportServerSb.ConnectionString);
                     SqlCommand cmd = new SqlCommand(string.Empty, sqlConn);

@@ -8,6 +8,18 @@ namespace TelvoLio
     /// </summary>
     public partial class Global
     {
+        /// <summary>
+        /// The file the Utah transaction window keeps its agent and POC numbers in (an XML list of two texts) under the
+        /// program's common application data folder.
+        /// </summary>
+        public static string UtahConfigPath
+        {
+            get
+            {
+                return System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "TelvoLio", "UtahTransaction.xml");
+            }
+        }
+
         /// <summary>The store keeps its 4473s in the program.</summary>
         public static bool F4473Enabled
         {
@@ -42,6 +54,18 @@ namespace TelvoLio
         public static string DefaultState
         {
             get { return AppSetting("DEFAULTSTATE"); }
+        }
+
+        /// <summary>The program's settings file (the settings of this machine, as DBConnect reads them), handed to the status query.</summary>
+        public static string ReadIniFile()
+        {
+            return _machine_id;
+        }
+
+        /// <summary>Records the user who works in the state check windows (the session's user).</summary>
+        public static void SetActivityAccess(int userId)
+        {
+            _user_id = userId;
         }
 
         /// <summary>Signatures are captured on the signature pad (_TopazCapture).</summary>
