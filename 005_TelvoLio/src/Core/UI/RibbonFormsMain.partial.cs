@@ -24,7 +24,7 @@ namespace TelvoLio.Core.UI
 
                 if (CommonFunctions.IsOnline())
                 {
-                    TimeSpan ts = Day2Day.StoreTime() - Properties.Settings.Default.LastNewsLoadedDateTime;
+                    TimeSpan ts = Day2Day.StoreTime() - TelvoLio.Properties.Settings.Default.LastNewsLoadedDateTime;
                     //if less than the timer interval, skip the refresh because it's not needed.
                     if (ts.TotalMilliseconds < accountTimer.Interval)
                     {
@@ -200,11 +200,11 @@ namespace TelvoLio.Core.UI
             System.Drawing.Bitmap image;
             if (!ShowDetailedStatus)
             {
-                image = Properties.Resources.nonewsavailable;
+                image = TelvoLio.Properties.Resources.nonewsavailable;
             }
             else
             {
-                image = Properties.Resources.newsavailable;
+                image = TelvoLio.Properties.Resources.newsavailable;
             }
             btn.Image = image;
         }
@@ -247,7 +247,7 @@ namespace TelvoLio.Core.UI
             ModeItem.Enabled = CommonFunctions.UserSettings.CheckForUpdates;
             // The image is reset to no news here; OnRefreshCompleted sets the real state when a
             // refresh ends.
-            ModeItem.Image = Properties.Resources.nonewsavailable;
+            ModeItem.Image = TelvoLio.Properties.Resources.nonewsavailable;
         }
     }
 }
