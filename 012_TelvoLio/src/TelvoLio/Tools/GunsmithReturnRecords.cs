@@ -12,7 +12,7 @@ using Size = System.Drawing.Size;
 
 namespace TelvoLio.Tools
 {
-    public class GunsmithReturnRecords : OfficeForm
+    public partial class GunsmithReturnRecords : OfficeForm
     {
         private DBConnect conn = new DBConnect("FaunDB3");
         private DataTable dt;
