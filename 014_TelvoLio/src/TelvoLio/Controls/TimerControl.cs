@@ -14,21 +14,21 @@ namespace TelvoLio.Controls
     public class TimerControl : UserControl
     {
         public CircularProgress circularProgressRefresh;
-        public TextBox textBoxSeconds;
+        public TextBoxX textBoxSeconds;
         public RefreshButton buttonRefreshGrid;
         public CheckBox checkBoxAutoRefresh;
         public Label labelStatus;
-        public Timer Timer;
+        public Timer countdown;
         private int interval = 60;
 
         public TimerControl()
         {
             circularProgressRefresh = new CircularProgress { Dock = DockStyle.Left, Width = 32 };
-            textBoxSeconds = new TextBox { Dock = DockStyle.Left, Width = 40, ReadOnly = true };
+            textBoxSeconds = new TextBoxX { Dock = DockStyle.Left, Width = 40, ReadOnly = true };
             buttonRefreshGrid = new RefreshButton(this) { Dock = DockStyle.Left, Text = "Refresh" };
             checkBoxAutoRefresh = new CheckBox { Dock = DockStyle.Left, Text = "Auto refresh", Checked = true };
             labelStatus = new Label { Dock = DockStyle.Fill, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
-            Timer = new Timer { Interval = 1000 };
+            countdown = new Timer { Interval = 1000 };
             Controls.Add(labelStatus);
             Controls.Add(checkBoxAutoRefresh);
             Controls.Add(buttonRefreshGrid);
@@ -36,7 +36,7 @@ namespace TelvoLio.Controls
             Controls.Add(circularProgressRefresh);
             Height = 32;
             buttonRefreshGrid.Click += (s, e) => RefreshRequested = true;
-            Timer.Tick += (s, e) => CountDown();
+            countdown.Tick += (s, e) => CountDown();
             Interval = interval;
         }
 
@@ -76,11 +76,61 @@ namespace TelvoLio.Controls
         }
 
         /// <summary>The user whose lists the countdown refreshes.</summary>
-        public int UserId { get; private set; }
+        public int UserId { get; set; }
 
         public void SetUser(int userId)
         {
             UserId = userId;
+        }
+
+        public int user_id
+        {
+            get { return UserId; }
+            set { UserId = value; }
+        }
+
+        /// <summary>Turns the automatic refresh on or off (its check box).</summary>
+        public void chk_Blink(bool on)
+        {
+            checkBoxAutoRefresh.Checked = on;
+        }
+
+        /// <summary>The same flag as RefreshRequested, under the name the Club/Association window reads and clears it by.</summary>
+        public bool checkBoxRefreshGrid
+        {
+            get { return RefreshRequested; }
+            set { RefreshRequested = value; }
+        }
+
+        /// <summary>Sets the countdown up for the user and starts it.</summary>
+        public void SetTimer(int userId)
+        {
+            SetUser(userId);
+            Start();
+        }
+
+        /// <summary>The same flag as RefreshRequested, under the name the window of an account without a type reads and clears it by.</summary>
+        public bool AutoRefresh
+        {
+            get { return RefreshRequested; }
+            set { RefreshRequested = value; }
+        }
+
+        public void SetUserID(int userId)
+        {
+            SetUser(userId);
+        }
+
+        /// <summary>Shows a status text (given as HTML) beside the countdown.</summary>
+        public void SetStatusHtml(string html)
+        {
+            labelStatus.Text = System.Text.RegularExpressions.Regex.Replace(html ?? string.Empty, "<[^>]*>", string.Empty);
+        }
+
+        /// <summary>Starts the countdown.</summary>
+        public void Timer()
+        {
+            Start();
         }
 
         public void UpdateStatus(int userId)
@@ -110,7 +160,7 @@ namespace TelvoLio.Controls
         public void Start()
         {
             Interval = interval;
-            Timer.Start();
+            countdown.Start();
         }
 
         private void CountDown()
