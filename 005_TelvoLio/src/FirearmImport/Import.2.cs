@@ -140,7 +140,7 @@ namespace TelvoLio.FirearmImport
 					// stored key in 11045.
 					DataTable savedTable = SingletonHolder141.Invoke(dbConnection, StringResources.GetString(243431), currentIndex, IntConstants.GetFlag(53404), "", "", "", IntConstants.GetFlag(53408) != 0);
 					CustomerPdfWriter writer = new CustomerPdfWriter();
-					IEnumerator savedRows = SingletonHolder120.Invoke(InstanceHolder713.Invoke(savedTable));
+					IEnumerator savedRows = InstanceHolder713.Invoke(savedTable).GetEnumerator();
 					try
 					{
 						while (InstanceHolder1093.Invoke(savedRows))

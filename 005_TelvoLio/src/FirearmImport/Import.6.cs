@@ -64,7 +64,7 @@ namespace TelvoLio.FirearmImport
             this.tooltip.SetSuperTooltip(this.browseButton, new DevComponents.DotNetBar.SuperTooltipInfo(StringResources.GetString(246544), "", StringResources.GetString(246585), (System.Drawing.Image)resources.GetObject(StringResources.GetString(246987)), null, (DevComponents.DotNetBar.eTooltipColor)IntConstants.GetFlag(53940), IntConstants.GetFlag(53944) != 0, IntConstants.GetFlag(53948) != 0, new System.Drawing.Size(IntConstants.GetFlag(53952), IntConstants.GetFlag(53956))));
             this.browseButton.TabIndex = IntConstants.GetFlag(53960);
             this.browseButton.Text = StringResources.GetString(247046);
-            this.browseButton.Click += new System.EventHandler(this.BrowseForFile);
+            this.browseButton.Click += new System.EventHandler(this.browseButton_Click);
             // 
             // statusLabel
             // 

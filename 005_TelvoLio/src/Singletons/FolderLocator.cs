@@ -6,5 +6,6 @@ namespace Singletons
     internal static partial class FolderLocator
     {
         public static string Invoke(System.Environment.SpecialFolder folder) { return System.Environment.GetFolderPath(folder); }
+        public static string Call(System.Environment.SpecialFolder folder) { return System.Environment.GetFolderPath(folder); }
     }
 }

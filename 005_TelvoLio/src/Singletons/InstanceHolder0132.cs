@@ -9,5 +9,6 @@ namespace Singletons
     {
         public static int Invoke(object value) { return Convert.ToInt32(value); }
         public static int Call(object value) { return Convert.ToInt32(value); }
+        public static int InvokeStatic(object value) { return System.Convert.ToInt32(value); }
     }
 }

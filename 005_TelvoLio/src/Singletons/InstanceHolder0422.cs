@@ -6,5 +6,6 @@ namespace Singletons
     internal static partial class InstanceHolder0422
     {
         public static System.Drawing.Color Call() { return System.Drawing.SystemColors.Highlight; }
+        public static System.Drawing.Color Invoke() { return System.Drawing.Color.Empty; }
     }
 }

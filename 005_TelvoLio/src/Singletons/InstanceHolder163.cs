@@ -3,10 +3,10 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Adds a row to the rows of a table. Written from the callers in 005 (core005b).
+    /// Takes a row out of the rows of a table (the import drops its template row and the rows without a serial number). Written from the callers in 005 (core005b).
     /// </summary>
     internal static partial class InstanceHolder163
     {
-        public static void Invoke(System.Data.DataRowCollection rows, System.Data.DataRow row) { rows.Add(row); }
+        public static void Invoke(System.Data.DataRowCollection rows, System.Data.DataRow row) { rows.Remove(row); }
     }
 }

@@ -7,5 +7,6 @@ namespace Singletons
     {
         public static System.Drawing.Color Call() { return System.Drawing.Color.Empty; }
         public static System.Drawing.Color Run() { return System.Drawing.Color.Empty; }
+        public static System.Drawing.Color Invoke() { return System.Drawing.Color.Black; }
     }
 }
