@@ -127,6 +127,40 @@ namespace TelvoLio.Tests
             }
         }
 
+        // The state hold window's and the state check windows' data calls on a 4473 of the SQL Server stand-in: the
+        // override sets it back to Waiting, the instant check marks it (TransferStatus 1), the duplicates of its
+        // transfer are read by column, and removing it from the hold moves its status row out of the waiting status.
+        [Fact]
+        public void StateHoldCallsMarkTheStored4473()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO F4473 (Last_Name, Status, TransferID) VALUES ('Carter', 'Pending', 77), ('Doe', 'Pending', 77), ('Roe', 'Pending', 78);"
+                        + "INSERT INTO Status (id, status, status_text) VALUES (1, 5, 'Waiting');"
+                        + "INSERT INTO TBL_Vendor (curFFLNumber) VALUES ('6-06-003-07-1A-12345'), ('');", con).ExecuteNonQuery();
+                }
+                using (var data = new DataAccess())
+                {
+                    Assert.True(data.StateCanceledTransOverride(1));
+                    Assert.Equal("Waiting", data.GetRecordStatus(1));
+                    Assert.True(data.UpdateInstantCheck1(2));
+                    Assert.Equal("1", data.GetFieldValue("SELECT TransferStatus FROM F4473 WHERE id = @para_int_1", 2, 0, "", "", ""));
+                    Assert.Equal(new[] { "Carter", "Doe" }, data.StateDuplicates("TransferID", 77, 1, "", "", "", true).Rows.Cast<DataRow>().Select(r => (string)r["Last_Name"]).OrderBy(n => n));
+                    Assert.Equal(2, data.GetPendingF4473Records("Pending").Rows.Count);
+                    Assert.Equal("True", data.GetApprovedDealerId(1));
+                    Assert.Equal("False", data.GetApprovedDealerId(2));
+
+                    Assert.True(data.StateHoldDelete(1, 0, "", "clerk"));
+                    var status = data.GetStatus(1);
+                    Assert.Equal(0, status.status);
+                    Assert.True(data.Get_Backgrounds_Ready_to_Go(1));
+                }
+            }
+        }
+
         // Calls PdfExport's helper call of that name (its Invoke) or a static method of the exporter.
         static object Export(string type, object firearm)
         {

@@ -690,6 +690,11 @@ CREATE TABLE dbo.[F4473] (
     [AOC] nvarchar(255) NULL,
     [BaseType] nvarchar(255) NULL,
     [BatchStatus] int NULL,
+    -- The state check windows' marks: the transfer proceeds / instant check (1), issue immediately, the automation result's user.
+    [TransferStatus] int NULL,
+    [ISSUEIMMEDIATELY] nvarchar(255) NULL,
+    [AutomationResult] nvarchar(255) NULL,
+    [AutomationUser] nvarchar(255) NULL,
     [Birth_City] nvarchar(255) NULL,
     [Birth_Country] nvarchar(255) NULL,
     [Birth_Date] datetime NULL,

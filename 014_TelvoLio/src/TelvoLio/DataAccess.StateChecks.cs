@@ -9,7 +9,7 @@ using TelvoLio.Models;
 namespace TelvoLio
 {
     /// <summary>
-    /// Calls of the 014 state background-check (LEEP, state hold) windows whose statements are not shipped: each says so when called (written from its callers).
+    /// Calls of the 014 state background-check (LEEP, state hold) windows, written from their callers.
     /// </summary>
     public partial class DataAccess
     {
@@ -134,263 +134,240 @@ FROM Status s INNER JOIN F4473 f ON f.id = s.id ORDER BY s.StatusDate DESC");
             }
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.3.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool AddTransactionLog(int para_int_1, int para_int_2, string para_string_1, DateTime para_date_1)
+        // The state check windows' calls below are written from their callers (GUIDE decision 2): a call shaped like a
+        // status record (id, status, text, date) records the check status of the 4473 (UpdateNICSStatus); a read of
+        // "the record" by an id reads the 4473 (GetF4473); a save of the record stores it (UpdateF4473); a mark on a
+        // 4473 by its id writes the 4473's Status text or its status row; a setting by its name reads the settings table.
+
+        /// <summary>Records the check status of the 4473 (the windows' transfer log).</summary>
+        public bool AddTransactionLog(int id, int status, string statusText, DateTime date) => UpdateNICSStatus(id, status, statusText, date);
+
+        public bool TransactionLogAdd(int id, int status, string statusText, DateTime date) => UpdateNICSStatus(id, status, statusText, date);
+
+        public bool InsertStatusHistory(int id, int status, string statusText, DateTime date) => UpdateNICSStatus(id, status, statusText, date);
+
+        /// <summary>Records the check status of the 4473 as it is handed to the local submission tool.</summary>
+        public bool OpenEACFileForThisFFLBatch(int id, int status, string statusText, DateTime date) => UpdateNICSStatus(id, status, statusText, date);
+
+        /// <summary>Records the NICS lookup on the 4473: status 1 when it passed, 0 when not, with its text.</summary>
+        public bool LookUpNICS(int id, bool passed, string statusText, DateTime date) => UpdateNICSStatus(id, passed ? 1 : 0, statusText, date);
+
+        /// <summary>Marks the 4473's NICS checks bypassed (its Status text); true when it was marked.</summary>
+        public bool BypassNICS(int id) => SetF4473Status(id, "NICS Bypassed");
+
+        /// <summary>Marks the 4473 as sent to the state check (LEEP) (its Status text); true when it was marked.</summary>
+        public bool LEEPSubmissions(int id) => SetF4473Status(id, "LEEP Submitted");
+
+        /// <summary>Marks the 4473's NICS request as started (its Status text); true when it was marked.</summary>
+        public bool LeepFileCreate(int id) => SetF4473Status(id, "NICS Requested");
+
+        /// <summary>Sets the 4473 back to Waiting (the state hold's override); true when it was set.</summary>
+        public bool StateCanceledTransOverride(int id) => SetF4473Status(id, "Waiting");
+
+        /// <summary>Marks the pistol letter of the 4473 validated (its Status text); true when it was marked.</summary>
+        public bool db_PistollLetterValidate(int id) => SetF4473Status(id, "Validated");
+
+        /// <summary>Records the check status of the 4473 for the pistol letters' validate-all (the user is the caller's).</summary>
+        public bool db_PistollLetterValidateAll(int id, int status, string statusText, object user) => UpdateNICSStatus(id, status, statusText, DateTime.Now);
+
+        /// <summary>Takes the 4473 off the state hold: its status row leaves the waiting status (status 0 with the text given).</summary>
+        public bool StateHoldDelete(int id, int status, string statusText, object user) => UpdateNICSStatus(id, status, statusText ?? string.Empty, DateTime.Now);
+
+        /// <summary>Marks the 4473 checked by the instant check (TransferStatus 1, the InstantCheck flag); true when it was marked.</summary>
+        public bool UpdateInstantCheck1(int id) => SetTransferProceed(id);
+
+        private bool SetF4473Status(int id, string status)
         {
-            throw new NotSupportedException("DataAccess.AddTransactionLog: its statement is not shipped");
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                return dbConnection.Execute("UPDATE F4473 SET Status = @status WHERE id = @id", new { status = status, id = id }) > 0;
+            }
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormIL.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool BypassNICS(int para_int_1)
+        /// <summary>Removes the NICS record (status row) of the 4473; true when there was one.</summary>
+        public bool DeleteNICS(int id, int status, string statusText, DateTime date)
         {
-            throw new NotSupportedException("DataAccess.BypassNICS: its statement is not shipped");
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                return dbConnection.Execute("DELETE FROM Status WHERE id = @id", new { id = id }) > 0;
+            }
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool DeleteNICS(int para_int_1, int para_int_2, string para_string_1, DateTime para_date_1)
+        /// <summary>Stamps the 4473's status row as sent (date_sent now); true when it was stamped.</summary>
+        public bool MarkAsSent(int id)
         {
-            throw new NotSupportedException("DataAccess.DeleteNICS: its statement is not shipped");
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                return dbConnection.Execute("UPDATE Status SET date_sent = @now, Updated = @now WHERE id = @id", new { now = DateTime.Now, id = id }) > 0;
+            }
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormUT.8.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public string GetApprovedDealerId(int para_int_1)
+        /// <summary>Records that the NICS answer of the 4473 was received (its status row's response_status); true when recorded.</summary>
+        public bool ReceiveNICSNotice(int id)
         {
-            throw new NotSupportedException("DataAccess.GetApprovedDealerId: its statement is not shipped");
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                return dbConnection.Execute("UPDATE Status SET response_status = 'Received', Updated = @now WHERE id = @id", new { now = DateTime.Now, id = id }) > 0;
+            }
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormPA.Designer.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public F4473 GetExportWithNICS(int para_int_1)
+        /// <summary>True when the 4473's background check is answered (its status row has a status date).</summary>
+        public bool Get_Backgrounds_Ready_to_Go(int id) => apdateStampExists(id);
+
+        /// <summary>
+        /// True when the NICS lock of the 4473 has run out: the hours of the NICSLOCKHOURS setting (none: 0) have passed
+        /// since its status date, or it has no status date.
+        /// </summary>
+        public bool IsLockNicsHoursElapsed(int id)
         {
-            throw new NotSupportedException("DataAccess.GetExportWithNICS: its statement is not shipped");
+            int hours;
+            int.TryParse(GetSettingByName("NICSLOCKHOURS"), out hours);
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                DateTime? statusDate = dbConnection.Query<DateTime?>("SELECT StatusDate FROM Status WHERE id = @id", new { id = id }).FirstOrDefault();
+                return statusDate == null || statusDate.Value.AddHours(hours) <= DateTime.Now;
+            }
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormTN.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public F4473 GetF4473ByTransferId(int para_int_1)
+        /// <summary>True when the live state check is turned on (the LIVEENABLED application setting).</summary>
+        public bool IsLiveEnabled(F4473 record)
         {
-            throw new NotSupportedException("DataAccess.GetF4473ByTransferId: its statement is not shipped");
+            return Utility.ExtensionMethods.ConvertToBool(Utility.CommonFunctions.AppSetting("LIVEENABLED"));
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.9.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public string GetFirearmStatus(int para_int_1)
+        /// <summary>The 4473 by its id (GetF4473), under the names the state check windows read it by.</summary>
+        public F4473 GetExportWithNICS(int id) => GetF4473(id);
+
+        public F4473 GetF4473ByTransferId(int id) => GetF4473(id);
+
+        public F4473 GetFormByTransferNumber(int id) => GetF4473(id);
+
+        public F4473 ReturnFormDetailsViaNICS(int id) => GetF4473(id);
+
+        public F4473 Read(object id) => GetF4473(Convert.ToInt32(id));
+
+        public F4473 ReadBusinessLicense(object id) => GetF4473(Convert.ToInt32(id));
+
+        /// <summary>Stores the 4473 (UpdateF4473), under the names the state check windows save it by.</summary>
+        public bool SaveIfDirty(F4473 record) => UpdateF4473(record);
+
+        public bool Submitf4473(F4473 record) => UpdateF4473(record);
+
+        public void LoadF4473(F4473 record) => UpdateF4473(record);
+
+        public void UpdateNextF4473Number(F4473 record) => UpdateF4473(record);
+
+        /// <summary>Stores the 4473 as its status check starts (its NTN and check date are on the record).</summary>
+        public static bool InitiateeSTATUSCheck(DataAccess data, F4473 record) => data.UpdateF4473(record);
+
+        /// <summary>Stores the 4473 when its seller's signature is not asked for again; the unlock flag has no column of its own.</summary>
+        public static void UpdateF4473UnlockSeller(F4473 record, bool unlocked)
         {
-            throw new NotSupportedException("DataAccess.GetFirearmStatus: its statement is not shipped");
+            using (DataAccess dataAccess = new DataAccess())
+            {
+                dataAccess.UpdateF4473(record);
+            }
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormVA.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public F4473 GetFormByTransferNumber(int para_int_1)
+        /// <summary>The 4473's Status text; empty when it has none.</summary>
+        public string GetRecordStatus(int id)
         {
-            throw new NotSupportedException("DataAccess.GetFormByTransferNumber: its statement is not shipped");
+            return GetFieldValue("SELECT Status FROM F4473 WHERE id = @para_int_1", id, 0, "", "", "");
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/PistolFormWA.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public string GetLookupValue(string para_string_1, int para_int_1, int para_int_2, string para_string_2, string para_string_3, string para_string_4)
+        /// <summary>The firearm's status (Firearm.FirearmStatus); empty when it has none.</summary>
+        public string GetFirearmStatus(int id)
         {
-            throw new NotSupportedException("DataAccess.GetLookupValue: its statement is not shipped");
+            return GetFieldValue("SELECT FirearmStatus FROM Firearm WHERE id = @para_int_1", id, 0, "", "", "");
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormTN.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public DataTable GetPendingF4473Records(string para_string_1)
+        /// <summary>"True" when the vendor is a licensed dealer (its TBL_Vendor row holds an FFL number), else "False".</summary>
+        public string GetApprovedDealerId(int vendorId)
         {
-            throw new NotSupportedException("DataAccess.GetPendingF4473Records: its statement is not shipped");
+            string ffl = GetFieldValue("SELECT curFFLNumber FROM TBL_Vendor WHERE VendorID = @para_int_1", vendorId, 0, "", "", "");
+            return string.IsNullOrWhiteSpace(ffl) ? "False" : "True";
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormCO.7.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public string GetPermissions(int para_int_1)
+        /// <summary>The modules the user may use (tbl_permissions' module ids, comma separated); empty when none.</summary>
+        public string GetPermissions(int userId)
         {
-            throw new NotSupportedException("DataAccess.GetPermissions: its statement is not shipped");
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                return string.Join(",", dbConnection.Query<int>("SELECT module_id FROM tbl_permissions WHERE user_id = @id ORDER BY module_id", new { id = userId }));
+            }
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormIL.8.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public string GetRecordStatus(int para_int_1)
+        /// <summary>The first value of the query run with these parameters (GetFieldValue).</summary>
+        public string GetLookupValue(string query, int para_int_1, int para_int_2, string para_string_1, string para_string_2, string para_string_3)
+            => GetFieldValue(query, para_int_1, para_int_2, para_string_1, para_string_2, para_string_3);
+
+        /// <summary>A setting's value by its name (settings table); empty when none is stored.</summary>
+        public string Get_Value(string name) => GetSettingByName(name);
+
+        /// <summary>A setting's value by its name (settings table); the first argument (the session) does not choose the row.</summary>
+        public string GetCurrentSetting(object session, string name) => GetSettingByName(name);
+
+        public string Set_Schedule_Info(object connection, string name) => GetSettingByName(name);
+
+        /// <summary>
+        /// The HTML the named stored procedure returns for the status banner; empty when the database has no such
+        /// procedure or it returns nothing.
+        /// </summary>
+        public string GetNICSFormStatus(object settings, string procedure)
         {
-            throw new NotSupportedException("DataAccess.GetRecordStatus: its statement is not shipped");
+            try
+            {
+                using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+                {
+                    object value = dbConnection.ExecuteScalar(procedure, commandType: CommandType.StoredProcedure);
+                    return value == null || value == DBNull.Value ? string.Empty : Convert.ToString(value);
+                }
+            }
+            catch (SqlException)
+            {
+                return string.Empty;
+            }
         }
 
-        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.dev.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool Get_Backgrounds_Ready_to_Go(int para_int_1)
+        /// <summary>The 4473s whose Status is that text.</summary>
+        public DataTable GetPendingF4473Records(string status)
         {
-            throw new NotSupportedException("DataAccess.Get_Backgrounds_Ready_to_Go: its statement is not shipped");
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                DataTable table = new DataTable();
+                using (IDataReader reader = dbConnection.ExecuteReader("SELECT * FROM F4473 WHERE Status = @status", new { status = status }))
+                {
+                    table.Load(reader);
+                }
+                return table;
+            }
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormPA.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public string Get_Value(string para_string_1)
+        /// <summary>
+        /// The 4473 rows whose named column holds the value (the state hold's rows of one transfer). The column must be
+        /// a plain column name.
+        /// </summary>
+        public DataTable StateDuplicates(string column, int value, int para_int_2, string para_string_1, string para_string_2, string para_string_3, bool purgeEmpty)
         {
-            throw new NotSupportedException("DataAccess.Get_Value: its statement is not shipped");
+            if (string.IsNullOrEmpty(column) || !column.All(c => char.IsLetterOrDigit(c) || c == '_'))
+            {
+                throw new ArgumentException("not a column name: " + column, "column");
+            }
+            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
+            {
+                DataTable table = new DataTable();
+                using (IDataReader reader = dbConnection.ExecuteReader("SELECT * FROM F4473 WHERE [" + column + "] = @value", new { value = value }))
+                {
+                    table.Load(reader);
+                }
+                return table;
+            }
         }
 
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormVA.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool InsertStatusHistory(int para_int_1, int para_int_2, string para_string_1, DateTime para_date_1)
+        /// <summary>The 4473's row for the state's status report (AFPL 307); the report's header values are the caller's.</summary>
+        public DataTable GetAFPL_307StatusReport(string report, int id, object tradeName, object expirationDate, object shipFirst, object byLast, bool purgeEmpty)
         {
-            throw new NotSupportedException("DataAccess.InsertStatusHistory: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormPA.Designer.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool IsLiveEnabled(F4473 para_f4473_1)
-        {
-            throw new NotSupportedException("DataAccess.IsLiveEnabled: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool IsLockNicsHoursElapsed(int para_int_1)
-        {
-            throw new NotSupportedException("DataAccess.IsLockNicsHoursElapsed: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool LEEPSubmissions(int para_int_1)
-        {
-            throw new NotSupportedException("DataAccess.LEEPSubmissions: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.7.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool LeepFileCreate(int para_int_1)
-        {
-            throw new NotSupportedException("DataAccess.LeepFileCreate: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormVA.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public void LoadF4473(F4473 para_f4473_1)
-        {
-            throw new NotSupportedException("DataAccess.LoadF4473: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormIL.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool LookUpNICS(int para_int_1, bool para_bool_1, string para_string_1, DateTime para_date_1)
-        {
-            throw new NotSupportedException("DataAccess.LookUpNICS: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormIL.6.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool MarkAsSent(int para_int_1)
-        {
-            throw new NotSupportedException("DataAccess.MarkAsSent: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.dev.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool OpenEACFileForThisFFLBatch(int para_int_1, int para_int_2, string para_string_1, DateTime para_date_1)
-        {
-            throw new NotSupportedException("DataAccess.OpenEACFileForThisFFLBatch: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.3.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool ReceiveNICSNotice(int para_int_1)
-        {
-            throw new NotSupportedException("DataAccess.ReceiveNICSNotice: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormCO.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public F4473 ReturnFormDetailsViaNICS(int para_int_1)
-        {
-            throw new NotSupportedException("DataAccess.ReturnFormDetailsViaNICS: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormIL.2.Designer.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool SaveIfDirty(F4473 para_f4473_1)
-        {
-            throw new NotSupportedException("DataAccess.SaveIfDirty: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool StateCanceledTransOverride(int para_int_1)
-        {
-            throw new NotSupportedException("DataAccess.StateCanceledTransOverride: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public DataTable StateDuplicates(string para_string_1, int para_int_1, int para_int_2, string para_string_2, string para_string_3, string para_string_4, bool para_bool_1)
-        {
-            throw new NotSupportedException("DataAccess.StateDuplicates: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormCO.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool Submitf4473(F4473 para_f4473_1)
-        {
-            throw new NotSupportedException("DataAccess.Submitf4473: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.7.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool TransactionLogAdd(int para_int_1, int para_int_2, string para_string_1, DateTime para_date_1)
-        {
-            throw new NotSupportedException("DataAccess.TransactionLogAdd: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormVA.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool UpdateInstantCheck1(int para_int_1)
-        {
-            throw new NotSupportedException("DataAccess.UpdateInstantCheck1: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormUT.10.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public void UpdateNextF4473Number(F4473 para_f4473_1)
-        {
-            throw new NotSupportedException("DataAccess.UpdateNextF4473Number: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/PistolFormWA.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool db_PistollLetterValidate(int para_int_1)
-        {
-            throw new NotSupportedException("DataAccess.db_PistollLetterValidate: its statement is not shipped");
-        }
-    
-
-        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.dev.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public DataTable GetAFPL_307StatusReport(string para_string_1, int para_int_1, object para_value_1, object para_value_2, object para_value_3, object para_value_4, bool para_bool_1)
-        {
-            throw new NotSupportedException("DataAccess.GetAFPL_307StatusReport: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormUT.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public string GetCurrentSetting(object para_value_1, string para_string_1)
-        {
-            throw new NotSupportedException("DataAccess.GetCurrentSetting: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormPA.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public string GetNICSFormStatus(object para_value_1, string para_string_1)
-        {
-            throw new NotSupportedException("DataAccess.GetNICSFormStatus: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormIL.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public string Set_Schedule_Info(object para_value_1, string para_string_1)
-        {
-            throw new NotSupportedException("DataAccess.Set_Schedule_Info: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public F4473 Read(object para_value_1)
-        {
-            throw new NotSupportedException("DataAccess.Read: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSForm.20.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public F4473 ReadBusinessLicense(object para_value_1)
-        {
-            throw new NotSupportedException("DataAccess.ReadBusinessLicense: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/StateHold/StateWaiting.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool StateHoldDelete(int para_int_1, int para_int_2, string para_string_1, object para_value_1)
-        {
-            throw new NotSupportedException("DataAccess.StateHoldDelete: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/PistolFormWA.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public bool db_PistollLetterValidateAll(int para_int_1, int para_int_2, string para_string_1, object para_value_1)
-        {
-            throw new NotSupportedException("DataAccess.db_PistollLetterValidateAll: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormVA.8.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public static bool InitiateeSTATUSCheck(DataAccess para_dataaccess_1, F4473 para_f4473_1)
-        {
-            throw new NotSupportedException("DataAccess.InitiateeSTATUSCheck: its statement is not shipped");
-        }
-
-        /// <summary>Called from 014/TelvoLio/LEEP/NICSFormVA.8.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public static void UpdateF4473UnlockSeller(F4473 para_f4473_1, bool para_bool_1)
-        {
-            throw new NotSupportedException("DataAccess.UpdateF4473UnlockSeller: its statement is not shipped");
+            return StateDuplicates("id", id, 0, "", "", "", purgeEmpty);
         }
 
         /// <summary>Stores the NICS transaction number (column NTN) of the 4473 (NICSFormVA.8 calls it through the class).</summary>
