@@ -3,9 +3,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.NFA
 {
-    // Helper call: a value of the NFA information that decides whether the CLEO fields are filled. Which member or query it reads is not known from its callers, so it says so when called.
+    // Helper call: the responsible person (CLEO) of the NFA information: the CLEO fields are filled only when there is one.
     internal static class SingletonHolder041
     {
-        public static object Invoke(NFA_Info_Model info) => throw new NotSupportedException("helper call SingletonHolder041.Invoke: its target is not known from its callers");
+        public static object Invoke(NFA_Info_Model info) => info.Responsible_Person_ID;
     }
 }

@@ -3,9 +3,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.NFA
 {
-    // Helper call: the law enforcement officer id of the NFA information. Which member or query it reads is not known from its callers, so it says so when called.
+    // Helper call: the law enforcement officer id of the NFA information (its responsible person, as CreatePDF.createForm4 looks the officer up).
     internal static class SingletonHolder0643
     {
-        public static int Invoke(NFA_Info_Model info) => throw new NotSupportedException("helper call SingletonHolder0643.Invoke: its target is not known from its callers");
+        public static int Invoke(NFA_Info_Model info) => string.IsNullOrEmpty(info.Responsible_Person_ID) ? 0 : Convert.ToInt32(info.Responsible_Person_ID);
     }
 }

@@ -2,9 +2,9 @@ using System;
 
 namespace App.Singletons
 {
-    // Helper call: the database call Manual4473 makes for a form id. What it does is not known from its callers, so it says so when called.
+    // Helper call: deletes the stored manual 4473 record (its F4473 row) of the form id.
     internal static class Holder001
     {
-        public static void Invoke(TelvoLio.DBConnect database, int formId) => throw new NotSupportedException("helper call Holder001.Invoke: its target is not known from its callers");
+        public static void Invoke(TelvoLio.DBConnect database, int formId) => database.ExecuteNonQuery("DELETE FROM F4473 WHERE id = @para_int_1", false, formId, 0, "", "", 0);
     }
 }

@@ -2,9 +2,9 @@ using System;
 
 namespace App.Singletons
 {
-    // Helper call: what Manual4473's constructor does with the user id. What it does is not known from its callers, so it says so when called.
+    // Helper call: keeps the signed-in user's id (Global._user_id).
     internal static class Sentinel74
     {
-        public static void Invoke(int userId) => throw new NotSupportedException("helper call Sentinel74.Invoke: its target is not known from its callers");
+        public static void Invoke(int userId) => TelvoLio.Global._user_id = userId;
     }
 }

@@ -2,9 +2,9 @@ using System;
 
 namespace App.Singletons
 {
-    // Helper call: what Manual4473's constructor does with its sticky-date flag. What it does is not known from its callers, so it says so when called.
+    // Helper call: keeps the window's sticky-date flag (Global._StickyDate).
     internal static class StaticHolder106
     {
-        public static void Invoke(bool value) => throw new NotSupportedException("helper call StaticHolder106.Invoke: its target is not known from its callers");
+        public static void Invoke(bool value) => TelvoLio.Global._StickyDate = value;
     }
 }

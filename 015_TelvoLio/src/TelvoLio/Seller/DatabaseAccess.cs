@@ -20,10 +20,10 @@ namespace TelvoLio.Seller
             return dataAccess.GetTempFirearmsByID(transferId);
         }
 
-        /// <summary>The status record of a transfer: its query is not shipped (the callers do not show the table).</summary>
+        /// <summary>The status record of the transfer's 4473 (its Status row; the transfer id names the 4473 here as in GetCT4473 and GetTempFirearms).</summary>
         public static Status_Model GetStatus(DataAccess dataAccess, int transferId)
         {
-            throw new NotSupportedException("DatabaseAccess.GetStatus: its query is not shipped");
+            return dataAccess.GetStatus(transferId);
         }
     }
 }

@@ -8,14 +8,17 @@ using TelvoLio.Models;
 namespace TelvoLio.Seller
 {
     /// <summary>
-    /// The status rows the three grids of the 4473 seller window show, selected by personnel type or
-    /// lookup name. The query is not shipped and the callers do not show its table.
+    /// The status rows the three grids of the 4473 seller window show: those whose status code is one of the given
+    /// keys (personnel types or lookup names), by 4473 id.
     /// </summary>
     internal static class StatusProcedure
     {
         public static List<Status_Model> ReadIndexedByDatabase(DataAccess dataAccess, params int[] keys)
         {
-            throw new NotSupportedException("StatusProcedure.ReadIndexedByDatabase: its query is not shipped");
+            using (var connection = new System.Data.SqlClient.SqlConnection(dataAccess.ConnectionString))
+            {
+                return System.Linq.Enumerable.ToList(Dapper.SqlMapper.Query<Status_Model>(connection, "SELECT * FROM Status WHERE status IN @keys ORDER BY id", new { keys = keys }));
+            }
         }
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: a copy of the firearm (the collector adds copies, not the firearms themselves).
     internal static class DefaultHolder086
     {
-        public static object Invoke(TempFirearm_Model firearm) => throw new NotSupportedException("helper call DefaultHolder086: its target is not known from its callers");
+        public static object Invoke(TempFirearm_Model firearm) => typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(firearm, null);
     }
 }

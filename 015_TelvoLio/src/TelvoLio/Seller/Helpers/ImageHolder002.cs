@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the unchecked mark of a yes/no answer (checkbox_unchecked_18).
     internal static class ImageHolder002
     {
-        public static Image Call() => throw new NotSupportedException("helper call ImageHolder002: its target is not known from its callers");
+        public static Image Call() => TelvoLio.Resources.checkbox_unchecked_18;
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the filled mark of a choice (checkbox_full).
     internal static class ImageHolder003
     {
-        public static Image Call() => throw new NotSupportedException("helper call ImageHolder003: its target is not known from its callers");
+        public static Image Call() => TelvoLio.Resources.checkbox_full;
     }
 }

@@ -11,10 +11,10 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the 4473's id (its key: the firearms and checks of the 4473 are read by it).
     internal static class KeyHolder
     {
-        public static int Invoke(F4473 form) => throw new NotSupportedException("helper call KeyHolder: its target is not known from its callers");
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => throw new NotSupportedException("helper call KeyHolder: its target is not known from its callers");
+        public static int Invoke(F4473 form) => form.id;
+        public static int c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => form.id;
     }
 }

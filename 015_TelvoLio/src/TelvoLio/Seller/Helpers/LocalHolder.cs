@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the checked mark of a yes/no answer (checkbox_checked_18).
     internal static class LocalHolder
     {
-        public static Image Call() => throw new NotSupportedException("helper call LocalHolder: its target is not known from its callers");
+        public static Image Call() => TelvoLio.Resources.checkbox_checked_18;
     }
 }

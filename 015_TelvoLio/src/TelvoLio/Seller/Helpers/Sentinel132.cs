@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the ATF firearm type's name (the name, code, description and label selectors all show it).
     internal static class Sentinel132
     {
-        public static string Invoke(ATFFirearmType_Model firearmType) => throw new NotSupportedException("helper call Sentinel132: its target is not known from its callers");
+        public static string Invoke(ATFFirearmType_Model firearmType) => firearmType.FirearmType;
     }
 }

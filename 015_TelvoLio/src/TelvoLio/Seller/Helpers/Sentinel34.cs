@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the firearms put on the 4473 (its TempFirearm rows).
     internal static class Sentinel34
     {
-        public static List<TempFirearm_Model> Invoke(DataAccess dataAccess, int f4473Id) => throw new NotSupportedException("helper call Sentinel34: its target is not known from its callers");
+        public static List<TempFirearm_Model> Invoke(DataAccess dataAccess, int f4473Id) => dataAccess.GetTempFirearmsByID(f4473Id);
     }
 }

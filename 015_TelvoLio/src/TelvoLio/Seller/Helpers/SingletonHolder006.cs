@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the firearm's ATF firearm type id (compared with the known types).
     internal static class SingletonHolder006
     {
-        public static int Invoke(TempFirearm_Model firearm) => throw new NotSupportedException("helper call SingletonHolder006: its target is not known from its callers");
+        public static int Invoke(TempFirearm_Model firearm) => firearm.ATFFirearmTypeID;
     }
 }

@@ -11,9 +11,15 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: removes a firearm from the 4473 (its TempFirearm row; an ineligible item is deleted).
     internal static class SingletonHolder050
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(DataAccess dataAccess, int firearmId) => throw new NotSupportedException("helper call SingletonHolder050: its target is not known from its callers");
+        public static void c65b74b6c807321bdb9bcf4bd96232f9a(DataAccess dataAccess, int firearmId)
+        {
+            using (var connection = new System.Data.SqlClient.SqlConnection(dataAccess.ConnectionString))
+            {
+                Dapper.SqlMapper.Execute(connection, "DELETE FROM TempFirearm WHERE ID = @id", new { id = firearmId });
+            }
+        }
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the ATF firearm type's key.
     internal static class StaticHolder59
     {
-        public static int Invoke(ATFFirearmType_Model firearmType) => throw new NotSupportedException("helper call StaticHolder59: its target is not known from its callers");
+        public static int Invoke(ATFFirearmType_Model firearmType) => firearmType.FirearmTypeKey;
     }
 }

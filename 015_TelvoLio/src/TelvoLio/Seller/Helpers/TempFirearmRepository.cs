@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the transfer firearm row (CTFirearm) of a firearm, as the transfer form reads it.
     internal static class TempFirearmRepository
     {
-        public static CTTempFirearm_Model Invoke(DataAccess dataAccess, int firearmId) => throw new NotSupportedException("helper call TempFirearmRepository: its target is not known from its callers");
+        public static CTTempFirearm_Model Invoke(DataAccess dataAccess, int firearmId) => dataAccess.GetCTFirearmById(firearmId);
     }
 }
