@@ -43,10 +43,29 @@ CREATE TABLE dbo.[Acquire_type] (
 );
 GO
 
+-- The manufacturer's acquisitions (003 AcquireManUC: DB.acquisitions_master; its firearms go to [Acquisitions]).
+CREATE TABLE dbo.[acquisitions_master] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ffl] nvarchar(255) NULL,
+    [description] nvarchar(255) NULL,
+    [exempt] nvarchar(255) NULL,
+    [created] datetime NULL
+);
+GO
+
 CREATE TABLE dbo.[Acquisitions] (
     [manufacturer] nvarchar(255) NULL,
     [model] nvarchar(255) NULL,
-    [modelPin] nvarchar(255) NULL
+    [modelPin] nvarchar(255) NULL,
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [acquisition_master_id] int NULL,
+    [manufacturer_id] int NULL,
+    [caliber] nvarchar(255) NULL,
+    [serial] nvarchar(255) NULL,
+    [mfg] nvarchar(255) NULL,
+    [cost] nvarchar(255) NULL,
+    [notes] nvarchar(max) NULL,
+    [gun_condition] nvarchar(255) NULL
 );
 GO
 
@@ -322,6 +341,17 @@ GO
 CREATE TABLE dbo.[eighteeng_acquire_types] (
     [acquire_type] nvarchar(255) NULL,
     [def] nvarchar(255) NULL
+);
+GO
+
+-- The DYMO label templates the label window (012 DYMO/AddLabel) uploads: AlertService.addLabel.
+CREATE TABLE dbo.[DymoLabels] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [LabelName] nvarchar(255) NULL,
+    [FileName] nvarchar(255) NULL,
+    [LabelFile] varbinary(max) NULL,
+    [PrinterType] nvarchar(255) NULL,
+    [FileHash] nvarchar(255) NULL
 );
 GO
 
@@ -1666,6 +1696,24 @@ CREATE TABLE dbo.[NFA_Disposal] (
 );
 GO
 
+-- The acquisition windows' form records (003 AcquireManUC: DataAccess.Save of an NFA_Forms_Model).
+CREATE TABLE dbo.[NFA_Forms] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Form_Type] int NULL,
+    [Transferee] nvarchar(255) NULL,
+    [Date_Created] datetime NULL,
+    [Date_Completed] datetime NULL,
+    [Form_Name] nvarchar(255) NULL,
+    [Form_Path] nvarchar(255) NULL,
+    [Status] int NULL,
+    [F4473_Id] int NULL,
+    [Firearm_Ids] nvarchar(max) NULL,
+    [Vendor_Id] int NULL,
+    [FormNumber] int NULL,
+    [Form_Display] nvarchar(max) NULL
+);
+GO
+
 CREATE TABLE dbo.[NFA_Form_Status] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [complete_date] datetime NULL,
@@ -1760,6 +1808,20 @@ CREATE TABLE dbo.[remote_backup_MAC] (
 GO
 
 -- for DataAccess.SaveResponsiblePerson (the Form 4 responsible persons, Responsible_Person_Model)
+-- The gunsmith return log the Gunsmith Returns window (012 Tools/GunsmithReturnRecords) lists, edits
+-- (DBConnect.SqlUpdateDataTable on RETURNLOG) and reopens (SENT = 'N' by RV_SERNUM).
+CREATE TABLE dbo.[RETURNLOG] (
+    [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [RV_SERNUM] int NULL,
+    [RV_DATE] nvarchar(50) NULL,
+    [RV_ITEM] nvarchar(255) NULL,
+    [RV_SERIAL] nvarchar(255) NULL,
+    [REASON_FF] nvarchar(255) NULL,
+    [DATESENT] nvarchar(50) NULL,
+    [SENT] nvarchar(1) NULL
+);
+GO
+
 CREATE TABLE dbo.[Responsible_Person] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [F4473id] int NULL,
@@ -2311,6 +2373,28 @@ BEGIN
     -- 1 when the firearm was acquired on or before the disposition date, else 0.
     SELECT CASE WHEN [acquiredate] <= @disposeDate THEN 1 ELSE 0 END AS [Result]
     FROM dbo.[firearms] WHERE [id] = @id;
+END
+GO
+
+-- The bound book, every transaction (004 ReportEllavan, "ALL"): one line a firearm in the book, in the order
+-- acquired, with its acquisition and disposition. The report's DBConnect sends its five values.
+CREATE PROCEDURE dbo.[getEllavanAllTransactions]
+    @para_int_1 int = 0,
+    @para_int_2 int = 0,
+    @para_string_1 nvarchar(255) = '',
+    @para_string_2 nvarchar(255) = '',
+    @para_string_3 nvarchar(255) = ''
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT [id] AS [Id], [Manufacturer] AS [manufacturer], [importer], [model], [serialnumber], [firearmtype], [calibergauge],
+        [coo] AS [CountryOfOrigin], [sku] AS [Sku], [description],
+        [acquiredate], [acquirename], [acquirestreet1], [acquirestreet2], [acquirecity], [acquirestate], [acquirezip], [acquireffl], [acquiretype],
+        [dispositiondate], [dispositionname], [dispositionstreet1], [dispositionstreet2], [dispositioncity], [dispositionstate], [dispositionzip],
+        [dispositionnumber], [dispositionffl], [dispositiontype], [multiple], [parent_id], [tempid], [voided], [dros] AS [DealerRecordOfSale]
+    FROM dbo.[firearms]
+    WHERE ISNULL([deleted], 0) = 0
+    ORDER BY [acquiredate], [id];
 END
 GO
 
@@ -2952,5 +3036,82 @@ AS
 BEGIN
     SET NOCOUNT ON;
     UPDATE dbo.[firearms] SET [form2] = @procedure WHERE [serialnumber] = @serial;
+END
+GO
+
+-- The scrap (destruction) disposition forms the dispositions window's Scrap list shows (008 Scrap: procedure
+-- Masterdisp), the firearms of each form (Config.SelItemDisp), the licence holders of the Class 5 scrap manager and
+-- their scrap records (008 ScrapManager: spScrapCustomers_Filter, spScrapForm_Get; GSReturn writes scraps too).
+CREATE TABLE dbo.[DispositionForms] (
+    [SoldBy] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ManuDate] datetime NULL,
+    [Firearm] nvarchar(255) NULL,
+    [Title] nvarchar(255) NULL,
+    [Status] nvarchar(255) NULL,
+    [SubmittedDate] datetime NULL,
+    [approvedDate] datetime NULL
+);
+GO
+
+CREATE TABLE dbo.[DispositionFormItems] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [FormID] int NULL,
+    [FirearmID] int NULL
+);
+GO
+
+CREATE PROCEDURE dbo.[Masterdisp]
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT * FROM dbo.[DispositionForms];
+END
+GO
+
+CREATE TABLE dbo.[ScrapCustomers] (
+    [CJFLID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Name] nvarchar(255) NULL,
+    [TradeName] nvarchar(255) NULL,
+    [LicenseNo] nvarchar(255) NULL,
+    [CertType] nvarchar(255) NULL,
+    [Address] nvarchar(255) NULL,
+    [Phone] nvarchar(255) NULL,
+    [EMail] nvarchar(255) NULL
+);
+GO
+
+CREATE TABLE dbo.[scraps] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [FID] int NULL,
+    [UID] int NULL,
+    [DispoDate] datetime NULL,
+    [Qty] int NULL,
+    [Location] nvarchar(255) NULL,
+    [Reason] nvarchar(255) NULL,
+    [Type] nvarchar(255) NULL,
+    [Comments] nvarchar(max) NULL,
+    [CJFLID] int NULL
+);
+GO
+
+CREATE PROCEDURE dbo.[spScrapCustomers_Filter]
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT c.[CJFLID], c.[Name], c.[TradeName], c.[LicenseNo], c.[CertType], c.[Address], c.[Phone], c.[EMail], COUNT(s.[id]) AS [RecordCount]
+    FROM dbo.[ScrapCustomers] c LEFT JOIN dbo.[scraps] s ON s.[CJFLID] = c.[CJFLID]
+    GROUP BY c.[CJFLID], c.[Name], c.[TradeName], c.[LicenseNo], c.[CertType], c.[Address], c.[Phone], c.[EMail];
+END
+GO
+
+CREATE PROCEDURE dbo.[spScrapForm_Get]
+    @CJFLID int,
+    @CabinetType int
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT s.*, f.[serialnumber], f.[make], f.[model]
+    FROM dbo.[scraps] s LEFT JOIN dbo.[firearms] f ON f.[id] = s.[FID]
+    WHERE s.[CJFLID] = @CJFLID;
 END
 GO

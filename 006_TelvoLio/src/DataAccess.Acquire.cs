@@ -106,16 +106,30 @@ namespace TelvoLio
             }
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireManUC.19.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>Keeps the acquisition's form record (table NFA_Forms); its id is set from the new row.</summary>
         public void Save(NFA_Forms_Model para_nfa_forms_1)
         {
-            throw new NotSupportedException("DataAccess.Save: its statement is not shipped");
+            using (IDbConnection cnn = OpenConnection())
+            {
+                para_nfa_forms_1.id = cnn.ExecuteScalar<int>(
+                    "INSERT INTO NFA_Forms (Form_Type, Transferee, Date_Created, Date_Completed, Form_Name, Form_Path, Status, F4473_Id, Firearm_Ids, Vendor_Id, FormNumber, Form_Display) "
+                    + "VALUES (@Form_Type, @Transferee, @Date_Created, @Date_Completed, @Form_Name, @Form_Path, @Status, @F4473_Id, @Firearm_Ids, @Vendor_Id, @FormNumber, @Form_Display); "
+                    + "SELECT CAST(SCOPE_IDENTITY() AS int);", para_nfa_forms_1);
+            }
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.15.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// Writes the acquisition's form record as XML beside its report: the report's file name with ".xml",
+        /// in the folder the record names (created when missing).
+        /// </summary>
         public void SaveNFA_FormToXml(NFA_Forms_Model para_nfa_forms_1)
         {
-            throw new NotSupportedException("DataAccess.SaveNFA_FormToXml: its statement is not shipped");
+            System.IO.Directory.CreateDirectory(para_nfa_forms_1.Form_Path);
+            string file = System.IO.Path.Combine(para_nfa_forms_1.Form_Path, System.IO.Path.ChangeExtension(para_nfa_forms_1.Form_Name, ".xml"));
+            using (var stream = System.IO.File.Create(file))
+            {
+                new System.Xml.Serialization.XmlSerializer(typeof(NFA_Forms_Model)).Serialize(stream, para_nfa_forms_1);
+            }
         }
 
         /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.8.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
@@ -150,8 +164,8 @@ namespace TelvoLio
 
         /// <summary>
         /// Saves the acquisition's own record (row 0 of its table: date, seller, licence ...) onto the book's
-        /// firearms of this acquisition (those under its id): each of the record's columns that the book has,
-        /// except the ids, is written.
+        /// firearms of this acquisition (those under its id): each of the record's filled columns that the book
+        /// has, except the ids, is written; the firearms' own columns, empty in the record, are left alone.
         /// </summary>
         public void SaveAcquisition(DataTable acquisition, int acquireId)
         {
@@ -167,15 +181,64 @@ namespace TelvoLio
                 p.Add("@acquireId", acquireId);
                 foreach (DataColumn column in acquisition.Columns)
                 {
-                    if (!book.Columns.Contains(column.ColumnName) || string.Equals(column.ColumnName, "id", StringComparison.OrdinalIgnoreCase)
+                    if (record.IsNull(column) || !book.Columns.Contains(column.ColumnName) || string.Equals(column.ColumnName, "id", StringComparison.OrdinalIgnoreCase)
                         || string.Equals(column.ColumnName, "tempid", StringComparison.OrdinalIgnoreCase))
                         continue;
-                    p.Add("@p" + sets.Count, record.IsNull(column) ? null : record[column]);
+                    p.Add("@p" + sets.Count, record[column]);
                     sets.Add("[" + column.ColumnName + "] = @p" + sets.Count);
                 }
                 if (sets.Count > 0)
                     cnn.Execute("UPDATE firearms SET " + string.Join(", ", sets) + " WHERE tempid = @acquireId", p);
             }
+        }
+
+        /// <summary>
+        /// The rows of a table with this id (@para_int_1); id 0 gives the table's columns with no rows. The
+        /// table is named after the database table, so SqlUpdateDataTable writes it back there.
+        /// </summary>
+        public static DataTable GetSchema(DataAccess data, string tableName, int para_int_1, int para_int_2, string para_string_1, string para_string_2, string para_string_3, bool purgeEmpty)
+        {
+            DataTable table = data.Select("SELECT * FROM [" + tableName + "] WHERE id = @para_int_1", para_int_1, para_int_2, para_string_1, para_string_2, para_string_3, purgeEmpty);
+            table.TableName = tableName;
+            return table;
+        }
+
+        /// <summary>Clears the row errors of a table before it is written.</summary>
+        public static void Reset(DataTable table)
+        {
+            foreach (DataRow row in table.Rows)
+                row.ClearErrors();
+        }
+
+        /// <summary>Attaches the procedure that runs after the table is written (see AttemptExecute).</summary>
+        public static void SetDatablockValue(DataTable table, string procedure)
+        {
+            table.ExtendedProperties["procedure"] = procedure;
+        }
+
+        /// <summary>Writes the table back (DBConnect.SqlUpdateDataTable), then runs its attached procedure; true when both succeed.</summary>
+        public static bool AttemptExecute(DBConnect connection, DataTable table, bool manufacturing)
+        {
+            if (!connection.SqlUpdateDataTable(table, manufacturing))
+                return false;
+            string procedure = table.ExtendedProperties["procedure"] as string;
+            return string.IsNullOrEmpty(procedure) || connection.Execute("EXEC [" + procedure + "]");
+        }
+
+        /// <summary>Starts a new acquisition of the manufacturer: a row of acquisitions_master (licence, description, exempt flag).</summary>
+        public static void AddAcquisitionMaster(DataAccess data, string ffl, string description, string exempt)
+        {
+            using (IDbConnection cnn = data.OpenConnection())
+            {
+                cnn.Execute("INSERT INTO acquisitions_master (ffl, description, exempt, created) VALUES (@ffl, @description, @exempt, GETDATE())",
+                    new { ffl, description, exempt });
+            }
+        }
+
+        /// <summary>True when the program keeps its data in the web database (the WebDb setting).</summary>
+        public bool getWebDbFlag()
+        {
+            return GetSettingBool("WebDb");
         }
 
         /// <summary>A stored setting (table settings) by name; empty when none is stored.</summary>

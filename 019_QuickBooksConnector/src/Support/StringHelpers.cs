@@ -17,6 +17,7 @@ namespace QuickBooksConnector
         public static bool isNull(string text) { return mj(text); }
 
         public static string[] n(string text, bool trim, string separator) { return Split(text, trim, separator); }
+        public static string[] Split(string text, string separator) { return Split(text, false, separator); }
 
         /// <summary>The text split at the separator, parts trimmed and empty parts dropped.</summary>
         public static string[] aI(string text, char separator) { return Split(text, true, separator.ToString()); }
@@ -43,6 +44,7 @@ namespace QuickBooksConnector
 
         /// <summary>A boolean as qbXML writes it: true or false.</summary>
         public static string ms(bool value) { return value ? "true" : "false"; }
+        public static string getStringFromBool(bool value) { return ms(value); }
 
         /// <summary>The text as a number in the culture; empty or not a number gives the default.</summary>
         public static double U(string text, double defaultValue, IFormatProvider culture)
@@ -82,6 +84,9 @@ namespace QuickBooksConnector
             return (text ?? "").Replace("\\", "\\\\").Replace(":", "\\:").Replace(",", "\\,");
         }
 
+        /// <summary>A value made ready to stand as an element's text in a request (XML-escaped).</summary>
+        public static string NormalizeValue(string text) { return nm(text); }
+
         public static string S(string text, string find, string replacement) { return text.Replace(find, replacement); }
 
         public static string RegexReplace(string text, string pattern, string replacement) { return Regex.Replace(text, pattern, replacement); }
@@ -114,6 +119,16 @@ namespace QuickBooksConnector
         public static string rr(object operation) { return operation.GetType().Name; }
         public static string getAPIName(object operation) { return rr(operation); }
         public static string GetTypeName(object operation) { return rr(operation); }
+        public static string getActionName(object operation) { return rr(operation); }
+
+        /// <summary>The SQL name of a function: its class name without "Function", in capitals (CharIndexFunction gives CHARINDEX).</summary>
+        public static string getFunctionName(object function)
+        {
+            string name = function.GetType().Name;
+            return (name.EndsWith("Function") ? name.Substring(0, name.Length - "Function".Length) : name).ToUpperInvariant();
+        }
+
+        public static string Join(string separator, string[] parts) { return string.Join(separator, parts); }
 
         /// <summary>Copies each value of the source into the target (overwrite: also where the target has the name).</summary>
         public static void g(IRequestParams source, IRequestParams target, bool overwrite)

@@ -124,7 +124,7 @@ namespace TelvoLio.Core.UI
                     // before parsing. SqlConnectionStringBuilder throws on a malformed string, and
                     // nothing here catches that.
                     SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(
-                        Properties.Settings.Default[StringResources.GetString(288271)].ToString() + StringResources.GetString(12118));
+                        TelvoLio.Properties.Settings.Default[StringResources.GetString(288271)].ToString() + StringResources.GetString(12118));
 
                     // When the data source contains either of the resource substrings, the
                     // recorded server name is replaced by this machine's name plus a suffix.
@@ -286,7 +286,7 @@ namespace TelvoLio.Core.UI
                         buttonBackupRestore.Visible = IntConstants.GetFlag(88784) != 0;
                         buttonCheckIntegrity.Visible = IntConstants.GetFlag(88788) != 0;
 
-                        if (!Globals.IsAdministrator)
+                        if (!Globals.IsAdministrator())
                         {
                             dataAccess.UpdateSetting(StringResources.GetString(109281), StringResources.GetString(110824));
                         }
