@@ -139,10 +139,10 @@ namespace TelvoLio.Dispositions
             }
             foreach (Form form in Application.OpenForms)
             {
-                if (form.GetType() == typeof(VendorReferenceReport))
+                if (form.GetType() == typeof(VendorReport.ReferenceReport))
                 {
                     SearchSettings.ResetVendor(SearchSettings.StartDate, SearchSettings.EndDate, SearchSettings.VendorDefaults);
-                    (form as VendorReferenceReport).MatchBookings(true);
+                    (form as VendorReport.ReferenceReport).MatchBookings(true);
                 }
             }
         }
@@ -172,38 +172,38 @@ namespace TelvoLio.Dispositions
             // checked, the text is left unchanged.
             if (noteBox.Text == string.Empty)
             {
-                resultTable.Text = string.Empty;
+                countBox.Text = string.Empty;
                 return;
             }
             if (radioOption5.Checked)
             {
-                resultTable.Text = "(" + noteBox.Text;
+                countBox.Text = "(" + noteBox.Text;
                 return;
             }
             if (radioOption4.Checked)
             {
-                resultTable.Text = "Bag: " + noteBox.Text;
+                countBox.Text = "Bag: " + noteBox.Text;
                 return;
             }
             if (radioOption3.Checked)
             {
-                resultTable.Text = "Returned - " + noteBox.Text;
+                countBox.Text = "Returned - " + noteBox.Text;
                 return;
             }
             if (radioOption2.Checked)
             {
-                resultTable.Text = "Canceled - " + noteBox.Text;
+                countBox.Text = "Canceled - " + noteBox.Text;
                 return;
             }
             if (radioOption1.Checked)
             {
-                resultTable.Text = "Form 3310.-4473 - " + noteBox.Text;
+                countBox.Text = "Form 3310.-4473 - " + noteBox.Text;
             }
         }
         private void ResetStatus()
         {
             noteBox.Text = string.Empty;
-            resultTable.Text = string.Empty;
+            countBox.Text = string.Empty;
         }
     }
 }

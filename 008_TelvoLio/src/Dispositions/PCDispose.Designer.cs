@@ -282,7 +282,6 @@ namespace TelvoLio.Dispositions
             this.statusBox.Size = new global::System.Drawing.Size(200, 23);
             this.sourceGrid.Location = new global::System.Drawing.Point(12, 586);
             this.sourceGrid.Size = new global::System.Drawing.Size(796, 220);
-            this.sourceGrid.CellValidated += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewX2_CellValidated);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.HandleHelp);
             this.pagesGrid.Sorted += new global::System.EventHandler(this.OnSortChanged);
             this.contextMenuItem.Click += new global::System.EventHandler(this.SaveAndNotify);

@@ -83,6 +83,15 @@ namespace TelvoLio.VendorReport
 			}
 		}
 
+        /// <summary>
+        /// Rematches the open report with the current search after a disposition changed the
+        /// records: the report reloads on its next timer tick (UpdatedNeeded) when refresh is set.
+        /// </summary>
+        public void MatchBookings(bool refresh)
+        {
+            updatedNeeded = updatedNeeded || refresh;
+        }
+
         public ReferenceReport(string Restored, bool DYMO, string MachineID)
 		{
 			dFunctions = new SqlDataAccess();
