@@ -17,7 +17,7 @@ namespace QuickBooksConnector
 			try
 			{
 				// HE must prepare the shared LineItemQuery before AddCreditMemo fills it.
-				HE(d, f);
+				ApplyConnectionSettingsToLineItemQuery(d, f);
 				AddCreditMemo(d, f);
 			}
 			catch (Exception e)
@@ -64,7 +64,7 @@ namespace QuickBooksConnector
 			AddMessageBuilder options = new AddMessageBuilder();
 			try
 			{
-				this.oP(optable, options);
+				this.ApplyConnectionSettingsToAddMessage(optable, options);
 				
 				// The request goes ahead when either customername or customerid passes this check;
 				// only when both fail is error 500 raised.

@@ -20,7 +20,7 @@ namespace QuickBooksConnector
 
             try
             {
-                this.InitializeConnection(context, request);
+                this.ApplyConnectionSettingsToRequestWriter(context, request);
                 AddSalesReceipt(context, request);
             }
             catch (Exception e)
@@ -67,7 +67,7 @@ namespace QuickBooksConnector
 
             try
             {
-                this.ReadAddressInputs(context, message);
+                this.ApplyConnectionSettingsToAddMessage(context, message);
 
                 String customerName = context.GetInput("customername");
                 String customerId = context.GetInput("customerid");

@@ -72,7 +72,7 @@ public partial class RibbonFormMain : RibbonForm
 				return;
 			}
 		}
-		AppNotices appNotices = new AppNotices(Properties.Resources.AppName, createntf: IntConstants.GetFlag(90712) != 0);
+		AppNotices appNotices = new AppNotices(TelvoLio.Properties.Resources.AppName, createntf: IntConstants.GetFlag(90712) != 0);
 		appNotices.MdiParent = this;
 		appNotices.WindowState = FormWindowState.Maximized;
 		appNotices.Show();

@@ -120,6 +120,9 @@ namespace TelvoLio.LEEP
     /// <summary>Images of the state check windows, from the program's resources.</summary>
     internal static class Resources
     {
+        /// <summary>A tip text of the FFL tips table, read by its number (hidden table: not shipped, each read says so).</summary>
+        internal static string GetFFLTip(int index) => throw new NotSupportedException("hidden table FFLTip is not shipped (index " + index + ")");
+
         internal static Image hand_49334_640 => (Image)TelvoLio.Resources.ResourceManager.GetObject("hand_49334_640", TelvoLio.Resources.Culture);
     }
 
@@ -138,6 +141,9 @@ namespace TelvoLio.LEEP
 
         /// <summary>The date of the 4473's NICS check.</summary>
         public static DateTime getDateTimeValue(F4473 record) => record.NICSCheckDate;
+
+        /// <summary>Set while the program closes, so the windows stop refreshing.</summary>
+        public static bool AppIsClosing;
     }
 
     internal static class SettingsModel
@@ -355,9 +361,56 @@ namespace TelvoLio.LEEP
     }
 
     /// <summary>The 4473 records (table F4473) as some state check windows read and write them through this class.</summary>
-    internal static class Form4473
+    public static class Form4473
     {
+        /// <summary>How far the transferee's identification was checked.</summary>
+        public enum F4473Education
+        {
+            NONE,
+            GOOD,
+            BAD
+        }
+
+        /// <summary>Where the 4473 stands.</summary>
+        public enum F4473Statuses
+        {
+            open,
+            signed,
+            complete
+        }
+
         public static F4473 GetF4473(DataAccess data, int id) => data.GetF4473(id);
+
+        public static F4473 GetByID(DataAccess data, int id) => data.GetF4473(id);
+
+        public static bool Save(DataAccess data, F4473 record) => data.SaveF4473(record);
+
+        public static bool Update(DataAccess data, F4473 record) => data.UpdateF4473(record);
+
+        /// <summary>True when the 4473 table can be read.</summary>
+        public static bool TableExists()
+        {
+            using (DataAccess data = new DataAccess())
+            using (IDbConnection connection = new SqlConnection(data.ConnectionString))
+            {
+                return connection.ExecuteScalar<int>("SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'F4473'") > 0;
+            }
+        }
+
+        public static bool IsNull(string value) => string.IsNullOrEmpty(value);
+
+        /// <summary>True when the 4473's check was cleared (its transfer may proceed).</summary>
+        public static bool ClearanceExists(DataAccess data, int id)
+        {
+            F4473 record = data.GetF4473(id);
+            return record != null && record.TransferStatus != 0;
+        }
+
+        /// <summary>Records the state's check form request of the 4473 (its check status, the request text); true when recorded.</summary>
+        public static bool getCIDForm(DataAccess data, int id, int status, string statusText, bool pageLoaded)
+        {
+            return pageLoaded && data.UpdateNICSStatus(id, status, statusText, DateTime.Now);
+        }
     }
 
     /// <summary>The alert, connection and NICS helpers the Premium window calls as Functions.*.</summary>
@@ -382,6 +435,23 @@ namespace TelvoLio.LEEP
         {
             /// <summary>True when a NICS transaction number is given.</summary>
             public static bool VerifyNICSNumber(string number) => !string.IsNullOrWhiteSpace(number);
+        }
+
+        /// <summary>The settings reads of the WA pistol sales window.</summary>
+        internal static class Misc
+        {
+            /// <summary>The groups a setting is read from; the system settings are the settings table's rows.</summary>
+            public enum cSettings
+            {
+                SYSTEM_SETTINGS,
+                USER_SETTINGS
+            }
+
+            /// <summary>A setting's value (settings table, DataAccess.GetSettingByName); empty when none is stored.</summary>
+            public static string GetSetting(DataAccess data, cSettings group, string name)
+            {
+                return data.GetSettingByName(name);
+            }
         }
     }
 
@@ -411,6 +481,41 @@ namespace TelvoLio.LEEP
     {
         /// <summary>The value as a whole number.</summary>
         public static int cToInt(this object value) => Convert.ToInt32(value);
+
+        /// <summary>The value as a whole number; 0 when it is empty or no number.</summary>
+        public static long ToLong(this object value) => FormValue.SafeValue(value);
+
+        /// <summary>The text, empty for null.</summary>
+        public static string ToStr(this string text) => text ?? string.Empty;
+
+        /// <summary>The value as text, empty for null.</summary>
+        public static string ToStr1(this object value) => value == null ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
+
+        public static bool IsNullOrWhiteSpace(this string text) => string.IsNullOrWhiteSpace(text);
+
+        /// <summary>True when the text is exactly the other (ordinal).</summary>
+        public static bool ExactMatch(this string text, string other) => string.Equals(text, other, StringComparison.Ordinal);
+
+        /// <summary>The list as a table (TelvoLio.Classes.ListToDataTable).</summary>
+        public static DataTable ToDataTable<T>(this System.Collections.Generic.IEnumerable<T> items) => TelvoLio.Classes.ListToDataTable.ToDataTable(items);
+
+        /// <summary>Shows the page (topic) in the help window.</summary>
+        public static void ShowPage(this TelvoLio.WebHelp.HelpForm form, string topic) => form.HelpTopic = topic;
+
+        /// <summary>The whole number in the named column of the grid's selected row; null when there is none.</summary>
+        public static int? FindCellValue(this DataGridView grid, string column)
+        {
+            if (grid.SelectedRows.Count == 0 || !grid.Columns.Contains(column))
+            {
+                return null;
+            }
+            object value = grid.SelectedRows[0].Cells[column].Value;
+            int number;
+            return value != null && int.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), out number) ? number : (int?)null;
+        }
+
+        /// <summary>Clears an attribute of a page element.</summary>
+        public static void RemoveAttribute(this HtmlElement element, string attribute) => element.SetAttribute(attribute, string.Empty);
     }
 
     /// <summary>A desktop alert of the state check windows, under the name some of them use.</summary>
@@ -424,6 +529,9 @@ namespace TelvoLio.LEEP
 
     internal static class Program
     {
+        /// <summary>Set once the check site's page has loaded.</summary>
+        public static bool PageLoaded;
+
         /// <summary>An alert that records a failed step (the text, its running count, time and corner).</summary>
         public static Alert audit(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
             => new Alert(text, alertId, seconds, delay, color, position);
@@ -509,14 +617,33 @@ namespace TelvoLio.LEEP
     /// <summary>Switches of the Government Entity and Law Enforcement windows.</summary>
     internal static class Settings
     {
+        /// <summary>The state (Virginia) proceed check runs, so a proceed date is asked for (Global.UseProceedDate).</summary>
+        public static bool ProceedVirginiaCheck => Global.UseProceedDate;
+
         /// <summary>A check needs its NICS transaction number and signatures of today (Global.UsingATF).</summary>
         public static bool ForceTransfer => Global.UsingATF;
+
+        /// <summary>The checks need their NICS transaction number (Global.UsingATF).</summary>
+        public static bool ReceiverHasBeenEntered() => Global.UsingATF;
+
+        /// <summary>Signatures are taken on the pad (Global.UsingSignaturePad).</summary>
+        public static bool SignatureCaptureEnabled() => Global.UsingSignaturePad;
     }
 
     internal static class LEEPMain
     {
         /// <summary>Signatures are taken again on the pad (Global.UsingSignaturePad).</summary>
         public static bool ReplayMode => Global.UsingSignaturePad;
+
+        /// <summary>Set while the program closes, so the windows stop refreshing.</summary>
+        public static bool blnClosing;
+
+        /// <summary>Whether a user is signed in; null until the sign-in has run.</summary>
+        public static bool? blnUserLoggedIn;
+
+        public static void circularProgressRefreshValue(CircularProgress progress, int value) => progress.Value = value;
+
+        public static void textBoxSecondsSetText(TextBox box, int seconds) => box.Text = seconds.ToString(CultureInfo.CurrentCulture);
     }
 
     internal static class LEEP
@@ -623,5 +750,339 @@ namespace TelvoLio.LEEP
     {
         /// <summary>Points the help window at the topic it should start at.</summary>
         public static void SetStartAt(this TelvoLio.WebHelp.HelpForm form, string topic) => form.HelpTopic = topic;
+
+        /// <summary>Shows the page (topic) in the help window.</summary>
+        public static void LoadPage(this TelvoLio.WebHelp.HelpForm form, string topic) => form.HelpTopic = topic;
+
+        public static void LoadTopic(this TelvoLio.WebHelp.HelpForm form, string topic) => form.HelpTopic = topic;
+    }
+
+    /// <summary>Values of the Commercial Vendor window.</summary>
+    internal static class Constants
+    {
+        /// <summary>The end of a NICS transaction number that stands in until the real one is given.</summary>
+        public const string PENDING_NTN_SUFFIX = "1111111111";
+
+        /// <summary>Why a check record is revoked or cancelled.</summary>
+        public enum TransactionReasonType
+        {
+            REASON_CORRECTION,
+            REASON_DRS
+        }
+    }
+
+    /// <summary>The message texts of the Commercial Vendor window (a resource class; its .resx resources are not in the tree, so a read reports them missing).</summary>
+    internal static class Languages
+    {
+        internal static class strings
+        {
+            private static string Text(string name) => new ResourceManager("TelvoLio.LEEP.Languages", typeof(Languages).Assembly).GetString(name, CultureInfo.CurrentUICulture);
+
+            internal static string NicsFormPABuyerSignature => Text("NicsFormPABuyerSignature");
+            internal static string NicsFormPABuyerSignatureMissing => Text("NicsFormPABuyerSignatureMissing");
+            internal static string NicsFormPABuyerSignatureSaved => Text("NicsFormPABuyerSignatureSaved");
+            internal static string NicsFormPASaved => Text("NicsFormPASaved");
+            internal static string NicsFormPASellerSignatureMissing => Text("NicsFormPASellerSignatureMissing");
+            internal static string NicsFormPASellerSignatureSaved => Text("NicsFormPASellerSignatureSaved");
+        }
+    }
+
+    internal static class SqliteHelper
+    {
+        /// <summary>The database server's time.</summary>
+        public static DateTime currentServerTime()
+        {
+            using (DataAccess data = new DataAccess())
+            using (IDbConnection connection = new SqlConnection(data.ConnectionString))
+            {
+                return connection.ExecuteScalar<DateTime>("SELECT GETDATE()");
+            }
+        }
+    }
+
+    internal static class datagridview_helper
+    {
+        public static void setDataSourceForDataGridViewDisplay(DataGridView grid, object source) => grid.DataSource = source;
+    }
+
+    internal static class WebHelperForGlobalUse
+    {
+        /// <summary>The status text as a small HTML page.</summary>
+        public static string GenerateCustomHtmlText(string text) => "<html><body>" + System.Net.WebUtility.HtmlEncode(text) + "</body></html>";
+    }
+
+    /// <summary>A desktop alert of the state check windows, under the name the Club/Association window uses.</summary>
+    public class PushNotification : Alert
+    {
+        public PushNotification(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            : base(text, alertId, seconds, delay, color, position)
+        {
+        }
+    }
+
+    /// <summary>Reads the value of the current cell of its window's grid.</summary>
+    internal sealed class TNExtraCrap
+    {
+        private Form owner;
+
+        public void SetOwner(Form form)
+        {
+            owner = form;
+        }
+
+        /// <summary>The value of the current cell of the window's first grid that has one; empty when there is none.</summary>
+        public object GetResult()
+        {
+            foreach (DataGridView grid in GridsOf(owner))
+            {
+                if (grid.CurrentCell != null)
+                {
+                    return grid.CurrentCell.Value ?? string.Empty;
+                }
+            }
+            return string.Empty;
+        }
+
+        private static System.Collections.Generic.IEnumerable<DataGridView> GridsOf(Control parent)
+        {
+            if (parent == null)
+            {
+                yield break;
+            }
+            foreach (Control child in parent.Controls)
+            {
+                DataGridView grid = child as DataGridView;
+                if (grid != null)
+                {
+                    yield return grid;
+                }
+                foreach (DataGridView inner in GridsOf(child))
+                {
+                    yield return inner;
+                }
+            }
+        }
+    }
+
+    internal static class Initial_Checks
+    {
+        /// <summary>Records the user the window is opened for (TelvoLio.Core.C.SecurityC.userId).</summary>
+        public static void set_user_id(int userId)
+        {
+            TelvoLio.Core.C.SecurityC.userId = userId;
+        }
+    }
+
+    internal static class clsUtility
+    {
+        /// <summary>The empty rectangle: no screen.</summary>
+        public static readonly Rectangle DefaultRect = Rectangle.Empty;
+
+        /// <summary>The bounds of the main screen (empty when there is none).</summary>
+        public static Rectangle ScreenRectangle() => Screen.PrimaryScreen == null ? Rectangle.Empty : Screen.PrimaryScreen.Bounds;
+    }
+
+    /// <summary>Switches of the state check window of an account without a type.</summary>
+    internal static class LEEPSettings
+    {
+        /// <summary>A check needs its NICS transaction number and signatures of today (Global.UsingATF).</summary>
+        public static bool DealerRestrictionAccess => Global.UsingATF;
+
+        /// <summary>Expired signatures are taken again on the pad (Global.UsingSignaturePad).</summary>
+        public static bool RecaptureExpiredSignatures => Global.UsingSignaturePad;
+    }
+
+    internal static class SystemSettings
+    {
+        /// <summary>A proceed date is asked for and stored with each check (Global.UseProceedDate).</summary>
+        public static bool UseProceedDate => Global.UseProceedDate;
+    }
+
+    /// <summary>The check status and date switch of the window of an account without a type.</summary>
+    internal static class NICSCommons
+    {
+        public static bool TransactionNumberWrite(DataAccess data, int id, int status, string statusText, DateTime date) => data.UpdateNICSStatus(id, status, statusText, date);
+
+        /// <summary>True when the store keeps its 4473s, so a check is stored and printed with its dates (Global.F4473Enabled).</summary>
+        public static bool IsDateCheckRequired() => Global.F4473Enabled;
+    }
+
+    /// <summary>Model rows read, changed and removed by their id (tables named like the model type).</summary>
+    internal static class Mapper
+    {
+        public static T Get<T>(DataAccess data, int id) => data.Get<T>(id);
+
+        public static bool Update<T>(DataAccess data, T record) where T : F4473 => data.UpdateF4473(record);
+
+        public static bool Delete<T>(DataAccess data, int id) where T : F4473 => data.DeleteF4473(id);
+    }
+
+    internal static class F4473_Repository
+    {
+        public static System.Collections.Generic.List<TempFirearm_Model> GetFirearms(DataAccess data, int id) => data.GetTempFirearmsByID(id);
+    }
+
+    internal static class PdfHelpers
+    {
+        public static CreatePDF CreatePdf() => new CreatePDF();
+    }
+
+    internal static class AlertHelper
+    {
+        /// <summary>Shows a desktop alert for the seconds given.</summary>
+        public static void DesktopAlert(string text, long alertId, DevComponents.DotNetBar.eToolTipIcon icon, eDesktopAlertColor color, int seconds)
+        {
+            DevComponents.DotNetBar.DesktopAlert.Show(text, alertId, seconds, color, eAlertPosition.BottomRight);
+        }
+    }
+
+    internal static class NotificationUtilities
+    {
+        public static Alert NotifyPopup(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            => new Alert(text, alertId, seconds, delay, color, position);
+    }
+
+    internal static class Messaging
+    {
+        public static void ShowWarningAlert(Alert alert) => alert.Show();
+    }
+
+    /// <summary>Values of the state check windows' grids and alerts.</summary>
+    internal static class Helper
+    {
+        /// <summary>A cell value as a whole number (0 when it is empty).</summary>
+        public static int G(object value) => value == null || value == DBNull.Value ? 0 : Convert.ToInt32(value);
+
+        /// <summary>An alert whose text is the format filled with its count.</summary>
+        public static Alert C(string format, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            => new Alert(string.Format(format, alertId, string.Empty), alertId, seconds, delay, color, position);
+    }
+
+    internal static class FormUtilities
+    {
+        public static TelvoLio.WebHelp.HelpForm GetHelpForm() => TelvoLio.WebHelp.HelpForm.Instance;
+    }
+
+    /// <summary>The signed-in user as the state check windows read and set it.</summary>
+    internal static class Login
+    {
+        internal static class LoginState
+        {
+            /// <summary>Records the user the window works for (the session's user).</summary>
+            public static void ActiveUser(int userId) => Global._user_id = userId;
+
+            /// <summary>The session's token: the machine the user signed in on (Global._machine_id).</summary>
+            public static object GetActiveToken() => Global._machine_id;
+        }
+
+        internal static class LoggedInUser
+        {
+            public static int ID => Global._user_id;
+        }
+    }
+
+    /// <summary>Desktop alerts of the Law Enforcement window, under the names it uses.</summary>
+    public class DesktopNotification : Alert
+    {
+        public DesktopNotification(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            : base(text, alertId, seconds, delay, color, position)
+        {
+        }
+    }
+
+    public class AlertDropDown : Alert
+    {
+        public AlertDropDown(string text, long alertId, int seconds, int delay, eDesktopAlertColor color, eAlertPosition position)
+            : base(text, alertId, seconds, delay, color, position)
+        {
+        }
+    }
+
+    internal static class ModernMessageBox
+    {
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+            => MessageBox.Show(text, caption, buttons, icon, defaultButton);
+    }
+
+    /// <summary>The user the Law Enforcement window works for.</summary>
+    internal static class CurrentUser
+    {
+        public static void SetUserId(int userId) => TelvoLio.Core.C.SecurityC.userId = userId;
+
+        public static int GetUserId() => TelvoLio.Core.C.SecurityC.userId;
+    }
+
+    internal static class UserSession
+    {
+        public static bool IsAdministrator() => Global._AdminMode;
+    }
+
+    internal static class CommonHelper
+    {
+        public static int ToInt(object value) => Helper.G(value);
+
+        /// <summary>True when the checks need the NICS transaction number and signatures (Global.UsingATF).</summary>
+        public static bool CheckSSNNumber() => Global.UsingATF;
+    }
+
+    /// <summary>The 4473 records and their check status as the Law Enforcement window reads and writes them.</summary>
+    internal static class LEEPService
+    {
+        public static F4473 LoadF4473(DataAccess data, int id) => data.GetF4473(id);
+
+        public static bool SaveF4473(DataAccess data, F4473 record) => data.SaveF4473(record);
+
+        /// <summary>Submits the 4473 to the state check (LEEP).</summary>
+        public static bool Submit4473(DataAccess data, int id) => data.LEEPSubmissions(id);
+
+        /// <summary>Records the check status of the 4473 (its text, by the employee given).</summary>
+        public static bool CheckNICSStatus(DataAccess data, int id, int status, string statusText, int employeeId) => data.UpdateNICSStatus(id, status, statusText, DateTime.Now);
+    }
+
+    internal static class LEEPViewModel
+    {
+        /// <summary>The employee who works in the window (the signed-in user).</summary>
+        public static int EmployeeId => Global._user_id;
+    }
+
+    internal sealed class Table_Processes
+    {
+        public System.Collections.Generic.List<TempFirearm_Model> GetTempStorageFirearms(DataAccess data, int id) => data.GetTempFirearmsByID(id);
+
+        /// <summary>The check status text of the 4473.</summary>
+        public string GetAlertStatus(DataAccess data, int id) => data.GetNICSStatus(id);
+    }
+
+    internal sealed class F4473_Processes
+    {
+        /// <summary>The key the 4473's firearms are stored under (its id).</summary>
+        public int GetSessionID(F4473 record) => record.id;
+    }
+
+    internal sealed class Print
+    {
+        public CreatePDF DefinePDF() => new CreatePDF();
+    }
+
+    internal sealed class PDF_Binder
+    {
+        /// <summary>Makes the signed 4473 form with its firearms (the program's form has no further choices).</summary>
+        public void Print(CreatePDF pdf, F4473 record, System.Collections.Generic.List<TempFirearm_Model> firearms, bool first, bool second)
+        {
+            pdf.create4473Form(record, firearms, true);
+        }
+    }
+
+    /// <summary>Texts of the Law Enforcement window, kept in a hidden table read by index (not shipped: each read says so).</summary>
+    internal static class BackgroundValues
+    {
+        internal static readonly HiddenTexts Value = new HiddenTexts();
+
+        internal sealed class HiddenTexts
+        {
+            public string this[int index] => throw new NotSupportedException("hidden table BackgroundValues is not shipped (index " + index + ")");
+        }
     }
 }
