@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using System.Collections;
 using DataAccess;
+using TelvoLio.Manufacturing.Properties;
 
 namespace TelvoLio.AssemblyAcquire
 {

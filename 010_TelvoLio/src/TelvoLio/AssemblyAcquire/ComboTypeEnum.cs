@@ -13,6 +13,7 @@ namespace TelvoLio.AssemblyAcquire
         Vendor,
         Customer,
         COO,
+        Blank,
     }
 
     /// <summary>
@@ -21,6 +22,7 @@ namespace TelvoLio.AssemblyAcquire
     public enum DBCatalogEnum
     {
         TelvoLio,
-        Manufacturing
+        Manufacturing,
+        Inventory
     }
 }

@@ -16,5 +16,11 @@ namespace TelvoLio.Manufacturing.Properties
         public string TELVOLIOMySQLDBCon => (string)this["TELVOLIOMySQLDBCon"];
 
         public global::System.Data.DataTable InventoryToReport { get; set; }
+
+        /// <summary>The manufacturing catalog on the program's server (the assembly windows' firearm lists).</summary>
+        public string ManufacturingConnectionString => TelvoLio.SecretProvider.GetLocalSqlServerString() + ";Initial Catalog=ManufacturingDb";
+
+        /// <summary>The inventory, the program's main catalog, on the program's server.</summary>
+        public string InventoryConnectionString => TelvoLio.SecretProvider.GetLocalSqlServerString() + ";Initial Catalog=" + TELVOLIOMySQLDBCon;
     }
 }
