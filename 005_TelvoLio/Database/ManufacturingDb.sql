@@ -109,3 +109,17 @@ CREATE TABLE dbo.[Mfg_SavedBatches] (
     [SavedOn] datetime NULL
 );
 GO
+
+-- The assembly disposition reports saved (010's AssemblyDisposition.SaveReport: one row a report, read empty for
+-- its columns and written through SqlDataAccess.SaveRow).
+CREATE TABLE dbo.[DisposalReport] (
+    [ReportId] int NULL,
+    [UserName] nvarchar(255) NULL,
+    [CreatedOn] datetime NULL,
+    [ReportName] nvarchar(255) NULL,
+    [ReportFolder] nvarchar(max) NULL,
+    [ReportType] int NULL,
+    [AssemblyNumbers] nvarchar(max) NULL,
+    [Active] bit NULL
+);
+GO

@@ -13,7 +13,7 @@ namespace TelvoLio.AssemblyAcquire
     /// ComboBox populated with firearms related data from the server (Sku, Manufacturer, Importer, Model, Description,
     /// Customer, Vendor or country of origin).  Includes properties catalog and cboType (meaning which list to display)
     /// </summary>
-    public class ComboBoxFirearms : ComboBoxEx
+    public partial class ComboBoxFirearms : ComboBoxEx
     {
         #region class level variables
 

@@ -25,13 +25,13 @@ namespace TelvoLio.AssemblyAcquire
         #endregion
 
         #region Properties -Public
-        public Boolean _IsValid
+        public Boolean IsValid
         {
             get { return isValid; }
             set { isValid = value; }
         }
 
-        public String _ToastMessage
+        public String ToastMessage
         {
             get { return toastMessage; }
             set { toastMessage = value; }

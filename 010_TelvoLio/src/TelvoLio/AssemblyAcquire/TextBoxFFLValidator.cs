@@ -14,7 +14,7 @@ using DataAccess;
 
 namespace TelvoLio.AssemblyAcquire
 {
-    public class TextBoxFFLValidator : TelvoLio.Controls.TextBoxBase
+    public partial class TextBoxFFLValidator : TelvoLio.Controls.TextBoxBase
     {
         [Category("TelvoLio")]
         [Browsable(true)]

@@ -133,13 +133,13 @@ namespace TelvoLio.AssemblyDispose
             try
             {
                 DataTable cDataTable;
-                cDataTable = auditLog.FillPagedTable(Global.EmptySql, 0, 0, string.Empty, string.Empty, false);
+                cDataTable = auditLog.FillPagedTable("SELECT * FROM dbo.[DisposalReport] WHERE 1 = 0", 0, 0, string.Empty, string.Empty, false);
                 cDataTable.TableName = "DisposalReport";
                 // The blank row goes in at index 0 so that every later line and SaveRow can
                 // address it as Rows[0].
                 cDataTable.Rows.InsertAt(cDataTable.NewRow(), 0);
                 cDataTable.Rows[0]["ReportId"] = 0;
-                cDataTable.Rows[0]["UserName"] = Global.CurrentUser.Rows[0]["UserName"].ToString();
+                cDataTable.Rows[0]["UserName"] = Globals.CurrentUser.Rows[0]["UserName"].ToString();
                 cDataTable.Rows[0]["CreatedOn"] = DateTime.Now;
                 cDataTable.Rows[0]["ReportName"] = Path.GetFileName(cXmlFile);
                 cDataTable.Rows[0]["ReportFolder"] = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Reports");

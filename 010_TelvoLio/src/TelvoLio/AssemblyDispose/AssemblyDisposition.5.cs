@@ -31,11 +31,11 @@ namespace TelvoLio.AssemblyDispose
                     {
                         // This runs for every flagged row, before and regardless of the license
                         // comparison below.
-                        DisposalRecords.RecordDisposal(row);
+                        DisposalRecords.TryInsertRow(row);
                         if (SingletonHolder0013.Run())
                         {
-                            bool firstMatch = DisposalRecords.MatchesCategory(row[ResourceStrings.Get(9717)].ToString());
-                            bool secondMatch = DisposalRecords.MatchesCategory(row[ResourceStrings.Get(20979)].ToString());
+                            bool firstMatch = DisposalRecords.CheckExists(row[ResourceStrings.Get(9717)].ToString());
+                            bool secondMatch = DisposalRecords.CheckExists(row[ResourceStrings.Get(20979)].ToString());
 
                             if (firstMatch)
                             {
@@ -102,7 +102,7 @@ namespace TelvoLio.AssemblyDispose
 
                 // This is read after the loop, so it reflects the disposals recorded above for the
                 // report month.
-                dispositions = DisposalRecords.GetDispositions(ReportMonth);
+                dispositions = DisposalRecords.LoadRowsById(ReportMonth);
                 ShowDispositions(dispositions);
                 if (SingletonHolder0013.Run())
                 {
@@ -143,13 +143,13 @@ namespace TelvoLio.AssemblyDispose
 
                 // The month is marked processed before the form is cleared and reloaded, so the
                 // reload sees the processed state.
-                DisposalRecords.MarkProcessed(ReportMonth);
+                DisposalRecords.SetRecordFlag(ReportMonth);
                 ClearDisposalForm();
                 LoadDisposalData();
                 RefreshFirearmControls();
                 if (SingletonHolder0013.Run())
                 {
-                    DisposalRecords.Refresh();
+                    DisposalRecords.Reset();
                 }
             }
             catch

@@ -21,7 +21,7 @@ public partial class AssemblyDisposition : OfficeForm
 	{
 		try
 		{
-			if (!e.HasErrors)
+			if (e.IsValid)
 			{
 				// The value is discarded; only the property read is kept.
 				var _ = textBoxFFLValidator.ExpDate;
