@@ -125,7 +125,7 @@ public partial class QBFFLInvoice : OfficeForm
     {
         string text = StringResources.GetString(57726) + InstanceHolder0583.Get();
 
-        IEnumerator enumerator = invoiceGrid.Rows.GetEnumerator();
+        IEnumerator enumerator = ((IEnumerable)invoiceGrid.Rows).GetEnumerator();
         try
         {
             while (enumerator.MoveNext())

@@ -16,6 +16,12 @@ namespace TelvoLio.QBItem
         /// <summary>QuickBooks keeps at most 31 characters of an item's name.</summary>
         private const int QuickBooksNameLength = 31;
 
+        /// <summary>Shows the window as a dialog (the FFL invoice window's call for an order line without a QuickBooks item).</summary>
+        public DialogResult ShowForm()
+        {
+            return ShowDialog();
+        }
+
         private void ShowSalesSection(bool show)
         {
             salesGroup.Visible = show;

@@ -13,5 +13,6 @@ namespace Singletons
         public static string Invoke(DevComponents.DotNetBar.Controls.RichTextBoxEx a0) { return a0.Text; }
         public static string Invoke(TelvoLio.Controls.TextBoxBase a0) { return a0.Text; }
         public static string Read(DevComponents.DotNetBar.Controls.ComboBoxEx a0) { return a0.Text; }
+        public static string Invoke(DevComponents.Editors.DateTimeAdv.DateTimeInput a0) { return a0.Text; }
     }
 }

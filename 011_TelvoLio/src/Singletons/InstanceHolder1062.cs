@@ -9,5 +9,6 @@ namespace Singletons
         public static string FormatNumber(System.Globalization.TextInfo a0, string a1) { return a0.ToTitleCase(a1); }
         public static string TitleCase(System.Globalization.TextInfo a0, string a1) { return a0.ToTitleCase(a1); }
         public static string Lookup(System.Globalization.TextInfo a0, string a1) { return a0.ToTitleCase(a1); }
+        public static string FormatCurrency(System.Globalization.TextInfo a0, string a1) { return a0.ToTitleCase(a1); }
     }
 }

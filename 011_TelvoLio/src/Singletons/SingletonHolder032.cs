@@ -12,5 +12,7 @@ namespace Singletons
         public static void SetVisible(DevComponents.DotNetBar.LabelX a0, bool a1) { a0.Visible = a1; }
         public static void SetVisible(DevComponents.DotNetBar.PanelEx a0, bool a1) { a0.Visible = a1; }
         public static void SetVisible(System.Windows.Forms.TableLayoutPanel a0, bool a1) { a0.Visible = a1; }
+        public static void Invoke(DevComponents.DotNetBar.Controls.CircularProgress a0, bool a1) { a0.Visible = a1; }
+        public static void Invoke(DevComponents.DotNetBar.LabelX a0, bool a1) { a0.Visible = a1; }
     }
 }

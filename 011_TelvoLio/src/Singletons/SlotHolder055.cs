@@ -1,0 +1,8 @@
+// helper call class, written from its call sites (argument and result types).
+namespace Singletons
+{
+    internal static partial class SlotHolder055
+    {
+        public static TelvoLio.QBCustomer.ShipToAddress Create(string a0, System.Data.DataTable a1) { return new TelvoLio.QBCustomer.ShipToAddress(a0, a1); }
+    }
+}
