@@ -159,5 +159,41 @@ namespace TelvoLio.Tests
                 File.Delete(data);
             }
         }
-    }
+    
+        [Fact]
+        public void AddsAnInventoryItemThroughTheItemOperationsAndDeletesIt()
+        {
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
+                using (var conn = new QuickBooksConnection(cs))
+                {
+                    conn.Open();
+                    var insert = new QuickBooksCommand("INSERT INTO Items (Name, Type, Description, Price, Account, CogsAccount) VALUES ('G17', 'Inventory', 'Glock 17 Pistol', 499.99, 'Sales', 'Cost of Goods Sold')", conn);
+                    object id = insert.ExecuteScalar();
+                    Assert.False(string.IsNullOrEmpty(id as string));
+
+                    var table = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, Type, Description, Price, CogsAccount FROM Items WHERE Name = 'G17'", conn)).Fill(table);
+                    Assert.Equal(1, table.Rows.Count);
+                    Assert.Equal(new object[] { id, "Inventory", "Glock 17 Pistol", "499.99", "Cost of Goods Sold" }, table.Rows[0].ItemArray);
+
+                    // An item of no type is refused before anything is sent.
+                    Assert.Throws<QuickBooksException>(() => new QuickBooksCommand("INSERT INTO Items (Name) VALUES ('No type')", conn).ExecuteNonQuery());
+
+                    Assert.Equal(1, new QuickBooksCommand("DELETE FROM Items WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
+                    var after = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID FROM Items", conn)).Fill(after);
+                    Assert.Equal(0, after.Rows.Count);
+                }
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
+}
 }

@@ -84,10 +84,10 @@ namespace QuickBooksConnector
         }
     
         /// <summary>
-        /// Returns the sort order of this command.
+        /// Returns the qbXML mode of this command (0: an add).
         /// </summary>
-        /// <returns>The sort order.</returns>
-        protected internal override int GetSortOrder()
+        /// <returns>The mode.</returns>
+        protected internal override int GetQbxmlMode()
         {
             int fields = 0;
             // Always returns 0.

@@ -772,7 +772,7 @@ namespace QuickBooksConnector
       return k;
     }
 
-    protected internal override int GetVersionIndex()
+    protected internal override int GetQbxmlMode()
     {
       int k = 1;
       return k;

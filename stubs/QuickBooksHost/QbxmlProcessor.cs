@@ -196,7 +196,7 @@ namespace QuickBooksHost
             return Status(new XElement(kind + "AddRs", new XElement(ret)), 0, "Info", "Status OK");
         }
 
-        /// <summary>Turns an Add/Mod child into its Ret form: xxxLineAdd becomes xxxLineRet with a TxnLineID.</summary>
+        /// <summary>Turns an Add/Mod child into its Ret form: xxxLineAdd becomes xxxLineRet with a TxnLineID, an aggregate's xxxMod xxx.</summary>
         private XElement ToRet(XElement child)
         {
             string name = child.Name.LocalName;
@@ -208,6 +208,14 @@ namespace QuickBooksHost
                 foreach (XElement c in child.Elements())
                     ret.Add(ToRet(c));
                 return ret;
+            }
+            if (name.EndsWith("Mod", StringComparison.Ordinal) && name.Length > 3 && child.HasElements && !name.Contains("Line"))
+            {
+                // An aggregate's modify form (SalesOrPurchaseMod) is kept under its own name.
+                XElement aggregate = new XElement(name.Substring(0, name.Length - 3));
+                foreach (XElement c in child.Elements())
+                    aggregate.Add(ToRet(c));
+                return aggregate;
             }
             XElement copy = new XElement(child.Name, child.Attributes());
             if (child.HasElements)

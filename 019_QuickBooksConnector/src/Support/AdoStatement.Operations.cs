@@ -40,11 +40,15 @@ namespace QuickBooksConnector
             return inputs;
         }
 
-        /// <summary>The rows matching the WHERE conditions, or null when the table has no operation for it.</summary>
+        /// <summary>
+        /// The rows matching the WHERE conditions, or null when the table has no operation for it (a table with no search
+        /// reads ID = value through its get, Name = value through its get by name).
+        /// </summary>
         private DataTable SelectThrough(OperationTable operations)
         {
             IList<IRequestParams> answer;
             ParsedStatement.Condition byId = statement.Conditions.FirstOrDefault(c => c.Operator == "=" && Is(c.Column, "ID"));
+            ParsedStatement.Condition byName = statement.Conditions.FirstOrDefault(c => c.Operator == "=" && Is(c.Column, "Name"));
             OperationTable.Operation used;
             RequestParams inputs = BaseInputs();
             inputs.Ho("outputitem", operations.OutputItem);
@@ -52,6 +56,11 @@ namespace QuickBooksConnector
             {
                 used = operations.Get;
                 inputs.Ho("id", Text(Resolve(byId.Value)));
+            }
+            else if (operations.Search == null && operations.GetByName != null && byName != null)
+            {
+                used = operations.GetByName;
+                inputs.Ho("name", Text(Resolve(byName.Value)));
             }
             else if (operations.Search != null)
             {

@@ -15,8 +15,7 @@ namespace QuickBooksConnector
     /// RefNumber conditions go to QuickBooks as filters; every condition is also applied to the returned records),
     /// INSERT as XxxAddRq (through the connector's record class where it has one), UPDATE as XxxModRq and DELETE as
     /// ListDelRq/TxnDelRq for each matching record. Records become rows: plain elements are columns of their name, ListID
-    /// or TxnID is ID, a reference XxxRef gives XxxId and XxxName, an address gives Address_Part columns, an item its Type
-    /// (Service, Inventory, ... from ItemServiceRet, ...); line items are left out.
+    /// or TxnID is ID, a reference XxxRef gives XxxId and XxxName, an address gives Address_Part columns; line items are left out.
     /// </summary>
     internal sealed partial class AdoStatement
     {
@@ -99,8 +98,6 @@ namespace QuickBooksConnector
             foreach (XElement record in records)
             {
                 Dictionary<string, string> values = Flatten(record);
-                if (table.Entity == "Item")
-                    values["Type"] = RetEntity(record).Substring(4);
                 if (!Matches(values))
                     continue;
                 DataRow row = result.NewRow();
@@ -243,13 +240,7 @@ namespace QuickBooksConnector
             else
             {
                 string entity = table.Entity;
-                if (entity == "Item")
-                {
-                    object type = values.Where(v => Is(v.Key, "Type")).Select(v => v.Value).FirstOrDefault();
-                    string kind = type == null ? "Service" : Text(type);
-                    entity = kind.StartsWith("Item", StringComparison.OrdinalIgnoreCase) ? "Item" + kind.Substring(4) : "Item" + kind;
-                }
-                string rq = "<" + entity + "AddRq requestID=\"1\"><" + entity + "Add>" + Elements(values.Where(v => !Is(v.Key, "ID") && !Is(v.Key, "Type"))) + "</" + entity + "Add></" + entity + "AddRq>";
+                string rq = "<" + entity + "AddRq requestID=\"1\"><" + entity + "Add>" + Elements(values.Where(v => !Is(v.Key, "ID"))) + "</" + entity + "Add></" + entity + "AddRq>";
                 added = Records(connection.ado.Send(rq)).First();
             }
             DataTable result = new DataTable(statement.GetAlias());

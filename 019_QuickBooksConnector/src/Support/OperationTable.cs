@@ -66,6 +66,8 @@ namespace QuickBooksConnector
         public Operation Insert;
         public Operation Search;
         public Operation Get;
+        /// <summary>Reads one record by its name (the name input): a table with no search reads Name = value through it.</summary>
+        public Operation GetByName;
         public Operation Update;
         public Operation Delete;
 
@@ -83,6 +85,18 @@ namespace QuickBooksConnector
             customers.Insert = Operation.Of<AddCustomerRequest>((o, c) => o.Execute(c), o => o.BuildSchema());
             customers.Get = Operation.Of<GetCustomer>((o, c) => o.Execute(c), o => o.Describe());
             customers.Delete = Operation.Of<DeleteCustomer>((o, c) => o.Execute(c), o => o.GetDescription());
+
+            OperationTable items = Add("Items", "entity");
+            items.Insert = Operation.Of<AddItemCommand>((o, c) => o.Execute(c), o => o.GetDescription());
+            items.Search = Operation.Of<ItemSearch>((o, c) => o.Execute(c), o => o.GetDescriptor());
+            items.Get = Operation.Of<GetItem>((o, c) => o.Execute(c), o => o.Describe());
+            items.Delete = Operation.Of<DeleteItem>((o, c) => o.Execute(c), o => o.GetDescription());
+
+            OperationTable accounts = Add("Accounts", "entity");
+            accounts.Get = Operation.Of<SearchAccounts>((o, c) => o.Execute(c), o => o.Describe());
+            accounts.GetByName = accounts.Get;
+            accounts.Update = Operation.Of<AccountUpdateRequest>((o, c) => o.Execute(c), o => o.Describe());
+            accounts.Delete = Operation.Of<DeleteAccount>((o, c) => o.Execute(c), o => o.GetDescription());
 
             OperationTable vendors = Add("Vendors", "entity");
             vendors.Insert = Operation.Of<VendorAddHandler>((o, c) => o.Handle(c), o => o.GetSchema());
