@@ -195,5 +195,35 @@ namespace TelvoLio.Tests
                 File.Delete(data);
             }
         }
+
+        [Fact]
+        public void InsertsACreditMemoWithItsLinesThroughTheCreditMemoOperations()
+        {
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
+                using (var conn = new QuickBooksConnection(cs))
+                {
+                    conn.Open();
+                    new QuickBooksCommand("INSERT INTO Customers (Name) VALUES ('Returns Inc')", conn).ExecuteNonQuery();
+                    object id = new QuickBooksCommand("INSERT INTO CreditMemoLineItems (CustomerName, ReferenceNumber, ItemName, ItemQuantity, ItemRate) " +
+                        "VALUES ('Returns Inc', 'CM-7', 'Holster', 2, 30), ('Returns Inc', 'CM-7', 'Sling', 1, 12.5)", conn).ExecuteScalar();
+
+                    var lines = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, CustomerName, ItemName, ItemAmount FROM CreditMemoLineItems WHERE ReferenceNumber = 'CM-7'", conn)).Fill(lines);
+                    Assert.Equal(2, lines.Rows.Count);
+                    Assert.Equal(id, lines.Rows[0]["ID"]);
+                    Assert.Equal(new[] { "Holster", "Sling" }, new[] { lines.Rows[0]["ItemName"], lines.Rows[1]["ItemName"] });
+                    Assert.Equal(60m, decimal.Parse((string)lines.Rows[0]["ItemAmount"], System.Globalization.CultureInfo.InvariantCulture));
+                }
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
 }
 }

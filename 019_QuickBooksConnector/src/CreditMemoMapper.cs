@@ -42,7 +42,7 @@ namespace QuickBooksConnector
 			{
 				AddMessageBuilder builder = new AddMessageBuilder();
 				string settings;
-				settings = request.jq("");
+				settings = request.jq("qbxmlversion");
 				builder.Qr(settings);
 				
 				builder.QC("IgnoreQBOEWarnings=True");
@@ -84,9 +84,9 @@ namespace QuickBooksConnector
 			{
 				creditMemo.SO("IsToBeEmailed=" + StringHelpers.V(request.jq("istobeemailed"), false));
 			}
-			if (!StringHelpers.mj(request.jq("")))
+			if (!StringHelpers.mj(request.jq("includelinkedtxns")))
 			{
-				creditMemo.F(BoolConverter.d(request.jq("")));
+				creditMemo.F(BoolConverter.d(request.jq("includelinkedtxns")));
 			}
 			if (request.jq("istaxincluded") != null)
 			{
@@ -310,7 +310,7 @@ namespace QuickBooksConnector
 					}
 					if (!(StringHelpers.mj(itemGroup) && StringHelpers.mj(itemGroupId) && StringHelpers.mj(lineId)))
 					{
-						if (G(groupLines, 1, request, i))
+						if (ApplyLineItem(groupLines, 1, request, i))
 						{
 							continue;
 						}

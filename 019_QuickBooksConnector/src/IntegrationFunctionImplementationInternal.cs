@@ -23,7 +23,7 @@ namespace QuickBooksConnector
             {
                 int maximumResultsInt    = 0;
                 int pageSizeInt          = 0;
-                string maximumResultsStr = argsInst.jq("");
+                string maximumResultsStr = argsInst.jq("qbxmlversion");
                 string maxResultString   = argsInst.jq("maxresults");
                 string pageSize          = argsInst.jq("pagesize");
                 if (!StringHelpers.mj(pageSize))
@@ -82,13 +82,13 @@ namespace QuickBooksConnector
 
                     string startFilterDate          = this.FormatDate(argsInst.jq("startdate"));
                     string endFilterDate            = this.FormatDate(argsInst.jq("enddate"));
-                    if (!StringHelpers.mj(argsInst.jq("")))
+                    if (!StringHelpers.mj(argsInst.jq("starttxndate")))
                     {
-                        startFilterDate = this.FormatDate(argsInst.jq(""));
+                        startFilterDate = this.FormatDate(argsInst.jq("starttxndate"));
                     }
-                    if (!StringHelpers.mj(argsInst.jq("")))
+                    if (!StringHelpers.mj(argsInst.jq("endtxndate")))
                     {
-                        endFilterDate = this.FormatDate(argsInst.jq(""));
+                        endFilterDate = this.FormatDate(argsInst.jq("endtxndate"));
                     }
                     if (!StringHelpers.mj(argsInst.jq("date")) && StringHelpers.mj(startFilterDate) && StringHelpers.mj(endFilterDate))
                     {
@@ -258,7 +258,7 @@ namespace QuickBooksConnector
             {
                 int maximumResultsInt    = 0;
                 int pageSizeInt          = 0;
-                string maximumResultsStr = argsInst.jq("");
+                string maximumResultsStr = argsInst.jq("qbxmlversion");
                 string maxResultString   = argsInst.jq("maxresults");
                 string pageSize          = argsInst.jq("pagesize");
                 if (!StringHelpers.mj(pageSize))
@@ -309,7 +309,7 @@ namespace QuickBooksConnector
                 {
                     string nameMatchType = argsInst.jq("namematchtype");
                     AddMessageBuilder blb = new AddMessageBuilder();
-                    blb.Qr(argsInst.jq(""));
+                    blb.Qr(argsInst.jq("qbxmlversion"));
                     if (nameMatchType.Equals("EXACT"))
                     {
                         string name = argsInst.jq("name");
@@ -379,7 +379,7 @@ namespace QuickBooksConnector
                         for (int i = 0; (i < rgs.m()) && ((maximumResultsInt <= 0) || (maxCount < maximumResultsInt)); i++)
                         {
                             blb = new AddMessageBuilder();
-                            blb.Qr(argsInst.jq(""));
+                            blb.Qr(argsInst.jq("qbxmlversion"));
                             blb.QC("EnforceMaxLength=False");
                             blb.Qw(rgs.x(i));
                             argsInst.jM(null);
@@ -431,7 +431,7 @@ namespace QuickBooksConnector
                             for (int i = 0; (i < rgs.m()) && ((maximumResultsInt <= 0) || (maxCount < maximumResultsInt)); i++)
                             {
                                 AddMessageBuilder blb = new AddMessageBuilder();
-                                blb.Qr(argsInst.jq(""));
+                                blb.Qr(argsInst.jq("qbxmlversion"));
                                 blb.QC("EnforceMaxLength=False");
                                 blb.Qw(rgs.x(i));
                                 argsInst.jM(null);
@@ -618,7 +618,7 @@ namespace QuickBooksConnector
             rgs.F();
             for (int i = 0; (i < rgs.m()) && ((this.MaxResults <= 0) || (counter < this.MaxResults)); i++)
             {
-                this.GetCustomFieldsXml(classParam, rgs.x(i));
+                this.x(classParam, rgs.x(i), "");
                 counter++;
             }
             while ((pageVlue > 0) && (rgs.O() > 0))
@@ -630,7 +630,7 @@ namespace QuickBooksConnector
                 rgs.k();
                 for (int i = 0; (i < rgs.m()) && ((this.MaxResults <= 0) || (counter < this.MaxResults)); i++)
                 {
-                    this.GetCustomFieldsXml(classParam, rgs.x(i));
+                    this.x(classParam, rgs.x(i), "");
                     counter++;
                 }
             }
@@ -733,7 +733,7 @@ namespace QuickBooksConnector
                 rgs.F();
                 for (int i = 0; (i < rgs.m()) && ((this.MaxResults <= 0) || (counter < this.MaxResults)); counter++)
                 {
-                    this.GetCustomFieldsXml(argsInst, rgs.x(i));
+                    this.x(argsInst, rgs.x(i), "");
                     i++;
                 }
                 while ((pageSizeInt > 0) && (rgs.O() > 0))
@@ -745,7 +745,7 @@ namespace QuickBooksConnector
                     rgs.k();
                     for (int i = 0; (i < rgs.m()) && ((this.MaxResults <= 0) || (counter < this.MaxResults)); counter++)
                     {
-                        this.GetCustomFieldsXml(argsInst, rgs.x(i));
+                        this.x(argsInst, rgs.x(i), "");
                         i++;
                     }
                 }

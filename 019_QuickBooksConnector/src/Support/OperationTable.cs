@@ -83,6 +83,7 @@ namespace QuickBooksConnector
         {
             OperationTable customers = Add("Customers", "entity");
             customers.Insert = Operation.Of<AddCustomerRequest>((o, c) => o.Execute(c), o => o.BuildSchema());
+            customers.Search = Operation.Of<CustomerSearch>((o, c) => o.Run(c), o => o.BuildDescription());
             customers.Get = Operation.Of<GetCustomer>((o, c) => o.Execute(c), o => o.Describe());
             customers.Delete = Operation.Of<DeleteCustomer>((o, c) => o.Execute(c), o => o.GetDescription());
 
@@ -121,6 +122,14 @@ namespace QuickBooksConnector
                 payments.Get = Operation.Of<ReceivePaymentQuery>((o, c) => o.Execute(c), o => o.Describe());
                 payments.Update = Operation.Of<UpdateReceivePaymentRequest>((o, c) => o.Execute(c), o => o.BuildRequestXml());
                 payments.Delete = Operation.Of<DeleteReceivePayment>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable memos in new OperationTable[] { Add("CreditMemos", "transaction"), Add("CreditMemoLineItems", "lineitem") })
+            {
+                memos.Insert = Operation.Of<CreditMemoRequest>((o, c) => o.Execute(c), o => o.Describe());
+                memos.Search = Operation.Of<CreditMemoSearch>((o, c) => o.Run(c), o => o.BuildDescription());
+                memos.Get = Operation.Of<GetCreditMemo>((o, c) => o.Execute(c), o => o.Describe());
+                memos.Delete = Operation.Of<DeleteCreditMemo>((o, c) => o.Execute(c), o => o.GetDescription());
             }
 
             foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })

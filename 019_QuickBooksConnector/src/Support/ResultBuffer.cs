@@ -49,6 +49,10 @@ namespace QuickBooksConnector
         public void r(bool value) { Record.SetIncludeLinkedTxns(value); }
         public void setQueryFieldEnableIncludeLineItems(bool value) { r(value); }
         public bool x() { return Record.GetIterateResults(); }
+        public void y(bool value) { Record.SetIterateResults(value); }
+
+        /// <summary>The element searched by an other-list or other-transaction search (query type 100, 101): ItemSites, ...</summary>
+        public void JV(string name) { Record.SetReportName(name); }
 
         // ---- criteria ----
 
