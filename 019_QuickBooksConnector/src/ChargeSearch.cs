@@ -98,7 +98,7 @@ namespace QuickBooksConnector
                         search.AddConfig("IncludeRetElements=" + includeRetElements);
                     }
                     this.ApplyTransactionSearchFilters(context, search, referenceNumber, payeeName, payeeId, accountName, accountId, startDate, endDate, startModifiedDateTime, endModifiedDateTime, maxResultsText);
-                    search.SetIncludeLineItems(false);
+                    search.SetIncludeLinkedTxns(false);
                     string paidStatus = context.GetInput("paidstatus").ToLower();
                     search.SetPaidStatus(0);
                     if (paidStatus.Equals("all"))

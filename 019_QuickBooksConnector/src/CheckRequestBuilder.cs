@@ -463,7 +463,7 @@ namespace QuickBooksConnector
 					// Rows that carry a group name, group id or line id are first offered to G
 					// with the collected group records; when G accepts the row it is treated as a
 					// group line and skipped here.
-					if ((!StringHelpers.mj(itemGroup) || !StringHelpers.mj(itemGroupId) || !StringHelpers.mj(lineId)) && G(groupRecords, 0, context, i))
+					if ((!StringHelpers.mj(itemGroup) || !StringHelpers.mj(itemGroupId) || !StringHelpers.mj(lineId)) && ApplyLineItem(groupRecords, 0, context, i))
 					{
 						continue;
 					}

@@ -98,7 +98,7 @@ namespace QuickBooksConnector
                         search.AddConfig("IncludeRetElements=" + includeRetElements);
                     }
                     this.ApplyTransactionSearchFilters(context, search, referenceNumber, payee, payeeId, account, accountId, startDate, endDate, startModifiedDateTime, endModifiedDateTime, maxResultsText);
-                    search.SetIncludeLineItems(false);
+                    search.SetIncludeLinkedTxns(false);
                     this.LogSearchRequest(context, search);
                     if (pageSize > 0)
                     {

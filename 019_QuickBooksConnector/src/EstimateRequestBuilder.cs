@@ -73,9 +73,9 @@ namespace QuickBooksConnector
                 if (!skip) {
                     request.ir(context.jq("referencenumber"));
                 }
-                skip = StringHelpers.mj(context.jq(""));
+                skip = StringHelpers.mj(context.jq("includelinkedtxns"));
                 if (!skip) {
-                    request.iQ("IncludeLinkedTxns=" + context.jq(""));
+                    request.iQ("IncludeLinkedTxns=" + context.jq("includelinkedtxns"));
                 }
                 skip = context.jq("date") == null;
                 if (!skip) {
@@ -238,7 +238,7 @@ namespace QuickBooksConnector
                     /* Update / Delete / Add */
                     if (StringHelpers.mj(behavior)) throw ErrorFactory.CreateError("500", "The {0} must be specified for Update items.", new object[] { "item_behavior" });
                     if (!(StringHelpers.mj(itemGroup) && StringHelpers.mj(itemGroupId) && StringHelpers.mj(lineId))) {
-                        if (G(groupLines, 2, context, i)) continue;
+                        if (ApplyLineItem(groupLines, 2, context, i)) continue;
                     }
                     if (behavior.ToUpper().Equals("ADD")) {
                         lineId = "-1";

@@ -267,7 +267,7 @@ namespace QuickBooksHost
             return d.ToString("0.00", CultureInfo.InvariantCulture);
         }
 
-        /// <summary>Line amounts (quantity x rate where no amount is given), subtotal, total and balance.</summary>
+        /// <summary>Line amounts (quantity x rate, or x cost, where no amount is given), subtotal, total and balance.</summary>
         private static void ComputeTotals(string kind, XElement ret)
         {
             List<XElement> lines = ret.Elements().Where(e => e.Name.LocalName.EndsWith("LineRet", StringComparison.Ordinal)).ToList();
@@ -276,10 +276,11 @@ namespace QuickBooksHost
             decimal subtotal = 0m;
             foreach (XElement line in lines)
             {
-                if (line.Element("Amount") == null && line.Element("Rate") != null)
+                XElement price = line.Element("Rate") ?? line.Element("Cost");
+                if (line.Element("Amount") == null && price != null)
                 {
                     decimal qty = line.Element("Quantity") != null ? Dec(line.Element("Quantity")) : 1m;
-                    line.Add(new XElement("Amount", Money(qty * Dec(line.Element("Rate")))));
+                    line.Add(new XElement("Amount", Money(qty * Dec(price))));
                 }
                 subtotal += Dec(line.Element("Amount"));
             }
@@ -293,7 +294,27 @@ namespace QuickBooksHost
             }
             else
             {
-                SetValue(ret, "TotalAmount", Money(subtotal));
+                SetValue(ret, TotalElement(kind), Money(subtotal));
+            }
+        }
+
+        /// <summary>The element holding a transaction's total: Amount of checks and card charges, AmountDue of bills, ...</summary>
+        private static string TotalElement(string kind)
+        {
+            switch (kind)
+            {
+                case "Check":
+                case "CreditCardCharge":
+                case "CreditCardCredit":
+                    return "Amount";
+                case "Bill":
+                    return "AmountDue";
+                case "VendorCredit":
+                    return "CreditAmount";
+                case "Deposit":
+                    return "DepositTotal";
+                default:
+                    return "TotalAmount";
             }
         }
 
@@ -364,7 +385,7 @@ namespace QuickBooksHost
                     foreach (XElement c in lineMod.Elements())
                         if (c.Name.LocalName != "TxnLineID")
                             Replace(line, ToRet(c));
-                    if (lineMod.Element("Amount") == null && (lineMod.Element("Rate") != null || lineMod.Element("Quantity") != null))
+                    if (lineMod.Element("Amount") == null && (lineMod.Element("Rate") != null || lineMod.Element("Cost") != null || lineMod.Element("Quantity") != null))
                         line.Elements("Amount").Remove();
                     ret.Add(line);
                 }

@@ -23,6 +23,20 @@ namespace QuickBooksConnector
             ((AddModCompositeField)this).SetAlias("EstimateLineGroup");
             ((AddModCompositeField)this).SetDependsOn("EstimateLineRet");
             ((AddModCompositeField)this).SetAltName("EstimateLineGroupRet");
+            // An estimate line also holds a markup over the purchase cost (as a rate or a percent), after the rate fields.
+            FieldBase[] fields = new FieldBase[FieldCount + 2];
+            int next = 0;
+            for (int i = 0; i < FieldCount; i++)
+            {
+                fields[next++] = Fields[i];
+                if (Fields[i] == RatePercent)
+                {
+                    fields[next++] = new CurrencyField(null, "", "MarkupRate", "MarkupRate", 1, 1, 2);
+                    fields[next++] = new DecimalField(null, "", "MarkupRatePercent", "MarkupRatePercent", 1, 1, 2);
+                }
+            }
+            Fields = fields;
+            FieldCount = next;
         }
     }
 }

@@ -4,7 +4,8 @@ namespace QuickBooksConnector
 {
     /// <summary>
     /// One expense line of a bill, check or card charge (ExpenseLineAdd/Mod/Ret): account, amount,
-    /// memo, customer, class and billable status, built like the other line fields.
+    /// memo, customer, class, billable status and sales tax code, built like the other line fields (its id is sent in a
+    /// modify, the other fields in an add and a modify).
     /// </summary>
     internal sealed class ExpenseLine : AddModCompositeField, ICloneable
     {
@@ -13,7 +14,8 @@ namespace QuickBooksConnector
         private TextField memo;
         private ReferenceField customer;
         private ReferenceField lineClass;
-        private TextField billableStatus;
+        private EnumField billableStatus;
+        private ReferenceField salesTaxCode;
 
         public ExpenseLine()
         {
@@ -38,14 +40,18 @@ namespace QuickBooksConnector
 
         protected internal override void OnInitialized()
         {
-            PrimaryField = new TextField(null, "", "LineId", "TxnLineID", 2, 2, 0);
-            account = new ReferenceField(null, "", "Account", "AccountRef", 1, 2, 2);
-            amount = new CurrencyField(null, "", "Amount", "Amount", 1, 2, 2);
-            memo = new TextField(null, "", "Memo", "Memo", 1, 2, 2);
-            customer = new ReferenceField(null, "", "Customer", "CustomerRef", 1, 2, 2);
-            lineClass = new ReferenceField(null, "", "Class", "ClassRef", 1, 2, 2);
-            billableStatus = new TextField(null, "", "BillableStatus", "BillableStatus", 1, 2, 2);
-            Fields = new FieldBase[7];
+            PrimaryField = new TextField(null, "", "LineId", "TxnLineID", 2, 0, 2);
+            account = new ReferenceField(null, "", "Account", "AccountRef", 1, 1, 2);
+            amount = new CurrencyField(null, "", "Amount", "Amount", 1, 1, 2);
+            memo = new TextField(null, "", "Memo", "Memo", 1, 1, 2);
+            customer = new ReferenceField(null, "", "Customer", "CustomerRef", 1, 1, 2);
+            lineClass = new ReferenceField(null, "", "Class", "ClassRef", 1, 1, 2);
+            billableStatus = new EnumField(null, 0, "BillableStatus", "BillableStatus", 1, 1, 2, 3);
+            billableStatus.SetOption("Billable", 1);
+            billableStatus.SetOption("NotBillable", 2);
+            billableStatus.SetOption("HasBeenBilled", 3);
+            salesTaxCode = new ReferenceField(null, "", "SalesTaxCode", "SalesTaxCodeRef", 1, 1, 2);
+            Fields = new FieldBase[8];
             FieldCount = 0;
             Fields[FieldCount++] = PrimaryField;
             Fields[FieldCount++] = account;
@@ -53,6 +59,7 @@ namespace QuickBooksConnector
             Fields[FieldCount++] = memo;
             Fields[FieldCount++] = customer;
             Fields[FieldCount++] = lineClass;
+            Fields[FieldCount++] = salesTaxCode;
             Fields[FieldCount++] = billableStatus;
         }
     }

@@ -63,6 +63,8 @@ namespace QuickBooksConnector
         public string c(int index) { return ChildRef(Lines, index, "Customer", false); }
         public void r(int index, string value) { SetChildRef(Lines, index, "Customer", false, value); }
         public void E(int index, string value) { SetChildRef(Lines, index, "Customer", true, value); }
+        public string b(int index) { return ChildRef(Lines, index, "Customer", true); }
+        public int r(int index) { return ChildStatus(Lines, index, "BillableStatus"); }
         public string g(int index) { return ChildRef(Lines, index, "Class", false); }
         public void y(int index, string value) { SetChildRef(Lines, index, "Class", false, value); }
         public string A(int index) { return ChildRef(Lines, index, "Class", true); }

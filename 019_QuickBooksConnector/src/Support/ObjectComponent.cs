@@ -185,12 +185,29 @@ namespace QuickBooksConnector
             Child(list, index).SetChildValue(field, value ?? "");
         }
 
+        /// <summary>A billable status of the child at the index: 0 none, 1 billable, 2 not billable, 3 billed.</summary>
+        protected static int ChildStatus(LineCollection list, int index, string field)
+        {
+            string status = ChildValue(list, index, field);
+            return StringHelpers.mj(status) ? 0 : BillableStatusConverter.ParseBillableStatus(status);
+        }
+
+        protected static void SetChildStatus(LineCollection list, int index, string field, int status)
+        {
+            SetChildValue(list, index, field, status.ToString());
+        }
+
         /// <summary>The name (or, with id, the list id) of a reference field of the child at the index.</summary>
         protected static string ChildRef(LineCollection list, int index, string field, bool id)
         {
-            ReferenceField reference = new ReferenceField(null, "", "", "", 0, 0, 2);
-            reference.SetValue(Child(list, index).GetChildXml(field));
-            return StringHelpers.nn(id ? reference.GetListId() : reference.GetMaxLength());
+            CompositeField child = Child(list, index);
+            for (int i = 0; i < child.FieldCount; i++)
+            {
+                ReferenceField reference = child.Fields[i] as ReferenceField;
+                if (reference != null && reference.GetFieldName() == field)
+                    return StringHelpers.nn(id ? reference.GetListId() : reference.GetMaxLength());
+            }
+            return "";
         }
 
         protected static void SetChildRef(LineCollection list, int index, string field, bool id, string value)

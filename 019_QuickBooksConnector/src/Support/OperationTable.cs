@@ -132,6 +132,22 @@ namespace QuickBooksConnector
                 memos.Delete = Operation.Of<DeleteCreditMemo>((o, c) => o.Execute(c), o => o.GetDescription());
             }
 
+            foreach (OperationTable estimates in new OperationTable[] { Add("Estimates", "transaction"), Add("EstimateLineItems", "lineitem") })
+            {
+                estimates.Insert = Operation.Of<EstimateRequest>((o, c) => o.Process(c), o => o.BuildXml());
+                estimates.Search = Operation.Of<EstimateSearch>((o, c) => o.Process(c), o => o.GetDescription());
+                estimates.Get = Operation.Of<GetEstimate>((o, c) => o.Execute(c), o => o.Describe());
+                estimates.Delete = Operation.Of<DeleteEstimate>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable checks in new OperationTable[] { Add("Checks", "transaction"), Add("CheckLineItems", "lineitem"), Add("CheckExpenseItems", "expenseitem") })
+            {
+                checks.Insert = Operation.Of<QuickBooksAddCheck>((o, c) => o.Execute(c), o => o.GetDescription());
+                checks.Search = Operation.Of<CheckSearch>((o, c) => o.ProcessCheckSearch(c), o => o.BuildCheckSearchInfo());
+                checks.Get = Operation.Of<SearchChecks>((o, c) => o.Execute(c), o => o.Describe());
+                checks.Delete = Operation.Of<DeleteCheck>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
             foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })
             {
                 invoices.Insert = Operation.Of<AddInvoiceRequest>((o, c) => o.Execute(c), o => o.DescribeOperation());
