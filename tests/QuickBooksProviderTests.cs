@@ -159,5 +159,71 @@ namespace TelvoLio.Tests
                 File.Delete(data);
             }
         }
-    }
+    
+        [Fact]
+        public void AddsAnInventoryItemThroughTheItemOperationsAndDeletesIt()
+        {
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
+                using (var conn = new QuickBooksConnection(cs))
+                {
+                    conn.Open();
+                    var insert = new QuickBooksCommand("INSERT INTO Items (Name, Type, Description, Price, Account, CogsAccount) VALUES ('G17', 'Inventory', 'Glock 17 Pistol', 499.99, 'Sales', 'Cost of Goods Sold')", conn);
+                    object id = insert.ExecuteScalar();
+                    Assert.False(string.IsNullOrEmpty(id as string));
+
+                    var table = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, Type, Description, Price, CogsAccount FROM Items WHERE Name = 'G17'", conn)).Fill(table);
+                    Assert.Equal(1, table.Rows.Count);
+                    Assert.Equal(new object[] { id, "Inventory", "Glock 17 Pistol", "499.99", "Cost of Goods Sold" }, table.Rows[0].ItemArray);
+
+                    // An item of no type is refused before anything is sent.
+                    Assert.Throws<QuickBooksException>(() => new QuickBooksCommand("INSERT INTO Items (Name) VALUES ('No type')", conn).ExecuteNonQuery());
+
+                    Assert.Equal(1, new QuickBooksCommand("DELETE FROM Items WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
+                    var after = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID FROM Items", conn)).Fill(after);
+                    Assert.Equal(0, after.Rows.Count);
+                }
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
+
+        [Fact]
+        public void InsertsACreditMemoWithItsLinesThroughTheCreditMemoOperations()
+        {
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
+                using (var conn = new QuickBooksConnection(cs))
+                {
+                    conn.Open();
+                    new QuickBooksCommand("INSERT INTO Customers (Name) VALUES ('Returns Inc')", conn).ExecuteNonQuery();
+                    object id = new QuickBooksCommand("INSERT INTO CreditMemoLineItems (CustomerName, ReferenceNumber, ItemName, ItemQuantity, ItemRate) " +
+                        "VALUES ('Returns Inc', 'CM-7', 'Holster', 2, 30), ('Returns Inc', 'CM-7', 'Sling', 1, 12.5)", conn).ExecuteScalar();
+
+                    var lines = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, CustomerName, ItemName, ItemAmount FROM CreditMemoLineItems WHERE ReferenceNumber = 'CM-7'", conn)).Fill(lines);
+                    Assert.Equal(2, lines.Rows.Count);
+                    Assert.Equal(id, lines.Rows[0]["ID"]);
+                    Assert.Equal(new[] { "Holster", "Sling" }, new[] { lines.Rows[0]["ItemName"], lines.Rows[1]["ItemName"] });
+                    Assert.Equal(60m, decimal.Parse((string)lines.Rows[0]["ItemAmount"], System.Globalization.CultureInfo.InvariantCulture));
+                }
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
+}
 }
