@@ -124,5 +124,46 @@ namespace TelvoLio.Tests
                 }
             }
         }
+
+        // "New Dealer" in the acquire window: the vendor's next transaction number is taken, and the pending list
+        // under the acquisition's id is cleared (other acquisitions keep theirs).
+        [Fact]
+        public void ANewDealerTransactionTakesTheNextNumberAndClearsThePendingList()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO firearms (serialnumber, tempid) VALUES ('PEND1', 0), ('OTHER', 5)", con).ExecuteNonQuery();
+                }
+                var data = new DataAccess();
+                Assert.Equal("1", data.SetVendorTranID("New Dealer"));
+                Assert.Equal("2", data.SetVendorTranID("New Dealer"));
+                data.ClearDocumentList("1", true, 0, 0, "", "");
+                Assert.Equal(new[] { "OTHER" }, data.Select("SELECT serialnumber FROM firearms WHERE tempid IS NOT NULL").Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            }
+        }
+
+        // The manufacturer window's job grid: jobs newest first under the captions given, inactive or old ones only when asked.
+        [Fact]
+        public void TheJobGridListsTheManufacturersActiveRecentJobs()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    var insert = new SqlCommand("INSERT INTO acquisitions_master (description, ffl, created, inactive) VALUES ('Old', 'F1', @old, 0), ('Idle', 'F2', @now, 1), ('New', 'F3', @now, 0)", con);
+                    insert.Parameters.AddWithValue("@old", DateTime.Today.AddDays(-40));
+                    insert.Parameters.AddWithValue("@now", DateTime.Today);
+                    insert.ExecuteNonQuery();
+                }
+                var data = new DataAccess();
+                DataTable jobs = data.GetJobsInStages("Job", "Customer", "Contact", 30, false);
+                Assert.Equal(new[] { "New" }, jobs.Rows.Cast<DataRow>().Select(r => (string)r["Job"]));
+                Assert.Equal(3, data.GetJobsInStages("Job", "Customer", "Contact", 0, true).Rows.Count);
+            }
+        }
     }
 }

@@ -63,5 +63,54 @@ namespace TelvoLio.Tests
                 }
             }
         }
+
+        // The electronic 4473's save writes the next form sequence back (proFindFormSequence) inside its transaction,
+        // where its counts (DataAccess.Get) already see what the transaction wrote; the next form reads it back.
+        [Fact]
+        public void TheFormSequenceWrittenInTheSaveTransactionIsReadByTheNextForm()
+        {
+            using (new SqlServerStandIn())
+            using (var db = new DataAccess())
+            {
+                Assert.Equal("0", db.SelectAString("proFindFormSequence"));
+                db.StartTransaction();
+                db.Execute("proFindFormSequence", "42");
+                Assert.Equal(1, db.Get<int>("SELECT COUNT(*) FROM Setting WHERE Name = 'FormSequence' AND Value = @para_string_1", "42"));
+                db.CommitTransaction();
+                Assert.Equal("42", db.SelectAString("proFindFormSequence"));
+            }
+        }
+
+        // The multiple-handgun check of the electronic 4473: the handguns sold into the buyer's town within the
+        // window are found, and a document row is kept for each one the report was made for.
+        [Fact]
+        public void HandgunSalesIntoTheBuyersTownWithinTheWindowAreFoundAndRecorded()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    foreach (var sale in new[] { "P1,Pistol,Springfield,2026-03-02", "R1,Revolver,Springfield,2026-02-27", "L1,Rifle,Springfield,2026-03-01",
+                                                 "P2,Pistol,Chicago,2026-03-01", "P3,Pistol,Springfield,2026-02-01" })
+                    {
+                        string[] f = sale.Split(',');
+                        var insert = new SqlCommand("INSERT INTO firearms (serialnumber, firearmtype, dispositioncity, dispositionstate, dispositionstreet1, dispositiondate) VALUES (@s, @t, @c, 'IL', '1 Main St', @d)", con);
+                        insert.Parameters.AddWithValue("@s", f[0]);
+                        insert.Parameters.AddWithValue("@t", f[1]);
+                        insert.Parameters.AddWithValue("@c", f[2]);
+                        insert.Parameters.AddWithValue("@d", DateTime.Parse(f[3]));
+                        insert.ExecuteNonQuery();
+                    }
+                }
+                using (var db = new DataAccess())
+                {
+                    var handguns = db.GetHandgunSales("1 Main St{Springfield{IL", new DateTime(2026, 3, 2), new DateTime(2026, 2, 25), true);
+                    Assert.Equal(new[] { "R1", "P1" }, handguns.ConvertAll(h => h.SerialNumber).ToArray());
+                    handguns.ForEach(db.InsertDocument);
+                    Assert.Equal(2, db.Get<int>("SELECT COUNT(*) FROM FirearmDocuments WHERE serialnumber IN ('R1', 'P1')", null));
+                }
+            }
+        }
     }
 }

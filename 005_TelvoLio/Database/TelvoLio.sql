@@ -49,7 +49,9 @@ CREATE TABLE dbo.[acquisitions_master] (
     [ffl] nvarchar(255) NULL,
     [description] nvarchar(255) NULL,
     [exempt] nvarchar(255) NULL,
-    [created] datetime NULL
+    [created] datetime NULL,
+    [contact] nvarchar(255) NULL,
+    [inactive] bit NULL
 );
 GO
 
@@ -335,6 +337,25 @@ GO
 CREATE TABLE dbo.[DOCUMENTS] (
     [DOCUMENT] varbinary(max) NULL,
     [PATH] nvarchar(255) NULL
+);
+GO
+
+-- The firearms a multiple-handgun sale report was made for (008 Electronic4473: DataAccess.InsertDocument).
+CREATE TABLE dbo.[FirearmDocuments] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [firearm_id] int NULL,
+    [serialnumber] nvarchar(255) NULL,
+    [dispositionnumber] nvarchar(255) NULL,
+    [dispositiondate] datetime NULL,
+    [created] datetime NULL
+);
+GO
+
+-- The files the main window's FTP check found in the download folder, to be imported (DataAccess.BulkUploadImport).
+CREATE TABLE dbo.[ftp_imports] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [file_name] nvarchar(255) NULL,
+    [listed_on] datetime NULL
 );
 GO
 
@@ -1749,7 +1770,19 @@ CREATE TABLE dbo.[Picking_Order] (
 GO
 
 CREATE TABLE dbo.[qb_api_diagnostic] (
-    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [KEY_COLUMN] nvarchar(255) NULL,
+    [Permission] nvarchar(255) NULL,
+    [FIRST_TARGET_COLUMN] nvarchar(255) NULL,
+    [SECOND_TARGET_COLUMN] nvarchar(255) NULL
+);
+GO
+
+-- The QuickBooks options' service list (011 QBOptionsUC): each row's no-change flag, written back by its MainData
+-- key (DataAccess.SaveRow).
+CREATE TABLE dbo.[lupLastService] (
+    [MainData] nvarchar(255) NULL,
+    [chknochange] int NULL
 );
 GO
 
@@ -2208,7 +2241,9 @@ CREATE TABLE dbo.[TempFirearm] (
     [Transfer_Type] nvarchar(255) NULL,
     [UnknownFirearmAttributes] int NULL,
     [SSN] nvarchar(255) NULL,
-    [ErectionDate] datetime NULL
+    [ErectionDate] datetime NULL,
+    [FirearmNumber] int NULL,
+    [OnTransferPage] int NULL
 );
 GO
 
@@ -2266,7 +2301,8 @@ CREATE TABLE dbo.[users] (
     [last_name] nvarchar(255) NULL,
     [FullName] nvarchar(255) NULL,
     [role] int NULL,
-    [active] int NULL
+    [active] int NULL,
+    [printer] nvarchar(255) NULL
 );
 GO
 
@@ -2345,7 +2381,9 @@ CREATE TABLE dbo.[Versions] (
 GO
 
 CREATE TABLE dbo.[webform_canvas_webforms] (
-    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [FIRST_SOURCE_COLUMN] nvarchar(255) NULL,
+    [SECOND_SOURCE_COLUMN] nvarchar(255) NULL
 );
 GO
 
@@ -2395,6 +2433,33 @@ BEGIN
     FROM dbo.[firearms]
     WHERE ISNULL([deleted], 0) = 0
     ORDER BY [acquiredate], [id];
+END
+GO
+
+-- The electronic 4473's form sequence (008 Electronic4473): with no value it gives the last number kept
+-- (0 at first); with one (DataAccess.Execute) it keeps that number. Kept in Setting as FormSequence.
+CREATE PROCEDURE dbo.[proFindFormSequence]
+    @para_string_1 nvarchar(255) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON;
+    IF @para_string_1 IS NULL
+        SELECT ISNULL((SELECT TOP 1 [Value] FROM dbo.[Setting] WHERE [Name] = 'FormSequence'), '0') AS [Sequence];
+    ELSE IF EXISTS (SELECT 1 FROM dbo.[Setting] WHERE [Name] = 'FormSequence')
+        UPDATE dbo.[Setting] SET [Value] = @para_string_1 WHERE [Name] = 'FormSequence';
+    ELSE
+        INSERT INTO dbo.[Setting] ([Name], [Value]) VALUES ('FormSequence', @para_string_1);
+END
+GO
+
+-- The printer program of the user (008 CreatePDF.ProcessPDF through DataAccess.ReturnSingleString): the users
+-- row's printer, when one is set.
+CREATE PROCEDURE dbo.[spTelvoLioUserTable_PrinterSelect_byID_Valid]
+    @para_int_1 int
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT [printer] FROM dbo.[users] WHERE [id] = @para_int_1 AND ISNULL([printer], '') <> '';
 END
 GO
 

@@ -12,15 +12,18 @@ namespace TelvoLio
     public partial class DataAccess
     {
         /// <summary>
-        /// Clears the acquisition's pending documents before a new dealer transaction (called with the details text, a
-        /// flag, the acquisition id, 0 and two empty texts). Which rows it clears is not known from its callers: the
-        /// DOCUMENTS table holds no acquisition key.
+        /// Clears the acquisition's pending list (called when a new dealer transaction starts, when the dealer is
+        /// saved and when the window closes, with the details text, a flag, the acquisition id, 0 and two empty
+        /// texts): the book's firearms kept under the acquisition's id (tempid) are taken out from under it. Only the
+        /// id names rows; the other values are not used.
         /// </summary>
         public void ClearDocumentList(string details, bool flag, int acquireId, int para_int_2, string para_string_1, string para_string_2)
         {
-            throw new NotSupportedException("DataAccess.ClearDocumentList: the statement clearing the documents of acquisition " + acquireId + " is not shipped");
-        }
-    
+            using (IDbConnection cnn = OpenConnection())
+            {
+                cnn.Execute("UPDATE firearms SET tempid = NULL WHERE tempid = @acquireId", new { acquireId });
+            }
+        }    
 
         /// <summary>
         /// Puts the acquisition's firearm into the book (table firearms): the row's columns that the book has,
@@ -73,10 +76,20 @@ namespace TelvoLio
             }
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.13.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// Keeps a grid row's calibre in the store's list of calibres (CaliberGauge) when it is not listed yet; the
+        /// acquisition's window calls it for each row as it closes. The list is the store's, so the acquisition id
+        /// names nothing in it.
+        /// </summary>
         public void GetValue(string para_string_1, int para_int_1)
         {
-            throw new NotSupportedException("DataAccess.GetValue: its statement is not shipped");
+            if (string.IsNullOrWhiteSpace(para_string_1))
+                return;
+            using (IDbConnection cnn = OpenConnection())
+            {
+                cnn.Execute("IF NOT EXISTS (SELECT 1 FROM CaliberGauge WHERE caliberGauge = @caliber) INSERT INTO CaliberGauge (caliberGauge) VALUES (@caliber)",
+                    new { caliber = para_string_1.Trim() });
+            }
         }
 
         /// <summary>True when the firearm type is one of the ATF firearm types (ATFFirearmType).</summary>
@@ -132,10 +145,21 @@ namespace TelvoLio
             }
         }
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireUC.8.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// Takes the next transaction number of the vendor ("New Dealer" for a new dealer acquisition) and returns
+        /// it as text: a counter kept in the Setting table under "VendorTranID " and the vendor's name, 1 the first
+        /// time.
+        /// </summary>
         public string SetVendorTranID(string para_string_1)
         {
-            throw new NotSupportedException("DataAccess.SetVendorTranID: its statement is not shipped");
+            using (IDbConnection cnn = OpenConnection())
+            {
+                return cnn.ExecuteScalar<string>(
+                    "UPDATE [Setting] SET [Value] = CAST(CAST([Value] AS int) + 1 AS nvarchar(255)) WHERE [Name] = @name; "
+                    + "IF @@ROWCOUNT = 0 INSERT INTO [Setting] ([Name], [Value]) VALUES (@name, '1'); "
+                    + "SELECT [Value] FROM [Setting] WHERE [Name] = @name;",
+                    new { name = "VendorTranID " + para_string_1 }) ?? string.Empty;
+            }
         }
 
         /// <summary>Sets the firearm's acquisition date and where it came from.</summary>
@@ -266,10 +290,30 @@ namespace TelvoLio
         }
     
 
-        /// <summary>Called from 003/TelvoLio/Acquire/AcquireManUC.3.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// The manufacturer's jobs (acquisitions_master), newest first, for the job grid: the job's id, its
+        /// description, customer licence and contact under the three captions given, and when it was started. A
+        /// job age above 0 keeps the jobs started within that many days; inactive jobs are listed only when asked.
+        /// </summary>
         public DataTable GetJobsInStages(object para_value_1, object para_value_2, object para_value_3, object para_value_4, object para_value_5)
         {
-            throw new NotSupportedException("DataAccess.GetJobsInStages: its statement is not shipped");
+            int age = Convert.ToInt32(para_value_4);
+            string sql = "SELECT [id], [description] AS " + Caption(para_value_1) + ", [ffl] AS " + Caption(para_value_2)
+                + ", [contact] AS " + Caption(para_value_3) + ", [created] FROM acquisitions_master"
+                + " WHERE (@age <= 0 OR [created] >= @since) AND (@inactive = 1 OR ISNULL([inactive], 0) = 0)"
+                + " ORDER BY [created] DESC, [id] DESC";
+            using (IDbConnection cnn = OpenConnection())
+            {
+                var table = new DataTable();
+                table.Load(cnn.ExecuteReader(sql, new { age, since = DateTime.Today.AddDays(-age), inactive = Convert.ToBoolean(para_value_5) ? 1 : 0 }));
+                return table;
+            }
+        }
+
+        /// <summary>A column caption as a bracketed name ("]" doubled).</summary>
+        private static string Caption(object caption)
+        {
+            return "[" + Convert.ToString(caption).Replace("]", "]]") + "]";
         }
     }
 }
