@@ -93,5 +93,32 @@ namespace TelvoLio.Tests
                 Assert.Equal("CT123", record.SerialNo);
             }
         }
+
+        // The main window's data rebuild (RebuildDataTables): each diagnostic row is written back by its key; a row
+        // built on an empty copy of a table is added to it (SaveRow).
+        [Fact]
+        public void TheMainWindowAddsRowsToTheirTableAndWritesThemBackByKey()
+        {
+            using (new SqlServerStandIn())
+            using (var data = new DataAccess())
+            {
+                System.Data.DataTable sheet = data.Select("SELECT * FROM qb_api_diagnostic");
+                sheet.TableName = "qb_api_diagnostic";
+                System.Data.DataRow row = sheet.NewRow();
+                row["KEY_COLUMN"] = "K1";
+                row["Permission"] = "Admin";
+                sheet.Rows.Add(row);
+                sheet.AcceptChanges();
+                data.SaveRow(row);
+
+                sheet = data.Select("SELECT * FROM qb_api_diagnostic");
+                sheet.TableName = "qb_api_diagnostic";
+                sheet.Rows[0]["FIRST_TARGET_COLUMN"] = "A";
+                sheet.AcceptChanges();
+                data.SaveData(sheet.Rows[0], "KEY_COLUMN");
+                Assert.Equal("A", data.SelectAString("SELECT FIRST_TARGET_COLUMN FROM qb_api_diagnostic WHERE KEY_COLUMN = 'K1'"));
+                Assert.Equal("Admin", data.SelectAString("SELECT Permission FROM qb_api_diagnostic WHERE KEY_COLUMN = 'K1'"));
+            }
+        }
     }
 }

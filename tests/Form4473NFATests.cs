@@ -32,5 +32,31 @@ namespace TelvoLio.Tests
                 }
             }
         }
+
+        // Splitting a 4473 in the seller wizard: the form's next firearm number follows the last one on its status
+        // row, the moved firearms go on the pending list, and one taken off the disposition is gone.
+        [Fact]
+        public void ASplitFormTakesTheNextNumberAndItsMovedFirearmsCanBeTakenOff()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO Status (id, LastTransferNumber) VALUES (5, 3)", con).ExecuteNonQuery();
+                }
+                using (var data = new DataAccess())
+                {
+                    int next = data.GetNextFirearmNumber(new TelvoLio.Models.F4473 { id = 5 });
+                    Assert.Equal(4, next);
+                    data.InsertAvailableSN(new TelvoLio.Models.AvailableSN_Model { current4473id = 9, SerialNumber = "SPLIT1", Manufacturer = "Acme", FirearmNumber = next });
+                    var moved = Assert.Single(data.GetTempFirearmsByID(9));
+                    Assert.Equal("SPLIT1", moved.SerialNumber);
+                    Assert.True(data.RemoveDispositionStatus(moved.ID));
+                    Assert.False(data.RemoveDispositionStatus(moved.ID));
+                    Assert.Empty(data.GetTempFirearmsByID(9));
+                }
+            }
+        }
     }
 }
