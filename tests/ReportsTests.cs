@@ -1,0 +1,70 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using Xunit;
+
+namespace TelvoLio.Tests
+{
+    // The record book reports (004_TelvoLio): the listings the report windows read through the program's DBConnect.
+    public class ReportsTests
+    {
+        static void AddFirearm(SqlConnection con, string serial, string importer, string acquired, string disposed, int nfaForm)
+        {
+            var insert = new SqlCommand("INSERT INTO firearms (serialnumber, Manufacturer, importer, acquiredate, dispositiondate, nfa_form_id) VALUES (@serial, 'Acme', @importer, @acquired, @disposed, @nfa)", con);
+            insert.Parameters.AddWithValue("@serial", serial);
+            insert.Parameters.AddWithValue("@importer", (object)importer ?? DBNull.Value);
+            insert.Parameters.AddWithValue("@acquired", DateTime.Parse(acquired));
+            insert.Parameters.AddWithValue("@disposed", disposed == null ? (object)DBNull.Value : DateTime.Parse(disposed));
+            insert.Parameters.AddWithValue("@nfa", nfaForm);
+            insert.ExecuteNonQuery();
+        }
+
+        static string[] Serials(DataTable table)
+        {
+            return table.Rows.Cast<DataRow>().Select(r => (string)r["serialnumber"]).ToArray();
+        }
+
+        // The dated import report (ImportDatedReport's listings): imported firearms acquired between its dates, both
+        // days included; the 5320(b) listings split them by NFA registration.
+        [Fact]
+        public void TheDatedImportListingsReadTheImportedFirearmsAcquiredBetweenTheDates()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    AddFirearm(con, "IMP-NFA", "Century", "2024-03-01", null, 7);
+                    AddFirearm(con, "IMP-2", "Century", "2024-03-31 15:00", null, 0);
+                    AddFirearm(con, "DOMESTIC", null, "2024-03-10", null, 0);
+                    AddFirearm(con, "IMP-LATE", "Century", "2024-04-01", null, 0);
+                }
+                var db = new DBConnect();
+                Func<string, DataTable> list = d => TelvoLio.ImportDated.GetDailyListReportData.GetStoreInfo(db, d, 0, 0, "03/01/2024", "03/31/2024", "", false);
+                Assert.Equal(new[] { "IMP-NFA", "IMP-2" }, Serials(list("LIST ALL")));
+                Assert.Equal(new[] { "IMP-NFA" }, Serials(list("LIST 5320(b)")));
+                Assert.Equal(new[] { "IMP-2" }, Serials(list("LIST NON-5320(b)")));
+            }
+        }
+
+        // The export window's listings (ExportEllavan): acquisitions, dispositions, or the whole book.
+        [Fact]
+        public void TheExportListingsSplitTheBookIntoAcquisitionsAndDispositions()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    AddFirearm(con, "SOLD", null, "2024-01-05", "2024-02-01", 0);
+                    AddFirearm(con, "STOCK", null, "2024-01-02", null, 0);
+                }
+                var db = new DBConnect();
+                Assert.Equal(new[] { "STOCK", "SOLD" }, Serials(TelvoLio.Core.EllaVan.getEllavanData(db, "Incoming", -1, 0, "", "", "", false)));
+                Assert.Equal(new[] { "SOLD" }, Serials(TelvoLio.Core.EllaVan.getEllavanData(db, "Outgoing", -1, 0, "", "", "", false)));
+                Assert.Equal(2, TelvoLio.Core.EllaVan.getEllavanData(db, "ATF_5300.23", -1, 0, "", "", "", false).Rows.Count);
+            }
+        }
+    }
+}
