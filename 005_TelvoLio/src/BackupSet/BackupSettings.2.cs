@@ -25,7 +25,7 @@ namespace TelvoLio.BackupSet
             {
                 backupConfig.bk_user = this.retentionTextBox.Text.Trim();
                 // Only the encrypted form of the password is written to the configuration.
-                backupConfig.bk_pass = Crypto.Encrypt(this.destinationTextBox.Text.Trim());
+                backupConfig.bk_pass = Utility.Encryption.Encrypt(this.destinationTextBox.Text.Trim());
             }
             else
             {

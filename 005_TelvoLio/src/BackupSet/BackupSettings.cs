@@ -241,7 +241,7 @@ namespace TelvoLio.BackupSet
             // blank instead of being passed to Core.Decrypt.
             if (!string.IsNullOrEmpty(backupConfig.bk_pass))
             {
-                destinationTextBox.Text = Core.Decrypt(backupConfig.bk_pass);
+                destinationTextBox.Text = Utility.Encryption.Decrypt(backupConfig.bk_pass);
             }
 
             // Only admins and owners see the schedule tab; other users can open the dialog but not

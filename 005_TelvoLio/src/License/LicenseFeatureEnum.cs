@@ -7,6 +7,7 @@ namespace TelvoLio
         ComplexManufacturingNumber,
         NfaTracking,
         PackingSlip,
-        TopazDevice
+        TopazDevice,
+        Auction
     }
 }

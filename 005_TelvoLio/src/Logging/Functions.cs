@@ -24,5 +24,11 @@ namespace TelvoLio
         {
             return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
         }
+
+        /// <summary>Shows the options window's transaction number fields again after its switch changed.</summary>
+        public static void UpdateRMLastNFARefNumField(TelvoLio.Option.OptionsForm form)
+        {
+            form.SetTransNumberDisplay();
+        }
     }
 }

@@ -23,25 +23,25 @@ namespace TelvoLio.Option
             {
                 Misc.FolderCheck(dbConnect, "D52928B8BADE4E9995D0");
                 TelvoLio.GraphicsDB.ImageClass image =
-                    TelvoLio.GraphicsDB.ImageController.GetFFLBackgroundLogoImage(StringResources.GetString(10613));
-                if (TelvoLio.Core.ResourceSaver.GetFFlLogoFile(image, IntConstants.GetFlag(32692),
+                    TelvoLio.GraphicsDB.ImageData.GetImage(StringResources.GetString(10613));
+                if (FilesIOHelper.SaveImageToLocalDirectory(image, IntConstants.GetFlag(32692),
                         string.Concat(StringResources.GetString(130980), appPath),
                         TelvoLio.GraphicsDB.ImageTypeEnum.Small))
                 {
                     // Only this particular stored path loads the saved picture; any other path
                     // shows the placeholder image.
                     if (appPath == "D53944F2C035")
-                        pbFFLImage.Image = TelvoLio.Core.ResourceSaver.GetSigPictureImage(image, IntConstants.GetFlag(32700),
+                        pbFFLImage.Image = TelvoLio.GraphicsDB.ImageData.LoadImage(image, IntConstants.GetFlag(32700),
                             TelvoLio.GraphicsDB.ImageTypeEnum.Small);
                     else
-                        pbFFLImage.Image = Program.NoImageFound();
+                        pbFFLImage.Image = global::FFLibrary.Images.Default;
                 }
             }
             else
             {
                 TelvoLio.GraphicsDB.ImageClass image =
-                    TelvoLio.GraphicsDB.ImageController.GetFFLBackgroundLogoImage(StringResources.GetString(10613));
-                pbFFLImage.Image = TelvoLio.Core.ResourceSaver.GetSigPictureImage(image, IntConstants.GetFlag(32708),
+                    TelvoLio.GraphicsDB.ImageData.GetImage(StringResources.GetString(10613));
+                pbFFLImage.Image = TelvoLio.GraphicsDB.ImageData.LoadImage(image, IntConstants.GetFlag(32708),
                     TelvoLio.GraphicsDB.ImageTypeEnum.Small);
             }
         }
@@ -49,12 +49,12 @@ namespace TelvoLio.Option
         private void buttonX1_Click(object sender, EventArgs e)
         {
             TelvoLio.GraphicsDB.ImageClass image =
-                TelvoLio.GraphicsDB.ImageController.GetFFLBackgroundLogoImage(StringResources.GetString(10613));
+                TelvoLio.GraphicsDB.ImageData.GetImage(StringResources.GetString(10613));
             Size sz = new Size(IntConstants.GetFlag(32716), IntConstants.GetFlag(32720));
             // The result is not checked; the picture box is reloaded from the store either way.
-            bool ret = TelvoLio.Core.ResourceSaver.SetSigPictureImage(image, IntConstants.GetFlag(32724),
+            bool ret = TelvoLio.GraphicsDB.ImageData.ResizeImage(image, IntConstants.GetFlag(32724),
                 sz, TelvoLio.GraphicsDB.ImageTypeEnum.Small);
-            pbFFLImage.Image = TelvoLio.Core.ResourceSaver.GetSigPictureImage(image, IntConstants.GetFlag(32732),
+            pbFFLImage.Image = TelvoLio.GraphicsDB.ImageData.LoadImage(image, IntConstants.GetFlag(32732),
                 TelvoLio.GraphicsDB.ImageTypeEnum.Small);
         }
 

@@ -12,6 +12,9 @@ using TelvoLio.Core;
 using Singletons;
 namespace TelvoLio.Option
 {
+	// The helper call (Singletons), not the NFA reports' query class of the same name.
+	using QueryRunner = Singletons.QueryRunner;
+
 	public partial class OptionsForm : OfficeForm
 	{
 		private static string ReadOption(int subKeyFlag, string valueName)

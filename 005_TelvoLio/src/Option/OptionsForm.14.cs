@@ -8,6 +8,9 @@ using System.Linq;
 
 namespace TelvoLio.Option
 {
+    // Utils is the program's helper class (TelvoLio.Utility.Utils), not the namespace TelvoLio.Utils.
+    using Utils = TelvoLio.Utility.Utils;
+
     public partial class OptionsForm : OfficeForm
     {
         private void CycleDateTemplate(object sender, EventArgs e)

@@ -33,7 +33,7 @@ namespace TelvoLio.Option
                     break;
                 }
             }
-            pull.NavigateTo(StringResources.GetString(196941));
+            pull.NavigateToPage(StringResources.GetString(196941));
             pull.Show();
             // Restores the window in case it was minimized, then raises and focuses it above this
             // dialog.

@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using TelvoLio.Controls;
 using TelvoLio.Utility;
+using TelvoLio.Notifications;
 using Singletons;
 namespace TelvoLio.Option
 {

@@ -48,7 +48,7 @@ namespace TelvoLio.Option
         private DevComponents.DotNetBar.LabelX einHintLabel;
         private DevComponents.DotNetBar.LabelX auctionEnableLabel;
         private DevComponents.DotNetBar.LabelX sequenceHintLabel;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx auctionTypeCombo;
+        private TelvoLio.Controls.ComboBoxBase auctionTypeCombo;
         private DevComponents.DotNetBar.Controls.ComboBoxEx categoryComboBox2;
         private DevComponents.DotNetBar.Controls.ComboBoxEx categoryComboBox;
         private DevComponents.DotNetBar.ButtonX applyButton;
@@ -356,7 +356,7 @@ namespace TelvoLio.Option
             this.einHintLabel = new DevComponents.DotNetBar.LabelX();
             this.auctionEnableLabel = new DevComponents.DotNetBar.LabelX();
             this.sequenceHintLabel = new DevComponents.DotNetBar.LabelX();
-            this.auctionTypeCombo = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.auctionTypeCombo = new TelvoLio.Controls.ComboBoxBase();
             this.categoryComboBox2 = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.categoryComboBox = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.applyButton = new DevComponents.DotNetBar.ButtonX();

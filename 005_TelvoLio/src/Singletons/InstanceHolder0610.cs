@@ -11,5 +11,6 @@ namespace Singletons
         {
             return Global._Sound;
         }
+        public static bool IsEnabled() { using (TelvoLio.DBConnect db = new TelvoLio.DBConnect("")) { return db.Option(StringResources.GetString(197194)); } }
     }
 }

@@ -21,5 +21,6 @@ namespace Singletons
         {
             return Global._Connected;
         }
+        public static bool Invoke() { return TelvoLio.Global._Connected; }
     }
 }

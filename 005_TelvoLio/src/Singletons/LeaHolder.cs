@@ -28,5 +28,6 @@ namespace Singletons
         {
             return Global._machine_id;
         }
+        public static string Call() { return TelvoLio.Global._machine_id; }
     }
 }

@@ -8,5 +8,6 @@ namespace Singletons
     internal static partial class SettingWriter
     {
         public static void Invoke(TelvoLio.DBConnect db, string name, string value) { db.SaveSetting(name, value); }
+        public static void Invoke(TelvoLio.DBConnect db, int userId, int moduleId) { db.Insert_Permission(userId, moduleId); }
     }
 }

@@ -6,5 +6,6 @@ namespace Singletons
     internal static partial class SingletonHolder0704
     {
         public static System.Windows.Forms.DialogResult Invoke(string text) { return System.Windows.Forms.MessageBox.Show(text); }
+        public static System.Windows.Forms.DialogResult Call(string text) { return System.Windows.Forms.MessageBox.Show(text); }
     }
 }

@@ -6,5 +6,6 @@ namespace Singletons
     internal static partial class SingletonHolder0715
     {
         public static System.Reflection.Assembly Run() { return System.Reflection.Assembly.GetExecutingAssembly(); }
+        public static void Invoke() { System.Data.SqlClient.SqlConnection.ClearAllPools(); }
     }
 }

@@ -16,5 +16,6 @@ namespace Singletons
         {
             return Global._UseDROS;
         }
+        public static bool IsEnabled() { using (TelvoLio.DBConnect db = new TelvoLio.DBConnect("")) { return db.Option("switchButtonPulloutPermit"); } }
     }
 }

@@ -16,6 +16,12 @@ namespace TelvoLio.Utility
             get { return TelvoLio.ErrorLogger.LogFolder; }
         }
 
+        /// <summary>Whether the auction option may be set: the licence grants the auction feature.</summary>
+        public static bool IsOptionEnabled()
+        {
+            return LicenseProvider.Instance.Get().ComplyWith(LicenseFeatureEnum.Auction);
+        }
+
         /// <summary>Opens the shared help window on the topic named after the window (as the NFA windows do).</summary>
         public static void ShowHelpString(string topic)
         {

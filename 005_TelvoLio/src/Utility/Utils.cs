@@ -20,6 +20,21 @@ namespace TelvoLio.Utility
             DevComponents.DotNetBar.ToastNotification.Show(parent, message, 5000, ToToastPosition(position));
         }
 
+        /// <summary>True when QuickBooks is installed on this machine (its key under HKLM\SOFTWARE\Intuit\QuickBooks).</summary>
+        public static bool IsQuickBookInstalled()
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Intuit\QuickBooks"))
+            {
+                return key != null;
+            }
+        }
+
+        /// <summary>A desktop alert with the text, ready to show.</summary>
+        public static DesktopAlertMessage Quote(string text, long alertId, int autoCloseSeconds, int delayMilliseconds, eDesktopAlertColor color, eAlertPosition position)
+        {
+            return new DesktopAlertMessage(text, alertId, autoCloseSeconds, delayMilliseconds, color, position);
+        }
+
         private static eToastPosition ToToastPosition(eAlertPosition position)
         {
             switch (position)

@@ -1,0 +1,10 @@
+namespace Singletons
+{
+    /// <summary>
+    /// Whether the store's state has a waiting period (session).
+    /// </summary>
+    internal static partial class StateHolder
+    {
+        public static bool Call() { return TelvoLio.Global._WaitState; }
+    }
+}
