@@ -9,6 +9,8 @@ using System.Windows.Forms;
 
 namespace TelvoLio.ManInventory
 {
+    using Resources = TelvoLio.Manufacturing.Properties.Resources;
+
     public partial class ManInteractiveInventory : OfficeForm
     {
         /// <summary>

@@ -135,7 +135,7 @@ namespace TelvoLio.ManInventory
             // Set the read only columns
             foreach (GridColumn col in gridControl.PrimaryGrid.Columns)
             {
-                col.ReadOnly = dataSource.ReadCount();
+                col.ReadOnly = dataSource.ReadCount() != 0;
 
                 col.EditorType = null;
 

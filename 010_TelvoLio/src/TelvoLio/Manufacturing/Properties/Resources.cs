@@ -32,6 +32,9 @@ namespace TelvoLio.Manufacturing.Properties
             catch (global::System.Resources.MissingManifestResourceException) { return null; }
         }
 
+        internal static string MLConvertProNumSelectedRows1Line3Line3Line3Line3 => (string)Get("MLConvertProNumSelectedRows1Line3Line3Line3Line3");
+        internal static string MLConvertProNumSelectedRows1Line4Line4Line4Line4 => (string)Get("MLConvertProNumSelectedRows1Line4Line4Line4Line4");
+        internal static string MLConvertToSO => (string)Get("MLConvertToSO");
         internal static global::System.Drawing.Bitmap check => (global::System.Drawing.Bitmap)Get("check");
         internal static global::System.Drawing.Bitmap Collapse => (global::System.Drawing.Bitmap)Get("Collapse");
         internal static global::System.Drawing.Bitmap Expand => (global::System.Drawing.Bitmap)Get("Expand");
