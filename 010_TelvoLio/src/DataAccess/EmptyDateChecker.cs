@@ -4,5 +4,7 @@ namespace DataAccess
     internal static class EmptyDateChecker
     {
         public static bool Call() => TelvoLio.Global._StickyDate;
+        public static bool Run() => TelvoLio.Global._StickyDate;
+        public static bool InvokeStatic() => TelvoLio.Global._StickyDate;
     }
 }

@@ -135,7 +135,7 @@ namespace TelvoLio.AssemblyAcquire
             // height.
             dragOffset = serialNumberValidator.PointToScreen(Point.Empty);
             string selectedFirearm = GetSelectedFirearm();
-            using (AddSequential dialog = new AddSequential(acquireTable))
+            using (TelvoLio.Acquire.AddSequential dialog = new TelvoLio.Acquire.AddSequential(acquireTable))
             {
                 dialog.FormPoint = dragOffset;
                 dialog.FormHeight = assembliesGrid.Size.Height;

@@ -169,8 +169,8 @@ namespace TelvoLio.AssemblyAcquire
 			if ((int)InstanceHolder048.Call(message, ResourceStrings.Get(152775), (MessageBoxButtons)ConfigValues.Get(52996)) == ConfigValues.Get(53000))
 			{
 				int rowIndex = SingletonHolder011.Invoke(SelectedItemGetter.Invoke(SelectedRowsGetter.Invoke(assembliesGrid), ConfigValues.Get(53004)));
-				var cell = GridCellAccessor.Invoke(CellFormatter.Invoke(InstanceHolder062.Invoke(assembliesGrid), rowIndex), ConfigValues.Get(53008));
-				acquisitionLog.ArchiveRecord(SingletonHolder079.Call(SingletonHolder1412.Invoke(InstanceHolder039.Invoke(cell))));
+				var cell = InstanceHolder039.Invoke(GridCellAccessor.Invoke(CellFormatter.Invoke(InstanceHolder062.Invoke(assembliesGrid), rowIndex)), ConfigValues.Get(53008));
+				acquisitionLog.ArchiveRecord(SingletonHolder079.Call(SingletonHolder1412.Invoke(cell)));
 				// After deletion the table is reloaded first, so the next assembly number is
 				// computed from the remaining rows.
 				LoadAcquireTable();

@@ -295,7 +295,7 @@ namespace TelvoLio.AssemblyAcquire
 		/// Resolved on every read and never cached, so it follows the control if it is moved to
 		/// another form.
 		/// </summary>
-		public Form MainParentForm => ResolveParentForm(ChildControlsGetter.Get(this));
+		public Form MainParentForm => FindParentForm(this);
 
 		private void HandleLoad(object sender, EventArgs e)
 		{

@@ -56,7 +56,7 @@ namespace TelvoLio.AssemblyAcquire
             findForm.Owner = this;
             // Keeps the panel hidden until Activated, so the overlay covers the loading content.
             panelEx1.Visible = false;
-            contentPanel = new MainPanel();
+            contentPanel = new AcquireUC();
             panelEx1.Controls.Add(contentPanel);
             contentPanel.Location = new Point(8, 8);
             contentPanel.Dock = DockStyle.Fill;
@@ -77,7 +77,7 @@ namespace TelvoLio.AssemblyAcquire
         private void BaseForm_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
             // F1 or the help button routes to the shared help window for this form.
-            HelpContent.Instance(this).ShowHelp();
+            HelpLauncher.Show(this);
         }
 
         protected override void Dispose(bool disposing)
