@@ -20,10 +20,12 @@ namespace TelvoLio.Utility
             get { throw new NotSupportedException("Constants.LicenseDB is not shipped (the licence database's catalog)"); }
         }
 
-        /// <summary>The QuickBooks connection string with placeholders {0} company file, {1} password, {2} user name.</summary>
-        public static string QuickbooksConnectionStringFormat
-        {
-            get { throw new NotSupportedException("Constants.QuickbooksConnectionStringFormat is not shipped"); }
-        }
+        /// <summary>
+        /// The QuickBooks connection string with placeholders {0} company file, {1} password, {2} user name, under the
+        /// provider's own keys (QuickBooksConnectionStringBuilder: Company File, Password, User); each value is quoted, so a
+        /// path or password may hold spaces and semicolons. It names no URL: the settings give none, and without one the
+        /// provider reaches the QuickBooks of this machine.
+        /// </summary>
+        public const string QuickbooksConnectionStringFormat = "Company File=\"{0}\";Password=\"{1}\";User=\"{2}\"";
     }
 }
