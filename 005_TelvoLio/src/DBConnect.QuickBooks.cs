@@ -4,16 +4,10 @@ using System.Data;
 namespace TelvoLio
 {
     /// <summary>
-    /// Calls of the 011 QuickBooks windows whose statements are not shipped: each says so when called (written from its callers).
+    /// Calls of the 011 QuickBooks windows that no file of the tree holds (written from their callers).
     /// </summary>
     public partial class DBConnect
     {
-        /// <summary>Called from 011/QBAcquire/QBBill.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public void AddInvoiceAutoCompleteVendor(int para_int_1, string para_string_1, string para_string_2)
-        {
-            throw new NotSupportedException("DBConnect.AddInvoiceAutoCompleteVendor: its statement is not shipped");
-        }
-
         /// <summary>
         /// Points this connection at the named catalog (011 QBOptionsUC.3: new DBConnect("DRIVERS").Open("RECORDS")), as the
         /// constructor does with its catalog; the queries still open the program's server connection, as every DBConnect does.
@@ -22,12 +16,6 @@ namespace TelvoLio
         {
             Catalog = para_string_1;
             Initialize();
-        }
-
-        /// <summary>Called from 011/QBMappings/ManageQBMappings.5.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public void OpenEditor(string para_string_1, int para_int_1, int para_int_2, string para_string_2, string para_string_3, string para_string_4)
-        {
-            throw new NotSupportedException("DBConnect.OpenEditor: its statement is not shipped");
         }
 
         /// <summary>
@@ -45,16 +33,22 @@ namespace TelvoLio
             return table;
         }
 
-        /// <summary>Called from 011/QBAcquire/QBBill.3.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public void UpdateOrCreateDealerLOAItemClassName(string para_string_1, string para_string_2, string para_string_3)
+        /// <summary>
+        /// Links a name the program uses for an item (011 QBBill: a bill line's class; the FFL invoice: an order's item) to
+        /// the QuickBooks item found for it (QBItemsxRef, keyed by sku, as GetQBItemID reads it): the link already kept for
+        /// the name is updated, else a new one is made, so matching a name again adds no second link.
+        /// </summary>
+        public void UpdateOrCreateDealerLOAItemClassName(string sku, string qbitem_id, string qbitem)
         {
-            throw new NotSupportedException("DBConnect.UpdateOrCreateDealerLOAItemClassName: its statement is not shipped");
-        }
-
-        /// <summary>Called from 011/QBCustomer/AddQBCustomer.4.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
-        public void parseInsertRows(string para_string_1, string para_string_2, string para_string_3)
-        {
-            throw new NotSupportedException("DBConnect.parseInsertRows: its statement is not shipped");
+            DataTable link = Select("SELECT TOP 1 id FROM QBItemsxRef WHERE sku = @para_string_1", 0, 0, sku, "", "", false);
+            if (link.Rows.Count > 0)
+            {
+                UpdateQBItemxRef(Convert.ToInt32(link.Rows[0][0]), qbitem_id, qbitem);
+            }
+            else
+            {
+                InsertQBItemxRef(sku, qbitem_id, qbitem);
+            }
         }
 
         /// <summary>
@@ -108,10 +102,18 @@ namespace TelvoLio
             }
         }
 
-        /// <summary>Called from 011/Singletons/QbResultWriter.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// Keeps a QuickBooks list just read (011 QbResultWriter: the customers with their standardized addresses) in the
+        /// local copy of that list, the table named as the list (TableName): each row updates the stored row with its ID or
+        /// makes a new one (Update(DataRow)). True once every row is handed on.
+        /// </summary>
         public bool updateQbLogbyDataTable(DataTable para_table_1)
         {
-            throw new NotSupportedException("DBConnect.updateQbLogbyDataTable: its statement is not shipped");
+            foreach (DataRow row in para_table_1.Rows)
+            {
+                Update(row);
+            }
+            return true;
         }
     }
 }

@@ -21,7 +21,7 @@ namespace TelvoLio.QBAcquire
       if (foundRows.Length != 0)
       {
         qbVendorID = foundRows[0]["ID"].ToString();
-        DbConnection.AddInvoiceAutoCompleteVendor(RecordId, qbVendorID, foundRows[0]["Name"].ToString());
+        DbConnection.InsertQBVendorxRef(RecordId, qbVendorID, foundRows[0]["Name"].ToString());
         success = true;
       }
       return success;

@@ -43,7 +43,7 @@ namespace TelvoLio.QBDispose
 
         public static void SaveItemMapping(DBConnect db, string itemName, string qbItemId, string qbItemName)
         {
-            db.InsertQBItemxRef(itemName, qbItemId, qbItemName);
+            db.UpdateOrCreateDealerLOAItemClassName(itemName, qbItemId, qbItemName);
         }
     }
 

@@ -18,7 +18,7 @@ namespace TelvoLio.QBMappings {
             {
                 // e.RowIndex is -1 for header clicks, so indexing Rows with it throws.
                 DataGridViewCellCollection cells = accountsGridView.Rows[e.RowIndex].Cells;
-                dbConnection.OpenEditor(
+                dbConnection.Update(
                     StringResources.GetString(44000),
                     Convert.ToInt32(cells[StringResources.GetString(44188)].Value),
                     IntConstants.GetIndex(10012),
