@@ -1,11 +1,13 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Data.CData.QuickBooks;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
+using TelvoLio.QBDispose;
 using TelvoLio.QBMappings;
 using TelvoLio.QBOptions;
 using Xunit;
@@ -89,6 +91,117 @@ namespace TelvoLio.Tests
                 Assert.Equal("42", Convert.ToString(mapped["QBItemId"]));
                 Assert.Equal("9mm", Convert.ToString(mapped["CaliberGauge"]));
                 Assert.True(items.Select("Sku = 'M1911'")[0].IsNull("QBItem"));
+            }
+        }
+
+        // Adding a customer as the customer windows (AddQBCustomer, AddQBInvCustomer) send it, and the invoice's lookup of it.
+        // No path of the program reaches QuickBooks without a hidden table: the windows' designers, QuickBooksGateway's
+        // constructor (its connection string is a setting named in one) and SaveRow's statement texts read them. So the
+        // connection string is the program's own from the QuickBooks settings (Global._QuickBooksConnectString: company
+        // file, password, user) with the URL of the stand-in, and the statement is SaveRow's: the row's non-empty columns
+        // into the row's table, one parameter each, the new ID from ExecuteScalar. The window then keeps the link
+        // (InsertQBCustomerxRef), which the invoice windows look up (GetQBCustomerID) before reading the customer back.
+        [Fact]
+        public void CustomerSentAsTheCustomerWindowSendsItIsFoundThroughItsLinkAndReadBack()
+        {
+            Process host = QuickBooksProviderTests.StartHost(out int port, out string data);
+            try
+            {
+                using (var sql = new SqlServerStandIn())
+                using (var db = new DBConnect())
+                {
+                    using (var con = new SqlConnection(sql.ConnectionString))
+                    {
+                        con.Open();
+                        new SqlCommand("INSERT INTO [ellatra-business-store-management-product-v1-016.QBSettings_TBL] (QuickBooksCompaniesQBW, QBPassword, QBUsername) " +
+                            "VALUES ('C:\\Company\\Sample.QBW', 'qbpassword', 'qbuser')", con).ExecuteNonQuery();
+                    }
+                    string connectionString = Global._QuickBooksConnectString + ";URL=\"http://127.0.0.1:" + port + "\"";
+
+                    var customers = new DataTable("Customers");
+                    foreach (string column in new[] { "Name", "Phone", "Email" })
+                        customers.Columns.Add(column);
+                    DataRow customer = customers.NewRow();
+                    customer["Name"] = "Smith, John";
+                    customer["Phone"] = "555-0123";
+                    customer["Email"] = "";
+
+                    string id;
+                    using (var conn = new QuickBooksConnection(connectionString))
+                    {
+                        conn.Open();
+                        var insert = new QuickBooksCommand { Connection = conn };
+                        var names = new System.Collections.Generic.List<string>();
+                        foreach (DataColumn column in customers.Columns)
+                        {
+                            if (string.IsNullOrEmpty(Convert.ToString(customer[column])))
+                                continue;
+                            names.Add(column.ColumnName);
+                            insert.Parameters.AddWithValue("@" + column.ColumnName, customer[column]);
+                        }
+                        insert.CommandText = "INSERT INTO " + customers.TableName + " (" + string.Join(", ", names) + ") VALUES (@" + string.Join(", @", names) + ")";
+                        id = Convert.ToString(insert.ExecuteScalar());
+                    }
+                    Assert.False(string.IsNullOrEmpty(id));
+
+                    db.InsertQBCustomerxRef("Smith, John", id, "ORDER-1001");
+                    string linked = db.GetQBCustomerID("ORDER-1001");
+                    Assert.Equal(id, linked);
+
+                    using (var conn = new QuickBooksConnection(connectionString))
+                    {
+                        conn.Open();
+                        var select = new QuickBooksDataAdapter(new QuickBooksCommand("SELECT Name, Phone FROM Customers WHERE ID = @id", conn));
+                        select.SelectCommand.Parameters.AddWithValue("@id", linked);
+                        var back = new DataTable();
+                        Assert.Equal(1, select.Fill(back));
+                        Assert.Equal("Smith, John", back.Rows[0]["Name"]);
+                        Assert.Equal("555-0123", back.Rows[0]["Phone"]);
+                    }
+                }
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
+
+        // The FFL invoice's matching of an order's item to its QuickBooks item (QBFFLInvoice.SyncItem): first by the item
+        // field the QuickBooks settings name, then through the link that match kept; the link is kept once per item.
+        [Fact]
+        public void FflInvoiceMatchesAnItemByNameThenByItsLinkAndKeepsOneLink()
+        {
+            // An item with no link yet is logged as an error in the program's log folder (as MONO_IOMAP maps it).
+            Directory.CreateDirectory("C:/ProgramData/Full Featured Licensing/RFID4473Seller");
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO [ellatra-business-store-management-product-v1-016.QBSettings_TBL] (QBItemName) VALUES ('FullName')", con).ExecuteNonQuery();
+                }
+                var items = new DataTable();
+                items.Columns.Add("ItemID", typeof(int));
+                items.Columns.Add("FullName");
+                items.Columns.Add("QBName");
+                items.Rows.Add(42, "G17", "Glock 17 Pistol");
+
+                var window = (QBFFLInvoice)FormatterServices.GetUninitializedObject(typeof(QBFFLInvoice));
+                GC.SuppressFinalize(window);
+                foreach (var field in new[] { Tuple.Create("dbConnection", (object)db), Tuple.Create("LineItemsTable", (object)items), Tuple.Create("invoiceGrid", (object)new DevComponents.DotNetBar.Controls.DataGridViewX()) })
+                    typeof(QBFFLInvoice).GetField(field.Item1, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, field.Item2);
+                MethodInfo sync = typeof(QBFFLInvoice).GetMethod("SyncItem", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                Assert.True((bool)sync.Invoke(window, new object[] { "G17", "" }));
+                Assert.Equal("42", db.GetQBItemID("G17"));
+                Assert.True((bool)sync.Invoke(window, new object[] { "G17", "" }));
+                DataTable links = db.Select("SELECT qbitem_id, qbitem FROM QBItemsxRef WHERE sku = 'G17'", 0, 0, "", "", "", false);
+                Assert.Equal(1, links.Rows.Count);
+                Assert.Equal("G17", Convert.ToString(links.Rows[0]["qbitem"]));
+                Assert.False((bool)sync.Invoke(window, new object[] { "M1911", "" }));
             }
         }
     }
