@@ -1761,7 +1761,7 @@ GO
 CREATE TABLE dbo.[QBCustomersxRef] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [customer] nvarchar(255) NULL,
-    [qbcustomer_id] int NULL,
+    [qbcustomer_id] nvarchar(255) NULL,
     [telvoliocustomer] nvarchar(255) NULL
 );
 GO
@@ -1769,7 +1769,7 @@ GO
 CREATE TABLE dbo.[QBItemsxRef] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [qbitem] nvarchar(255) NULL,
-    [qbitem_id] int NULL,
+    [qbitem_id] nvarchar(255) NULL,
     [sku] nvarchar(255) NULL
 );
 GO
@@ -1784,7 +1784,7 @@ GO
 CREATE TABLE dbo.[QBVendorsxRef] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [qbvendorname] nvarchar(255) NULL,
-    [qbvendor_id] int NULL,
+    [qbvendor_id] nvarchar(255) NULL,
     [vendor_id] int NULL
 );
 GO
