@@ -32,5 +32,32 @@ namespace TelvoLio.Tests
                 }
             }
         }
+
+        // The seller's summary page (LoadSellerDetails) shows the stored 4473 the window loads with
+        // Globals.RetrieveFormF4473: its boxes read the record's columns through the window's helper calls
+        // (last name, birth date, the yes/no answer of question 21.b, the pawn mark).
+        [Fact]
+        public void SellerSummaryReadsTheFieldsOfAStored4473()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO F4473 (Last_Name, First_Name, DOB, Q21B, Is_Pawn) VALUES ('Carter', 'Ann', '1980-04-02', 0, 1);", con).ExecuteNonQuery();
+                }
+                Func<string, object[], object> call = (name, args) => Type.GetType("TelvoLio.Seller." + name + ", TelvoLio", true).GetMethod("Invoke", BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
+                object form;
+                using (var data = new DataAccess())
+                {
+                    form = Type.GetType("TelvoLio.Seller.Globals, TelvoLio", true).GetMethod("RetrieveFormF4473").Invoke(null, new object[] { data, 1 });
+                }
+                Assert.Equal("Carter", call("SingletonHolder1253", new[] { form }));
+                Assert.Equal("Ann", call("FieldValueReader", new[] { form }));
+                Assert.Equal(new DateTime(1980, 4, 2), call("InstanceHolder076", new[] { form }));
+                Assert.Equal(0, call("InstanceHolder143", new[] { form }));
+                Assert.Equal(1, call("FieldHolder001", new[] { form }));
+            }
+        }
     }
 }

@@ -10,17 +10,5 @@ namespace TelvoLio.Seller
         {
             return tempFirearms != null;
         }
-
-        /// <summary>True once a 4473 record and its status are loaded into the window.</summary>
-        private bool IsFormInitialized()
-        {
-            return currentForm != null && statusModel != null;
-        }
-
-        /// <summary>Whether the record's transaction date allows the sale: the rule is not known from the callers.</summary>
-        private bool IsValidTransactionDate()
-        {
-            throw new NotSupportedException("F4473Seller.IsValidTransactionDate: the rule is not known from its callers");
-        }
     }
 }

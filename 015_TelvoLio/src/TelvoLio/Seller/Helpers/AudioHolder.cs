@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the 4473's foreign place of birth (POB_Foreign), shown on the seller's summary page.
     internal static class AudioHolder
     {
-        public static string Invoke(F4473 form) => throw new NotSupportedException("helper call AudioHolder: its target is not known from its callers");
+        public static string Invoke(F4473 form) => form.POB_Foreign;
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: whether the pending firearm is an NFA item (it carries an NFA sequence, NFAKey); the id is the firearm's own.
     internal static class DefaultHolder013
     {
-        public static bool c65b74b6c807321bdb9bcf4bd96232f9a(TempFirearm_Model firearm, int id) => throw new NotSupportedException("helper call DefaultHolder013: its target is not known from its callers");
+        public static bool c65b74b6c807321bdb9bcf4bd96232f9a(TempFirearm_Model firearm, int id) => firearm.NFAKey != 0;
     }
 }

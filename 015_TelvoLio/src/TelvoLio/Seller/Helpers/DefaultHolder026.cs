@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the 4473's ID expiration date (Id_ExpDate), carried over as the permit's expiration.
     internal static class DefaultHolder026
     {
-        public static DateTime Invoke(F4473 form) => throw new NotSupportedException("helper call DefaultHolder026: its target is not known from its callers");
+        public static DateTime Invoke(F4473 form) => form.Id_ExpDate;
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: sets the changed date part's parameters (ComboBoxDate.SetComboParameters).
     internal static class DefaultHolder078
     {
-        public static void Invoke(ComboBoxDate box) => throw new NotSupportedException("helper call DefaultHolder078: its target is not known from its callers");
+        public static void Invoke(ComboBoxDate box) => box.SetComboParameters();
     }
 }

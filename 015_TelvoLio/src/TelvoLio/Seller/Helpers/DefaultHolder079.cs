@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: indents the paragraph the next text goes into.
     internal static class DefaultHolder079
     {
-        public static void Invoke(RichTextBox box, int value) => throw new NotSupportedException("helper call DefaultHolder079: its target is not known from its callers");
+        public static void Invoke(RichTextBox box, int value) => box.SelectionIndent = value;
     }
 }

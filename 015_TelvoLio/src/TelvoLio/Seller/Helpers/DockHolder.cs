@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: stores the 4473's permit's expiration date (Permit_ExpDate).
     internal static class DockHolder
     {
-        public static void Invoke(F4473 form, DateTime value) => throw new NotSupportedException("helper call DockHolder: its target is not known from its callers");
+        public static void Invoke(F4473 form, DateTime value) => form.Permit_ExpDate = value;
     }
 }

@@ -11,10 +11,10 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the 4473's buyer's first name (First_Name), shown on the seller's summary page.
     internal static class FieldValueReader
     {
-        public static string Invoke(F4473 form) => throw new NotSupportedException("helper call FieldValueReader: its target is not known from its callers");
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => throw new NotSupportedException("helper call FieldValueReader: its target is not known from its callers");
+        public static string Invoke(F4473 form) => form.First_Name;
+        public static string c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => form.First_Name;
     }
 }

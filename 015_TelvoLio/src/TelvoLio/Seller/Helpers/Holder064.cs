@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the 4473's ID type (Id_Type), joined to the issuing state as the permit's state and type.
     internal static class Holder064
     {
-        public static string Invoke(F4473 form) => throw new NotSupportedException("helper call Holder064: its target is not known from its callers");
+        public static string Invoke(F4473 form) => form.Id_Type;
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: brings the window to the front (as the reports window's Holder069).
     internal static class Holder069
     {
-        public static void Invoke(Form form) => throw new NotSupportedException("helper call Holder069: its target is not known from its callers");
+        public static void Invoke(Form form) => form.Activate();
     }
 }

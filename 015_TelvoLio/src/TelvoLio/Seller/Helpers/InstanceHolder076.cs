@@ -11,10 +11,10 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the 4473's buyer's birth date (the summary splits it into month, day, year; the buyer's age is counted from it) (DOB), shown on the seller's summary page.
     internal static class InstanceHolder076
     {
-        public static DateTime Invoke(F4473 form) => throw new NotSupportedException("helper call InstanceHolder076: its target is not known from its callers");
-        public static DateTime c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => throw new NotSupportedException("helper call InstanceHolder076: its target is not known from its callers");
+        public static DateTime Invoke(F4473 form) => form.DOB;
+        public static DateTime c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => form.DOB;
     }
 }

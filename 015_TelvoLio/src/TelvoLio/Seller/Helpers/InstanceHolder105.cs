@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: writes the closing text at the caret (the end, after AppendText).
     internal static class InstanceHolder105
     {
-        public static void Invoke(RichTextBox box, string text) => throw new NotSupportedException("helper call InstanceHolder105: its target is not known from its callers");
+        public static void Invoke(RichTextBox box, string text) => box.SelectedText = text;
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: whether the combo's text must match one of its items (MatchRequired).
     internal static class Sentinel41
     {
-        public static bool Invoke(ComboBoxBase box) => throw new NotSupportedException("helper call Sentinel41: its target is not known from its callers");
+        public static bool Invoke(ComboBoxBase box) => box.MatchRequired;
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: selects the date part's text before it takes the focus.
     internal static class Sentinel76
     {
-        public static void Invoke(ComboBoxDate box) => throw new NotSupportedException("helper call Sentinel76: its target is not known from its callers");
+        public static void Invoke(ComboBoxDate box) => box.SelectAll();
     }
 }

@@ -11,10 +11,10 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the 4473's answer to question 21.m.1 (Q21M1), shown on the seller's summary page.
     internal static class SingletonHolder014
     {
-        public static int? Invoke(F4473 form) => throw new NotSupportedException("helper call SingletonHolder014: its target is not known from its callers");
+        public static int? Invoke(F4473 form) => form.Q21M1;
         public static void Invoke(GridImageEditControl control, ImageSizeMode mode) => control.ImageSizeMode = mode;  // as in 018_TelvoLioNFA/src/SingletonHolder014.cs
     }
 }

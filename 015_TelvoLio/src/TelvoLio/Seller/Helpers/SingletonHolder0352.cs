@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: removes the 4473's status row (DataAccess.DeleteStatus by the 4473's id); true when it was there.
     internal static class SingletonHolder0352
     {
-        public static bool c65b74b6c807321bdb9bcf4bd96232f9a(DataAccess dataAccess, int f4473Id) => throw new NotSupportedException("helper call SingletonHolder0352: its target is not known from its callers");
+        public static bool c65b74b6c807321bdb9bcf4bd96232f9a(DataAccess dataAccess, int f4473Id) => dataAccess.DeleteStatus(f4473Id);
     }
 }

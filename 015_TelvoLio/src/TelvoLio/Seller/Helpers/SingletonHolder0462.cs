@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: marks the combo as being filled (IsLoading), so its list refill raises no selection change.
     internal static class SingletonHolder0462
     {
-        public static void Invoke(ComboBoxBase box, bool value) => throw new NotSupportedException("helper call SingletonHolder0462: its target is not known from its callers");
+        public static void Invoke(ComboBoxBase box, bool value) => box.IsLoading = value;
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: stores the 4473's qualifying event's city, state and ZIP (Event_CityStateZip).
     internal static class SingletonHolder0563
     {
-        public static void Invoke(F4473 form, string value) => throw new NotSupportedException("helper call SingletonHolder0563: its target is not known from its callers");
+        public static void Invoke(F4473 form, string value) => form.Event_CityStateZip = value;
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the 4473's race mark American Indian or Alaska Native (AI), shown on the seller's summary page.
     internal static class SingletonHolder0822
     {
-        public static int Invoke(F4473 form) => throw new NotSupportedException("helper call SingletonHolder0822: its target is not known from its callers");
+        public static int Invoke(F4473 form) => form.AI;
     }
 }

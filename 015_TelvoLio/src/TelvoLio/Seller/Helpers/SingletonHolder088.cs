@@ -11,10 +11,10 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the 4473's answer to question 21.d (Q21D), shown on the seller's summary page.
     internal static class SingletonHolder088
     {
-        public static int? Invoke(F4473 form) => throw new NotSupportedException("helper call SingletonHolder088: its target is not known from its callers");
+        public static int? Invoke(F4473 form) => form.Q21D;
         public static FormCollection Execute() => Application.OpenForms;  // as in 018_TelvoLioNFA/src/SingletonHolder088.cs
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: stores the 4473's ID's issuing authority (Id_IssuingAuthority).
     internal static class SingletonHolder118
     {
-        public static void Invoke(F4473 form, string value) => throw new NotSupportedException("helper call SingletonHolder118: its target is not known from its callers");
+        public static void Invoke(F4473 form, string value) => form.Id_IssuingAuthority = value;
     }
 }

@@ -11,10 +11,10 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the 4473's answer to question 21.j (Q21J), shown on the seller's summary page.
     internal static class SingletonHolder1352
     {
-        public static int? Invoke(F4473 form) => throw new NotSupportedException("helper call SingletonHolder1352: its target is not known from its callers");
+        public static int? Invoke(F4473 form) => form.Q21J;
         public static DateTime Call() => DateTime.Now;  // as in 018_TelvoLioNFA/src/SingletonHolder1352.cs
         public static DateTime Execute() => DateTime.Now;  // as in 018_TelvoLioNFA/src/SingletonHolder1352.cs
         public static DateTime InvokeStatic() => DateTime.Now;  // as in 018_TelvoLioNFA/src/SingletonHolder1352.cs

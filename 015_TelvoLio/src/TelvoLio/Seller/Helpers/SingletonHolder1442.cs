@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: stores the 4473's qualifying event's id (Event_Id).
     internal static class SingletonHolder1442
     {
-        public static void Invoke(F4473 form, int value) => throw new NotSupportedException("helper call SingletonHolder1442: its target is not known from its callers");
+        public static void Invoke(F4473 form, int value) => form.Event_Id = value;
     }
 }

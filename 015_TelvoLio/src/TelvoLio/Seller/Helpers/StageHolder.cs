@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: the 4473's answer to question 21.m.2 (an exception to the nonimmigrant alien prohibition) (Q21M2), shown on the seller's summary page.
     internal static class StageHolder
     {
-        public static string Invoke(F4473 form) => throw new NotSupportedException("helper call StageHolder: its target is not known from its callers");
+        public static string Invoke(F4473 form) => form.Q21M2;
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: stores the 4473's supplemental government-issued documentation (Alternate_Documentation).
     internal static class StaticHolder128
     {
-        public static void Invoke(F4473 form, string value) => throw new NotSupportedException("helper call StaticHolder128: its target is not known from its callers");
+        public static void Invoke(F4473 form, string value) => form.Alternate_Documentation = value;
     }
 }

@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: stores the 4473's qualifying event's name (Event_Name).
     internal static class StaticHolder82
     {
-        public static void Invoke(F4473 form, string value) => throw new NotSupportedException("helper call StaticHolder82: its target is not known from its callers");
+        public static void Invoke(F4473 form, string value) => form.Event_Name = value;
     }
 }

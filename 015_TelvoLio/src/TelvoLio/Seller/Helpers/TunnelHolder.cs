@@ -11,9 +11,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: target not known from its callers (throws).
+    // Helper call of the 4473 seller window: stores the 4473's mark: no NICS check because of a valid permit (Permit_NoNICS).
     internal static class TunnelHolder
     {
-        public static void Invoke(F4473 form, int value) => throw new NotSupportedException("helper call TunnelHolder: its target is not known from its callers");
+        public static void Invoke(F4473 form, int value) => form.Permit_NoNICS = value;
     }
 }
