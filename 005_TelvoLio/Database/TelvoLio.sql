@@ -1385,9 +1385,19 @@ CREATE TABLE dbo.[firearms_history] (
 );
 GO
 
+-- The NFA firearm record: its maker and lengths as CreatePDF.createForm4 reads them (Firearms_NFA_Model), by id or FirearmID.
 CREATE TABLE dbo.[firearms_nfa] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Customer_ID] int NULL,
-    [FirearmID] int NULL
+    [FirearmID] int NULL,
+    [Maker_Name] nvarchar(255) NULL,
+    [Maker_Trade_Name] nvarchar(255) NULL,
+    [Man_Street1] nvarchar(255) NULL,
+    [Man_City] nvarchar(255) NULL,
+    [Man_State] nvarchar(255) NULL,
+    [Barrel] nvarchar(255) NULL,
+    [Overall] nvarchar(255) NULL,
+    [Additional] nvarchar(max) NULL
 );
 GO
 
@@ -3114,4 +3124,54 @@ BEGIN
     FROM dbo.[scraps] s LEFT JOIN dbo.[firearms] f ON f.[id] = s.[FID]
     WHERE s.[CJFLID] = @CJFLID;
 END
+GO
+
+-- The NFA (Form 4) information of a 4473 (018 NFAForm4Data2020 reads it by the 4473's F4473_ID; CreatePDF.createForm4
+-- and createForm23 fill the Form 4 and its responsible-person forms from it) and the law enforcement officers (CLEO)
+-- it names by Responsible_Person_ID (Leos, by Leo_Id). Columns: those the callers read (NFA_Info_Model, Leos_Model).
+CREATE TABLE dbo.[NFA_Info] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [F4473_ID] int NULL,
+    [Responsible_Person_ID] nvarchar(255) NULL,
+    [_Form4_Serial_Number] nvarchar(255) NULL,
+    [_Form4Street] nvarchar(255) NULL,
+    [_Form4State] nvarchar(255) NULL,
+    [Mailing_City] nvarchar(255) NULL,
+    [Mailing_Zip] nvarchar(255) NULL,
+    [Transferee_Type] nvarchar(255) NULL,
+    [Private_Phone] nvarchar(255) NULL,
+    [Transferee_FFL_Number] nvarchar(255) NULL,
+    [Transferee_EIN] nvarchar(255) NULL,
+    [Is_SOT] nvarchar(255) NULL,
+    [Email_Address] nvarchar(255) NULL,
+    [Name_to_LEO] nvarchar(255) NULL,
+    [Title_of_Approved] nvarchar(255) NULL,
+    [Job_Title] nvarchar(255) NULL,
+    [Responsible_Person_to_Receive] nvarchar(255) NULL,
+    [Responsible_Person_Phone] nvarchar(255) NULL,
+    [E_File_Transaction_ID] nvarchar(255) NULL,
+    [_Acknowledgement_Date] datetime NULL,
+    [_Approved_Date] datetime NULL,
+    [Approved_ID_Exp] nvarchar(255) NULL,
+    [LegalName] nvarchar(255) NULL,
+    [TradeName] nvarchar(255) NULL,
+    [PremiseAddress] nvarchar(255) NULL,
+    [PremiseCity] nvarchar(255) NULL,
+    [MailingAddress] nvarchar(255) NULL,
+    [MailingCity] nvarchar(255) NULL,
+    [MailingState] nvarchar(255) NULL,
+    [MailingZip] nvarchar(255) NULL
+);
+GO
+
+CREATE TABLE dbo.[Leos] (
+    [Leo_Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Agency] nvarchar(255) NULL,
+    [LeoName] nvarchar(255) NULL,
+    [LeoTitle] nvarchar(255) NULL,
+    [Street] nvarchar(255) NULL,
+    [City] nvarchar(255) NULL,
+    [State] nvarchar(255) NULL,
+    [Zip] nvarchar(255) NULL
+);
 GO

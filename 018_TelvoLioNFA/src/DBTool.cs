@@ -14,10 +14,10 @@ namespace TelvoLio.NFA
             return database.Select(query, paraInt1, paraInt2, paraString1, paraString2, paraString3, purgeEmpty);
         }
 
-        /// <summary>The NFA units of a deal. The query is not shipped with the project, so this says so when called.</summary>
+        /// <summary>The NFA units of a request (deal): the firearm rows its Forms_NFA row names by FirearmID.</summary>
         public static DataTable GetNFAUnitData(DBConnect database, string dealID)
         {
-            throw new NotSupportedException("DBTool.GetNFAUnitData: its query is not shipped");
+            return database.Select("SELECT f.* FROM firearms f INNER JOIN Forms_NFA n ON n.FirearmID = f.id WHERE n.formid = @para_int_1", Convert.ToInt32(dealID), 0, "", "", "", false);
         }
     }
 }

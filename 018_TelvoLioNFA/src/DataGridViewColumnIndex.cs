@@ -1,13 +1,11 @@
-using System;
-
 namespace TelvoLio.NFA
 {
     /// <summary>
-    /// Column positions in the eForm 4 filter grid. The grid's layout is not shipped with the
-    /// project, so the position says so when read.
+    /// Column positions in the eForm 4 filter grid, which shows ProgramInfo.strNFAFSqlStr: the request's
+    /// form id is its first column.
     /// </summary>
     internal static class DataGridViewColumnIndex
     {
-        public static int FFLDealID => throw new NotSupportedException("column position DataGridViewColumnIndex.FFLDealID is not shipped");
+        public static int FFLDealID => 0;
     }
 }

@@ -3,9 +3,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.NFA
 {
-    // Helper call: the description field of the Form 4 window, read from the 4473 record. Which member or query it reads is not known from its callers, so it says so when called.
+    // Helper call: the transferee's county (the Form 4 asks it beside the address).
     internal static class DescriptionReader
     {
-        public static string Invoke(F4473 record) => throw new NotSupportedException("helper call DescriptionReader.Invoke: its target is not known from its callers");
+        public static string Invoke(F4473 record) => record.County;
     }
 }

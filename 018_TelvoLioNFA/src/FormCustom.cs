@@ -1,17 +1,16 @@
-using System;
 using TelvoLio.Controls;
 
 namespace TelvoLio.NFA
 {
     /// <summary>
-    /// Sets up the eForm 4 window's system button for its user. What it sets is not known from its
-    /// callers, so it says so when called.
+    /// Sets up the eForm 4 window's refresh countdown for its user and starts it (TimerControl.SetTimer, as
+    /// the pistol sales window starts its own).
     /// </summary>
     internal static class FormCustom
     {
         public static void SetSystemButton(TimerControl refreshControl, int user_id)
         {
-            throw new NotSupportedException("FormCustom.SetSystemButton: what it sets is not known from its callers");
+            refreshControl.SetTimer(user_id);
         }
     }
 }

@@ -3,9 +3,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.NFA
 {
-    // Helper call: the comment field, read from the store record. Which member or query it reads is not known from its callers, so it says so when called.
+    // Helper call: the store's trade name (the transferor's trade name, written after its name).
     internal static class Marker139
     {
-        public static string Invoke(Store_Model store) => throw new NotSupportedException("helper call Marker139.Invoke: its target is not known from its callers");
+        public static string Invoke(Store_Model store) => store.Store_Trade_Name;
     }
 }

@@ -2,9 +2,9 @@ using System;
 
 namespace TelvoLio.NFA
 {
-    // Helper call: the statement run for a request before its eForm pages are filled. Its query is not known from its callers, so it says so when called.
+    // Helper call: marks the request submitted (its Forms_NFA row's date_submitted) before its eForm pages are filled.
     internal static class QueryRunner
     {
-        public static void Invoke(DBConnect database, string key) => throw new NotSupportedException("helper call QueryRunner.Invoke: its query is not known from its callers");
+        public static void Invoke(DBConnect database, string key) => database.DoUpdate("UPDATE Forms_NFA SET date_submitted = GETDATE() WHERE formid = @para_1", Convert.ToInt32(key));
     }
 }

@@ -3,9 +3,9 @@ using TelvoLio.Models;
 
 namespace TelvoLio.NFA
 {
-    // Helper call: the reason field, read from the store record. Which member or query it reads is not known from its callers, so it says so when called.
+    // Helper call: the store's name (the transferor's name, as CreatePDF.createForm4 writes it first).
     internal static class SingletonHolder1252
     {
-        public static string Invoke(Store_Model store) => throw new NotSupportedException("helper call SingletonHolder1252.Invoke: its target is not known from its callers");
+        public static string Invoke(Store_Model store) => store.Store_Name;
     }
 }
