@@ -1,13 +1,13 @@
-using System;
+using System.IO;
 
 namespace TelvoLio.Form4473
 {
     /// <summary>
-    /// File locations the WA pistol page writes to. The location is not shipped with the project, so
-    /// it says so when read.
+    /// File locations the WA pistol page writes to: its shipping data file (Local_Shippping_Data.xml, the name
+    /// the page's message gives) in the program's data folder.
     /// </summary>
     internal static class AppDirectories
     {
-        public static string AzureToolsXmlFile_Form4473_Page_3 => throw new NotSupportedException("text AppDirectories.AzureToolsXmlFile_Form4473_Page_3 is not shipped");
+        public static string AzureToolsXmlFile_Form4473_Page_3 => Path.Combine(TelvoLio.Utility.Utility.DataFolder, "Local_Shippping_Data.xml");
     }
 }

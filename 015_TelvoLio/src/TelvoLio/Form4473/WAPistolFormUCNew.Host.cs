@@ -29,12 +29,13 @@ namespace TelvoLio.Form4473
         }
 
         /// <summary>
-        /// Updates the page's buttons after a launch. Which buttons it changes is not known from its
-        /// callers, so it says so when called.
+        /// Updates the page after a launch: its title shows the forms issued so far (SetTitle), and its OK
+        /// button stays on while forms remain to issue.
         /// </summary>
         private void UpdateButtons()
         {
-            throw new NotSupportedException("WAPistolFormUCNew.UpdateButtons: which buttons it changes is not known from its callers");
+            SetTitle();
+            okButton.Enabled = FormData.EndPage < FormData.PathList.Length;
         }
     }
 }
