@@ -59,5 +59,91 @@ namespace TelvoLio.Tests
                 Assert.Equal(1, call("FieldHolder001", new[] { form }));
             }
         }
+
+        // The manual 4473 window's save (Manual4473.ShowDesktopAlert): the firearm category marks go into the record's
+        // F4473 row, and the update after it writes the record's status row, which the point-of-sale acknowledgement
+        // window (WaitingAck, Processing.VerifyAckPosIpad) then reads.
+        [Fact]
+        public void Manual4473SaveStoresTheCategoryMarksAndTheStatusTheAcknowledgementReads()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO F4473 (Last_Name) VALUES ('Carter'); INSERT INTO Status (id, StatusCode, Comment) VALUES (1, 0, 'old');", con).ExecuteNonQuery();
+                }
+                Func<string, object[], object> call = (name, args) => Type.GetType(name + ", TelvoLio", true).GetMethod("Invoke", BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
+                call("App.Singletons.SingletonHolder0242", new object[] { db, 1, "X", "", "X" });
+                Assert.Equal(true, call("App.Singletons.StaticHolder98", new object[] { db, 1, "", 7 }));
+                Assert.Equal(false, call("App.Singletons.StaticHolder98", new object[] { db, 2, "", 7 }));
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    var row = new SqlCommand("SELECT Type_of_firearm_handgun, Type_of_firearm_long_gun, Type_of_firearm_other_firearm FROM F4473 WHERE id = 1", con).ExecuteReader();
+                    Assert.True(row.Read());
+                    Assert.Equal(new object[] { "X", "", "X" }, new[] { row[0], row[1], row[2] });
+                }
+                MethodInfo verify = Type.GetType("TelvoLio.Form4473.Processing, TelvoLio", true).GetMethod("VerifyAckPosIpad", BindingFlags.Public | BindingFlags.Static);
+                Assert.Equal(7, verify.Invoke(null, new object[] { db, "1" }));
+                Assert.Equal(0, verify.Invoke(null, new object[] { db, "2" }));
+            }
+        }
+
+        // The Form 4 window (NFAForm4Data2020.LoadRecord) reads the 4473's NFA information by the 4473's F4473_ID and
+        // the officer (CLEO) it names; a 4473 without one gets an empty record, an unknown officer none.
+        [Fact]
+        public void Form4WindowReadsTheNFAInformationAndItsOfficer()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO Leos (Agency, LeoName, LeoTitle) VALUES ('County Sheriff', 'Dana Reyes', 'Sheriff');"
+                        + "INSERT INTO NFA_Info (F4473_ID, Responsible_Person_ID, Transferee_Type) VALUES (12, '1', 'Individual');", con).ExecuteNonQuery();
+                }
+                Func<string, object[], object> call = (name, args) => Type.GetType("TelvoLio.NFA." + name + ", TelvoLio", true).GetMethod("Invoke", BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
+                using (var data = new DataAccess())
+                {
+                    var info = (TelvoLio.Models.NFA_Info_Model)call("Marker084", new object[] { data, 12 });
+                    Assert.Equal("Individual", info.Transferee_Type);
+                    int officer = (int)call("SingletonHolder0643", new object[] { info });
+                    var leo = (TelvoLio.Models.Leos_Model)call("SingletonHolder1052", new object[] { data, officer });
+                    Assert.Equal("Dana Reyes", leo.Leo_Name);
+                    Assert.Equal("County Sheriff", leo.Department_Name);
+                    Assert.Null(((TelvoLio.Models.NFA_Info_Model)call("Marker084", new object[] { data, 13 })).Responsible_Person_ID);
+                    Assert.Null(call("SingletonHolder1052", new object[] { data, 2 }));
+                }
+            }
+        }
+
+        // The eForm 4 window's request queries (eForm4.ScrapePagesOnMouseDown): the request's Forms_NFA row by its
+        // form id fills the eForm pages, and the request is marked submitted before they are filled.
+        [Fact]
+        public void EForm4ReadsTheRequestAndMarksItSubmitted()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO Forms_NFA (formid, make, serial_number) VALUES (4, 'Acme', 'SN-4'), (5, 'Bolt', 'SN-5');", con).ExecuteNonQuery();
+                }
+                Func<string, object[], object> call = (name, args) => Type.GetType("TelvoLio.NFA." + name + ", TelvoLio", true).GetMethod("Invoke", BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
+                var summary = (System.Data.DataTable)call("SummaryTableQuery", new object[] { db, "5" });
+                Assert.Single(summary.Rows);
+                Assert.Equal("SN-5", summary.Rows[0]["serial_number"]);
+                call("QueryRunner", new object[] { db, "5" });
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    Assert.Equal(1, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM Forms_NFA WHERE date_submitted IS NOT NULL", con).ExecuteScalar()));
+                    Assert.Equal(5, Convert.ToInt32(new SqlCommand("SELECT formid FROM Forms_NFA WHERE date_submitted IS NOT NULL", con).ExecuteScalar()));
+                }
+            }
+        }
     }
 }

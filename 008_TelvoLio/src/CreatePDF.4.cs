@@ -38,32 +38,32 @@ namespace TelvoLio
 				// exception still propagates out of createForm4.
 				try
 				{
-					csMain = Utility.getCurrentStoreDetail(database);
+					csMain = Utility.Utility.getCurrentStoreDetail(database);
 
-					var csSingle = csMain.Store_Address_Zip.Split('-');
+					var csSingle = csMain.License_Number.Split('-');
 
-					// Store_Address_Zip is split on '-' and its first three parts are passed to
+					// The store's licence number is split on '-' and its first three parts are passed to
 					// the lookup. Fewer than three parts throws IndexOutOfRangeException.
-					current_FFL = Utility.getFFLBySplit(database, csSingle[0], csSingle[1], csSingle[2]);
+					current_FFL = Utility.Utility.getFFLBySplit(database, csSingle[0], csSingle[1], csSingle[2]);
 
 					// A TempFirearm_ID selects the NFA record by ID. Without one, the lookup falls
 					// back to the firearm's Firearm_ID.
-					if (!string.IsNullOrEmpty(nfaItem.TempFirearm_ID))
+					if (nfaItem.TempFirearm_ID != 0)
 					{
-						nfaInfom = Utility.getNFArmByID(database, nfaItem.TempFirearm_ID);
+						nfaInfom = Utility.Utility.getNFArmByID(database, nfaItem.TempFirearm_ID);
 					}
 					else
 					{
-						nfaInfom = Utility.getNFArmByType(database, nfaItem.Firearm_ID);
+						nfaInfom = Utility.Utility.getNFArmByType(database, nfaItem.Firearm_ID);
 					}
-					leo = Utility.getLeoByID(database, nfa_Info.Responsible_Person_ID);
+					leo = Utility.Utility.getLeoByID(database, nfa_Info.Responsible_Person_ID);
 
 					if (!string.IsNullOrEmpty(current4473.FFL_Licensee_Address))
 					{
 						// The last two characters of the licensee address are taken as the state
 						// key for the lookup. nfaState keeps its empty default when the address is
 						// null or empty, and is later used for the residence state.
-						nfaState = Utility.getStateByName(database, current4473.FFL_Licensee_Address.Substring(current4473.FFL_Licensee_Address.Length - 2));
+						nfaState = Utility.Utility.getStateByName(database, current4473.FFL_Licensee_Address.Substring(current4473.FFL_Licensee_Address.Length - 2));
 					}
 				}
 				finally
@@ -107,7 +107,7 @@ namespace TelvoLio
 				// The output path is built from the transaction number, last name and formNumber,
 				// then cleaned as a file name. Two calls with the same three values write to the
 				// same file.
-				responsiblePersonCertification = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TelvoLio" + Utility.cleanFileName(string.Format(@"\Form4_{0}_{1}_{2}.pdf", current4473.Transaction_Number, current4473.Last_Name, formNumber));
+				responsiblePersonCertification = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\TelvoLio" + Utility.Utility.cleanFileName(string.Format(@"\Form4_{0}_{1}_{2}.pdf", current4473.Transaction_Number, current4473.Last_Name, formNumber));
 
 				PDFDoc1.SetFormFieldValueByTitle("FIREARM_TYPE_CHECK", nfaItem.Firearm_Type == "FIREARM_TYPE_VALUE" ? "CHECKED" : "UNCHECKED");
 				PDFDoc1.SetFormFieldValueByTitle("TRANSFEREE_NAME_ADDRESS", nfa_Info._Form4_Serial_Number + "\n" + nfa_Info._Form4Street + "\n" + nfa_Info.Mailing_City + ", " + nfa_Info._Form4State + "      " + nfa_Info.Mailing_Zip);
@@ -175,14 +175,14 @@ namespace TelvoLio
 				// The same split is reused for the transferor licence fields and needs at least
 				// six parts. The first three parts are joined with no separator into the first
 				// box.
-				licenseParts = csMain.Store_Address_Zip.Split('-');
+				licenseParts = csMain.License_Number.Split('-');
 				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_FFL_1", licenseParts[0] + licenseParts[1] + licenseParts[2]);
 				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_FFL_2", licenseParts[3]);
 				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_FFL_3", licenseParts[4]);
 				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_FFL_4", licenseParts[5]);
 				PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_PHONE", csMain.Store_Phone);
 
-				switch (Utility.getCurrentLicenseType())
+				switch (Utility.Utility.getCurrentLicenseType())
 				{
 					case "TYPE_A":
 						PDFDoc1.SetFormFieldValueByTitle("TRANSFEROR_SOT_CLASS", "VALUE_1");
@@ -232,8 +232,8 @@ namespace TelvoLio
 				PDFDoc1.SetFormFieldValueByTitle("PERSON_TO_RECEIVE", nfa_Info.Responsible_Person_to_Receive);
 				PDFDoc1.SetFormFieldValueByTitle("RESPONSIBLE_PHONE", nfa_Info.Responsible_Person_Phone);
 				PDFDoc1.SetFormFieldValueByTitle("EFILE_TRANSACTION_ID", nfa_Info.E_File_Transaction_ID);
-				PDFDoc1.SetFormFieldValueByTitle("ACKNOWLEDGEMENT_DATE", nfa_Info._Acknowledgement_Date);
-				PDFDoc1.SetFormFieldValueByTitle("APPROVED_DATE", nfa_Info._Approved_Date);
+				PDFDoc1.SetFormFieldValueByTitle("ACKNOWLEDGEMENT_DATE", nfa_Info._Acknowledgement_Date.ToString("dd/MM/yy"));
+				PDFDoc1.SetFormFieldValueByTitle("APPROVED_DATE", nfa_Info._Approved_Date.ToString("dd/MM/yy"));
 				PDFDoc1.SetFormFieldValueByTitle("APPROVED_ID_EXPIRATION", nfa_Info.Approved_ID_Exp);
 				PDFDoc1.SetFormFieldValueByTitle("FIREARM_TYPE_CHECK_2", nfaItem.Firearm_Type == "FIREARM_TYPE_VALUE" ? "CHECKED" : "UNCHECKED");
 				PDFDoc1.SetFormFieldValueByTitle("CURRENT_DATE", DateTime.Today.ToString("dd/MM/yy"));

@@ -159,9 +159,9 @@ namespace TelvoLio
                     // With no other ID, only the check field is written, set to
                     // NotApplicableToken. The OtherID text field keeps whatever the template
                     // holds.
-                    if (!string.IsNullOrEmpty(current4473.Form1_Other_ID))
+                    if (current4473.Form1_Other_ID != 0)
                     {
-                        int form44 = PDFDoc1.SetFormFieldValueByTitle(ConfigurationManager.AppSettings["Form5320OtherID"], current4473.Form1_Other_ID);
+                        int form44 = PDFDoc1.SetFormFieldValueByTitle(ConfigurationManager.AppSettings["Form5320OtherID"], current4473.Form1_Other_ID.ToString());
                         int form45 = PDFDoc1.SetFormFieldValueByTitle(ConfigurationManager.AppSettings["Form5320OtherIDCheck"], ConfigurationManager.AppSettings["CheckMarkToken"]);
                     }
                     else

@@ -8,7 +8,7 @@ namespace TelvoLio.Utility
     /// Shared helpers reached as Utility.Utility.X (or Utility.X where TelvoLio.Utility is imported):
     /// money text in grids and labels, placeholder messages, the program's data folder.
     /// </summary>
-    public static class Utility
+    public static partial class Utility
     {
         /// <summary>The program's data folder (the folder its error log is kept in).</summary>
         public static string DataFolder
