@@ -84,10 +84,10 @@ namespace TelvoLio.Dispositions
 
             foreach (Form frmPop in Application.OpenForms)
             {
-                if (frmPop.GetType() == typeof(TelvoLio.Reporting.VendorReferenceReport))
+                if (frmPop.GetType() == typeof(TelvoLio.VendorReport.ReferenceReport))
                 {
-                    TelvoLio.Reporting.VendorReferenceReport vendorReferenceReport = new TelvoLio.Reporting.VendorReferenceReport(LogInfo.DBConnect, LogInfo.Settings, LogInfo.UserInfo);
-                    (frmPop as TelvoLio.Reporting.VendorReferenceReport).RefreshInformation(ConstantResolver.ReadInt32(39304) != 0);
+                    TelvoLio.VendorReport.ReferenceReport vendorReferenceReport = new TelvoLio.VendorReport.ReferenceReport(LogInfo.DBConnect, LogInfo.Settings, LogInfo.UserInfo);
+                    (frmPop as TelvoLio.VendorReport.ReferenceReport).MatchBookings(ConstantResolver.ReadInt32(39304) != 0);
                 }
             }
         }

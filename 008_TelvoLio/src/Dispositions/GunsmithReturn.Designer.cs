@@ -810,7 +810,7 @@ namespace TelvoLio.Dispositions
             this.ModeSwitch.OffText = DefaultValues.GetString(94619);
             this.ModeSwitch.OnBackColor = System.Drawing.Color.FromArgb(ConstantResolver.ReadInt32(41444), ConstantResolver.ReadInt32(41448), ConstantResolver.ReadInt32(41452));
             this.ModeSwitch.OnText = DefaultValues.GetString(94442);
-            this.ModeSwitch.OnValue = DefaultValues.GetString(94408);
+            this.ModeSwitch.ValueTrue = DefaultValues.GetString(94408);
             this.ModeSwitch.Size = new System.Drawing.Size(ConstantResolver.ReadInt32(41456), ConstantResolver.ReadInt32(41460));
             this.ModeSwitch.Style = (DevComponents.DotNetBar.eDotNetBarStyle)ConstantResolver.ReadInt32(41464);
             this.ModeSwitch.TabIndex = ConstantResolver.ReadInt32(41468);

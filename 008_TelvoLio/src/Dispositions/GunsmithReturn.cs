@@ -69,7 +69,7 @@ namespace TelvoLio.Dispositions
         private System.Windows.Forms.TableLayoutPanel detailLayout;
         private DevComponents.DotNetBar.LabelX gunsmithLabel;
         private DevComponents.DotNetBar.LabelX typeLabel;
-        private TelvoLio.Controls.SwitchBoxBase ModeSwitch;
+        private DevComponents.DotNetBar.Controls.SwitchButton ModeSwitch;
         private System.Windows.Forms.Panel switchPanel;
         private DevComponents.DotNetBar.LabelX switchLabel;
         private DevComponents.DotNetBar.ButtonX browseButton;

@@ -17,5 +17,11 @@ namespace TelvoLio.Dispositions
                 inquiry.Refresh();
             }
         }
+
+        /// <summary>The same rematch under the name the gunsmith return window calls it.</summary>
+        public static void RefreshDataGrid(this Inquiry inquiry, bool refresh)
+        {
+            MatchBookings(inquiry, refresh);
+        }
     }
 }

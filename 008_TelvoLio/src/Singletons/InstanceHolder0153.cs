@@ -4,5 +4,6 @@ namespace TelvoLio.Dispositions
     internal static partial class InstanceHolder0153
     {
         public static bool InvokeStatic() => Global._QuickBooks;
+        public static bool Invoke() => Global._QuickBooks;
     }
 }

@@ -4,5 +4,6 @@ namespace TelvoLio.Dispositions
     internal static partial class InstanceHolder1002
     {
         public static bool InvokeStatic() => Global._QuickBooksConnected;
+        public static bool Invoke() => Global._QuickBooksConnected;
     }
 }

@@ -4,5 +4,6 @@ namespace TelvoLio.Dispositions
     internal static partial class InstanceHolder1153
     {
         public static bool InvokeStatic() => Global._GunsmithReceipt;
+        public static bool Invoke() => Global._GunsmithReceipt;
     }
 }
