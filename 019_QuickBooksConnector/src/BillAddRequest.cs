@@ -5,15 +5,15 @@ using System.Xml.Xsl;
 using System.Xml.Schema;
 
 namespace QuickBooksConnector {
-  class BillAddRequest : BillRequestBuilder,IRequestHandler {
+  class BillAddRequest : BillRequestBuilder,IRequest {
 		/// <summary>
 		/// Fields are applied and logged before the branch, so a request saved to a file holds the
 		/// same fields as one that is sent.
 		/// </summary>
-		public void Execute(RequestContext apicontext) {
+		public void Execute(RequestContext3 apicontext) {
 			// Get the request
 			BillDeleteRequest requestnode = new BillDeleteRequest();
-			this.InitializeRequest(apicontext,requestnode);
+			this.ApplyConnectionSettingsToBillDelete(apicontext,requestnode);
 			this.FillTransactionFields(apicontext,requestnode);
 			this.LogRequest(apicontext,requestnode);
 			// Any non-empty writetofile value makes this save the request instead of sending it.
@@ -77,7 +77,7 @@ namespace QuickBooksConnector {
 		/// Sets each field only when the input has a value, so absent inputs never clear a builder
 		/// field. AppliedTo lines are handled last, after the transaction fields.
 		/// </summary>
-		protected internal void ApplyPaymentFields(RequestContext apicontext,BillPaymentBuilder requestnode,string paymentmethod) {
+		protected internal void ApplyPaymentFields(RequestContext3 apicontext,BillPaymentBuilder requestnode,string paymentmethod) {
 			string accountspayableid = apicontext.getProperty("accountspayableid");
 			if (HasValue(accountspayableid)) {
 				requestnode.SetAccountsPayableAccountRef_ListID(accountspayableid);
@@ -153,7 +153,7 @@ namespace QuickBooksConnector {
 		/// update mode each input line names a behavior of ADD, UPDATE or DELETE, and non-ADD lines
 		/// are matched to existing aggregates by ref id.
 		/// </summary>
-		protected internal void ApplyAppliedToLines(RequestContext apicontext, BillPaymentBuilder requestnode) {
+		protected internal void ApplyAppliedToLines(RequestContext3 apicontext, BillPaymentBuilder requestnode) {
 			string[] oldappliedtorefid = null;
 			int appliedtorefidcount = apicontext.getPropertyCount("appliedtorefid");
 			int count;
@@ -271,10 +271,10 @@ namespace QuickBooksConnector {
 				}
 			}
 		}
-		protected internal void ProcessRequest(RequestContext apicontext,BillPaymentBuilder requestnode,string message) {
-			this.ProcessRequestWithFields(apicontext,requestnode,message,new FieldSet<string>());
+		protected internal void ProcessRequest(RequestContext3 apicontext,BillPaymentBuilder requestnode,string message) {
+			this.ProcessRequestWithFields(apicontext,requestnode,message,new FieldFilter<string>());
 		}
-		protected internal void ProcessRequestWithFields(RequestContext apicontext, BillPaymentBuilder requestnode, string message, FieldSet<string> iteratornames) {
+		protected internal void ProcessRequestWithFields(RequestContext3 apicontext, BillPaymentBuilder requestnode, string message, FieldFilter<string> iteratornames) {
 			this.ProcessRequestFull(apicontext,requestnode,message,"",iteratornames);
 		}
 		/// <summary>
@@ -283,7 +283,7 @@ namespace QuickBooksConnector {
 		/// one row is written per aggregate, each repeating the transaction fields. Zero aggregates
 		/// then yield no rows.
 		/// </summary>
-		protected internal void ProcessRequestFull(RequestContext apicontext, BillPaymentBuilder requestnode, string message, string nextrow, FieldSet<string> iteratornames) {
+		protected internal void ProcessRequestFull(RequestContext3 apicontext, BillPaymentBuilder requestnode, string message, string nextrow, FieldFilter<string> iteratornames) {
 			this.LogResponse(apicontext,requestnode);
 			// Logs the response before the output fields are read from the builder.
 			base.IsEnabled = true;
@@ -303,7 +303,7 @@ namespace QuickBooksConnector {
 		/// every field; otherwise only the named elements are copied. istobeprinted and
 		/// paymentmethod are always written, whatever the filter.
 		/// </summary>
-		private void doSetTransaction(RequestContext apicontext, BillPaymentBuilder requestnode, FieldSet<string> iteratornames) {
+		private void doSetTransaction(RequestContext3 apicontext, BillPaymentBuilder requestnode, FieldFilter<string> iteratornames) {
 			int iteratornamecount = iteratornames.Count();
 			bool gettxnid = iteratornamecount == 0 || iteratornames.Contains("TxnID");
 			if (gettxnid) {
@@ -371,7 +371,7 @@ namespace QuickBooksConnector {
 		/// Writes the fields of each aggregate under the "#" output names. When emitrow is false,
 		/// each pass overwrites the previous one and nothing is written per aggregate.
 		/// </summary>
-		private void doSetAppliedTo(RequestContext apicontext, BillPaymentBuilder requestnode, bool emitrow, string nextrow, FieldSet<string> iteratornames) {
+		private void doSetAppliedTo(RequestContext3 apicontext, BillPaymentBuilder requestnode, bool emitrow, string nextrow, FieldFilter<string> iteratornames) {
 			int count = requestnode.getAppliedToCount();
 			int i = 0;
 			while (i < count) {
@@ -402,7 +402,7 @@ namespace QuickBooksConnector {
 		/// response is used to fetch it. The fetch is limited to TxnID, EditSequence and
 		/// DataExtRet.
 		/// </summary>
-		protected internal void ApplyCustomFields(RequestContext apicontext,BillPaymentBuilder requestnode) {
+		protected internal void ApplyCustomFields(RequestContext3 apicontext,BillPaymentBuilder requestnode) {
 			int customfieldcount = apicontext.getPropertyCount("customfield_name");
 			bool updaterequired = false;
 			requestnode.Config("IncludeRetElements=TxnID,EditSequence,DataExtRet");
@@ -433,7 +433,7 @@ namespace QuickBooksConnector {
 		/// Writes the request text to the log only when a logfile is given. Add and update modes
 		/// log the full request aggregate; any other mode logs only the API name.
 		/// </summary>
-		protected internal void LogRequest(RequestContext apicontext,BillPaymentBuilder requestnode) {
+		protected internal void LogRequest(RequestContext3 apicontext,BillPaymentBuilder requestnode) {
 			string logfile = apicontext.getProperty("logfile");
 			if (!(StringHelpers.isEmpty(logfile))) {
 				string logentry = "";
@@ -448,7 +448,7 @@ namespace QuickBooksConnector {
 				LogManager.getLog(logfile).write(3,"\r\n" + logentry);
 			}
 		}
-		protected internal void LogResponse(RequestContext apicontext,BillPaymentBuilder responsenode) {
+		protected internal void LogResponse(RequestContext3 apicontext,BillPaymentBuilder responsenode) {
 			string logfile = apicontext.getProperty("logfile");
 			if (!(StringHelpers.isEmpty(logfile))) {
 				LogManager.getLog(logfile).write(3,"\r\nResponse:\r\n" + responsenode.GetResponseAggregate());

@@ -21,7 +21,7 @@ namespace QuickBooksConnector
                 int maxResults = 0;
                 int pageSize = 0;
 
-                String sdkVersion = conn.GetInput("");
+                String sdkVersion = conn.GetInput("qbxmlversion");
                 String max = conn.GetInput("maxresults");
                 String strPageSize = conn.GetInput("pagesize");
 
@@ -109,7 +109,7 @@ namespace QuickBooksConnector
                         status.AddWhereClauseCriteria("IncludeRetElements=" + includeRetElements);
                     }
 
-                    this.AddWhereClauseCriteriaAndAddRequest(conn, status, refnum, vendorname, vendorid, accountspayable, accountspayableid, startDateTime, endDateTime, startModifiedDateTime, endModifiedDateTime, max);
+                    this.ApplyTransactionSearchFilters(conn, status, refnum, vendorname, vendorid, accountspayable, accountspayableid, startDateTime, endDateTime, startModifiedDateTime, endModifiedDateTime, max);
 
                     String paidStatus = conn.GetInput("paidstatus").ToLower();
 
@@ -146,7 +146,7 @@ namespace QuickBooksConnector
                         }
                     }
 
-                    this.handleXmlResponse(conn, status);
+                    this.LogSearchRequest(conn, status);
 
                     if ((pageSize > 0) && (maxResults <= 0 || maxResults > pageSize))
                     {

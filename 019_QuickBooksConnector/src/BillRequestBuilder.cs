@@ -284,7 +284,7 @@ namespace QuickBooksConnector
 			String memo = xml.jq("memo");
 			if (HasValue(memo))
 				qb.Pj(memo);
-			String flagValue = xml.jq("");
+			String flagValue = xml.jq("includelinkedtxns");
 			if (HasValue(flagValue))
 				qb.KP(BoolConverter.d(flagValue));
 			String linkToTxnId = xml.jq("linktotxnid");
@@ -372,7 +372,7 @@ namespace QuickBooksConnector
 					if (StringHelpers.mj(item_behavior)) throw ErrorFactory.CreateError("500", "The {0} must be specified for Update items.", new object[1] { "item_behavior" });
 
 					if (!(StringHelpers.mj(itemgroup) && StringHelpers.mj(itemgroupid) &&
-						StringHelpers.mj(itemlineid)) && G(ctxs, 0, xml, i))
+						StringHelpers.mj(itemlineid)) && ApplyLineItem(ctxs, 0, xml, i))
 						continue;
 
 					if (item_behavior.ToUpper().Equals("ADD"))

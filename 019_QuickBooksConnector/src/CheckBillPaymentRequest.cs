@@ -3,11 +3,11 @@ using System.Xml.Xsl;
 using System.Xml.Schema;
 
 namespace QuickBooksConnector {
-  class CheckBillPaymentRequest : BillPaymentBase,IRequestHandler {
-		public void Execute(RequestContext apicontext) {
+  class CheckBillPaymentRequest : BillPaymentBase,IRequest {
+		public void Execute(RequestContext3 apicontext) {
 			// Get the request
 			BillPaymentBuilder requestnode = new BillPaymentBuilder();
-			this.InitializeRequest(apicontext,requestnode);
+			this.ApplyConnectionSettingsToBillPayment(apicontext,requestnode);
 			// Passing "check" sets payment method 0, which turns on the rule that a reference
 			// number and istobeprinted=true cannot both be given.
 			this.ApplyPaymentFields(apicontext,requestnode,"check");

@@ -3,11 +3,11 @@ using System.Xml.Xsl;
 using System.Xml.Schema;
 
 namespace QuickBooksConnector {
-  class CreditCardBillPaymentRequest : BillPaymentBase,IRequestHandler {
-		public void Execute(RequestContext apicontext) {
+  class CreditCardBillPaymentRequest : BillPaymentBase,IRequest {
+		public void Execute(RequestContext3 apicontext) {
 			// Get the request
 			BillPaymentBuilder requestnode = new BillPaymentBuilder();
-			this.InitializeRequest(apicontext,requestnode);
+			this.ApplyConnectionSettingsToBillPayment(apicontext,requestnode);
 			// Passing "creditcard" sets payment method 1. The rule on the reference number and
 			// istobeprinted applies only to checks, so it does not apply here.
 			this.ApplyPaymentFields(apicontext,requestnode,"creditcard");

@@ -55,7 +55,7 @@ namespace QuickBooksConnector
                 int maxResults = 0;
                 int pageSize = 0;
 
-                String sdkVersion = conn.GetInput("");
+                String sdkVersion = conn.GetInput("qbxmlversion");
                 String max = conn.GetInput("maxresults");
                 String strPageSize = conn.GetInput("pagesize");
 
@@ -144,9 +144,9 @@ namespace QuickBooksConnector
                         status.AddWhereClauseCriteria("IncludeRetElements=" + includeRetElements);
                     }
 
-                    this.AddWhereClauseCriteriaAndAddRequest(conn, status, refNumber, payeename, payeeId, accountsPayableName, accountsPayableId, startDateTime, endDateTime, startModifiedDateTime, endModifiedDateTime, max);
+                    this.ApplyTransactionSearchFilters(conn, status, refNumber, payeename, payeeId, accountsPayableName, accountsPayableId, startDateTime, endDateTime, startModifiedDateTime, endModifiedDateTime, max);
 
-                    this.handleXmlResponse(conn, status);
+                    this.LogSearchRequest(conn, status);
 
                     if ((pageSize > 0) && (maxResults <= 0 || maxResults > pageSize))
                     {
@@ -324,7 +324,7 @@ namespace QuickBooksConnector
                 int maxResults = 0;
                 int pageSize = 0;
 
-                String sdkVersion = conn.GetInput("");
+                String sdkVersion = conn.GetInput("qbxmlversion");
                 String max = conn.GetInput("maxresults");
                 String strPageSize = conn.GetInput("pagesize");
 
@@ -413,9 +413,9 @@ namespace QuickBooksConnector
                         status.AddWhereClauseCriteria("IncludeRetElements=" + includeRetElements);
                     }
 
-                    this.AddWhereClauseCriteriaAndAddRequest(conn, status, refNumber, payeename, payeeId, accountsPayableName, accountsPayableId, startDateTime, endDateTime, startModifiedDateTime, endModifiedDateTime, max);
+                    this.ApplyTransactionSearchFilters(conn, status, refNumber, payeename, payeeId, accountsPayableName, accountsPayableId, startDateTime, endDateTime, startModifiedDateTime, endModifiedDateTime, max);
 
-                    this.handleXmlResponse(conn, status);
+                    this.LogSearchRequest(conn, status);
 
                     if ((pageSize > 0) && (maxResults <= 0 || maxResults > pageSize))
                     {

@@ -161,6 +161,8 @@ namespace QuickBooksHost
                 ComputeTotals(kind, ret);
                 if (kind == "ReceivePayment")
                     ApplyPayment(ret);
+                else if (kind == "BillPaymentCheck" || kind == "BillPaymentCreditCard")
+                    ApplyBillPayment(ret);
             }
             else
             {
@@ -340,6 +342,29 @@ namespace QuickBooksHost
                 used += amount;
             }
             SetValue(payment, "UnusedPayment", Money(total - used));
+        }
+
+        /// <summary>Applies a bill payment to the bills it names: each applied line's Amount is what it pays, the payment's Amount their sum.</summary>
+        private void ApplyBillPayment(XElement payment)
+        {
+            decimal total = 0m;
+            foreach (XElement applied in payment.Elements("AppliedToTxnRet"))
+            {
+                decimal amount = Dec(applied.Element("PaymentAmount"));
+                applied.Elements("PaymentAmount").Remove();
+                applied.SetElementValue("Amount", Money(amount));
+                total += amount;
+                XElement bill = store.OfKind(k => k == "Bill").FirstOrDefault(r => (string)r.Element("TxnID") == (string)applied.Element("TxnID"));
+                if (bill == null) continue;
+                decimal open = (bill.Element("OpenAmount") != null ? Dec(bill.Element("OpenAmount")) : Dec(bill.Element("AmountDue"))) - amount;
+                SetValue(bill, "OpenAmount", Money(open));
+                SetValue(bill, "IsPaid", open <= 0m ? "true" : "false");
+                applied.SetElementValue("TxnType", "Bill");
+                applied.SetElementValue("TxnDate", (string)bill.Element("TxnDate"));
+                applied.SetElementValue("RefNumber", (string)bill.Element("RefNumber"));
+                applied.SetElementValue("BalanceRemaining", Money(open));
+            }
+            SetValue(payment, "Amount", Money(total));
         }
 
         private static void SetValue(XElement parent, string name, string value)

@@ -148,6 +148,32 @@ namespace QuickBooksConnector
                 checks.Delete = Operation.Of<DeleteCheck>((o, c) => o.Execute(c), o => o.GetDescription());
             }
 
+            foreach (OperationTable bills in new OperationTable[] { Add("Bills", "transaction"), Add("BillLineItems", "lineitem"), Add("BillExpenseItems", "expenseitem") })
+            {
+                bills.Insert = Operation.Of<BillAddRequest>((o, c) => o.Execute(c), o => o.GetDefinition());
+                bills.Search = Operation.Of<BillQuery>((o, c) => o.ExecutePage(c), o => o.BuildInfo());
+                bills.Get = Operation.Of<SearchBills>((o, c) => o.Execute(c), o => o.Describe());
+                bills.Update = Operation.Of<BillUpdateRequest>((o, c) => o.Execute(c), o => o.Describe());
+                bills.Delete = Operation.Of<DeleteBill>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable checkPayments in new OperationTable[] { Add("BillPaymentChecks", "transaction"), Add("BillPaymentCheckAppliedTo", "applyto") })
+            {
+                checkPayments.Insert = Operation.Of<CheckBillPaymentRequest>((o, c) => o.Execute(c), o => o.GetDefinition());
+                checkPayments.Search = Operation.Of<BillPaymentSearch>((o, c) => o.ExecutePage(c), o => o.BuildInfo());
+                checkPayments.Get = Operation.Of<GetBillPayment>((o, c) => o.Execute(c), o => o.Describe());
+                checkPayments.Update = Operation.Of<BillPaymentUpdateRequest>((o, c) => o.Execute(c), o => o.Describe());
+                checkPayments.Delete = Operation.Of<DeleteBillPaymentTypeZero>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable cardPayments in new OperationTable[] { Add("BillPaymentCreditCards", "transaction"), Add("BillPaymentCreditCardAppliedTo", "applyto") })
+            {
+                cardPayments.Insert = Operation.Of<CreditCardBillPaymentRequest>((o, c) => o.Execute(c), o => o.GetDefinition());
+                cardPayments.Search = Operation.Of<BillPaymentSearchAlternate>((o, c) => o.ExecutePage(c), o => o.BuildInfo());
+                cardPayments.Update = Operation.Of<BillPaymentCreditCardUpdateRequest>((o, c) => o.Execute(c), o => o.Describe());
+                cardPayments.Delete = Operation.Of<DeleteBillPaymentTypeOne>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
             foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })
             {
                 invoices.Insert = Operation.Of<AddInvoiceRequest>((o, c) => o.Execute(c), o => o.DescribeOperation());

@@ -58,16 +58,19 @@ namespace QuickBooksConnector
         public string GetParam(string name) { return jq(name); }
         public string GetSetting(string name) { return jq(name); }
         public string Get(string name) { return jq(name); }
+        public string getProperty(string name) { return jq(name); }
 
         /// <summary>How many values a list input holds.</summary>
         public int jU(string name) { return inputs.XX(name); }
         public int GetInputCount(string name) { return jU(name); }
         public int GetCount(string name) { return jU(name); }
+        public int getPropertyCount(string name) { return jU(name); }
 
         /// <summary>A list input's value at the index (from 0), or null.</summary>
         public string Hv(string name, int index) { return inputs.HD(name, index); }
         public string GetInputAt(string name, int index) { return Hv(name, index); }
         public string GetData(string name, int index) { return Hv(name, index); }
+        public string getProperty(string name, int index) { return Hv(name, index); }
 
         /// <summary>All the inputs.</summary>
         public IRequestParams Xp() { return inputs; }
@@ -100,6 +103,7 @@ namespace QuickBooksConnector
         public void setValue(string name, string value) { Hf(name, value); }
         public void SetData(string name, string value) { Hf(name, value); }
         public void SetField(string name, string value) { Hf(name, value); }
+        public void setProperty(string name, string value) { Hf(name, value); }
 
         /// <summary>Sets a list output's value at the index (from 0).</summary>
         public void q(string name, string value, int index) { current.D(name, value, index); }
@@ -118,6 +122,7 @@ namespace QuickBooksConnector
         public void WriteRow() { XU(); }
         public void NextRow() { XU(); }
         public void DoneAddingData() { XU(); }
+        public void writeRow() { XU(); }
 
         /// <summary>Pushes the current row with a message, kept as the output named by the label.</summary>
         public void HL(string label, string message)

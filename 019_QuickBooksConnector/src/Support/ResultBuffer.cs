@@ -36,6 +36,7 @@ namespace QuickBooksConnector
         public void setQueryType(int type) { c(type); }
         public void appendQueryRq(int type) { c(type); }
         public void SetRequestType(int type) { c(type); }
+        public void add(int type) { c(type); }
 
         /// <summary>How many records one request returns (a page).</summary>
         public void F(int count) { Record.SetMaxReturned(count); }
@@ -109,6 +110,7 @@ namespace QuickBooksConnector
         public void NextPage() { k(); }
         public void FetchNextPage() { k(); }
         public void clearValues() { k(); }
+        public void resetQueryId() { k(); }
 
         /// <summary>How many records the last request returned, and how many are left for the pages after it.</summary>
         public int m() { return Record.GetResponseData().GetCount(); }
@@ -117,6 +119,7 @@ namespace QuickBooksConnector
         public int ResponseCount() { return m(); }
         public int getSize() { return m(); }
         public int RowCount() { return m(); }
+        public int getStatusListSize() { return m(); }
         public int O() { return Record.GetIteratorRemainingCount(); }
         public int getNumReturned() { return O(); }
         public int GetRemainingCount() { return O(); }
