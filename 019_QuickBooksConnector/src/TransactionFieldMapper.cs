@@ -184,7 +184,7 @@ namespace QuickBooksConnector {
 					// A line that names a group, a group id or a line id is first offered to the
 					// group handler. If that handler takes it, nothing below runs for this line.
 					if (!(StringHelpers.mj(itemGroup) && StringHelpers.mj(itemGroupId) && StringHelpers.mj(lineId))) {
-						if (this.G(groupLines, 0, request, index)) {
+						if (this.ApplyLineItem(groupLines, 0, request, index)) {
 							continue;
 						}
 					}

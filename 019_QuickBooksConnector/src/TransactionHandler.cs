@@ -367,7 +367,7 @@ namespace QuickBooksConnector
                     // Group rows, and rows carrying a lineid, are handed to G along with
                     // itemsToAdd; when G returns true the row is fully handled there and the
                     // normal path is skipped.
-                    if (!(StringHelpers.mj(itemgroup) && StringHelpers.mj(itemgroupid) && StringHelpers.mj(itemlineid)) && G(itemsToAdd, 0, d, r))
+                    if (!(StringHelpers.mj(itemgroup) && StringHelpers.mj(itemgroupid) && StringHelpers.mj(itemlineid)) && ApplyLineItem(itemsToAdd, 0, d, r))
                     {
                         continue;
                     }
@@ -1046,7 +1046,7 @@ namespace QuickBooksConnector
 				string itemcustomerid = p.Kl(j);
 				string itemclass = p.Ko(j);
 				string itemclassid = p.Ka(j);
-				string itembillablestatus = p.Km(j);
+				int itembillablestatus = p.Km(j);
 
 				d.Hf("itemname#", itemname);
 				d.Hf("itemid#", itemid);

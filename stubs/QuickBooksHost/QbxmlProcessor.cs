@@ -483,6 +483,10 @@ namespace QuickBooksHost
                 rs.SetAttributeValue("iteratorID", iteratorId);
                 return rs;
             }
+            // As in QuickBooks, an object asked for by its id or full name that does not exist is a warning naming it.
+            XElement named = rq.Elements().FirstOrDefault(e => e.Name.LocalName == "ListID" || e.Name.LocalName == "TxnID" || e.Name.LocalName == "FullName");
+            if (all.Count == 0 && named != null)
+                return Status(new XElement(rsName), 500, "Warn", "The query request has not been fully completed. There was a required element (\"" + named.Value + "\") that could not be found in QuickBooks.");
             return Answer(rsName, all.Take(max).ToList());
         }
 

@@ -174,6 +174,22 @@ namespace QuickBooksConnector
                 cardPayments.Delete = Operation.Of<DeleteBillPaymentTypeOne>((o, c) => o.Execute(c), o => o.GetDescription());
             }
 
+            foreach (OperationTable cardCharges in new OperationTable[] { Add("CreditCardCharges", "transaction"), Add("CreditCardChargeLineItems", "lineitem"), Add("CreditCardChargeExpenseItems", "expenseitem") })
+            {
+                cardCharges.Insert = Operation.Of<CreditCardChargeRequest>((o, c) => o.ProcessRequest(c), o => o.BuildInfoXml());
+                cardCharges.Search = Operation.Of<ChargeSearch>((o, c) => o.ProcessChargeSearch(c), o => o.BuildChargeSearchInfo());
+                cardCharges.Get = Operation.Of<SearchCreditCardCharges>((o, c) => o.Execute(c), o => o.Describe());
+                cardCharges.Delete = Operation.Of<DeleteCreditCardCharge>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable cardCredits in new OperationTable[] { Add("CreditCardCredits", "transaction"), Add("CreditCardCreditLineItems", "lineitem"), Add("CreditCardCreditExpenseItems", "expenseitem") })
+            {
+                cardCredits.Insert = Operation.Of<CreditCardCreditAdder>((o, c) => o.Execute(c), o => o.Describe());
+                cardCredits.Search = Operation.Of<CreditSearch>((o, c) => o.ProcessCreditSearch(c), o => o.BuildCreditSearchInfo());
+                cardCredits.Get = Operation.Of<SearchCreditCardCredits>((o, c) => o.Execute(c), o => o.Describe());
+                cardCredits.Delete = Operation.Of<DeleteCreditCardCredit>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
             foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })
             {
                 invoices.Insert = Operation.Of<AddInvoiceRequest>((o, c) => o.Execute(c), o => o.DescribeOperation());
