@@ -1,4 +1,5 @@
 using System;
+using QuickBooksSearch = QuickBooksConnector;
 
 namespace QuickBooksConnector
 {
@@ -173,7 +174,7 @@ namespace QuickBooksConnector
           string vcAccRefNameV = filter.jq("accountspayable");
           string vcAccRefIDV = filter.jq("accountspayableid");
           string vcMemoV = filter.jq("memo");
-          string dbAmountV = filter.jq(""); // Amount
+          string dbAmountV = filter.jq("includelinkedtxns"); // Include linked transactions
           string enIsTaxIncludedV = filter.jq("istaxincluded");
           string vcSalesTaxCodeName = filter.jq("taxcode");
           string vcSalesTaxCodeId = filter.jq("taxcodeid");
@@ -331,7 +332,7 @@ namespace QuickBooksConnector
               if (QuickBooksSearch.StringHelpers.mj(vcBehaviorV)) throw ErrorFactory.CreateError("500", "The {0} must be specified for Update items.", new object[] { "item_behavior" });
 
               if (!(QuickBooksSearch.StringHelpers.mj(vcGroupV) && QuickBooksSearch.StringHelpers.mj(vcGroupIDV) && QuickBooksSearch.StringHelpers.mj(vcLineIDV)) &&
-                  this.G(glItems, 0, filter, i)) // Sub group condition
+                  this.ApplyLineItem(glItems, 0, filter, i)) // Sub group condition
               {
                 continue;
               }

@@ -190,6 +190,15 @@ namespace QuickBooksConnector
                 cardCredits.Delete = Operation.Of<DeleteCreditCardCredit>((o, c) => o.Execute(c), o => o.GetDescription());
             }
 
+            foreach (OperationTable vendorCredits in new OperationTable[] { Add("VendorCredits", "transaction"), Add("VendorCreditLineItems", "lineitem"), Add("VendorCreditExpenseItems", "expenseitem") })
+            {
+                vendorCredits.Insert = Operation.Of<AddVendorCredit>((o, c) => o.Execute(c), o => o.GetDescription());
+                vendorCredits.Search = Operation.Of<VendorCreditSearchRequest>((o, c) => o.Execute(c), o => o.Describe());
+                vendorCredits.Get = Operation.Of<VendorCreditQuery>((o, c) => o.Execute(c), o => o.Describe());
+                vendorCredits.Update = Operation.Of<UpdateVendorCreditRequest>((o, c) => o.Execute(c), o => o.BuildRequestXml());
+                vendorCredits.Delete = Operation.Of<DeleteVendorCredit>((o, c) => o.Execute(c), o => o.Describe());
+            }
+
             foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })
             {
                 invoices.Insert = Operation.Of<AddInvoiceRequest>((o, c) => o.Execute(c), o => o.DescribeOperation());

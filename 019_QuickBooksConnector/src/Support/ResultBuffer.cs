@@ -92,6 +92,7 @@ namespace QuickBooksConnector
         /// <summary>Paid status: 0 not given, 1 all, 2 paid only, 3 unpaid only.</summary>
         public void setPaidStatus(int status) { Criteria.SetPaidStatus(status); }
         public void SetPaidStatus(int status) { setPaidStatus(status); }
+        public void JQ(int status) { setPaidStatus(status); }
 
         public void SetItemType(int type) { Criteria.SetItemType(type); }
 
