@@ -90,7 +90,7 @@ namespace QuickBooksConnector
 			
 				ApplyListSearchFilters(context, resultSet, startdate, enddate, maxresults);
 
-				this.oQ(context, resultSet);
+				this.ApplyDefaultConnectionSettings(context, resultSet);
 
                 int maxCount = 0;
 				int count = 0;

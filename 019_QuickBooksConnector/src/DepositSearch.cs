@@ -25,7 +25,7 @@ namespace QuickBooksConnector
                 string reqMaxResults = d.jq("maxresults");
                 string pageSize = d.jq("pagesize");
 
-                if(!"".Equals(pageSize))
+                if(!StringHelpers.mj(pageSize))
                 {
                     try
                     {
@@ -43,7 +43,7 @@ namespace QuickBooksConnector
                 
 				if (neededRows > 0)
 				{
-					if (!"".Equals(reqMaxResults))
+					if (!StringHelpers.mj(reqMaxResults))
 						maxResults = (int)BoolConverter.u(reqMaxResults);
 					if (maxResults <= 0 || maxResults > neededRows) {
 						querier.F(neededRows);
@@ -52,15 +52,15 @@ namespace QuickBooksConnector
 				
 				bool doInitial = true;
 
-                if (!("".Equals(flag) || "".Equals(connectionGuid) || !QbXmlBuilder.OpenConnections.ContainsKey(connectionGuid)))
+                if (!(StringHelpers.mj(flag) || StringHelpers.mj(connectionGuid) || !QbXmlBuilder.OpenConnections.ContainsKey(connectionGuid)))
                 {
                     doInitial = false;
                 }
                 else
                 {
-                    if (!"".Equals(flag))
+                    if (!StringHelpers.mj(flag))
 						throw ErrorFactory.CreateError("500", "Unable to retrieve next page of results from a closed connection.");
-                    if (!("".Equals(connectionGuid) || !QbXmlBuilder.OpenConnections.ContainsKey(connectionGuid)))
+                    if (!(StringHelpers.mj(connectionGuid) || !QbXmlBuilder.OpenConnections.ContainsKey(connectionGuid)))
 						throw ErrorFactory.CreateError("500", "Attempted to retrieve next page of results without a starting point.");
                 }
 				
@@ -82,12 +82,12 @@ namespace QuickBooksConnector
 				    string startDate   = this.FormatDate(d.jq("startdate"));
 				    string endDate     = this.FormatDate(d.jq("enddate"));
 
-                    if(!"".Equals(d.jq("starttxndate")) )
+                    if(!StringHelpers.mj(d.jq("starttxndate")) )
 				        startDate   = this.FormatDate(d.jq("starttxndate"));
-                    if(!"".Equals(d.jq("endtxndate")) )
+                    if(!StringHelpers.mj(d.jq("endtxndate")) )
 				        endDate   = this.FormatDate(d.jq("endtxndate"));
 
-                    if (!"".Equals(d.jq("date")) && "".Equals(startDate) && "".Equals(endDate))
+                    if (!StringHelpers.mj(d.jq("date")) && StringHelpers.mj(startDate) && StringHelpers.mj(endDate))
 				    {
                         startDate = this.FormatDate(d.jq("date"));
                         endDate = this.FormatDate(d.jq("date"));
@@ -96,7 +96,7 @@ namespace QuickBooksConnector
 				    string startModifiedDate   = this.GetDateTimeText(d,d.jq("startmodifieddate"));
                     string endModifiedDate   = this.GetDateTimeText(d,d.jq("endmodifieddate"));
 
-                    if(!"".Equals(includeRetElements))
+                    if(!StringHelpers.mj(includeRetElements))
 				        querier.Jh("IncludeRetElements=" + includeRetElements);
 
                     //NOTE: We always want to provide the general filter options

@@ -23,14 +23,14 @@ namespace QuickBooksConnector
                     string startDate = this.GetDateTimeText(d, d.jq("startdate"));
                     string endDate = this.GetDateTimeText(d, d.jq("enddate"));
 
-                    if (!"".Equals(d.jq("startmodifieddate")))
+                    if (!StringHelpers.mj(d.jq("startmodifieddate")))
                         startDate = this.GetDateTimeText(d, d.jq("startmodifieddate"));
-                    if (!"".Equals(d.jq("endmodifieddate")))
+                    if (!StringHelpers.mj(d.jq("endmodifieddate")))
                         endDate = this.GetDateTimeText(d, d.jq("endmodifieddate"));
 
                     string maxResults = d.jq("maxresults");
 
-                    if (!"".Equals(includeRetElements))
+                    if (!StringHelpers.mj(includeRetElements))
                         results.Jh("IncludeRetElements=" + includeRetElements);
 
                     ApplyListSearchFilters(d, results, startDate, endDate, maxResults);
@@ -39,10 +39,10 @@ namespace QuickBooksConnector
                     int iMaxResults = 0;
                     int numReturned = 0;
 
-                    if (!"".Equals(maxResults))
+                    if (!StringHelpers.mj(maxResults))
                         iMaxResults = (int)BoolConverter.u(maxResults);
 
-                    oQ(d, results);
+                    ApplyDefaultConnectionSettings(d, results);
 
                     this.LogSearchRequest(d, results);
 
@@ -62,7 +62,7 @@ namespace QuickBooksConnector
             else // just a name
             {
                 string name = d.jq("name");
-                if ("".Equals(name))
+                if (StringHelpers.mj(name))
                 {
 
                     throw ErrorFactory.CreateError("500", "Please enter the {0} fullname to search for in QuickBooks.", "Employee");

@@ -20,7 +20,7 @@ namespace QuickBooksConnector
 
                 string pageSize = d.jq("pagesize");
 
-                if (!"".Equals(pageSize))
+                if (!StringHelpers.mj(pageSize))
 				{
 					try{
 						neededRows = (int)BoolConverter.u(pageSize);
@@ -46,13 +46,13 @@ namespace QuickBooksConnector
 				
 				bool doInitial = true;
 
-                if (!("".Equals(nextRows) || "".Equals(connectionGuid) || !QbXmlBuilder.OpenConnections.ContainsKey(connectionGuid)))
+                if (!(StringHelpers.mj(nextRows) || StringHelpers.mj(connectionGuid) || !QbXmlBuilder.OpenConnections.ContainsKey(connectionGuid)))
 				{
 					doInitial = false;
 				} else	{
-					if (!"".Equals(nextRows))
+					if (!StringHelpers.mj(nextRows))
 						throw ErrorFactory.CreateError("500", "Unable to retrieve next page of results from a closed connection.");
-					if (!("".Equals(connectionGuid) || !QbXmlBuilder.OpenConnections.ContainsKey(connectionGuid)))
+					if (!(StringHelpers.mj(connectionGuid) || !QbXmlBuilder.OpenConnections.ContainsKey(connectionGuid)))
 						throw ErrorFactory.CreateError("500", "Attempted to retrieve next page of results without a starting point.");
 				}
 				
@@ -62,7 +62,7 @@ namespace QuickBooksConnector
 					QbXmlBuilder.OpenConnections.c(connectionGuid,querier);
 					
                     //INCLUDE LINE ITEMS
-                    if (!"".Equals(d.jq("includelineitems"))) {
+                    if (!StringHelpers.mj(d.jq("includelineitems"))) {
                         if (d.jq("includelineitems").ToLower().Equals("false")) {
                             querier.J(false);
                         } else {
@@ -72,7 +72,7 @@ namespace QuickBooksConnector
 
                     //ACTIVE STATUS
                     string status = d.jq("activestatus");
-                    if ("".Equals(status)) {
+                    if (StringHelpers.mj(status)) {
                         querier.Jt(0);
                     } else if (status.Equals("ALL")) {
                         querier.Jt(3);
@@ -82,7 +82,7 @@ namespace QuickBooksConnector
                         querier.Jt(2);
                     }
 
-                    if (!"".Equals(d.jq("isactive"))) {
+                    if (!StringHelpers.mj(d.jq("isactive"))) {
                         string isActive = d.jq("isactive").ToLower();
                         if (isActive.Equals("true") || isActive.Equals("t") || isActive.Equals("1")) {
                             querier.Jt(1);
@@ -93,11 +93,11 @@ namespace QuickBooksConnector
 
                     //REF NUMBER
                     string refNumber = d.jq("referencenumber");
-                    if (!"".Equals(refNumber))
+                    if (!StringHelpers.mj(refNumber))
                     {
                         string refNumberMatch = d.jq("referencenumbermatchtype");
 
-                        if (!"".Equals(refNumberMatch))
+                        if (!StringHelpers.mj(refNumberMatch))
                         {
                             refNumberMatch = refNumberMatch.ToUpper();
                             if (refNumberMatch.Equals("EXACT"))
@@ -141,7 +141,7 @@ namespace QuickBooksConnector
 
                     //QUERY TYPE
                     string queryType = d.jq("querytype");
-                    if (!"".Equals(queryType))
+                    if (!StringHelpers.mj(queryType))
                     {
                         int qtype = this.x(queryType);
 
@@ -174,34 +174,34 @@ namespace QuickBooksConnector
                     
                     if (!"ItemSites".Equals(specialQueryType))
                     {
-                        if (!"".Equals(txndate) && "".Equals(startDate) && "".Equals(endDate))
+                        if (!StringHelpers.mj(txndate) && StringHelpers.mj(startDate) && StringHelpers.mj(endDate))
                         {
 						    querier.Jg(txndate);
 						    querier.Jx(txndate);
 					    } 
-                        if (!"".Equals(startModifiedDate)) {
+                        if (!StringHelpers.mj(startModifiedDate)) {
 					        querier.Jr(startModifiedDate);
 				        }
-				    	if (!"".Equals(endModifiedDate)) {
+				    	if (!StringHelpers.mj(endModifiedDate)) {
 					        querier.Je(endModifiedDate);
 				        }
-					    if (!"".Equals(startDate)) {
+					    if (!StringHelpers.mj(startDate)) {
 						    querier.Jg(startDate);
 					    }
-					    if (!"".Equals(endDate)) {
+					    if (!StringHelpers.mj(endDate)) {
 						    querier.Jx(endDate);
 					    }
-					    if (!"".Equals(maxTotalBalance)) {
+					    if (!StringHelpers.mj(maxTotalBalance)) {
 						    querier.Jc(maxTotalBalance);
 					    }
-					    if (!"".Equals(minTotalBalance)) {
+					    if (!StringHelpers.mj(minTotalBalance)) {
 						    querier.JB(minTotalBalance);
 					    }
-                        if (!"".Equals(accountId))
+                        if (!StringHelpers.mj(accountId))
                         {
                             querier.g(accountId);
                         }
-                        if (!"".Equals(accountName))
+                        if (!StringHelpers.mj(accountName))
                         {
                             querier.V(accountName);
                         }
@@ -211,14 +211,14 @@ namespace QuickBooksConnector
 				    E(d, querier);
 
 				    //SPECIAL QUERY TYPE
-				    if (!"".Equals(specialQueryType)) 
+				    if (!StringHelpers.mj(specialQueryType)) 
                     {
 					    querier.JV(specialQueryType);
 				    }	
 
                     specialQueryType = d.jq("specialquerytype");
 
-				    if (!"".Equals(specialQueryType)) {
+				    if (!StringHelpers.mj(specialQueryType)) {
 					    specialQueryType = specialQueryType.ToLower();
 						if(!specialQueryType.Equals("account") && !specialQueryType.Equals("accounttaxlineinfo") &&!specialQueryType.Equals("billtopay") &&
 						   !specialQueryType.Equals("billingrate") && !specialQueryType.Equals("class") && !specialQueryType.Equals("companyactivity") && !specialQueryType.Equals("company") &&
@@ -238,14 +238,14 @@ namespace QuickBooksConnector
 
                         string includeRetElements = d.jq("includeretelements");
 
-                        if (!"".Equals(includeRetElements)) 
+                        if (!StringHelpers.mj(includeRetElements)) 
                         {
                             querier.Jh("IncludeRetElements=" + includeRetElements);
                         }
 
 						if(specialQueryType.Equals("buildassembly"))  {
 							querier.J(false);
-							if(!"".Equals(d.jq("includelineitems"))) {
+							if(!StringHelpers.mj(d.jq("includelineitems"))) {
 								if(d.jq("includelineitems").ToLower().Equals("false")) {
 									querier.Jh("IncludeComponentLineItems=False");
 								} else if(d.jq("includelineitems").ToLower().Equals("true")) {
@@ -274,7 +274,7 @@ namespace QuickBooksConnector
 							querier.Jh("DeletionType=" + d.jq("TxnDelType"));
 						}	
 
-						if(specialQueryType.Equals("transaction") && !"".Equals(d.jq("DetailLevel"))) 
+						if(specialQueryType.Equals("transaction") && !StringHelpers.mj(d.jq("DetailLevel"))) 
                         {
 							querier.Jh("TransactionDetailLevelFilter=" + d.jq("DetailLevel"));
                         }

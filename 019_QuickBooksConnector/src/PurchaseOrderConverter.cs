@@ -102,7 +102,7 @@ namespace QuickBooksConnector
 		{
 			ResultBuffer query = new ResultBuffer();
 			query.Jh("EnforceMaxLength=False");
-			string connectionSettings = context.jq("");
+			string connectionSettings = context.jq("qbxmlversion");
 			query.l(connectionSettings);
 			try
 			{
@@ -141,7 +141,7 @@ namespace QuickBooksConnector
 							query.Q(context.jq("conn"));
 						}
 						query.l(connectionSettings);
-						this.oQ(context, query);
+						this.ApplyDefaultConnectionSettings(context, query);
 						query.JF(context.jq("shiptoname"));
 						query.Jo(context.jq("shiptoname"));
 						AddMessageBuilder customer = new AddMessageBuilder();
@@ -322,9 +322,9 @@ namespace QuickBooksConnector
 				{
 					order.P(BoolConverter.d(context.jq("istobeprinted")));
 				}
-				if (!StringHelpers.mj(context.jq("")))
+				if (!StringHelpers.mj(context.jq("includelinkedtxns")))
 				{
-					order.d(BoolConverter.d(context.jq("")));
+					order.d(BoolConverter.d(context.jq("includelinkedtxns")));
 				}
 				if (!StringHelpers.mj(context.jq("ismanuallyclosed")))
 				{
@@ -438,7 +438,7 @@ namespace QuickBooksConnector
 							"item_behavior"
 						});
 					}
-					if (!(StringHelpers.mj(itemGroup) && StringHelpers.mj(itemGroupId) && StringHelpers.mj(lineId)) && this.G(groupLines, 4, context, row))
+					if (!(StringHelpers.mj(itemGroup) && StringHelpers.mj(itemGroupId) && StringHelpers.mj(lineId)) && this.ApplyLineItem(groupLines, 4, context, row))
 					{
 						continue;
 					}

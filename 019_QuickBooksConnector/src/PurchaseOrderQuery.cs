@@ -11,7 +11,7 @@ namespace QuickBooksConnector
             ResponseXmlWriter purchaseOrder;
             try {
                 String id = null;
-                base.Da(command, purchaseOrder = new ResponseXmlWriter());
+                base.ApplyConnectionSettingsToResponseWriter(command, purchaseOrder = new ResponseXmlWriter());
                 purchaseOrder.d(true);
                 id = command.jq("id");
                 // The request is logged and sent only when an ID is present; otherwise a 500 error

@@ -971,7 +971,7 @@ namespace QuickBooksConnector
 		public void AddRequestEnd()
 		{
 			this.InitializeSession();
-			string xml = this.BuildRequest(3) + this.BuildCompanyQuery() + this.GetRequestClosingTag();
+			string xml = this.BuildRequest(3) + this.BuildCompanyQuery() + ((QbConnection)this).GetRequestClosingTag();
 			this.ProcessRequest(xml, 3);
 			this.ResetSession();
 		}

@@ -981,7 +981,7 @@ namespace QuickBooksConnector
       ResponseXmlWriter opts = new ResponseXmlWriter();
       try
       {
-        this.Da(prop, opts);
+        this.ApplyConnectionSettingsToResponseWriter(prop, opts);
         this.PurchaseUpdate(prop, opts);
       } catch (Exception thr)
       {
@@ -1039,7 +1039,7 @@ namespace QuickBooksConnector
         required = StringHelpers.mj(prop.jq("vendor")) && StringHelpers.mj(prop.jq("vendorid"));
         if (!(required))
         {
-          this.DM(prop, cstmrAdd);
+          this.ApplyConnectionSettingsToAddMessage(prop, cstmrAdd);
           required = StringHelpers.mj(prop.jq("vendor"));
           if (!(required))
           {

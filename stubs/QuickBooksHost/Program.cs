@@ -26,7 +26,7 @@ namespace QuickBooksHost
             if (data != null) settings.DataFile = data;
 
             CompanyStore store = new CompanyStore(settings.DataFile);
-            using (HostServer server = new HostServer(settings, new QbxmlProcessor(store)))
+            using (HostServer server = new HostServer(settings, new QbxmlProcessor(store, System.IO.Path.GetFileNameWithoutExtension(settings.CompanyFile.Replace('\\', '/')))))
             {
                 server.Start();
                 Console.WriteLine("QuickBooksHost listening on http://" + settings.Host + ":" + settings.Port + "/ (data: " + settings.DataFile + ")");

@@ -25,9 +25,13 @@ namespace QuickBooksHost
         private readonly CompanyStore store;
         private readonly Dictionary<string, Queue<XElement>> iterators = new Dictionary<string, Queue<XElement>>();
 
-        public QbxmlProcessor(CompanyStore store)
+        private readonly string companyName;
+
+        /// <summary>The company's name (of its company file) is what CompanyQuery answers until the data holds a company.</summary>
+        public QbxmlProcessor(CompanyStore store, string companyName = "Company")
         {
             this.store = store;
+            this.companyName = string.IsNullOrEmpty(companyName) ? "Company" : companyName;
         }
 
         /// <summary>Answers one qbXML request document with a qbXML response document.</summary>
@@ -167,6 +171,12 @@ namespace QuickBooksHost
             else
             {
                 string name = (string)add.Element("Name");
+                if (string.IsNullOrEmpty(name) && kind == "Employee")
+                {
+                    // QuickBooks names an employee by the parts of the name.
+                    name = string.Join(" ", new[] { "FirstName", "MiddleName", "LastName" }.Select(p => (string)add.Element(p)).Where(p => !string.IsNullOrEmpty(p)));
+                    add.AddFirst(new XElement("Name", name));
+                }
                 if (string.IsNullOrEmpty(name))
                     throw new QbStatusException(3180, "There was an error when saving a " + kind + " list: the name is missing.");
                 string fullName = name;
@@ -468,6 +478,8 @@ namespace QuickBooksHost
                 return rs;
             }
 
+            if (kind == "Company")
+                return Answer(rsName, new List<XElement> { Company() });
             bool txn = IsTxn(kind);
             IEnumerable<XElement> rows = store.OfKind(KindFilter(kind));
             rows = txn ? FilterTxns(rq, rows) : FilterList(rq, rows);
@@ -488,6 +500,19 @@ namespace QuickBooksHost
             if (all.Count == 0 && named != null)
                 return Status(new XElement(rsName), 500, "Warn", "The query request has not been fully completed. There was a required element (\"" + named.Value + "\") that could not be found in QuickBooks.");
             return Answer(rsName, all.Take(max).ToList());
+        }
+
+        /// <summary>The company file's information (kept once asked for).</summary>
+        private XElement Company()
+        {
+            XElement company = store.OfKind(k => k == "Company").FirstOrDefault();
+            if (company == null)
+            {
+                company = new XElement("CompanyRet", new XElement("IsSampleCompany", "false"), new XElement("CompanyName", companyName),
+                    new XElement("LegalCompanyName", companyName), new XElement("Address"), new XElement("CompanyAddressForCustomer"));
+                store.Add("Company", company);
+            }
+            return new XElement(company);
         }
 
         private static List<XElement> Take(Queue<XElement> rest, int max)

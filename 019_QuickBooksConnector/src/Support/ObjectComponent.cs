@@ -54,6 +54,27 @@ namespace QuickBooksConnector
             return StringHelpers.Q(Record.Config(field), 0);
         }
 
+        /// <summary>A yes/no/not-set field as a state: 0 not set, 1 true, 2 false.</summary>
+        protected int TriState(string field)
+        {
+            return TriStateOf(Value(field));
+        }
+
+        protected void SetTriState(string field, int state)
+        {
+            SetValue(field, TriStateText(state));
+        }
+
+        private static int TriStateOf(string text)
+        {
+            return text == "true" ? 1 : text == "false" ? 2 : 0;
+        }
+
+        private static string TriStateText(int state)
+        {
+            return state == 1 ? "true" : state == 2 ? "false" : "";
+        }
+
         // ---- connection and requests ----
 
         /// <summary>The connection to QuickBooks (URL="..." User="..." ...).</summary>
@@ -183,6 +204,17 @@ namespace QuickBooksConnector
         protected static void SetChildValue(LineCollection list, int index, string field, string value)
         {
             Child(list, index).SetChildValue(field, value ?? "");
+        }
+
+        /// <summary>A yes/no/not-set field of the child at the index as a state: 0 not set, 1 true, 2 false.</summary>
+        protected static int ChildTriState(LineCollection list, int index, string field)
+        {
+            return TriStateOf(ChildValue(list, index, field));
+        }
+
+        protected static void SetChildTriState(LineCollection list, int index, string field, int state)
+        {
+            SetChildValue(list, index, field, TriStateText(state));
         }
 
         /// <summary>A billable status of the child at the index: 0 none, 1 billable, 2 not billable, 3 billed.</summary>

@@ -199,6 +199,23 @@ namespace QuickBooksConnector
                 vendorCredits.Delete = Operation.Of<DeleteVendorCredit>((o, c) => o.Execute(c), o => o.Describe());
             }
 
+            OperationTable employees = Add("Employees", "entity");
+            employees.Insert = Operation.Of<AddEmployeeHandler>((o, c) => o.Execute(c), o => o.GetDescription());
+            employees.Search = Operation.Of<EmployeeSearch>((o, c) => o.ExecuteEmployeeSearch(c), o => o.BuildEmployeeSearchXml());
+            employees.Get = Operation.Of<GetEmployee>((o, c) => o.Execute(c), o => o.Describe());
+            employees.Delete = Operation.Of<DeleteEmployee>((o, c) => o.Execute(c), o => o.GetDescription());
+
+            OperationTable company = Add("CompanyInfo", "entity");
+            company.Search = Operation.Of<GetCompanyInfo>((o, c) => o.Execute(c), o => o.Describe());
+
+            foreach (OperationTable purchaseOrders in new OperationTable[] { Add("PurchaseOrders", "transaction"), Add("PurchaseOrderLineItems", "lineitem") })
+            {
+                purchaseOrders.Insert = Operation.Of<PurchaseOrderRequest>((o, c) => o.Execute(c), o => o.BuildRequestInfo());
+                purchaseOrders.Search = Operation.Of<PurchaseOrderSearch>((o, c) => o.ExecutePagedQuery(c), o => o.BuildPurchaseOrderDescriptor());
+                purchaseOrders.Get = Operation.Of<PurchaseOrderQuery>((o, c) => o.Execute(c), o => o.Describe());
+                purchaseOrders.Delete = Operation.Of<DeletePurchaseOrder>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
             foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })
             {
                 invoices.Insert = Operation.Of<AddInvoiceRequest>((o, c) => o.Execute(c), o => o.DescribeOperation());

@@ -68,6 +68,10 @@ namespace QuickBooksConnector
         public void JD(string name) { Criteria.SetBankNumber(name); }
         public void JM(string name) { Criteria.SetSubLevel(name); }
 
+        /// <summary>Name range: from and to (both the same name for an exact match).</summary>
+        public void JF(string name) { Criteria.SetName(name); }
+        public void Jo(string name) { Criteria.SetFullName(name); }
+
         /// <summary>Active status: 0 not given, 1 active only, 2 inactive only, 3 all.</summary>
         public void Jt(int status) { Criteria.SetActiveStatus(status); }
 
