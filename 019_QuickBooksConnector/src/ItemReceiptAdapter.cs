@@ -327,7 +327,7 @@ namespace QuickBooksConnector
 				receipt.PG(memo);
 
 			//Gets values for the input interface IncludeLinkedTxns
-			string includeLinkedTxns = context.jq("");
+			string includeLinkedTxns = context.jq("includelinkedtxns");
 			if (HasValue(includeLinkedTxns))
 				receipt.KK(BoolConverter.d(includeLinkedTxns));
 
@@ -455,7 +455,7 @@ namespace QuickBooksConnector
 
 					if (!(StringHelpers.mj(itemGroup) && StringHelpers.mj(itemGroupId) && StringHelpers.mj(lineId)))
 					{
-						if (G(groupRecords, 0, context, row))
+						if (ApplyLineItem(groupRecords, 0, context, row))
 							continue;
 					}
 

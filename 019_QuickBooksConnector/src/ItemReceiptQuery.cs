@@ -13,7 +13,7 @@ namespace QuickBooksConnector
             itemreceipt = new RequestBuffer();
             // Base setup runs before the ID check, so it happens even when the request is rejected
             // for a missing ID.
-            base.DL(command, itemreceipt);
+            base.ApplyConnectionSettingsToRequestBuffer(command, itemreceipt);
             itemreceipt.KK(true);
             itemreceiptID = command.jq("id");
             // Both null and empty IDs are rejected with a 500 error before anything is logged or

@@ -788,7 +788,7 @@ namespace QuickBooksConnector
     {
       RequestBuffer opts = new RequestBuffer();
 
-      DL(prop, opts);
+      ApplyConnectionSettingsToRequestBuffer(prop, opts);
       var id = prop.jq("id");
       var required = StringHelpers.mj(prop.jq("includeretelements"));
 

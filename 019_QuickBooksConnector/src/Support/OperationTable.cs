@@ -216,6 +216,22 @@ namespace QuickBooksConnector
                 purchaseOrders.Delete = Operation.Of<DeletePurchaseOrder>((o, c) => o.Execute(c), o => o.GetDescription());
             }
 
+            foreach (OperationTable itemReceipts in new OperationTable[] { Add("ItemReceipts", "transaction"), Add("ItemReceiptLineItems", "lineitem"), Add("ItemReceiptExpenseItems", "expenseitem") })
+            {
+                itemReceipts.Insert = Operation.Of<ItemReceiptAdd>((o, c) => o.Execute(c), o => o.BuildSpec());
+                itemReceipts.Search = Operation.Of<ItemReceiptSearch>((o, c) => o.Execute(c), o => o.GetDescriptor());
+                itemReceipts.Get = Operation.Of<ItemReceiptQuery>((o, c) => o.Execute(c), o => o.Describe());
+                itemReceipts.Delete = Operation.Of<DeleteItemReceipt>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable deposits in new OperationTable[] { Add("Deposits", "transaction"), Add("DepositLineItems", "lineitem") })
+            {
+                deposits.Insert = Operation.Of<DepositRequest>((o, c) => o.Execute(c), o => o.BuildSchema());
+                deposits.Search = Operation.Of<DepositSearch>((o, c) => o.ExecuteDepositSearch(c), o => o.BuildDepositSearchXml());
+                deposits.Get = Operation.Of<SearchDeposits>((o, c) => o.Execute(c), o => o.Describe());
+                deposits.Delete = Operation.Of<DeleteDeposit>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
             foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })
             {
                 invoices.Insert = Operation.Of<AddInvoiceRequest>((o, c) => o.Execute(c), o => o.DescribeOperation());
