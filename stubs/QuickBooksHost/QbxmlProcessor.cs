@@ -25,9 +25,13 @@ namespace QuickBooksHost
         private readonly CompanyStore store;
         private readonly Dictionary<string, Queue<XElement>> iterators = new Dictionary<string, Queue<XElement>>();
 
-        public QbxmlProcessor(CompanyStore store)
+        private readonly string companyName;
+
+        /// <summary>The company's name (of its company file) is what CompanyQuery answers until the data holds a company.</summary>
+        public QbxmlProcessor(CompanyStore store, string companyName = "Company")
         {
             this.store = store;
+            this.companyName = string.IsNullOrEmpty(companyName) ? "Company" : companyName;
         }
 
         /// <summary>Answers one qbXML request document with a qbXML response document.</summary>
@@ -161,10 +165,18 @@ namespace QuickBooksHost
                 ComputeTotals(kind, ret);
                 if (kind == "ReceivePayment")
                     ApplyPayment(ret);
+                else if (kind == "BillPaymentCheck" || kind == "BillPaymentCreditCard")
+                    ApplyBillPayment(ret);
             }
             else
             {
                 string name = (string)add.Element("Name");
+                if (string.IsNullOrEmpty(name) && kind == "Employee")
+                {
+                    // QuickBooks names an employee by the parts of the name.
+                    name = string.Join(" ", new[] { "FirstName", "MiddleName", "LastName" }.Select(p => (string)add.Element(p)).Where(p => !string.IsNullOrEmpty(p)));
+                    add.AddFirst(new XElement("Name", name));
+                }
                 if (string.IsNullOrEmpty(name))
                     throw new QbStatusException(3180, "There was an error when saving a " + kind + " list: the name is missing.");
                 string fullName = name;
@@ -342,6 +354,29 @@ namespace QuickBooksHost
             SetValue(payment, "UnusedPayment", Money(total - used));
         }
 
+        /// <summary>Applies a bill payment to the bills it names: each applied line's Amount is what it pays, the payment's Amount their sum.</summary>
+        private void ApplyBillPayment(XElement payment)
+        {
+            decimal total = 0m;
+            foreach (XElement applied in payment.Elements("AppliedToTxnRet"))
+            {
+                decimal amount = Dec(applied.Element("PaymentAmount"));
+                applied.Elements("PaymentAmount").Remove();
+                applied.SetElementValue("Amount", Money(amount));
+                total += amount;
+                XElement bill = store.OfKind(k => k == "Bill").FirstOrDefault(r => (string)r.Element("TxnID") == (string)applied.Element("TxnID"));
+                if (bill == null) continue;
+                decimal open = (bill.Element("OpenAmount") != null ? Dec(bill.Element("OpenAmount")) : Dec(bill.Element("AmountDue"))) - amount;
+                SetValue(bill, "OpenAmount", Money(open));
+                SetValue(bill, "IsPaid", open <= 0m ? "true" : "false");
+                applied.SetElementValue("TxnType", "Bill");
+                applied.SetElementValue("TxnDate", (string)bill.Element("TxnDate"));
+                applied.SetElementValue("RefNumber", (string)bill.Element("RefNumber"));
+                applied.SetElementValue("BalanceRemaining", Money(open));
+            }
+            SetValue(payment, "Amount", Money(total));
+        }
+
         private static void SetValue(XElement parent, string name, string value)
         {
             XElement e = parent.Element(name);
@@ -443,6 +478,8 @@ namespace QuickBooksHost
                 return rs;
             }
 
+            if (kind == "Company")
+                return Answer(rsName, new List<XElement> { Company() });
             bool txn = IsTxn(kind);
             IEnumerable<XElement> rows = store.OfKind(KindFilter(kind));
             rows = txn ? FilterTxns(rq, rows) : FilterList(rq, rows);
@@ -458,7 +495,24 @@ namespace QuickBooksHost
                 rs.SetAttributeValue("iteratorID", iteratorId);
                 return rs;
             }
+            // As in QuickBooks, an object asked for by its id or full name that does not exist is a warning naming it.
+            XElement named = rq.Elements().FirstOrDefault(e => e.Name.LocalName == "ListID" || e.Name.LocalName == "TxnID" || e.Name.LocalName == "FullName");
+            if (all.Count == 0 && named != null)
+                return Status(new XElement(rsName), 500, "Warn", "The query request has not been fully completed. There was a required element (\"" + named.Value + "\") that could not be found in QuickBooks.");
             return Answer(rsName, all.Take(max).ToList());
+        }
+
+        /// <summary>The company file's information (kept once asked for).</summary>
+        private XElement Company()
+        {
+            XElement company = store.OfKind(k => k == "Company").FirstOrDefault();
+            if (company == null)
+            {
+                company = new XElement("CompanyRet", new XElement("IsSampleCompany", "false"), new XElement("CompanyName", companyName),
+                    new XElement("LegalCompanyName", companyName), new XElement("Address"), new XElement("CompanyAddressForCustomer"));
+                store.Add("Company", company);
+            }
+            return new XElement(company);
         }
 
         private static List<XElement> Take(Queue<XElement> rest, int max)

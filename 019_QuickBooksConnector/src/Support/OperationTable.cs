@@ -148,6 +148,90 @@ namespace QuickBooksConnector
                 checks.Delete = Operation.Of<DeleteCheck>((o, c) => o.Execute(c), o => o.GetDescription());
             }
 
+            foreach (OperationTable bills in new OperationTable[] { Add("Bills", "transaction"), Add("BillLineItems", "lineitem"), Add("BillExpenseItems", "expenseitem") })
+            {
+                bills.Insert = Operation.Of<BillAddRequest>((o, c) => o.Execute(c), o => o.GetDefinition());
+                bills.Search = Operation.Of<BillQuery>((o, c) => o.ExecutePage(c), o => o.BuildInfo());
+                bills.Get = Operation.Of<SearchBills>((o, c) => o.Execute(c), o => o.Describe());
+                bills.Update = Operation.Of<BillUpdateRequest>((o, c) => o.Execute(c), o => o.Describe());
+                bills.Delete = Operation.Of<DeleteBill>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable checkPayments in new OperationTable[] { Add("BillPaymentChecks", "transaction"), Add("BillPaymentCheckAppliedTo", "applyto") })
+            {
+                checkPayments.Insert = Operation.Of<CheckBillPaymentRequest>((o, c) => o.Execute(c), o => o.GetDefinition());
+                checkPayments.Search = Operation.Of<BillPaymentSearch>((o, c) => o.ExecutePage(c), o => o.BuildInfo());
+                checkPayments.Get = Operation.Of<GetBillPayment>((o, c) => o.Execute(c), o => o.Describe());
+                checkPayments.Update = Operation.Of<BillPaymentUpdateRequest>((o, c) => o.Execute(c), o => o.Describe());
+                checkPayments.Delete = Operation.Of<DeleteBillPaymentTypeZero>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable cardPayments in new OperationTable[] { Add("BillPaymentCreditCards", "transaction"), Add("BillPaymentCreditCardAppliedTo", "applyto") })
+            {
+                cardPayments.Insert = Operation.Of<CreditCardBillPaymentRequest>((o, c) => o.Execute(c), o => o.GetDefinition());
+                cardPayments.Search = Operation.Of<BillPaymentSearchAlternate>((o, c) => o.ExecutePage(c), o => o.BuildInfo());
+                cardPayments.Update = Operation.Of<BillPaymentCreditCardUpdateRequest>((o, c) => o.Execute(c), o => o.Describe());
+                cardPayments.Delete = Operation.Of<DeleteBillPaymentTypeOne>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable cardCharges in new OperationTable[] { Add("CreditCardCharges", "transaction"), Add("CreditCardChargeLineItems", "lineitem"), Add("CreditCardChargeExpenseItems", "expenseitem") })
+            {
+                cardCharges.Insert = Operation.Of<CreditCardChargeRequest>((o, c) => o.ProcessRequest(c), o => o.BuildInfoXml());
+                cardCharges.Search = Operation.Of<ChargeSearch>((o, c) => o.ProcessChargeSearch(c), o => o.BuildChargeSearchInfo());
+                cardCharges.Get = Operation.Of<SearchCreditCardCharges>((o, c) => o.Execute(c), o => o.Describe());
+                cardCharges.Delete = Operation.Of<DeleteCreditCardCharge>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable cardCredits in new OperationTable[] { Add("CreditCardCredits", "transaction"), Add("CreditCardCreditLineItems", "lineitem"), Add("CreditCardCreditExpenseItems", "expenseitem") })
+            {
+                cardCredits.Insert = Operation.Of<CreditCardCreditAdder>((o, c) => o.Execute(c), o => o.Describe());
+                cardCredits.Search = Operation.Of<CreditSearch>((o, c) => o.ProcessCreditSearch(c), o => o.BuildCreditSearchInfo());
+                cardCredits.Get = Operation.Of<SearchCreditCardCredits>((o, c) => o.Execute(c), o => o.Describe());
+                cardCredits.Delete = Operation.Of<DeleteCreditCardCredit>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable vendorCredits in new OperationTable[] { Add("VendorCredits", "transaction"), Add("VendorCreditLineItems", "lineitem"), Add("VendorCreditExpenseItems", "expenseitem") })
+            {
+                vendorCredits.Insert = Operation.Of<AddVendorCredit>((o, c) => o.Execute(c), o => o.GetDescription());
+                vendorCredits.Search = Operation.Of<VendorCreditSearchRequest>((o, c) => o.Execute(c), o => o.Describe());
+                vendorCredits.Get = Operation.Of<VendorCreditQuery>((o, c) => o.Execute(c), o => o.Describe());
+                vendorCredits.Update = Operation.Of<UpdateVendorCreditRequest>((o, c) => o.Execute(c), o => o.BuildRequestXml());
+                vendorCredits.Delete = Operation.Of<DeleteVendorCredit>((o, c) => o.Execute(c), o => o.Describe());
+            }
+
+            OperationTable employees = Add("Employees", "entity");
+            employees.Insert = Operation.Of<AddEmployeeHandler>((o, c) => o.Execute(c), o => o.GetDescription());
+            employees.Search = Operation.Of<EmployeeSearch>((o, c) => o.ExecuteEmployeeSearch(c), o => o.BuildEmployeeSearchXml());
+            employees.Get = Operation.Of<GetEmployee>((o, c) => o.Execute(c), o => o.Describe());
+            employees.Delete = Operation.Of<DeleteEmployee>((o, c) => o.Execute(c), o => o.GetDescription());
+
+            OperationTable company = Add("CompanyInfo", "entity");
+            company.Search = Operation.Of<GetCompanyInfo>((o, c) => o.Execute(c), o => o.Describe());
+
+            foreach (OperationTable purchaseOrders in new OperationTable[] { Add("PurchaseOrders", "transaction"), Add("PurchaseOrderLineItems", "lineitem") })
+            {
+                purchaseOrders.Insert = Operation.Of<PurchaseOrderRequest>((o, c) => o.Execute(c), o => o.BuildRequestInfo());
+                purchaseOrders.Search = Operation.Of<PurchaseOrderSearch>((o, c) => o.ExecutePagedQuery(c), o => o.BuildPurchaseOrderDescriptor());
+                purchaseOrders.Get = Operation.Of<PurchaseOrderQuery>((o, c) => o.Execute(c), o => o.Describe());
+                purchaseOrders.Delete = Operation.Of<DeletePurchaseOrder>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable itemReceipts in new OperationTable[] { Add("ItemReceipts", "transaction"), Add("ItemReceiptLineItems", "lineitem"), Add("ItemReceiptExpenseItems", "expenseitem") })
+            {
+                itemReceipts.Insert = Operation.Of<ItemReceiptAdd>((o, c) => o.Execute(c), o => o.BuildSpec());
+                itemReceipts.Search = Operation.Of<ItemReceiptSearch>((o, c) => o.Execute(c), o => o.GetDescriptor());
+                itemReceipts.Get = Operation.Of<ItemReceiptQuery>((o, c) => o.Execute(c), o => o.Describe());
+                itemReceipts.Delete = Operation.Of<DeleteItemReceipt>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable deposits in new OperationTable[] { Add("Deposits", "transaction"), Add("DepositLineItems", "lineitem") })
+            {
+                deposits.Insert = Operation.Of<DepositRequest>((o, c) => o.Execute(c), o => o.BuildSchema());
+                deposits.Search = Operation.Of<DepositSearch>((o, c) => o.ExecuteDepositSearch(c), o => o.BuildDepositSearchXml());
+                deposits.Get = Operation.Of<SearchDeposits>((o, c) => o.Execute(c), o => o.Describe());
+                deposits.Delete = Operation.Of<DeleteDeposit>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
             foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })
             {
                 invoices.Insert = Operation.Of<AddInvoiceRequest>((o, c) => o.Execute(c), o => o.DescribeOperation());
