@@ -49,7 +49,9 @@ CREATE TABLE dbo.[acquisitions_master] (
     [ffl] nvarchar(255) NULL,
     [description] nvarchar(255) NULL,
     [exempt] nvarchar(255) NULL,
-    [created] datetime NULL
+    [created] datetime NULL,
+    [contact] nvarchar(255) NULL,
+    [inactive] bit NULL
 );
 GO
 
@@ -335,6 +337,25 @@ GO
 CREATE TABLE dbo.[DOCUMENTS] (
     [DOCUMENT] varbinary(max) NULL,
     [PATH] nvarchar(255) NULL
+);
+GO
+
+-- The firearms a multiple-handgun sale report was made for (008 Electronic4473: DataAccess.InsertDocument).
+CREATE TABLE dbo.[FirearmDocuments] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [firearm_id] int NULL,
+    [serialnumber] nvarchar(255) NULL,
+    [dispositionnumber] nvarchar(255) NULL,
+    [dispositiondate] datetime NULL,
+    [created] datetime NULL
+);
+GO
+
+-- The files the main window's FTP check found in the download folder, to be imported (DataAccess.BulkUploadImport).
+CREATE TABLE dbo.[ftp_imports] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [file_name] nvarchar(255) NULL,
+    [listed_on] datetime NULL
 );
 GO
 
@@ -1385,9 +1406,19 @@ CREATE TABLE dbo.[firearms_history] (
 );
 GO
 
+-- The NFA firearm record: its maker and lengths as CreatePDF.createForm4 reads them (Firearms_NFA_Model), by id or FirearmID.
 CREATE TABLE dbo.[firearms_nfa] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Customer_ID] int NULL,
-    [FirearmID] int NULL
+    [FirearmID] int NULL,
+    [Maker_Name] nvarchar(255) NULL,
+    [Maker_Trade_Name] nvarchar(255) NULL,
+    [Man_Street1] nvarchar(255) NULL,
+    [Man_City] nvarchar(255) NULL,
+    [Man_State] nvarchar(255) NULL,
+    [Barrel] nvarchar(255) NULL,
+    [Overall] nvarchar(255) NULL,
+    [Additional] nvarchar(max) NULL
 );
 GO
 
@@ -1749,7 +1780,19 @@ CREATE TABLE dbo.[Picking_Order] (
 GO
 
 CREATE TABLE dbo.[qb_api_diagnostic] (
-    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [KEY_COLUMN] nvarchar(255) NULL,
+    [Permission] nvarchar(255) NULL,
+    [FIRST_TARGET_COLUMN] nvarchar(255) NULL,
+    [SECOND_TARGET_COLUMN] nvarchar(255) NULL
+);
+GO
+
+-- The QuickBooks options' service list (011 QBOptionsUC): each row's no-change flag, written back by its MainData
+-- key (DataAccess.SaveRow).
+CREATE TABLE dbo.[lupLastService] (
+    [MainData] nvarchar(255) NULL,
+    [chknochange] int NULL
 );
 GO
 
@@ -1761,7 +1804,7 @@ GO
 CREATE TABLE dbo.[QBCustomersxRef] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [customer] nvarchar(255) NULL,
-    [qbcustomer_id] int NULL,
+    [qbcustomer_id] nvarchar(255) NULL,
     [telvoliocustomer] nvarchar(255) NULL
 );
 GO
@@ -1769,7 +1812,7 @@ GO
 CREATE TABLE dbo.[QBItemsxRef] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [qbitem] nvarchar(255) NULL,
-    [qbitem_id] int NULL,
+    [qbitem_id] nvarchar(255) NULL,
     [sku] nvarchar(255) NULL
 );
 GO
@@ -1784,7 +1827,7 @@ GO
 CREATE TABLE dbo.[QBVendorsxRef] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [qbvendorname] nvarchar(255) NULL,
-    [qbvendor_id] int NULL,
+    [qbvendor_id] nvarchar(255) NULL,
     [vendor_id] int NULL
 );
 GO
@@ -2208,7 +2251,9 @@ CREATE TABLE dbo.[TempFirearm] (
     [Transfer_Type] nvarchar(255) NULL,
     [UnknownFirearmAttributes] int NULL,
     [SSN] nvarchar(255) NULL,
-    [ErectionDate] datetime NULL
+    [ErectionDate] datetime NULL,
+    [FirearmNumber] int NULL,
+    [OnTransferPage] int NULL
 );
 GO
 
@@ -2266,7 +2311,8 @@ CREATE TABLE dbo.[users] (
     [last_name] nvarchar(255) NULL,
     [FullName] nvarchar(255) NULL,
     [role] int NULL,
-    [active] int NULL
+    [active] int NULL,
+    [printer] nvarchar(255) NULL
 );
 GO
 
@@ -2345,7 +2391,9 @@ CREATE TABLE dbo.[Versions] (
 GO
 
 CREATE TABLE dbo.[webform_canvas_webforms] (
-    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [FIRST_SOURCE_COLUMN] nvarchar(255) NULL,
+    [SECOND_SOURCE_COLUMN] nvarchar(255) NULL
 );
 GO
 
@@ -2395,6 +2443,33 @@ BEGIN
     FROM dbo.[firearms]
     WHERE ISNULL([deleted], 0) = 0
     ORDER BY [acquiredate], [id];
+END
+GO
+
+-- The electronic 4473's form sequence (008 Electronic4473): with no value it gives the last number kept
+-- (0 at first); with one (DataAccess.Execute) it keeps that number. Kept in Setting as FormSequence.
+CREATE PROCEDURE dbo.[proFindFormSequence]
+    @para_string_1 nvarchar(255) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON;
+    IF @para_string_1 IS NULL
+        SELECT ISNULL((SELECT TOP 1 [Value] FROM dbo.[Setting] WHERE [Name] = 'FormSequence'), '0') AS [Sequence];
+    ELSE IF EXISTS (SELECT 1 FROM dbo.[Setting] WHERE [Name] = 'FormSequence')
+        UPDATE dbo.[Setting] SET [Value] = @para_string_1 WHERE [Name] = 'FormSequence';
+    ELSE
+        INSERT INTO dbo.[Setting] ([Name], [Value]) VALUES ('FormSequence', @para_string_1);
+END
+GO
+
+-- The printer program of the user (008 CreatePDF.ProcessPDF through DataAccess.ReturnSingleString): the users
+-- row's printer, when one is set.
+CREATE PROCEDURE dbo.[spTelvoLioUserTable_PrinterSelect_byID_Valid]
+    @para_int_1 int
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT [printer] FROM dbo.[users] WHERE [id] = @para_int_1 AND ISNULL([printer], '') <> '';
 END
 GO
 
@@ -3114,4 +3189,54 @@ BEGIN
     FROM dbo.[scraps] s LEFT JOIN dbo.[firearms] f ON f.[id] = s.[FID]
     WHERE s.[CJFLID] = @CJFLID;
 END
+GO
+
+-- The NFA (Form 4) information of a 4473 (018 NFAForm4Data2020 reads it by the 4473's F4473_ID; CreatePDF.createForm4
+-- and createForm23 fill the Form 4 and its responsible-person forms from it) and the law enforcement officers (CLEO)
+-- it names by Responsible_Person_ID (Leos, by Leo_Id). Columns: those the callers read (NFA_Info_Model, Leos_Model).
+CREATE TABLE dbo.[NFA_Info] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [F4473_ID] int NULL,
+    [Responsible_Person_ID] nvarchar(255) NULL,
+    [_Form4_Serial_Number] nvarchar(255) NULL,
+    [_Form4Street] nvarchar(255) NULL,
+    [_Form4State] nvarchar(255) NULL,
+    [Mailing_City] nvarchar(255) NULL,
+    [Mailing_Zip] nvarchar(255) NULL,
+    [Transferee_Type] nvarchar(255) NULL,
+    [Private_Phone] nvarchar(255) NULL,
+    [Transferee_FFL_Number] nvarchar(255) NULL,
+    [Transferee_EIN] nvarchar(255) NULL,
+    [Is_SOT] nvarchar(255) NULL,
+    [Email_Address] nvarchar(255) NULL,
+    [Name_to_LEO] nvarchar(255) NULL,
+    [Title_of_Approved] nvarchar(255) NULL,
+    [Job_Title] nvarchar(255) NULL,
+    [Responsible_Person_to_Receive] nvarchar(255) NULL,
+    [Responsible_Person_Phone] nvarchar(255) NULL,
+    [E_File_Transaction_ID] nvarchar(255) NULL,
+    [_Acknowledgement_Date] datetime NULL,
+    [_Approved_Date] datetime NULL,
+    [Approved_ID_Exp] nvarchar(255) NULL,
+    [LegalName] nvarchar(255) NULL,
+    [TradeName] nvarchar(255) NULL,
+    [PremiseAddress] nvarchar(255) NULL,
+    [PremiseCity] nvarchar(255) NULL,
+    [MailingAddress] nvarchar(255) NULL,
+    [MailingCity] nvarchar(255) NULL,
+    [MailingState] nvarchar(255) NULL,
+    [MailingZip] nvarchar(255) NULL
+);
+GO
+
+CREATE TABLE dbo.[Leos] (
+    [Leo_Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Agency] nvarchar(255) NULL,
+    [LeoName] nvarchar(255) NULL,
+    [LeoTitle] nvarchar(255) NULL,
+    [Street] nvarchar(255) NULL,
+    [City] nvarchar(255) NULL,
+    [State] nvarchar(255) NULL,
+    [Zip] nvarchar(255) NULL
+);
 GO

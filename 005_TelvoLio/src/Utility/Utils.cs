@@ -7,10 +7,32 @@ namespace TelvoLio.Utility
     /// <summary>Short notices shown over a window.</summary>
     public static class Utils
     {
+        /// <summary>Writes a database error to the error log and shows it.</summary>
+        public static void showSqlError(string message, string caption, int eventId)
+        {
+            ErrorLog.Write(message, caption, eventId);
+            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
         /// <summary>Shows the message as a toast over the window, in the corner the alert position names, for five seconds.</summary>
         public static void ToastNotification(Control parent, string message, eDesktopAlertColor color, eAlertPosition position)
         {
             DevComponents.DotNetBar.ToastNotification.Show(parent, message, 5000, ToToastPosition(position));
+        }
+
+        /// <summary>True when QuickBooks is installed on this machine (its key under HKLM\SOFTWARE\Intuit\QuickBooks).</summary>
+        public static bool IsQuickBookInstalled()
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Intuit\QuickBooks"))
+            {
+                return key != null;
+            }
+        }
+
+        /// <summary>A desktop alert with the text, ready to show.</summary>
+        public static DesktopAlertMessage Quote(string text, long alertId, int autoCloseSeconds, int delayMilliseconds, eDesktopAlertColor color, eAlertPosition position)
+        {
+            return new DesktopAlertMessage(text, alertId, autoCloseSeconds, delayMilliseconds, color, position);
         }
 
         private static eToastPosition ToToastPosition(eAlertPosition position)

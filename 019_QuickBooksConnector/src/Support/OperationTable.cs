@@ -66,6 +66,8 @@ namespace QuickBooksConnector
         public Operation Insert;
         public Operation Search;
         public Operation Get;
+        /// <summary>Reads one record by its name (the name input): a table with no search reads Name = value through it.</summary>
+        public Operation GetByName;
         public Operation Update;
         public Operation Delete;
 
@@ -81,8 +83,21 @@ namespace QuickBooksConnector
         {
             OperationTable customers = Add("Customers", "entity");
             customers.Insert = Operation.Of<AddCustomerRequest>((o, c) => o.Execute(c), o => o.BuildSchema());
+            customers.Search = Operation.Of<CustomerSearch>((o, c) => o.Run(c), o => o.BuildDescription());
             customers.Get = Operation.Of<GetCustomer>((o, c) => o.Execute(c), o => o.Describe());
             customers.Delete = Operation.Of<DeleteCustomer>((o, c) => o.Execute(c), o => o.GetDescription());
+
+            OperationTable items = Add("Items", "entity");
+            items.Insert = Operation.Of<AddItemCommand>((o, c) => o.Execute(c), o => o.GetDescription());
+            items.Search = Operation.Of<ItemSearch>((o, c) => o.Execute(c), o => o.GetDescriptor());
+            items.Get = Operation.Of<GetItem>((o, c) => o.Execute(c), o => o.Describe());
+            items.Delete = Operation.Of<DeleteItem>((o, c) => o.Execute(c), o => o.GetDescription());
+
+            OperationTable accounts = Add("Accounts", "entity");
+            accounts.Get = Operation.Of<SearchAccounts>((o, c) => o.Execute(c), o => o.Describe());
+            accounts.GetByName = accounts.Get;
+            accounts.Update = Operation.Of<AccountUpdateRequest>((o, c) => o.Execute(c), o => o.Describe());
+            accounts.Delete = Operation.Of<DeleteAccount>((o, c) => o.Execute(c), o => o.GetDescription());
 
             OperationTable vendors = Add("Vendors", "entity");
             vendors.Insert = Operation.Of<VendorAddHandler>((o, c) => o.Handle(c), o => o.GetSchema());
@@ -107,6 +122,30 @@ namespace QuickBooksConnector
                 payments.Get = Operation.Of<ReceivePaymentQuery>((o, c) => o.Execute(c), o => o.Describe());
                 payments.Update = Operation.Of<UpdateReceivePaymentRequest>((o, c) => o.Execute(c), o => o.BuildRequestXml());
                 payments.Delete = Operation.Of<DeleteReceivePayment>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable memos in new OperationTable[] { Add("CreditMemos", "transaction"), Add("CreditMemoLineItems", "lineitem") })
+            {
+                memos.Insert = Operation.Of<CreditMemoRequest>((o, c) => o.Execute(c), o => o.Describe());
+                memos.Search = Operation.Of<CreditMemoSearch>((o, c) => o.Run(c), o => o.BuildDescription());
+                memos.Get = Operation.Of<GetCreditMemo>((o, c) => o.Execute(c), o => o.Describe());
+                memos.Delete = Operation.Of<DeleteCreditMemo>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable estimates in new OperationTable[] { Add("Estimates", "transaction"), Add("EstimateLineItems", "lineitem") })
+            {
+                estimates.Insert = Operation.Of<EstimateRequest>((o, c) => o.Process(c), o => o.BuildXml());
+                estimates.Search = Operation.Of<EstimateSearch>((o, c) => o.Process(c), o => o.GetDescription());
+                estimates.Get = Operation.Of<GetEstimate>((o, c) => o.Execute(c), o => o.Describe());
+                estimates.Delete = Operation.Of<DeleteEstimate>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            foreach (OperationTable checks in new OperationTable[] { Add("Checks", "transaction"), Add("CheckLineItems", "lineitem"), Add("CheckExpenseItems", "expenseitem") })
+            {
+                checks.Insert = Operation.Of<QuickBooksAddCheck>((o, c) => o.Execute(c), o => o.GetDescription());
+                checks.Search = Operation.Of<CheckSearch>((o, c) => o.ProcessCheckSearch(c), o => o.BuildCheckSearchInfo());
+                checks.Get = Operation.Of<SearchChecks>((o, c) => o.Execute(c), o => o.Describe());
+                checks.Delete = Operation.Of<DeleteCheck>((o, c) => o.Execute(c), o => o.GetDescription());
             }
 
             foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })
