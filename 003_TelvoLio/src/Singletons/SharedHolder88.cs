@@ -1,8 +1,8 @@
 namespace Singletons
 {
-    // Helper call: reloads an open vendor reference report, shown or hidden.
+    // Helper call: matches an open vendor reference report's bookings again (as the disposition windows do).
     internal static partial class SharedHolder88
     {
-        public static void Invoke(TelvoLio.Reporting.VendorReferenceReport report, bool visible) { report.Reload(); report.Visible = visible; }
+        public static void Invoke(TelvoLio.VendorReport.ReferenceReport report, bool refresh) { report.MatchBookings(refresh); }
     }
 }

@@ -309,7 +309,7 @@ namespace TelvoLio.Acquire
                     var frmReport = (Form)Singletons.SingletonHolder105.Invoke(openForms);
                     if (!Singletons.Holder064.Call(
                             Singletons.InstanceHolder116.Invoke(frmReport),
-                            Singletons.SingletonHolder058.Call(typeof(TelvoLio.Reporting.VendorReferenceReport).TypeHandle)))
+                            Singletons.SingletonHolder058.Call(typeof(TelvoLio.VendorReport.ReferenceReport).TypeHandle)))
                     {
                         continue;
                     }
@@ -321,7 +321,7 @@ namespace TelvoLio.Acquire
                     // The type test above already passed, so this cast to the report type is not
                     // null.
                     Singletons.SharedHolder88.Invoke(
-                        frmReport as TelvoLio.Reporting.VendorReferenceReport,
+                        frmReport as TelvoLio.VendorReport.ReferenceReport,
                         Singletons.EmbeddedBlob.ReadInt32(9964) != 0);
                 }
             }

@@ -275,10 +275,10 @@ namespace TelvoLio.Acquire
                 while (Holder143.Invoke(forms))
                 {
                     Form form = (Form)SingletonHolder105.Invoke(forms);
-                    if (Holder064.Call(InstanceHolder116.Invoke(form), SingletonHolder058.Call(typeof(TelvoLio.Reporting.VendorReferenceReport).TypeHandle)))
+                    if (Holder064.Call(InstanceHolder116.Invoke(form), SingletonHolder058.Call(typeof(TelvoLio.VendorReport.ReferenceReport).TypeHandle)))
                     {
-                        TelvoLio.Reporting.VendorReferenceReport report = SingletonHolder095.Call(Holder045.Call(), SingletonHolder0292.Call(), DefaultHolder32.Call());
-                        SharedHolder88.Invoke(form as TelvoLio.Reporting.VendorReferenceReport, EmbeddedBlob.ReadInt32(19936) != 0);
+                        TelvoLio.VendorReport.ReferenceReport report = SingletonHolder095.Call(Holder045.Call(), SingletonHolder0292.Call(), DefaultHolder32.Call());
+                        SharedHolder88.Invoke(form as TelvoLio.VendorReport.ReferenceReport, EmbeddedBlob.ReadInt32(19936) != 0);
                     }
                 }
             }
