@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using TelvoLio.Dispositions;
 using TelvoLio.Models;
@@ -109,6 +110,49 @@ namespace TelvoLio.Tests
                     Assert.Equal(new[] { "R1", "P1" }, handguns.ConvertAll(h => h.SerialNumber).ToArray());
                     handguns.ForEach(db.InsertDocument);
                     Assert.Equal(2, db.Get<int>("SELECT COUNT(*) FROM FirearmDocuments WHERE serialnumber IN ('R1', 'P1')", null));
+                }
+            }
+        }
+
+        // The Form 3 disposition's save: each firearm of the chosen form is marked disposed of on the date (a second
+        // save of it is refused as a duplicate), names the party the form goes to and is logged with the user.
+        [Fact]
+        public void Form3SaveDisposesTheFormsFirearmsOnceAndLogsThemWithTheUser()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                int firearmId;
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    firearmId = Convert.ToInt32(new SqlCommand("INSERT INTO firearms (serialnumber, make, model) VALUES ('SB-7', 'Acme', 'Short'); SELECT SCOPE_IDENTITY();", con).ExecuteScalar());
+                    new SqlCommand("INSERT INTO users (user_name) VALUES ('clerk')", con).ExecuteNonQuery();
+                }
+                var page = new DataTable();
+                page.Columns.Add("Manufacturer");
+                page.Rows.Add("North Range SOT");
+                var items = new DataTable();
+                items.Columns.Add("InventoryKeyID", typeof(int));
+                items.Rows.Add(firearmId);
+                string date = new DateTime(2026, 3, 2).ToString();
+                var db = new DBConnect();
+
+                Assert.Equal("Inserted", Inventory.InsertNewDisposition(db, firearmId, date));
+                Assert.True(FFLDataHandler.InsertCoresUsers(db, date, page, items, "clerk"));
+                Assert.Equal("Duplicate", Inventory.InsertNewDisposition(db, firearmId, new DateTime(2026, 3, 3).ToString()));
+
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    var read = new SqlCommand("SELECT f.dispositiondate, f.dispositionname, l.UserID, u.id FROM firearms f JOIN DisposalLog l ON l.FirearmID = f.id JOIN users u ON u.user_name = 'clerk' WHERE f.id = @id", con);
+                    read.Parameters.AddWithValue("@id", firearmId);
+                    using (var row = read.ExecuteReader())
+                    {
+                        Assert.True(row.Read());
+                        Assert.Equal(new DateTime(2026, 3, 2), row.GetDateTime(0));
+                        Assert.Equal("North Range SOT", row.GetString(1));
+                        Assert.Equal(row.GetInt32(3), row.GetInt32(2));
+                    }
                 }
             }
         }

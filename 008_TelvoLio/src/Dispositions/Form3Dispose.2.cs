@@ -139,9 +139,9 @@ namespace TelvoLio.Dispositions
                 for (enumerator = WorkSpaceData.FormCollection().GetEnumerator(); enumerator.MoveNext();)
                 {
                     Form f = (Form)enumerator.Current;
-                    if (f.GetType() == typeof(TelvoLio.Reporting.VendorReferenceReport))
+                    if (f.GetType() == typeof(TelvoLio.VendorReport.ReferenceReport))
                     {
-                        TelvoLio.Reporting.VendorReferenceReport v = (TelvoLio.Reporting.VendorReferenceReport)f;
+                        TelvoLio.VendorReport.ReferenceReport v = (TelvoLio.VendorReport.ReferenceReport)f;
                         v.ClearDataforNewQuery();
                     }
                 }

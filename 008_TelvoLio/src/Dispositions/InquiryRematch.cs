@@ -1,4 +1,5 @@
 using TelvoLio.Inquire;
+using TelvoLio.VendorReport;
 
 namespace TelvoLio.Dispositions
 {
@@ -22,6 +23,18 @@ namespace TelvoLio.Dispositions
         public static void RefreshDataGrid(this Inquiry inquiry, bool refresh)
         {
             MatchBookings(inquiry, refresh);
+        }
+
+        /// <summary>The rematch after a disposition, under the name the Form 3 disposition window calls it.</summary>
+        public static void ClearDataforNewQuery(this Inquiry inquiry)
+        {
+            MatchBookings(inquiry, true);
+        }
+
+        /// <summary>The vendor reference report's rematch after a disposition (ReferenceReport.MatchBookings), under the name the Form 3 disposition window calls it.</summary>
+        public static void ClearDataforNewQuery(this ReferenceReport report)
+        {
+            report.MatchBookings(true);
         }
     }
 }

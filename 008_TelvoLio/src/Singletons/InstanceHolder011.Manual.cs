@@ -1,0 +1,7 @@
+namespace TelvoLio.Dispositions
+{
+    internal static partial class InstanceHolder011
+    {
+        public static string Call() => Global.Restored;
+    }
+}
