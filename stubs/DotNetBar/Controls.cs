@@ -79,6 +79,8 @@ namespace DevComponents.DotNetBar
         public bool FocusCuesEnabled { get; set; } = true;
         public bool ThemeAware { get; set; }
         public bool Checked { get; set; }
+        /// <summary>A click turns Checked over (a check button), before the Click handlers run.</summary>
+        public bool AutoCheckOnClick { get; set; }
         public object Shape { get; set; }
         public StringAlignment TextLineAlignment { get; set; }
 
@@ -105,6 +107,7 @@ namespace DevComponents.DotNetBar
 
         protected override void OnClick(EventArgs e)
         {
+            if (AutoCheckOnClick) Checked = !Checked;
             base.OnClick(e);
             if (command != null) command.Execute(this);
             if (SubItems.Count > 0)

@@ -1,7 +1,7 @@
 namespace TelvoLio.Utility
 {
     /// <summary>State shared by the windows of one session.</summary>
-    public static class General
+    public static partial class General
     {
         /// <summary>The id of the user the open window works for (set by the window's constructor).</summary>
         public static int SessionID { get; set; }

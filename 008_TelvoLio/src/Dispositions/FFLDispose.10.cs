@@ -11,6 +11,7 @@ using static TelvoLio.Utility.Constants;
 using static TelvoLio.Utility.StringFunctions;
 using AuthorizeNet.Api.Contracts.V1;
 using App.Payments.Receipts;
+using DesktopNotification = TelvoLio.DesktopAlertMessage;
 
 namespace TelvoLio.Dispositions
 {

@@ -23,10 +23,10 @@ namespace TelvoLio.Dispositions
 			}
 			foreach (Form form2 in Application.OpenForms)
 			{
-				if (form2.GetType() == typeof(Reporting.VendorReferenceReport))
+				if (form2.GetType() == typeof(VendorReport.ReferenceReport))
 				{
-					Reporting.VendorReferenceReport report = new Reporting.VendorReferenceReport(Global.Database, Global.DataConnection, Global.FFLNumber);
-					((Reporting.VendorReferenceReport)form2).Show(true);
+					VendorReport.ReferenceReport report = new VendorReport.ReferenceReport(Global.Database, Global.DataConnection, Global.FFLNumber);
+					((VendorReport.ReferenceReport)form2).Show(true);
 				}
 			}
 		}
@@ -184,7 +184,7 @@ namespace TelvoLio.Dispositions
 			LoadDetailData();
 			addButton.Enabled = recordsGrid.Rows.Count > 0;
 			deleteButton.Enabled = recordsGrid.Rows.Count > 0;
-			RefreshControls();
+			ResetInputs();
 			// The vendor can be changed only while the grid is empty.
 			vendorComboBox.Enabled = !(recordsGrid.Rows.Count > 0);
 		}

@@ -24,7 +24,7 @@ namespace TelvoLio.Dispositions
 				// When currentId still holds its initial resolved value, PrepareRecord runs before
 				// any item is saved against currentId.
 				if (this.currentId == ConstantResolver.Resolve(26096)) {
-					this.PrepareRecord();
+					this.SaveDisposition();
 				}
 				// The catch below is empty, so a failure partway through leaves the rows added so
 				// far in reportTable. The grid, totals and buttons are then left as they were.
@@ -61,10 +61,10 @@ namespace TelvoLio.Dispositions
 					// not once per item.
 					ChangeCommitter.Invoke(this.reportTable);
 					GridRefresher.Invoke(this.recordsGrid);
-					this.UpdateTotals();
+					this.LoadDetailData();
 					ButtonEnabler.Invoke(this.addButton, ConstantResolver.Resolve(26216) != 0);
 					ButtonEnabler.Invoke(this.deleteButton, ConstantResolver.Resolve(26220) != 0);
-					this.UpdateControls();
+					this.ResetInputs();
 					TelvoLio.Controls.TextBoxBase textBoxBase = this.descriptionBox;
 					int rowCount = this.reportTable.Rows.Count;
 					// The description box shows the row count after the import, and that count

@@ -71,7 +71,7 @@ namespace TelvoLio.Dispositions {
 			if (saveFileDialog.ShowDialog() == DialogResult.OK) {
 				// StreamWriter replaces any existing file at the chosen path.
 				using (StreamWriter writer = new StreamWriter(saveFileDialog.FileName)) {
-					WriteExport(table, writer);
+					WriteDataTable(table, writer);
 				}
 			}
 		}

@@ -36,7 +36,7 @@ namespace TelvoLio.Dispositions
             if (string.IsNullOrEmpty(Convert.ToString(sourceTable.Rows[ConstantResolver.GetValue(26600)][DefaultValues.GetString(17638)]))
                 || string.IsNullOrEmpty(Convert.ToString(sourceTable.Rows[ConstantResolver.GetValue(26604)][DefaultValues.GetString(18220)])))
             {
-                var dlgExtra = new ExtraVendorInfoDialog(Convert.ToString(sourceTable.Rows[ConstantResolver.GetValue(26608)][DefaultValues.GetString(2289)]));
+                var dlgExtra = new ExtraVendorInfoDialog(Convert.ToInt32(sourceTable.Rows[ConstantResolver.GetValue(26608)][DefaultValues.GetString(2289)]));
                 try
                 {
                     var result = dlgExtra.ShowDialog();
@@ -90,7 +90,7 @@ namespace TelvoLio.Dispositions
                 return;
             }
 
-            DataSet dsSplit = SplitDispositions();
+            DataSet dsSplit = BuildDataSet();
             int totalRecords = dsSplit.Tables.Count;
             foreach (DataTable table in dsSplit.Tables)
             {

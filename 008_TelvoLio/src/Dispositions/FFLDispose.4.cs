@@ -24,7 +24,7 @@ namespace TelvoLio.Dispositions
 					// the row is never written under that id unprepared.
 					if (currentId == ConstantResolver.GetInt(24832))
 					{
-						PrepareNewRecord();
+						SaveDisposition();
 					}
 					try
 					{
@@ -32,7 +32,7 @@ namespace TelvoLio.Dispositions
 						// The two branches are identical except that edit mode also copies the
 						// field at key 37698. A column added to one branch must be added to the
 						// other to keep both row shapes aligned.
-						if (isEditMode)
+						if (isExtendedMode)
 						{
 							// The first field goes through DialogInfoFactory rather than
 							// CellValueConverter. Line 57 reads it back from the row and passes it
@@ -74,10 +74,10 @@ namespace TelvoLio.Dispositions
 						// row the save reads is the one just added. The returned flag is not
 						// checked.
 						bool flag = PageSaver.Invoke(dbConnection, currentId, DialogInfoFactory.Run(RowValueGetter.Invoke(dataRow, DefaultValues.GetString(2289))), ConstantResolver.GetInt(24836));
-						RefreshRecords();
+						LoadDetailData();
 						ButtonEnabler.Invoke(addButton, ConstantResolver.GetInt(24840) != 0);
 						ButtonEnabler.Invoke(deleteButton, ConstantResolver.GetInt(24844) != 0);
-						ClearEntryFields();
+						ResetInputs();
 						TelvoLio.Controls.TextBoxBase countBox = descriptionBox;
 						// The count is read after insertion, so it includes the new row. For
 						// example, 4 existing rows show as 5.

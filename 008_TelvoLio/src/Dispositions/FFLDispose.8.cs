@@ -29,13 +29,13 @@ namespace TelvoLio.Dispositions
             {
                 if (currentId == ConstantResolver.Resolve(25396))
                 {
-                    CreateRecord();
+                    SaveDisposition();
                 }
                 try
                 {
                     // The two key ranges give different layouts for the report row, so they must
                     // stay in step with reportTable's columns.
-                    if (includeAllColumns)
+                    if (isExtendedMode)
                     {
                         AddReportRow(e, 25400, 25484);
                     }
@@ -50,10 +50,10 @@ namespace TelvoLio.Dispositions
                     // Saves under currentId, which CreateRecord may have just set for a new
                     // record.
                     PageSaver.Invoke(dbConnection, currentId, DialogInfoFactory.Call(ReadCell(e, ConstantResolver.Resolve(25576))), ConstantResolver.Resolve(25580));
-                    RefreshRecords();
+                    LoadDetailData();
                     ButtonEnabler.Invoke(addButton, ConstantResolver.Resolve(25584) != 0);
                     ButtonEnabler.Invoke(deleteButton, ConstantResolver.Resolve(25588) != 0);
-                    ResetEntryFields();
+                    ResetInputs();
                     TelvoLio.Controls.TextBoxBase target = descriptionBox;
                     // The description box shows the report table's row count after the add.
                     int rowCount = RowCounter.Invoke(TableRowsAccessor.Invoke(reportTable));

@@ -102,7 +102,7 @@ namespace TelvoLio.Dispositions
                         LoadDetailData();
                         addButton.Enabled = ConstantResolver.ReadInt32(25756) != 0;
                         deleteButton.Enabled = ConstantResolver.ReadInt32(25760) != 0;
-                        UpdateControlStates();
+                        ResetInputs();
                         // This shows the total row count, including rows that were there before
                         // the refresh.
                         descriptionBox.Text = reportTable.Rows.Count.ToString();

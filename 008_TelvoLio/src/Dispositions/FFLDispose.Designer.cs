@@ -13,6 +13,8 @@ namespace TelvoLio.Dispositions
             base.Dispose(disposing);
         }
 
+        private global::DevComponents.DotNetBar.ButtonX uxBtnCheckList;
+
         private void InitializeComponent()
         {
             this.components = new global::System.ComponentModel.Container();
@@ -124,6 +126,7 @@ namespace TelvoLio.Dispositions
             this.sumLabel = new global::DevComponents.DotNetBar.LabelX();
             this.PrintCheckSwitch = new global::DevComponents.DotNetBar.Controls.SwitchButton();
             this.deleteButton = new global::DevComponents.DotNetBar.ButtonX();
+            this.uxBtnCheckList = new global::DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
             this.gridContextMenu.Items.AddRange(new global::System.Windows.Forms.ToolStripItem[] { this.contextMenuItem });
             this.recordsGrid.Columns.AddRange(new global::System.Windows.Forms.DataGridViewColumn[] { this.gridColumn01, this.gridColumn02, this.gridColumn03, this.gridColumn04, this.gridColumn05, this.gridColumn06, this.gridColumn07, this.gridColumn08, this.gridColumn09, this.gridColumn10, this.gridColumn11, this.gridColumn12, this.gridColumn13, this.gridColumn14, this.gridColumn15, this.gridColumn16, this.gridColumn17, this.gridColumn18, this.gridColumn19, this.gridColumn20, this.gridColumn21, this.gridColumn22, this.gridColumn23, this.gridColumn24, this.gridColumn25, this.gridColumn26, this.gridColumn27, this.gridColumn28, this.gridColumn29, this.gridColumn30, this.gridColumn31, this.gridColumn32, this.gridColumn33, this.gridColumn34, this.gridColumn35, this.gridColumn36, this.gridColumn37, this.gridColumn38, this.gridColumn39 });
@@ -415,6 +418,10 @@ namespace TelvoLio.Dispositions
             // deleteButton
             this.deleteButton.Name = "deleteButton";
             this.deleteButton.Text = "Delete";
+            // uxBtnCheckList: a check button; checked, the dispositions are exported with the save and may be added
+            this.uxBtnCheckList.Name = "uxBtnCheckList";
+            this.uxBtnCheckList.Text = "Export";
+            this.uxBtnCheckList.AutoCheckOnClick = true;
             this.ItemsGrid.Location = new global::System.Drawing.Point(12, 12);
             this.ItemsGrid.Size = new global::System.Drawing.Size(796, 220);
             this.headerLabel.Location = new global::System.Drawing.Point(12, 238);
@@ -539,6 +546,9 @@ namespace TelvoLio.Dispositions
             this.PrintCheckSwitch.Size = new global::System.Drawing.Size(110, 28);
             this.deleteButton.Location = new global::System.Drawing.Point(294, 1219);
             this.deleteButton.Size = new global::System.Drawing.Size(110, 28);
+            this.uxBtnCheckList.Location = new global::System.Drawing.Point(244, 1087);
+            this.uxBtnCheckList.Size = new global::System.Drawing.Size(110, 28);
+            this.uxBtnCheckList.Click += new global::System.EventHandler(this.HandleActionButtonClick);
             this.filterTextBox.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.HandleKeyPress);
             this.ItemsGrid.CellClick += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.OnDispositionCellClick);
             this.NotesBox.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.HandleInputKeyDown);
@@ -626,6 +636,7 @@ namespace TelvoLio.Dispositions
             this.Controls.Add(this.sumLabel);
             this.Controls.Add(this.PrintCheckSwitch);
             this.Controls.Add(this.deleteButton);
+            this.Controls.Add(this.uxBtnCheckList);
             // FFLDispose
             this.AutoScroll = true;
             this.Name = "FFLDispose";

@@ -25,6 +25,18 @@ namespace TelvoLio.Dispositions
             MatchBookings(inquiry, refresh);
         }
 
+        /// <summary>The rematch after a disposition, under the name the FFL disposition window calls it (Show with the refresh flag).</summary>
+        public static void Show(this Inquiry inquiry, bool refresh)
+        {
+            MatchBookings(inquiry, refresh);
+        }
+
+        /// <summary>The vendor reference report's rematch (ReferenceReport.MatchBookings), under the name the FFL disposition window calls it.</summary>
+        public static void Show(this ReferenceReport report, bool refresh)
+        {
+            report.MatchBookings(refresh);
+        }
+
         /// <summary>The rematch after a disposition, under the name the Form 3 disposition window calls it.</summary>
         public static void ClearDataforNewQuery(this Inquiry inquiry)
         {

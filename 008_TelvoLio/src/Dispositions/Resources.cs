@@ -7,7 +7,7 @@ namespace TelvoLio.Dispositions
     /// shipped with the project, so a lookup finds no entry and gives null.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCode()]
-    internal class Resources
+    internal partial class Resources
     {
         private static global::System.Resources.ResourceManager resourceMan;
 

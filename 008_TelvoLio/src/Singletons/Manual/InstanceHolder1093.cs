@@ -1,0 +1,10 @@
+using System.Data;
+
+namespace TelvoLio.Dispositions
+{
+    // Helper call: a new row of a table (not yet added).
+    internal static partial class InstanceHolder1093
+    {
+        public static DataRow Invoke(DataTable table) => table.NewRow();
+    }
+}
