@@ -143,7 +143,7 @@ namespace TelvoLio.Dispositions
 				ConnectionCloser.Run(components);
 			}
 			// This runs whether or not the disposing branch ran.
-			InstanceHolder1232.Invoke(this, disposing);
+			base.Dispose(disposing);
 		}
 	}
 }

@@ -40,7 +40,7 @@ namespace TelvoLio.Dispositions
 			string reportDescrip = string.Empty;
 			// Validation runs only after every fee has logged, so an invalid entry returns with
 			// those log rows already written.
-			if (!IsEntryValid())
+			if (!ValidateForm())
 				return;
 
 			string entryType = manualEntryType;
@@ -136,7 +136,7 @@ namespace TelvoLio.Dispositions
 				else
 					connDb.CompleteTransaction(transNumber);
 
-				ResetEntry(true);
+				ResetForm(true);
 				// The pending flag is cleared only on this path and the sequence path; the name
 				// and surname paths leave it unchanged.
 				isEntryPending = false;
@@ -179,7 +179,7 @@ namespace TelvoLio.Dispositions
 				else
 					connDb.CompleteTransaction(transNumber);
 
-				ResetEntry(true);
+				ResetForm(true);
 				alertId++;
 				Notify.CreateAlert(
 					TextUtility.xMsgManualNameSaved + reportDescrip + TextUtility.xMsgManualNameSavedEnd,
@@ -218,7 +218,7 @@ namespace TelvoLio.Dispositions
 				else
 					connDb.CompleteTransaction(transNumber);
 
-				ResetEntry(true);
+				ResetForm(true);
 				alertId++;
 				Notify.CreateAlert(
 					TextUtility.xMsgManualSurnameSaved + reportDescrip + TextUtility.xMsgManualSurnameSavedEnd,
@@ -291,7 +291,7 @@ namespace TelvoLio.Dispositions
 				else
 					connDb.CompleteTransaction(transNumber);
 
-				ResetEntry(true);
+				ResetForm(true);
 				isEntryPending = false;
 				if (FFLDEnvironment.UseRunSequence)
 				{

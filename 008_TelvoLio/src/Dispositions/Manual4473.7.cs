@@ -48,7 +48,7 @@ namespace TelvoLio.Dispositions
             }
             if (negativeMatch)
             {
-                DataTable addForFixingTable = ADD_FOR_FIXING.GetAddForFixingTableBackgroundChecks(tSearch, permitType, dateTimeInputDisposition.Value, GetSearchDate(dateTimeInputDisposition.Value), submit);
+                DataTable addForFixingTable = ADD_FOR_FIXING.GetAddForFixingTableBackgroundChecks(tSearch, permitType, dateTimeInputDisposition.Value, AdjustToAllowedDay(dateTimeInputDisposition.Value), submit);
 
                 // Clone copies the schema without rows, so exact matches can be moved here and put
                 // back after the prompt.

@@ -117,7 +117,7 @@ namespace TelvoLio.Dispositions
                 }
                 ++i2;
             }
-            qb = QBDispose.QBCreateSalesTransaction(comboBoxEx1.Text, comboBoxEx2.Text, Utility.Utility.DeformatMoney(textBoxX24.Text), total, note, "",
+            qb = QBCreateSalesTransaction(comboBoxEx1.Text, comboBoxEx2.Text, Utility.Utility.DeformatMoney(textBoxX24.Text), total, note, "",
              textBoxX30.Text, textBoxX31.Text + "/" + textBoxX32.Text, false);
 
             try

@@ -4,6 +4,20 @@ namespace TelvoLio.Dispositions
 {
     partial class Manual4473
     {
+        // The buyer's suffix, county and full name and the QuickBooks receipt's customer, payment, amount, card and
+        // totals, which the window's code reads.
+        private global::TelvoLio.Controls.TextBoxBase textBoxSuffix;
+        private global::TelvoLio.Controls.TextBoxBase txtCounty;
+        private global::TelvoLio.Controls.TextBoxBase txtName;
+        private global::DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx1;
+        private global::DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx2;
+        private global::DevComponents.DotNetBar.Controls.TextBoxX textBoxX24;
+        private global::DevComponents.DotNetBar.Controls.TextBoxX textBoxX30;
+        private global::DevComponents.DotNetBar.Controls.TextBoxX textBoxX31;
+        private global::DevComponents.DotNetBar.Controls.TextBoxX textBoxX32;
+        private global::DevComponents.DotNetBar.LabelX LabelX28;
+        private global::DevComponents.DotNetBar.LabelX labelX33;
+
         private void InitializeComponent()
         {
             this.components = new global::System.ComponentModel.Container();
@@ -61,6 +75,17 @@ namespace TelvoLio.Dispositions
             this.itemColumn6 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemColumn7 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
             this.itemColumn8 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.textBoxSuffix = new global::TelvoLio.Controls.TextBoxBase();
+            this.txtCounty = new global::TelvoLio.Controls.TextBoxBase();
+            this.txtName = new global::TelvoLio.Controls.TextBoxBase();
+            this.comboBoxEx1 = new global::DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.comboBoxEx2 = new global::DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.textBoxX24 = new global::DevComponents.DotNetBar.Controls.TextBoxX();
+            this.textBoxX30 = new global::DevComponents.DotNetBar.Controls.TextBoxX();
+            this.textBoxX31 = new global::DevComponents.DotNetBar.Controls.TextBoxX();
+            this.textBoxX32 = new global::DevComponents.DotNetBar.Controls.TextBoxX();
+            this.LabelX28 = new global::DevComponents.DotNetBar.LabelX();
+            this.labelX33 = new global::DevComponents.DotNetBar.LabelX();
             this.SuspendLayout();
             this.gridContextMenu.Items.AddRange(new global::System.Windows.Forms.ToolStripItem[] { this.copyMenuItem, this.deleteMenuItem });
             this.itemsGrid.Columns.AddRange(new global::System.Windows.Forms.DataGridViewColumn[] { this.itemColumn1, this.itemColumn2, this.itemColumn3, this.itemColumn4, this.itemColumn5, this.itemColumn6, this.itemColumn7, this.itemColumn8 });
@@ -301,6 +326,59 @@ namespace TelvoLio.Dispositions
             this.saveButton.Click += new global::System.EventHandler(this.OnSubmitClick);
             this.buttonPrint.Click += new global::System.EventHandler(this.PrintReceipt);
             this.Load += new global::System.EventHandler(this.HandleLoad);
+            this.textBoxSuffix.Name = "textBoxSuffix";
+            this.textBoxSuffix.WatermarkText = "Suffix";
+            this.textBoxSuffix.Location = new global::System.Drawing.Point(12, 646);
+            this.textBoxSuffix.Size = new global::System.Drawing.Size(150, 23);
+            this.txtCounty.Name = "txtCounty";
+            this.txtCounty.WatermarkText = "County";
+            this.txtCounty.Location = new global::System.Drawing.Point(168, 646);
+            this.txtCounty.Size = new global::System.Drawing.Size(150, 23);
+            this.txtName.Name = "txtName";
+            this.txtName.WatermarkText = "Full name";
+            this.txtName.Location = new global::System.Drawing.Point(324, 646);
+            this.txtName.Size = new global::System.Drawing.Size(150, 23);
+            this.comboBoxEx1.Name = "comboBoxEx1";
+            this.comboBoxEx1.Location = new global::System.Drawing.Point(480, 646);
+            this.comboBoxEx1.Size = new global::System.Drawing.Size(150, 23);
+            this.comboBoxEx2.Name = "comboBoxEx2";
+            this.comboBoxEx2.Location = new global::System.Drawing.Point(636, 646);
+            this.comboBoxEx2.Size = new global::System.Drawing.Size(150, 23);
+            this.textBoxX24.Name = "textBoxX24";
+            this.textBoxX24.WatermarkText = "Amount";
+            this.textBoxX24.Location = new global::System.Drawing.Point(12, 675);
+            this.textBoxX24.Size = new global::System.Drawing.Size(150, 23);
+            this.textBoxX30.Name = "textBoxX30";
+            this.textBoxX30.WatermarkText = "Card";
+            this.textBoxX30.Location = new global::System.Drawing.Point(168, 675);
+            this.textBoxX30.Size = new global::System.Drawing.Size(150, 23);
+            this.textBoxX31.Name = "textBoxX31";
+            this.textBoxX31.WatermarkText = "Month";
+            this.textBoxX31.Location = new global::System.Drawing.Point(324, 675);
+            this.textBoxX31.Size = new global::System.Drawing.Size(150, 23);
+            this.textBoxX32.Name = "textBoxX32";
+            this.textBoxX32.WatermarkText = "Year";
+            this.textBoxX32.Location = new global::System.Drawing.Point(480, 675);
+            this.textBoxX32.Size = new global::System.Drawing.Size(150, 23);
+            this.LabelX28.Name = "LabelX28";
+            this.LabelX28.Text = "Total";
+            this.LabelX28.Location = new global::System.Drawing.Point(636, 675);
+            this.LabelX28.Size = new global::System.Drawing.Size(150, 23);
+            this.labelX33.Name = "labelX33";
+            this.labelX33.Text = "Paid";
+            this.labelX33.Location = new global::System.Drawing.Point(792, 675);
+            this.labelX33.Size = new global::System.Drawing.Size(150, 23);
+            this.Controls.Add(this.textBoxSuffix);
+            this.Controls.Add(this.txtCounty);
+            this.Controls.Add(this.txtName);
+            this.Controls.Add(this.comboBoxEx1);
+            this.Controls.Add(this.comboBoxEx2);
+            this.Controls.Add(this.textBoxX24);
+            this.Controls.Add(this.textBoxX30);
+            this.Controls.Add(this.textBoxX31);
+            this.Controls.Add(this.textBoxX32);
+            this.Controls.Add(this.LabelX28);
+            this.Controls.Add(this.labelX33);
             this.itemsGrid.ContextMenuStrip = this.gridContextMenu;
             this.Controls.Add(this.citizenshipBox);
             this.Controls.Add(this.titleLabel);
@@ -347,7 +425,7 @@ namespace TelvoLio.Dispositions
             // Manual4473
             this.AutoScroll = true;
             this.Name = "Manual4473";
-            this.Size = new global::System.Drawing.Size(820, 652);
+            this.Size = new global::System.Drawing.Size(820, 712);
             this.ResumeLayout(false);
         }
     }

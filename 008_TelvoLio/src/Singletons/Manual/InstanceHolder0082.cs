@@ -5,5 +5,6 @@ namespace TelvoLio.Dispositions
     {
         public static bool Execute() => Global._QuickBooks;
         public static bool Call() => Global._QuickBooks;
+        public static bool Invoke() => Global._QuickBooks;
     }
 }

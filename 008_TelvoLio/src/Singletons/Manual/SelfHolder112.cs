@@ -4,5 +4,6 @@ namespace TelvoLio.Dispositions
     internal static partial class SelfHolder112
     {
         public static bool Execute() => Global._NFASequence;
+        public static bool Call() => Global._NFASequence;
     }
 }

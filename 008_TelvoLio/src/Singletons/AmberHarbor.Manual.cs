@@ -1,0 +1,7 @@
+namespace TelvoLio.Dispositions
+{
+    internal static partial class AmberHarbor
+    {
+        public static bool Call() => Global._UseDROS;
+    }
+}
