@@ -5,6 +5,7 @@ using TelvoLio.License;
 using TelvoLio.Notifications;
 using DevComponents.DotNetBar;
 using Singletons;
+using TelvoLio.Properties;
 
 namespace TelvoLio.Core.UI {
     public partial class RibbonFormMain : RibbonForm {

@@ -16,6 +16,14 @@ namespace TelvoLio.Core.UI
 
         private readonly MethodEntryLogger _logger = new MethodEntryLogger(nameof(RibbonFormMain));
 
+        /// <summary>Whether the window's commands can be used: the ribbon is enabled only while the licence is in force
+        /// (HandleSubscriptionRenewal sets it from the subscription).</summary>
+        private bool FeaturesEnabled
+        {
+            get { return MainRibbon.Enabled; }
+            set { MainRibbon.Enabled = value; }
+        }
+
         /// <summary>Shows the tabs of the features this installation has.</summary>
         private void UpdateTabVisibility()
         {
