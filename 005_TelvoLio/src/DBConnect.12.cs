@@ -99,7 +99,7 @@ namespace TelvoLio
         {
             // The permission is added as a new row. A repeated user and module pair depends on the
             // table's constraints, and a rejection is logged, not thrown.
-            string SQL = "INSERT INTO ffl_permissions (user_id, module_id) VALUES (@user_id, @module_id); SELECT SCOPE_IDENTITY();";
+            string SQL = "INSERT INTO tbl_permissions (user_id, module_id) VALUES (@user_id, @module_id); SELECT SCOPE_IDENTITY();";
 
             if (TryOpen())
             {

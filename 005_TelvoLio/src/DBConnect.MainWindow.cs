@@ -26,10 +26,13 @@ namespace TelvoLio
             throw new NotSupportedException("DBConnect.DeleteLostStolen: its statement is not shipped");
         }
 
-        /// <summary>Called from 005/Core/UI/Welcome.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// The screens (module buttons, as icon_string) the user has rights to in a module type: the welcome window
+        /// shows the panel of each (tbl_permissions and tbl_modules, as GetOrCreateModule and Insert_Permission keep them).
+        /// </summary>
         public DataTable GetAppIcons(int para_int_1, string para_string_1)
         {
-            throw new NotSupportedException("DBConnect.GetAppIcons: its statement is not shipped");
+            return Select("SELECT m.module_button AS icon_string FROM tbl_permissions p INNER JOIN tbl_modules m ON m.module_id = p.module_id WHERE p.user_id = @para_int_1 AND m.module_type = @para_string_1", para_int_1, 0, para_string_1, "", "", false);
         }
 
         /// <summary>Called from 005/Core/UI/LostandStolen.C_.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>

@@ -3,7 +3,7 @@ using System.Net;
 namespace TelvoLio.Core.UI
 {
     /// <summary>Session values of the main window's news refresh (written from its callers).</summary>
-    public static class Common
+    public static partial class Common
     {
         /// <summary>The connection to the maker's data service (DataQueryBuilder gives none: the service is not shipped).</summary>
         public static string ServiceConnection { get; private set; } = string.Empty;

@@ -52,7 +52,7 @@ namespace TelvoLio.Core.UI
             return false;
         }
 
-        public static void ShowForm(Form form)
+        public static void ShowForm(this Form form)
         {
             form.Show();
         }

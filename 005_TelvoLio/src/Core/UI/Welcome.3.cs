@@ -44,7 +44,7 @@ namespace TelvoLio.Core.UI
 
                         // Every state form gets the same CoreUtility.LEEP object, read at click
                         // time.
-                        NICSFormFL ff = new NICSFormFL(CoreUtility.LEEP);
+                        NICSFormFL ff = new NICSFormFL();
                         // This makes the new form a child of this form's MDI parent, so it opens
                         // in the shared container. It is set before Show, so the form never
                         // appears outside that container.
@@ -164,7 +164,7 @@ namespace TelvoLio.Core.UI
                             }
                         }
 
-                        NICSForm f = new NICSForm(CoreUtility.LEEP);
+                        NICSForm f = new NICSForm();
                         f.MdiParent = this.MdiParent;
                         f.WindowState = FormWindowState.Maximized;
                         f.Show();
@@ -209,9 +209,9 @@ namespace TelvoLio.Core.UI
                     }
                 }
 
-                // The dealer and premises values are passed in when the form is created. A report
-                // that is already open keeps the values it got then and is only brought forward.
-                ReportEllavan frmReport = new ReportEllavan(Common.DealerName, Common.PremiseAddress, Common.PremiseCity, Common.PremisesState, Constants.APPLICATIONNAME);
+                // The store's values are passed in when the form is created. A report that is
+                // already open keeps the values it got then and is only brought forward.
+                ReportEllavan frmReport = new ReportEllavan(Global._FullFFL, Global._StoreInfoDT, Global._UseDROS, false);
                 frmReport.MdiParent = this.MdiParent;
                 frmReport.WindowState = FormWindowState.Maximized;
                 frmReport.Show(); //Form was not already open; show it

@@ -288,7 +288,7 @@ namespace TelvoLio.Core.UI
 				{
 					// A missing settings row or a null sync_mode throws here. The catch treats
 					// that the same as "disabled".
-					if (AppSettings.Load().Rows[0].Field<string>("sync_mode").Trim() == "disabled")
+					if (Globals.SettingsTable.Rows[0].Field<string>("sync_mode").Trim() == "disabled")
 					{
 						menuSync.Enabled = false;
 					}
@@ -298,7 +298,7 @@ namespace TelvoLio.Core.UI
 					menuSync.Enabled = false;
 				}
 				// The warning menu is only ever turned on here, never off.
-				if (database.Count() > 1)
+				if (database.GetLicenseCount() > 1)
 				{
 					menuWarning.Enabled = true;
 				}

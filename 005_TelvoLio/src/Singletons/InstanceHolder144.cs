@@ -1,0 +1,10 @@
+namespace Singletons
+{
+    /// <summary>
+    /// Prints a local report (as the trace window prints its report).
+    /// </summary>
+    internal static partial class InstanceHolder144
+    {
+        public static void c8cd5423c65935eecadbc313423cb9d11(Microsoft.Reporting.WinForms.LocalReport report) { TelvoLio.FirearmTrace.ReportPrinter.Print(report); }
+    }
+}

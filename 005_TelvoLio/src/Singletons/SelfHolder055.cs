@@ -1,0 +1,10 @@
+namespace Singletons
+{
+    /// <summary>
+    /// Stamps (or backdates) a firearm's inventory check (DBConnect.UpdateFirearmInventoryDate).
+    /// </summary>
+    internal static partial class SelfHolder055
+    {
+        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.DBConnect db, string id, bool setOld) { db.UpdateFirearmInventoryDate(System.Convert.ToInt32(id), setOld); }
+    }
+}
