@@ -4,7 +4,7 @@ using DevComponents.DotNetBar.Controls;
 
 namespace TelvoLio.License
 {
-    public partial class RenewSubscription
+    public partial class RenewSubscription : OfficeForm
     {
         // The controls and components InitializeComponent builds.
         private System.ComponentModel.Container components;
