@@ -6,5 +6,6 @@ namespace Singletons
     internal static partial class SingletonHolder0873
     {
         public static string Invoke(string first, string second, string third, string fourth) { return string.Concat(first, second, third, fourth); }
+        public static string Execute(string first, string second, string third, string fourth) { return string.Concat(first, second, third, fourth); }
     }
 }

@@ -17,5 +17,7 @@ namespace Singletons
             return Global._UseDROS;
         }
         public static bool IsEnabled() { using (TelvoLio.DBConnect db = new TelvoLio.DBConnect("")) { return db.Option("switchButtonPulloutPermit"); } }
+        public static bool Execute() { return TelvoLio.Global._UseDROS; }
+        public static bool Call() { return TelvoLio.Global._UseDROS; }
     }
 }

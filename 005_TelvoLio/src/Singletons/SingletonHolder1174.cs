@@ -6,5 +6,6 @@ namespace Singletons
     internal static partial class SingletonHolder1174
     {
         public static System.Drawing.Color Run() { return System.Drawing.Color.Empty; }
+        public static System.Drawing.Color Invoke() { return System.Drawing.Color.Empty; }
     }
 }

@@ -113,9 +113,9 @@ namespace TelvoLio.Core.UI
                 }
             }
 
-            // FormName is set on every request, so a reused window is given this form's name each
-            // time.
-            help.FormName = StringResources.GetString(294963);
+            // The help topic is set on every request, so a reused window is given this form's
+            // topic each time.
+            help.HelpTopic = StringResources.GetString(294963);
             help.Show();
             help.WindowState = (FormWindowState)IntConstants.GetFlag(72452);
             help.BringToFront();

@@ -8,6 +8,7 @@ using DevComponents.Editors;
 using static TelvoLio.Global;  // Import the global variables
 using DevComponents.DotNetBar;
 using TelvoLio.Inquire;
+using TelvoLio.Reporting;
 
 namespace TelvoLio.Core.UI
 {
@@ -46,7 +47,7 @@ namespace TelvoLio.Core.UI
                     // Exact type match, so forms derived from Inquiry are skipped.
                     if (current.GetType() == typeof(Inquiry))
                     {
-                        Inquiry inquiry = new Inquiry(Global.Connection, Global.Transaction, global::TelvoLio.Seller.Data.Seller.SellerId);
+                        Inquiry inquiry = new Inquiry(Global._UseDROS, Global.Restored, Global._DYMO);
                         (current as Inquiry).PrintSaleReceipt(true);
                     }
                 }
@@ -68,7 +69,7 @@ namespace TelvoLio.Core.UI
                     Form current2 = (Form)enumerator.Current;
                     if (current2.GetType() == typeof(VendorReferenceReport))
                     {
-                        VendorReferenceReport vendorReferenceReport = new VendorReferenceReport(Global.Connection, Global.Transaction, Form.ModifierKeys);
+                        VendorReferenceReport vendorReferenceReport = new VendorReferenceReport(Global.Restored, Global._StickyDate, Global._DYMO);
                         (current2 as VendorReferenceReport).PrintSaleReceipt(true);
                     }
                 }

@@ -4,7 +4,7 @@ namespace TelvoLio
 {
     /// <summary>
     /// Members the main window and the Welcome window call on classes of 012_TelvoLio that lack them and are
-    /// not partial (Permissions, LicenseInfo, Properties.Settings, Resources). They are written here, from the
+    /// not partial (Permissions, LicenseInfo, Properties.Settings, Resources, Inquiry), on 011's Strings and on 003's VendorReferenceReport. They are written here, from the
     /// callers and each class's own data, as extension members, so the classes' files stay as they are.
     /// </summary>
     internal static class MainWindowOtherPartsMembers
@@ -59,6 +59,33 @@ namespace TelvoLio
             public static Bitmap ZenreLor_Central_16x16_Blink4 => Picture("ZenreLor_Central_16x16_Blink4");
 
             public static string AnimationNotSetUp => Resources.ResourceManager.GetString("AnimationNotSetUp", Resources.Culture);
+        }
+
+        extension(Strings)
+        {
+            /// <summary>Texts of the program's string resources, read as Strings reads its own.</summary>
+            public static string DoYouWishToPrintASalesReceipt => Strings.ResourceManager.GetString("DoYouWishToPrintASalesReceipt", Strings.Culture);
+            public static string ConfirmationRequired => Strings.ResourceManager.GetString("ConfirmationRequired", Strings.Culture);
+        }
+
+        extension(TelvoLio.Inquire.Inquiry inquiry)
+        {
+            /// <summary>Brings an open inquiry window up to date after a firearm changed (shown or hidden as asked).</summary>
+            public void PrintSaleReceipt(bool visible)
+            {
+                inquiry.Visible = visible;
+                inquiry.Refresh();
+            }
+        }
+
+        extension(TelvoLio.Reporting.VendorReferenceReport report)
+        {
+            /// <summary>Reads the vendors again after a firearm changed (shown or hidden as asked).</summary>
+            public void PrintSaleReceipt(bool visible)
+            {
+                report.Reload();
+                report.Visible = visible;
+            }
         }
 
         /// <summary>A picture of the program's resources, read as Resources reads its own.</summary>
