@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 
 namespace TelvoLio
 {
@@ -81,10 +82,47 @@ namespace TelvoLio
         }
     
 
-        /// <summary>Called from 005/Consignment/ConsignmentManager.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// Writes the row's values to its table (the row's table name), to the record whose key column holds the
+        /// row's key: every other column of the row is set, each as a parameter.
+        /// </summary>
         public void UpdateDistinctColumns(DataRow para_row_1, string para_string_1)
         {
-            throw new NotSupportedException("DBConnect.UpdateDistinctColumns: its statement is not shipped");
+            Update(para_row_1, para_string_1);
+        }
+
+        /// <summary>The same write (UpdateDistinctColumns): the row's values, by its key column; true when a record was written.</summary>
+        public bool Update(DataRow row, string keyColumn)
+        {
+            DataTable table = row.Table;
+            System.Collections.Generic.List<string> sets = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < table.Columns.Count; i++)
+            {
+                if (table.Columns[i].ColumnName != keyColumn)
+                    sets.Add("[" + table.Columns[i].ColumnName + "] = @p" + i);
+            }
+            if (sets.Count == 0 || !TryOpen())
+                return false;
+            try
+            {
+                SqlCommand command = new SqlCommand("UPDATE [" + table.TableName + "] SET " + string.Join(", ", sets) + " WHERE [" + keyColumn + "] = @key", connection);
+                for (int i = 0; i < table.Columns.Count; i++)
+                {
+                    if (table.Columns[i].ColumnName != keyColumn)
+                        command.Parameters.AddWithValue("@p" + i, row[i] ?? DBNull.Value);
+                }
+                command.Parameters.AddWithValue("@key", row[keyColumn] ?? DBNull.Value);
+                return command.ExecuteNonQuery() > 0;
+            }
+            catch (SqlException ex)
+            {
+                Log.add(ex.ToString(), "DBConnect", 0);
+                return false;
+            }
+            finally
+            {
+                CloseConnection();
+            }
         }
 
         /// <summary>Whether a handgun's disposal clears its approval (the application setting IsApprovalRequired).</summary>

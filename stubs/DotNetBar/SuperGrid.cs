@@ -198,6 +198,7 @@ namespace DevComponents.DotNetBar.SuperGrid
     public class GridGroupByRow
     {
         public bool Visible { get; set; }
+        public ImageVisibility ImageVisibility { get; set; }
         public string WatermarkText { get; set; } = "";
         public GroupBoxStyle GroupBoxStyle { get; set; }
         public GroupBoxEffects GroupBoxEffects { get; set; }
@@ -261,6 +262,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         public RowHighlightType RowHighlightType { get; set; }
         public KeyboardEditMode KeyboardEditMode { get; set; }
         public GroupHeaderClickBehavior GroupHeaderClickBehavior { get; set; }
+        public RowFocusMode RowFocusMode { get; set; }
         public ActiveRowIndicatorStyle ActiveRowIndicatorStyle { get; set; }
         public int DefaultRowHeight { get; set; }
 

@@ -10,6 +10,9 @@ using System.Windows.Forms;
 
 namespace TelvoLio.Consignment
 {
+    // Utils is the program's helper class (TelvoLio.Utility.Utils), not the namespace TelvoLio.Utils.
+    using Utils = TelvoLio.Utility.Utils;
+
     public partial class ConsignmentManager : OfficeForm
     {
 

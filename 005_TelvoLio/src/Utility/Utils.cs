@@ -35,6 +35,12 @@ namespace TelvoLio.Utility
             return new DesktopAlertMessage(text, alertId, autoCloseSeconds, delayMilliseconds, color, position);
         }
 
+        /// <summary>Whether a row may join a multiple NFA selection: it has the manufacturer of the row before it.</summary>
+        public static bool checkIsMultiple(string previousManufacturer, string manufacturer)
+        {
+            return string.Equals((previousManufacturer ?? string.Empty).Trim(), (manufacturer ?? string.Empty).Trim(), System.StringComparison.OrdinalIgnoreCase);
+        }
+
         private static eToastPosition ToToastPosition(eAlertPosition position)
         {
             switch (position)
