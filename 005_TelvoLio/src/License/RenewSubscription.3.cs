@@ -58,7 +58,7 @@ namespace TelvoLio.License
             };
             customerAddressType billingAddress = new customerAddressType
             {
-                lastName = customer.LastName,
+                lastName = customer.NameOnCard,
                 company = customer.Company,
                 address = customer.Address,
                 city = customer.City,
@@ -68,13 +68,13 @@ namespace TelvoLio.License
             };
             customerDataType customerData = new customerDataType
             {
-                email = customer.Email
+                email = customer.EMail
             };
             // Shipping fields are copied from the billing fields, so both addresses sent to the
             // gateway are always identical.
             nameAndAddressType shippingAddress = new nameAndAddressType
             {
-                lastName = customer.LastName,
+                lastName = customer.NameOnCard,
                 company = customer.Company,
                 address = customer.Address,
                 city = customer.City,
@@ -150,7 +150,7 @@ namespace TelvoLio.License
                         // written to the table below are therefore read from this new instance,
                         // not from the one just saved.
                         license = new LicenseInfo();
-                        DataTable table = licenseHelper.GetDataTable(StringResources.GetString(235594), IntConstants.GetFlag(48604), IntConstants.GetFlag(48608), "", "");
+                        DataTable table = licenseHelper.FetchTable(StringResources.GetString(235594), IntConstants.GetFlag(48604), IntConstants.GetFlag(48608), "", "");
                         DataRow newRow = table.NewRow();
                         // A blank row is inserted at a configured index, and the cells that follow
                         // are filled through configured row indices, which must all point at that

@@ -6,5 +6,6 @@ namespace Singletons
     internal static partial class MirePoolHolder
     {
         public static void Apply(DevComponents.DotNetBar.Controls.ReflectionImage image, System.Drawing.Image picture) { image.Image = picture; }
+        public static void Call(DevComponents.DotNetBar.Controls.ReflectionImage image, System.Drawing.Image picture) { image.Image = picture; }
     }
 }

@@ -6,5 +6,6 @@ namespace Singletons
     internal static partial class NoolHolder
     {
         public static System.Windows.Forms.Cursor Call() { return System.Windows.Forms.Cursors.Default; }
+        public static System.Windows.Forms.Cursor Invoke() { return System.Windows.Forms.Cursors.Default; }
     }
 }
