@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using TelvoLio.Models;
 using Xunit;
 
@@ -58,6 +59,30 @@ namespace TelvoLio.Tests
                 db.UpdateMachineSetting("PC1", "PdfViewer", "other.exe");
                 Assert.Equal("other.exe", db.GetMachineSetting("PC1", "PdfViewer", "x", create: true));
                 Assert.Equal("", db.GetMachineSetting("PC2", "PdfViewer"));
+            }
+        }
+
+        [Fact]
+        public void AModuleGrantedToAUserShowsOnTheWelcomeScreenUntilItIsTakenAway()
+        {
+            using (var server = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                Assert.True(db.GetOrCreateModule("Sales", "frmSales", "Core"));
+                int moduleId;
+                using (var con = new SqlConnection(server.ConnectionString))
+                {
+                    con.Open();
+                    moduleId = Convert.ToInt32(new SqlCommand("SELECT module_id FROM tbl_modules WHERE module_button = 'frmSales'", con).ExecuteScalar());
+                }
+                // The options window's rights list grants the module (Insert_Permission); the rights check and the
+                // Welcome window's screen list read the same grant.
+                db.Insert_Permission(4, moduleId);
+                Assert.True(db.Check_Permission(4, moduleId));
+                Assert.Equal("frmSales", Assert.Single(db.GetAppIcons(4, "Core").Rows.Cast<System.Data.DataRow>())["icon_string"]);
+                Assert.Empty(db.GetAppIcons(5, "Core").Rows);
+                db.Delete_Permission(4, moduleId);
+                Assert.False(db.Check_Permission(4, moduleId));
             }
         }
 
