@@ -150,6 +150,13 @@ namespace TelvoLio.Tests
                     Assert.Equal(id, lines.Rows[1]["ID"]);
                     Assert.Equal(300m, decimal.Parse((string)lines.Rows[0]["ItemAmount"], System.Globalization.CultureInfo.InvariantCulture));
                     Assert.Equal("1", lines.Rows[1]["ItemQuantity"]);
+
+                    // An update through the invoice's own update operation keeps its lines.
+                    Assert.Equal(1, new QuickBooksCommand("UPDATE Invoices SET Memo = 'Paid at the counter' WHERE ReferenceNumber = 'INV-1001'", conn).ExecuteNonQuery());
+                    var after = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT Memo, ItemName FROM InvoiceLineItems WHERE ID = '" + id + "'", conn)).Fill(after);
+                    Assert.Equal(2, after.Rows.Count);
+                    Assert.Equal("Paid at the counter", after.Rows[0]["Memo"]);
                 }
             }
             finally
@@ -178,6 +185,11 @@ namespace TelvoLio.Tests
                     new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, Type, Description, Price, CogsAccount FROM Items WHERE Name = 'G17'", conn)).Fill(table);
                     Assert.Equal(1, table.Rows.Count);
                     Assert.Equal(new object[] { id, "Inventory", "Glock 17 Pistol", "499.99", "Cost of Goods Sold" }, table.Rows[0].ItemArray);
+
+                    Assert.Equal(1, new QuickBooksCommand("UPDATE Items SET Price = 479.99 WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
+                    var updated = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT Price, Description FROM Items WHERE ID = '" + id + "'", conn)).Fill(updated);
+                    Assert.Equal(new object[] { "479.99", "Glock 17 Pistol" }, updated.Rows[0].ItemArray);
 
                     // An item of no type is refused before anything is sent.
                     Assert.Throws<QuickBooksException>(() => new QuickBooksCommand("INSERT INTO Items (Name) VALUES ('No type')", conn).ExecuteNonQuery());

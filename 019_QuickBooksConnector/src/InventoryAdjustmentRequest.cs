@@ -40,7 +40,7 @@ namespace QuickBooksConnector
 		private void AddInventoryAdjustment(RequestContext3 d, InventoryAdjustmentDeleteRequest g)
 		{
 			AccountDeleteRequest h = new AccountDeleteRequest();
-			this.ox(d, h);
+			this.ApplyConnectionSettingsToAccountDelete(d, h);
 			string p = d.jq("account");
 			string q = d.jq("accountid");
 			// An account name or id must be given; when both are present, the name is used.

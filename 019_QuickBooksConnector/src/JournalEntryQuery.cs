@@ -10,7 +10,7 @@ namespace QuickBooksConnector
         public void Execute(RequestContext3 command) {
             EntryBuilder journalentry;
             try {
-                this.DB(command, journalentry = new EntryBuilder());
+                this.ApplyConnectionSettingsToEntryBuilder(command, journalentry = new EntryBuilder());
                 // A missing id sends no request and produces no output, with no error.
                 if (!StringHelpers.mj(command.jq("id"))) {
                     this.LogRequest(command, journalentry);

@@ -11,7 +11,7 @@ namespace QuickBooksConnector
             RequestXmlWriter pricelevel;
             try {
                 String name;
-                this.DG(command, pricelevel = new RequestXmlWriter());
+                this.ApplyConnectionSettingsToRequestXmlWriter(command, pricelevel = new RequestXmlWriter());
                 // Logging happens before the id and name checks, so requests lacking both are
                 // still logged.
                 this.LogRequest(command, pricelevel);

@@ -10,7 +10,7 @@ namespace QuickBooksConnector
         public void Execute(RequestContext3 command) {
             ExtendedConfigurationWrapper salesOrder;
             try {
-                this.DH(command, salesOrder = new ExtendedConfigurationWrapper());
+                this.ApplyConnectionSettingsToExtendedConfiguration(command, salesOrder = new ExtendedConfigurationWrapper());
                 salesOrder.SetEnabled(true);
                 // The request is logged and sent only when an ID is present; otherwise a 500 error
                 // is raised.

@@ -10,7 +10,7 @@ namespace QuickBooksConnector
         public void Execute(RequestContext3 command) {
             InvoiceRecord statementcharge;
             try {
-                this.DR(command, statementcharge = new InvoiceRecord());
+                this.ApplyConnectionSettingsToInvoiceRecord(command, statementcharge = new InvoiceRecord());
                 // Logging comes before the ID check, so a request with no ID is still logged
                 // before it fails.
                 this.LogRequest(command, statementcharge);

@@ -10,7 +10,7 @@ namespace QuickBooksConnector
         public void Execute(RequestContext3 command) {
             RequestBuilder timetracking;
             try {
-                this.Df(command, timetracking = new RequestBuilder());
+                this.ApplyConnectionSettingsToRequestBuilder(command, timetracking = new RequestBuilder());
                 // The request is logged and sent only when an ID is present; otherwise a 500 error
                 // is raised.
                 if (!StringHelpers.mj(command.jq("id"))) {

@@ -22,7 +22,7 @@ internal class TimeTrackingSearch:TimeTrackingRequestBase, IRequest
 			var maxresults=0;
 
 			var pageSize = 0;
-			var qbxmlVersionText = context.GetInput("");
+			var qbxmlVersionText = context.GetInput("qbxmlversion");
 			var maxResultsText = context.GetInput("maxresults");
 			var pageSizeText = context.GetInput("pagesize");
 			if (StringHelpers.IsNullOrEmpty(pageSizeText) == false)
@@ -76,7 +76,7 @@ internal class TimeTrackingSearch:TimeTrackingRequestBase, IRequest
 				QbXmlBuilder.OpenConnections.Set(connectionGuid, results);
 				ApplyConnectionSettings(context, results, connectionGuid);
 
-				results.SetTimeout(15);
+				results.SetQueryType(15);
 
 				// Parameters
 				var employee = context.GetInput("employee");
@@ -84,13 +84,13 @@ internal class TimeTrackingSearch:TimeTrackingRequestBase, IRequest
 				var startDate = FormatDate(context.GetInput("startdate"));
 				var endDate = FormatDate(context.GetInput("enddate"));
 
-				if (StringHelpers.IsNullOrEmpty(context.GetInput("")) == false)
+				if (StringHelpers.IsNullOrEmpty(context.GetInput("starttxndate")) == false)
 				{
-					startDate = FormatDate(context.GetInput(""));
+					startDate = FormatDate(context.GetInput("starttxndate"));
 				}
-				if (StringHelpers.IsNullOrEmpty(context.GetInput("")) == false)
+				if (StringHelpers.IsNullOrEmpty(context.GetInput("endtxndate")) == false)
 				{
-					endDate = FormatDate(context.GetInput(""));
+					endDate = FormatDate(context.GetInput("endtxndate"));
 				}
 
 				if (StringHelpers.IsNullOrEmpty(context.GetInput("date")) == false && StringHelpers.IsNullOrEmpty(startDate) && StringHelpers.IsNullOrEmpty(endDate))
@@ -107,9 +107,9 @@ internal class TimeTrackingSearch:TimeTrackingRequestBase, IRequest
 					results.Config("IncludeRetElements=" + includeRetElements);
 				}
 
-				RunQuery(context, results, (string)null, employee, employeeId, "", "", startDate, endDate, startModifiedDate, endModifiedDate, maxResultsText);
+				ApplyTransactionSearchFilters(context, results, (string)null, employee, employeeId, "", "", startDate, endDate, startModifiedDate, endModifiedDate, maxResultsText);
 
-				FetchResults(context, results);
+				LogSearchRequest(context, results);
 
 				if (pageSize > 0)
 				{
@@ -119,7 +119,7 @@ internal class TimeTrackingSearch:TimeTrackingRequestBase, IRequest
 					}
 				}
 
-				results.StartPage();
+				results.Run();
 
 				for (int j = 0; j < results.RowCount(); j++)
 				{

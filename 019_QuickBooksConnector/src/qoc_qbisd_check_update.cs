@@ -14,7 +14,7 @@ namespace QuickBooksConnector
       var qbxmlversion = prop.jq("");
       CheckMinimumQbxmlVersion(qbxmlversion, 6.0);
 
-      Hn(prop, opts);
+      ApplyConnectionSettingsToCheckDelete(prop, opts);
       var id = prop.jq("id");
       var required = id != null && !id.Equals("");
       if (!required)
@@ -77,7 +77,7 @@ namespace QuickBooksConnector
       CreditCardChargeDeleteRequest opts = new CreditCardChargeDeleteRequest();
       try
       {
-        oZ(prop, opts);
+        ApplyConnectionSettingsToCreditCardChargeDelete(prop, opts);
         var id = prop.jq("id");
         var required = id != null && !id.Equals("");
         if (!required)
@@ -139,7 +139,7 @@ namespace QuickBooksConnector
       CreditCardCreditDeleteRequest opts = new CreditCardCreditDeleteRequest();
       try
       {
-        HS(prop, opts);
+        ApplyConnectionSettingsToCreditCardCreditDelete(prop, opts);
         var id = prop.jq("id");
         var required = id != null && !id.Equals("");
         if (!required)
@@ -201,7 +201,7 @@ namespace QuickBooksConnector
       LineItemQuery opts = new LineItemQuery();
       try
       {
-        HE(prop, opts);
+        ApplyConnectionSettingsToLineItemQuery(prop, opts);
         this.CrditMmoEidt(prop, opts);
       } catch (Exception thr)
       {
@@ -353,7 +353,7 @@ namespace QuickBooksConnector
       DepositMessageBuilder opts = new DepositMessageBuilder();
       var qbxmlversion = prop.jq("");
       this.CheckMinimumQbxmlVersion(qbxmlversion, 7.0);
-      HQ(prop, opts);
+      ApplyConnectionSettingsToDepositMessage(prop, opts);
       var id = prop.jq("id");
       var required = id != null && !id.Equals("");
       if (!required)
@@ -415,7 +415,7 @@ namespace QuickBooksConnector
       EmployeeRecord opts = new EmployeeRecord();
       try
       {
-        HP(prop, opts);
+        ApplyConnectionSettingsToEmployee(prop, opts);
         var required = StringHelpers.mj(prop.jq("includeretelements"));
         if (!(required))
         {
@@ -477,7 +477,7 @@ namespace QuickBooksConnector
       EstimateDeleteRequest opts = new EstimateDeleteRequest();
       try
       {
-        HV(prop, opts);
+        ApplyConnectionSettingsToEstimateDelete(prop, opts);
         this.parseEstimateEdit(prop, opts);
       } catch (Exception thr)
       {
@@ -852,7 +852,7 @@ namespace QuickBooksConnector
       EntryBuilder opts = new EntryBuilder();
       try
       {
-        DB(prop, opts);
+        ApplyConnectionSettingsToEntryBuilder(prop, opts);
         bool required = StringHelpers.mj(prop.jq("includeretelements"));
         if (!(required))
         {
@@ -920,7 +920,7 @@ namespace QuickBooksConnector
       {
         string qbxmlversion = prop.jq("");
         this.CheckMinimumQbxmlVersion(qbxmlversion, 4.0);
-        this.DG(prop, opts);
+        this.ApplyConnectionSettingsToRequestXmlWriter(prop, opts);
         var required = StringHelpers.mj(prop.jq("includeretelements"));
         if (!(required))
         {
@@ -1039,7 +1039,7 @@ namespace QuickBooksConnector
         required = StringHelpers.mj(prop.jq("vendor")) && StringHelpers.mj(prop.jq("vendorid"));
         if (!(required))
         {
-          this.ApplyConnectionSettingsToAddMessage(prop, cstmrAdd);
+          this.ApplyConnectionSettingsToVendor(prop, cstmrAdd);
           required = StringHelpers.mj(prop.jq("vendor"));
           if (!(required))
           {

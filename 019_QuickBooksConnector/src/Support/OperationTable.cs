@@ -86,12 +86,14 @@ namespace QuickBooksConnector
             customers.Search = Operation.Of<CustomerSearch>((o, c) => o.Run(c), o => o.BuildDescription());
             customers.Get = Operation.Of<GetCustomer>((o, c) => o.Execute(c), o => o.Describe());
             customers.Delete = Operation.Of<DeleteCustomer>((o, c) => o.Execute(c), o => o.GetDescription());
+            customers.Update = Operation.Of<CustomerUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
 
             OperationTable items = Add("Items", "entity");
             items.Insert = Operation.Of<AddItemCommand>((o, c) => o.Execute(c), o => o.GetDescription());
             items.Search = Operation.Of<ItemSearch>((o, c) => o.Execute(c), o => o.GetDescriptor());
             items.Get = Operation.Of<GetItem>((o, c) => o.Execute(c), o => o.Describe());
             items.Delete = Operation.Of<DeleteItem>((o, c) => o.Execute(c), o => o.GetDescription());
+            items.Update = Operation.Of<ItemUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
 
             OperationTable accounts = Add("Accounts", "entity");
             accounts.Get = Operation.Of<SearchAccounts>((o, c) => o.Execute(c), o => o.Describe());
@@ -130,6 +132,7 @@ namespace QuickBooksConnector
                 memos.Search = Operation.Of<CreditMemoSearch>((o, c) => o.Run(c), o => o.BuildDescription());
                 memos.Get = Operation.Of<GetCreditMemo>((o, c) => o.Execute(c), o => o.Describe());
                 memos.Delete = Operation.Of<DeleteCreditMemo>((o, c) => o.Execute(c), o => o.GetDescription());
+                memos.Update = Operation.Of<CreditMemoUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
             }
 
             foreach (OperationTable estimates in new OperationTable[] { Add("Estimates", "transaction"), Add("EstimateLineItems", "lineitem") })
@@ -138,6 +141,7 @@ namespace QuickBooksConnector
                 estimates.Search = Operation.Of<EstimateSearch>((o, c) => o.Process(c), o => o.GetDescription());
                 estimates.Get = Operation.Of<GetEstimate>((o, c) => o.Execute(c), o => o.Describe());
                 estimates.Delete = Operation.Of<DeleteEstimate>((o, c) => o.Execute(c), o => o.GetDescription());
+                estimates.Update = Operation.Of<EstimateUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
             }
 
             foreach (OperationTable checks in new OperationTable[] { Add("Checks", "transaction"), Add("CheckLineItems", "lineitem"), Add("CheckExpenseItems", "expenseitem") })
@@ -146,6 +150,7 @@ namespace QuickBooksConnector
                 checks.Search = Operation.Of<CheckSearch>((o, c) => o.ProcessCheckSearch(c), o => o.BuildCheckSearchInfo());
                 checks.Get = Operation.Of<SearchChecks>((o, c) => o.Execute(c), o => o.Describe());
                 checks.Delete = Operation.Of<DeleteCheck>((o, c) => o.Execute(c), o => o.GetDescription());
+                checks.Update = Operation.Of<CheckUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
             }
 
             foreach (OperationTable bills in new OperationTable[] { Add("Bills", "transaction"), Add("BillLineItems", "lineitem"), Add("BillExpenseItems", "expenseitem") })
@@ -180,6 +185,7 @@ namespace QuickBooksConnector
                 cardCharges.Search = Operation.Of<ChargeSearch>((o, c) => o.ProcessChargeSearch(c), o => o.BuildChargeSearchInfo());
                 cardCharges.Get = Operation.Of<SearchCreditCardCharges>((o, c) => o.Execute(c), o => o.Describe());
                 cardCharges.Delete = Operation.Of<DeleteCreditCardCharge>((o, c) => o.Execute(c), o => o.GetDescription());
+                cardCharges.Update = Operation.Of<CreditCardChargeUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
             }
 
             foreach (OperationTable cardCredits in new OperationTable[] { Add("CreditCardCredits", "transaction"), Add("CreditCardCreditLineItems", "lineitem"), Add("CreditCardCreditExpenseItems", "expenseitem") })
@@ -188,6 +194,7 @@ namespace QuickBooksConnector
                 cardCredits.Search = Operation.Of<CreditSearch>((o, c) => o.ProcessCreditSearch(c), o => o.BuildCreditSearchInfo());
                 cardCredits.Get = Operation.Of<SearchCreditCardCredits>((o, c) => o.Execute(c), o => o.Describe());
                 cardCredits.Delete = Operation.Of<DeleteCreditCardCredit>((o, c) => o.Execute(c), o => o.GetDescription());
+                cardCredits.Update = Operation.Of<CreditCardCreditUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
             }
 
             foreach (OperationTable vendorCredits in new OperationTable[] { Add("VendorCredits", "transaction"), Add("VendorCreditLineItems", "lineitem"), Add("VendorCreditExpenseItems", "expenseitem") })
@@ -204,6 +211,7 @@ namespace QuickBooksConnector
             employees.Search = Operation.Of<EmployeeSearch>((o, c) => o.ExecuteEmployeeSearch(c), o => o.BuildEmployeeSearchXml());
             employees.Get = Operation.Of<GetEmployee>((o, c) => o.Execute(c), o => o.Describe());
             employees.Delete = Operation.Of<DeleteEmployee>((o, c) => o.Execute(c), o => o.GetDescription());
+            employees.Update = Operation.Of<EmployeeUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
 
             OperationTable company = Add("CompanyInfo", "entity");
             company.Search = Operation.Of<GetCompanyInfo>((o, c) => o.Execute(c), o => o.Describe());
@@ -214,6 +222,7 @@ namespace QuickBooksConnector
                 purchaseOrders.Search = Operation.Of<PurchaseOrderSearch>((o, c) => o.ExecutePagedQuery(c), o => o.BuildPurchaseOrderDescriptor());
                 purchaseOrders.Get = Operation.Of<PurchaseOrderQuery>((o, c) => o.Execute(c), o => o.Describe());
                 purchaseOrders.Delete = Operation.Of<DeletePurchaseOrder>((o, c) => o.Execute(c), o => o.GetDescription());
+                purchaseOrders.Update = Operation.Of<PurchaseOrderUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
             }
 
             foreach (OperationTable itemReceipts in new OperationTable[] { Add("ItemReceipts", "transaction"), Add("ItemReceiptLineItems", "lineitem"), Add("ItemReceiptExpenseItems", "expenseitem") })
@@ -222,6 +231,7 @@ namespace QuickBooksConnector
                 itemReceipts.Search = Operation.Of<ItemReceiptSearch>((o, c) => o.Execute(c), o => o.GetDescriptor());
                 itemReceipts.Get = Operation.Of<ItemReceiptQuery>((o, c) => o.Execute(c), o => o.Describe());
                 itemReceipts.Delete = Operation.Of<DeleteItemReceipt>((o, c) => o.Execute(c), o => o.GetDescription());
+                itemReceipts.Update = Operation.Of<ItemReceiptUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
             }
 
             foreach (OperationTable deposits in new OperationTable[] { Add("Deposits", "transaction"), Add("DepositLineItems", "lineitem") })
@@ -230,7 +240,48 @@ namespace QuickBooksConnector
                 deposits.Search = Operation.Of<DepositSearch>((o, c) => o.ExecuteDepositSearch(c), o => o.BuildDepositSearchXml());
                 deposits.Get = Operation.Of<SearchDeposits>((o, c) => o.Execute(c), o => o.Describe());
                 deposits.Delete = Operation.Of<DeleteDeposit>((o, c) => o.Execute(c), o => o.GetDescription());
+                deposits.Update = Operation.Of<DepositUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
             }
+
+            foreach (OperationTable journalEntries in new OperationTable[] { Add("JournalEntries", "transaction"), Add("JournalEntryLines", "lineitem") })
+            {
+                journalEntries.Insert = Operation.Of<JournalEntryAdd>((o, c) => o.Execute(c), o => o.BuildSpec());
+                journalEntries.Search = Operation.Of<JournalEntrySearch>((o, c) => o.Execute(c), o => o.GetDescriptor());
+                journalEntries.Get = Operation.Of<JournalEntryQuery>((o, c) => o.Execute(c), o => o.Describe());
+                journalEntries.Delete = Operation.Of<DeleteJournalEntry>((o, c) => o.Execute(c), o => o.GetDescription());
+                journalEntries.Update = Operation.Of<JournalEntryUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
+            }
+
+            foreach (OperationTable statementCharges in new OperationTable[] { Add("StatementCharges", "transaction"), Add("StatementChargeLinkedTxns", "linkedtxn") })
+            {
+                statementCharges.Insert = Operation.Of<StatementChargeRequest>((o, c) => o.Execute(c), o => o.GetStatementChargeInfo());
+                statementCharges.Search = Operation.Of<InvoiceSearchQuery>((o, c) => o.ExecuteQuery(c), o => o.DescribeQuery());
+                statementCharges.Get = Operation.Of<StatementChargeQuery>((o, c) => o.Execute(c), o => o.Describe());
+                statementCharges.Update = Operation.Of<UpdateStatementChargeRequest>((o, c) => o.Execute(c), o => o.BuildRequestXml());
+                statementCharges.Delete = Operation.Of<DeleteStatementCharge>((o, c) => o.Execute(c), o => o.Describe());
+            }
+
+            OperationTable timeTracking = Add("TimeTracking", "transaction");
+            timeTracking.Insert = Operation.Of<TimeTrackingRequest>((o, c) => o.Execute(c), o => o.GetTimeTrackingInfo());
+            timeTracking.Search = Operation.Of<TimeTrackingSearch>((o, c) => o.Execute(c), o => o.GetDescription());
+            timeTracking.Get = Operation.Of<TimeTrackingQuery>((o, c) => o.Execute(c), o => o.Describe());
+            timeTracking.Update = Operation.Of<UpdateTimeTrackingRequest>((o, c) => o.Execute(c), o => o.BuildRequestXml());
+            timeTracking.Delete = Operation.Of<DeleteTimeTracking>((o, c) => o.Execute(c), o => o.Describe());
+
+            foreach (OperationTable adjustments in new OperationTable[] { Add("InventoryAdjustments", "transaction"), Add("InventoryAdjustmentLineItems", "lineitem") })
+            {
+                adjustments.Insert = Operation.Of<InventoryAdjustmentRequest>((o, c) => o.Process(c), o => o.BuildXml());
+                adjustments.Search = Operation.Of<InventoryAdjustmentSearch>((o, c) => o.Process(c), o => o.GetDescription());
+                adjustments.Get = Operation.Of<GetInventoryAdjustment>((o, c) => o.Execute(c), o => o.Describe());
+                adjustments.Delete = Operation.Of<DeleteInventoryAdjustment>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
+            OperationTable priceLevels = Add("PriceLevels", "entity");
+            priceLevels.Insert = Operation.Of<PriceLevelAddRequest>((o, c) => o.ProcessRequest(c), o => o.GetInfoXml());
+            priceLevels.Search = Operation.Of<AccountNameSearch>((o, c) => o.ExecuteQuery(c), o => o.BuildDescriptor());
+            priceLevels.Get = Operation.Of<PriceLevelQuery>((o, c) => o.Execute(c), o => o.Describe());
+            priceLevels.Delete = Operation.Of<DeletePriceLevel>((o, c) => o.Execute(c), o => o.GetDescription());
+            priceLevels.Update = Operation.Of<PriceLevelUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
 
             foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })
             {
@@ -238,6 +289,7 @@ namespace QuickBooksConnector
                 invoices.Search = Operation.Of<InvoiceSearch>((o, c) => o.Process(c), o => o.GetDescription());
                 invoices.Get = Operation.Of<GetInvoice>((o, c) => o.Execute(c), o => o.Describe());
                 invoices.Delete = Operation.Of<DeleteInvoice>((o, c) => o.Execute(c), o => o.GetDescription());
+                invoices.Update = Operation.Of<InvoiceUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
             }
         }
 

@@ -50,6 +50,7 @@ namespace QuickBooksConnector
         public void r(bool value) { Record.SetIncludeLinkedTxns(value); }
         public void setQueryFieldEnableIncludeLineItems(bool value) { r(value); }
         public void SetIncludeLinkedTxns(bool value) { r(value); }
+        public void SetFlag(bool value) { r(value); }
         public bool x() { return Record.GetIterateResults(); }
         public void y(bool value) { Record.SetIterateResults(value); }
 

@@ -100,6 +100,7 @@ namespace QuickBooksConnector
         }
         public static string GetMessage(Exception error) { return nA(error); }
         public static string Unwrap(Exception error) { return nA(error); }
+        public static string UnwrapException(Exception error) { return nA(error); }
         public static string getStackTrace(Exception error) { return nA(error); }
         public static string DescribeException(Exception error) { return nA(error); }
 
