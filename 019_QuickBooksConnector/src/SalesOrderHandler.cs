@@ -775,7 +775,7 @@ namespace QuickBooksConnector
                     } else if (!StringHelpers.mj(group) || 
                             !StringHelpers.mj(groupId) || 
                             !StringHelpers.mj(lineId)) {
-                        if (G(groupRecords, 5, context, i)) {
+                        if (ApplyLineItem(groupRecords, 5, context, i)) {
                             continue;
                         }
                     }

@@ -283,6 +283,15 @@ namespace QuickBooksConnector
             priceLevels.Delete = Operation.Of<DeletePriceLevel>((o, c) => o.Execute(c), o => o.GetDescription());
             priceLevels.Update = Operation.Of<PriceLevelUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
 
+            foreach (OperationTable salesOrders in new OperationTable[] { Add("SalesOrders", "transaction"), Add("SalesOrderLineItems", "lineitem") })
+            {
+                salesOrders.Insert = Operation.Of<SalesOrderRequest>((o, c) => o.Execute(c), o => o.GetInfo());
+                salesOrders.Search = Operation.Of<SalesOrderSearchQuery>((o, c) => o.ExecuteQuery(c), o => o.DescribeQuery());
+                salesOrders.Get = Operation.Of<SalesOrderQuery>((o, c) => o.Execute(c), o => o.Describe());
+                salesOrders.Update = Operation.Of<UpdateSalesOrderRequest>((o, c) => o.Execute(c), o => o.BuildRequestXml());
+                salesOrders.Delete = Operation.Of<DeleteSalesOrder>((o, c) => o.Execute(c), o => o.GetDescription());
+            }
+
             foreach (OperationTable invoices in new OperationTable[] { Add("Invoices", "transaction"), Add("InvoiceLineItems", "lineitem") })
             {
                 invoices.Insert = Operation.Of<AddInvoiceRequest>((o, c) => o.Execute(c), o => o.DescribeOperation());

@@ -7,6 +7,7 @@ namespace QuickBooksConnector
         public const string QbXmlVersion = "qbxmlversion";
         public const string txnstartdate = "starttxndate";
         public const string txnenddate = "endtxndate";
+        public const string to = "includelinkedtxns";
 
         /// <summary>The inputs an operation adds to the common ones (none here; each object's handler gives its own).</summary>
         protected internal virtual string BuildInputSpec()
