@@ -34,7 +34,7 @@ namespace QuickBooksConnector
             try
             {
                 // check version
-                String conn = context.jq("");
+                String conn = context.jq("qbxmlversion");
                 CheckMinimumQbxmlVersion(conn, 6.0d);
 
                 BillPaymentBuilder request = new BillPaymentBuilder();

@@ -18,7 +18,7 @@ namespace QuickBooksConnector
             {
                 int maxResults = 0;
                 int pageSize = 0;
-                string qbxmlVersion = context.GetInput("");
+                string qbxmlVersion = context.GetInput("qbxmlversion");
                 string maxResultsText = context.GetInput("maxresults");
                 string pageSizeText = context.GetInput("pagesize");
                 if (!StringHelpers.IsNullOrEmpty(pageSizeText))
@@ -78,13 +78,13 @@ namespace QuickBooksConnector
                     string accountId = context.GetInput("accountid");
                     string startDate = this.FormatDate(context.GetInput("startdate"));
                     string endDate = this.FormatDate(context.GetInput("enddate"));
-                    if (!StringHelpers.IsNullOrEmpty(context.GetInput("")))
+                    if (!StringHelpers.IsNullOrEmpty(context.GetInput("starttxndate")))
                     {
-                        startDate = this.FormatDate(context.GetInput(""));
+                        startDate = this.FormatDate(context.GetInput("starttxndate"));
                     }
-                    if (!StringHelpers.IsNullOrEmpty(context.GetInput("")))
+                    if (!StringHelpers.IsNullOrEmpty(context.GetInput("endtxndate")))
                     {
-                        endDate = this.FormatDate(context.GetInput(""));
+                        endDate = this.FormatDate(context.GetInput("endtxndate"));
                     }
                     if (!((StringHelpers.IsNullOrEmpty(context.GetInput("date")) || !StringHelpers.IsNullOrEmpty(startDate)) || !StringHelpers.IsNullOrEmpty(endDate)))
                     {

@@ -17,7 +17,7 @@ namespace QuickBooksConnector
                 if (!StringHelpers.mj((connection = command.jq("conn")))) {
                     qbfContext.n(connection);
                 }
-                base.oV(command, qbfContext);
+                base.ApplyConnectionSettingsToDocument(command, qbfContext);
                 s = qbfContext.V("QBFileStatus");
                 // A missing status becomes -1, which the description lists as "could not be
                 // determined".

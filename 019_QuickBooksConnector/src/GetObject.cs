@@ -26,7 +26,7 @@ namespace QuickBooksConnector
 	        if ( StringHelpers.V( ctx.jq( "includelineitems" ), false ) ) {
                     msgSetObj.V( "IncludeLineItems=True" );
                 }
-	        if ( StringHelpers.V( ctx.jq( "" ), false ) ) {
+	        if ( StringHelpers.V( ctx.jq( "includelinkedtxns" ), false ) ) {
                     msgSetObj.V( "IncludeLinkedTxns=True" );
                 }
 	        msgSetObj.m( id );

@@ -25,7 +25,7 @@ namespace QuickBooksConnector {
 				#region Handle Paging
 
 				// get the qbxml version we're working with
-				string qbxmlVersion = api.GetInput("");
+				string qbxmlVersion = api.GetInput("qbxmlversion");
 
 				// get any preferences provided
 				string maxResultsStr = api.GetInput("maxresults");

@@ -211,7 +211,7 @@ namespace QuickBooksConnector {
         }
         internal String GetFullXml()
         {
-            String v = base.BuildRequest()+this.ResponseBuilder.E()+base.GetRequestClosingTag();
+            String v = base.BuildRequest(-1)+this.ResponseBuilder.E()+base.GetRequestClosingTag();
             return v;
         }
         private void ParseForReturnedObject(String v)

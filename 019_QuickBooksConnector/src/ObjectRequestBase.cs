@@ -272,7 +272,7 @@ protected internal void WriteResponse(string value, QbXmlDocument request, bool 
 		for ( int i=0; i<request.O(); i++){
 			respparser.Qy(request.x(i));
 			respparser.QL("/");
-			this.V(Request, respparser, "/" + respparser.T());
+			this.FlattenAggregates(Request, respparser, "/" + respparser.T());
 			Request.XU();
 		}
 	}

@@ -73,7 +73,7 @@ namespace QuickBooksConnector
 			{				
 				int maxCount = 0;
 				int pageSize = 0;
-				string version = context.jq("");
+				string version = context.jq("qbxmlversion");
 				string maxresults = context.jq("maxresults");
 				string pagesize = context.jq("pagesize");
 
@@ -156,13 +156,13 @@ namespace QuickBooksConnector
 					string endTxnDate = this.FormatDate(context.jq("enddate"));
 
 					// Verify user submitted acceptable date input.
-					if (!StringHelpers.mj(context.jq("")))
+					if (!StringHelpers.mj(context.jq("starttxndate")))
 					{
-						startTxnDate = this.FormatDate(context.jq(""));
+						startTxnDate = this.FormatDate(context.jq("starttxndate"));
 					}
-					if (!StringHelpers.mj(context.jq("")))
+					if (!StringHelpers.mj(context.jq("endtxndate")))
 					{
-						endTxnDate = this.FormatDate(context.jq(""));
+						endTxnDate = this.FormatDate(context.jq("endtxndate"));
 					}
 					if (!StringHelpers.mj(context.jq("date")) && StringHelpers.mj(startTxnDate) && StringHelpers.mj(endTxnDate))
 					{

@@ -10,7 +10,7 @@ internal class TransactionQuerySearch:QbXmlBuilder, IRequest
     {
         var xml = new QbXmlDocument();
 
-        var qbxmlVersion = context.GetInput("");
+        var qbxmlVersion = context.GetInput("qbxmlversion");
 
         /* Validate QBXML Version */
         CheckMinimumQbxmlVersion(qbxmlVersion, 4.0);
@@ -99,8 +99,8 @@ internal class TransactionQuerySearch:QbXmlBuilder, IRequest
 
                 // Transaction Date
                 var txnDateMacro = context.GetInput("transactiondatemacro");
-                var startTxnDate = FormatDate(context.GetInput(""));
-                var endTxnDate = FormatDate(context.GetInput(""));
+                var startTxnDate = FormatDate(context.GetInput("starttxndate"));
+                var endTxnDate = FormatDate(context.GetInput("endtxndate"));
                 var dateRange = (startTxnDate == null ? "" :startTxnDate) + ":" + (endTxnDate == null?"":endTxnDate);
                 if (StringHelpers.IsNullOrEmpty(dateRange) == false && dateRange.Equals(":") == false && StringHelper.EqualsIgnoreCase(txnDateMacro, "All"))
                 {

@@ -36,7 +36,7 @@ namespace QuickBooksConnector
 
 			try
 			{
-				String version = context.GetInput("");
+				String version = context.GetInput("qbxmlversion");
 				CheckMinimumQbxmlVersion(version, 6.0);
 				ApplyConnectionSettingsToConfiguration(context, payment);
 

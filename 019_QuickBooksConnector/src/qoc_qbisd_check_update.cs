@@ -11,7 +11,7 @@ namespace QuickBooksConnector
     {
       CheckDeleteRequest opts = new CheckDeleteRequest();
 
-      var qbxmlversion = prop.jq("");
+      var qbxmlversion = prop.jq("qbxmlversion");
       CheckMinimumQbxmlVersion(qbxmlversion, 6.0);
 
       ApplyConnectionSettingsToCheckDelete(prop, opts);
@@ -351,7 +351,7 @@ namespace QuickBooksConnector
     public void Process(RequestContext3 prop)
     {
       DepositMessageBuilder opts = new DepositMessageBuilder();
-      var qbxmlversion = prop.jq("");
+      var qbxmlversion = prop.jq("qbxmlversion");
       this.CheckMinimumQbxmlVersion(qbxmlversion, 7.0);
       ApplyConnectionSettingsToDepositMessage(prop, opts);
       var id = prop.jq("id");
@@ -918,7 +918,7 @@ namespace QuickBooksConnector
       RequestXmlWriter opts = new RequestXmlWriter();
       try
       {
-        string qbxmlversion = prop.jq("");
+        string qbxmlversion = prop.jq("qbxmlversion");
         this.CheckMinimumQbxmlVersion(qbxmlversion, 4.0);
         this.ApplyConnectionSettingsToRequestXmlWriter(prop, opts);
         var required = StringHelpers.mj(prop.jq("includeretelements"));

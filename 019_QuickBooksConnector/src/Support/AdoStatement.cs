@@ -13,7 +13,7 @@ namespace QuickBooksConnector
     /// One prepared SQL statement on a connection. A table the provider's operations serve (OperationTable) is run by them
     /// (see AdoStatement.Operations); any other is executed as qbXML requests: SELECT as XxxQueryRq (ID, Name/FullName and
     /// RefNumber conditions go to QuickBooks as filters; every condition is also applied to the returned records),
-    /// INSERT as XxxAddRq (through the connector's record class where it has one), UPDATE as XxxModRq and DELETE as
+    /// INSERT as XxxAddRq, UPDATE as XxxModRq and DELETE as
     /// ListDelRq/TxnDelRq for each matching record. Records become rows: plain elements are columns of their name, ListID
     /// or TxnID is ID, a reference XxxRef gives XxxId and XxxName, an address gives Address_Part columns; line items are left out.
     /// </summary>
@@ -225,24 +225,9 @@ namespace QuickBooksConnector
             for (int i = 0; i < statement.Columns.Count; i++)
                 values.Add(new KeyValuePair<string, object>(statement.Columns[i], Resolve(statement.Values[i])));
 
-            XElement added;
-            RequestProcessorBase record = table.CreateRecord();
-            if (record != null)
-            {
-                // The connector's record class builds the XxxAddRq from its fields (Config "Field=Value").
-                record.SetRequestXml(connection.ado.BuildConnectorString());
-                foreach (KeyValuePair<string, object> v in values)
-                    if (v.Value != null && !Is(v.Key, "ID"))
-                        record.Config(RecordFieldName(record, v.Key) + "=" + Text(v.Value));
-                record.AddRequest();
-                added = XElement.Parse(record.ResponseXml);
-            }
-            else
-            {
-                string entity = table.Entity;
-                string rq = "<" + entity + "AddRq requestID=\"1\"><" + entity + "Add>" + Elements(values.Where(v => !Is(v.Key, "ID"))) + "</" + entity + "Add></" + entity + "AddRq>";
-                added = Records(connection.ado.Send(rq)).First();
-            }
+            string entity = table.Entity;
+            string rq = "<" + entity + "AddRq requestID=\"1\"><" + entity + "Add>" + Elements(values.Where(v => !Is(v.Key, "ID"))) + "</" + entity + "Add></" + entity + "AddRq>";
+            XElement added = Records(connection.ado.Send(rq)).First();
             DataTable result = new DataTable(statement.GetAlias());
             Dictionary<string, string> row = Flatten(added);
             foreach (string column in row.Keys)
@@ -281,36 +266,6 @@ namespace QuickBooksConnector
                 connection.ado.Send(rq);
             }
             return new ResultSetWrapper(new DataTable(statement.GetAlias()), rets.Count);
-        }
-
-        /// <summary>
-        /// The record's field for a column: a field of that name, or the field writing that element (Name is CustomerName's
-        /// element), or for XxxName / XxxId the reference field writing XxxRef (its name + Name / Id); Part_Sub is Part.Sub.
-        /// </summary>
-        private static string RecordFieldName(RequestProcessorBase record, string column)
-        {
-            string sub = "";
-            int underscore = column.IndexOf('_');
-            if (underscore > 0)
-            {
-                sub = "." + column.Substring(underscore + 1);
-                column = column.Substring(0, underscore);
-            }
-            for (int i = 0; i < record.fieldCount; i++)
-                if (record.fields[i] != null && Is(record.fields[i].GetFieldName(), column))
-                    return record.fields[i].GetFieldName() + sub;
-            for (int i = 0; i < record.fieldCount; i++)
-                if (record.fields[i] != null && Is(record.fields[i].GetElementName(), column))
-                    return record.fields[i].GetFieldName() + sub;
-            foreach (string suffix in new string[] { "Name", "Id" })
-                if (column.EndsWith(suffix, StringComparison.OrdinalIgnoreCase) && column.Length > suffix.Length)
-                {
-                    string element = column.Substring(0, column.Length - suffix.Length) + "Ref";
-                    for (int i = 0; i < record.fieldCount; i++)
-                        if (record.fields[i] is ReferenceField && Is(record.fields[i].GetElementName(), element))
-                            return record.fields[i].GetFieldName() + suffix;
-                }
-            throw new QbErrorException(500, "The column " + column + " does not exist.");
         }
 
         /// <summary>

@@ -13,6 +13,8 @@ namespace QuickBooksConnector
             return this;
         }
 
+        public EscapedStringBuilder sN(string text) { return Append(text); }
+
         public EscapedStringBuilder sN(char c)
         {
             builder.Append(c);

@@ -96,6 +96,7 @@ namespace QuickBooksConnector
             items.Update = Operation.Of<ItemUpdateRequest>((o, c) => o.Process(c), o => o.BuildSpec());
 
             OperationTable accounts = Add("Accounts", "entity");
+            accounts.Insert = Operation.Of<AccountAddRequest>((o, c) => o.Execute(c), o => o.Describe());
             accounts.Get = Operation.Of<SearchAccounts>((o, c) => o.Execute(c), o => o.Describe());
             accounts.GetByName = accounts.Get;
             accounts.Update = Operation.Of<AccountUpdateRequest>((o, c) => o.Execute(c), o => o.Describe());

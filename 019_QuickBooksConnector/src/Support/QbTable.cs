@@ -59,18 +59,5 @@ namespace QuickBooksConnector
                     return t;
             throw new QbErrorException(500, "The table " + name + " does not exist.");
         }
-
-        /// <summary>
-        /// The connector's own record class for this table, where one is built and no operation adds its records (Accounts);
-        /// else null.
-        /// </summary>
-        public RequestProcessorBase CreateRecord()
-        {
-            switch (Entity)
-            {
-                case "Account": return new AccountRecord(null, new object());
-                default: return null;
-            }
-        }
     }
 }

@@ -1,14 +1,45 @@
 namespace QuickBooksConnector
 {
     /// <summary>
-    /// The raw qbXML component the operations use to send a request they wrote themselves (data extensions, a generic
-    /// update, a report): the connector's transport with no object of its own.
+    /// The generic object component: the operations use it to send a request they wrote themselves (data extensions, a
+    /// report, raw qbXML) and the generic object operations (GenericAddRequest, GetObject, GenericUpdateRequest,
+    /// DeleteObject) to add, read, modify and delete an object of any kind by its name and type (List or Txn) and its
+    /// elements: the connector's ListRequest record.
     /// </summary>
-    internal sealed class QbXmlDocument : ObjectComponent<RawRequestProcessor>
+    internal sealed class QbXmlDocument : ObjectComponent<ListRequest>
     {
-        public QbXmlDocument() : base(new RawRequestProcessor(""))
+        public QbXmlDocument() : base(new ListRequest(null, new object()))
         {
         }
+
+        // ---- the generic object ----
+
+        /// <summary>The object's name (Customer, ItemService, ...) and type (List or Txn).</summary>
+        public void r(string name) { Record.Ignore(name); }
+        public void y(string type) { Record.LoadResponse(StringHelpers.mj(type) ? "List" : type); }
+
+        /// <summary>An element of the request (its name and content, in the order added); u() starts an empty request.</summary>
+        public void y(string element, string content) { Record.AddTag(element, content); }
+        public void u() { Record.ClearFields(); }
+
+        /// <summary>Reads the object of the id (its elements become the request's); adds, modifies, deletes it.</summary>
+        public void m(string id)
+        {
+            GetObject(id);
+            response = ResponseXml() ?? "";
+        }
+        public void P() { AddObject(); }
+        public void Q() { UpdateObject(); }
+        public void l() { DeleteObject(); }
+        public string F() { return RequestXml(); }
+
+        /// <summary>The objects QuickBooks answered with: how many, and one's XML.</summary>
+        public int O() { return Record.IsSslEnabled().GetCount(); }
+        public string x(int index) { return ((ResponseEntry)Record.IsSslEnabled().GetItem(index)).GetXml(); }
+
+        /// <summary>Asks QuickBooks to authorize the connection (the connection test); ends the connection.</summary>
+        public string g() { return Config("sendauthorize"); }
+        public void V() { Record.ResetSession(); }
 
         public string V(string setting) { return Config(setting); }
         public void n(string connection) { SetConnection(connection); }

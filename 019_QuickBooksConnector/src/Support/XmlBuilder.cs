@@ -14,6 +14,9 @@ namespace QuickBooksConnector
             return this;
         }
 
+        /// <summary>Appends a value as its text.</summary>
+        public XmlBuilder XI(object value) { return XI(value == null ? null : value.ToString()); }
+
         public XmlBuilder Append(string value) { return XI(value); }
 
         /// <summary>Appends the text and a line break.</summary>

@@ -41,6 +41,7 @@ namespace QuickBooksConnector
         }
 
         public int ChildCount() { return children.Count; }
+        public int x() { return children.Count; }
 
         public int GetChildCount() { return children.Count; }
     }

@@ -285,6 +285,7 @@ namespace QuickBooksConnector
         public bool HasXPath(string path) { return Find(path) != null; }
 
         public bool tG(string path) { return HasXPath(path); }
+        public bool tw(string path) { return HasXPath(path); }
 
         public string GetXPath() { return currentPath; }
 
@@ -309,11 +310,13 @@ namespace QuickBooksConnector
         public int GetChildCount() { return Current().children.Count; }
 
         public string GetElementName() { return Current().name; }
+        public string PP() { return GetElementName(); }
 
         /// <summary>The current element's text as written.</summary>
         public string GetText() { return Current().text; }
 
         public string PH() { return GetText(); }
+        public string Z() { return GetCurrentXml(); }
 
         /// <summary>The current element's content as written (the XML between its tags).</summary>
         public string GetCurrentXml()
@@ -323,8 +326,10 @@ namespace QuickBooksConnector
         }
 
         public int GetAttributeCount() { return Current().w.Count; }
+        public int c() { return GetAttributeCount(); }
 
         public string GetAttributeName(int index) { return ((aDf)Current().w[index]).m(); }
+        public string tf(int index) { return GetAttributeName(index); }
 
         public string GetAttributeValue(int index) { return ((aDf)Current().w[index]).d(); }
 
