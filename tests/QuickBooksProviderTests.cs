@@ -209,6 +209,46 @@ namespace TelvoLio.Tests
         }
 
         [Fact]
+        public void CommandBuilderWritesTheUpdateAndDeleteOfAFilledCustomer()
+        {
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
+                using (var conn = new QuickBooksConnection(cs))
+                {
+                    conn.Open();
+                    new QuickBooksCommand("INSERT INTO Customers (Name) VALUES ('Builder Co')", conn).ExecuteNonQuery();
+                    var adapter = new QuickBooksDataAdapter("SELECT * FROM Customers", conn);
+                    // Rows are found by their ID alone (the statement layer reads conditions joined by AND).
+                    var builder = new QuickBooksCommandBuilder(adapter) { ConflictOption = ConflictOption.OverwriteChanges };
+                    Assert.Equal("[a\\]b]", builder.QuoteIdentifier("a]b"));
+                    Assert.Equal("a]b", builder.UnquoteIdentifier("[a\\]b]"));
+
+                    var table = new DataTable();
+                    adapter.Fill(table);
+                    table.Rows[0]["Phone"] = "555-0100";
+                    Assert.Equal(1, adapter.Update(table));
+                    var phone = new DataTable();
+                    new QuickBooksDataAdapter("SELECT Phone FROM Customers WHERE Name = 'Builder Co'", conn).Fill(phone);
+                    Assert.Equal("555-0100", phone.Rows[0][0]);
+
+                    table.Rows[0].Delete();
+                    Assert.Equal(1, adapter.Update(table));
+                    var after = new DataTable();
+                    new QuickBooksDataAdapter("SELECT ID FROM Customers", conn).Fill(after);
+                    Assert.Equal(0, after.Rows.Count);
+                }
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
+
+        [Fact]
         public void InsertsACreditMemoWithItsLinesThroughTheCreditMemoOperations()
         {
             Process host = StartHost(out int port, out string data);

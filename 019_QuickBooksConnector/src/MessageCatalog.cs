@@ -76,14 +76,15 @@ namespace QuickBooksConnector {
             return result;
         }
 
-        public static MessageFormatter Source = new MessageFormatter();
+        /// <summary>The catalog Format looks its texts up in.</summary>
+        public static readonly MessageCatalog Source = new MessageCatalog();
 
         /// <summary>
         /// Arguments fill the numbered placeholders in order, so "Success: {0} results ({1} ms)."
         /// with 12 and 40 gives "Success: 12 results (40 ms).".
         /// </summary>
         public static string Format(string format, params object[] args) {
-            string lString = ErrorBuilder.x(MessageFormatter.Q, format, args);
+            string lString = ErrorBuilder.x(Source.Localize(ErrorBuilder.a, format), args);
             return lString;
         }
     }

@@ -2,7 +2,7 @@ namespace QuickBooksConnector
 {
     /// <summary>
     /// The bill payment component the bill payment operations use (CheckBillPaymentRequest, CreditCardBillPaymentRequest,
-    /// GetBillPayment, GetBillPaymentDetails, ImportBillPayment, BillPaymentUpdateRequest, the deletes, through
+    /// GetBillPayment, ImportBillPayment, BillPaymentUpdateRequest, the deletes, through
     /// BillPaymentBase): the connector's BillPaymentTxn record (a check or a credit card payment, by PaymentMethod 0 or 1)
     /// with the transactions it pays (AppliedToTxn, by index).
     /// </summary>

@@ -32,6 +32,12 @@ namespace QuickBooksConnector
             }
         }
 
+        /// <summary>The setting, or defaultValue where it is not set.</summary>
+        public string GetConfigAsString(string name, string defaultValue)
+        {
+            return GetConfigAsString(name) ?? defaultValue;
+        }
+
         public bool GetConfigAsBoolean(string name, bool defaultValue)
         {
             string value = GetConfigAsString(name);

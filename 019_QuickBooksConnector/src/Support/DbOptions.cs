@@ -8,5 +8,7 @@ namespace CData.Sql
         public const string SupportTransaction = "SupportTransaction";
         public const string PreferredDateFormats = "PreferredDateFormats";
         public const string UndocumentedProperties = "UndocumentedProperties";
+        public const string IdentifierOpenQuote = "IdentifierOpenQuote";
+        public const string IdentifierCloseQuote = "IdentifierCloseQuote";
     }
 }

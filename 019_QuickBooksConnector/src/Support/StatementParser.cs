@@ -112,8 +112,12 @@ namespace QuickBooksConnector
         {
             if (!Accept("WHERE"))
                 return;
+            // Conditions joined by AND may stand in parentheses (as a QuickBooksCommandBuilder writes them).
+            int open = 0;
             do
             {
+                while (Accept("("))
+                    open++;
                 ParsedStatement.Condition c = new ParsedStatement.Condition();
                 c.Column = Identifier();
                 if (Accept("LIKE"))
@@ -126,8 +130,12 @@ namespace QuickBooksConnector
                     throw new QbErrorException(500, "Unsupported condition at '" + Peek() + "'.");
                 c.Value = ParseValue();
                 s.Conditions.Add(c);
+                while (open > 0 && Accept(")"))
+                    open--;
             }
             while (Accept("AND"));
+            if (open > 0)
+                Expect(")");
         }
 
         private ParsedStatement.Value ParseValue()

@@ -78,9 +78,25 @@ namespace System.Data.CData.QuickBooks
                 closeHandler(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// The columns of the result; the ID column is its key (the one QuickBooks hands out), so a
+        /// QuickBooksCommandBuilder can build the UPDATE and DELETE of a row.
+        /// </summary>
         public override DataTable GetSchemaTable()
         {
-            return Rows.GetSchemaTable();
+            DataTable schema = Rows.GetSchemaTable();
+            bool keyed = false;
+            foreach (DataRow column in schema.Rows)
+                keyed |= column["IsKey"] is bool && (bool)column["IsKey"];
+            if (!keyed)
+                foreach (DataRow column in schema.Rows)
+                    if (string.Equals(column["ColumnName"] as string, "ID", StringComparison.OrdinalIgnoreCase))
+                    {
+                        column["IsKey"] = true;
+                        column["IsUnique"] = true;
+                        column["AllowDBNull"] = false;
+                    }
+            return schema;
         }
 
         public override bool NextResult()
