@@ -99,7 +99,7 @@ namespace TelvoLio
         {
             // The permission is added as a new row. A repeated user and module pair depends on the
             // table's constraints, and a rejection is logged, not thrown.
-            string SQL = "INSERT INTO ffl_permissions (user_id, module_id) VALUES (@user_id, @module_id); SELECT SCOPE_IDENTITY();";
+            string SQL = "INSERT INTO tbl_permissions (user_id, module_id) VALUES (@user_id, @module_id); SELECT SCOPE_IDENTITY();";
 
             if (TryOpen())
             {
@@ -204,7 +204,7 @@ namespace TelvoLio
         {
             // Any failure, including a duplicate machine and setting pair, is silently ignored,
             // and the caller cannot tell whether the row exists.
-            string SQL = "INSERT INTO ffl_machine_settings (machine_id, setting, setting_value) VALUES(@machine_id, @setting, @setting_value); SELECT SCOPE_IDENTITY();";
+            string SQL = "INSERT INTO Settings (machine_id, name, value) VALUES(@machine_id, @setting, @setting_value); SELECT SCOPE_IDENTITY();";
 
             if (TryOpen())
             {

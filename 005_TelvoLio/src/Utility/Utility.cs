@@ -8,12 +8,18 @@ namespace TelvoLio.Utility
     /// Shared helpers reached as Utility.Utility.X (or Utility.X where TelvoLio.Utility is imported):
     /// money text in grids and labels, placeholder messages, the program's data folder.
     /// </summary>
-    public static class Utility
+    public static partial class Utility
     {
         /// <summary>The program's data folder (the folder its error log is kept in).</summary>
         public static string DataFolder
         {
             get { return TelvoLio.ErrorLogger.LogFolder; }
+        }
+
+        /// <summary>Whether the auction option may be set: the licence grants the auction feature.</summary>
+        public static bool IsOptionEnabled()
+        {
+            return LicenseProvider.Instance.Get().ComplyWith(LicenseFeatureEnum.Auction);
         }
 
         /// <summary>Opens the shared help window on the topic named after the window (as the NFA windows do).</summary>
