@@ -8,7 +8,7 @@ using DevComponents.Editors;
 using static TelvoLio.Global;  // Import the global variables
 using DevComponents.DotNetBar;
 using TelvoLio.Inquire;
-using TelvoLio.Reporting;
+using TelvoLio.VendorReport;
 
 namespace TelvoLio.Core.UI
 {
@@ -34,7 +34,7 @@ namespace TelvoLio.Core.UI
 
         /// <summary>
         /// Two separate passes over the open forms, so every Inquiry window is handled before any
-        /// VendorReferenceReport window.
+        /// vendor reference report window.
         /// </summary>
         private static void RefreshOpenForms()
         {
@@ -67,10 +67,10 @@ namespace TelvoLio.Core.UI
                 while (enumerator.MoveNext())
                 {
                     Form current2 = (Form)enumerator.Current;
-                    if (current2.GetType() == typeof(VendorReferenceReport))
+                    if (current2.GetType() == typeof(ReferenceReport))
                     {
-                        VendorReferenceReport vendorReferenceReport = new VendorReferenceReport(Global.Restored, Global._StickyDate, Global._DYMO);
-                        (current2 as VendorReferenceReport).PrintSaleReceipt(true);
+                        ReferenceReport vendorReferenceReport = new ReferenceReport(Global.Restored, Global._DYMO, Global._machine_id);
+                        (current2 as ReferenceReport).MatchBookings(true);
                     }
                 }
             }

@@ -78,16 +78,6 @@ namespace TelvoLio
             }
         }
 
-        extension(TelvoLio.Reporting.VendorReferenceReport report)
-        {
-            /// <summary>Reads the vendors again after a firearm changed (shown or hidden as asked).</summary>
-            public void PrintSaleReceipt(bool visible)
-            {
-                report.Reload();
-                report.Visible = visible;
-            }
-        }
-
         /// <summary>A picture of the program's resources, read as Resources reads its own.</summary>
         private static Bitmap Picture(string name)
         {
