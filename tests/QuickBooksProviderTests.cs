@@ -150,6 +150,13 @@ namespace TelvoLio.Tests
                     Assert.Equal(id, lines.Rows[1]["ID"]);
                     Assert.Equal(300m, decimal.Parse((string)lines.Rows[0]["ItemAmount"], System.Globalization.CultureInfo.InvariantCulture));
                     Assert.Equal("1", lines.Rows[1]["ItemQuantity"]);
+
+                    // An update through the invoice's own update operation keeps its lines.
+                    Assert.Equal(1, new QuickBooksCommand("UPDATE Invoices SET Memo = 'Paid at the counter' WHERE ReferenceNumber = 'INV-1001'", conn).ExecuteNonQuery());
+                    var after = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT Memo, ItemName FROM InvoiceLineItems WHERE ID = '" + id + "'", conn)).Fill(after);
+                    Assert.Equal(2, after.Rows.Count);
+                    Assert.Equal("Paid at the counter", after.Rows[0]["Memo"]);
                 }
             }
             finally
@@ -159,5 +166,116 @@ namespace TelvoLio.Tests
                 File.Delete(data);
             }
         }
-    }
+    
+        [Fact]
+        public void AddsAnInventoryItemThroughTheItemOperationsAndDeletesIt()
+        {
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
+                using (var conn = new QuickBooksConnection(cs))
+                {
+                    conn.Open();
+                    var insert = new QuickBooksCommand("INSERT INTO Items (Name, Type, Description, Price, Account, CogsAccount) VALUES ('G17', 'Inventory', 'Glock 17 Pistol', 499.99, 'Sales', 'Cost of Goods Sold')", conn);
+                    object id = insert.ExecuteScalar();
+                    Assert.False(string.IsNullOrEmpty(id as string));
+
+                    var table = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, Type, Description, Price, CogsAccount FROM Items WHERE Name = 'G17'", conn)).Fill(table);
+                    Assert.Equal(1, table.Rows.Count);
+                    Assert.Equal(new object[] { id, "Inventory", "Glock 17 Pistol", "499.99", "Cost of Goods Sold" }, table.Rows[0].ItemArray);
+
+                    Assert.Equal(1, new QuickBooksCommand("UPDATE Items SET Price = 479.99 WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
+                    var updated = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT Price, Description FROM Items WHERE ID = '" + id + "'", conn)).Fill(updated);
+                    Assert.Equal(new object[] { "479.99", "Glock 17 Pistol" }, updated.Rows[0].ItemArray);
+
+                    // An item of no type is refused before anything is sent.
+                    Assert.Throws<QuickBooksException>(() => new QuickBooksCommand("INSERT INTO Items (Name) VALUES ('No type')", conn).ExecuteNonQuery());
+
+                    Assert.Equal(1, new QuickBooksCommand("DELETE FROM Items WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
+                    var after = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID FROM Items", conn)).Fill(after);
+                    Assert.Equal(0, after.Rows.Count);
+                }
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
+
+        [Fact]
+        public void CommandBuilderWritesTheUpdateAndDeleteOfAFilledCustomer()
+        {
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
+                using (var conn = new QuickBooksConnection(cs))
+                {
+                    conn.Open();
+                    new QuickBooksCommand("INSERT INTO Customers (Name) VALUES ('Builder Co')", conn).ExecuteNonQuery();
+                    var adapter = new QuickBooksDataAdapter("SELECT * FROM Customers", conn);
+                    // Rows are found by their ID alone (the statement layer reads conditions joined by AND).
+                    var builder = new QuickBooksCommandBuilder(adapter) { ConflictOption = ConflictOption.OverwriteChanges };
+                    Assert.Equal("[a\\]b]", builder.QuoteIdentifier("a]b"));
+                    Assert.Equal("a]b", builder.UnquoteIdentifier("[a\\]b]"));
+
+                    var table = new DataTable();
+                    adapter.Fill(table);
+                    table.Rows[0]["Phone"] = "555-0100";
+                    Assert.Equal(1, adapter.Update(table));
+                    var phone = new DataTable();
+                    new QuickBooksDataAdapter("SELECT Phone FROM Customers WHERE Name = 'Builder Co'", conn).Fill(phone);
+                    Assert.Equal("555-0100", phone.Rows[0][0]);
+
+                    table.Rows[0].Delete();
+                    Assert.Equal(1, adapter.Update(table));
+                    var after = new DataTable();
+                    new QuickBooksDataAdapter("SELECT ID FROM Customers", conn).Fill(after);
+                    Assert.Equal(0, after.Rows.Count);
+                }
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
+
+        [Fact]
+        public void InsertsACreditMemoWithItsLinesThroughTheCreditMemoOperations()
+        {
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
+                using (var conn = new QuickBooksConnection(cs))
+                {
+                    conn.Open();
+                    new QuickBooksCommand("INSERT INTO Customers (Name) VALUES ('Returns Inc')", conn).ExecuteNonQuery();
+                    object id = new QuickBooksCommand("INSERT INTO CreditMemoLineItems (CustomerName, ReferenceNumber, ItemName, ItemQuantity, ItemRate) " +
+                        "VALUES ('Returns Inc', 'CM-7', 'Holster', 2, 30), ('Returns Inc', 'CM-7', 'Sling', 1, 12.5)", conn).ExecuteScalar();
+
+                    var lines = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, CustomerName, ItemName, ItemAmount FROM CreditMemoLineItems WHERE ReferenceNumber = 'CM-7'", conn)).Fill(lines);
+                    Assert.Equal(2, lines.Rows.Count);
+                    Assert.Equal(id, lines.Rows[0]["ID"]);
+                    Assert.Equal(new[] { "Holster", "Sling" }, new[] { lines.Rows[0]["ItemName"], lines.Rows[1]["ItemName"] });
+                    Assert.Equal(60m, decimal.Parse((string)lines.Rows[0]["ItemAmount"], System.Globalization.CultureInfo.InvariantCulture));
+                }
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
+}
 }

@@ -25,9 +25,13 @@ namespace QuickBooksHost
         private readonly CompanyStore store;
         private readonly Dictionary<string, Queue<XElement>> iterators = new Dictionary<string, Queue<XElement>>();
 
-        public QbxmlProcessor(CompanyStore store)
+        private readonly string companyName;
+
+        /// <summary>The company's name (of its company file) is what CompanyQuery answers until the data holds a company.</summary>
+        public QbxmlProcessor(CompanyStore store, string companyName = "Company")
         {
             this.store = store;
+            this.companyName = string.IsNullOrEmpty(companyName) ? "Company" : companyName;
         }
 
         /// <summary>Answers one qbXML request document with a qbXML response document.</summary>
@@ -161,10 +165,18 @@ namespace QuickBooksHost
                 ComputeTotals(kind, ret);
                 if (kind == "ReceivePayment")
                     ApplyPayment(ret);
+                else if (kind == "BillPaymentCheck" || kind == "BillPaymentCreditCard")
+                    ApplyBillPayment(ret);
             }
             else
             {
                 string name = (string)add.Element("Name");
+                if (string.IsNullOrEmpty(name) && kind == "Employee")
+                {
+                    // QuickBooks names an employee by the parts of the name.
+                    name = string.Join(" ", new[] { "FirstName", "MiddleName", "LastName" }.Select(p => (string)add.Element(p)).Where(p => !string.IsNullOrEmpty(p)));
+                    add.AddFirst(new XElement("Name", name));
+                }
                 if (string.IsNullOrEmpty(name))
                     throw new QbStatusException(3180, "There was an error when saving a " + kind + " list: the name is missing.");
                 string fullName = name;
@@ -196,7 +208,7 @@ namespace QuickBooksHost
             return Status(new XElement(kind + "AddRs", new XElement(ret)), 0, "Info", "Status OK");
         }
 
-        /// <summary>Turns an Add/Mod child into its Ret form: xxxLineAdd becomes xxxLineRet with a TxnLineID.</summary>
+        /// <summary>Turns an Add/Mod child into its Ret form: xxxLineAdd becomes xxxLineRet with a TxnLineID, an aggregate's xxxMod xxx.</summary>
         private XElement ToRet(XElement child)
         {
             string name = child.Name.LocalName;
@@ -208,6 +220,14 @@ namespace QuickBooksHost
                 foreach (XElement c in child.Elements())
                     ret.Add(ToRet(c));
                 return ret;
+            }
+            if (name.EndsWith("Mod", StringComparison.Ordinal) && name.Length > 3 && child.HasElements && !name.Contains("Line"))
+            {
+                // An aggregate's modify form (SalesOrPurchaseMod) is kept under its own name.
+                XElement aggregate = new XElement(name.Substring(0, name.Length - 3));
+                foreach (XElement c in child.Elements())
+                    aggregate.Add(ToRet(c));
+                return aggregate;
             }
             XElement copy = new XElement(child.Name, child.Attributes());
             if (child.HasElements)
@@ -259,7 +279,7 @@ namespace QuickBooksHost
             return d.ToString("0.00", CultureInfo.InvariantCulture);
         }
 
-        /// <summary>Line amounts (quantity x rate where no amount is given), subtotal, total and balance.</summary>
+        /// <summary>Line amounts (quantity x rate, or x cost, where no amount is given), subtotal, total and balance.</summary>
         private static void ComputeTotals(string kind, XElement ret)
         {
             List<XElement> lines = ret.Elements().Where(e => e.Name.LocalName.EndsWith("LineRet", StringComparison.Ordinal)).ToList();
@@ -268,10 +288,11 @@ namespace QuickBooksHost
             decimal subtotal = 0m;
             foreach (XElement line in lines)
             {
-                if (line.Element("Amount") == null && line.Element("Rate") != null)
+                XElement price = line.Element("Rate") ?? line.Element("Cost");
+                if (line.Element("Amount") == null && price != null)
                 {
                     decimal qty = line.Element("Quantity") != null ? Dec(line.Element("Quantity")) : 1m;
-                    line.Add(new XElement("Amount", Money(qty * Dec(line.Element("Rate")))));
+                    line.Add(new XElement("Amount", Money(qty * Dec(price))));
                 }
                 subtotal += Dec(line.Element("Amount"));
             }
@@ -285,7 +306,27 @@ namespace QuickBooksHost
             }
             else
             {
-                SetValue(ret, "TotalAmount", Money(subtotal));
+                SetValue(ret, TotalElement(kind), Money(subtotal));
+            }
+        }
+
+        /// <summary>The element holding a transaction's total: Amount of checks and card charges, AmountDue of bills, ...</summary>
+        private static string TotalElement(string kind)
+        {
+            switch (kind)
+            {
+                case "Check":
+                case "CreditCardCharge":
+                case "CreditCardCredit":
+                    return "Amount";
+                case "Bill":
+                    return "AmountDue";
+                case "VendorCredit":
+                    return "CreditAmount";
+                case "Deposit":
+                    return "DepositTotal";
+                default:
+                    return "TotalAmount";
             }
         }
 
@@ -311,6 +352,29 @@ namespace QuickBooksHost
                 used += amount;
             }
             SetValue(payment, "UnusedPayment", Money(total - used));
+        }
+
+        /// <summary>Applies a bill payment to the bills it names: each applied line's Amount is what it pays, the payment's Amount their sum.</summary>
+        private void ApplyBillPayment(XElement payment)
+        {
+            decimal total = 0m;
+            foreach (XElement applied in payment.Elements("AppliedToTxnRet"))
+            {
+                decimal amount = Dec(applied.Element("PaymentAmount"));
+                applied.Elements("PaymentAmount").Remove();
+                applied.SetElementValue("Amount", Money(amount));
+                total += amount;
+                XElement bill = store.OfKind(k => k == "Bill").FirstOrDefault(r => (string)r.Element("TxnID") == (string)applied.Element("TxnID"));
+                if (bill == null) continue;
+                decimal open = (bill.Element("OpenAmount") != null ? Dec(bill.Element("OpenAmount")) : Dec(bill.Element("AmountDue"))) - amount;
+                SetValue(bill, "OpenAmount", Money(open));
+                SetValue(bill, "IsPaid", open <= 0m ? "true" : "false");
+                applied.SetElementValue("TxnType", "Bill");
+                applied.SetElementValue("TxnDate", (string)bill.Element("TxnDate"));
+                applied.SetElementValue("RefNumber", (string)bill.Element("RefNumber"));
+                applied.SetElementValue("BalanceRemaining", Money(open));
+            }
+            SetValue(payment, "Amount", Money(total));
         }
 
         private static void SetValue(XElement parent, string name, string value)
@@ -356,7 +420,7 @@ namespace QuickBooksHost
                     foreach (XElement c in lineMod.Elements())
                         if (c.Name.LocalName != "TxnLineID")
                             Replace(line, ToRet(c));
-                    if (lineMod.Element("Amount") == null && (lineMod.Element("Rate") != null || lineMod.Element("Quantity") != null))
+                    if (lineMod.Element("Amount") == null && (lineMod.Element("Rate") != null || lineMod.Element("Cost") != null || lineMod.Element("Quantity") != null))
                         line.Elements("Amount").Remove();
                     ret.Add(line);
                 }
@@ -414,6 +478,8 @@ namespace QuickBooksHost
                 return rs;
             }
 
+            if (kind == "Company")
+                return Answer(rsName, new List<XElement> { Company() });
             bool txn = IsTxn(kind);
             IEnumerable<XElement> rows = store.OfKind(KindFilter(kind));
             rows = txn ? FilterTxns(rq, rows) : FilterList(rq, rows);
@@ -429,7 +495,24 @@ namespace QuickBooksHost
                 rs.SetAttributeValue("iteratorID", iteratorId);
                 return rs;
             }
+            // As in QuickBooks, an object asked for by its id or full name that does not exist is a warning naming it.
+            XElement named = rq.Elements().FirstOrDefault(e => e.Name.LocalName == "ListID" || e.Name.LocalName == "TxnID" || e.Name.LocalName == "FullName");
+            if (all.Count == 0 && named != null)
+                return Status(new XElement(rsName), 500, "Warn", "The query request has not been fully completed. There was a required element (\"" + named.Value + "\") that could not be found in QuickBooks.");
             return Answer(rsName, all.Take(max).ToList());
+        }
+
+        /// <summary>The company file's information (kept once asked for).</summary>
+        private XElement Company()
+        {
+            XElement company = store.OfKind(k => k == "Company").FirstOrDefault();
+            if (company == null)
+            {
+                company = new XElement("CompanyRet", new XElement("IsSampleCompany", "false"), new XElement("CompanyName", companyName),
+                    new XElement("LegalCompanyName", companyName), new XElement("Address"), new XElement("CompanyAddressForCustomer"));
+                store.Add("Company", company);
+            }
+            return new XElement(company);
         }
 
         private static List<XElement> Take(Queue<XElement> rest, int max)

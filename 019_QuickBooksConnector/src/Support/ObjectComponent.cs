@@ -54,6 +54,27 @@ namespace QuickBooksConnector
             return StringHelpers.Q(Record.Config(field), 0);
         }
 
+        /// <summary>A yes/no/not-set field as a state: 0 not set, 1 true, 2 false.</summary>
+        protected int TriState(string field)
+        {
+            return TriStateOf(Value(field));
+        }
+
+        protected void SetTriState(string field, int state)
+        {
+            SetValue(field, TriStateText(state));
+        }
+
+        private static int TriStateOf(string text)
+        {
+            return text == "true" ? 1 : text == "false" ? 2 : 0;
+        }
+
+        private static string TriStateText(int state)
+        {
+            return state == 1 ? "true" : state == 2 ? "false" : "";
+        }
+
         // ---- connection and requests ----
 
         /// <summary>The connection to QuickBooks (URL="..." User="..." ...).</summary>
@@ -185,12 +206,40 @@ namespace QuickBooksConnector
             Child(list, index).SetChildValue(field, value ?? "");
         }
 
+        /// <summary>A yes/no/not-set field of the child at the index as a state: 0 not set, 1 true, 2 false.</summary>
+        protected static int ChildTriState(LineCollection list, int index, string field)
+        {
+            return TriStateOf(ChildValue(list, index, field));
+        }
+
+        protected static void SetChildTriState(LineCollection list, int index, string field, int state)
+        {
+            SetChildValue(list, index, field, TriStateText(state));
+        }
+
+        /// <summary>A billable status of the child at the index: 0 none, 1 billable, 2 not billable, 3 billed.</summary>
+        protected static int ChildStatus(LineCollection list, int index, string field)
+        {
+            string status = ChildValue(list, index, field);
+            return StringHelpers.mj(status) ? 0 : BillableStatusConverter.ParseBillableStatus(status);
+        }
+
+        protected static void SetChildStatus(LineCollection list, int index, string field, int status)
+        {
+            SetChildValue(list, index, field, status.ToString());
+        }
+
         /// <summary>The name (or, with id, the list id) of a reference field of the child at the index.</summary>
         protected static string ChildRef(LineCollection list, int index, string field, bool id)
         {
-            ReferenceField reference = new ReferenceField(null, "", "", "", 0, 0, 2);
-            reference.SetValue(Child(list, index).GetChildXml(field));
-            return StringHelpers.nn(id ? reference.GetListId() : reference.GetMaxLength());
+            CompositeField child = Child(list, index);
+            for (int i = 0; i < child.FieldCount; i++)
+            {
+                ReferenceField reference = child.Fields[i] as ReferenceField;
+                if (reference != null && reference.GetFieldName() == field)
+                    return StringHelpers.nn(id ? reference.GetListId() : reference.GetMaxLength());
+            }
+            return "";
         }
 
         protected static void SetChildRef(LineCollection list, int index, string field, bool id, string value)

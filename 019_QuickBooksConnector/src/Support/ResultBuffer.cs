@@ -36,6 +36,7 @@ namespace QuickBooksConnector
         public void setQueryType(int type) { c(type); }
         public void appendQueryRq(int type) { c(type); }
         public void SetRequestType(int type) { c(type); }
+        public void add(int type) { c(type); }
 
         /// <summary>How many records one request returns (a page).</summary>
         public void F(int count) { Record.SetMaxReturned(count); }
@@ -48,7 +49,13 @@ namespace QuickBooksConnector
         public void SetIncludeLineItems(bool value) { J(value); }
         public void r(bool value) { Record.SetIncludeLinkedTxns(value); }
         public void setQueryFieldEnableIncludeLineItems(bool value) { r(value); }
+        public void SetIncludeLinkedTxns(bool value) { r(value); }
+        public void SetFlag(bool value) { r(value); }
         public bool x() { return Record.GetIterateResults(); }
+        public void y(bool value) { Record.SetIterateResults(value); }
+
+        /// <summary>The element searched by an other-list or other-transaction search (query type 100, 101): ItemSites, ...</summary>
+        public void JV(string name) { Record.SetReportName(name); }
 
         // ---- criteria ----
 
@@ -61,6 +68,10 @@ namespace QuickBooksConnector
         public void Jy(string name) { Criteria.SetNumber(name); }
         public void JD(string name) { Criteria.SetBankNumber(name); }
         public void JM(string name) { Criteria.SetSubLevel(name); }
+
+        /// <summary>Name range: from and to (both the same name for an exact match).</summary>
+        public void JF(string name) { Criteria.SetName(name); }
+        public void Jo(string name) { Criteria.SetFullName(name); }
 
         /// <summary>Active status: 0 not given, 1 active only, 2 inactive only, 3 all.</summary>
         public void Jt(int status) { Criteria.SetActiveStatus(status); }
@@ -85,6 +96,8 @@ namespace QuickBooksConnector
 
         /// <summary>Paid status: 0 not given, 1 all, 2 paid only, 3 unpaid only.</summary>
         public void setPaidStatus(int status) { Criteria.SetPaidStatus(status); }
+        public void SetPaidStatus(int status) { setPaidStatus(status); }
+        public void JQ(int status) { setPaidStatus(status); }
 
         public void SetItemType(int type) { Criteria.SetItemType(type); }
 
@@ -104,6 +117,7 @@ namespace QuickBooksConnector
         public void NextPage() { k(); }
         public void FetchNextPage() { k(); }
         public void clearValues() { k(); }
+        public void resetQueryId() { k(); }
 
         /// <summary>How many records the last request returned, and how many are left for the pages after it.</summary>
         public int m() { return Record.GetResponseData().GetCount(); }
@@ -112,6 +126,7 @@ namespace QuickBooksConnector
         public int ResponseCount() { return m(); }
         public int getSize() { return m(); }
         public int RowCount() { return m(); }
+        public int getStatusListSize() { return m(); }
         public int O() { return Record.GetIteratorRemainingCount(); }
         public int getNumReturned() { return O(); }
         public int GetRemainingCount() { return O(); }

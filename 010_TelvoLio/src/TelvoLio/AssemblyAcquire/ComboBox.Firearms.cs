@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using System.Collections;
 using DataAccess;
+using TelvoLio.Manufacturing.Properties;
 
 namespace TelvoLio.AssemblyAcquire
 {
@@ -12,7 +13,7 @@ namespace TelvoLio.AssemblyAcquire
     /// ComboBox populated with firearms related data from the server (Sku, Manufacturer, Importer, Model, Description,
     /// Customer, Vendor or country of origin).  Includes properties catalog and cboType (meaning which list to display)
     /// </summary>
-    public class ComboBoxFirearms : ComboBoxEx
+    public partial class ComboBoxFirearms : ComboBoxEx
     {
         #region class level variables
 
