@@ -21,6 +21,15 @@ namespace DevComponents.DotNetBar.SuperGrid
     public enum KeyboardEditMode { EditOnEntry, EditOnKeystroke, EditOnKeystrokeOrF2, EditOnF2, EditProgrammatically }
     public enum RelativeRow { None, ActiveRow, DirtyRow, EditingRow, FirstRow, InsertRow, LastRow, RowHeader }
     public enum RelativeSelection { None, Cell, Row, Column, Primary, Selected }
+    /// <summary>The row a grid activates first: the program's designers set it as a RelativeRow or as a RelativeSelection.</summary>
+    public struct InitialRow
+    {
+        private readonly int value;
+        private InitialRow(int value) { this.value = value; }
+        public bool IsNone => value == 0;
+        public static implicit operator InitialRow(RelativeRow row) => new InitialRow((int)row);
+        public static implicit operator InitialRow(RelativeSelection selection) => new InitialRow((int)selection);
+    }
     public enum RowFocusMode { None, AllCells, CellOnly }
     public enum RowHighlightType { None, Full, IndicatorOnly, PartialRow }
     public enum SelectionGranularity { Cell, Row, RowWithCellHighlight }
@@ -251,7 +260,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         public bool ShowRowDirtyMarker { get; set; }
         public bool ShowRowErrors { get; set; }
         public bool ShowInvalidRowMarker { get; set; }
-        public RelativeSelection InitialActiveRow { get; set; }
+        public InitialRow InitialActiveRow { get; set; }
         public RelativeSelection InitialSelection { get; set; }
         public bool EnableFiltering { get; set; }
         public bool EnableRowFiltering { get; set; }
@@ -1313,7 +1322,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                 }
                 view.ClearSelection();
                 if (current != null) Activate(current, null);
-                else if (panel.InitialActiveRow != RelativeSelection.None && view.Rows.Count > 0) Activate(view.Rows[0].Tag as GridRow, null);
+                else if (!panel.InitialActiveRow.IsNone && view.Rows.Count > 0) Activate(view.Rows[0].Tag as GridRow, null);
             }
             finally
             {

@@ -245,7 +245,7 @@ namespace TelvoLio.Consignment
             this.superGridControlConsignments.PrimaryGrid.GroupByRow.Visible = IntConstants.GetFlag(62616) != 0;
             this.superGridControlConsignments.PrimaryGrid.GroupByRow.WatermarkText = StringResources.GetString(267003);
             this.superGridControlConsignments.PrimaryGrid.GroupHeaderClickBehavior = (DevComponents.DotNetBar.SuperGrid.GroupHeaderClickBehavior)IntConstants.GetFlag(62620);
-            this.superGridControlConsignments.PrimaryGrid.InitialActiveRow = (DevComponents.DotNetBar.SuperGrid.RelativeSelection)IntConstants.GetFlag(62624);
+            this.superGridControlConsignments.PrimaryGrid.InitialActiveRow = (DevComponents.DotNetBar.SuperGrid.RelativeRow)IntConstants.GetFlag(62624);
             this.superGridControlConsignments.PrimaryGrid.InitialSelection = (DevComponents.DotNetBar.SuperGrid.RelativeSelection)IntConstants.GetFlag(62628);
             this.superGridControlConsignments.PrimaryGrid.KeyboardEditMode = (DevComponents.DotNetBar.SuperGrid.KeyboardEditMode)IntConstants.GetFlag(62632);
             StaticHolder044.Apply(this.superGridControlConsignments.PrimaryGrid, (DevComponents.DotNetBar.SuperGrid.RowFocusMode)IntConstants.GetFlag(62636));
