@@ -48,9 +48,9 @@ namespace TelvoLio.Core.UI
             // creates or runs during setup can already read it.
             InstanceHolder0213.SetDatabaseOK(DatabaseOK);
             InitializeComponent();
-            // The handler is attached here (by name, as the view wires its handlers), but the timer is
-            // not started; it only ticks once Enabled is set or Start is called elsewhere.
-            Wire(animationTimer, "Tick", "OnAnimationTick");
+            // The handler is attached here, but the timer is not started; it only ticks once
+            // Enabled is set or Start is called elsewhere.
+            animationTimer.Tick += OnAnimationTick;
         }
     }
 }
