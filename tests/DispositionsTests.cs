@@ -64,6 +64,45 @@ namespace TelvoLio.Tests
             }
         }
 
+        // The export disposition's save (Export.ExportRecords after its checks): the firearm scanned onto the export's
+        // 4473 is disposed of, its export row and the form's status are written and the form is completed, all in one
+        // transaction; the firearm reads back disposed and the export row names it.
+        [Fact]
+        public void ExportSaveDisposesTheScannedFirearmAndKeepsItsExportRow()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                int firearmId;
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    firearmId = Convert.ToInt32(new SqlCommand("INSERT INTO firearms (serialnumber, make, model, acquiredate) VALUES ('EX-77', 'Acme', 'Ranger', '2026-01-05'); SELECT SCOPE_IDENTITY();", con).ExecuteScalar());
+                }
+                var exported = new DateTime(2026, 4, 1);
+                // The export's SaveForm sets the form's dates (the ID's expiration among them) from one date.
+                var form = new F4473 { Buyer_First_Name = "Ana", Buyer_Last_Name = "Ruiz", Buyer_Address = "Calle 1", Buyer_City = "Lima", DL_Exp_Date = exported };
+                using (var db = new DataAccess())
+                {
+                    Assert.True(db.SaveF4473(form));
+                    Assert.True(Transaction_Repository.TransactionFirearmAdd(db, form.ID, "EX-77"));
+                    var firearm = Assert.Single(Transaction_Repository.TransactionFIDGet(db, form.ID));
+                    Assert.Equal(firearmId, firearm.FirearmID);
+
+                    db.StartTransaction();
+                    Firearms_Repository.DisposeFirearm(db, exported, firearm, form);
+                    Exports.Insert(db, new Export_Model { FirearmID = firearm.FirearmID, FormID = form.ID, Name = "Ruiz, Ana", ExportDate = "04/01/2026" });
+                    status_Repository.UpdateStatus(db, new Status_Model { id = form.ID, StatusID = 3, Notes = "Exported", Updated = exported });
+                    F4473_Repository.CompleteForm(db, form.ID);
+                    db.CommitTransaction();
+
+                    Assert.True(Firearms_Repository.IsAlreadyDisposed(db, firearmId, exported));
+                    Assert.Equal(3, db.GetStatus(form.ID).status);
+                    Assert.Equal(1, db.GetF4473(form.ID).form4473Finalized);
+                    Assert.Equal("Ruiz, Ana", db.Get<string>("SELECT Name FROM Exports WHERE firearm_id = @para_int_1", firearmId));
+                }
+            }
+        }
+
         // The electronic 4473's save writes the next form sequence back (proFindFormSequence) inside its transaction,
         // where its counts (DataAccess.Get) already see what the transaction wrote; the next form reads it back.
         [Fact]

@@ -1981,7 +1981,10 @@ CREATE TABLE dbo.[Status] (
     [StatusDate] datetime NULL,
     [TransactionType] int NULL,
     [TransferNumber] int NULL,
-    [Updated] datetime NULL
+    [Updated] datetime NULL,
+    [lastname] nvarchar(255) NULL,
+    [firstname] nvarchar(255) NULL,
+    [middlename] nvarchar(255) NULL
 );
 GO
 
@@ -2537,8 +2540,10 @@ CREATE PROCEDURE dbo.[p_Insert_TempFirearm]
 AS
 BEGIN
     SET NOCOUNT ON;
-    INSERT INTO dbo.[TempFirearm] ([current4473id], [SerialNumber], [Manufacturer], [Model], [Caliber], [Type], [BarrelLength], [Importer], [Country], [OtherName], [SSN], [ErectionDate])
-    VALUES (@current4473id, @serialnumber, @make, @model, @caliber, @type, @barrel, @import, @country, @othername, @SSN, @Erection_Date);
+    -- The row is linked to the book's firearm of that serial still in stock (the one a disposition of the 4473 disposes of).
+    INSERT INTO dbo.[TempFirearm] ([current4473id], [Firearm_ID], [SerialNumber], [Manufacturer], [Model], [Caliber], [Type], [BarrelLength], [Importer], [Country], [OtherName], [SSN], [ErectionDate])
+    VALUES (@current4473id, (SELECT TOP 1 [id] FROM dbo.[firearms] WHERE [serialnumber] = @serialnumber AND [dispositiondate] IS NULL ORDER BY [id] DESC),
+        @serialnumber, @make, @model, @caliber, @type, @barrel, @import, @country, @othername, @SSN, @Erection_Date);
     SET @Results = @@ROWCOUNT;
 END
 GO
@@ -3238,5 +3243,64 @@ CREATE TABLE dbo.[Leos] (
     [City] nvarchar(255) NULL,
     [State] nvarchar(255) NULL,
     [Zip] nvarchar(255) NULL
+);
+GO
+
+-- The electronic 4473 and export disposition windows (008): sales records of disposed firearms, dispositions made
+-- under the security override, the addresses reviewed in the multiple handgun prompt, the export rows, the locks a
+-- window holds on a 4473, and the e-mail status of a 4473's sale.
+CREATE TABLE dbo.[SalesHistory] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [firearm_id] int NULL,
+    [SaleDate] datetime NULL
+);
+GO
+
+CREATE TABLE dbo.[SecurityOverride] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [F4473_ID] int NULL,
+    [OverrideType] int NULL,
+    [UserID] int NULL,
+    [OverrideDate] datetime NULL
+);
+GO
+
+CREATE TABLE dbo.[TransferAddress] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Address] nvarchar(255) NULL,
+    [Distance] nvarchar(255) NULL,
+    [Percent] nvarchar(255) NULL,
+    [Selected] int NULL,
+    [EntryDate] datetime NULL
+);
+GO
+
+CREATE TABLE dbo.[Exports] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [firearm_id] int NULL,
+    [FormID] int NULL,
+    [TransfereeName] nvarchar(255) NULL,
+    [Caliber] nvarchar(255) NULL,
+    [TransferDate] datetime NULL,
+    [TransactionNumber] nvarchar(255) NULL,
+    [ExportDate] nvarchar(255) NULL,
+    [Name] nvarchar(255) NULL
+);
+GO
+
+CREATE TABLE dbo.[FormLock] (
+    [F4473_ID] int NOT NULL,
+    [MachineName] nvarchar(255) NULL,
+    [LockedDate] datetime NULL
+);
+GO
+
+CREATE TABLE dbo.[EmailStatus] (
+    [SaleID] int NOT NULL PRIMARY KEY,
+    [SendAttempts] int NULL,
+    [Message] nvarchar(max) NULL,
+    [AggregateStatus] nvarchar(255) NULL,
+    [Timestamp] nvarchar(255) NULL,
+    [LastModified] nvarchar(255) NULL
 );
 GO

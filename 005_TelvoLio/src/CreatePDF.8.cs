@@ -9,6 +9,7 @@ using System.Security.Policy;
 using System.Windows.Forms;
 using DebenuPDFLibraryDLL1011;
 using TelvoLio.Models;
+using TelvoLio.Utility;
 
 namespace TelvoLio
 {

@@ -3,7 +3,7 @@ using System.Data;
 namespace TelvoLio
 {
     /// <summary>Settings and query reads of Global and the options window (written from their callers).</summary>
-    public static class Data
+    public static partial class Data
     {
         /// <summary>An application setting's value (DBConnect.GetSetting).</summary>
         public static string GetData(DBConnect db, string settingName)

@@ -175,6 +175,7 @@ namespace TelvoLio
             DynamicParameters p = new DynamicParameters();
             p.Add("@Current4473id", current4473id);
             p.Add("@SerialNumber", serialnumber);
+            p.Add("@Results", dbType: DbType.Int32, direction: ParameterDirection.Output);
 
             using (IDbConnection cnn = connection)
             {

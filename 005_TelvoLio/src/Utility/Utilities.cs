@@ -6,7 +6,7 @@ using DevComponents.DotNetBar.Controls;
 namespace TelvoLio.Utility
 {
     /// <summary>Desktop alerts made in two steps (CreateInfo, then ShowDesktopAlert) and small value checks.</summary>
-    public static class Utilities
+    public static partial class Utilities
     {
         public static Balloon CreateInfo(string text, long alertId, int seconds, int milliseconds, eDesktopAlertColor color, eAlertPosition position)
         {

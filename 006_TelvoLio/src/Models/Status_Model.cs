@@ -5,7 +5,7 @@ namespace TelvoLio.Models
     /// <summary>
     /// One row of the F4473 status table (spUpdateStatusInTransaction): where a form's transfer stands.
     /// </summary>
-    public class Status_Model
+    public partial class Status_Model
     {
         public int id { get; set; }
         public int status { get; set; }
@@ -33,12 +33,12 @@ namespace TelvoLio.Models
         public string SoldDate { get; set; }
         public string status_date { get; set; }
         public string Status_Description { get; set; }
-        public int status_id { get { return id; } set { id = value; } }
+        public int status_id { get { return status; } set { status = value; } }
         public string status_text { get; set; }
         public string status_time { get; set; }
         public int StatusCode { get; set; }
         public DateTime StatusDate { get; set; }
-        public int StatusID { get { return id; } set { id = value; } }
+        public int StatusID { get { return status; } set { status = value; } }
         public int TransactionType { get; set; }
         public int TransferNumber { get; set; }
         public DateTime Updated { get; set; }

@@ -124,7 +124,7 @@ namespace TelvoLio.Models
         }
     }
 
-    public class FFL_Image_Model
+    public partial class FFL_Image_Model
     {
         public int id { get; set; }
         public int firearm_id { get; set; }

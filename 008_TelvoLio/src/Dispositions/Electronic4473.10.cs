@@ -100,7 +100,7 @@ namespace TelvoLio.Dispositions
 				CreatePDF createPDF = new CreatePDF();
 				try
 				{
-					createPDF.PDF_Form_4473(businessInfo, transferredFirearms, ffl, invoice, ship, transferFee);
+					createPDF.createTransferReceipt(businessInfo, transferredFirearms, ffl, invoice, ship, transferFee);
 				}
 				finally
 				{

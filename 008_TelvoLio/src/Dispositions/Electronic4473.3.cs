@@ -43,7 +43,7 @@ namespace TelvoLio.Dispositions
 
                 // runningTotal is passed to every AlertMessage and goes up once per alert shown.
                 runningTotal += 1;
-                new AlertMessage(string.Concat(L10N.DispoForm.FormSavedStart, form4473.ItemID, L10N.DispoForm.FormSavedEnd), runningTotal, 5, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
+                new Alert(string.Concat(L10N.DispoForm.FormSavedStart, form4473.ItemID, L10N.DispoForm.FormSavedEnd), runningTotal, 5, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
             }
             finally
             {
@@ -91,7 +91,7 @@ namespace TelvoLio.Dispositions
                 catch (IOException)
                 {
                     runningTotal += 1;
-                    new AlertMessage(string.Format(L10N.DispoForm.CannotCreate, form.SaleID, form.FFLNumber, form.ItemID), runningTotal, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.BottomRight).Show();
+                    new Alert(string.Format(L10N.DispoForm.CannotCreate, form.SaleID, form.FFLNumber, form.ItemID), runningTotal, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.BottomRight).Show();
                     // True tells DeleteForm to stop, so nothing is deleted when the archive copy
                     // cannot be written.
                     return true;
@@ -141,7 +141,7 @@ namespace TelvoLio.Dispositions
                             {
                                 // The archive PDF is created before Delete4473, so the record is
                                 // still there when the copy is made.
-                                appPDF.FFLCreateIncompleteForm(form, TempFirearms, false, false);
+                                appPDF.create4473Form(form, TempFirearms, false, false);
                             }
                             finally
                             {
@@ -151,23 +151,23 @@ namespace TelvoLio.Dispositions
                             if (conn.DeleteF4473(saleId))
                             {
                                 runningTotal += 1;
-                                new AlertMessage(string.Format(L10N.DispoForm.DeleteArchivedSuccess, saleId), runningTotal, 5, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
+                                new Alert(string.Format(L10N.DispoForm.DeleteArchivedSuccess, saleId), runningTotal, 5, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
                             }
                             else
                             {
                                 runningTotal += 1;
-                                new AlertMessage(string.Format(L10N.DispoForm.DeleteError, saleId), runningTotal, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.BottomRight).Show();
+                                new Alert(string.Format(L10N.DispoForm.DeleteError, saleId), runningTotal, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.BottomRight).Show();
                             }
                         }
                         else if (conn.DeleteF4473(saleId))
                         {
                             runningTotal += 1;
-                            new AlertMessage(string.Format(L10N.DispoForm.DeleteSuccess, saleId), runningTotal, 5, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
+                            new Alert(string.Format(L10N.DispoForm.DeleteSuccess, saleId), runningTotal, 5, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
                         }
                         else
                         {
                             runningTotal += 1;
-                            new AlertMessage(string.Format(L10N.DispoForm.DeleteError, saleId), runningTotal, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.BottomRight).Show();
+                            new Alert(string.Format(L10N.DispoForm.DeleteError, saleId), runningTotal, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.BottomRight).Show();
                         }
                     }
                     finally
@@ -183,12 +183,12 @@ namespace TelvoLio.Dispositions
                         if (conn.DeleteF4473(saleId))
                         {
                             runningTotal += 1;
-                            new AlertMessage(string.Concat(L10N.DispoForm.DeletedStart, saleId.ToString(), L10N.DispoForm.DeletedEnd), runningTotal, 5, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
+                            new Alert(string.Concat(L10N.DispoForm.DeletedStart, saleId.ToString(), L10N.DispoForm.DeletedEnd), runningTotal, 5, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
                         }
                         else
                         {
                             runningTotal += 1;
-                            new AlertMessage(string.Concat(L10N.DispoForm.DeleteFailedStart, saleId.ToString(), L10N.DispoForm.DeleteFailedEnd), runningTotal, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.BottomRight).Show();
+                            new Alert(string.Concat(L10N.DispoForm.DeleteFailedStart, saleId.ToString(), L10N.DispoForm.DeleteFailedEnd), runningTotal, 5, 0, eDesktopAlertColor.DarkRed, eAlertPosition.BottomRight).Show();
                         }
                     }
                     finally

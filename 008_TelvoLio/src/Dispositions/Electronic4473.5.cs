@@ -37,7 +37,7 @@ namespace TelvoLio.Dispositions
                         // The total is increased before the toast is built, so the alert shows the
                         // new total.
                         runningTotal += ConstantResolver.ReadInt32(16668);
-                        new ToastHelper("Cliente: " + purchaserName + " - Completada, Siguiente cliente ...", runningTotal, ConstantResolver.ReadInt32(16672), ConstantResolver.ReadInt32(16676), (eDesktopAlertColor)ConstantResolver.ReadInt32(16680), (eAlertPosition)ConstantResolver.ReadInt32(16684)).Show();
+                        new Alert("Cliente: " + purchaserName + " - Completada, Siguiente cliente ...", runningTotal, ConstantResolver.ReadInt32(16672), ConstantResolver.ReadInt32(16676), (eDesktopAlertColor)ConstantResolver.ReadInt32(16680), (eAlertPosition)ConstantResolver.ReadInt32(16684)).Show();
                         LoadFirearmTypes();
                     }
                 }
@@ -45,7 +45,7 @@ namespace TelvoLio.Dispositions
                 {
                     firearmsGrid.ClearSelection();
                     runningTotal += ConstantResolver.ReadInt32(16688);
-                    new ToastHelper("Venta completada, siguiente cliente ...", runningTotal, ConstantResolver.ReadInt32(16692), ConstantResolver.ReadInt32(16696), (eDesktopAlertColor)ConstantResolver.ReadInt32(16700), (eAlertPosition)ConstantResolver.ReadInt32(16704)).Show();
+                    new Alert("Venta completada, siguiente cliente ...", runningTotal, ConstantResolver.ReadInt32(16692), ConstantResolver.ReadInt32(16696), (eDesktopAlertColor)ConstantResolver.ReadInt32(16700), (eAlertPosition)ConstantResolver.ReadInt32(16704)).Show();
                 }
             }
             catch (Exception)

@@ -121,7 +121,7 @@ namespace TelvoLio.Dispositions
                 status = status_Repository.GetStatusByID(db, selectedId); //gets transfer status
             }
 
-            if (!ExportFormFile(form4473))
+            if (ExportFormFile(form4473))
             {
                 return; //stops the processing
             }
@@ -137,7 +137,7 @@ namespace TelvoLio.Dispositions
                         // runningTotal is added to on every rejection and never reset here, so
                         // repeated alerts are passed a growing value.
                         runningTotal += ConstantResolver.SettingValue(16756);
-                        new AlertNotification(DefaultValues.GetString(51174) + item.serial_number + DefaultValues.GetString(51215), runningTotal, ConstantResolver.SettingValue(16760), ConstantResolver.SettingValue(16764), (eDesktopAlertColor)ConstantResolver.SettingValue(16768), (eAlertPosition)ConstantResolver.SettingValue(16772)).Show();
+                        new Alert(DefaultValues.GetString(51174) + item.serial_number + DefaultValues.GetString(51215), runningTotal, ConstantResolver.SettingValue(16760), ConstantResolver.SettingValue(16764), (eDesktopAlertColor)ConstantResolver.SettingValue(16768), (eAlertPosition)ConstantResolver.SettingValue(16772)).Show();
                         return;
                     }
                 }
@@ -244,7 +244,7 @@ namespace TelvoLio.Dispositions
                         {
                             // The PDF is built before the status update and commit, so it exists
                             // even if a later step rolls back.
-                            pdf.CreatePDF_For_Form_4473(form4473, TempFirearms, Convert.ToBoolean(ConstantResolver.SettingValue(16816)), Convert.ToBoolean(ConstantResolver.SettingValue(16820)));
+                            pdf.create4473Form(form4473, TempFirearms, Convert.ToBoolean(ConstantResolver.SettingValue(16816)), Convert.ToBoolean(ConstantResolver.SettingValue(16820)));
                         }
                     }
 
@@ -264,13 +264,13 @@ namespace TelvoLio.Dispositions
                     status.status_time = DateTime.Now.ToString();
                     status.status_text = DefaultValues.GetString(51868);
                     status_Repository.UpdateStatus(db, status);
-                    F4473_Repository.CompleteForm(db, form4473.form_id);
+                    F4473_Repository.CompleteForm(db, form4473.ID);
 
                     // Every sys-admin disposal writes a security-override record inside the same
                     // transaction.
                     if (isUserSysAdmin)
                     {
-                        security_Repository.InsertSecurityOverride(db, form4473.form_id, ConstantResolver.SettingValue(16832), DateTime.Now);
+                        security_Repository.InsertSecurityOverride(db, form4473.ID, ConstantResolver.SettingValue(16832), DateTime.Now);
                     }
 
                     db.CommitTransaction();

@@ -22,11 +22,11 @@ namespace TelvoLio.Dispositions
 			}
 			foreach (Form form2 in Application.OpenForms)
 			{
-				bool flag2 = form2.GetType() == typeof(VendorReferenceReport);
+				bool flag2 = form2.GetType() == typeof(TelvoLio.VendorReport.ReferenceReport);
 				if (flag2)
 				{
-					VendorReferenceReport vendorReferenceReport = new VendorReferenceReport(Dictionary.InquiryType.INQUIRY, Dictionary.InquiryFormType.NONE, Dictionary.InquiryLogType.NONE);
-					(form2 as VendorReferenceReport).RefreshData(ConstantResolver.ReadInt32(16848) != 0);
+					TelvoLio.VendorReport.ReferenceReport vendorReferenceReport = new TelvoLio.VendorReport.ReferenceReport(LogInfo.DBConnect, LogInfo.Settings, LogInfo.UserInfo);
+					(form2 as TelvoLio.VendorReport.ReferenceReport).MatchBookings(ConstantResolver.ReadInt32(16848) != 0);
 				}
 			}
 		}
@@ -145,7 +145,7 @@ namespace TelvoLio.Dispositions
 			string closedDays;
 			using (DataAccess dataAccess = new DataAccess())
 			{
-				closedDays = dataAccess.GetSetting(DefaultValues.GetString(52253));
+				closedDays = dataAccess.GetSettingByName(DefaultValues.GetString(52253));
 			}
 			char[] separators = new char[ConstantResolver.ReadInt32(17064)];
 			separators[ConstantResolver.ReadInt32(17068)] = (char)ConstantResolver.ReadInt32(17072);

@@ -502,6 +502,16 @@ namespace TelvoLio.Dispositions
             this.submitButton.Click += new global::System.EventHandler(this.SubmitClick);
             this.ResultsGrid.CellClick += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.OnGridCellClick);
             this.ResultsGrid.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.HandleGridMouseDown);
+            this.firearmsGrid.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.GridMouseDown);
+            this.lastNameBox.TextChanged += new global::System.EventHandler(this.HandleFieldTextChanged);
+            this.firstNameBox.TextChanged += new global::System.EventHandler(this.HandleFieldTextChanged);
+            this.nameBox.TextChanged += new global::System.EventHandler(this.HandleFieldTextChanged);
+            this.birthDateBox.TextChanged += new global::System.EventHandler(this.HandleFieldTextChanged);
+            this.cityBox.TextChanged += new global::System.EventHandler(this.HandleFieldTextChanged);
+            this.emailBox.TextChanged += new global::System.EventHandler(this.HandleFieldTextChanged);
+            this.phoneBox.TextChanged += new global::System.EventHandler(this.HandleFieldTextChanged);
+            this.manufacturerBox.TextChanged += new global::System.EventHandler(this.HandleFieldTextChanged);
+            this.addressBox.TextChanged += new global::System.EventHandler(this.HandleFieldTextChanged);
             this.firearmsGrid.CellBeginEdit += new global::System.Windows.Forms.DataGridViewCellCancelEventHandler(this.OnFirearmGridCellCancel);
             this.firearmsGrid.CellClick += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.OnFirearmGridCellClick);
             this.Load += new global::System.EventHandler(this.LoadStoreData);

@@ -20,12 +20,12 @@ namespace TelvoLio.Dispositions
         {
             foreach (var firearm in firearms)
             {
-                using (var DA = DataAccess.Connection())
+                using (var DA = Data.DB)
                 {
-                    if (Disposition.IsDisposed(DA, firearm.FirearmID, dateInput.Value))
+                    if (Firearms_Repository.IsAlreadyDisposed(DA, firearm.FirearmID, dateInput.Value))
                     {
                         alertElapsed += ConstantResolver.ReadInt32(22592);
-                        Alerts.Show(new Alert(string.Concat(DefaultValues.GetString(51174), firearm.Serial, DefaultValues.GetString(51215)), alertElapsed, ConstantResolver.ReadInt32(22596), ConstantResolver.ReadInt32(22600), (eDesktopAlertColor)ConstantResolver.ReadInt32(22604), (eAlertPosition)ConstantResolver.ReadInt32(22608)));
+                        Alert.Show(new Alert(string.Concat(DefaultValues.GetString(51174), firearm.Serial, DefaultValues.GetString(51215)), alertElapsed, ConstantResolver.ReadInt32(22596), ConstantResolver.ReadInt32(22600), (eDesktopAlertColor)ConstantResolver.ReadInt32(22604), (eAlertPosition)ConstantResolver.ReadInt32(22608)));
                         // Stops at the first match, so the alert names only that serial and later
                         // firearms go unchecked.
                         return;
@@ -35,11 +35,11 @@ namespace TelvoLio.Dispositions
 
             if (ValidateInputs())
             {
-                using (var DA = DataAccess.Connection())
+                using (var DA = Data.DB)
                 {
                     // Dispositions, export rows, the status entry and the form completion are
                     // committed together or rolled back together.
-                    DA.BeginTransaction();
+                    DA.StartTransaction();
                     try
                     {
                         foreach (var firearm in firearms)
@@ -47,15 +47,15 @@ namespace TelvoLio.Dispositions
                             // A fresh model per firearm keeps values from the previous firearm out
                             // of this row.
                             var export = new Export_Model();
-                            Disposition.DisposeFirearm(DA, dateInput.Value, firearm, form4473);
+                            Firearms_Repository.DisposeFirearm(DA, dateInput.Value, firearm, form4473);
 
                             // A history entry is added only when the count query returns more than
                             // the configured threshold.
-                            if (DA.Count(DefaultValues.GetString(51304), firearm.Serial) > ConstantResolver.ReadInt32(22612))
-                                History.Add(DA, DefaultValues.GetString(51462), ConstantResolver.ReadInt32(22616) != 0, ConstantResolver.ReadInt32(22620), ConstantResolver.ReadInt32(22624), firearm.Serial, "");
+                            if (DA.Get<int>(DefaultValues.GetString(51304), firearm.Serial) > ConstantResolver.ReadInt32(22612))
+                                DA.DoQuery(DefaultValues.GetString(51462), ConstantResolver.ReadInt32(22616) != 0, ConstantResolver.ReadInt32(22620), ConstantResolver.ReadInt32(22624), firearm.Serial, "");
 
-                            if (DA.Count(DefaultValues.GetString(51594), firearm.FirearmID) > ConstantResolver.ReadInt32(22628))
-                                History.Add(DA, DefaultValues.GetString(51732), ConstantResolver.ReadInt32(22632) != 0, firearm.FirearmID, ConstantResolver.ReadInt32(22636), "", "");
+                            if (DA.Get<int>(DefaultValues.GetString(51594), firearm.FirearmID) > ConstantResolver.ReadInt32(22628))
+                                DA.DoQuery(DefaultValues.GetString(51732), ConstantResolver.ReadInt32(22632) != 0, firearm.FirearmID, ConstantResolver.ReadInt32(22636), "", "");
 
                             export.FirearmID = firearm.FirearmID;
                             export.FormID = form4473.ID;
@@ -73,8 +73,8 @@ namespace TelvoLio.Dispositions
                         statusModel.StatusID = ConstantResolver.ReadInt32(22640);
                         statusModel.Updated = DateTime.Now;
                         statusModel.Notes = DefaultValues.GetString(62996);
-                        Status.Insert(DA, statusModel);
-                        Forms4473.Complete(DA, form4473.FormID);
+                        status_Repository.UpdateStatus(DA, statusModel);
+                        F4473_Repository.CompleteForm(DA, form4473.ID);
                         DA.CommitTransaction();
                     }
                     catch
@@ -84,7 +84,7 @@ namespace TelvoLio.Dispositions
                 }
 
                 alertElapsed += ConstantResolver.ReadInt32(22644);
-                Alerts.Show(new Alert(string.Concat(DefaultValues.GetString(63013), identifierTextBox.Text.Trim(), DefaultValues.GetString(63056)), alertElapsed, ConstantResolver.ReadInt32(22648), ConstantResolver.ReadInt32(22652), (eDesktopAlertColor)ConstantResolver.ReadInt32(22656), (eAlertPosition)ConstantResolver.ReadInt32(22660)));
+                Alert.Show(new Alert(string.Concat(DefaultValues.GetString(63013), identifierTextBox.Text.Trim(), DefaultValues.GetString(63056)), alertElapsed, ConstantResolver.ReadInt32(22648), ConstantResolver.ReadInt32(22652), (eDesktopAlertColor)ConstantResolver.ReadInt32(22656), (eAlertPosition)ConstantResolver.ReadInt32(22660)));
                 ResetForm(ConstantResolver.ReadInt32(22664) != 0);
             }
         }
@@ -99,7 +99,7 @@ namespace TelvoLio.Dispositions
                     // A zero record id means no record was locked, so there is nothing to unlock.
                     if (this.currentRecordId != 0)
                     {
-                        using (var DA = DataAccess.Connection())
+                        using (var DA = Data.DB)
                             FormLocking.Unlock(DA, currentRecordId);
                     }
 

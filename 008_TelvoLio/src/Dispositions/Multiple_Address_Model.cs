@@ -4,7 +4,7 @@ namespace TelvoLio.Dispositions
     /// Distance and Percent are kept as text with no validation, so numeric sorting or arithmetic
     /// on them needs parsing first.
     /// </summary>
-    public class Multiple_Address_Model
+    public partial class Multiple_Address_Model
     {
         private string _Address;
         private string _Distance;

@@ -33,6 +33,10 @@ namespace TelvoLio.Dispositions
             catch (global::System.Resources.MissingManifestResourceException) { return null; }
         }
 
+        internal static string Electronic4473_btnEnter_Click_ => Get("Electronic4473_btnEnter_Click_");
+        internal static string Electronic4473_btnEnter_Click_Form_Saved => Get("Electronic4473_btnEnter_Click_Form_Saved");
+        internal static string Electronic4473_btnEnter_Click_Multiple_Address_Saved => Get("Electronic4473_btnEnter_Click_Multiple_Address_Saved");
+        internal static string Electronic4473_btnEnter_Click_Notification => Get("Electronic4473_btnEnter_Click_Notification");
         internal static string messagereturnquestion => Get("messagereturnquestion");
         internal static string messagescrapquestion => Get("messagescrapquestion");
         internal static string msg_firearms_rule => Get("msg_firearms_rule");

@@ -9,7 +9,7 @@ namespace TelvoLio.Inquire
     /// project holds no more of it than its callers show (a constructor taking the same session
     /// values as OldInquiry); its content is still to be written.
     /// </summary>
-    public class Inquiry : OfficeForm
+    public partial class Inquiry : OfficeForm
     {
         public Inquiry(bool UseDROS, string Restored, bool DYMO)
         {

@@ -1,0 +1,8 @@
+namespace App.Payments.Receipts
+{
+    // Helper call: a text without its leading and trailing spaces.
+    internal static partial class SelfHolder017
+    {
+        public static string Invoke(string text) => text.Trim();
+    }
+}
