@@ -150,6 +150,13 @@ namespace TelvoLio.Tests
                     Assert.Equal(id, lines.Rows[1]["ID"]);
                     Assert.Equal(300m, decimal.Parse((string)lines.Rows[0]["ItemAmount"], System.Globalization.CultureInfo.InvariantCulture));
                     Assert.Equal("1", lines.Rows[1]["ItemQuantity"]);
+
+                    // An update through the invoice's own update operation keeps its lines.
+                    Assert.Equal(1, new QuickBooksCommand("UPDATE Invoices SET Memo = 'Paid at the counter' WHERE ReferenceNumber = 'INV-1001'", conn).ExecuteNonQuery());
+                    var after = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT Memo, ItemName FROM InvoiceLineItems WHERE ID = '" + id + "'", conn)).Fill(after);
+                    Assert.Equal(2, after.Rows.Count);
+                    Assert.Equal("Paid at the counter", after.Rows[0]["Memo"]);
                 }
             }
             finally
@@ -179,12 +186,57 @@ namespace TelvoLio.Tests
                     Assert.Equal(1, table.Rows.Count);
                     Assert.Equal(new object[] { id, "Inventory", "Glock 17 Pistol", "499.99", "Cost of Goods Sold" }, table.Rows[0].ItemArray);
 
+                    Assert.Equal(1, new QuickBooksCommand("UPDATE Items SET Price = 479.99 WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
+                    var updated = new DataTable();
+                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT Price, Description FROM Items WHERE ID = '" + id + "'", conn)).Fill(updated);
+                    Assert.Equal(new object[] { "479.99", "Glock 17 Pistol" }, updated.Rows[0].ItemArray);
+
                     // An item of no type is refused before anything is sent.
                     Assert.Throws<QuickBooksException>(() => new QuickBooksCommand("INSERT INTO Items (Name) VALUES ('No type')", conn).ExecuteNonQuery());
 
                     Assert.Equal(1, new QuickBooksCommand("DELETE FROM Items WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
                     var after = new DataTable();
                     new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID FROM Items", conn)).Fill(after);
+                    Assert.Equal(0, after.Rows.Count);
+                }
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
+
+        [Fact]
+        public void CommandBuilderWritesTheUpdateAndDeleteOfAFilledCustomer()
+        {
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
+                using (var conn = new QuickBooksConnection(cs))
+                {
+                    conn.Open();
+                    new QuickBooksCommand("INSERT INTO Customers (Name) VALUES ('Builder Co')", conn).ExecuteNonQuery();
+                    var adapter = new QuickBooksDataAdapter("SELECT * FROM Customers", conn);
+                    // Rows are found by their ID alone (the statement layer reads conditions joined by AND).
+                    var builder = new QuickBooksCommandBuilder(adapter) { ConflictOption = ConflictOption.OverwriteChanges };
+                    Assert.Equal("[a\\]b]", builder.QuoteIdentifier("a]b"));
+                    Assert.Equal("a]b", builder.UnquoteIdentifier("[a\\]b]"));
+
+                    var table = new DataTable();
+                    adapter.Fill(table);
+                    table.Rows[0]["Phone"] = "555-0100";
+                    Assert.Equal(1, adapter.Update(table));
+                    var phone = new DataTable();
+                    new QuickBooksDataAdapter("SELECT Phone FROM Customers WHERE Name = 'Builder Co'", conn).Fill(phone);
+                    Assert.Equal("555-0100", phone.Rows[0][0]);
+
+                    table.Rows[0].Delete();
+                    Assert.Equal(1, adapter.Update(table));
+                    var after = new DataTable();
+                    new QuickBooksDataAdapter("SELECT ID FROM Customers", conn).Fill(after);
                     Assert.Equal(0, after.Rows.Count);
                 }
             }
