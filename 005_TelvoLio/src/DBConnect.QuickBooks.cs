@@ -58,7 +58,15 @@ namespace TelvoLio
         /// </summary>
         public void upSertQBShipTo(DataRow para_row_1)
         {
-            const string key = "QBShipToId";
+            UpsertRow(para_row_1, "QBShipToId");
+        }
+
+        /// <summary>
+        /// Writes a row to its table (TableName): its columns update the stored row whose key column holds the row's key,
+        /// or make a new one when there is none. All values go as parameters.
+        /// </summary>
+        private void UpsertRow(DataRow para_row_1, string key)
+        {
             DataTable shape = para_row_1.Table;
             string table = "[" + shape.TableName.Replace("]", "]]") + "]";
             var sets = new System.Collections.Generic.List<string>();
@@ -87,7 +95,7 @@ namespace TelvoLio
                         {
                             cmd.Parameters.AddWithValue("@p" + i, para_row_1[i] ?? DBNull.Value);
                         }
-                        cmd.Parameters.AddWithValue("@key", para_row_1[key] ?? DBNull.Value);
+                        cmd.Parameters.AddWithValue("@key", shape.Columns.Contains(key) ? para_row_1[key] : DBNull.Value);
                         if (cmd.ExecuteNonQuery() > 0)
                         {
                             break;

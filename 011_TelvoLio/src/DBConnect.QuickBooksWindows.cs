@@ -1,7 +1,4 @@
-using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 
 namespace TelvoLio
 {
@@ -21,45 +18,7 @@ namespace TelvoLio
         /// </summary>
         public void Update(DataRow row)
         {
-            const string key = "ID";
-            DataTable shape = row.Table;
-            string table = "[" + shape.TableName.Replace("]", "]]") + "]";
-            var sets = new List<string>();
-            var names = new List<string>();
-            var values = new List<string>();
-            for (int i = 0; i < shape.Columns.Count; i++)
-            {
-                string column = "[" + shape.Columns[i].ColumnName.Replace("]", "]]") + "]";
-                names.Add(column);
-                values.Add("@p" + i);
-                if (shape.Columns[i].ColumnName != key)
-                    sets.Add(column + " = @p" + i);
-            }
-            string update = "UPDATE " + table + " SET " + string.Join(", ", sets) + " WHERE [" + key + "] = @key";
-            string insert = "INSERT INTO " + table + " (" + string.Join(", ", names) + ") VALUES (" + string.Join(", ", values) + ")";
-            if (TryOpen())
-            {
-                try
-                {
-                    foreach (string sql in new[] { update, insert })
-                    {
-                        SqlCommand cmd = new SqlCommand(sql, connection);
-                        for (int i = 0; i < shape.Columns.Count; i++)
-                            cmd.Parameters.AddWithValue("@p" + i, row[i] ?? DBNull.Value);
-                        cmd.Parameters.AddWithValue("@key", shape.Columns.Contains(key) ? row[key] : DBNull.Value);
-                        if (cmd.ExecuteNonQuery() > 0)
-                            break;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    SaveErrToLog(ex.ToString(), "Update", LogType.Error);
-                }
-                finally
-                {
-                    CloseConnection();
-                }
-            }
+            UpsertRow(row, "ID");
         }
     }
 }
