@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 
 namespace TelvoLio
 {
@@ -26,10 +27,13 @@ namespace TelvoLio
             throw new NotSupportedException("DBConnect.DeleteLostStolen: its statement is not shipped");
         }
 
-        /// <summary>Called from 005/Core/UI/Welcome.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// The screens (module buttons, as icon_string) the user has rights to in a module type: the welcome window
+        /// shows the panel of each (tbl_permissions and tbl_modules, as GetOrCreateModule and Insert_Permission keep them).
+        /// </summary>
         public DataTable GetAppIcons(int para_int_1, string para_string_1)
         {
-            throw new NotSupportedException("DBConnect.GetAppIcons: its statement is not shipped");
+            return Select("SELECT m.module_button AS icon_string FROM tbl_permissions p INNER JOIN tbl_modules m ON m.module_id = p.module_id WHERE p.user_id = @para_int_1 AND m.module_type = @para_string_1", para_int_1, 0, para_string_1, "", "", false);
         }
 
         /// <summary>Called from 005/Core/UI/LostandStolen.C_.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
@@ -78,10 +82,47 @@ namespace TelvoLio
         }
     
 
-        /// <summary>Called from 005/Consignment/ConsignmentManager.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// Writes the row's values to its table (the row's table name), to the record whose key column holds the
+        /// row's key: every other column of the row is set, each as a parameter.
+        /// </summary>
         public void UpdateDistinctColumns(DataRow para_row_1, string para_string_1)
         {
-            throw new NotSupportedException("DBConnect.UpdateDistinctColumns: its statement is not shipped");
+            Update(para_row_1, para_string_1);
+        }
+
+        /// <summary>The same write (UpdateDistinctColumns): the row's values, by its key column; true when a record was written.</summary>
+        public bool Update(DataRow row, string keyColumn)
+        {
+            DataTable table = row.Table;
+            System.Collections.Generic.List<string> sets = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < table.Columns.Count; i++)
+            {
+                if (table.Columns[i].ColumnName != keyColumn)
+                    sets.Add("[" + table.Columns[i].ColumnName + "] = @p" + i);
+            }
+            if (sets.Count == 0 || !TryOpen())
+                return false;
+            try
+            {
+                SqlCommand command = new SqlCommand("UPDATE [" + table.TableName + "] SET " + string.Join(", ", sets) + " WHERE [" + keyColumn + "] = @key", connection);
+                for (int i = 0; i < table.Columns.Count; i++)
+                {
+                    if (table.Columns[i].ColumnName != keyColumn)
+                        command.Parameters.AddWithValue("@p" + i, row[i] ?? DBNull.Value);
+                }
+                command.Parameters.AddWithValue("@key", row[keyColumn] ?? DBNull.Value);
+                return command.ExecuteNonQuery() > 0;
+            }
+            catch (SqlException ex)
+            {
+                Log.add(ex.ToString(), "DBConnect", 0);
+                return false;
+            }
+            finally
+            {
+                CloseConnection();
+            }
         }
 
         /// <summary>Whether a handgun's disposal clears its approval (the application setting IsApprovalRequired).</summary>

@@ -28,7 +28,7 @@ namespace TelvoLio.Consignment
             this.gridColumn14 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn15 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn16 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.superGridControlConsignments = new DevComponents.DotNetBar.SuperGrid.SuperGridControl();
+            this.superGridControlConsignments = new TelvoLio.Controls.SuperGrid();
             this.gridContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.contextMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.gridColumn1 = new DevComponents.DotNetBar.SuperGrid.GridColumn();

@@ -1,0 +1,7 @@
+namespace App.Payments.Receipts
+{
+    internal static partial class ActiveUser
+    {
+        public static int Call() => Invoke();
+    }
+}

@@ -1,7 +1,0 @@
-namespace TelvoLio.Dispositions
-{
-    internal static partial class AmberHarbor
-    {
-        public static bool Call() => Global._UseDROS;
-    }
-}

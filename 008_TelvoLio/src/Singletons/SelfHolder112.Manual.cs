@@ -1,0 +1,7 @@
+namespace App.Payments.Receipts
+{
+    internal static partial class SelfHolder112
+    {
+        public static bool Execute() => Call();
+    }
+}
