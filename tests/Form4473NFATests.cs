@@ -86,6 +86,31 @@ namespace TelvoLio.Tests
             }
         }
 
+        // The seller window's record boxes (F4473Seller.11, wired to their Validated events by the designer part): the buyer's
+        // name goes into the 4473, and for a record of type 1 the record's number becomes its serial number and fills the
+        // serial box; a blank stock number leaves the stored one.
+        [Fact]
+        public void SellerWindowStoresTheValidatedBuyerNameAndCopiesTheNumberToTheSerial()
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var window = (System.Windows.Forms.Form)Activator.CreateInstance(Type.GetType("TelvoLio.Seller.F4473Seller, TelvoLio", true)))
+            {
+                var form = new TelvoLio.Models.F4473 { Type = 1, Number = "N-77", StockNumber = "S1" };
+                window.GetType().GetField("currentForm", Private).SetValue(window, form);
+                Func<string, System.Windows.Forms.Control> box = name => (System.Windows.Forms.Control)window.GetType().GetField(name, Private).GetValue(window);
+                MethodInfo validated = typeof(System.Windows.Forms.Control).GetMethod("OnValidated", Private);
+                box("buyerNameBox").Text = "  Ann Carter ";
+                validated.Invoke(box("buyerNameBox"), new object[] { EventArgs.Empty });
+                box("stockNumberBox").Text = " ";
+                validated.Invoke(box("stockNumberBox"), new object[] { EventArgs.Empty });
+
+                Assert.Equal("Ann Carter", form.BuyerName);
+                Assert.Equal("N-77", form.SerialNumber);
+                Assert.Equal("N-77", box("serialNumberBox").Text);
+                Assert.Equal("S1", form.StockNumber);
+            }
+        }
+
         // The manual 4473 window's save (Manual4473.ShowDesktopAlert): the firearm category marks go into the record's
         // F4473 row, and the update after it writes the record's status row, which the point-of-sale acknowledgement
         // window (WaitingAck, Processing.VerifyAckPosIpad) then reads.

@@ -75,9 +75,7 @@ namespace TelvoLio.Seller
                             issueDateBox.Focus();
                             return;
                         }
-                        // ToShortDateString uses the current culture, so the stored text can
-                        // differ in form from what was typed.
-                        currentForm.IssueDate = date.ToShortDateString();
+                        currentForm.IssueDate = date;
                         return;
                     }
                     alertCount += 1;

@@ -153,7 +153,7 @@ namespace TelvoLio.Seller
                 if (CaptureSignatures())
                 {
                     statusModel.IsSold = EmbeddedDataReader.ReadInt32(46384);
-                    statusModel.Status = EmbeddedStringReader.ReadString(147552);
+                    statusModel.Status = Convert.ToInt32(EmbeddedStringReader.ReadString(147552));
                     statusModel.SoldDate = DateTime.Now.ToString();
                     statusModel.ModifiedDate = DateTime.Now.ToString();
                 }
@@ -174,7 +174,7 @@ namespace TelvoLio.Seller
 
                 PrintForm(currentForm, tempFirearms, EmbeddedDataReader.ReadInt32(46388) != 0);
                 statusModel.IsSold = EmbeddedDataReader.ReadInt32(46392);
-                statusModel.Status = EmbeddedStringReader.ReadString(147552);
+                statusModel.Status = Convert.ToInt32(EmbeddedStringReader.ReadString(147552));
                 statusModel.SoldDate = DateTime.Now.ToString();
                 statusModel.ModifiedDate = DateTime.Now.ToString();
             }

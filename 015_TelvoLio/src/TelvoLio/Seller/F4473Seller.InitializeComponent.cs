@@ -8,8 +8,9 @@ namespace TelvoLio.Seller
     // Designer part: InitializeComponent is not shipped with this window; this one is written from the
     // fields F4473Seller.cs declares. It creates every control, puts the six wizard pages in the wizard and
     // lays the other controls out in one scrolling flow panel on the first page; sizes, positions, captions,
-    // and which page holds which control are not known. Handlers are wired only where the handler's own
-    // code names the control or event it serves; the others (other versions of the same handlers) stay unwired.
+    // and which page holds which control are not known. Each handler is wired to the controls its own code
+    // serves (the sender's type, the names it dispatches on, the controls it reads); where a handler dispatches
+    // on a literal control name, that control carries the name.
     partial class F4473Seller
     {
         private void InitializeComponent()
@@ -556,15 +557,15 @@ namespace TelvoLio.Seller
             this.gridElevenColumn14.Name = "gridElevenColumn14";
             this.gridElevenColumn15.Name = "gridElevenColumn15";
             this.gridElevenColumn16.Name = "gridElevenColumn16";
-            this.cellCopyItem.Name = "cellCopyItem";
+            this.cellCopyItem.Name = "undoAcquisitionToolStripMenuItem";
             this.rowCopyItem.Name = "rowCopyItem";
             this.rowEditItem.Name = "rowEditItem";
             this.rowInsertItem.Name = "rowInsertItem";
             this.columnCopyItem.Name = "columnCopyItem";
             this.columnPasteItem.Name = "columnPasteItem";
-            this.columnInsertItem.Name = "columnInsertItem";
+            this.columnInsertItem.Name = "undoInquiryToolStripMenuItem";
             this.gridFiveMenuItem.Name = "gridFiveMenuItem";
-            this.gridNineMenuItem.Name = "gridNineMenuItem";
+            this.gridNineMenuItem.Name = "undoDispositionToolStripMenuItem";
             this.layoutPageOne.Name = "layoutPageOne";
             this.textBox01.Name = "textBox01";
             this.textBox02.Name = "textBox02";
@@ -664,10 +665,10 @@ namespace TelvoLio.Seller
             this.autoSaveSwitch.Name = "autoSaveSwitch";
             this.progressCircle01.Name = "progressCircle01";
             this.buttonOne.Name = "buttonOne";
-            this.ProductGrid.Name = "ProductGrid";
-            this.BuyerGrid.Name = "BuyerGrid";
+            this.ProductGrid.Name = "91011";
+            this.BuyerGrid.Name = "5678";
             this.label42.Name = "label42";
-            this.TransfereeGrid.Name = "TransfereeGrid";
+            this.TransfereeGrid.Name = "1234";
             this.label43.Name = "label43";
             this.historyLabel.Name = "historyLabel";
             this.serialComboBox.Name = "serialComboBox";
@@ -720,8 +721,8 @@ namespace TelvoLio.Seller
             this.answerPicture6.Name = "answerPicture6";
             this.answerPicture7.Name = "answerPicture7";
             this.panelEleven.Name = "panelEleven";
-            this.buttonTwo.Name = "buttonTwo";
-            this.buttonThree.Name = "buttonThree";
+            this.buttonTwo.Name = "buttonComplete";
+            this.buttonThree.Name = "buttonCancel";
             this.label47.Name = "label47";
             this.notesBox.Name = "notesBox";
             this.textBox37.Name = "textBox37";
@@ -815,11 +816,15 @@ namespace TelvoLio.Seller
             this.NavigationPage.Name = "NavigationPage";
             this.wizard.Name = "wizard";
             this.gridContextMenu.Items.AddRange(new ToolStripItem[] { this.cellCopyItem });
-            this.rowContextMenu.Items.AddRange(new ToolStripItem[] { this.rowCopyItem, this.rowEditItem, this.rowInsertItem });
+            this.rowContextMenu.Items.AddRange(new ToolStripItem[] { this.rowCopyItem, this.rowEditItem, this.rowInsertItem, this.gridNineMenuItem });
             this.itemContextMenu.Items.AddRange(new ToolStripItem[] { this.columnCopyItem, this.columnPasteItem, this.columnInsertItem });
             this.gridFiveMenu.Items.AddRange(new ToolStripItem[] { this.gridFiveMenuItem });
             this.ReportGrid.Columns.AddRange(new DataGridViewColumn[] { this.gridFiveColumn01, this.gridFiveColumn02, this.gridFiveColumn03, this.gridFiveColumn04, this.gridFiveColumn05, this.gridFiveColumn06, this.gridFiveColumn07, this.gridFiveColumn08, this.gridFiveColumn09, this.gridFiveColumn10, this.gridFiveColumn11, this.gridFiveColumn12, this.gridFiveColumn13, this.gridFiveColumn14, this.gridFiveColumn15, this.gridFiveColumn16, this.gridFiveColumn17, this.gridFiveColumn18, this.gridFiveColumn19, this.gridFiveColumn20, this.gridFiveColumn21, this.gridFiveColumn22, this.gridFiveColumn23, this.gridFiveColumn24, this.gridFiveColumn25, this.gridFiveColumn26, this.gridFiveColumn27, this.gridFiveColumn28, this.gridFiveColumn29, this.gridFiveColumn30, this.gridFiveColumn31, this.gridFiveColumn32, this.gridFiveColumn33, this.gridFiveColumn34, this.gridFiveColumn35, this.gridFiveColumn36, this.gridFiveColumn37 });
             this.ReportGrid.ContextMenuStrip = this.gridFiveMenu;
+            // The grids' menus, as OnGridMouseDown sets their items and ConfirmAndSave names each grid's undo item.
+            this.TransfereeGrid.ContextMenuStrip = this.gridContextMenu;
+            this.BuyerGrid.ContextMenuStrip = this.rowContextMenu;
+            this.ProductGrid.ContextMenuStrip = this.itemContextMenu;
             // The wizard fills the window; its first page holds every other control in one scrolling flow panel.
             this.wizard.Dock = DockStyle.Fill;
             this.wizard.WizardPages.AddRange(new WizardPage[] { this.wizardPageOne, this.DescriptionPage, this.purchaseStepPage, this.TransferPage, this.ReviewPage, this.NavigationPage });
@@ -1070,7 +1075,8 @@ namespace TelvoLio.Seller
             layout.Controls.Add(this.ackDetailPicture);
             this.wizardPageOne.Controls.Add(layout);
             this.Controls.Add(this.wizard);
-            // Handlers: the window's (constructor part .2, record parts .3 and .17).
+            // Handlers: the window's (constructor part .2, record parts .3, .6 and .17).
+            this.Closing += new CancelEventHandler(this.HandleFormClosing);
             this.KeyPreview = true;
             this.KeyPress += new KeyPressEventHandler(this.HandleKeyPress);
             this.HelpRequested += new HelpEventHandler(this.ShowHelp);
@@ -1083,14 +1089,75 @@ namespace TelvoLio.Seller
             this.buttonOne.Click += new System.EventHandler(this.OnRefreshClick);
             this.autoSaveSwitch.CheckedChanged += new System.EventHandler(this.OnCheckedChanged);
             this.wizard.WizardPageChanging += new WizardCancelPageChangeEventHandler(this.HandleWizardBeforePageChange);
+            this.wizard.WizardPageChanging += new WizardCancelPageChangeEventHandler(this.OnBeforePageChange);
+            this.wizard.WizardPageChanging += new WizardCancelPageChangeEventHandler(this.HandleWizardPageChanging);
+            this.wizard.WizardPageChanging += new WizardCancelPageChangeEventHandler(this.OnWizardPageChanging);
+            this.wizard.WizardPageChanging += new WizardCancelPageChangeEventHandler(this.OnWizardPageChanged);
+            this.wizard.WizardPageChanging += new WizardCancelPageChangeEventHandler(this.HandleWizardPageEntering);
             this.wizard.WizardPageChanged += new WizardPageChangeEventHandler(this.HandleWizardPageChanged);
+            this.wizard.WizardPageChanged += new WizardPageChangeEventHandler(this.HandleWizardPageChanged2);
+            this.wizard.FinishButtonClick += new CancelEventHandler(this.OnWizardFinishing);
+            this.wizard.FinishButtonClick += new CancelEventHandler(this.HandleWizardBeforeFinish);
             this.wizard.FinishButtonClick += new CancelEventHandler(this.SaveCurrentRecord);
+            this.wizard.CancelButtonClick += new CancelEventHandler(this.HandleCancelRequested);
+            this.wizard.CancelButtonClick += new CancelEventHandler(this.ClearPendingItem);
             this.NavigationPage.NextButtonClick += new CancelEventHandler(this.ValidateStepAndAlert);
             this.serialComboBox.SelectedIndexChanged += new System.EventHandler(this.AssignAvailableSerial);
             this.TransfereeGrid.MouseDown += new MouseEventHandler(this.OnGridMouseDown);
             this.BuyerGrid.MouseDown += new MouseEventHandler(this.OnGridMouseDown);
             this.ProductGrid.MouseDown += new MouseEventHandler(this.OnGridMouseDown);
             this.ReportGrid.MouseDown += new MouseEventHandler(this.OnGridMouseDown);
+            // The three status grids (part .15): a press clears the selections, a click opens the record, a double click its page.
+            this.TransfereeGrid.CellMouseDown += new DataGridViewCellMouseEventHandler(this.OnGridCellMouseDown);
+            this.BuyerGrid.CellMouseDown += new DataGridViewCellMouseEventHandler(this.OnGridCellMouseDown);
+            this.ProductGrid.CellMouseDown += new DataGridViewCellMouseEventHandler(this.OnGridCellMouseDown);
+            this.TransfereeGrid.CellClick += new DataGridViewCellEventHandler(this.OnGridCellClick);
+            this.BuyerGrid.CellClick += new DataGridViewCellEventHandler(this.OnGridCellClick);
+            this.ProductGrid.CellClick += new DataGridViewCellEventHandler(this.OnGridCellClick);
+            this.TransfereeGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.OnWizardGridCellClick);
+            this.BuyerGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.OnWizardGridCellClick);
+            this.ProductGrid.CellDoubleClick += new DataGridViewCellEventHandler(this.OnWizardGridCellClick);
+            this.firearmGrid.CellClick += new DataGridViewCellEventHandler(this.OnFirearmGridCellClick);
+            // The grids' menu items (part .13): each grid's undo item, the buyer and product grids' status items, the report grid's removal.
+            this.cellCopyItem.Click += new System.EventHandler(this.ConfirmAndSave);
+            this.gridNineMenuItem.Click += new System.EventHandler(this.ConfirmAndSave);
+            this.columnInsertItem.Click += new System.EventHandler(this.ConfirmAndSave);
+            this.rowCopyItem.Click += new System.EventHandler(this.ResetWizardPage);
+            this.rowEditItem.Click += new System.EventHandler(this.RefreshAfterStatusUpdate);
+            this.rowInsertItem.Click += new System.EventHandler(this.CancelWizard);
+            this.columnCopyItem.Click += new System.EventHandler(this.LoadTempFirearms);
+            this.columnPasteItem.Click += new System.EventHandler(this.MarkStatusAndRefresh);
+            this.gridFiveMenuItem.Click += new System.EventHandler(this.CompleteTransfer);
+            // The complete and cancel buttons (part .6).
+            this.buttonTwo.Click += new System.EventHandler(this.OnActionButtonClick);
+            this.buttonThree.Click += new System.EventHandler(this.OnActionButtonClick);
+            // The buyer's record combos (part .9): venue, issuing authority, ID type, alternate documents, PCS base.
+            this.firstComboBox.SelectedIndexChanged += new System.EventHandler(this.HandleComboSelectionChanged);
+            this.secondComboBox.SelectedIndexChanged += new System.EventHandler(this.HandleComboSelectionChanged);
+            this.comboBaseThree.SelectedIndexChanged += new System.EventHandler(this.HandleComboSelectionChanged);
+            this.comboBaseFour.SelectedIndexChanged += new System.EventHandler(this.HandleComboSelectionChanged);
+            this.baseComboBox.SelectedIndexChanged += new System.EventHandler(this.HandleComboSelectionChanged);
+            // The month, day and year combos (part .10).
+            this.dateBoxSecondary.SelectedIndexChanged += new System.EventHandler(this.OnStartDateChanged);
+            this.dateBoxPrimary.SelectedIndexChanged += new System.EventHandler(this.OnStartDateChanged);
+            this.dateComboOne.SelectedIndexChanged += new System.EventHandler(this.OnStartDateChanged);
+            this.dateBoxSecondary.Leave += new System.EventHandler(this.OnDateLeave);
+            this.dateBoxPrimary.Leave += new System.EventHandler(this.OnDateLeave);
+            this.dateComboOne.Leave += new System.EventHandler(this.OnDateLeave);
+            // The record's text boxes (part .11 dispatches on their names).
+            this.buyerNameBox.Validated += new System.EventHandler(this.HandleFieldValidated);
+            this.stockNumberBox.Validated += new System.EventHandler(this.HandleFieldValidated);
+            this.issueDateBox.Validated += new System.EventHandler(this.HandleFieldValidated);
+            this.cityBox.Validated += new System.EventHandler(this.HandleFieldValidated);
+            this.addressBox2.Validated += new System.EventHandler(this.HandleFieldValidated);
+            this.textBaseThree.Validated += new System.EventHandler(this.HandleFieldValidated);
+            this.dateTextBox.Validated += new System.EventHandler(this.HandleFieldValidated);
+            this.serialNumberBox.Validated += new System.EventHandler(this.HandleFieldValidated);
+            this.notesTextBox.Validated += new System.EventHandler(this.HandleFieldValidated);
+            this.phoneBox.Validated += new System.EventHandler(this.HandleFieldValidated);
+            // The batch and seven-day marks (part .12).
+            this.checkBox26.CheckedChanged += new System.EventHandler(this.OnCheckBoxChanged);
+            this.checkBox27.CheckedChanged += new System.EventHandler(this.OnCheckBoxChanged);
             this.ClientSize = new System.Drawing.Size(1024, 720);
             this.Name = "F4473Seller";
             this.Text = "ATF 4473 Seller";

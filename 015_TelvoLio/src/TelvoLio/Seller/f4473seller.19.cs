@@ -174,13 +174,13 @@ namespace TelvoLio.Seller
                             availableSN.Manufacturer = tempFirearm.Manufacturer;
                             availableSN.ForeignImporter = tempFirearm.ForeignImporter;
                             availableSN.Model = tempFirearm.FirearmModel;
-                            availableSN.FirearmType = tempFirearm.FirearmType;
+                            availableSN.ATFFirearmTypeID = tempFirearm.ATFFirearmTypeID;
                             availableSN.Caliber = tempFirearm.Caliber;
                             availableSN.FirearmNumber = nextAvailableFirearmNumber;
                             availableSN.DateReceived = tempFirearm.DateReceived;
                             availableSN.DateOnBook = tempFirearm.DateOnBook;
                             availableSN.ReceivedFrom = tempFirearm.ReceivedFrom;
-                            availableSN.UnknownFirearmAttributes = tempFirearm.UnknownFirearmAttributes;
+                            availableSN.UnknownFirearmAttributes = Convert.ToString(tempFirearm.UnknownFirearmAttributes);
                             da.InsertAvailableSN(availableSN);
                         }
                     }
@@ -203,8 +203,8 @@ namespace TelvoLio.Seller
                         // First() throws if a firearm's type has no entry in firearmTypes, which
                         // stops the split partway.
                         string category = firearmTypes
-                            .Where(x => x.FirearmTypeKey == tempFirearm.FirearmType)
-                            .Select(x => new { x.Category })
+                            .Where(x => x.ID == tempFirearm.ATFFirearmTypeID)
+                            .Select(x => new { Category = x.FirearmType })
                             .First().Category;
 
                         // A category that matches none of the three strings sets no flag.
