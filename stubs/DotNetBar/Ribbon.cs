@@ -218,8 +218,18 @@ namespace DevComponents.DotNetBar
     {
     }
 
+    public delegate void ClickEventHandler(object sender, ClickEventArgs e);
+
     public class BubbleButton : ButtonItem
     {
+        /// <summary>Raised when the button is clicked; bubble buttons pass ClickEventArgs.</summary>
+        public new event ClickEventHandler Click;
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            Click?.Invoke(this, new ClickEventArgs());
+        }
     }
 
     public class BubbleBarTab : BaseItem

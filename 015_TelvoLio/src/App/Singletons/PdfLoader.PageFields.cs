@@ -3,7 +3,8 @@ namespace App.Singletons
     /// <summary>
     /// The WA pistol page's fields as WAPistolFormUCNew.2/.3 read them: those parts come from another
     /// version of the page and read the page data under these names, which no part of PdfLoader
-    /// fills (BuildReport fills the fields Page3.Events writes back). They start empty.
+    /// fills (BuildReport fills the fields Page3.Events writes back). They start empty, but for the
+    /// records and the position, which are PdfLoader's own under other names.
     /// </summary>
     internal sealed partial class PdfLoader
     {
@@ -56,9 +57,11 @@ namespace App.Singletons
         public string Zip { get; set; }
         public string[] FirstOptions { get; set; } = new string[0];
         public string[] SecondOptions { get; set; } = new string[0];
-        public string[] RecordList { get; set; } = new string[0];
-        public System.Data.DataTable Records { get; set; }
-        public int RecordIndex { get; set; }
+        /// <summary>The page's records under the names SetUCData reads: the forms (PathList, one per record row), the
+        /// record rows (LookupTable) and the position the page's previous/next buttons step (Index).</summary>
+        public string[] RecordList { get { return PathList ?? new string[0]; } }
+        public System.Data.DataTable Records { get { return LookupTable; } }
+        public int RecordIndex { get { return Index; } set { Index = value; } }
         public System.DateTime SecondDate { get; set; }
     }
 }

@@ -3,9 +3,9 @@ using System.Windows.Forms;
 
 namespace App.Singletons
 {
-    // Helper call: attaches a handler to a combo box's text change (the second handler of the hair colour box).
+    // Helper call: takes a handler off a combo box's text change (the hair colour box's second handler; see SingletonHolder1152).
     internal static class Sentinel115
     {
-        public static void Invoke(ComboBox comboBox, EventHandler handler) => comboBox.TextChanged += handler;
+        public static void Invoke(ComboBox comboBox, EventHandler handler) => comboBox.TextChanged -= handler;
     }
 }

@@ -28,6 +28,7 @@ namespace TelvoLio.Form4473
         {
             this.components = new System.ComponentModel.Container();
             this.validationHighlighter = new Highlighter();
+            this.backgroundWorker = new BackgroundWorker();
             this.gridContextMenu = new ContextMenuStrip();
             this.mainPanel = new PanelEx();
             this.ssnTextBox = new TelvoLio.Controls.TextBoxBase();
@@ -146,6 +147,7 @@ namespace TelvoLio.Form4473
             this.unitColumn.Name = "unitColumn";
             this.totalColumn.Name = "totalColumn";
             this.gridContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.deleteRowMenuItem, this.clearRowMenuItem });
+            this.itemsGrid.ContextMenuStrip = this.gridContextMenu;
             System.Windows.Forms.FlowLayoutPanel layout = new System.Windows.Forms.FlowLayoutPanel();
             layout.Dock = System.Windows.Forms.DockStyle.Fill;
             layout.AutoScroll = true;
@@ -341,7 +343,50 @@ namespace TelvoLio.Form4473
             this.Load += new System.EventHandler(this.FormLoad);
             this.Load += new System.EventHandler(this.OnFormLoad);
             this.Shown += new System.EventHandler(this.InitializeOnShown);
-            // Which control raised these is not known; left unwired: ShowDesktopAlert, ConfirmReset, OnFieldKeyDown, ParseComboDataRows, PopulateDateItems, ClearTimeItems, ShowHelpPage, ValidateIdNumber, ValidateDateEntry2, ValidateTimeEntry, RecalculateDateRange, ValidateTimeSelection, ReloadData, ValidateCodeEntry, ValidateDateEntry, ValidateIdSelector, ValidateCategory, PickNewId, PickNewVenue, ValidateNotes, SetDetailsPanelVisible, OnDataGridMouseDown, OnComboDataDoWork, OnComboDataCompleted, OnNumericKeyPress, OnComboValidating, OnAlphaKeyPress, OnSecondComboValidating, ConfirmSerialNumber, ConfirmOverride, ConfirmTransfer, ConfirmNonEmptySerial, AddFirearm, RemoveFirearm.
+            // The fields, in the order the save passes them: Enter moves on (OnFieldKeyDown).
+            foreach (Control field in new Control[] { this.stateTextBox, this.lastNameTextBox, this.firstNameTextBox, this.idTypeComboBox, this.checkedTextBox, this.zipTextBox, this.lastComboBox, this.lotTypeComboBox, this.manufacturerComboBox, this.addressTextBox, this.lotComboBox, this.transferComboBox, this.idCombo, this.dateCombo, this.saleCodeComboBox, this.keepOpenCheckBox, this.useSecondaryCheckBox, this.saleNoteTextBox, this.noteTextBox, this.codeTextBox, this.amountTextBox, this.weightTextBox, this.optionCheckBox4, this.optionCheckBox3, this.optionCheckBox2, this.optionCheckBox1, this.optionCheckBox7, this.optionCheckBox6, this.optionCheckBox5, this.itemComboBox, this.isHispanicCheckBox, this.isOtherCheckBox, this.formLinesComboBox, this.notesBox, this.formComboBox, this.categoryCombo, this.countryComboBox, this.noteTextBox2, this.codeCombo, this.dateCombo2, this.hairColorComboBox, this.progressTextBox, this.isLotCheckBox, this.isSerialCheckBox, this.stateCodeComboBox })
+            {
+                field.KeyDown += new KeyEventHandler(this.OnFieldKeyDown);
+            }
+            // The save (ShowDesktopAlert: the record's marks and status, then a new form).
+            this.printButton.Click += new System.EventHandler(this.ShowDesktopAlert);
+            // The firearms grid: its menu is set up on a right press; add a firearm to the saved form, remove the selected one.
+            this.itemsGrid.MouseDown += new MouseEventHandler(this.OnDataGridMouseDown);
+            this.deleteRowMenuItem.Click += new System.EventHandler(this.AddFirearm);
+            this.clearRowMenuItem.Click += new System.EventHandler(this.RemoveFirearm);
+            // The dealer picker is filled in the background (OnFormLoad starts the worker with lotComboBox).
+            this.backgroundWorker.DoWork += new DoWorkEventHandler(this.OnComboDataDoWork);
+            this.backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.OnComboDataCompleted);
+            // The two FFL pickers: letters in capitals, and a typed number must be one of the list.
+            this.lotComboBox.KeyPress += new KeyPressEventHandler(this.OnNumericKeyPress);
+            this.transferComboBox.KeyPress += new KeyPressEventHandler(this.OnAlphaKeyPress);
+            this.lotComboBox.Validating += new CancelEventHandler(this.OnComboValidating);
+            this.transferComboBox.Validating += new CancelEventHandler(this.OnSecondComboValidating);
+            // The birth date and ID expiration month, day and year combos, and the category, checked as they are left.
+            this.idCombo.Leave += new System.EventHandler(this.ValidateIdNumber);
+            this.dateCombo.Leave += new System.EventHandler(this.ValidateDateEntry2);
+            this.saleCodeComboBox.Leave += new System.EventHandler(this.ValidateTimeEntry);
+            this.codeCombo.Leave += new System.EventHandler(this.ValidateCodeEntry);
+            this.dateCombo2.Leave += new System.EventHandler(this.ValidateDateEntry);
+            this.categoryCombo.Leave += new System.EventHandler(this.ValidateCategory);
+            // The buyer's boxes (part .5): name length, the checked box, the address's lookups, height, weight, the codes.
+            this.firstNameTextBox.Leave += new System.EventHandler(this.CheckNameLengthAndAlert);
+            this.checkedTextBox.Leave += new System.EventHandler(this.UpdateCheckedState);
+            this.addressTextBox.Leave += new System.EventHandler(this.RefreshComboOptions);
+            this.isLotCheckBox.CheckedChanged += new System.EventHandler(this.ReadSelectionState);
+            this.amountTextBox.KeyPress += new KeyPressEventHandler(this.FilterAmountKeyPress);
+            this.amountTextBox.Leave += new System.EventHandler(this.RefreshAmountState);
+            this.weightTextBox.KeyPress += new KeyPressEventHandler(this.FilterAmountKeyPressSecondary);
+            this.noteTextBox.KeyPress += new KeyPressEventHandler(this.FilterNoteKeyPress);
+            this.noteTextBox.Leave += new System.EventHandler(this.ValidateNoteAndAlert);
+            this.codeTextBox.KeyPress += new KeyPressEventHandler(this.FilterCodeKeyPress);
+            this.codeTextBox.Leave += new System.EventHandler(this.ReadCodeEmptyState);
+            // Not wired, no control of this window fits them: ConfirmSerialNumber, ConfirmOverride, ConfirmTransfer and
+            // ConfirmNonEmptySerial check a make, type, model and caliber (the window has no firearm description; firearms
+            // come from AddFirearmDialog); HandleCheckBoxChanged dispatches on check boxes named rdb1/rdb2, FilterKeyPress
+            // takes a leading minus, ShowSelectionAlert a count ending in two digits, which no field of the window holds;
+            // ConfirmReset deletes the saved record and starts again, and the window has no reset button (nextButton shows
+            // only when the grid holds more than four firearms).
             this.Name = "Manual4473";
             this.ResumeLayout(false);
         }

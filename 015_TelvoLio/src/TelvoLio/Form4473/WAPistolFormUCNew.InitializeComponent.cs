@@ -26,6 +26,7 @@ namespace TelvoLio.Form4473
             this.components = new System.ComponentModel.Container();
             this.logoPicture = new PictureBox();
             this.bubbleBar = new BubbleBar();
+            this.bubbleBarTab = new BubbleBarTab();
             this.saveButton = new BubbleButton();
             this.printButton = new BubbleButton();
             this.nameTextBox = new TextBoxX();
@@ -123,6 +124,9 @@ namespace TelvoLio.Form4473
             layout.Controls.Add(this.bubbleBar);
             this.saveButton.Name = "saveButton";
             this.printButton.Name = "printButton";
+            this.bubbleBarTab.Name = "bubbleBarTab";
+            this.bubbleBarTab.Buttons.AddRange(new BaseItem[] { this.saveButton, this.printButton });
+            this.bubbleBar.Tabs.Add(this.bubbleBarTab);
             this.nameTextBox.Name = "nameTextBox";
             layout.Controls.Add(this.nameTextBox);
             this.addressTextBox.Name = "addressTextBox";
@@ -294,7 +298,20 @@ namespace TelvoLio.Form4473
             this.BaseTextBox.Name = "BaseTextBox";
             layout.Controls.Add(this.BaseTextBox);
             this.Controls.Add(layout);
-            // Which control raised these is not known; left unwired: SaveRecord, HandleKeyPress, DetachSelectionHandler, AttachSelectionHandler, CheckFirstTextBox, NoOpHandler, ApplyCategorySelection, HandleNextClick, HandleFinishClick.
+            // The page's handlers: its record is built when it loads; the bubble bar saves the form data and issues
+            // the next form; OK and Cancel step to the previous and next record (SetUCData enables them so).
+            this.Load += new System.EventHandler(this.SaveRecord);
+            this.saveButton.Click += new ClickEventHandler(this.HandleFinishClick);
+            this.printButton.Click += new ClickEventHandler(this.HandleNextClick);
+            this.okButton.Click += new System.EventHandler(this.DetachSelectionHandler);
+            this.cancelButton.Click += new System.EventHandler(this.AttachSelectionHandler);
+            this.SecondComboBox.SelectedIndexChanged += new System.EventHandler(this.CheckFirstTextBox);
+            this.categoryComboBox.SelectedIndexChanged += new System.EventHandler(this.ApplyCategorySelection);
+            // Digits only in the zip, social security and phone boxes.
+            this.zipTextBox.KeyPress += new KeyPressEventHandler(this.HandleKeyPress);
+            this.ssnTextBox.KeyPress += new KeyPressEventHandler(this.HandleKeyPress);
+            this.phoneTextBox.KeyPress += new KeyPressEventHandler(this.HandleKeyPress);
+            // NoOpHandler is empty: nothing shows which control it was for, and wiring it would do nothing.
             this.Name = "WAPistolFormUCNew";
             this.ResumeLayout(false);
         }
