@@ -142,6 +142,35 @@ namespace TelvoLio.Tests
             }
         }
 
+        // The manual 4473 window's lists: the FFL picker its background worker fills (ComboFiller) shows the dealers' FFL
+        // numbers in order, and the firearms grid (LoadGrid) lists only this form's firearms, id first, serial second.
+        [Fact]
+        public void Manual4473ListsTheDealersFFLNumbersAndTheFormsFirearms()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO Vendor (Name, FFLNumber) VALUES ('B', '9-87-654-01-2B-54321'), ('A', '1-23-456-07-8A-12345'), ('C', ''); " +
+                        "INSERT INTO TempFirearm (current4473id, Firearm_ID, SerialNumber) VALUES (5, 41, 'M1'), (6, 42, 'OTHER'), (5, 43, 'M2');", con).ExecuteNonQuery();
+                }
+                var picker = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+                object filler = Activator.CreateInstance(Type.GetType("TelvoLio.Form4473.ComboFiller, TelvoLio", true));
+                filler.GetType().GetField("ComboBox").SetValue(filler, picker);
+                filler.GetType().GetMethod("FillComboBox").Invoke(filler, null);
+                var table = (System.Data.DataTable)picker.DataSource;
+                Assert.Equal(new[] { "1-23-456-07-8A-12345", "9-87-654-01-2B-54321" }, table.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["FFLNumber"]));
+
+                var constant = Type.GetType("TelvoLio.Form4473.Constant+WS4473, TelvoLio", true);
+                string query = (string)constant.GetProperty("selElicitationWhereStatus", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+                var rows = db.FillData(query, 5, 0, null, null, null, false).Rows.Cast<System.Data.DataRow>().ToList();
+                Assert.Equal(new object[] { 41, 43 }, rows.Select(r => r[0]));
+                Assert.Equal(new object[] { "M1", "M2" }, rows.Select(r => r[1]));
+            }
+        }
+
         // The Form 4 window (NFAForm4Data2020.LoadRecord) reads the 4473's NFA information by the 4473's F4473_ID and
         // the officer (CLEO) it names; a 4473 without one gets an empty record, an unknown officer none.
         [Fact]

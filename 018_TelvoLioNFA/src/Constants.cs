@@ -12,9 +12,10 @@ namespace TelvoLio.NFA
         public static int GetValue(int index) => throw Missing(index);
         public static int Value(int index) => throw Missing(index);
 
-        // Named texts of this table; their values are not shipped either.
-        public static string SaveMyAppsDocument => throw new NotSupportedException("text Constants.SaveMyAppsDocument is not shipped");
-        public static string MyAppsDirName => throw new NotSupportedException("text Constants.MyAppsDirName is not shipped");
+        // Named texts (no index): the NFA manager's save question and the program's folder in My Documents (the one
+        // CreatePDF writes the 4473s to).
+        public static string SaveMyAppsDocument => "Save this NFA record and clear the form?";
+        public static string MyAppsDirName => "Brightwater TelvoLio";
 
         private static NotSupportedException Missing(int index) => new NotSupportedException("hidden table Constants is not shipped (index " + index + ")");
     }

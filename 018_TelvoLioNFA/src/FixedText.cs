@@ -2,17 +2,17 @@ using System;
 
 namespace TelvoLio.NFA
 {
-    // Named texts (prompt captions and the NFA document folder and file names) whose values are
-    // not shipped with the project. Every read says so plainly.
+    // Named texts of the NFA manager's save (NFAManager.5): the question's caption and the NFA document folder
+    // and file names under the program's folder. NFAs, the statement the save runs, stays unwritten: the NFA
+    // manager's records come from queries kept in the hidden ResourceStrings table, so nothing shows the table
+    // or the columns that statement writes.
     internal static class FixedText
     {
-        public static string Ask => throw Missing(nameof(Ask));
-        public static string Home => throw Missing(nameof(Home));
-        public static string NFA => throw Missing(nameof(NFA));
-        public static string NFA_PDF => throw Missing(nameof(NFA_PDF));
-        public static string NFA_IIF => throw Missing(nameof(NFA_IIF));
-        public static string NFAs => throw Missing(nameof(NFAs));
-
-        private static NotSupportedException Missing(string name) => new NotSupportedException("text FixedText." + name + " is not shipped");
+        public static string Ask => "Question";
+        public static string Home => "Home";
+        public static string NFA => "NFA";
+        public static string NFA_PDF => "NFA.pdf";
+        public static string NFA_IIF => "NFA.iif";
+        public static string NFAs => throw new NotSupportedException("statement FixedText.NFAs is not shipped: it writes the NFA manager's records, whose table the hidden ResourceStrings queries name");
     }
 }

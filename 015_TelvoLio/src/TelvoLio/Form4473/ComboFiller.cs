@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Controls;
@@ -7,8 +8,9 @@ namespace TelvoLio.Form4473
 {
     /// <summary>
     /// Fills a picker of the manual 4473 window; Manual4473's background worker runs FillComboBox on the
-    /// window's thread (Owner.Invoke). A program picker (ComboBoxBase) loads its own query; for any other
-    /// picker the data source is not known from the callers.
+    /// window's thread (Owner.Invoke). A program picker (ComboBoxBase) loads its own query; the plain picker the
+    /// worker is started with (the FFL picker whose typed number Manual4473 checks against the dealers) lists
+    /// the dealers' FFL numbers (Vendor).
     /// </summary>
     internal class ComboFiller
     {
@@ -19,11 +21,19 @@ namespace TelvoLio.Form4473
         public void FillComboBox()
         {
             ComboBoxBase programPicker = ComboBox as ComboBoxBase;
-            if (programPicker == null)
+            if (programPicker != null)
             {
-                throw new NotSupportedException("ComboFiller.FillComboBox: the data of " + (ComboBox == null ? "the picker" : ComboBox.Name) + " is not known from its callers");
+                programPicker.SetComboData();
+                return;
             }
-            programPicker.SetComboData();
+            DataTable dealers;
+            using (DBConnect db = new DBConnect())
+            {
+                dealers = db.Select("SELECT [VendorID], [FFLNumber] FROM [dbo].[Vendor] WHERE [FFLNumber] IS NOT NULL AND [FFLNumber] <> '' ORDER BY [FFLNumber]", 0, 0, "", "", "", false);
+            }
+            ComboBox.DisplayMember = "FFLNumber";
+            ComboBox.ValueMember = "VendorID";
+            ComboBox.DataSource = dealers;
         }
     }
 }

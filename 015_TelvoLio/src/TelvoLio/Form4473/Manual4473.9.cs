@@ -75,7 +75,7 @@ namespace TelvoLio.Form4473
         void LoadGrid()
         {
             // Only this form's entries with Manual status are listed.
-            customerTable = dbConnection.Select(Constant.WS4473.selElicitationWhereStatus, formId, (int)Enums.Form4473Status.Manual, null, null, null, false);
+            customerTable = dbConnection.FillData(Constant.WS4473.selElicitationWhereStatus, formId, (int)Enums.Form4473Status.Manual, null, null, null, false);
             itemsGrid.DataSource = customerTable;
         }
         #endregion

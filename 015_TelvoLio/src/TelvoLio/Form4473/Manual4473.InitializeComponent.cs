@@ -139,6 +139,9 @@ namespace TelvoLio.Form4473
             this.itemsGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.itemNumberColumn, this.descriptionColumn, this.quantityColumn, this.priceColumn, this.selectedColumn, this.serialColumn, this.lotColumn, this.unitColumn, this.totalColumn });
             this.itemNumberColumn.Name = "itemNumberColumn";
             this.descriptionColumn.Name = "descriptionColumn";
+            // The grid lists the form's firearms; RemoveFirearm reads a row's firearm id and serial number from its first two cells.
+            this.itemNumberColumn.DataPropertyName = "Firearm_ID";
+            this.descriptionColumn.DataPropertyName = "SerialNumber";
             this.quantityColumn.Name = "quantityColumn";
             this.priceColumn.Name = "priceColumn";
             this.selectedColumn.Name = "selectedColumn";

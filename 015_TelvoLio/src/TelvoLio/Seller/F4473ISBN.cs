@@ -1,15 +1,8 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Windows.Forms;
-using DevComponents.DotNetBar.Controls;
-using TelvoLio.Models;
-
 namespace TelvoLio.Seller
 {
-    /// <summary>Short status texts of the 4473 records: not shipped.</summary>
+    /// <summary>Short texts of a 4473's status (Status.F4473_Status) by its number; the seller window sets 0 when it closes a record and 3 when it completes one.</summary>
     internal static class F4473ISBN
     {
-        public static string[] trans4473statusShort { get { throw new NotSupportedException("F4473ISBN.trans4473statusShort: the texts are not shipped"); } }
+        public static string[] trans4473statusShort { get { return new[] { "Open", "In Progress", "Signed", "Completed" }; } }
     }
 }

@@ -17,10 +17,17 @@ namespace TelvoLio.Seller
             set { Global._user_id = value; }
         }
 
-        /// <summary>The user the window falls back to when nobody is signed in: not shipped.</summary>
+        /// <summary>The user the window falls back to when nobody is signed in: the program's first user (the lowest id of users); 0 when there is none.</summary>
         public static int DemoUserID
         {
-            get { throw new NotSupportedException("Program.DemoUserID: the demo user is not shipped"); }
+            get
+            {
+                using (DataAccess dataAccess = new DataAccess())
+                using (System.Data.IDbConnection connection = new System.Data.SqlClient.SqlConnection(dataAccess.ConnectionString))
+                {
+                    return Dapper.SqlMapper.ExecuteScalar<int>(connection, "SELECT ISNULL(MIN([id]), 0) FROM [dbo].[users]");
+                }
+            }
         }
     }
 }

@@ -1,18 +1,14 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Windows.Forms;
-using DevComponents.DotNetBar.Controls;
-using TelvoLio.Models;
+using System.Diagnostics;
 
 namespace TelvoLio.Seller
 {
-    /// <summary>The state of the SymmetricCore service the signature step depends on: not shipped.</summary>
+    /// <summary>The SymmetricCore service the signature step hands the record to.</summary>
     internal static class SymmetricCore
     {
+        /// <summary>True when a SymmetricCore process runs on this machine.</summary>
         public static bool IsSymmetricRunning()
         {
-            throw new NotSupportedException("SymmetricCore.IsSymmetricRunning: the service check is not shipped");
+            return Process.GetProcessesByName("SymmetricCore").Length > 0;
         }
     }
 }
