@@ -271,7 +271,14 @@ namespace TelvoLio.NFA
             this.Resize += new System.EventHandler(this.frmMainMenu_Resize);
             this.Load += new System.EventHandler(this.frmMainMenu_Load);
             this.accountNumberBox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.GetCCType_OnChanged);
-            // chkPayment_CheckedChanged, btnCheckCardNumber and txtGovAmount_TextChanged: which control raised them is not known; left unwired.
+            // The seven card type marks (their tags name the card), the card number (its type is read as it is typed) and
+            // the formatted card box (characters outside the allowed set are taken out).
+            foreach (CheckBoxX cardType in new CheckBoxX[] { this.status1CheckBox, this.mastercardTypeCheckBox, this.discoverTypeCheckBox, this.amexTypeCheckBox, this.dinersTypeCheckBox, this.status6CheckBox, this.status7CheckBox })
+            {
+                cardType.CheckedChanged += new System.EventHandler(this.chkPayment_CheckedChanged);
+            }
+            this.cardNumberBox.TextChanged += new System.EventHandler(this.btnCheckCardNumber);
+            this.formattedCardBox.TextChanged += new System.EventHandler(this.txtGovAmount_TextChanged);
             this.active2CheckBox.CheckedChanged += new System.EventHandler(this.EnableCheckBoxCheckedChanged);
             this.personsGrid.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.PersonsGridCellFormatting);
             this.Name = "NFAForm4Data2020";
