@@ -86,6 +86,31 @@ namespace TelvoLio.Tests
             }
         }
 
+        // The seller window's record boxes (F4473Seller.11, wired to their Validated events by the designer part): the buyer's
+        // name goes into the 4473, and for a record of type 1 the record's number becomes its serial number and fills the
+        // serial box; a blank stock number leaves the stored one.
+        [Fact]
+        public void SellerWindowStoresTheValidatedBuyerNameAndCopiesTheNumberToTheSerial()
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var window = (System.Windows.Forms.Form)Activator.CreateInstance(Type.GetType("TelvoLio.Seller.F4473Seller, TelvoLio", true)))
+            {
+                var form = new TelvoLio.Models.F4473 { Type = 1, Number = "N-77", StockNumber = "S1" };
+                window.GetType().GetField("currentForm", Private).SetValue(window, form);
+                Func<string, System.Windows.Forms.Control> box = name => (System.Windows.Forms.Control)window.GetType().GetField(name, Private).GetValue(window);
+                MethodInfo validated = typeof(System.Windows.Forms.Control).GetMethod("OnValidated", Private);
+                box("buyerNameBox").Text = "  Ann Carter ";
+                validated.Invoke(box("buyerNameBox"), new object[] { EventArgs.Empty });
+                box("stockNumberBox").Text = " ";
+                validated.Invoke(box("stockNumberBox"), new object[] { EventArgs.Empty });
+
+                Assert.Equal("Ann Carter", form.BuyerName);
+                Assert.Equal("N-77", form.SerialNumber);
+                Assert.Equal("N-77", box("serialNumberBox").Text);
+                Assert.Equal("S1", form.StockNumber);
+            }
+        }
+
         // The manual 4473 window's save (Manual4473.ShowDesktopAlert): the firearm category marks go into the record's
         // F4473 row, and the update after it writes the record's status row, which the point-of-sale acknowledgement
         // window (WaitingAck, Processing.VerifyAckPosIpad) then reads.
@@ -114,6 +139,35 @@ namespace TelvoLio.Tests
                 MethodInfo verify = Type.GetType("TelvoLio.Form4473.Processing, TelvoLio", true).GetMethod("VerifyAckPosIpad", BindingFlags.Public | BindingFlags.Static);
                 Assert.Equal(7, verify.Invoke(null, new object[] { db, "1" }));
                 Assert.Equal(0, verify.Invoke(null, new object[] { db, "2" }));
+            }
+        }
+
+        // The manual 4473 window's lists: the FFL picker its background worker fills (ComboFiller) shows the dealers' FFL
+        // numbers in order, and the firearms grid (LoadGrid) lists only this form's firearms, id first, serial second.
+        [Fact]
+        public void Manual4473ListsTheDealersFFLNumbersAndTheFormsFirearms()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO Vendor (Name, FFLNumber) VALUES ('B', '9-87-654-01-2B-54321'), ('A', '1-23-456-07-8A-12345'), ('C', ''); " +
+                        "INSERT INTO TempFirearm (current4473id, Firearm_ID, SerialNumber) VALUES (5, 41, 'M1'), (6, 42, 'OTHER'), (5, 43, 'M2');", con).ExecuteNonQuery();
+                }
+                var picker = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+                object filler = Activator.CreateInstance(Type.GetType("TelvoLio.Form4473.ComboFiller, TelvoLio", true));
+                filler.GetType().GetField("ComboBox").SetValue(filler, picker);
+                filler.GetType().GetMethod("FillComboBox").Invoke(filler, null);
+                var table = (System.Data.DataTable)picker.DataSource;
+                Assert.Equal(new[] { "1-23-456-07-8A-12345", "9-87-654-01-2B-54321" }, table.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["FFLNumber"]));
+
+                var constant = Type.GetType("TelvoLio.Form4473.Constant+WS4473, TelvoLio", true);
+                string query = (string)constant.GetProperty("selElicitationWhereStatus", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+                var rows = db.FillData(query, 5, 0, null, null, null, false).Rows.Cast<System.Data.DataRow>().ToList();
+                Assert.Equal(new object[] { 41, 43 }, rows.Select(r => r[0]));
+                Assert.Equal(new object[] { "M1", "M2" }, rows.Select(r => r[1]));
             }
         }
 
