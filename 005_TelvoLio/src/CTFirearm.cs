@@ -25,6 +25,8 @@ namespace TelvoLio
                 // every read of dt2 and dt3 below sits behind an acquire check.
                 var dt2 = !acquire ? DBFunctions.GetData(db, "SELECT * FROM ct4473 WHERE f4473id = @para_int_1", this.Form4473Id, 0, "", "", "", false) : new DataTable();
                 var dt3 = acquire ? new DataTable() : DBFunctions.GetData(db, "SELECT * FROM f4473 WHERE f4473id = @para_int_1", this.Form4473Id, 0, "", "", "", false);
+                // The firearm query above holds no seller: an acquisition reads it from the book's acquisition entry.
+                var acq = acquire ? DBFunctions.GetData(db, "SELECT acquiredate AS transactiondate, acquirename AS sellername, acquirestreet1 AS selleraddress1, acquirestreet2 AS selleraddress2, acquirecity AS sellercity, acquirestate AS sellerstate, acquirezip AS sellerzip, acquireffl AS b2permitnumber, sellerdob FROM firearms WHERE id = @para_int_1", fireid, 0, "", "", "", false) : new DataTable();
 
                 // Every Rows[0] read assumes its query returned a row. An empty result throws here
                 // rather than giving blank fields.
@@ -42,32 +44,32 @@ namespace TelvoLio
 
                 // A disposition is dated when the record is built. The month name follows the
                 // current culture.
-                this.transactiondate = !acquire ? DateTime.Now.ToString("MMMM d, yyyy") : Convert.ToDateTime(ti.Rows[0]["transactiondate"]).ToString("MMMM d, yyyy");
+                this.transactiondate = !acquire ? DateTime.Now.ToString("MMMM d, yyyy") : Convert.ToDateTime(acq.Rows[0]["transactiondate"]).ToString("MMMM d, yyyy");
                 // This builds "First Middle Last, Suffix", and the comma is added only when a
                 // suffix exists. An empty middle name leaves two spaces between first and last.
                 this.buyername = acquire ? dt.Rows[0]["businessname"].ToString() : string.Format("{0} {1} {2}", dt3.Rows[0]["firstname"].ToString(), dt3.Rows[0]["middlename"].ToString(), string.IsNullOrEmpty(dt3.Rows[0]["suffix"].ToString()) ? dt3.Rows[0]["lastname"].ToString() : dt3.Rows[0]["lastname"].ToString() + ", " + dt3.Rows[0]["suffix"].ToString());
                 // On an acquisition the store is the buyer, so its address is used. address_two is
                 // included only when it is not empty, giving "one, two, city, state zip".
                 this.buyeraddress = !acquire ? string.Format(dt3.Rows[0]["address"].ToString() + ", " + dt3.Rows[0]["city"].ToString() + ", " + dt3.Rows[0]["state"].ToString() + " " + dt3.Rows[0]["zipcode"].ToString()) : string.Format("{0}, {1}, {2} {3}", !string.IsNullOrEmpty(dt.Rows[0]["address_two"].ToString()) ? string.Format("{0}, {1}", dt.Rows[0]["address_one"].ToString(), dt.Rows[0]["address_two"].ToString()) : dt.Rows[0]["address_one"].ToString(), dt.Rows[0]["city"].ToString(), dt.Rows[0]["state"].ToString(), dt.Rows[0]["zip"].ToString());
-                // Day and month come out as stored, with no padding, joined as month/day/year.
+                // Month, day and year of the birth date, with no padding, joined as month/day/year.
                 // This differs from the long date format used in the form-based constructor.
-                this.buyerdob = !acquire ? string.Format(dt3.Rows[0]["dobmonth"].ToString() + "/" + dt3.Rows[0]["dobday"].ToString() + "/" + dt3.Rows[0]["dobyear"].ToString()) : string.Empty;
+                this.buyerdob = !acquire && dt3.Rows[0]["Date_of_Birth"] != DBNull.Value ? Convert.ToDateTime(dt3.Rows[0]["Date_of_Birth"]).ToString("M/d/yyyy") : string.Empty;
                 // Birth state is preferred. The country is used only when the state is empty.
-                this.buyerpob = acquire ? string.Empty : (!string.IsNullOrEmpty(dt3.Rows[0]["birthstate"].ToString()) ? dt3.Rows[0]["birthstate"].ToString() : dt3.Rows[0]["birthcountry"].ToString());
+                this.buyerpob = acquire ? string.Empty : (!string.IsNullOrEmpty(dt3.Rows[0]["Birth_State"].ToString()) ? dt3.Rows[0]["Birth_State"].ToString() : dt3.Rows[0]["Birth_Country"].ToString());
                 // Buyer and seller swap with the direction. The store's permit belongs to the
                 // buyer on an acquisition and to the seller on a disposition.
-                this.buyerpermit = acquire ? dt.Rows[0]["permitnumber"].ToString() : dt2.Rows[0]["b2permitnumber"].ToString();
-                this.sellername = acquire ? ti.Rows[0]["sellername"].ToString() : dt.Rows[0]["businessname"].ToString();
-                this.selleraddress = !acquire ? string.Format("{0}, {1}, {2} {3}", !string.IsNullOrEmpty(dt.Rows[0]["address_two"].ToString()) ? string.Format("{0}, {1}", dt.Rows[0]["address_one"].ToString(), dt.Rows[0]["address_two"].ToString()) : dt.Rows[0]["address_one"].ToString(), dt.Rows[0]["city"].ToString(), dt.Rows[0]["state"].ToString(), dt.Rows[0]["zip"].ToString()) : string.Format("{0}, {1}, {2} {3}", !string.IsNullOrEmpty(ti.Rows[0]["selleraddress2"].ToString()) ? string.Format("{0}, {1}", ti.Rows[0]["selleraddress1"].ToString(), ti.Rows[0]["selleraddress2"].ToString()) : ti.Rows[0]["selleraddress1"].ToString(), ti.Rows[0]["sellercity"].ToString(), ti.Rows[0]["sellerstate"].ToString(), ti.Rows[0]["sellerzip"].ToString());
-                this.sellerpermit = acquire ? ti.Rows[0]["b2permitnumber"].ToString() : dt.Rows[0]["permitnumber"].ToString();
+                this.buyerpermit = acquire ? dt.Rows[0]["permitnumber"].ToString() : dt2.Rows[0]["PermitNumber"].ToString();
+                this.sellername = acquire ? acq.Rows[0]["sellername"].ToString() : dt.Rows[0]["businessname"].ToString();
+                this.selleraddress = !acquire ? string.Format("{0}, {1}, {2} {3}", !string.IsNullOrEmpty(dt.Rows[0]["address_two"].ToString()) ? string.Format("{0}, {1}", dt.Rows[0]["address_one"].ToString(), dt.Rows[0]["address_two"].ToString()) : dt.Rows[0]["address_one"].ToString(), dt.Rows[0]["city"].ToString(), dt.Rows[0]["state"].ToString(), dt.Rows[0]["zip"].ToString()) : string.Format("{0}, {1}, {2} {3}", !string.IsNullOrEmpty(acq.Rows[0]["selleraddress2"].ToString()) ? string.Format("{0}, {1}", acq.Rows[0]["selleraddress1"].ToString(), acq.Rows[0]["selleraddress2"].ToString()) : acq.Rows[0]["selleraddress1"].ToString(), acq.Rows[0]["sellercity"].ToString(), acq.Rows[0]["sellerstate"].ToString(), acq.Rows[0]["sellerzip"].ToString());
+                this.sellerpermit = acquire ? acq.Rows[0]["b2permitnumber"].ToString() : dt.Rows[0]["permitnumber"].ToString();
                 // The seller's address parts, from the same rows as selleraddress.
-                this.AcquiredFromAddress = acquire ? ti.Rows[0]["selleraddress1"].ToString() : dt.Rows[0]["address_one"].ToString();
-                this.AcquiredFromCity = acquire ? ti.Rows[0]["sellercity"].ToString() : dt.Rows[0]["city"].ToString();
-                this.AcquiredFromState = acquire ? ti.Rows[0]["sellerstate"].ToString() : dt.Rows[0]["state"].ToString();
-                this.AcquiredFromZip = acquire ? ti.Rows[0]["sellerzip"].ToString() : dt.Rows[0]["zip"].ToString();
+                this.AcquiredFromAddress = acquire ? acq.Rows[0]["selleraddress1"].ToString() : dt.Rows[0]["address_one"].ToString();
+                this.AcquiredFromCity = acquire ? acq.Rows[0]["sellercity"].ToString() : dt.Rows[0]["city"].ToString();
+                this.AcquiredFromState = acquire ? acq.Rows[0]["sellerstate"].ToString() : dt.Rows[0]["state"].ToString();
+                this.AcquiredFromZip = acquire ? acq.Rows[0]["sellerzip"].ToString() : dt.Rows[0]["zip"].ToString();
                 // Seller birth date is filled only on an acquisition. A disposition seller is the
                 // store, which has none.
-                this.sellerdob = !acquire ? string.Empty : Convert.ToDateTime(ti.Rows[0]["sellerdob"]).ToString("MMMM d, yyyy");
+                this.sellerdob = !acquire ? string.Empty : Convert.ToDateTime(acq.Rows[0]["sellerdob"]).ToString("MMMM d, yyyy");
             }
         }
 

@@ -159,6 +159,9 @@ namespace TelvoLio
                     SqlParameter param_EIN = cmd.Parameters.AddWithValue("@EIN", ein);
                     // A new store row starts its next-ID counter at 0.
                     cmd.Parameters.AddWithValue("@NEXTID", 0);
+                    // No CAGE code is given; the new row takes the next store id.
+                    cmd.Parameters.AddWithValue("@CAGC", DBNull.Value);
+                    cmd.Parameters.AddWithValue("@STOREID", new SqlCommand("SELECT ISNULL(MAX(store_id), 0) + 1 FROM storeinfo", connection).ExecuteScalar());
 
                     cmd.ExecuteNonQuery();
                 }

@@ -88,7 +88,7 @@ namespace TelvoLio
         public int GetModuleID(string module_name)
         {
             int module_id = 0;
-            string cmd = "SELECT id FROM sys_modules WHERE name=@name";
+            string cmd = "SELECT module_id FROM tbl_modules WHERE module_name=@name";
 
             if (TryOpen())
             {
