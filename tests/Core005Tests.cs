@@ -83,6 +83,8 @@ namespace TelvoLio.Tests
                 Assert.Empty(db.GetAppIcons(5, "Core").Rows);
                 db.Delete_Permission(4, moduleId);
                 Assert.False(db.Check_Permission(4, moduleId));
+                // The module's id by name reads the table GetOrCreateModule writes.
+                Assert.Equal(moduleId, db.GetModuleID("Sales"));
             }
         }
 
@@ -143,6 +145,241 @@ namespace TelvoLio.Tests
                 data.SaveData(sheet.Rows[0], "KEY_COLUMN");
                 Assert.Equal("A", data.SelectAString("SELECT FIRST_TARGET_COLUMN FROM qb_api_diagnostic WHERE KEY_COLUMN = 'K1'"));
                 Assert.Equal("Admin", data.SelectAString("SELECT Permission FROM qb_api_diagnostic WHERE KEY_COLUMN = 'K1'"));
+            }
+        }
+    
+        static object Scalar(SqlServerStandIn server, string sql)
+        {
+            using (var con = new SqlConnection(server.ConnectionString))
+            {
+                con.Open();
+                return new SqlCommand(sql, con).ExecuteScalar();
+            }
+        }
+
+        // The transfer report record of a disposition reads the buyer from the 4473 (birth date, birth place) and the
+        // CT form (permit); that of an acquisition reads the seller from the book's acquisition entry.
+        [Fact]
+        public void CTFirearmFromTheDatabaseReadsTheBuyerOfTheFormAndTheSellerOfTheAcquisition()
+        {
+            using (var server = new SqlServerStandIn())
+            {
+                int id = Convert.ToInt32(Scalar(server, "INSERT INTO firearms (serialnumber, acquiredate, acquirename, acquirestreet1, acquirestreet2, acquirecity, acquirestate, acquirezip, acquireffl, sellerdob) " +
+                    "VALUES ('CT9', '2026-01-05', 'Gun Shop', '1 Range Rd', '', 'Avon', 'CT', '06001', 'F-1', '1970-02-03'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                Scalar(server, "INSERT INTO Store (Store_Trade_Name, Store_Address, Address2, Store_Address_City, Store_Address_State, Store_Address_Zip, permitnumber) VALUES ('Valley Arms', '12 Main St', '', 'Hartford', 'CT', '06101', 'P-778');" +
+                    "INSERT INTO firearmtable (fid, serialnumber, typeid) VALUES (" + id + ", 'CT9', 9);" +
+                    "INSERT INTO typeinformation (typeid, typenumberid, manuid, barreldesc, barrellength, pistoltype) VALUES (9, 3, 'M1', 'Pistol', '5', '.45');" +
+                    "INSERT INTO lkup_manufacturers (idManufacturer, manu) VALUES ('M1', 'Colt'); INSERT INTO lkup_firearmtypes (idFirearmType, firearmtype) VALUES ('3', 'Handgun');" +
+                    "INSERT INTO ctfirearmtype (ctfirearmtype, firearmtype) VALUES ('Pistol', 'Handgun');" +
+                    "INSERT INTO TempFirearm (current4473id, Firearm_ID) VALUES (77, " + id + ");" +
+                    "INSERT INTO F4473 (f4473id, FirstName, middleName, LastName, Suffix, Address, City, State, Zipcode, Date_of_Birth, Birth_State, Birth_Country) " +
+                    "VALUES (77, 'Ann', '', 'Lee', '', '5 Elm', 'Avon', 'CT', '06001', '1980-03-05', 'NY', 'USA');" +
+                    "INSERT INTO CT4473 (f4473id, PermitNumber) VALUES (77, 'B-9');");
+
+                var sale = new CTFirearm(id, false);
+                Assert.Equal("3/5/1980", sale.buyerdob);
+                Assert.Equal("NY", sale.buyerpob);
+                Assert.Equal("B-9", sale.buyerpermit);
+                Assert.Equal("P-778", sale.sellerpermit);
+                Assert.Equal("Colt", sale.manufacturer);
+
+                var purchase = new CTFirearm(id, true);
+                Assert.Equal("Gun Shop", purchase.sellername);
+                Assert.Equal("1 Range Rd, Avon, CT 06001", purchase.selleraddress);
+                Assert.Equal("F-1", purchase.sellerpermit);
+                Assert.Equal("Valley Arms", purchase.buyername);
+            }
+        }
+
+        // The options window's new store row takes the next store id (storeinfo.store_id may not be empty).
+        [Fact]
+        public void EachNewStoreRowTakesTheNextStoreId()
+        {
+            using (var server = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                db.InsertStoreInfo("Valley Arms", "12 Main St", "", "Hartford", "CT", "06101", "555-0100", "", "1-23-456", "N", "Y", "N", "12-345");
+                db.InsertStoreInfo("Hill Arms", "3 Hill Rd", "", "Avon", "CT", "06001", "555-0101", "", "1-23-457", "N", "N", "N", "12-346");
+                Assert.Equal(2, Convert.ToInt32(Scalar(server, "SELECT store_id FROM storeinfo WHERE tradename = 'Hill Arms'")));
+                Assert.Equal(2, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM storeinfo")));
+            }
+        }
+
+        // The lost-and-stolen window: a report is started, its firearm listed and entered in the book as lost or
+        // stolen once, the report saved and deleted.
+        [Fact]
+        public void ALostAndStolenReportIsSavedAndItsFirearmEnteredInTheBookOnce()
+        {
+            using (var server = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                int report = db.InsertLostStolen("06101", "Valley Arms", "3/2/2026", "Valley Arms", "Hartford", "", "CT", "06101");
+                Assert.True(report > 0);
+                Scalar(server, "INSERT INTO firearms (serialnumber, Manufacturer) VALUES ('LS-1', 'Colt'); INSERT INTO lkup_manufacturers (idManufacturer, manu) VALUES ('39', 'Colt');" +
+                    "INSERT INTO TempFirearm (current4473id, SerialNumber, Manufacturer) VALUES (" + report + ", 'LS-1', 'Colt');");
+                System.Data.DataRow listed = Assert.Single(db.LoadFirearms(report).Rows.Cast<System.Data.DataRow>());
+                Assert.Equal("LS-1", listed[0]);
+                Assert.Equal("39", listed["TransferTypeTemplateID"]);
+
+                Assert.True(db.AddFirearmToBBIfOut("LS-1"));
+                Assert.False(db.AddFirearmToBBIfOut("LS-1"));
+                Assert.Equal("LOST/STOLEN", Scalar(server, "SELECT dispositiontype FROM firearms WHERE serialnumber = 'LS-1'"));
+
+                Assert.True(db.SaveLostStolen(report, "Filed", 2, "3/3/2026", "By e-mail"));
+                Assert.Equal("By e-mail", Scalar(server, "SELECT ContactNote FROM LostStolenReport WHERE id = " + report));
+                Assert.True(db.DeleteLostStolen(report));
+                Assert.False(db.DeleteLostStolen(report));
+            }
+        }
+
+        // The edit firearm window's save: the firearm is stamped as changed and a history note is added on the
+        // blank entry CreateTable gives.
+        [Fact]
+        public void AnEditedFirearmIsStampedAndGetsAHistoryNote()
+        {
+            using (var server = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                int id = Convert.ToInt32(Scalar(server, "INSERT INTO firearms (serialnumber) VALUES ('E-1'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                Assert.True(db.UpdateFirearm(id));
+                Assert.False(db.UpdateFirearm(id + 1));
+                Assert.NotNull(Scalar(server, "SELECT updateDt FROM firearms WHERE id = " + id));
+
+                System.Data.DataTable note = db.CreateTable(0);
+                note.Rows[0]["acquire_ellavan_id"] = id;
+                note.Rows[0]["action"] = "Edited";
+                Assert.True(db.SqlUpdateDataTable(note, false));
+                Assert.Equal("Edited", db.CreateTable(id).Rows[0]["action"]);
+            }
+        }
+
+        // The manual 4473: the record is stored in the order of the paper 4473 with the buyer's birth date; the age
+        // check reads the ATF type of a serial number; a firearm taken off the form loses its latest listing.
+        [Fact]
+        public void AManual4473IsStoredAndItsFirearmsChecked()
+        {
+            using (var server = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                string[] v = Enumerable.Range(1, 46).Select(i => "v" + i).ToArray();
+                v[12] = "3"; v[13] = "5"; v[14] = "1980"; v[15] = "True"; v[16] = "False"; v[40] = ""; v[41] = ""; v[42] = "";
+                int form = db.SaveManual4473(v[0], v[1], v[2], v[3], v[4], v[5], v[6], v[7], v[8], v[9], v[10], v[11], v[12], v[13], v[14],
+                    v[15], v[16], v[17], v[18], v[19], v[20], v[21], v[22], v[23], v[24], v[25], v[26], v[27], v[28], v[29], v[30], v[31],
+                    v[32], v[33], "1-23-456", "Dale Dealer", 4, v[37], v[38], v[39], v[40], v[41], v[42], v[43], v[44], v[45], DateTime.Now);
+                Assert.True(form > 0);
+                Assert.Equal("v1", Scalar(server, "SELECT Last_Name FROM F4473 WHERE id = " + form));
+                Assert.Equal("M", Scalar(server, "SELECT Sex FROM F4473 WHERE id = " + form));
+                Assert.Equal(new DateTime(1980, 3, 5), Convert.ToDateTime(Scalar(server, "SELECT Date_of_Birth FROM F4473 WHERE id = " + form)));
+
+                int firearm = Convert.ToInt32(Scalar(server, "INSERT INTO ATFFirearmType (FirearmCode, FirearmType) VALUES ('P', 'Handgun'); INSERT INTO firearms (serialnumber, firearmtype) VALUES ('M-1', 'P'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                Assert.Equal("Handgun", db.getForm4473String("M-1"));
+                Scalar(server, "INSERT INTO TempFirearm (current4473id, Firearm_ID) VALUES (1, " + firearm + "); INSERT INTO TempFirearm (current4473id, Firearm_ID) VALUES (" + form + ", " + firearm + ");");
+                Assert.True(db.EnforceUniqueFirearmSerialNumbers(firearm));
+                Assert.Equal(1, Convert.ToInt32(Scalar(server, "SELECT current4473id FROM TempFirearm WHERE Firearm_ID = " + firearm)));
+            }
+        }
+    
+        // The NFA book report's kinds and the gunsmith reports' filters and dates narrow the book's entries.
+        [Fact]
+        public void TheBookReportsNarrowTheirEntries()
+        {
+            using (var server = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                int form = Convert.ToInt32(Scalar(server, "INSERT INTO NFA_Forms (Status) VALUES (1); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                Scalar(server, "INSERT INTO firearms (serialnumber, nfa_form_id, acquiredate) VALUES ('NFA-1', " + form + ", '2026-03-02');" +
+                    "INSERT INTO firearms (serialnumber, acquiredate, dispositiondate, dispositiontype) VALUES ('LOST-1', '2026-01-02', '2026-03-03', 'LOST/STOLEN');" +
+                    "INSERT INTO firearms (serialnumber, acquiredate, deleted) VALUES ('GONE-1', '2026-01-02', 1);");
+                Func<System.Data.DataTable, string> serials = t => string.Join(",", t.Rows.Cast<System.Data.DataRow>().Select(r => r["serialnumber"]));
+
+                Assert.Equal("NFA-1", serials(db.GetNFAEllavan("Ellavan")));
+                Assert.Equal("NFA-1", serials(db.GetNFAEllavan("EllavanPendingClass3")));
+                Assert.Equal("", serials(db.GetNFAEllavan("EllavanApprovedClass3")));
+                Assert.Equal("GONE-1", serials(db.GetNFAEllavan("EllavanHidden")));
+
+                Assert.Equal("LOST-1", serials(db.FirearmEllavan("AND (ir.Status = 'MISSING')", 0, 999999999, "", "", "", false)));
+                Assert.Equal("NFA-1", serials(db.FirearmEllavan("AND Disposed IS NULL", 0, 999999999, "", "", "", false)));
+                Assert.Equal("LOST-1", serials(db.ShowFormInfo("за продадените оръжия по посочената дата", 0, 0, "3/1/2026", "3/3/2026", "", false)));
+                Assert.Equal("LOST-1,NFA-1", serials(db.ShowFormInfo("дата", 0, 0, "3/1/2026", "3/3/2026", "", false)));
+            }
+        }
+
+        // The image window's check for a stored picture or scrap image counts the images of that type the firearms'
+        // image table holds (where InsertImage stores them).
+        [Fact]
+        public void TheImageWindowFindsStoredImagesOfAType()
+        {
+            using (new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                var images = new TelvoLio.GraphicsDB.ImageClass();
+                Assert.False(images.ImageExists(TelvoLio.GraphicsDB.ImageTypeEnum.Scrap));
+                db.InsertImage(5, 1, new byte[] { 1, 2 });
+                Assert.True(images.ImageExists(TelvoLio.GraphicsDB.ImageTypeEnum.Scrap));
+                Assert.False(images.ImageExists(TelvoLio.GraphicsDB.ImageTypeEnum.Normal));
+            }
+        }
+
+        // The 4473 windows' small records: the cloud sale's status row the Waiting dialog polls and sets, and an
+        // identification type the ID type dialog adds and changes.
+        [Fact]
+        public void The4473WindowsKeepTheSaleStatusAndNewIdentificationTypes()
+        {
+            using (var server = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                int sale = 31;
+                Scalar(server, "INSERT INTO Status (id, StatusCode) VALUES (31, 0)");
+                Assert.Equal(0, db.GetCloudStatus(sale.ToString()));
+                db.UpdateDocumentStatus(sale, "", 1);
+                Assert.Equal(1, db.GetCloudStatus(sale.ToString()));
+
+                db.updateFreeTextValues("MIL", "Military ID", "N", "Y", 3);
+                db.updateFreeTextValues("MIL", "Military ID card", "N", "Y", 3);
+                Assert.Equal(1, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM identificationtype WHERE idtype = 'MIL'")));
+                Assert.Equal("Military ID card", Scalar(server, "SELECT iddescription FROM identificationtype WHERE idtype = 'MIL'"));
+            }
+        }
+
+        // The NFA vendors' firearms are linked to their vendor once (InsertFirearms_NFA over DataTableBuilder's list);
+        // the manufacturing update writes to the manufacturing catalog (FFLManagement switches the connection).
+        [Fact]
+        public void NfaVendorFirearmsAreLinkedOnceAndManufacturingUpdatesGoToTheirCatalog()
+        {
+            using (var server = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                Scalar(server, "INSERT INTO Firearms_NFA_Vendors (Customer_ID, SKU) VALUES (5, 'SUP-1'); INSERT INTO firearms (serialnumber, sku) VALUES ('S-1', 'SUP-1');" +
+                    "INSERT INTO firearms (serialnumber, sku) VALUES ('S-2', 'OTHER');");
+                db.InsertFirearms_NFA();
+                db.InsertFirearms_NFA();
+                Assert.Equal(5, Convert.ToInt32(Scalar(server, "SELECT Customer_ID FROM firearms_nfa")));
+                Assert.Equal(1, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM firearms_nfa")));
+
+                var dealers = new System.Data.DataTable("fflDealers");
+                dealers.Columns.Add("dealerId", typeof(int));
+                dealers.Columns.Add("fflNumber", typeof(string));
+                dealers.Rows.Add(DBNull.Value, "9-87-654");
+                Assert.True(db.SqlUpdateDataTable(dealers, true));
+                Assert.True(db.checkDupFFL("9-87-654", true) > 0);
+            }
+        }
+
+        // Settings the dispose and gunsmith windows read: a section's setting is stored with its default on the first
+        // read, a user's switch is read back, the application status is compared in any case.
+        [Fact]
+        public void DispositionWindowSettingsReadTheirDefaultsAndStoredValues()
+        {
+            using (new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                Assert.Equal("True", db.GetOneSetting("Disposition", "GunsmithReturnAll", true));
+                db.SaveSetting("Disposition.GunsmithReturnAll", "False");
+                Assert.Equal("False", db.GetOneSetting("Disposition", "GunsmithReturnAll", true));
+                db.UpdateUserSetting(4, "AutoSend", "True");
+                Assert.Equal("True", db.GetSQLResults(4, "AutoSend"));
+                db.SaveSetting("AppStatus", "Online");
+                Assert.True(db.IsAppStatus("OnLine"));
             }
         }
     }

@@ -151,5 +151,130 @@ namespace TelvoLio.Tests
                 }
             }
         }
+    
+        static object Scalar(SqlServerStandIn sql, string text)
+        {
+            using (var con = new SqlConnection(sql.ConnectionString))
+            {
+                con.Open();
+                return new SqlCommand(text, con).ExecuteScalar();
+            }
+        }
+
+        // The dispose window's disposition record (a gunsmith return makes one the same way): firearms are put on it,
+        // the save's NFA step marks it pending (the status its pending check reads), a firearm can be taken off while
+        // it is open and no longer once it is complete, and a deleted record takes its firearms with it.
+        [Fact]
+        public void ADispositionRecordHoldsItsFirearmsUntilItIsComplete()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                int record = db.CreateDisposition("Gunsmith Co", "R-1", "40.00", "Barrel", "Open");
+                Assert.True(record > 0);
+                db.SaveDispositionItem(record, 11, 1);
+                db.SaveDispositionItem(record, 12, 1);
+                Assert.Equal("", db.DispStatusXref(11, DateTime.Today.AddDays(-1)));
+                db.SpNfaDispositionCreate(record);
+                Assert.Equal("NFA Pending", db.DispStatusXref(11, DateTime.Today));
+
+                Assert.True(db.RemoveDisposition(12));
+                db.SpDispositionComplete(record);
+                Assert.False(db.RemoveDisposition(11));
+                db.DeleteDisposition(record);
+                Assert.Equal(0, Convert.ToInt32(Scalar(sql, "SELECT COUNT(*) FROM DispositionItems")));
+            }
+        }
+
+        // The dispose window's save enters the transfer to the vendor as the firearm's disposition and writes its
+        // history line; the vendor's FFL expiry and corrected number are read and kept on the vendor.
+        [Fact]
+        public void TheTransferToTheVendorIsTheFirearmsDisposition()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                int firearm = Convert.ToInt32(Scalar(sql, "INSERT INTO firearms (serialnumber) VALUES ('T-1'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                Assert.True(db.SpTransferInCreate(new DateTime(2026, 3, 2), "Hill Arms", "1-23-457", firearm, "Hill Arms", "3 Hill Rd", "", "Avon, CT 06001", "555-0101", 1));
+                Assert.Equal("1-23-457", Scalar(sql, "SELECT dispositionffl FROM firearms WHERE id = " + firearm));
+                Assert.Equal(new DateTime(2026, 3, 2), Convert.ToDateTime(Scalar(sql, "SELECT dispositiondate FROM firearms WHERE id = " + firearm)));
+                db.SpHistoryAdd("Transfer", firearm, 0, "NOTES", firearm.ToString(), "3/2/2026", "Title");
+                Assert.Equal("Transfer", Scalar(sql, "SELECT Action FROM TransactionHistory WHERE ItemID = " + firearm));
+
+                int vendor = Convert.ToInt32(Scalar(sql, "INSERT INTO Vendor (Name, FFLNumber, ExpireDate) VALUES ('Hill Arms', '1-23-000', '2020-01-01'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                Assert.True(db.IsFFLExpired(vendor, false));
+                db.UpdateStoreFFLNumber(vendor, "1-23-457");
+                Assert.Equal("1-23-457", Scalar(sql, "SELECT FFLNumber FROM Vendor WHERE VendorID = " + vendor));
+                Assert.False(db.IsFFLExpired(vendor + 1, false));
+            }
+        }
+
+        // The dispose window's import step queues the listed firearms of manufacturers on the ignored list for the
+        // ATF import, and reads the queue back.
+        [Fact]
+        public void FirearmsOfIgnoredManufacturersAreQueuedForTheAtfImport()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                Scalar(sql, "INSERT INTO IgnoredManufacturers (Manufacturer) VALUES ('Acme')");
+                Assert.True(db.IgnoredManufacturers("Acme"));
+                Assert.False(db.IgnoredManufacturers("Colt"));
+                var report = new System.Data.DataTable();
+                foreach (string column in new[] { "Manufacturer", "SerialNo", "ManufactureDate", "Description" })
+                    report.Columns.Add(column);
+                report.Rows.Add("Acme", "A-1", "2026-01-05", "Rifle");
+                Assert.True(db.DEAQueueATFImport(report.Rows[0]));
+                Assert.Equal("A-1", db.Select("SELECT * from DEAQueueMasterList;", 0, 0, "", "", "", false).Rows[0]["SerialNo"]);
+            }
+        }
+
+        // The gunsmith return's replacement: its transaction and the scrap record of the returned item.
+        [Fact]
+        public void AGunsmithReturnRecordsItsTransactionAndScrap()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                db.DispositionTransaction("3/2/2026", "REF-1", "C1", "Gunsmith Co", "40.00", "Barrel", "Returned", 21, 4);
+                Assert.Equal("REF-1", Scalar(sql, "SELECT Reference FROM DispositionTransactions WHERE FirearmID = 21"));
+                db.CreateQuery("Item Scrapped", 21, 1, "Scrapped", "Gunsmith/Parts", "NEW-9");
+                Assert.Equal("NEW-9", Scalar(sql, "SELECT ReplacementSerial FROM scraps WHERE FID = 21 AND Type = 'Scrapped'"));
+            }
+        }
+
+        // The dispose screen's bookings: a booking is dated and saved when it is not dated later, then removed.
+        [Fact]
+        public void ABookingIsSavedOnlyWhenNotDatedLaterAndThenRemoved()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                int booking = Convert.ToInt32(Scalar(sql, "INSERT INTO Bookings (customernumber, StatusDate) VALUES ('C-7', '2026-03-05'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                Assert.Equal("0", db.UpdateBookingStatusIfOlderThanToday(booking, new DateTime(2026, 3, 1)));
+                Assert.Equal("1", db.UpdateBookingStatusIfOlderThanToday(booking, new DateTime(2026, 3, 6)));
+                Assert.True(db.UpdateBookingStatusIfOlderThanToday(new DateTime(2026, 3, 6), "a%, b%, c", booking, "T", "N", "Cat", "Done", "note", 2));
+                Assert.Equal("Done", Scalar(sql, "SELECT Status FROM Bookings WHERE importkey = " + booking));
+                Assert.True(db.RemoveBooking(booking));
+                Assert.False(db.RemoveBooking(booking));
+            }
+        }
+
+        // The manual entry window's saves dispose of the firearm of the acquisition record: a name entry under its
+        // type, a 4473 entry under its run sequence.
+        [Fact]
+        public void AManualEntryDisposesOfTheFirearmOfItsAcquisition()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                int firearm = Convert.ToInt32(Scalar(sql, "INSERT INTO firearms (serialnumber) VALUES ('N-1'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                Assert.True(db.SaveManualDisposition("3/2/2026", "LEE, ANN", "5 Elm", "", "AVON", "CT", "06001", firearm, "T-88", "Name"));
+                Assert.Equal("Name", Scalar(sql, "SELECT dispositiontype FROM firearms WHERE id = " + firearm));
+                Assert.True(db.SaveManual4473("3/3/2026", "LEE", "000123", "5 Elm", "", "AVON", "CT", "06001", firearm, "T-89"));
+                Assert.Equal("000123", Scalar(sql, "SELECT dispositionnumber FROM firearms WHERE id = " + firearm));
+                Assert.False(db.SaveManual4473("3/3/2026", "LEE", "1", "", "", "", "", "", firearm + 1, "T-90"));
+            }
+        }
     }
 }

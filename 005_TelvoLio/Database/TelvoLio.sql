@@ -294,8 +294,17 @@ CREATE TABLE dbo.[dbFFLAcq_Core] (
 );
 GO
 
+-- The dispose window's ATF import queue (008 FFLDispose: DBConnect.DEAQueueATFImport adds a firearm, NFAFirearmData
+-- completes its model, caliber and holder).
 CREATE TABLE dbo.[DEAQueueMasterList] (
-    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Manufacturer] nvarchar(255) NULL,
+    [SerialNo] nvarchar(255) NULL,
+    [ManufactureDate] nvarchar(255) NULL,
+    [Description] nvarchar(max) NULL,
+    [Model] nvarchar(255) NULL,
+    [Caliber] nvarchar(255) NULL,
+    [In Having Of] nvarchar(255) NULL
 );
 GO
 
@@ -1398,11 +1407,14 @@ CREATE TABLE dbo.[firearms] (
 );
 GO
 
+-- A firearm's history entries (005 EditFirearmForm fills DBConnect.CreateTable's new entry: the user, the action, the
+-- date, the note and the firearm).
 CREATE TABLE dbo.[firearms_history] (
     [acquire_ellavan_id] int NULL,
     [action] nvarchar(255) NULL,
     [created_date] datetime NULL,
-    [user_id] int NULL
+    [user_id] int NULL,
+    [note] nvarchar(max) NULL
 );
 GO
 
@@ -1585,7 +1597,10 @@ CREATE TABLE dbo.[identificationtype] (
     [requiresnics] nvarchar(255) NULL,
     [tabsort] int NULL,
     [hasexpiration] nvarchar(255) NULL,
-    [nics_id] int NULL
+    [nics_id] int NULL,
+    -- Y or N: whether a state or a country issues it (015 IDTypeDialog, DBConnect.updateFreeTextValues).
+    [stateissued] nvarchar(1) NULL,
+    [countryissued] nvarchar(1) NULL
 );
 GO
 
@@ -3170,7 +3185,8 @@ CREATE TABLE dbo.[scraps] (
     [Reason] nvarchar(255) NULL,
     [Type] nvarchar(255) NULL,
     [Comments] nvarchar(max) NULL,
-    [CJFLID] int NULL
+    [CJFLID] int NULL,
+    [ReplacementSerial] nvarchar(255) NULL
 );
 GO
 
@@ -3303,4 +3319,146 @@ CREATE TABLE dbo.[EmailStatus] (
     [Timestamp] nvarchar(255) NULL,
     [LastModified] nvarchar(255) NULL
 );
+GO
+
+-- The 008 disposition windows' records (DBConnect.Dispositions): a disposition record (GSReturn/GunsmithReturn make one
+-- through PageInserter; FFLDispose closes, completes or marks it NFA pending) and the firearms put on it (PageSaver,
+-- SaveDispositionItem); the windows' history and audit lines; the gunsmith returns' transactions; the dispose screen's
+-- bookings (PCDispose); the manufacturers whose firearms go to the ATF import queue.
+CREATE TABLE dbo.[DispositionRecord] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Reference] nvarchar(255) NULL,
+    [Code] nvarchar(255) NULL,
+    [Amount] nvarchar(255) NULL,
+    [Remarks] nvarchar(max) NULL,
+    [Status] nvarchar(255) NULL,
+    [Created] datetime NULL,
+    [Closed] datetime NULL,
+    [Completed] datetime NULL
+);
+GO
+
+CREATE TABLE dbo.[DispositionItems] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [DispositionID] int NULL,
+    [FirearmID] int NULL,
+    [Quantity] int NULL
+);
+GO
+
+CREATE TABLE dbo.[TransactionHistory] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Action] nvarchar(255) NULL,
+    [Flag] bit NULL,
+    [ItemID] int NULL,
+    [ItemValue] int NULL,
+    [Reference] nvarchar(255) NULL,
+    [Reference2] nvarchar(255) NULL,
+    [Notes] nvarchar(max) NULL,
+    [Title] nvarchar(255) NULL,
+    [UserID] int NULL,
+    [Created] datetime NULL
+);
+GO
+
+CREATE TABLE dbo.[DispositionTransactions] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [TransactionDate] datetime NULL,
+    [Reference] nvarchar(255) NULL,
+    [Code] nvarchar(255) NULL,
+    [Name] nvarchar(255) NULL,
+    [Amount] nvarchar(255) NULL,
+    [Remarks] nvarchar(max) NULL,
+    [Status] nvarchar(255) NULL,
+    [FirearmID] int NULL,
+    [UserID] int NULL
+);
+GO
+
+CREATE TABLE dbo.[Bookings] (
+    [importkey] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [customernumber] nvarchar(255) NULL,
+    [Description] nvarchar(max) NULL,
+    [Title] nvarchar(255) NULL,
+    [Name] nvarchar(255) NULL,
+    [Category] nvarchar(255) NULL,
+    [Status] nvarchar(255) NULL,
+    [Notes] nvarchar(max) NULL,
+    [UserLevel] int NULL,
+    [StatusDate] datetime NULL
+);
+GO
+
+CREATE TABLE dbo.[IgnoredManufacturers] (
+    [Manufacturer] nvarchar(255) NOT NULL PRIMARY KEY
+);
+GO
+
+-- A lost-and-stolen report (005 LostandStolen: DBConnect.InsertLostStolen starts it, SaveLostStolen saves it).
+CREATE TABLE dbo.[LostStolenReport] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Zip] nvarchar(255) NULL,
+    [StoreName] nvarchar(255) NULL,
+    [DateUpdated] nvarchar(255) NULL,
+    [LicenseeName] nvarchar(255) NULL,
+    [City] nvarchar(255) NULL,
+    [County] nvarchar(255) NULL,
+    [State] nvarchar(255) NULL,
+    [CityZip] nvarchar(255) NULL,
+    [Status] nvarchar(255) NULL,
+    [StatusCode] int NULL,
+    [ContactNote] nvarchar(max) NULL,
+    [Created] datetime NULL
+);
+GO
+
+-- The dashboard's reviews (012 QuickView: DBConnect.GetQuickViewData filters them on Schoolwide and HighRisk).
+CREATE TABLE dbo.[QuickView] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [Facility] nvarchar(255) NULL,
+    [Level] int NULL,
+    [Grade] int NULL,
+    [Schoolwide] nvarchar(1) NULL,
+    [HighRisk] nvarchar(1) NULL,
+    [ReviewDate] datetime NULL
+);
+GO
+
+-- A manual (paper) 4473 (015 Manual4473: DBConnect.SaveManual4473, in the order of DBConnect.15's Paper4473Create) as an
+-- F4473 record: the names the 4473 form filler reads (F4473Controller) and those the transfer report reads (CTFirearm);
+-- check boxes come as True/False, birth and ID expiry dates as month, day and year. Returns the record's id.
+CREATE PROCEDURE dbo.[NewPaper4473Create]
+    @last nvarchar(255) = NULL, @first nvarchar(255) = NULL, @middle nvarchar(255) = NULL, @cadence nvarchar(255) = NULL,
+    @street1 nvarchar(255) = NULL, @street2 nvarchar(255) = NULL, @city nvarchar(255) = NULL, @county nvarchar(255) = NULL,
+    @state nvarchar(255) = NULL, @zip nvarchar(255) = NULL, @birthCityState nvarchar(255) = NULL, @birthCountry nvarchar(255) = NULL,
+    @birthMonth nvarchar(255) = NULL, @birthDay nvarchar(255) = NULL, @birthYear nvarchar(255) = NULL,
+    @male nvarchar(255) = NULL, @female nvarchar(255) = NULL, @feet nvarchar(255) = NULL, @inches nvarchar(255) = NULL,
+    @weight nvarchar(255) = NULL, @social nvarchar(255) = NULL, @upin nvarchar(255) = NULL, @hispanic nvarchar(255) = NULL,
+    @nonhispanic nvarchar(255) = NULL, @alaskan nvarchar(255) = NULL, @african nvarchar(255) = NULL, @asian nvarchar(255) = NULL,
+    @hawaiian nvarchar(255) = NULL, @white nvarchar(255) = NULL, @stateResidence nvarchar(255) = NULL, @usa nvarchar(255) = NULL,
+    @nonusa nvarchar(255) = NULL, @country nvarchar(255) = NULL, @alianNumber nvarchar(255) = NULL, @eventName nvarchar(255) = NULL,
+    @eventCity nvarchar(255) = NULL, @eventID int = NULL, @issueAuthority nvarchar(255) = NULL, @idtype nvarchar(255) = NULL,
+    @idNumber nvarchar(255) = NULL, @expMonth nvarchar(255) = NULL, @expDay nvarchar(255) = NULL, @expYear nvarchar(255) = NULL,
+    @fflNotes nvarchar(max) = NULL, @pawnYes nvarchar(255) = NULL, @pawnNo nvarchar(255) = NULL, @userID int = NULL,
+    @date datetime = NULL
+AS
+BEGIN
+    SET NOCOUNT ON;
+    INSERT INTO dbo.[F4473] ([Last_Name], [First_Name], [Middle], [Suffix], [LastName], [FirstName], [middleName], [Address], [Address2],
+        [City], [County], [State], [Zip], [Zipcode], [Birth_State], [Birth_Country], [Date_of_Birth], [Sex], [Height_Ft], [Height_In], [Weight],
+        [SSN], [UPIN], [Hispanic], [Not_Hispanic], [American_Indian], [Black], [Asian], [Pacific_Islander], [White], [Residence_Code],
+        [Country_US], [Country_Foreign], [Country_List], [Alien_Number], [Event_Name], [Event_CityStateZip], [Event_Id],
+        [Id_IssuingAuthority], [Id_Type], [Id_Number], [Id_ExpDate], [Notes], [Is_Pawn], [User_Id], [FormDate])
+    VALUES (@last, @first, @middle, @cadence, @last, @first, @middle, @street1, @street2,
+        @city, @county, @state, @zip, @zip, @birthCityState, @birthCountry,
+        CASE WHEN ISNULL(@birthYear, '') = '' THEN NULL ELSE CONVERT(datetime, @birthMonth + '/' + @birthDay + '/' + @birthYear) END,
+        CASE WHEN @male = 'True' THEN 'M' WHEN @female = 'True' THEN 'F' ELSE '' END, @feet, @inches, @weight,
+        @social, @upin, CASE WHEN @hispanic = 'True' THEN 1 ELSE 0 END, @nonhispanic, @alaskan, @african,
+        CASE WHEN @asian = 'True' THEN 1 ELSE 0 END, @hawaiian, CASE WHEN @white = 'True' THEN 1 ELSE 0 END, @stateResidence,
+        CASE WHEN @usa = 'True' THEN 1 ELSE 0 END, CASE WHEN @nonusa = 'True' THEN 1 ELSE 0 END, @country, @alianNumber,
+        @eventName, @eventCity, @eventID, @issueAuthority, @idtype, @idNumber,
+        CASE WHEN ISNULL(@expYear, '') = '' THEN NULL ELSE CONVERT(datetime, @expMonth + '/' + @expDay + '/' + @expYear) END,
+        @fflNotes, CASE WHEN @pawnYes = 'True' THEN 1 ELSE 0 END, @userID, @date);
+    SELECT CAST(SCOPE_IDENTITY() AS int);
+END
 GO

@@ -107,33 +107,72 @@ namespace TelvoLio
             return running;
         }
 
-        // The queries of the members below are not in the shipped files, and their callers do not show
-        // which tables they read or write.
-
+        /// <summary>
+        /// The status code of the 4473's status row (Status, by the 4473's id), as WaitingAck's check reads it
+        /// (Processing.VerifyAckPosIpad); 0 when it has none.
+        /// </summary>
         public int GetCloudStatus(string id)
         {
-            throw new NotSupportedException("DBConnect.GetCloudStatus: its query is not shipped");
+            return Convert.ToInt32(ScalarWith("SELECT StatusCode FROM Status WHERE id = @id", "@id", Convert.ToInt32(id)) ?? 0);
         }
 
+        /// <summary>Writes the comment and status code of the 4473's status row (as Processing.UpdatePosTransaction does).</summary>
         public void UpdateDocumentStatus(int id, string status, int value)
         {
-            throw new NotSupportedException("DBConnect.UpdateDocumentStatus: its query is not shipped");
+            NonQueryWith("UPDATE Status SET Comment = @note, StatusCode = @status WHERE id = @id", "@note", status, "@status", value, "@id", id);
         }
 
+        /// <summary>
+        /// The NFA bound book's entries for the report (the columns of getEllavanAllTransactions): "Ellavan" the NFA firearms
+        /// (registered on an NFA form), "EllavanPendingClass3" those whose form is not completed, "EllavanApprovedClass3"
+        /// those whose form is, "EllavanHidden" the deleted entries; any other type every entry not deleted.
+        /// </summary>
         public DataTable GetNFAEllavan(string reportType)
         {
-            throw new NotSupportedException("DBConnect.GetNFAEllavan: its query is not shipped (" + reportType + ")");
+            string query = "SELECT f.[id] AS [Id], f.[Manufacturer] AS [manufacturer], f.[importer], f.[model], f.[serialnumber], f.[firearmtype], f.[calibergauge], " +
+                "f.[coo] AS [CountryOfOrigin], f.[sku] AS [Sku], f.[description], f.[acquiredate], f.[acquirename], f.[acquirestreet1], f.[acquirestreet2], " +
+                "f.[acquirecity], f.[acquirestate], f.[acquirezip], f.[acquireffl], f.[acquiretype], f.[dispositiondate], f.[dispositionname], " +
+                "f.[dispositionstreet1], f.[dispositionstreet2], f.[dispositioncity], f.[dispositionstate], f.[dispositionzip], f.[dispositionnumber], " +
+                "f.[dispositionffl], f.[dispositiontype], f.[voided], f.[dros] AS [DealerRecordOfSale] " +
+                "FROM [firearms] f LEFT JOIN [NFA_Forms] n ON n.[id] = f.[nfa_form_id] WHERE ";
+            switch (reportType)
+            {
+                case "EllavanHidden":
+                    query += "ISNULL(f.[deleted], 0) <> 0";
+                    break;
+                case "Ellavan":
+                    query += "ISNULL(f.[deleted], 0) = 0 AND ISNULL(f.[nfa_form_id], 0) <> 0";
+                    break;
+                case "EllavanPendingClass3":
+                    query += "ISNULL(f.[deleted], 0) = 0 AND ISNULL(f.[nfa_form_id], 0) <> 0 AND n.[Date_Completed] IS NULL";
+                    break;
+                case "EllavanApprovedClass3":
+                    query += "ISNULL(f.[deleted], 0) = 0 AND n.[Date_Completed] IS NOT NULL";
+                    break;
+                default:
+                    query += "ISNULL(f.[deleted], 0) = 0";
+                    break;
+            }
+            return Select(query + " ORDER BY f.[acquiredate], f.[id]", 0, 0, "", "", "", false);
         }
 
-        /// <summary>Stored image data (the PDF exports' logo and signature images).</summary>
+        /// <summary>Stored image data (the PDF exports' logo and signature images): the image of that id and type (GetImage).</summary>
         public byte[] GetImageData(int id, int type)
         {
-            throw new NotSupportedException("DBConnect.GetImageData: its query is not shipped");
+            return GetImage(id, type);
         }
 
+        /// <summary>
+        /// Stores an identification type the 4473 window's dialog adds (IDTypeDialog: its ID #, the type, whether the state
+        /// and the country issue it, Y or N, and its NICS code): the row of that ID # is updated, or added when there is none.
+        /// </summary>
         public void updateFreeTextValues(string number, string type, string stateIssued, string countryIssued, int code)
         {
-            throw new NotSupportedException("DBConnect.updateFreeTextValues: its query is not shipped");
+            object[] values = { "@idtype", number, "@description", type, "@state", stateIssued, "@country", countryIssued, "@code", code };
+            if (NonQueryWith("UPDATE identificationtype SET iddescription = @description, stateissued = @state, countryissued = @country, nics_id = @code WHERE idtype = @idtype", values) == 0)
+            {
+                NonQueryWith("INSERT INTO identificationtype (idtype, iddescription, stateissued, countryissued, nics_id) VALUES (@idtype, @description, @state, @country, @code)", values);
+            }
         }
     }
 }

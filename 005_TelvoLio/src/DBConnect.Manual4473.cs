@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 
 namespace TelvoLio
 {
@@ -22,20 +23,32 @@ namespace TelvoLio
             return Select(query, para_int_1, para_int_2, para_string_1 ?? "", para_string_2 ?? "", para_string_3 ?? "", purgeEmpty);
         }
 
-        // The queries of the members below are not in the shipped files, and their callers do not show
-        // which tables they read or write.
-
+        /// <summary>
+        /// The ATF firearm type (ATFFirearmType, as getFirearmType gives it for a code) of the book's latest firearm with
+        /// that serial number; empty when there is none. The age check compares it with the three types.
+        /// </summary>
         public string getForm4473String(string serialNumber)
         {
-            throw new NotSupportedException("DBConnect.getForm4473String: its query is not shipped");
+            return Convert.ToString(ScalarWith("SELECT TOP 1 a.FirearmType FROM firearms f INNER JOIN ATFFirearmType a ON a.FirearmCode = f.firearmtype " +
+                "WHERE f.serialnumber = @serial ORDER BY f.id DESC", "@serial", serialNumber));
         }
 
+        /// <summary>
+        /// Takes the firearm off the 4473 list it was last put on (its latest TempFirearm row, as the add dialog writes
+        /// it), so its serial number stands on no list twice; true when a row was removed.
+        /// </summary>
         public bool EnforceUniqueFirearmSerialNumbers(int firearmId)
         {
-            throw new NotSupportedException("DBConnect.EnforceUniqueFirearmSerialNumbers: its query is not shipped");
+            return NonQueryWith("DELETE FROM TempFirearm WHERE ID = (SELECT MAX(ID) FROM TempFirearm WHERE Firearm_ID = @id)", "@id", firearmId) > 0;
         }
 
-        /// <summary>Stores a manual 4473 (47 values in the order Manual4473.8 passes them) and returns its id: the query is not shipped.</summary>
+        /// <summary>
+        /// Stores a manual (paper) 4473 and returns its id, -1 when it was not stored. The values stand in the order of the
+        /// paper 4473's (DBConnect.15 Paper4473Create, another version's copy that stays out of the build): name, address,
+        /// birth place, height, weight and sex, birth date, SSN, UPIN, ethnicity and race, residence and citizenship, the
+        /// event (here the dealer: FFL number, name and id), identification and its expiry, notes and pawn. They go to the
+        /// same procedure, NewPaper4473Create, under its names, for the signed-in user, dated at the save.
+        /// </summary>
         public int SaveManual4473(string v1, string v2, string v3, string v4, string v5, string v6, string v7, string v8,
             string v9, string v10, string v11, string v12, string v13, string v14, string v15, string v16, string v17,
             string v18, string v19, string v20, string v21, string v22, string v23, string v24, string v25, string v26,
@@ -43,18 +56,50 @@ namespace TelvoLio
             string dealerName, int dealerId, string v38, string v39, string v40, string v41, string v42, string v43,
             string v44, string v45, string v46, DateTime saved)
         {
-            throw new NotSupportedException("DBConnect.SaveManual4473: its query is not shipped");
+            string[] names = { "@last", "@first", "@middle", "@cadence", "@street1", "@street2", "@city", "@county", "@state", "@zip",
+                "@birthCityState", "@birthCountry", "@birthMonth", "@birthDay", "@birthYear", "@male", "@female", "@feet", "@inches",
+                "@weight", "@social", "@upin", "@hispanic", "@nonhispanic", "@alaskan", "@african", "@asian", "@hawaiian", "@white",
+                "@stateResidence", "@usa", "@nonusa", "@country", "@alianNumber", "@eventName", "@eventCity", "@eventID",
+                "@issueAuthority", "@idtype", "@idNumber", "@expMonth", "@expDay", "@expYear", "@fflNotes", "@pawnYes", "@pawnNo",
+                "@userID", "@date" };
+            object[] values = { v1, v2, v3, v4, v5, v6, v7, v8, v9, v10, v11, v12, v13, v14, v15, v16, v17, v18, v19, v20, v21, v22,
+                v23, v24, v25, v26, v27, v28, v29, v30, v31, v32, v33, v34, fflNumber, dealerName, dealerId, v38, v39, v40, v41, v42,
+                v43, v44, v45, v46, Global._user_id, saved };
+            int id = -1;
+            if (TryOpen())
+            {
+                try
+                {
+                    SqlCommand command = new SqlCommand("NewPaper4473Create", connection);
+                    command.CommandType = CommandType.StoredProcedure;
+                    for (int i = 0; i < names.Length; i++)
+                    {
+                        command.Parameters.AddWithValue(names[i], values[i] ?? DBNull.Value);
+                    }
+                    id = Convert.ToInt32(command.ExecuteScalar());
+                }
+                catch (Exception ex)
+                {
+                    Log.add(ex.ToString(), "DBConnect", 0);
+                }
+                finally
+                {
+                    CloseConnection();
+                }
+            }
+            return id;
         }
 
         /// <summary>
-        /// Stores the disposition of a manual 4473 entry (008 Manual4473: last acquisition date, report description, run
-        /// sequence, street, street 2, city, state, zip, acquisition record, transaction number); false when not stored.
-        /// The query is not shipped and the 008 callers do not show the table it writes.
+        /// Stores the disposition of a manual 4473 or sequence entry (008 Manual4473: the day, the report description, the
+        /// run sequence, street, second street line, city, state, zip, the acquisition record and the transaction number)
+        /// on the book's firearm of that acquisition record: the run sequence is its disposition number and "4473" its type.
+        /// The transaction number is the one the window completes afterwards; it is not stored here. True when stored.
         /// </summary>
         public bool SaveManual4473(string lastAcquisitionDate, string reportDescription, object runSequence, object street,
             object street2, object city, object state, object zip, object acquisitionRecordId, object transactionNumber)
         {
-            throw new NotSupportedException("DBConnect.SaveManual4473 (10 values): its query is not shipped");
+            return DisposeFromManualEntry(lastAcquisitionDate, reportDescription, street, street2, city, state, zip, acquisitionRecordId, runSequence, "4473");
         }
     }
 }

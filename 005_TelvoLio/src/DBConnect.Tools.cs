@@ -5,26 +5,29 @@ using System.Data.SqlClient;
 namespace TelvoLio
 {
     /// <summary>
-    /// Calls of the 004/009/010/012 report, acquisition and tool windows whose statements are not shipped: each says so when called (written from its callers).
+    /// Statements of the 004/009/010/012 report, acquisition and tool windows (written from their callers).
     /// </summary>
     public partial class DBConnect
     {
-        /// <summary>Called from 009/Gunsmith/Acquire/GSAcquireUC.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// Ends the gunsmith acquisition window's session: the temporary acquisition rows kept under its key (TempAcqSum's
+        /// SertempId) go.
+        /// </summary>
         public void ReleaseSession(int para_int_1)
         {
-            throw new NotSupportedException("DBConnect.ReleaseSession: its statement is not shipped");
+            NonQueryWith("DELETE FROM TempAcqSum WHERE SertempId = @key", "@key", para_int_1);
         }
 
-        /// <summary>Called from 009/Gunsmith/Acquire/ComboBoxFirearms.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>The ATF firearm types (ATFFirearmType), one row each under firearmType, for the firearm type list.</summary>
         public DataTable getFirearmTypes()
         {
-            throw new NotSupportedException("DBConnect.getFirearmTypes: its statement is not shipped");
+            return Select("SELECT DISTINCT FirearmType AS firearmType FROM ATFFirearmType WHERE FirearmType IS NOT NULL ORDER BY FirearmType", 0, 0, "", "", "", false);
         }
 
-        /// <summary>Called from 010/TelvoLio/AssemblyAcquire/TextBoxFFLValidator.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>True when the application's status setting (AppStatus) is that status ("OnLine"), in any case.</summary>
         public bool IsAppStatus(string para_string_1)
         {
-            throw new NotSupportedException("DBConnect.IsAppStatus: its statement is not shipped");
+            return string.Equals(GetSetting("AppStatus"), para_string_1, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
@@ -74,10 +77,13 @@ namespace TelvoLio
             }
         }
 
-        /// <summary>Called from 012/TelvoLio/GraphicsDB/ImageClass.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// How many rows of the image table hold images of that type (ImageClass.ImageExists: the table and the type); the
+        /// other values the caller passes (0, empty texts, false) narrow nothing and are not used.
+        /// </summary>
         public int GetCountFromDBTable(string para_string_1, int para_int_1, int para_int_2, string para_string_2, string para_string_3, string para_string_4, bool para_bool_1)
         {
-            throw new NotSupportedException("DBConnect.GetCountFromDBTable: its statement is not shipped");
+            return Convert.ToInt32(ScalarWith("SELECT COUNT(*) FROM [" + (para_string_1 ?? string.Empty).Replace("]", "]]") + "] WHERE [type] = @type", "@type", para_int_1) ?? 0);
         }
 
         /// <summary>A value the FFL search window keeps between sessions (012 MainForm.2/Mainform: "infobar" and others): the application setting of that name.</summary>
@@ -86,16 +92,21 @@ namespace TelvoLio
             return GetSetting(para_string_1);
         }
 
-        /// <summary>Called from 012/TelvoLio/Dashboad/QuickView/QuickView.2.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// The dashboard's reviews of one grid (QuickView: the filter on Schoolwide and HighRisk, the level and grade, the
+        /// dates): the QuickView rows of that level and grade reviewed between the two dates, both days included, that the
+        /// filter keeps; through GetData.
+        /// </summary>
         public object GetQuickViewData(string para_string_1, int para_int_1, int para_int_2, DateTime para_date_1, DateTime para_date_2, string para_string_2, bool para_bool_1)
         {
-            throw new NotSupportedException("DBConnect.GetQuickViewData: its statement is not shipped");
+            return GetData("SELECT * FROM QuickView WHERE Level = @para_int_1 AND Grade = @para_int_2 AND ReviewDate >= @para_date_1 AND ReviewDate < DATEADD(day, 1, @para_date_2) AND " + para_string_1,
+                para_int_1, para_int_2, para_date_1.Date, para_date_2.Date, para_string_2, para_bool_1);
         }
 
-        /// <summary>Called from 012/TelvoLio/Vendors/VendorEditForm.3.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>The vendor's record (VendorEditForm reads its active flag): GetVendorInfo, as VendorDB.GetVendorById reads it.</summary>
         public DataTable GetVendorItems(int para_int_1, bool para_bool_1)
         {
-            throw new NotSupportedException("DBConnect.GetVendorItems: its statement is not shipped");
+            return GetVendorInfo(para_int_1, para_bool_1);
         }
 
         /// <summary>
@@ -114,22 +125,55 @@ namespace TelvoLio
         }
     
 
-        /// <summary>Called from 012/Dashboad/QuickView/QuickView.Designer.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>A named count of the dashboard: the stored procedure of that name run with the two values (ExecuteScalar); 0 when none.</summary>
         public int GetCount(string para_string_1, string para_string_2, string para_string_3)
         {
-            throw new NotSupportedException("DBConnect.GetCount: its statement is not shipped");
+            return Convert.ToInt32(ExecuteScalar(para_string_1, para_string_2, para_string_3) ?? 0);
         }
 
-        /// <summary>Called from 012/Dashboad/QuickView/QuickView.Designer.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>A named count of the dashboard over two dates: the stored procedure of that name run with them; 0 when none.</summary>
         public int GetCount(string para_string_1, DateTime para_date_1, DateTime para_date_2)
         {
-            throw new NotSupportedException("DBConnect.GetCount: its statement is not shipped");
+            return Convert.ToInt32(ProcedureScalar(para_string_1, para_date_1, para_date_2) ?? 0);
         }
 
-        /// <summary>Called from 012/Dashboad/QuickView/QuickView.cs. What it reads or writes is not shipped and cannot be worked out from its name, callers or the schema.</summary>
+        /// <summary>
+        /// A named value of the dashboard ("TotalLicenseeReviewed", "LastLoginFailed"): the first value the stored procedure
+        /// of that name returns, run with the two values as @para_string_1 and @para_string_2; null when none or on failure.
+        /// </summary>
         public object ExecuteScalar(string para_string_1, string para_string_2, string para_string_3)
         {
-            throw new NotSupportedException("DBConnect.ExecuteScalar: its statement is not shipped");
+            return ProcedureScalar(para_string_1, para_string_2, para_string_3);
+        }
+
+        private object ProcedureScalar(string procedure, object first, object second)
+        {
+            object value = null;
+            if (TryOpen())
+            {
+                try
+                {
+                    SqlCommand command = new SqlCommand(procedure, connection);
+                    command.CommandType = CommandType.StoredProcedure;
+                    bool dates = first is DateTime;
+                    command.Parameters.AddWithValue(dates ? "@para_date_1" : "@para_string_1", first ?? DBNull.Value);
+                    command.Parameters.AddWithValue(dates ? "@para_date_2" : "@para_string_2", second ?? DBNull.Value);
+                    value = command.ExecuteScalar();
+                    if (value == DBNull.Value)
+                    {
+                        value = null;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Log.add(ex.ToString(), "DBConnect", 0);
+                }
+                finally
+                {
+                    CloseConnection();
+                }
+            }
+            return value;
         }
     }
 }

@@ -1,17 +1,27 @@
-using System;
 using System.Data.SqlClient;
 
 namespace TelvoLio
 {
     /// <summary>
-    /// Manufacturing-mode setup of a connection (DBConnect.SqlUpdateDataTable with manufacturing set). Its only caller
-    /// tells nothing of what the id is or where it is set, so the call says so plainly.
+    /// Manufacturing-mode setup of a connection (DBConnect.SqlUpdateDataTable with manufacturing set, DBConnect_CMN's
+    /// manufacturing update; written from its callers).
     /// </summary>
     public static class FFLManagement
     {
+        /// <summary>
+        /// Switches the open connection to the manufacturing catalog, as DBConnect's other manufacturing reads do
+        /// ("USE manufacturing;"); a failure is logged with the caller's name and the connection stays where it was.
+        /// </summary>
         public static void SetManufacturingID(SqlConnection connection, string caller)
         {
-            throw new NotSupportedException("FFLManagement.SetManufacturingID (called by " + caller + ") is not shipped");
+            try
+            {
+                new SqlCommand("USE manufacturing;", connection).ExecuteNonQuery();
+            }
+            catch (SqlException ex)
+            {
+                Log.add(ex.Message, caller, 0);
+            }
         }
     }
 }

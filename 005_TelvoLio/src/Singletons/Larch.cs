@@ -1,16 +1,17 @@
-using System;
-
 namespace Singletons
 {
     /// <summary>
-    /// Takes the result of GraveHolder.Invoke in a background FTP check pass (FtpBackgroundWorker). Its only caller tells
-    /// nothing of what it does with it, so the call says so plainly.
+    /// Records the result of a background FTP check pass (FtpBackgroundWorker, after GraveHolder.Invoke) as the main
+    /// window's file sync records its check (DataAccess.UpdateFtpStatus "FTP Check").
     /// </summary>
     internal static class Larch
     {
         public static void Invoke(bool result)
         {
-            throw new NotSupportedException("Larch.Invoke is not shipped");
+            using (TelvoLio.DataAccess dataAccess = new TelvoLio.DataAccess())
+            {
+                dataAccess.UpdateFtpStatus("FTP Check", result, 0, 0, "", "");
+            }
         }
     }
 }

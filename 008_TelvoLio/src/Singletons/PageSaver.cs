@@ -1,14 +1,12 @@
-using System;
-
 namespace TelvoLio.Dispositions
 {
-    // Helper call: attaches a firearm to a gunsmith return's QuickBooks record. The statement it
-    // runs is not in the project and cannot be worked out from its callers.
+    // Helper call: puts a firearm on a gunsmith return's (or the dispose window's) disposition record with its quantity
+    // (DBConnect.SaveDispositionItem).
     internal static partial class PageSaver
     {
         public static void Invoke(DBConnect db, int recordId, int firearmId, int quantity)
         {
-            throw new NotSupportedException("PageSaver: the statement of the gunsmith return's QuickBooks line is not shipped");
+            db.SaveDispositionItem(recordId, firearmId, quantity);
         }
     }
 }

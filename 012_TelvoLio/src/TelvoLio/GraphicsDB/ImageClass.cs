@@ -267,7 +267,7 @@ namespace TelvoLio.GraphicsDB
 
 			if ((ConvertImageTypeToDbColumn(ImageType) == 0) || (ConvertImageTypeToDbColumn(ImageType) == 1))
 			{
-				if (myconnection.GetCountFromDBTable("tlbimage", ConvertImageTypeToDbColumn(ImageType), 0, "", "", "", false) > 0)
+				if (myconnection.GetCountFromDBTable("ffl_firearm_images", ConvertImageTypeToDbColumn(ImageType), 0, "", "", "", false) > 0)
 				{
 					Exists = true;
 				}
