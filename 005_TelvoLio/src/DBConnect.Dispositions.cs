@@ -138,8 +138,14 @@ namespace TelvoLio
         /// <summary>Puts a firearm on a disposition record with its quantity.</summary>
         public void SaveDispositionItem(int para_int_1, int para_int_2, int para_int_3)
         {
-            NonQueryWith("INSERT INTO DispositionItems (DispositionID, FirearmID, Quantity) VALUES (@record, @item, @qty)",
-                "@record", para_int_1, "@item", para_int_2, "@qty", para_int_3);
+            AddDispositionItem(para_int_1, para_int_2, para_int_3);
+        }
+
+        /// <summary>The same statement (PageSaver); true when the firearm was put on the record.</summary>
+        internal bool AddDispositionItem(int dispositionId, int firearmId, int quantity)
+        {
+            return NonQueryWith("INSERT INTO DispositionItems (DispositionID, FirearmID, Quantity) VALUES (@record, @item, @qty)",
+                "@record", dispositionId, "@item", firearmId, "@qty", quantity) > 0;
         }
 
         /// <summary>

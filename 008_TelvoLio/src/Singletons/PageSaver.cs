@@ -1,12 +1,12 @@
 namespace TelvoLio.Dispositions
 {
-    // Helper call: puts a firearm on a gunsmith return's (or the dispose window's) disposition record with its quantity
-    // (DBConnect.SaveDispositionItem).
+    // Helper call: puts a firearm on a gunsmith return's (or the FFL disposition window's) disposition record with its
+    // quantity (DBConnect.SaveDispositionItem's statement); true when it was stored (the FFL disposition window reads it).
     internal static partial class PageSaver
     {
-        public static void Invoke(DBConnect db, int recordId, int firearmId, int quantity)
+        public static bool Invoke(DBConnect db, int recordId, int firearmId, int quantity)
         {
-            db.SaveDispositionItem(recordId, firearmId, quantity);
+            return db.AddDispositionItem(recordId, firearmId, quantity);
         }
     }
 }

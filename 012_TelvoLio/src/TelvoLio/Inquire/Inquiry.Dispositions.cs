@@ -62,5 +62,17 @@ namespace TelvoLio.Inquire
         {
             MatchBookings(refresh);
         }
+
+        /// <summary>The same rematch under the name the FFL disposition window calls it (Show with the refresh flag).</summary>
+        public void Show(bool refresh)
+        {
+            MatchBookings(refresh);
+        }
+
+        /// <summary>The rematch after a disposition, under the name the Form 3 disposition window calls it.</summary>
+        public void ClearDataforNewQuery()
+        {
+            MatchBookings(true);
+        }
     }
 }

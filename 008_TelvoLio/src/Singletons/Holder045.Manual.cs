@@ -1,0 +1,7 @@
+namespace App.Payments.Receipts
+{
+    internal static partial class Holder045
+    {
+        public static void Run(TelvoLio.Models.F4473 form, string value) => Invoke(form, value);
+    }
+}
