@@ -1,14 +1,12 @@
-using System;
-
 namespace TelvoLio.Dispositions
 {
-    // Helper call: attaches a firearm to a gunsmith return's QuickBooks record (the FFL disposition window
-    // reads whether it did). The statement it runs is not in the project and cannot be worked out from its callers.
+    // Helper call: puts a firearm on a gunsmith return's (or the FFL disposition window's) disposition record with its
+    // quantity (DBConnect.SaveDispositionItem's statement); true when it was stored (the FFL disposition window reads it).
     internal static partial class PageSaver
     {
         public static bool Invoke(DBConnect db, int recordId, int firearmId, int quantity)
         {
-            throw new NotSupportedException("PageSaver: the statement of the gunsmith return's QuickBooks line is not shipped");
+            return db.AddDispositionItem(recordId, firearmId, quantity);
         }
     }
 }
