@@ -381,7 +381,7 @@ namespace TelvoLio.Acquire
             this.summaryLabel.TabIndex = 36;
             this.summaryLabel.Text = "";
             // makeCombo
-            this.makeCombo.Name = "makeCombo";
+            this.makeCombo.Name = "comboBoxFirearms1";
             this.makeCombo.Location = new System.Drawing.Point(230, 280);
             this.makeCombo.Size = new System.Drawing.Size(210, 23);
             this.makeCombo.TabIndex = 37;
@@ -391,7 +391,7 @@ namespace TelvoLio.Acquire
             this.caliberCombo.Size = new System.Drawing.Size(210, 23);
             this.caliberCombo.TabIndex = 38;
             // calibreCombo
-            this.calibreCombo.Name = "calibreCombo";
+            this.calibreCombo.Name = "comboBoxFirearms22";
             this.calibreCombo.Location = new System.Drawing.Point(670, 280);
             this.calibreCombo.Size = new System.Drawing.Size(210, 23);
             this.calibreCombo.TabIndex = 39;
@@ -411,7 +411,7 @@ namespace TelvoLio.Acquire
             this.actionComboBox3.Size = new System.Drawing.Size(210, 23);
             this.actionComboBox3.TabIndex = 42;
             // caliberComboBox
-            this.caliberComboBox.Name = "caliberComboBox";
+            this.caliberComboBox.Name = "comboBoxFirearms3";
             this.caliberComboBox.Location = new System.Drawing.Point(670, 310);
             this.caliberComboBox.Size = new System.Drawing.Size(210, 23);
             this.caliberComboBox.TabIndex = 43;
@@ -840,7 +840,6 @@ namespace TelvoLio.Acquire
             this.contextDeleteItem.Click += new System.EventHandler(this.OnDeleteRowClick);
             this.dateAcquire.ValueChanged += new System.EventHandler(this.ValidateAcquireDate);
             this.fflNumberBox.FFLValidated += new TelvoLio.Controls.TextBoxFFLValidator.OnFFLValidatedHandler(this.OnVendorSelected);
-            this.serialNumberValidator.TextChanged += new System.EventHandler(this.UpdateFirearmControls);
             this.makeCombo.TextChanged += new System.EventHandler(this.UpdateFirearmControls);
             this.calibreCombo.TextChanged += new System.EventHandler(this.UpdateFirearmControls);
             this.comboSeventhFirearm.TextChanged += new System.EventHandler(this.UpdateAddButtonState);
@@ -850,6 +849,71 @@ namespace TelvoLio.Acquire
             this.dealerNameTextBox.TextChanged += new System.EventHandler(this.UpdateFirearmFields);
             this.barcodeTextBox.TextChanged += new System.EventHandler(this.UpdateSaveButton);
             this.memoTextBox.TextChanged += new System.EventHandler(this.UpdateSellerPanels);
+            // The serial box: typing re-runs the list chain (UpdateFirearmControls reads its sender as a firearm combo), a
+            // serial is checked when left and put in the list when validated, letters become capitals, and its button
+            // opens the sequential serials dialog.
+            this.serialNumberValidator.TextChanged += new System.EventHandler(this.UpdateFirearmControlStates);
+            this.serialNumberValidator.Leave += new System.EventHandler(this.CommitSerialNumber);
+            this.serialNumberValidator.Validated += new System.EventHandler(this.ValidateAndSave);
+            this.serialNumberValidator.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.HandleKeyPress);
+            this.serialNumberValidator.ButtonCustom.Visible = true;
+            this.serialNumberValidator.ButtonCustomClick += new System.EventHandler(this.AddSerialNumbers);
+            // The firearm lists after the model also unlock the lists after them.
+            this.caliberComboBox.TextChanged += new System.EventHandler(this.UpdateFirearmControlStates);
+            this.actionComboBox3.TextChanged += new System.EventHandler(this.UpdateFirearmControlStates);
+            this.actionCombo.TextChanged += new System.EventHandler(this.UpdateFirearmControlStates);
+            this.caliberCombo.TextChanged += new System.EventHandler(this.UpdateFirearmControlStates);
+            // The firearm lists: a choice copies down the chain and typing clears it (by the names comboBoxFirearms1/22/3,
+            // which OnFirearmComboSelected and OnFirearmComboCleared read), each selection is checked, Delete moves on.
+            foreach (ComboBoxFirearms combo in new ComboBoxFirearms[] { this.makeCombo, this.calibreCombo, this.caliberComboBox })
+            {
+                combo.SelectionChangeCommitted += new System.EventHandler(this.OnFirearmComboSelected);
+                combo.TextUpdate += new System.EventHandler(this.OnFirearmComboCleared);
+            }
+            foreach (ComboBoxFirearms combo in new ComboBoxFirearms[] { this.makeCombo, this.calibreCombo, this.categoryCombo, this.comboEighthFirearm, this.caliberComboBox, this.actionComboBox3, this.actionCombo, this.caliberCombo, this.comboSeventhFirearm })
+            {
+                combo.SelectedIndexChanged += new System.EventHandler(this.HandleFirearmChanged);
+                combo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFirearmKeyDown);
+            }
+            // The add button: Enter presses it while it is enabled; adding also submits the acquisition.
+            this.buttonAddFirearm.EnabledChanged += new System.EventHandler(this.AddFirearmButtonClick);
+            this.buttonAddFirearm.Click += new System.EventHandler(this.OnAddFirearmClick);
+            this.buttonAddFirearm.MouseEnter += new System.EventHandler(this.OnAddFirearmTooltip);
+            // Cancel asks before dropping the pending firearms and closes the window; the reset button starts a new dealer.
+            this.cancelButton.Click += new System.EventHandler(this.ConfirmDeleteRow);
+            this.buttonViewBills.Click += new System.EventHandler(this.ConfirmReset);
+            // The licence number box: the licence lists follow it, Enter and leaving it move on to the name.
+            this.phoneTextBox.TextChanged += new System.EventHandler(this.FilterTextChanged);
+            this.phoneTextBox.TextChanged += new System.EventHandler(this.HandleTextChanged);
+            this.phoneTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleEnterKey);
+            this.phoneTextBox.Leave += new System.EventHandler(this.ClearTextIfFlagged);
+            this.nameTextBox.ReadOnlyChanged += new System.EventHandler(this.UpdateAutoClearFlag);
+            this.actionComboBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+            // The entry source sets the layout up again and clears the seller picked; the seller list's selection.
+            this.comboBoxSource.SelectedIndexChanged += new System.EventHandler(this.OnReloadClick);
+            this.comboBoxSource.SelectedIndexChanged += new System.EventHandler(this.ClearFirearmSelection);
+            this.firearmCombo2.SelectedIndexChanged += new System.EventHandler(this.OnFirearmSelectionChanged);
+            this.checkBoxConfirm.CheckedChanged += new System.EventHandler(this.OnTypeComboChanged);
+            this.actionComboBox2.Leave += new System.EventHandler(this.OnValidationTick);
+            // The acquisition date is written to the saved record; the switches and the count are saved settings.
+            this.dateAcquire.ValueChanged += new System.EventHandler(this.OnGridRowsChanged);
+            this.activeSwitch.ValueChanged += new System.EventHandler(this.HandleLoad2);
+            this.autoNumberSwitch.ValueChanged += new System.EventHandler(this.OnPrintSwitchClick);
+            this.quantityInput.ValueChanged += new System.EventHandler(this.OnPrintQuantityClick);
+            // The grid: a right press selects the row for its menu, a click or the menu's edit item loads the row.
+            this.acquireGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseDown);
+            this.acquireGrid.MouseClick += new System.Windows.Forms.MouseEventHandler(this.OnReportMouseClick);
+            this.contextEditItem.Click += new System.EventHandler(this.OnRefreshClick);
+            // The last switch, button or list entered is remembered by name.
+            foreach (Control control in new Control[] { this.activeSwitch, this.autoNumberSwitch, this.exemptSwitch, this.saveButton, this.cancelButton, this.buttonGenerateBill, this.printButton, this.buttonAddFirearm, this.buttonViewBills, this.categoryCombo2, this.comboBoxCurrent, this.comboBoxSource, this.actionComboBox })
+            {
+                control.Enter += new System.EventHandler(this.CaptureSenderValue);
+            }
+            // The hosting window (handed to the constructor before this runs) checks and submits when activated.
+            this.mainForm.Activated += new System.EventHandler(this.HandleActivated);
+            this.Load += new System.EventHandler(this.LoadAcquireData);
+            // Not wired: ShowHelpTooltip, ShowHelpTooltip2 and HideHelpTooltip set only the tooltip's duration, and nothing
+            // gives any control of this window a tooltip, so the control they are written for is not known.
             // AcquireManUC
             this.Size = new System.Drawing.Size(900, 1430);
             this.AutoScroll = true;

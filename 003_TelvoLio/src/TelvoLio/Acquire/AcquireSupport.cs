@@ -337,10 +337,10 @@ namespace TelvoLio.Acquire
         public static class ThermalIUF
         {
             /// <summary>The make combo: a value not on its list clears the fields after it.</summary>
-            public const string Name1 = "makeCombo";
+            public const string Name1 = "comboBoxFirearms1";
 
             /// <summary>The model combo: its changes refresh the add button.</summary>
-            public const string Name2 = "calibreCombo";
+            public const string Name2 = "comboBoxFirearms22";
         }
     }
 

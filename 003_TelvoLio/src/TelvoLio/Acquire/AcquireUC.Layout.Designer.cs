@@ -396,7 +396,8 @@ namespace TelvoLio.Acquire
             this.serialNumberValidator.Size = new System.Drawing.Size(210, 23);
             this.serialNumberValidator.TabIndex = 37;
             // caliberComboBox
-            this.caliberComboBox.Name = "caliberComboBox";
+            this.caliberComboBox.Name = "Bryco Arms";
+            this.caliberComboBox.Tag = "SN";
             this.caliberComboBox.Location = new System.Drawing.Point(450, 280);
             this.caliberComboBox.Size = new System.Drawing.Size(210, 23);
             this.caliberComboBox.TabIndex = 38;
@@ -406,7 +407,8 @@ namespace TelvoLio.Acquire
             this.actionComboBox.Size = new System.Drawing.Size(210, 23);
             this.actionComboBox.TabIndex = 39;
             // comboFirearm2
-            this.comboFirearm2.Name = "comboFirearm2";
+            this.comboFirearm2.Name = "Jennings Firearms";
+            this.comboFirearm2.Tag = "GridValue";
             this.comboFirearm2.Location = new System.Drawing.Point(10, 310);
             this.comboFirearm2.Size = new System.Drawing.Size(210, 23);
             this.comboFirearm2.TabIndex = 40;
@@ -426,7 +428,7 @@ namespace TelvoLio.Acquire
             this.barrelCombo.Size = new System.Drawing.Size(210, 23);
             this.barrelCombo.TabIndex = 43;
             // caliberCombo
-            this.caliberCombo.Name = "caliberCombo";
+            this.caliberCombo.Name = "Lorcin Engineering";
             this.caliberCombo.Location = new System.Drawing.Point(10, 340);
             this.caliberCombo.Size = new System.Drawing.Size(210, 23);
             this.caliberCombo.TabIndex = 44;
@@ -848,6 +850,62 @@ namespace TelvoLio.Acquire
             this.firearmsGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGridCellMouseDown);
             this.panelDetails.VisibleChanged += new System.EventHandler(this.OnPanelVisibleChanged);
             this.conditionTextBox.TextChanged += new System.EventHandler(this.OnConfirmedChanged);
+            // The serial box: a serial is put in the list and announced when validated, letters become capitals, and its
+            // button opens the sequential serials dialog.
+            this.serialNumberValidator.Validated += new System.EventHandler(this.ProcessSerialNumberEntry);
+            this.serialNumberValidator.Validated += new System.EventHandler(this.ShowSerialAlert);
+            this.serialNumberValidator.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnNumericKeyPress);
+            this.serialNumberValidator.ButtonCustom.Visible = true;
+            this.serialNumberValidator.ButtonCustomClick += new System.EventHandler(this.OnAddSerialsClick);
+            // The firearm lists: a choice copies down the chain and typing clears it (by the names OnFirearmSelectionChanged
+            // and OnFirearmDeselected read), the first list's and the model's text check the chain (by the tags
+            // UpdateFirearmCombos reads), and each selection is checked.
+            foreach (ComboBoxFirearms combo in new ComboBoxFirearms[] { this.caliberComboBox, this.comboFirearm2, this.caliberCombo })
+            {
+                combo.SelectionChangeCommitted += new System.EventHandler(this.OnFirearmSelectionChanged);
+                combo.TextUpdate += new System.EventHandler(this.OnFirearmDeselected);
+            }
+            this.caliberComboBox.TextChanged += new System.EventHandler(this.UpdateFirearmCombos);
+            this.comboFirearm2.TextChanged += new System.EventHandler(this.UpdateFirearmCombos);
+            foreach (ComboBoxFirearms combo in new ComboBoxFirearms[] { this.caliberComboBox, this.comboFirearm2, this.actionCombo, this.caliberCombo, this.barrelCombo, this.actionCombo2, this.actionComboBox, this.categoryComboBox })
+            {
+                combo.SelectedIndexChanged += new System.EventHandler(this.OnFirearmSelectionChanged2);
+            }
+            // The add button: Enter presses it while it is enabled; adding also saves the acquisition.
+            this.buttonAddFirearm.EnabledChanged += new System.EventHandler(this.OnAddFirearmClick2);
+            this.buttonAddFirearm.Click += new System.EventHandler(this.HandleAddFirearmClick);
+            this.buttonAddFirearm.MouseEnter += new System.EventHandler(this.ShowAddFirearmTooltip);
+            // Save also fills the status and date; cancel asks before dropping the pending firearms and closes the window;
+            // the clear button starts a new dealer.
+            this.saveButton.Click += new System.EventHandler(this.OnAddFirearmClick);
+            this.cancelButton.Click += new System.EventHandler(this.OnRemoveSelectedClick);
+            this.clearButton.Click += new System.EventHandler(this.OnReloadClick);
+            // The firearm serial box: the licence lists follow it, Enter and leaving it move on.
+            this.firearmSerialTextBox.TextChanged += new System.EventHandler(this.OnFirearmTypeChanged2);
+            this.firearmSerialTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+            this.firearmSerialTextBox.Leave += new System.EventHandler(this.ClearDateIfAutoFill);
+            this.cboSubtype.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleEnterKeyDown);
+            // The dealer transaction sets the layout up again and resets the seller picked; the seller list's selection.
+            this.actionComboBox2.SelectedIndexChanged += new System.EventHandler(this.OnRefreshClick);
+            this.actionComboBox2.SelectedIndexChanged += new System.EventHandler(this.OnFirearmTypeChanged);
+            this.firearmCombo.SelectedIndexChanged += new System.EventHandler(this.HandleFormReset);
+            this.checkConfirm.CheckedChanged += new System.EventHandler(this.OnCheckChanged);
+            this.acquisitionTypeCombo.Leave += new System.EventHandler(this.OnCategoryChanged);
+            // The acquisition date is written to the saved record.
+            this.dateAcquire.ValueChanged += new System.EventHandler(this.UpdateAcquireDate);
+            // The grid: a press or the menu's edit item loads the row into the fields.
+            this.firearmsGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseDown);
+            this.editMenuItem.Click += new System.EventHandler(this.OnRefreshClicked);
+            // The last switch, button or list entered is remembered by name.
+            foreach (Control control in new Control[] { this.autoSwitch, this.autoFillSwitch, this.switchFilter, this.buttonAddFirearm, this.saveButton, this.cancelButton, this.createBillButton, this.printButton, this.clearButton, this.cboLicenseType, this.cboAction, this.actionComboBox2, this.cboSubtype })
+            {
+                control.Enter += new System.EventHandler(this.ReadControlName);
+            }
+            this.Load += new System.EventHandler(this.OnAcquireLoad);
+            // Not wired: ShowAcquireTooltip, HideAcquireTooltip and ShowSecondaryTooltip set only the tooltip's duration, and
+            // nothing gives any control of this window a tooltip, so the control they are written for is not known.
+            // Not wired: HandleFormActivated is written for the hosting window's Activated, and nothing hands this control its
+            // window before it loads (parentForm is never set; the acquisition window makes it with no arguments).
             // AcquireUC
             this.Size = new System.Drawing.Size(900, 1430);
             this.AutoScroll = true;
