@@ -276,6 +276,7 @@ namespace TelvoLio.FirearmImport
             this.EighteenthValueBox.DragOver += new System.Windows.Forms.DragEventHandler(this.OnImportDragOver);
             this.EighteenthValueBox.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnFieldMouseDown);
             this.EighteenthValueBox.DoubleClick += new System.EventHandler(this.OnFieldCleared);
+            // Not wired: OnImportDragLeave has an empty body, and no drag event passes DragEventArgs on leaving (DragLeave passes EventArgs).
             this.labelColumnOne.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnLabelMouseDown);
             this.labelColumnTwo.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnLabelMouseDown);
             this.labelColumnThree.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnLabelMouseDown);

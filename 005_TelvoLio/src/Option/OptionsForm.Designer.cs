@@ -1022,7 +1022,17 @@ namespace TelvoLio.Option
             this.switchButtonPackingSlip.ValueChanged += new System.EventHandler(this.SavePackingSlip);
             this.printPortraitRadio.CheckedChanged += new System.EventHandler(this.SaveRadioEnabled);
             this.applyButton.Click += new System.EventHandler(this.OnApplyClicked);
-            this.confirmButton.Click += new System.EventHandler(this.SaveRecord);
+            // The category page: the confirm button's caption (set by LoadSettings) picks ConfirmAndSave's mode; the add button,
+            // enabled when the typed category is on the list, updates it (ShowSelectionAlert); the other button, enabled for a
+            // category typed but not on the list, saves it as a new one (SaveTitleOption runs only with no category selected).
+            this.confirmButton.Click += new System.EventHandler(this.ConfirmAndSave);
+            this.listAddButton.Click += new System.EventHandler(this.ShowSelectionAlert);
+            this.deleteButton.Click += new System.EventHandler(this.SaveTitleOption);
+            // Apply also saves the transaction number (shown with it, SetTransNumberDisplay), the FFL check boxes and the
+            // dealer record's fields.
+            this.applyButton.Click += new System.EventHandler(this.ValidateNumberAndAlert);
+            this.applyButton.Click += new System.EventHandler(this.ShowCheckBoxAlerts);
+            this.applyButton.Click += new System.EventHandler(this.SaveRecord);
             this.buttonX1.Click += new System.EventHandler(this.OpenMultiHandgunDialog);
             this.buttonX2.Click += new System.EventHandler(this.OpenBackupSettings);
             this.buttonX3.Click += new System.EventHandler(this.ShowImportDialog);

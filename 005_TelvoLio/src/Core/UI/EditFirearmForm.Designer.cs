@@ -1035,7 +1035,11 @@ namespace TelvoLio.Core.UI
             this.manufacturerCombo.Leave += new System.EventHandler(this.cbWindowState_OnCheckedChanged);
             this.label32.Click += new System.EventHandler(this.label32_Click);
             this.inputBox.TextChanged += new System.EventHandler(this.UpdateSubmitButtonState);
-            this.ActionButton.Click += new System.EventHandler(this.OnConfirmClick);
+            // The save: the reason box enables it, and SaveFirearmForm checks that box, writes the record and its history and
+            // turns the button off again.
+            this.ActionButton.Click += new System.EventHandler(this.SaveFirearmForm);
+            // Not wired: OnConfirmClick only asks and resets the form, turning ActionButton off; ActionButton is the save
+            // (above), and no other control of this window is read by it.
             this.button1.Click += new System.EventHandler(this.OnFormLoad);
             this.button2.Click += new System.EventHandler(this.SaveFirearmClick);
             this.button3.Click += new System.EventHandler(this.OnSaveClicked);

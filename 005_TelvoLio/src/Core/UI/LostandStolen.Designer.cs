@@ -208,7 +208,13 @@ namespace TelvoLio.Core.UI
             this.actionButton.Click += new System.EventHandler(this.AddFirearmClick);
             this.saveButton.Click += new System.EventHandler(this.SaveClicked);
             this.cancelButton.Click += new System.EventHandler(this.ConfirmCloseClicked);
-            this.copyMenuItem.Click += new System.EventHandler(this.SaveFirearmRecord);
+            // After a save, the same button asks whether to start a new report (SaveAndCloseClicked: its question bears the
+            // save button's caption, and it sets the captions again for the empty report).
+            this.saveButton.Click += new System.EventHandler(this.SaveAndCloseClicked);
+            // The grid's menu (OnMouseDown): the first item, enabled once the report is stored, adds a firearm to it; the
+            // second, enabled on a row, submits that row's firearm as lost or stolen.
+            this.copyMenuItem.Click += new System.EventHandler(this.AddFirearmClick);
+            this.pasteMenuItem.Click += new System.EventHandler(this.SaveFirearmRecord);
             this.firearmGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnMouseDown);
             this.cityZipBox.TextChanged += new System.EventHandler(this.HandleCityTextChanged);
             this.localAuthorityBox.TextChanged += new System.EventHandler(this.HandleLocalAuthorityTextChanged);

@@ -857,6 +857,7 @@ namespace TelvoLio.Core.UI
             FormClosing += SaveStateOnClose;
             FormClosing += CancelBackgroundWork;
             FormClosed += HandleFormClosing;
+            // Not wired: OnPlaceholderClick, OnPlaceholderClick2 and OnSpareClick have empty bodies (placeholders; no command of the ribbon is written for them).
             statusStrip.ResumeLayout(false);
             statusStrip.PerformLayout();
             MainRibbon.ResumeLayout(false);
