@@ -380,15 +380,50 @@ namespace TelvoLio.NFA
             this.recordGrid.Name = "recordGrid";
             layout.Controls.Add(this.recordGrid);
             this.Controls.Add(layout);
+            // The document list's menu (UpdateGridCellMenuState enables its item on a cell): delete that document.
+            this.firstMenuItem.Name = "firstMenuItem";
+            this.firstMenuItem.Text = "Delete";
+            this.firstContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.firstMenuItem });
+            this.SummaryGrid.ContextMenuStrip = this.firstContextMenu;
+            // The three lists' menu (UpdateMenuStates enables edit, delete and export; the third item is always on).
+            this.editMenuItem.Name = "editMenuItem";
+            this.editMenuItem.Text = "Edit";
+            this.deleteMenuItem.Name = "deleteMenuItem";
+            this.deleteMenuItem.Text = "Delete";
+            this.secondMenuItem3.Name = "secondMenuItem3";
+            this.secondMenuItem3.Text = "Refresh";
+            this.exportMenuItem.Name = "exportMenuItem";
+            this.exportMenuItem.Text = "Export";
+            this.secondContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.editMenuItem, this.deleteMenuItem, this.secondMenuItem3, this.exportMenuItem });
+            this.detailGrid.ContextMenuStrip = this.secondContextMenu;
+            this.summaryGrid.ContextMenuStrip = this.secondContextMenu;
+            this.CatalogGrid.ContextMenuStrip = this.secondContextMenu;
             this.Load += new System.EventHandler(this.OnFormLoad);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
             this.searchButton.Click += new System.EventHandler(this.HandleRefreshClick);
             this.addButton.Click += new System.EventHandler(this.ImportFile);
             this.clearButton.Click += new System.EventHandler(this.OnResetClick);
             this.editMenuItem.Click += new System.EventHandler(this.SaveEntry);
-            this.removeButton.Click += new System.EventHandler(this.HandleDelete);
+            this.removeButton.Click += new System.EventHandler(this.ConfirmAndSave);
             this.deleteMenuItem.Click += new System.EventHandler(this.DeleteSelected);
-            // Which control raised these is not known; left unwired: HandleSaveClick, ConfirmDelete, ConfirmAndSave, CopyPrimaryCellValue, OpenPrimaryCellLink, CopySecondaryCellAndRefresh, OpenSecondaryCellLink, ApplyTertiaryCellAndRefresh, OpenTertiaryCellLink, UpdateGridCellMenuState, OpenLogGridLink, UpdateMenuStates, OnSaveRecordClick, GridCellValueChanged, RefreshList.
+            this.secondMenuItem3.Click += new System.EventHandler(this.HandleDelete);
+            this.exportMenuItem.Click += new System.EventHandler(this.RefreshList);
+            this.firstMenuItem.Click += new System.EventHandler(this.ConfirmDelete);
+            this.detailButton.Click += new System.EventHandler(this.OnSaveRecordClick);
+            this.detailGrid.MouseClick += new System.Windows.Forms.MouseEventHandler(this.CopyPrimaryCellValue);
+            this.detailGrid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OpenPrimaryCellLink);
+            this.detailGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.UpdateMenuStates);
+            this.summaryGrid.MouseClick += new System.Windows.Forms.MouseEventHandler(this.CopySecondaryCellAndRefresh);
+            this.summaryGrid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OpenSecondaryCellLink);
+            this.summaryGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.UpdateMenuStates);
+            this.CatalogGrid.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ApplyTertiaryCellAndRefresh);
+            this.CatalogGrid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OpenTertiaryCellLink);
+            this.CatalogGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.UpdateMenuStates);
+            this.SummaryGrid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OpenLogGridLink);
+            this.SummaryGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.UpdateGridCellMenuState);
+            this.DetailGrid.CellValueChanged += new System.EventHandler<DevComponents.DotNetBar.SuperGrid.GridCellValueChangedEventArgs>(this.GridCellValueChanged);
+            // HandleSaveClick stays unwired: it only reloads the summary list, which OnSaveRecordClick (the detail button)
+            // already reloads after its save; on that button it would run the reload twice.
             this.Name = "NFAManager";
             this.ResumeLayout(false);
         }
