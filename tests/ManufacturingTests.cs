@@ -1,5 +1,9 @@
+using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using TelvoLio.ManControls;
 using Xunit;
 
@@ -40,6 +44,31 @@ namespace TelvoLio.Tests
                     Assert.Equal("AC-200", skus.Rows[2]["Sku"]);
                     Assert.Equal("Sku", combo.ValueMember);
                 }
+            }
+        }
+
+        // The sales report's salesman button: the first press groups the sales by salesman, the next sorts them.
+        [Fact]
+        public void ReferenceReportsSalesmanButtonGroupsBySalesmanThenSorts()
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var report = new TelvoLio.VendorReport.ReferenceReport("", false, ""))
+            {
+                var grid = (DevComponents.DotNetBar.SuperGrid.SuperGridControl)typeof(TelvoLio.VendorReport.ReferenceReport).GetField("superGridControl1", Private).GetValue(report);
+                var button = (Control)typeof(TelvoLio.VendorReport.ReferenceReport).GetField("btnExpandGroups", Private).GetValue(report);
+                var sales = new DataTable();
+                sales.Columns.Add("Salesman");
+                sales.Rows.Add("Zed");
+                sales.Rows.Add("Amy");
+                grid.PrimaryGrid.DataSource = sales;
+                MethodInfo click = typeof(Control).GetMethod("OnClick", Private);
+
+                click.Invoke(button, new object[] { EventArgs.Empty });
+                Assert.Equal("Salesman", grid.PrimaryGrid.GroupColumns.Single().Name);
+                Assert.Equal("By Date", button.Text);
+
+                click.Invoke(button, new object[] { EventArgs.Empty });
+                Assert.Equal("By Salesman", button.Text);
             }
         }
     }

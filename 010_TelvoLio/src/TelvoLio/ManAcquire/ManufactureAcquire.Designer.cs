@@ -263,6 +263,7 @@ namespace TelvoLio.ManAcquire
             this.acquireGrid.CellMouseDoubleClick += new global::System.Windows.Forms.DataGridViewCellMouseEventHandler(this.HandleGridCellDelete);
             this.okButton.Click += new global::System.EventHandler(this.OnSaveClick);
             this.printButton.Click += new global::System.EventHandler(this.OnPrintClick);
+            this.acquireDateInput.ValueChanged += new global::System.EventHandler(this.OnDataChanged);
             this.Load += new global::System.EventHandler(this.OnFormLoad);
             this.FormClosed += new global::System.Windows.Forms.FormClosedEventHandler(this.OnFormClosed);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);

@@ -421,7 +421,11 @@ namespace TelvoLio.ManDispose
             this.customRadio.CheckedChanged += new global::System.EventHandler(this.SecondOptionCheckedChanged);
             this.fallbackRadio.CheckedChanged += new global::System.EventHandler(this.ThirdOptionCheckedChanged);
             this.resultGrid.DataBindingComplete += new global::System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.UpdateRecordCountLabel);
-            this.printButton.Click += new global::System.EventHandler(this.ExportSelectedPeriod);
+            this.osTypeCombo.SelectionChangeCommitted += new global::System.EventHandler(this.ExportSelectedPeriod);
+            this.dateInput.ValueChanged += new global::System.EventHandler(this.ExportPeriodAndReset);
+            this.printButton.Click += new global::System.EventHandler(this.DeleteSelectedRows);
+            // ValidateTextBoxes stays unwired: the text it sets as the grid table's RowFilter is a message ("定位游標..."), not a filter
+            // expression, so DataView rejects it (EvaluateException) as soon as one box in buttonLayout holds text.
             this.firstInputBox.ButtonCustomClick += new global::System.EventHandler(this.ClearTextBoxOnEvent);
             this.firstInputBox.ButtonCustom.Visible = true;
             this.secondInputBox.ButtonCustomClick += new global::System.EventHandler(this.ClearTextBoxOnEvent);

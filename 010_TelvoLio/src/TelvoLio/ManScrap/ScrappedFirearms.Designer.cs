@@ -4,6 +4,8 @@ namespace TelvoLio.ManScrap
 {
     partial class ScrappedFirearms
     {
+        private global::DevComponents.DotNetBar.ButtonX btnClearBulkText;
+
         private void InitializeComponent()
         {
             this.components = new global::System.ComponentModel.Container();
@@ -53,6 +55,7 @@ namespace TelvoLio.ManScrap
             this.tblMain = new global::System.Windows.Forms.TableLayoutPanel();
             this.tblSearchCriteria = new global::System.Windows.Forms.TableLayoutPanel();
             this.btnRefreshData = new global::DevComponents.DotNetBar.ButtonX();
+            this.btnClearBulkText = new global::DevComponents.DotNetBar.ButtonX();
             this.txtCriteria1 = new global::TelvoLio.Controls.TextBoxBase();
             this.txtCriteria2 = new global::TelvoLio.Controls.TextBoxBase();
             this.txtCriteria3 = new global::TelvoLio.Controls.TextBoxBase();
@@ -201,6 +204,9 @@ namespace TelvoLio.ManScrap
             // btnRefreshData
             this.btnRefreshData.Name = "btnRefreshData";
             this.btnRefreshData.Text = "Refresh Data";
+            // btnClearBulkText
+            this.btnClearBulkText.Name = "btnClearBulkText";
+            this.btnClearBulkText.Text = "Clear";
             // txtCriteria1
             this.txtCriteria1.Name = "txtCriteria1";
             // txtCriteria2
@@ -255,6 +261,8 @@ namespace TelvoLio.ManScrap
             this.tblSearchCriteria.Size = new global::System.Drawing.Size(796, 198);
             this.btnRefreshData.Location = new global::System.Drawing.Point(12, 508);
             this.btnRefreshData.Size = new global::System.Drawing.Size(110, 28);
+            this.btnClearBulkText.Location = new global::System.Drawing.Point(128, 508);
+            this.btnClearBulkText.Size = new global::System.Drawing.Size(110, 28);
             this.txtCriteria1.ButtonCustomClick += new global::System.EventHandler(this.btnClearText_Click);
             this.txtCriteria1.ButtonCustom.Visible = true;
             this.txtCriteria2.ButtonCustomClick += new global::System.EventHandler(this.btnClearText_Click);
@@ -278,12 +286,17 @@ namespace TelvoLio.ManScrap
             this.txtCriteria11.ButtonCustomClick += new global::System.EventHandler(this.btnClearText_Click);
             this.txtCriteria11.ButtonCustom.Visible = true;
             this.btnRefreshData.Click += new global::System.EventHandler(this.btnRefreshData_Click);
+            this.btnClearBulkText.Click += new global::System.EventHandler(this.btnClearBulkText_Click);
+            this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.ScrappedFirearms_HelpButtonClicked);
+            // btnClearFields_Click stays unwired: the text it sets as _dtLocal's RowFilter is SQL ("UPDATE ScrapBook SET ..."), not a
+            // filter expression, so DataView rejects it (EvaluateException) as soon as one criteria box holds text.
             this.DataGridViewX1.Sorted += new global::System.EventHandler(this.DataGridViewX1_Sorted);
             this.DataGridViewX1.CellDoubleClick += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridViewX1_CellDoubleClick);
             this.Controls.Add(this.DataGridViewX1);
             this.Controls.Add(this.tblMain);
             this.Controls.Add(this.tblSearchCriteria);
             this.Controls.Add(this.btnRefreshData);
+            this.Controls.Add(this.btnClearBulkText);
             // ScrappedFirearms
             this.AutoScroll = true;
             this.Name = "ScrappedFirearms";

@@ -376,6 +376,8 @@ namespace TelvoLio.OutsideProcesses
             this.EmailTextBox.ButtonCustom.Visible = true;
             this.RemarksTextBox.ButtonCustomClick += new global::System.EventHandler(this.ClearTextBoxOnChange);
             this.RemarksTextBox.ButtonCustom.Visible = true;
+            // LogNonEmptyTextBoxes stays unwired: it sets "<box> cannot be blank." messages as the RowFilter of ItemTable, which nothing
+            // fills; DataView rejects that text (EvaluateException) as soon as one box in FilterLayout holds text.
             this.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.HandleFormClosing);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.HandleHelpRequested);
             this.Controls.Add(this.OptionsPanel);

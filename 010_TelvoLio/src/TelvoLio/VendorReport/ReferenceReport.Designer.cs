@@ -37,7 +37,7 @@ namespace TelvoLio.VendorReport
             this.btnSaveTest.Text = "Save Test";
             // btnExpandGroups
             this.btnExpandGroups.Name = "btnExpandGroups";
-            this.btnExpandGroups.Text = "Expand Groups";
+            this.btnExpandGroups.Text = "By Salesman";
             // btnExpandCusts
             this.btnExpandCusts.Name = "btnExpandCusts";
             this.btnExpandCusts.Text = "Expand Custs";
@@ -89,6 +89,8 @@ namespace TelvoLio.VendorReport
             this.btnExpandAll.Click += new global::System.EventHandler(this.btnExpandAll_Click);
             this.superGridControl1.GetGroupDetailRows += new global::System.EventHandler<DevComponents.DotNetBar.SuperGrid.GridGetGroupDetailRowsEventArgs>(this.superGridControl1_GetGroupDetailRows);
             this.btnTrace.Click += new global::System.EventHandler(this.btnTrace_Click);
+            this.btnReciept.Click += new global::System.EventHandler(this.btnPrintInvoice_Click);
+            this.btnExpandGroups.Click += new global::System.EventHandler(this.btnTotalProfit_Click);
             this.Controls.Add(this.panelEx1);
             this.Controls.Add(this.superGridControl1);
             this.Controls.Add(this.txtTotalPrice);
