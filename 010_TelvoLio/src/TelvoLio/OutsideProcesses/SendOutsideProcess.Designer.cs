@@ -361,6 +361,8 @@ namespace TelvoLio.OutsideProcesses
             this.resultGrid.DataBindingComplete += new global::System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.HandleGridCountChanged);
             this.resultGrid.SelectionChanged += new global::System.EventHandler(this.UpdateStatusLabel);
             this.ManagerCombo.SelectedIndexChanged += new global::System.EventHandler(this.OnPeriodComboSelected);
+            this.OutsideProcessCombo.SelectionChangeCommitted += new global::System.EventHandler(this.SendItem);
+            this.dateInput.ValueChanged += new global::System.EventHandler(this.SendAndResetTimer);
             this.RefreshTimer.Tick += new global::System.EventHandler(this.OnRefreshTimerTick);
             this.OrderNoTextBox.ButtonCustomClick += new global::System.EventHandler(this.ClearTextBoxOnChange);
             this.OrderNoTextBox.ButtonCustom.Visible = true;
