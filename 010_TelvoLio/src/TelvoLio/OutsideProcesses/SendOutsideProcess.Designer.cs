@@ -361,6 +361,8 @@ namespace TelvoLio.OutsideProcesses
             this.resultGrid.DataBindingComplete += new global::System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.HandleGridCountChanged);
             this.resultGrid.SelectionChanged += new global::System.EventHandler(this.UpdateStatusLabel);
             this.ManagerCombo.SelectedIndexChanged += new global::System.EventHandler(this.OnPeriodComboSelected);
+            this.OutsideProcessCombo.SelectionChangeCommitted += new global::System.EventHandler(this.SendItem);
+            this.dateInput.ValueChanged += new global::System.EventHandler(this.SendAndResetTimer);
             this.RefreshTimer.Tick += new global::System.EventHandler(this.OnRefreshTimerTick);
             this.OrderNoTextBox.ButtonCustomClick += new global::System.EventHandler(this.ClearTextBoxOnChange);
             this.OrderNoTextBox.ButtonCustom.Visible = true;
@@ -376,6 +378,8 @@ namespace TelvoLio.OutsideProcesses
             this.EmailTextBox.ButtonCustom.Visible = true;
             this.RemarksTextBox.ButtonCustomClick += new global::System.EventHandler(this.ClearTextBoxOnChange);
             this.RemarksTextBox.ButtonCustom.Visible = true;
+            // LogNonEmptyTextBoxes stays unwired: it sets "<box> cannot be blank." messages as the RowFilter of ItemTable, which nothing
+            // fills; DataView rejects that text (EvaluateException) as soon as one box in FilterLayout holds text.
             this.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.HandleFormClosing);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.HandleHelpRequested);
             this.Controls.Add(this.OptionsPanel);
