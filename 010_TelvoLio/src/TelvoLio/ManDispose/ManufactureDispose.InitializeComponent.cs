@@ -124,7 +124,7 @@ namespace TelvoLio.ManDispose
             this.dateLabel.Text = "Date";
             // printButton
             this.printButton.Name = "printButton";
-            this.printButton.Text = "Print";
+            this.printButton.Text = "Dispose";
             // closeButton
             this.closeButton.Name = "closeButton";
             this.closeButton.Text = "Close";
