@@ -121,8 +121,8 @@ namespace TelvoLio.Dispositions
             this.gridColumn54 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
             this.gridColumn55 = new global::System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SuspendLayout();
-            this.gridContextMenu.Items.AddRange(new global::System.Windows.Forms.ToolStripItem[] { this.gridMenuShowItem, this.gridMenuHideItem });
-            this.firearmsContextMenu.Items.AddRange(new global::System.Windows.Forms.ToolStripItem[] { this.deleteMenuItem, this.editMenuItem, this.gridMenuSeparator, this.attachMenuItem, this.detachMenuItem });
+            this.gridContextMenu.Items.AddRange(new global::System.Windows.Forms.ToolStripItem[] { this.gridMenuShowItem, this.gridMenuHideItem, this.gridMenuSeparator, this.attachMenuItem, this.detachMenuItem });
+            this.firearmsContextMenu.Items.AddRange(new global::System.Windows.Forms.ToolStripItem[] { this.deleteMenuItem, this.editMenuItem });
             this.firearmsGrid.Columns.AddRange(new global::System.Windows.Forms.DataGridViewColumn[] { this.gridColumn1, this.gridColumn2, this.gridColumn3, this.gridColumn4, this.gridColumn5, this.gridColumn6, this.gridColumn7, this.gridColumn8, this.gridColumn9, this.gridColumn10, this.gridColumn11, this.gridColumn12, this.gridColumn13, this.gridColumn14, this.gridColumn15, this.gridColumn16, this.gridColumn17, this.gridColumn18, this.gridColumn19, this.gridColumn20, this.gridColumn21, this.gridColumn22, this.gridColumn23, this.gridColumn24, this.gridColumn25, this.gridColumn26, this.gridColumn27, this.gridColumn28, this.gridColumn29, this.gridColumn30, this.gridColumn31, this.gridColumn32, this.gridColumn33, this.gridColumn34, this.gridColumn35, this.gridColumn36, this.gridColumn37, this.gridColumn38, this.gridColumn39, this.gridColumn40, this.gridColumn41, this.gridColumn42, this.gridColumn43, this.gridColumn44, this.gridColumn45, this.gridColumn46, this.gridColumn47, this.gridColumn48, this.gridColumn49, this.gridColumn50, this.gridColumn51, this.gridColumn52, this.gridColumn53, this.gridColumn54, this.gridColumn55 });
             // refreshTimer
             // gridContextMenu
@@ -139,10 +139,10 @@ namespace TelvoLio.Dispositions
             this.actionPanel.Name = "actionPanel";
             // submitButton2
             this.submitButton2.Name = "submitButton2";
-            this.submitButton2.Text = "Submit Button 2";
+            this.submitButton2.Text = "Sales Receipt";
             // ActionButton
             this.ActionButton.Name = "ActionButton";
-            this.ActionButton.Text = "Action";
+            this.ActionButton.Text = "Invoice";
             // dateCaptionLabel
             this.dateCaptionLabel.Name = "dateCaptionLabel";
             this.dateCaptionLabel.Text = "Date Caption";
@@ -193,10 +193,10 @@ namespace TelvoLio.Dispositions
             this.firearmsContextMenu.Name = "firearmsContextMenu";
             // deleteMenuItem
             this.deleteMenuItem.Name = "deleteMenuItem";
-            this.deleteMenuItem.Text = "Delete";
+            this.deleteMenuItem.Text = "Complete Sale";
             // editMenuItem
             this.editMenuItem.Name = "editMenuItem";
-            this.editMenuItem.Text = "Edit";
+            this.editMenuItem.Text = "Add Firearm";
             // phoneBox
             this.phoneBox.Name = "phoneBox";
             // manufacturerBox
@@ -242,7 +242,7 @@ namespace TelvoLio.Dispositions
             this.cancelButton.Text = "Cancel";
             // detachMenuItem
             this.detachMenuItem.Name = "detachMenuItem";
-            this.detachMenuItem.Text = "Detach";
+            this.detachMenuItem.Text = "Return";
             // gridColumn1
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumn1.HeaderText = "Grid Column 1";
@@ -514,6 +514,21 @@ namespace TelvoLio.Dispositions
             this.addressBox.TextChanged += new global::System.EventHandler(this.HandleFieldTextChanged);
             this.firearmsGrid.CellBeginEdit += new global::System.Windows.Forms.DataGridViewCellCancelEventHandler(this.OnFirearmGridCellCancel);
             this.firearmsGrid.CellClick += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.OnFirearmGridCellClick);
+            // The record list's menu holds the items HandleGridMouseDown sets on a right press over ResultsGrid (the two
+            // enabled on a row, the separator, and the two shown by setting); the firearm list's menu holds the two that
+            // GridMouseDown sets over firearmsGrid. The last item marks the selected record's transfer returned (SaveReturn).
+            this.detachMenuItem.Click += new global::System.EventHandler(this.SaveReturn);
+            // The firearm list's menu: the second item adds a firearm to the record (the dialog opens by the grid), the
+            // first completes the sale of the firearm row selected by the right press (SaveForm2).
+            this.editMenuItem.Click += new global::System.EventHandler(this.ShowAddFirearmDialog);
+            this.deleteMenuItem.Click += new global::System.EventHandler(this.SaveForm2);
+            // The two QuickBooks buttons (a record's row chosen enables and focuses the first): each makes the sale's receipt
+            // or invoice for the record's firearms and, once made, turns cancelButton off and submitButton on, as
+            // SetAddressButtons does for a row already billed.
+            this.submitButton2.Click += new global::System.EventHandler(this.OnSalesReceiptClick);
+            this.ActionButton.Click += new global::System.EventHandler(this.OnSalesInvoiceClick);
+            // Not wired: HandleFirearmGridClick loads the chosen record from ResultsGrid as OnGridCellClick does, which
+            // ResultsGrid's CellClick already runs; on the grid's MouseClick too it would load the record twice per click.
             this.Load += new global::System.EventHandler(this.LoadStoreData);
             this.refreshTimer.Tick += new global::System.EventHandler(this.SortStatusGrid);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);

@@ -570,6 +570,9 @@ namespace TelvoLio.Dispositions
             this.ButtonPrint.Click += new global::System.EventHandler(this.CreateQuickBooksInvoice);
             this.activeSwitch.ValueChanged += new global::System.EventHandler(this.OnSwitchChanged);
             this.autoSwitch.ValueChanged += new global::System.EventHandler(this.ResolveSenderTag);
+            // Choosing an entry of the status list adds the firearms its search finds to the disposition (RefreshDispositions
+            // queries by the list's text and sets the list back afterwards, which raises no SelectionChangeCommitted).
+            this.ComboStatus.SelectionChangeCommitted += new global::System.EventHandler(this.RefreshDispositions);
             this.Load += new global::System.EventHandler(this.HandleLoad2);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.HandleHelpRequest);
             this.Load += new global::System.EventHandler(this.HandleLoad);

@@ -253,6 +253,16 @@ namespace TelvoLio.Dispositions
             this.entryBox7.ButtonCustom.Visible = true;
             this.entryBox8.ButtonCustomClick += new global::System.EventHandler(this.ClearSenderText);
             this.entryBox8.ButtonCustom.Visible = true;
+            // Typing in the eight entry boxes writes their labelled values into the report text (CopyReportOnKeyDown); on
+            // KeyUp the box already holds the key just typed.
+            this.entryBox1.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.CopyReportOnKeyDown);
+            this.entryBox2.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.CopyReportOnKeyDown);
+            this.entryBox3.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.CopyReportOnKeyDown);
+            this.entryBox4.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.CopyReportOnKeyDown);
+            this.entryBox5.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.CopyReportOnKeyDown);
+            this.entryBox6.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.CopyReportOnKeyDown);
+            this.entryBox7.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.CopyReportOnKeyDown);
+            this.entryBox8.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.CopyReportOnKeyDown);
             this.printButton.Click += new global::System.EventHandler(this.HandleSaveClick);
             this.closeButton.Click += new global::System.EventHandler(this.HandleResetClick);
             this.Load += new global::System.EventHandler(this.OnFormLoad);

@@ -202,7 +202,7 @@ namespace TelvoLio.Dispositions
             this.alienRadio.Text = "Alien";
             // printButton
             this.printButton.Name = "printButton";
-            this.printButton.Text = "Print";
+            this.printButton.Text = "Submit";
             // buttonPrint
             this.buttonPrint.Name = "buttonPrint";
             this.buttonPrint.Text = "Print";
@@ -323,6 +323,11 @@ namespace TelvoLio.Dispositions
             this.cancelButton.Click += new global::System.EventHandler(this.OnResetConfirmClick);
             this.itemsGrid.CellBeginEdit += new global::System.Windows.Forms.DataGridViewCellCancelEventHandler(this.HandleCellCancel);
             this.itemsGrid.CellValueChanged += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.HandleCellChanged);
+            // The other of the two buttons UpdateButtonState sets with buttonPrint: it records the manual entry (logs each
+            // NFA row, saves the entry, its reports and label, and completes the transaction).
+            this.printButton.Click += new global::System.EventHandler(this.OnBatchProcessed);
+            // Not wired: RefreshSaleDate sets the disposition date to now at the user's asking (the date input's own button,
+            // which the stand-in input does not show); on an automatic event it would undo the kept date ResetForm honours.
             this.saveButton.Click += new global::System.EventHandler(this.OnSubmitClick);
             this.buttonPrint.Click += new global::System.EventHandler(this.PrintReceipt);
             this.Load += new global::System.EventHandler(this.HandleLoad);

@@ -283,6 +283,11 @@ namespace TelvoLio.Dispositions
             this.sourceGrid.Location = new global::System.Drawing.Point(12, 586);
             this.sourceGrid.Size = new global::System.Drawing.Size(796, 220);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.HandleHelp);
+            // Choosing another of the options clears the note and its result text (UpdateStatusText builds that text from the
+            // checked option).
+            this.radioOption1.CheckedChanged += new global::System.EventHandler(this.OnPageSizeChanged);
+            this.radioOption2.CheckedChanged += new global::System.EventHandler(this.OnPageIndexChanged);
+            this.radioOption3.CheckedChanged += new global::System.EventHandler(this.OnFilterChanged);
             this.pagesGrid.Sorted += new global::System.EventHandler(this.OnSortChanged);
             this.contextMenuItem.Click += new global::System.EventHandler(this.SaveAndNotify);
             this.pagesGrid.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.OnGridMouseDown);

@@ -128,6 +128,8 @@ namespace TelvoLio.QBCustomer
             buttonSave.Name = "buttonSave";
             buttonSave.Text = "Save";
             buttonSave.Click += OnFormLoad3;
+            // Not wired: WorkerProgressChanged (with WorkerDoWork and WorkerCompleted) belongs to a background worker this
+            // window does not have: Save runs SaveCustomer and ShowSaveAlerts in turn (OnFormLoad3), and nothing reports progress.
             buttonCancel.Name = "buttonCancel";
             buttonCancel.Text = "Cancel";
             buttonCancel.DialogResult = DialogResult.Cancel;

@@ -100,6 +100,7 @@ namespace TelvoLio.Dashboad.QuickView
             this.refreshButton.Name = "refreshButton";
             this.refreshButton.Text = "Search";
             this.refreshButton.Click += new System.EventHandler(this.SearchClick);
+            // Not wired: OnPlaceholderEvent has an empty body (a placeholder).
             this.statusLabel.AutoSize = true;
             this.statusLabel.Text = "";
             this.filterLayout.AutoSize = true;
