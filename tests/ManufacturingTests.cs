@@ -1,4 +1,5 @@
 using System.Data;
+using System.Reflection;
 using System.Data.SqlClient;
 using TelvoLio.ManControls;
 using Xunit;
@@ -40,6 +41,33 @@ namespace TelvoLio.Tests
                     Assert.Equal("AC-200", skus.Rows[2]["Sku"]);
                     Assert.Equal("Sku", combo.ValueMember);
                 }
+            }
+        }
+        [Fact]
+        public void InquiryResetFiltersButtonClearsEveryColumnFilterAndChoosesAll()
+        {
+            using (var window = new TelvoLio.ManInquire.ManInquiry(false, ""))
+            {
+                const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+                var grid = (DevComponents.DotNetBar.SuperGrid.SuperGridControl)window.GetType().GetField("gridManInq", Private).GetValue(window);
+                var table = new DataTable();
+                table.Columns.Add("Status");
+                table.Columns.Add("Customer");
+                table.Rows.Add("Open", "Acme");
+                grid.PrimaryGrid.DataSource = table;
+                foreach (DevComponents.DotNetBar.SuperGrid.GridColumn column in grid.PrimaryGrid.Columns)
+                {
+                    column.FilterExpr = "[Status] = 'Open'";
+                }
+                var all = (System.Windows.Forms.RadioButton)window.GetType().GetField("Rdb1", Private).GetValue(window);
+                // The window is not shown, so PerformClick would do nothing: the button's Click is raised as a press does.
+                typeof(System.Windows.Forms.Control).GetMethod("OnClick", Private).Invoke(window.GetType().GetField("btnClose", Private).GetValue(window), new object[] { System.EventArgs.Empty });
+                Assert.NotEmpty(grid.PrimaryGrid.Columns);
+                foreach (DevComponents.DotNetBar.SuperGrid.GridColumn column in grid.PrimaryGrid.Columns)
+                {
+                    Assert.Null(column.FilterExpr);
+                }
+                Assert.True(all.Checked);
             }
         }
     }

@@ -756,6 +756,11 @@ namespace TelvoLio.AssemblyDispose
             this.Load += new global::System.EventHandler(this.OnFormLoad);
             this.FormClosed += new global::System.Windows.Forms.FormClosedEventHandler(this.OnFormClosed);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
+            this.DisposalGrid.RowsAdded += new global::System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.OnRowCountChanged);
+            this.DisposalGrid.RowsRemoved += new global::System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.OnRowCountChanged);
+            this.switchBox.ValueChanged += new global::System.EventHandler(this.OnFirearmsCheckedChanged);
+            this.textBoxFFLValidator.ButtonCustomClick += new global::System.EventHandler(this.OnUpdateStates);
+            // OnGridPositionChanged stays unwired: it unmarks the disposal grid's current row and lowers DisposalStatus, the job GridCellClicked already does on that grid's CellClick, so both would run it twice.
             this.DisposalGrid.ContextMenuStrip = this.gridContextMenu;
             this.Controls.Add(this.mainLayout);
             this.Controls.Add(this.DisposalGrid);

@@ -57,6 +57,7 @@ namespace TelvoLio.FireamEdit
             this.grdSKUDesc.Name = "grdSKUDesc";
             this.grdSKUDesc.Dock = DockStyle.Fill;
             this.grdSKUDesc.PlayingSound += new System.EventHandler<GridPlayingSoundEventArgs>(this.grdSKUDesc_PlayingSound);
+            // SuperGridControl1_FilterPopupOpening stays unwired: its body is empty.
             this.panelEx1.Dock = DockStyle.Fill;
             this.panelEx1.Controls.Add(this.grdSKUDesc);
 

@@ -531,6 +531,15 @@ namespace TelvoLio.ManFirearmEdit
             this.Load += new global::System.EventHandler(this.OnFormLoad);
             this.Load += new global::System.EventHandler(this.HandleFormLoad);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.HandleHelpRequested);
+            this.ModelBox.TextChanged += new global::System.EventHandler(this.BuildNotes);
+            this.CaliberBox.TextChanged += new global::System.EventHandler(this.BuildNotes);
+            this.ManufacturerBox.TextChanged += new global::System.EventHandler(this.BuildNotes);
+            this.SerialBox.TextChanged += new global::System.EventHandler(this.BuildNotes);
+            this.NotesBox.TextChanged += new global::System.EventHandler(this.BuildNotes);
+            this.DescriptionBox.TextChanged += new global::System.EventHandler(this.BuildNotes);
+            this.StockNumberBox.TextChanged += new global::System.EventHandler(this.BuildNotes);
+            this.ExemptCheck.Click += new global::System.EventHandler(this.OnResetClicked);
+            // HandleAdvancedToggled stays unwired: no toggle for the advanced panel stands among the window's fields, and it sets the panel to a fixed state whatever is toggled.
             this.Controls.Add(this.AdvancedPanel);
             this.Controls.Add(this.FirearmGrid);
             this.Controls.Add(this.FilterPanel);

@@ -32,10 +32,10 @@ namespace TelvoLio.ManInquire
             // styleManager1
             // btnNew
             this.btnNew.Name = "btnNew";
-            this.btnNew.Text = "New";
+            this.btnNew.Text = "Clear Filter";
             // btnClose
             this.btnClose.Name = "btnClose";
-            this.btnClose.Text = "Close";
+            this.btnClose.Text = "Reset Filters";
             // lblCount
             this.lblCount.Name = "lblCount";
             this.lblCount.Text = "Count";
@@ -117,6 +117,9 @@ namespace TelvoLio.ManInquire
             this.SwitchButton1.ValueChanged += new global::System.EventHandler(this.SwitchButton1_ValueChanged);
             this.btnGenFiles.Click += new global::System.EventHandler(this.btnGenFiles_Click);
             this.btnSaveTextFile.Click += new global::System.EventHandler(this.btnSaveTextFile_Click);
+            // The window's fields hold no btnClearFilter/btnResetFilters; its two buttons that no handler names carry those two handlers (captions set to match).
+            this.btnNew.Click += new global::System.EventHandler(this.btnClearFilter_Click);
+            this.btnClose.Click += new global::System.EventHandler(this.btnResetFilters_Click);
             this.sfdSaveTextFile.FileOk += new global::System.ComponentModel.CancelEventHandler(this.sfdSaveTextFile_FileOk);
             this.gridManInq.MouseDoubleClick += new global::System.Windows.Forms.MouseEventHandler(this.gridManInq_MouseDoubleClick);
             this.Controls.Add(this.gridManInq);

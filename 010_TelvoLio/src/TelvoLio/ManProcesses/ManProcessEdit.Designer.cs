@@ -164,6 +164,9 @@ namespace TelvoLio.ManProcesses
             this.progressIndicator.Size = new global::System.Drawing.Size(40, 40);
             this.filterTextBox.TextChanged += new global::System.EventHandler(this.UpdateButtonState);
             this.firstInputBox.TextChanged += new global::System.EventHandler(this.UpdateButtonState);
+            this.filterTextBox.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.UpdateButtonOnKeyDown);
+            this.firstInputBox.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.UpdateButtonOnKeyDown);
+            this.browseButton.Click += new global::System.EventHandler(this.OnManageProcessesClick);
             this.processGrid.DataBindingComplete += new global::System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.HandleGridRowsChanged);
             this.actionButton.Click += new global::System.EventHandler(this.HandleCopyDetailsClick);
             this.nameTextBox.ButtonCustomClick += new global::System.EventHandler(this.HandleClearTextClick);
