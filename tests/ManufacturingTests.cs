@@ -1,6 +1,9 @@
+using System;
 using System.Data;
-using System.Reflection;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using TelvoLio.ManControls;
 using Xunit;
 
@@ -43,6 +46,33 @@ namespace TelvoLio.Tests
                 }
             }
         }
+
+        // The sales report's salesman button: the first press groups the sales by salesman, the next sorts them.
+        [Fact]
+        public void ReferenceReportsSalesmanButtonGroupsBySalesmanThenSorts()
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var report = new TelvoLio.VendorReport.ReferenceReport("", false, ""))
+            {
+                var grid = (DevComponents.DotNetBar.SuperGrid.SuperGridControl)typeof(TelvoLio.VendorReport.ReferenceReport).GetField("superGridControl1", Private).GetValue(report);
+                var button = (Control)typeof(TelvoLio.VendorReport.ReferenceReport).GetField("btnExpandGroups", Private).GetValue(report);
+                var sales = new DataTable();
+                sales.Columns.Add("Salesman");
+                sales.Rows.Add("Zed");
+                sales.Rows.Add("Amy");
+                grid.PrimaryGrid.DataSource = sales;
+                MethodInfo click = typeof(Control).GetMethod("OnClick", Private);
+
+                click.Invoke(button, new object[] { EventArgs.Empty });
+                Assert.Equal("Salesman", grid.PrimaryGrid.GroupColumns.Single().Name);
+                Assert.Equal("By Date", button.Text);
+
+                click.Invoke(button, new object[] { EventArgs.Empty });
+                Assert.Equal("By Salesman", button.Text);
+            }
+        }
+
+        // The inquiry's reset-filters button (btnClose) clears every column filter and chooses the all radio.
         [Fact]
         public void InquiryResetFiltersButtonClearsEveryColumnFilterAndChoosesAll()
         {
@@ -59,9 +89,9 @@ namespace TelvoLio.Tests
                 {
                     column.FilterExpr = "[Status] = 'Open'";
                 }
-                var all = (System.Windows.Forms.RadioButton)window.GetType().GetField("Rdb1", Private).GetValue(window);
+                var all = (RadioButton)window.GetType().GetField("Rdb1", Private).GetValue(window);
                 // The window is not shown, so PerformClick would do nothing: the button's Click is raised as a press does.
-                typeof(System.Windows.Forms.Control).GetMethod("OnClick", Private).Invoke(window.GetType().GetField("btnClose", Private).GetValue(window), new object[] { System.EventArgs.Empty });
+                typeof(Control).GetMethod("OnClick", Private).Invoke(window.GetType().GetField("btnClose", Private).GetValue(window), new object[] { EventArgs.Empty });
                 Assert.NotEmpty(grid.PrimaryGrid.Columns);
                 foreach (DevComponents.DotNetBar.SuperGrid.GridColumn column in grid.PrimaryGrid.Columns)
                 {
