@@ -71,5 +71,34 @@ namespace TelvoLio.Tests
                 Assert.Equal("By Salesman", button.Text);
             }
         }
+
+        // The inquiry's reset-filters button (btnClose) clears every column filter and chooses the all radio.
+        [Fact]
+        public void InquiryResetFiltersButtonClearsEveryColumnFilterAndChoosesAll()
+        {
+            using (var window = new TelvoLio.ManInquire.ManInquiry(false, ""))
+            {
+                const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+                var grid = (DevComponents.DotNetBar.SuperGrid.SuperGridControl)window.GetType().GetField("gridManInq", Private).GetValue(window);
+                var table = new DataTable();
+                table.Columns.Add("Status");
+                table.Columns.Add("Customer");
+                table.Rows.Add("Open", "Acme");
+                grid.PrimaryGrid.DataSource = table;
+                foreach (DevComponents.DotNetBar.SuperGrid.GridColumn column in grid.PrimaryGrid.Columns)
+                {
+                    column.FilterExpr = "[Status] = 'Open'";
+                }
+                var all = (RadioButton)window.GetType().GetField("Rdb1", Private).GetValue(window);
+                // The window is not shown, so PerformClick would do nothing: the button's Click is raised as a press does.
+                typeof(Control).GetMethod("OnClick", Private).Invoke(window.GetType().GetField("btnClose", Private).GetValue(window), new object[] { EventArgs.Empty });
+                Assert.NotEmpty(grid.PrimaryGrid.Columns);
+                foreach (DevComponents.DotNetBar.SuperGrid.GridColumn column in grid.PrimaryGrid.Columns)
+                {
+                    Assert.Null(column.FilterExpr);
+                }
+                Assert.True(all.Checked);
+            }
+        }
     }
 }
