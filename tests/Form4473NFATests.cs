@@ -111,6 +111,24 @@ namespace TelvoLio.Tests
             }
         }
 
+        // The seller window's buyer name box (F4473Seller.12, wired to its TextChanged): for a record corrected from batch
+        // only, the typed name becomes the record's transfer text and fills the serial box.
+        [Fact]
+        public void SellerWindowCopiesTheBuyerNameOfABatchCorrectedRecordToTheSerialBox()
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var window = (System.Windows.Forms.Form)Activator.CreateInstance(Type.GetType("TelvoLio.Seller.F4473Seller, TelvoLio", true)))
+            {
+                var form = new TelvoLio.Models.F4473 { IsCorrectedFromBatchOnly = true };
+                window.GetType().GetField("currentForm", Private).SetValue(window, form);
+                Func<string, System.Windows.Forms.Control> box = name => (System.Windows.Forms.Control)window.GetType().GetField(name, Private).GetValue(window);
+                box("buyerNameBox").Text = " Bo Lee ";
+
+                Assert.Equal("Bo Lee", form.WhenTransfered);
+                Assert.Equal("Bo Lee", box("serialNumberBox").Text);
+            }
+        }
+
         // The manual 4473 window's save (Manual4473.ShowDesktopAlert): the firearm category marks go into the record's
         // F4473 row, and the update after it writes the record's status row, which the point-of-sale acknowledgement
         // window (WaitingAck, Processing.VerifyAckPosIpad) then reads.

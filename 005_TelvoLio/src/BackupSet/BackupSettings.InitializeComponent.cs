@@ -192,6 +192,8 @@ namespace TelvoLio.BackupSet
             this.networkRadio.CheckedChanged += new System.EventHandler(this.ClearBackupFields);
             this.localRadio.CheckedChanged += new System.EventHandler(this.ShowPanelsForLocal);
             this.networkRadio.CheckedChanged += new System.EventHandler(this.ShowPanelsForNetwork);
+            // Not wired: ShowPanelsForFtp and ShowPanelsForCloud; the window offers two backup types (localRadio, networkRadio, the
+            // two bk_type values SaveSettings and PopulateControls know), which carry ShowPanelsForLocal and ShowPanelsForNetwork.
             this.keepDaysRadio.CheckedChanged += new System.EventHandler(this.ApplyTimeControlState);
             this.keepCountRadio.CheckedChanged += new System.EventHandler(this.HandleHourSliderChanged);
             this.keepSizeRadio.CheckedChanged += new System.EventHandler(this.HandleMinuteSliderChanged);

@@ -129,20 +129,20 @@ namespace TelvoLio.Dispositions
             this.gridContextMenu.Name = "gridContextMenu";
             // gridMenuShowItem
             this.gridMenuShowItem.Name = "gridMenuShowItem";
-            this.gridMenuShowItem.Text = "Grid Menu Show";
+            this.gridMenuShowItem.Text = "Resend E-mail";
             // gridMenuHideItem
             this.gridMenuHideItem.Name = "gridMenuHideItem";
-            this.gridMenuHideItem.Text = "Grid Menu Hide";
+            this.gridMenuHideItem.Text = "Delete Form";
             // ResultsGrid
             this.ResultsGrid.Name = "ResultsGrid";
             // actionPanel
             this.actionPanel.Name = "actionPanel";
             // submitButton2
             this.submitButton2.Name = "submitButton2";
-            this.submitButton2.Text = "Sales Receipt";
+            this.submitButton2.Text = "Invoice";
             // ActionButton
             this.ActionButton.Name = "ActionButton";
-            this.ActionButton.Text = "Invoice";
+            this.ActionButton.Text = "Clear";
             // dateCaptionLabel
             this.dateCaptionLabel.Name = "dateCaptionLabel";
             this.dateCaptionLabel.Text = "Date Caption";
@@ -233,13 +233,13 @@ namespace TelvoLio.Dispositions
             this.gridMenuSeparator.Name = "gridMenuSeparator";
             // attachMenuItem
             this.attachMenuItem.Name = "attachMenuItem";
-            this.attachMenuItem.Text = "Attach";
+            this.attachMenuItem.Text = "Transfer";
             // submitButton
             this.submitButton.Name = "submitButton";
             this.submitButton.Text = "Submit";
             // cancelButton
             this.cancelButton.Name = "cancelButton";
-            this.cancelButton.Text = "Cancel";
+            this.cancelButton.Text = "Sales Receipt";
             // detachMenuItem
             this.detachMenuItem.Name = "detachMenuItem";
             this.detachMenuItem.Text = "Return";
@@ -486,7 +486,6 @@ namespace TelvoLio.Dispositions
             this.submitButton.Size = new global::System.Drawing.Size(110, 28);
             this.cancelButton.Location = new global::System.Drawing.Point(12, 936);
             this.cancelButton.Size = new global::System.Drawing.Size(110, 28);
-            this.cancelButton.Click += new global::System.EventHandler(this.HandleRefresh);
             this.firstSignatureBox.ButtonCustomClick += new global::System.EventHandler(this.ClearTextBoxOnEvent);
             this.firstSignatureBox.ButtonCustom.Visible = true;
             this.secondFieldBox.ButtonCustomClick += new global::System.EventHandler(this.ClearTextBoxOnEvent);
@@ -516,17 +515,26 @@ namespace TelvoLio.Dispositions
             this.firearmsGrid.CellClick += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.OnFirearmGridCellClick);
             // The record list's menu holds the items HandleGridMouseDown sets on a right press over ResultsGrid (the two
             // enabled on a row, the separator, and the two shown by setting); the firearm list's menu holds the two that
-            // GridMouseDown sets over firearmsGrid. The last item marks the selected record's transfer returned (SaveReturn).
+            // GridMouseDown sets over firearmsGrid. The four record commands that follow HandleGridMouseDown act on the row
+            // that right press selects, in their order: resend the form's e-mail (SaveForm), delete the form (DeleteForm),
+            // mark the transfer (SaveTransfer), mark the transfer returned (SaveReturn).
+            this.gridMenuShowItem.Click += new global::System.EventHandler(this.SaveForm);
+            this.gridMenuHideItem.Click += new global::System.EventHandler(this.DeleteForm);
+            this.attachMenuItem.Click += new global::System.EventHandler(this.SaveTransfer);
             this.detachMenuItem.Click += new global::System.EventHandler(this.SaveReturn);
+            // A header click sorts the records, so the loaded record's row (customerId) no longer names it: the form is cleared.
+            this.ResultsGrid.ColumnHeaderMouseClick += new global::System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnGridCellMouseClick);
             // The firearm list's menu: the second item adds a firearm to the record (the dialog opens by the grid), the
             // first completes the sale of the firearm row selected by the right press (SaveForm2).
             this.editMenuItem.Click += new global::System.EventHandler(this.ShowAddFirearmDialog);
             this.deleteMenuItem.Click += new global::System.EventHandler(this.SaveForm2);
-            // The two QuickBooks buttons (a record's row chosen enables and focuses the first): each makes the sale's receipt
-            // or invoice for the record's firearms and, once made, turns cancelButton off and submitButton on, as
-            // SetAddressButtons does for a row already billed.
-            this.submitButton2.Click += new global::System.EventHandler(this.OnSalesReceiptClick);
-            this.ActionButton.Click += new global::System.EventHandler(this.OnSalesInvoiceClick);
+            // The QuickBooks buttons, as in the manual 4473: the one the firearm list's edits enable (ShouldEnablePrint, like
+            // Manual4473's CanPrint on its invoice button) makes the invoice; the one SetAddressButtons enables for an unbilled
+            // row with firearms and turns off, with submitButton on, once billed (as the receipt handler itself does) makes the
+            // sales receipt. The remaining button, focused after a delete, clears the form (HandleRefresh).
+            this.submitButton2.Click += new global::System.EventHandler(this.OnSalesInvoiceClick);
+            this.cancelButton.Click += new global::System.EventHandler(this.OnSalesReceiptClick);
+            this.ActionButton.Click += new global::System.EventHandler(this.HandleRefresh);
             // Not wired: HandleFirearmGridClick loads the chosen record from ResultsGrid as OnGridCellClick does, which
             // ResultsGrid's CellClick already runs; on the grid's MouseClick too it would load the record twice per click.
             this.Load += new global::System.EventHandler(this.LoadStoreData);

@@ -33,6 +33,7 @@ namespace TelvoLio.Dispositions
             this.CustomerCodeBox = new global::TelvoLio.Controls.TextBoxBase();
             this.referenceLabel = new global::DevComponents.DotNetBar.LabelX();
             this.vendorLabel = new global::DevComponents.DotNetBar.LabelX();
+            this.vendorComboBox = new global::TelvoLio.Dispositions.ComboBoxVendor();
             this.statusLabel = new global::DevComponents.DotNetBar.LabelX();
             this.dateLabel = new global::DevComponents.DotNetBar.LabelX();
             this.descriptionBox = new global::TelvoLio.Controls.TextBoxBase();
@@ -168,6 +169,8 @@ namespace TelvoLio.Dispositions
             // vendorLabel
             this.vendorLabel.Name = "vendorLabel";
             this.vendorLabel.Text = "Vendor";
+            // vendorComboBox
+            this.vendorComboBox.Name = "vendorComboBox";
             // statusLabel
             this.statusLabel.Name = "statusLabel";
             this.statusLabel.Text = "Status";
@@ -298,6 +301,8 @@ namespace TelvoLio.Dispositions
             // TextCity
             this.TextCity.Name = "TextCity";
             // refreshTimer
+            this.refreshTimer.Enabled = true;
+            this.refreshTimer.Interval = 60000;
             // bottomLayout
             this.bottomLayout.Name = "bottomLayout";
             // footerLabel
@@ -452,6 +457,8 @@ namespace TelvoLio.Dispositions
             this.referenceLabel.Size = new global::System.Drawing.Size(160, 23);
             this.vendorLabel.Location = new global::System.Drawing.Point(178, 325);
             this.vendorLabel.Size = new global::System.Drawing.Size(160, 23);
+            this.vendorComboBox.Location = new global::System.Drawing.Point(12, 1253);
+            this.vendorComboBox.Size = new global::System.Drawing.Size(200, 23);
             this.statusLabel.Location = new global::System.Drawing.Point(344, 325);
             this.statusLabel.Size = new global::System.Drawing.Size(160, 23);
             this.dateLabel.Location = new global::System.Drawing.Point(510, 325);
@@ -573,6 +580,13 @@ namespace TelvoLio.Dispositions
             // Choosing an entry of the status list adds the firearms its search finds to the disposition (RefreshDispositions
             // queries by the list's text and sets the list back afterwards, which raises no SelectionChangeCommitted).
             this.ComboStatus.SelectionChangeCommitted += new global::System.EventHandler(this.RefreshDispositions);
+            // The vendor box (read by the load, the vendor choice and the FFL check) keeps an FFL number typed into it in its
+            // dashed form (SaveDisposition(object, EventArgs)); the FFL check button resets the vendor id for an empty vendor
+            // box and sets the busy state LoadVendorDetails ends (OnRefreshRequested); the refresh timer, which no code
+            // starts, reloads the items when more records exist and keeps the date's upper bound at now (HandleItemsChanged).
+            this.vendorComboBox.TextChanged += new global::System.EventHandler(this.SaveDisposition);
+            this.codeValidator.ButtonCustomClick += new global::System.EventHandler(this.OnRefreshRequested);
+            this.refreshTimer.Tick += new global::System.EventHandler(this.HandleItemsChanged);
             this.Load += new global::System.EventHandler(this.HandleLoad2);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.HandleHelpRequest);
             this.Load += new global::System.EventHandler(this.HandleLoad);
@@ -592,6 +606,7 @@ namespace TelvoLio.Dispositions
             this.Controls.Add(this.CustomerCodeBox);
             this.Controls.Add(this.referenceLabel);
             this.Controls.Add(this.vendorLabel);
+            this.Controls.Add(this.vendorComboBox);
             this.Controls.Add(this.statusLabel);
             this.Controls.Add(this.dateLabel);
             this.Controls.Add(this.descriptionBox);

@@ -171,11 +171,13 @@ namespace TelvoLio.Dispositions
             // entryBox8
             this.entryBox8.Name = "entryBox8";
             // refreshTimer
+            this.refreshTimer.Enabled = true;
+            this.refreshTimer.Interval = 60000;
             // contextMenu
             this.contextMenu.Name = "contextMenu";
             // copyMenuItem
             this.copyMenuItem.Name = "copyMenuItem";
-            this.copyMenuItem.Text = "Copy";
+            this.copyMenuItem.Text = "Scrap";
             // saveCommand
             this.closeButton.Location = new global::System.Drawing.Point(12, 12);
             this.closeButton.Size = new global::System.Drawing.Size(110, 28);
@@ -264,6 +266,13 @@ namespace TelvoLio.Dispositions
             this.entryBox7.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.CopyReportOnKeyDown);
             this.entryBox8.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.CopyReportOnKeyDown);
             this.printButton.Click += new global::System.EventHandler(this.HandleSaveClick);
+            // The grid's menu item, shown by the right press that stores its row for buttonX5_Click, scraps that row's item;
+            // the refresh timer, which no code starts, reloads the grid unless the user is working on a row or the entry
+            // boxes (isFiltered) or a restore runs (OnFormLoaded).
+            this.copyMenuItem.Click += new global::System.EventHandler(this.buttonX5_Click);
+            this.refreshTimer.Tick += new global::System.EventHandler(this.OnFormLoaded);
+            // Not wired: buttonX2_Click opens a picture file (sanitation.img.gif); no button of the window is left for it (the
+            // two the code sets carry the save and the reset) and no line names a third.
             this.closeButton.Click += new global::System.EventHandler(this.HandleResetClick);
             this.Load += new global::System.EventHandler(this.OnFormLoad);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.HandleHelpRequest);

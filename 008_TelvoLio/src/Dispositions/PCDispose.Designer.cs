@@ -284,11 +284,16 @@ namespace TelvoLio.Dispositions
             this.sourceGrid.Size = new global::System.Drawing.Size(796, 220);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.HandleHelp);
             // Choosing another of the options clears the note and its result text (UpdateStatusText builds that text from the
-            // checked option).
+            // checked option): the five like handlers, in order, on the five options. Typing the note builds the result text
+            // from it and the checked option (HandleRefreshClick).
             this.radioOption1.CheckedChanged += new global::System.EventHandler(this.OnPageSizeChanged);
             this.radioOption2.CheckedChanged += new global::System.EventHandler(this.OnPageIndexChanged);
             this.radioOption3.CheckedChanged += new global::System.EventHandler(this.OnFilterChanged);
-            this.pagesGrid.Sorted += new global::System.EventHandler(this.OnSortChanged);
+            this.radioOption4.CheckedChanged += new global::System.EventHandler(this.OnSortChanged);
+            this.radioOption5.CheckedChanged += new global::System.EventHandler(this.OnGridRefresh);
+            this.noteBox.TextChanged += new global::System.EventHandler(this.HandleRefreshClick);
+            // The save button (kept enabled only while the grid has rows) updates each listed row's booking (ShowDesktopAlerts).
+            this.saveButton.Click += new global::System.EventHandler(this.ShowDesktopAlerts);
             this.contextMenuItem.Click += new global::System.EventHandler(this.SaveAndNotify);
             this.pagesGrid.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.OnGridMouseDown);
             this.notesBox.TextChanged += new global::System.EventHandler(this.SyncComboBoxes);

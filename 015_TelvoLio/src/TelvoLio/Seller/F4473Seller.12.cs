@@ -104,9 +104,9 @@ namespace TelvoLio.Seller
         {
             string num = ((TextBoxX)sender).Name;
 
-            // The sender's control name decides the branch. Any name other than "7" or "2" is
-            // ignored.
-            if (num == "7")
+            // The sender's control name decides the branch: the buyer name box or the second
+            // address box (the names part .11 dispatches on too); any other name is ignored.
+            if (num == nameof(buyerNameBox))
             {
                 if (currentForm.IsCorrectedFromBatchOnly == true)
                 {
@@ -115,7 +115,7 @@ namespace TelvoLio.Seller
                 return;
             }
 
-            if (num != "2")
+            if (num != nameof(addressBox2))
                 return;
 
             // When addressBox2 is empty, the checkbox and SevenDayRuleStatus are both set to 0.

@@ -1155,6 +1155,10 @@ namespace TelvoLio.Seller
             this.serialNumberBox.Validated += new System.EventHandler(this.HandleFieldValidated);
             this.notesTextBox.Validated += new System.EventHandler(this.HandleFieldValidated);
             this.phoneBox.Validated += new System.EventHandler(this.HandleFieldValidated);
+            // The buyer name box's text follows into the serial box for a record corrected from batch only, and the second
+            // address box's text sets the seven-day mark (part .12 dispatches on these two names).
+            this.buyerNameBox.TextChanged += new System.EventHandler(this.OnNumberFieldChanged);
+            this.addressBox2.TextChanged += new System.EventHandler(this.OnNumberFieldChanged);
             // The batch and seven-day marks (part .12).
             this.checkBox26.CheckedChanged += new System.EventHandler(this.OnCheckBoxChanged);
             this.checkBox27.CheckedChanged += new System.EventHandler(this.OnCheckBoxChanged);
