@@ -200,13 +200,13 @@ namespace TelvoLio.AssemblyAcquire
             this.firstGroup.Text = "First";
             // firstButton
             this.firstButton.Name = "firstButton";
-            this.firstButton.Text = "First";
+            this.firstButton.Text = "Acquire";
             // secondButton
             this.secondButton.Name = "secondButton";
-            this.secondButton.Text = "Second";
+            this.secondButton.Text = "Reset";
             // thirdButton
             this.thirdButton.Name = "thirdButton";
-            this.thirdButton.Text = "Third";
+            this.thirdButton.Text = "Close";
             // footerPanel
             this.footerPanel.Name = "footerPanel";
             // autoRenewSwitch
@@ -444,7 +444,10 @@ namespace TelvoLio.AssemblyAcquire
             this.countLabel.Size = new global::System.Drawing.Size(160, 23);
             this.eighthFirearmBox.Location = new global::System.Drawing.Point(294, 1078);
             this.eighthFirearmBox.Size = new global::System.Drawing.Size(200, 23);
-            this.firstButton.Click += new global::System.EventHandler(this.HandleAcquireClick);
+            // The add button (enabled once the four lists ValidateAndAlert requires are filled; Enter's target) adds the firearms;
+            // Acquire saves the held entries once; Reset, which adding enables and acquiring disables, asks and starts over.
+            this.buttonAddFirearm.Click += new global::System.EventHandler(this.HandleAcquireClick);
+            this.firstButton.Click += new global::System.EventHandler(this.OnAcquireClick);
             this.secondButton.Click += new global::System.EventHandler(this.ConfirmAndResetForm);
             this.thirdButton.Click += new global::System.EventHandler(this.ConfirmAndCloseForm);
             this.buttonAddFirearm.EnabledChanged += new global::System.EventHandler(this.AddFirearmButton_Click);
@@ -473,12 +476,25 @@ namespace TelvoLio.AssemblyAcquire
             this.Load += new global::System.EventHandler(this.HookFflSelection);
             this.quantityInput.ValueChanged += new global::System.EventHandler(this.SaveQuantity);
             this.autoRenewSwitch.ValueChanged += new global::System.EventHandler(this.SaveAutoRenew);
+            this.dateAcquire.ValueChanged += new global::System.EventHandler(this.OnExpiryCheck);
             this.dateAcquire.ValueChanged += new global::System.EventHandler(this.ShowAcquireAlert);
             this.zipTextBox.TextChanged += new global::System.EventHandler(this.OnSourceTextChanged);
             this.serialNumberValidator.Validated += new global::System.EventHandler(this.OnSerialNumberValidated);
+            this.serialNumberValidator.Validated += new global::System.EventHandler(this.OnSerialNumberValidated2);
+            this.serialNumberValidator.ButtonCustomClick += new global::System.EventHandler(this.AddSequentialButton_Click);
+            // The source list: its choice is copied to the manufacturer box and written to the record; an edit of the licence
+            // resets its check, and the model and manufacturer boxes go back to their defaults.
+            this.comboCountry.SelectedIndexChanged += new global::System.EventHandler(this.RefreshResults);
+            this.textBoxFFLValidator.TextChanged += new global::System.EventHandler(this.OnValidatorReset);
             this.assembliesGrid.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.OnFirearmsGridMouseDown);
             this.textBoxFFLValidator.FFLValidated += new global::TelvoLio.AssemblyAcquire.TextBoxFFLValidator.OnFFLValidatedHandler(this.RefreshFromValidator);
             this.deleteMenuItem.Click += new global::System.EventHandler(this.ConfirmAndDeleteFirearm);
+            this.copyMenuItem.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.OnReportMouseDown);
+            // Not wired: HandleResetClick; it runs InitializeAcquireData, the job the menu's Copy item already runs (OnReportMouseDown).
+            // Not wired: OnTooltipClosed; nothing gives any control of this window a tooltip, so the tooltip never shows or closes.
+            // Not wired: OnSerialNumberChanged; on the serial box's TextChanged it empties the list AddSequentialButton_Click just loaded.
+            // Not wired: OnVendorChanged; it sets isLoaded, so on a supplier or licence change OnFirearmSelectionChanged skips a choice.
+            // Not wired: OnFieldLeave; it clears the supplier choice with OnFirearmSelectionChanged attached, which reads row -1 and throws.
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
             this.Load += new global::System.EventHandler(this.HandleLoad);
             this.Load += new global::System.EventHandler(this.OnLoadInitialize);
