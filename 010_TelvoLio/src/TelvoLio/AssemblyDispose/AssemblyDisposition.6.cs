@@ -16,7 +16,8 @@ namespace TelvoLio.AssemblyDispose
 
         private void OnFirearmsSelectionChanged(object sender, EventArgs e)
         {
-            firearmsComboBox.Enabled = ConfigValues.GetInt(46096) != 0;
+            // The selection events are held (HaltSelection, as the refresh in RefreshFirearmControls does) while this window moves the index itself; Enabled would let SaveRowState re-enter this handler.
+            firearmsComboBox.HaltSelection = ConfigValues.GetInt(46096) != 0;
             ComboBoxFirearms combo = sender as ComboBoxFirearms;
             // This treats SelectedIndex as a row index into the bound DataTable, so the combo's
             // items must stay in the same order as Data.Rows.
@@ -83,7 +84,7 @@ namespace TelvoLio.AssemblyDispose
             dateAcquired.Enabled = ConfigValues.GetInt(46124) != 0;
             dateAcquiredInput.Enabled = ConfigValues.GetInt(46128) != 0;
             dispositionTypeBox.Focus();
-            firearmsComboBox.Enabled = ConfigValues.GetInt(46132) != 0;
+            firearmsComboBox.HaltSelection = ConfigValues.GetInt(46132) != 0;
             firearmsComboBox.Focus();
         }
 
@@ -98,7 +99,7 @@ namespace TelvoLio.AssemblyDispose
                 // The FFL number is read whatever the dialog returned, including cancel. It must
                 // be read here, before the finally block disposes the form.
                 refnum = frm.textBoxFFLNumber.Text;
-                firearmsComboBox.Enabled = ConfigValues.GetInt(46148) != 0;
+                firearmsComboBox.HaltSelection = ConfigValues.GetInt(46148) != 0;
             }
             finally
             {
@@ -107,7 +108,7 @@ namespace TelvoLio.AssemblyDispose
                     frm.Dispose();
                 }
             }
-            firearmsComboBox.Enabled = ConfigValues.GetInt(46152) != 0;
+            firearmsComboBox.HaltSelection = ConfigValues.GetInt(46152) != 0;
             // The rows are re-read after refreshing so the scan below sees the list as it is after
             // the dialog closed.
             firearmsComboBox.RefreshAndSelect();
@@ -125,7 +126,7 @@ namespace TelvoLio.AssemblyDispose
             }
             firearmsComboBox.SelectedIndex = x;
             SaveRowState();
-            firearmsComboBox.Enabled = ConfigValues.GetInt(46164) != 0;
+            firearmsComboBox.HaltSelection = ConfigValues.GetInt(46164) != 0;
             firearmGrid.Enabled = ConfigValues.GetInt(46168) != 0;
             // Dependent disposal rows are rebuilt only when DisposalStatus is above the configured
             // threshold.
@@ -139,7 +140,7 @@ namespace TelvoLio.AssemblyDispose
         {
             SaveRowState();
             BindValidator(combo);
-            firearmsComboBox.Enabled = ConfigValues.GetInt(46176) != 0;
+            firearmsComboBox.HaltSelection = ConfigValues.GetInt(46176) != 0;
             firearmGrid.Enabled = ConfigValues.GetInt(46180) != 0;
             if (DisposalStatus > ConfigValues.GetInt(46184))
             {
@@ -169,9 +170,9 @@ namespace TelvoLio.AssemblyDispose
         {
             selectedRow = firearmsComboBox.SelectedIndex;
             ResetFormState();
-            firearmsComboBox.Enabled = ConfigValues.GetInt(46208) != 0;
+            firearmsComboBox.HaltSelection = ConfigValues.GetInt(46208) != 0;
             firearmsComboBox.SelectedIndex = selectedRow;
-            firearmsComboBox.Enabled = ConfigValues.GetInt(46212) != 0;
+            firearmsComboBox.HaltSelection = ConfigValues.GetInt(46212) != 0;
         }
 
         /// <summary>
@@ -182,9 +183,9 @@ namespace TelvoLio.AssemblyDispose
         {
             try
             {
-                firearmsComboBox.Enabled = ConfigValues.GetInt(46216) != 0;
+                firearmsComboBox.HaltSelection = ConfigValues.GetInt(46216) != 0;
                 firearmsComboBox.SelectedIndex = ConfigValues.GetInt(46220);
-                firearmsComboBox.Enabled = ConfigValues.GetInt(46224) != 0;
+                firearmsComboBox.HaltSelection = ConfigValues.GetInt(46224) != 0;
                 firearmsComboBox.Text = string.Empty;
                 dispositionTypeBox.Text = string.Empty;
                 dispositionTypeBox.Value = string.Empty;

@@ -295,7 +295,7 @@ namespace TelvoLio.AssemblyDispose
             this.firearmGrid.Name = "firearmGrid";
             // saveButton2
             this.saveButton2.Name = "saveButton2";
-            this.saveButton2.Text = "Save Button 2";
+            this.saveButton2.Text = "Apply Filter";
             // saveButton
             this.saveButton.Name = "saveButton";
             this.saveButton.Text = "Save";
@@ -750,8 +750,12 @@ namespace TelvoLio.AssemblyDispose
             this.textBoxFFLValidator.FFLValidated += new global::TelvoLio.AssemblyAcquire.TextBoxFFLValidator.OnFFLValidatedHandler(this.HandleFflValidated);
             this.deleteMenuItem.Click += new global::System.EventHandler(this.DeleteSelected);
             this.inputTextBox.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.HandleAddFirearmKey);
-            this.saveButton.Click += new global::System.EventHandler(this.SaveDisposition);
-            this.saveButton2.Click += new global::System.EventHandler(this.ProcessDispositionRecords);
+            // The add button (enabled once a firearm row is chosen, disabled again by ClearDisposalForm) marks that row disposed (SaveDisposition);
+            // the save button (enabled by the count of marked rows, DisposalStatus) writes the marked rows (ProcessDispositionRecords);
+            // the second button, which no code reads, applies the filter boxes of layoutPanel to the firearms list (OnSaveClick).
+            this.buttonAddFirearm.Click += new global::System.EventHandler(this.SaveDisposition);
+            this.saveButton.Click += new global::System.EventHandler(this.ProcessDispositionRecords);
+            this.saveButton2.Click += new global::System.EventHandler(this.OnSaveClick);
             this.Shown += new global::System.EventHandler(this.HandleFormShown);
             this.Load += new global::System.EventHandler(this.OnFormLoad);
             this.FormClosed += new global::System.Windows.Forms.FormClosedEventHandler(this.OnFormClosed);

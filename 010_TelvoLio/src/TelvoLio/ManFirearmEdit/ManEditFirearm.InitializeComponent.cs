@@ -274,7 +274,7 @@ namespace TelvoLio.ManFirearmEdit
             this.CancelButton.Text = "Cancel";
             // PrintButton
             this.PrintButton.Name = "PrintButton";
-            this.PrintButton.Text = "Print";
+            this.PrintButton.Text = "Undo Disposition";
             // saveButton
             this.saveButton.Name = "saveButton";
             this.saveButton.Text = "Save";
@@ -539,6 +539,9 @@ namespace TelvoLio.ManFirearmEdit
             this.DescriptionBox.TextChanged += new global::System.EventHandler(this.BuildNotes);
             this.StockNumberBox.TextChanged += new global::System.EventHandler(this.BuildNotes);
             this.ExemptCheck.Click += new global::System.EventHandler(this.OnResetClicked);
+            // The print button, enabled by HandleGridMouseDown only for a record whose disposal flag is set and switched off again by SaveFirearmClick, undoes that disposal.
+            this.PrintButton.Click += new global::System.EventHandler(this.SaveFirearmClick);
+            // NewButton and DeleteButton stay without a handler: no code of the window reads them and no handler fits them.
             // HandleAdvancedToggled stays unwired: no toggle for the advanced panel stands among the window's fields, and it sets the panel to a fixed state whatever is toggled.
             this.Controls.Add(this.AdvancedPanel);
             this.Controls.Add(this.FirearmGrid);

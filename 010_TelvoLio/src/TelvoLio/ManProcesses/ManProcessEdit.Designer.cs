@@ -104,7 +104,7 @@ namespace TelvoLio.ManProcesses
             this.footerLayout.Name = "footerLayout";
             // actionButton
             this.actionButton.Name = "actionButton";
-            this.actionButton.Text = "Action";
+            this.actionButton.Text = "Add";
             // nameLabel
             this.nameLabel.Name = "nameLabel";
             this.nameLabel.Text = "Name";
@@ -168,7 +168,11 @@ namespace TelvoLio.ManProcesses
             this.firstInputBox.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.UpdateButtonOnKeyDown);
             this.browseButton.Click += new global::System.EventHandler(this.OnManageProcessesClick);
             this.processGrid.DataBindingComplete += new global::System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.HandleGridRowsChanged);
-            this.actionButton.Click += new global::System.EventHandler(this.HandleCopyDetailsClick);
+            // The action button, enabled only while both add boxes (filterTextBox, firstInputBox) are filled, adds and checks that process and clears the boxes (OnFormLoad: whatever
+            // its name, its body is that job, and on Load it ran before HandleFormLoad had loaded processTable); the apply button applies the filter boxes of detailsLayout to the grid (HandleCopyDetailsClick).
+            this.actionButton.Click += new global::System.EventHandler(this.OnFormLoad);
+            this.applyButton.Click += new global::System.EventHandler(this.HandleCopyDetailsClick);
+            // ClearTextBoxes stays unwired: no button of the window is left for it, and each filter box already clears itself through its own button (HandleClearTextClick).
             this.nameTextBox.ButtonCustomClick += new global::System.EventHandler(this.HandleClearTextClick);
             this.nameTextBox.ButtonCustom.Visible = true;
             this.pathTextBox.ButtonCustomClick += new global::System.EventHandler(this.HandleClearTextClick);
@@ -188,7 +192,6 @@ namespace TelvoLio.ManProcesses
             this.processGrid.CurrentCellDirtyStateChanged += new global::System.EventHandler(this.HandleDataErrorCheck);
             this.processGrid.CellValueChanged += new global::System.Windows.Forms.DataGridViewCellEventHandler(this.HandleCellValueChanged);
             this.processGrid.RowsAdded += new global::System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.HandleRowsAdded);
-            this.Load += new global::System.EventHandler(this.OnFormLoad);
             this.Load += new global::System.EventHandler(this.HandleFormLoad);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.HandleHelpRequested);
             this.Controls.Add(this.processGrid);
