@@ -264,6 +264,11 @@ namespace TelvoLio.ManAcquire
             this.okButton.Click += new global::System.EventHandler(this.OnSaveClick);
             this.printButton.Click += new global::System.EventHandler(this.OnPrintClick);
             this.acquireDateInput.ValueChanged += new global::System.EventHandler(this.OnDataChanged);
+            // The feature check's value goes into every pending row, so changing it while rows are pending checks the entries and builds the rows again (HandleItemsChanged).
+            this.featureCheckBox.CheckedChanged += new global::System.EventHandler(this.HandleItemsChanged);
+            // HandleSaveClick stays unwired: it runs AcquireManufactureRows and focuses the print button, the job OnSaveClick already does on the OK button's click, so both would run it twice.
+            // HandleGridColumnChanged stays unwired: it sizes a drop-down's data column (an AdvTree column header); no control of this window makes such columns (the grid's are DataGridView columns).
+            // cancelButton stays without a handler: no handler of the window's code fits it.
             this.Load += new global::System.EventHandler(this.OnFormLoad);
             this.FormClosed += new global::System.Windows.Forms.FormClosedEventHandler(this.OnFormClosed);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);

@@ -276,6 +276,7 @@ namespace TelvoLio.ManScrap
             this.dtiFilterDate.ValueChanged += new global::System.EventHandler(this.cboFilter_DateValueChanged);
             this.dgvScrap.DataBindingComplete += new global::System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvScrap_RowsChanged);
             this.buttonX1.Click += new global::System.EventHandler(this.btnClear_Click);
+            // clearAll stays unwired: the window's one button (buttonX1) already runs btnClear_Click, and each field box clears itself through its own button (txtField_Clear).
             this.txtField1.ButtonCustomClick += new global::System.EventHandler(this.txtField_Clear);
             this.txtField1.ButtonCustom.Visible = true;
             this.txtField2.ButtonCustomClick += new global::System.EventHandler(this.txtField_Clear);

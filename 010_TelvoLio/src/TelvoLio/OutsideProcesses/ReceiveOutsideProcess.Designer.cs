@@ -272,10 +272,10 @@ namespace TelvoLio.OutsideProcesses
             this.InputBox7.Name = "InputBox7";
             // ExtraButton1
             this.ExtraButton1.Name = "ExtraButton1";
-            this.ExtraButton1.Text = "Extra Button 1";
+            this.ExtraButton1.Text = "Scan";
             // ExtraButton2
             this.ExtraButton2.Name = "ExtraButton2";
-            this.ExtraButton2.Text = "Extra Button 2";
+            this.ExtraButton2.Text = "Clear";
             // OptionNoneRadio
             this.OptionNoneRadio.Name = "OptionNoneRadio";
             this.OptionNoneRadio.Text = "Option None";
@@ -367,6 +367,14 @@ namespace TelvoLio.OutsideProcesses
             this.InputBox7.ButtonCustomClick += new global::System.EventHandler(this.ClearTextBox);
             this.InputBox7.ButtonCustom.Visible = true;
             this.InputBox7.TextChanged += new global::System.EventHandler(this.BuildInputSummary);
+            // As in SendOutsideProcess: the refresh timer's tick polls the day's list, rebinding only when its count changed (OnRefreshClick, RefreshResults);
+            // a process chosen in the list reruns the report of the checked option (OnRefreshRequested); a new date reruns it and starts the timer (OnRefreshAndStartTimer).
+            this.RefreshTimer.Tick += new global::System.EventHandler(this.OnRefreshClick);
+            this.OspComboBox.SelectionChangeCommitted += new global::System.EventHandler(this.OnRefreshRequested);
+            this.dateInput.ValueChanged += new global::System.EventHandler(this.OnRefreshAndStartTimer);
+            // The first extra button (the one ConfigureControls focuses) opens the scan window and closes this one; the second empties every filter box of FooterLayout.
+            this.ExtraButton1.Click += new global::System.EventHandler(this.ShowScanWindow);
+            this.ExtraButton2.Click += new global::System.EventHandler(this.ClearAllTextBoxes);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
             this.Shown += new global::System.EventHandler(this.OnFormShown);
             this.Controls.Add(this.OkButton);

@@ -282,10 +282,10 @@ namespace TelvoLio.OutsideProcesses
             this.RemarksTextBox.Name = "RemarksTextBox";
             // AddButton
             this.AddButton.Name = "AddButton";
-            this.AddButton.Text = "Add";
+            this.AddButton.Text = "Scan";
             // RemoveButton
             this.RemoveButton.Name = "RemoveButton";
-            this.RemoveButton.Text = "Remove";
+            this.RemoveButton.Text = "Clear";
             // statusLabel
             this.statusLabel.Name = "statusLabel";
             this.statusLabel.Text = "Status";
@@ -380,6 +380,11 @@ namespace TelvoLio.OutsideProcesses
             this.RemarksTextBox.ButtonCustom.Visible = true;
             // LogNonEmptyTextBoxes stays unwired: it sets "<box> cannot be blank." messages as the RowFilter of ItemTable, which nothing
             // fills; DataView rejects that text (EvaluateException) as soon as one box in FilterLayout holds text.
+            // The add button (the one BindControls focuses) opens the scan window and closes this one; the remove button empties every filter box of FilterLayout;
+            // once shown, the window is brought to the front (ApplyStyle), as the receive window does on load.
+            this.AddButton.Click += new global::System.EventHandler(this.ShowScanWindow);
+            this.RemoveButton.Click += new global::System.EventHandler(this.ClearAllTextBoxes);
+            this.Shown += new global::System.EventHandler(this.ApplyStyle);
             this.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.HandleFormClosing);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.HandleHelpRequested);
             this.Controls.Add(this.OptionsPanel);
