@@ -29,6 +29,7 @@ namespace TelvoLio.QBAcquire
             TermsCombo = new ComboBoxEx();
             memoLabel = new LabelX();
             memoTextBox = new TextBoxX();
+            MemoBox = new RichTextBoxEx();
             amountTextBox = new TextBoxX();
             billTabControl = new SuperTabControl();
             detailsTabPanel = new SuperTabControlPanel();
@@ -60,13 +61,15 @@ namespace TelvoLio.QBAcquire
             DueDateInput.Name = "DueDateInput";
             TermsCombo.Name = "TermsCombo";
             memoTextBox.Name = "memoTextBox";
+            MemoBox.Name = "MemoBox";
             amountTextBox.Name = "amountTextBox";
             amountTextBox.Visible = false;
             mainLayoutPanel.Name = "mainLayoutPanel";
             mainLayoutPanel.Dock = DockStyle.Top;
             DesignerLayout.Lines(mainLayoutPanel, DesignerLayout.Caption(vendorLabel, "Vendor"), textBoxXVendor, DesignerLayout.Caption(referenceLabel, "Ref. No."), refNumberTextBox,
                 DesignerLayout.Caption(dateLabel, "Date"), BillDateInput, DesignerLayout.Caption(dueDateLabel, "Bill Due"), DueDateInput,
-                DesignerLayout.Caption(termsLabel, "Terms"), TermsCombo, DesignerLayout.Caption(memoLabel, "Memo"), memoTextBox, null, amountTextBox);
+                DesignerLayout.Caption(termsLabel, "Terms"), TermsCombo, DesignerLayout.Caption(memoLabel, "Memo"), memoTextBox,
+                new LabelX { Text = "Address" }, MemoBox, null, amountTextBox);
 
             // the item lines
             itemColumn.Name = CommonTools.Fields.Ordered;

@@ -39,6 +39,7 @@ namespace TelvoLio.QBDispose
             memoBox = new RichTextBoxEx();
             invoiceGrid = new DataGridViewX();
             itemColumn = new DataGridViewComboBoxExColumn();
+            accountColumn = new DataGridViewComboBoxExColumn();
             gridContextMenu = new ContextMenuStrip(components);
             deleteMenuItem = new ToolStripMenuItem();
             bottomPanel = new Panel();
@@ -46,6 +47,11 @@ namespace TelvoLio.QBDispose
             taxLabel = new LabelX();
             balanceLabel = new LabelX();
             grandTotalLabel = new LabelX();
+            paymentLabel = new LabelX();
+            changeLabel = new LabelX();
+            depositLabel = new LabelX();
+            balanceLabel2 = new LabelX();
+            searchTextBox = new TextBoxX();
             progressIndicator = new CircularProgress();
             statusLabel = new LabelX();
             printButton = new ButtonX();
@@ -73,6 +79,9 @@ namespace TelvoLio.QBDispose
             invoiceGrid.Name = "invoiceGrid";
             invoiceGrid.Dock = DockStyle.Fill;
             invoiceGrid.Columns.Add(itemColumn);
+            accountColumn.Name = "accountColumn";
+            accountColumn.HeaderText = "Account";
+            invoiceGrid.Columns.Add(accountColumn);
             deleteMenuItem.Text = "Delete";
             deleteMenuItem.Visible = false;
             deleteMenuItem.Click += OnLoadInvoice;
@@ -100,7 +109,7 @@ namespace TelvoLio.QBDispose
             bottomPanel.Dock = DockStyle.Bottom;
             bottomPanel.Height = 34;
             int left = 6;
-            foreach (Control part in new Control[] { subtotalLabel, taxLabel, balanceLabel, grandTotalLabel, progressIndicator, statusLabel, printButton, printButton2 })
+            foreach (Control part in new Control[] { subtotalLabel, taxLabel, balanceLabel, grandTotalLabel, paymentLabel, changeLabel, depositLabel, balanceLabel2, searchTextBox, progressIndicator, statusLabel, printButton, printButton2 })
             {
                 part.SetBounds(left, 6, part is CircularProgress ? 26 : 100, 22);
                 left += part.Width + 8;

@@ -369,6 +369,7 @@ namespace TelvoLio.OutsideProcesses
             this.InputBox7.TextChanged += new global::System.EventHandler(this.BuildInputSummary);
             // As in SendOutsideProcess: the refresh timer's tick polls the day's list, rebinding only when its count changed (OnRefreshClick, RefreshResults);
             // a process chosen in the list reruns the report of the checked option (OnRefreshRequested); a new date reruns it and starts the timer (OnRefreshAndStartTimer).
+            this.RefreshTimer.Interval = 60000;
             this.RefreshTimer.Tick += new global::System.EventHandler(this.OnRefreshClick);
             this.OspComboBox.SelectionChangeCommitted += new global::System.EventHandler(this.OnRefreshRequested);
             this.dateInput.ValueChanged += new global::System.EventHandler(this.OnRefreshAndStartTimer);

@@ -363,6 +363,7 @@ namespace TelvoLio.OutsideProcesses
             this.ManagerCombo.SelectedIndexChanged += new global::System.EventHandler(this.OnPeriodComboSelected);
             this.OutsideProcessCombo.SelectionChangeCommitted += new global::System.EventHandler(this.SendItem);
             this.dateInput.ValueChanged += new global::System.EventHandler(this.SendAndResetTimer);
+            this.RefreshTimer.Interval = 60000;
             this.RefreshTimer.Tick += new global::System.EventHandler(this.OnRefreshTimerTick);
             this.OrderNoTextBox.ButtonCustomClick += new global::System.EventHandler(this.ClearTextBoxOnChange);
             this.OrderNoTextBox.ButtonCustom.Visible = true;
