@@ -419,6 +419,14 @@ namespace TelvoLio.NFA
             this.CatalogGrid.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ApplyTertiaryCellAndRefresh);
             this.CatalogGrid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OpenTertiaryCellLink);
             this.CatalogGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.UpdateMenuStates);
+            // The columns ConfigureGridColumns gives their editors (the stock condition and picture of each list, the
+            // document list's action column).
+            foreach (DevComponents.DotNetBar.SuperGrid.SuperGridControl grid in new[] { this.detailGrid, this.summaryGrid, this.CatalogGrid })
+            {
+                grid.PrimaryGrid.Columns.Add(new DevComponents.DotNetBar.SuperGrid.GridColumn("GRD_ITEMSTOCKCONDITION"));
+                grid.PrimaryGrid.Columns.Add(new DevComponents.DotNetBar.SuperGrid.GridColumn("GRD_COLUMN_IMGCODE"));
+            }
+            this.SummaryGrid.PrimaryGrid.Columns.Add(new DevComponents.DotNetBar.SuperGrid.GridColumn("GRD_EDDITEMS"));
             this.SummaryGrid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OpenLogGridLink);
             this.SummaryGrid.MouseDown += new System.Windows.Forms.MouseEventHandler(this.UpdateGridCellMenuState);
             this.DetailGrid.CellValueChanged += new System.EventHandler<DevComponents.DotNetBar.SuperGrid.GridCellValueChangedEventArgs>(this.GridCellValueChanged);
