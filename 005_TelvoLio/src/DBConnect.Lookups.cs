@@ -44,28 +44,7 @@ namespace TelvoLio
         /// <summary>The first column of the query's first row; null when there is none or the query fails (logged).</summary>
         public object GetScalar(string query)
         {
-            object value = null;
-            if (TryOpen())
-            {
-                try
-                {
-                    SqlCommand cmd = new SqlCommand(query, connection);
-                    value = cmd.ExecuteScalar();
-                    if (value == DBNull.Value)
-                    {
-                        value = null;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    Log.add(ex.ToString(), "DBConnect", 0);
-                }
-                finally
-                {
-                    CloseConnection();
-                }
-            }
-            return value;
+            return ScalarWith(query);
         }
 
         /// <summary>
