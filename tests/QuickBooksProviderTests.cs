@@ -37,6 +37,27 @@ namespace TelvoLio.Tests
             return host;
         }
 
+        /// <summary>Runs the test on an open connection to a QuickBooks stand-in of its own, stopped and removed after.</summary>
+        static void WithOpenConnection(Action<QuickBooksConnection> test)
+        {
+            Process host = StartHost(out int port, out string data);
+            try
+            {
+                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
+                using (var conn = new QuickBooksConnection(cs))
+                {
+                    conn.Open();
+                    test(conn);
+                }
+            }
+            finally
+            {
+                host.Kill();
+                host.WaitForExit();
+                File.Delete(data);
+            }
+        }
+
         static object NewCustomer(Type type, int port, string password)
         {
             object record = Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { null, new object() }, null);
@@ -81,201 +102,141 @@ namespace TelvoLio.Tests
         [Fact]
         public void QuickBooksConnectionInsertsACustomerAndSelectsItBack()
         {
-            Process host = StartHost(out int port, out string data);
-            try
+            WithOpenConnection(conn =>
             {
-                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
-                using (var conn = new QuickBooksConnection(cs))
-                {
-                    conn.Open();
-                    var insert = new QuickBooksCommand("INSERT INTO Customers (Name, Phone) VALUES (@name, @phone)", conn);
-                    insert.Parameters.AddWithValue("@name", "Range Day LLC");
-                    insert.Parameters.Add(new QuickBooksParameter("@phone", DbType.String));
-                    insert.Parameters["@phone"].Value = "555-0142";
-                    object id = insert.ExecuteScalar();
+                var insert = new QuickBooksCommand("INSERT INTO Customers (Name, Phone) VALUES (@name, @phone)", conn);
+                insert.Parameters.AddWithValue("@name", "Range Day LLC");
+                insert.Parameters.Add(new QuickBooksParameter("@phone", DbType.String));
+                insert.Parameters["@phone"].Value = "555-0142";
+                object id = insert.ExecuteScalar();
 
-                    var adapter = new QuickBooksDataAdapter();
-                    adapter.SelectCommand = new QuickBooksCommand("SELECT ID, Name, Phone FROM Customers WHERE Name = @name", conn);
-                    adapter.SelectCommand.Parameters.AddWithValue("@name", "Range Day LLC");
-                    var table = new DataTable();
-                    Assert.Equal(1, adapter.Fill(table));
-                    Assert.Equal(id, table.Rows[0]["ID"]);
-                    Assert.Equal("555-0142", table.Rows[0]["Phone"]);
+                var adapter = new QuickBooksDataAdapter();
+                adapter.SelectCommand = new QuickBooksCommand("SELECT ID, Name, Phone FROM Customers WHERE Name = @name", conn);
+                adapter.SelectCommand.Parameters.AddWithValue("@name", "Range Day LLC");
+                var table = new DataTable();
+                Assert.Equal(1, adapter.Fill(table));
+                Assert.Equal(id, table.Rows[0]["ID"]);
+                Assert.Equal("555-0142", table.Rows[0]["Phone"]);
 
-                    var unknown = new QuickBooksCommand("SELECT * FROM NoSuchTable", conn);
-                    Assert.Equal(500, Assert.Throws<QuickBooksException>(() => unknown.ExecuteScalar()).ErrorCode);
-                }
-            }
-            finally
-            {
-                host.Kill();
-                host.WaitForExit();
-                File.Delete(data);
-            }
+                var unknown = new QuickBooksCommand("SELECT * FROM NoSuchTable", conn);
+                Assert.Equal(500, Assert.Throws<QuickBooksException>(() => unknown.ExecuteScalar()).ErrorCode);
+            });
         }
 
         [Fact]
         public void InsertsAnInvoiceWithTwoLinesAndSelectsItBackWithItsLines()
         {
-            Process host = StartHost(out int port, out string data);
-            try
+            WithOpenConnection(conn =>
             {
-                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
-                using (var conn = new QuickBooksConnection(cs))
-                {
-                    conn.Open();
-                    var customer = new QuickBooksCommand("INSERT INTO Customers (Name, Phone) VALUES (@name, '555-0177')", conn);
-                    customer.Parameters.AddWithValue("@name", "Sporting Goods Co");
-                    Assert.Equal(1, customer.ExecuteNonQuery());
+                var customer = new QuickBooksCommand("INSERT INTO Customers (Name, Phone) VALUES (@name, '555-0177')", conn);
+                customer.Parameters.AddWithValue("@name", "Sporting Goods Co");
+                Assert.Equal(1, customer.ExecuteNonQuery());
 
-                    // One row of values for each line; the invoice's own columns are read from the first.
-                    var insert = new QuickBooksCommand("INSERT INTO InvoiceLineItems (CustomerName, ReferenceNumber, ItemName, ItemDescription, ItemQuantity, ItemRate) " +
-                        "VALUES (@customer, 'INV-1001', 'Rifle scope', 'Scope 4x32', 2, 150), (@customer, 'INV-1001', 'Cleaning kit', 'Kit', 1, 25.5)", conn);
-                    insert.Parameters.AddWithValue("@customer", "Sporting Goods Co");
-                    object id = insert.ExecuteScalar();
-                    Assert.False(string.IsNullOrEmpty(id as string));
+                // One row of values for each line; the invoice's own columns are read from the first.
+                var insert = new QuickBooksCommand("INSERT INTO InvoiceLineItems (CustomerName, ReferenceNumber, ItemName, ItemDescription, ItemQuantity, ItemRate) " +
+                    "VALUES (@customer, 'INV-1001', 'Rifle scope', 'Scope 4x32', 2, 150), (@customer, 'INV-1001', 'Cleaning kit', 'Kit', 1, 25.5)", conn);
+                insert.Parameters.AddWithValue("@customer", "Sporting Goods Co");
+                object id = insert.ExecuteScalar();
+                Assert.False(string.IsNullOrEmpty(id as string));
 
-                    var invoice = new DataTable();
-                    var byId = new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, ReferenceNumber, CustomerName, Subtotal FROM Invoices WHERE ID = @id", conn));
-                    byId.SelectCommand.Parameters.AddWithValue("@id", id);
-                    Assert.Equal(1, byId.Fill(invoice));
-                    Assert.Equal("INV-1001", invoice.Rows[0]["ReferenceNumber"]);
-                    Assert.Equal("Sporting Goods Co", invoice.Rows[0]["CustomerName"]);
-                    Assert.Equal(325.5m, decimal.Parse((string)invoice.Rows[0]["Subtotal"], System.Globalization.CultureInfo.InvariantCulture));
+                var invoice = new DataTable();
+                var byId = new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, ReferenceNumber, CustomerName, Subtotal FROM Invoices WHERE ID = @id", conn));
+                byId.SelectCommand.Parameters.AddWithValue("@id", id);
+                Assert.Equal(1, byId.Fill(invoice));
+                Assert.Equal("INV-1001", invoice.Rows[0]["ReferenceNumber"]);
+                Assert.Equal("Sporting Goods Co", invoice.Rows[0]["CustomerName"]);
+                Assert.Equal(325.5m, decimal.Parse((string)invoice.Rows[0]["Subtotal"], System.Globalization.CultureInfo.InvariantCulture));
 
-                    var lines = new DataTable();
-                    var search = new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, ItemName, ItemQuantity, ItemRate, ItemAmount FROM InvoiceLineItems WHERE ReferenceNumber = 'INV-1001'", conn));
-                    Assert.Equal(2, search.Fill(lines));
-                    Assert.Equal(new[] { "Rifle scope", "Cleaning kit" }, new[] { lines.Rows[0]["ItemName"], lines.Rows[1]["ItemName"] });
-                    Assert.Equal(id, lines.Rows[1]["ID"]);
-                    Assert.Equal(300m, decimal.Parse((string)lines.Rows[0]["ItemAmount"], System.Globalization.CultureInfo.InvariantCulture));
-                    Assert.Equal("1", lines.Rows[1]["ItemQuantity"]);
+                var lines = new DataTable();
+                var search = new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, ItemName, ItemQuantity, ItemRate, ItemAmount FROM InvoiceLineItems WHERE ReferenceNumber = 'INV-1001'", conn));
+                Assert.Equal(2, search.Fill(lines));
+                Assert.Equal(new[] { "Rifle scope", "Cleaning kit" }, new[] { lines.Rows[0]["ItemName"], lines.Rows[1]["ItemName"] });
+                Assert.Equal(id, lines.Rows[1]["ID"]);
+                Assert.Equal(300m, decimal.Parse((string)lines.Rows[0]["ItemAmount"], System.Globalization.CultureInfo.InvariantCulture));
+                Assert.Equal("1", lines.Rows[1]["ItemQuantity"]);
 
-                    // An update through the invoice's own update operation keeps its lines.
-                    Assert.Equal(1, new QuickBooksCommand("UPDATE Invoices SET Memo = 'Paid at the counter' WHERE ReferenceNumber = 'INV-1001'", conn).ExecuteNonQuery());
-                    var after = new DataTable();
-                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT Memo, ItemName FROM InvoiceLineItems WHERE ID = '" + id + "'", conn)).Fill(after);
-                    Assert.Equal(2, after.Rows.Count);
-                    Assert.Equal("Paid at the counter", after.Rows[0]["Memo"]);
-                }
-            }
-            finally
-            {
-                host.Kill();
-                host.WaitForExit();
-                File.Delete(data);
-            }
+                // An update through the invoice's own update operation keeps its lines.
+                Assert.Equal(1, new QuickBooksCommand("UPDATE Invoices SET Memo = 'Paid at the counter' WHERE ReferenceNumber = 'INV-1001'", conn).ExecuteNonQuery());
+                var after = new DataTable();
+                new QuickBooksDataAdapter(new QuickBooksCommand("SELECT Memo, ItemName FROM InvoiceLineItems WHERE ID = '" + id + "'", conn)).Fill(after);
+                Assert.Equal(2, after.Rows.Count);
+                Assert.Equal("Paid at the counter", after.Rows[0]["Memo"]);
+            });
         }
     
         [Fact]
         public void AddsAnInventoryItemThroughTheItemOperationsAndDeletesIt()
         {
-            Process host = StartHost(out int port, out string data);
-            try
+            WithOpenConnection(conn =>
             {
-                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
-                using (var conn = new QuickBooksConnection(cs))
-                {
-                    conn.Open();
-                    var insert = new QuickBooksCommand("INSERT INTO Items (Name, Type, Description, Price, Account, CogsAccount) VALUES ('G17', 'Inventory', 'Glock 17 Pistol', 499.99, 'Sales', 'Cost of Goods Sold')", conn);
-                    object id = insert.ExecuteScalar();
-                    Assert.False(string.IsNullOrEmpty(id as string));
+                var insert = new QuickBooksCommand("INSERT INTO Items (Name, Type, Description, Price, Account, CogsAccount) VALUES ('G17', 'Inventory', 'Glock 17 Pistol', 499.99, 'Sales', 'Cost of Goods Sold')", conn);
+                object id = insert.ExecuteScalar();
+                Assert.False(string.IsNullOrEmpty(id as string));
 
-                    var table = new DataTable();
-                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, Type, Description, Price, CogsAccount FROM Items WHERE Name = 'G17'", conn)).Fill(table);
-                    Assert.Equal(1, table.Rows.Count);
-                    Assert.Equal(new object[] { id, "Inventory", "Glock 17 Pistol", "499.99", "Cost of Goods Sold" }, table.Rows[0].ItemArray);
+                var table = new DataTable();
+                new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, Type, Description, Price, CogsAccount FROM Items WHERE Name = 'G17'", conn)).Fill(table);
+                Assert.Equal(1, table.Rows.Count);
+                Assert.Equal(new object[] { id, "Inventory", "Glock 17 Pistol", "499.99", "Cost of Goods Sold" }, table.Rows[0].ItemArray);
 
-                    Assert.Equal(1, new QuickBooksCommand("UPDATE Items SET Price = 479.99 WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
-                    var updated = new DataTable();
-                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT Price, Description FROM Items WHERE ID = '" + id + "'", conn)).Fill(updated);
-                    Assert.Equal(new object[] { "479.99", "Glock 17 Pistol" }, updated.Rows[0].ItemArray);
+                Assert.Equal(1, new QuickBooksCommand("UPDATE Items SET Price = 479.99 WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
+                var updated = new DataTable();
+                new QuickBooksDataAdapter(new QuickBooksCommand("SELECT Price, Description FROM Items WHERE ID = '" + id + "'", conn)).Fill(updated);
+                Assert.Equal(new object[] { "479.99", "Glock 17 Pistol" }, updated.Rows[0].ItemArray);
 
-                    // An item of no type is refused before anything is sent.
-                    Assert.Throws<QuickBooksException>(() => new QuickBooksCommand("INSERT INTO Items (Name) VALUES ('No type')", conn).ExecuteNonQuery());
+                // An item of no type is refused before anything is sent.
+                Assert.Throws<QuickBooksException>(() => new QuickBooksCommand("INSERT INTO Items (Name) VALUES ('No type')", conn).ExecuteNonQuery());
 
-                    Assert.Equal(1, new QuickBooksCommand("DELETE FROM Items WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
-                    var after = new DataTable();
-                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID FROM Items", conn)).Fill(after);
-                    Assert.Equal(0, after.Rows.Count);
-                }
-            }
-            finally
-            {
-                host.Kill();
-                host.WaitForExit();
-                File.Delete(data);
-            }
+                Assert.Equal(1, new QuickBooksCommand("DELETE FROM Items WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
+                var after = new DataTable();
+                new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID FROM Items", conn)).Fill(after);
+                Assert.Equal(0, after.Rows.Count);
+            });
         }
 
         [Fact]
         public void CommandBuilderWritesTheUpdateAndDeleteOfAFilledCustomer()
         {
-            Process host = StartHost(out int port, out string data);
-            try
+            WithOpenConnection(conn =>
             {
-                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
-                using (var conn = new QuickBooksConnection(cs))
-                {
-                    conn.Open();
-                    new QuickBooksCommand("INSERT INTO Customers (Name) VALUES ('Builder Co')", conn).ExecuteNonQuery();
-                    var adapter = new QuickBooksDataAdapter("SELECT * FROM Customers", conn);
-                    // Rows are found by their ID alone (the statement layer reads conditions joined by AND).
-                    var builder = new QuickBooksCommandBuilder(adapter) { ConflictOption = ConflictOption.OverwriteChanges };
-                    Assert.Equal("[a\\]b]", builder.QuoteIdentifier("a]b"));
-                    Assert.Equal("a]b", builder.UnquoteIdentifier("[a\\]b]"));
+                new QuickBooksCommand("INSERT INTO Customers (Name) VALUES ('Builder Co')", conn).ExecuteNonQuery();
+                var adapter = new QuickBooksDataAdapter("SELECT * FROM Customers", conn);
+                // Rows are found by their ID alone (the statement layer reads conditions joined by AND).
+                var builder = new QuickBooksCommandBuilder(adapter) { ConflictOption = ConflictOption.OverwriteChanges };
+                Assert.Equal("[a\\]b]", builder.QuoteIdentifier("a]b"));
+                Assert.Equal("a]b", builder.UnquoteIdentifier("[a\\]b]"));
 
-                    var table = new DataTable();
-                    adapter.Fill(table);
-                    table.Rows[0]["Phone"] = "555-0100";
-                    Assert.Equal(1, adapter.Update(table));
-                    var phone = new DataTable();
-                    new QuickBooksDataAdapter("SELECT Phone FROM Customers WHERE Name = 'Builder Co'", conn).Fill(phone);
-                    Assert.Equal("555-0100", phone.Rows[0][0]);
+                var table = new DataTable();
+                adapter.Fill(table);
+                table.Rows[0]["Phone"] = "555-0100";
+                Assert.Equal(1, adapter.Update(table));
+                var phone = new DataTable();
+                new QuickBooksDataAdapter("SELECT Phone FROM Customers WHERE Name = 'Builder Co'", conn).Fill(phone);
+                Assert.Equal("555-0100", phone.Rows[0][0]);
 
-                    table.Rows[0].Delete();
-                    Assert.Equal(1, adapter.Update(table));
-                    var after = new DataTable();
-                    new QuickBooksDataAdapter("SELECT ID FROM Customers", conn).Fill(after);
-                    Assert.Equal(0, after.Rows.Count);
-                }
-            }
-            finally
-            {
-                host.Kill();
-                host.WaitForExit();
-                File.Delete(data);
-            }
+                table.Rows[0].Delete();
+                Assert.Equal(1, adapter.Update(table));
+                var after = new DataTable();
+                new QuickBooksDataAdapter("SELECT ID FROM Customers", conn).Fill(after);
+                Assert.Equal(0, after.Rows.Count);
+            });
         }
 
         [Fact]
         public void InsertsACreditMemoWithItsLinesThroughTheCreditMemoOperations()
         {
-            Process host = StartHost(out int port, out string data);
-            try
+            WithOpenConnection(conn =>
             {
-                string cs = "URL=\"http://127.0.0.1:" + port + "\";User=\"qbuser\";Password=\"qbpassword\";CompanyFile=\"C:\\Company\\Sample.QBW\";ApplicationName=\"TelvoLio\"";
-                using (var conn = new QuickBooksConnection(cs))
-                {
-                    conn.Open();
-                    new QuickBooksCommand("INSERT INTO Customers (Name) VALUES ('Returns Inc')", conn).ExecuteNonQuery();
-                    object id = new QuickBooksCommand("INSERT INTO CreditMemoLineItems (CustomerName, ReferenceNumber, ItemName, ItemQuantity, ItemRate) " +
-                        "VALUES ('Returns Inc', 'CM-7', 'Holster', 2, 30), ('Returns Inc', 'CM-7', 'Sling', 1, 12.5)", conn).ExecuteScalar();
+                new QuickBooksCommand("INSERT INTO Customers (Name) VALUES ('Returns Inc')", conn).ExecuteNonQuery();
+                object id = new QuickBooksCommand("INSERT INTO CreditMemoLineItems (CustomerName, ReferenceNumber, ItemName, ItemQuantity, ItemRate) " +
+                    "VALUES ('Returns Inc', 'CM-7', 'Holster', 2, 30), ('Returns Inc', 'CM-7', 'Sling', 1, 12.5)", conn).ExecuteScalar();
 
-                    var lines = new DataTable();
-                    new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, CustomerName, ItemName, ItemAmount FROM CreditMemoLineItems WHERE ReferenceNumber = 'CM-7'", conn)).Fill(lines);
-                    Assert.Equal(2, lines.Rows.Count);
-                    Assert.Equal(id, lines.Rows[0]["ID"]);
-                    Assert.Equal(new[] { "Holster", "Sling" }, new[] { lines.Rows[0]["ItemName"], lines.Rows[1]["ItemName"] });
-                    Assert.Equal(60m, decimal.Parse((string)lines.Rows[0]["ItemAmount"], System.Globalization.CultureInfo.InvariantCulture));
-                }
-            }
-            finally
-            {
-                host.Kill();
-                host.WaitForExit();
-                File.Delete(data);
-            }
+                var lines = new DataTable();
+                new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, CustomerName, ItemName, ItemAmount FROM CreditMemoLineItems WHERE ReferenceNumber = 'CM-7'", conn)).Fill(lines);
+                Assert.Equal(2, lines.Rows.Count);
+                Assert.Equal(id, lines.Rows[0]["ID"]);
+                Assert.Equal(new[] { "Holster", "Sling" }, new[] { lines.Rows[0]["ItemName"], lines.Rows[1]["ItemName"] });
+                Assert.Equal(60m, decimal.Parse((string)lines.Rows[0]["ItemAmount"], System.Globalization.CultureInfo.InvariantCulture));
+            });
         }
 }
 }
