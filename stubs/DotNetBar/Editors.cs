@@ -71,7 +71,7 @@ namespace DevComponents.Editors.DateTimeAdv
     }
 
     /// <summary>A date/time input on DateTimePicker; it can also be empty (IsEmpty), then it shows nothing and ValueObject is null.</summary>
-    public class DateTimeInput : DateTimePicker
+    public class DateTimeInput : DateTimePicker, ISupportInitialize
     {
         private bool isEmpty;
         private DateTimePickerFormat keptFormat;
@@ -99,6 +99,10 @@ namespace DevComponents.Editors.DateTimeAdv
         public eDotNetBarStyle Style { get; set; }
         public eDateTimeSelectorVisibility DateTimeSelectorVisibility { get; set; }
         public string WatermarkText { get; set; } = "";
+
+        /// <summary>Designers bracket their settings with BeginInit/EndInit; the input applies each setting at once.</summary>
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public bool IsPopupCalendarOpen
         {
