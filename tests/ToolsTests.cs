@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
-using System.Runtime.Serialization;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Tools;
 using Xunit;
@@ -30,22 +29,22 @@ namespace TelvoLio.Tests
                         "(101, '2026-01-05', 'Barrel', 'AB123', 'Worn', '2026-01-06', 'Y'), (102, '2026-01-07', 'Slide', 'CD456', '', '', 'N')", con).ExecuteNonQuery();
                 }
 
-                var window = (GunsmithReturnRecords)FormatterServices.GetUninitializedObject(typeof(GunsmithReturnRecords));
-                GC.SuppressFinalize(window);
-                typeof(GunsmithReturnRecords).GetField("conn", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, new DBConnect("FaunDB3"));
-                var grid = new DataGridViewX();
-                typeof(GunsmithReturnRecords).GetField("dataGridViewX1", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, grid);
-
-                Run(window, "GunsmithReturnRecords_Load");
-                var log = (DataTable)grid.DataSource;
-                Assert.Equal(new[] { "AB123", "CD456" }, new[] { log.Rows[0]["RV_SERIAL"], log.Rows[1]["RV_SERIAL"] });
-
-                log.Rows[1]["REASON_FF"] = "Cracked";
-                Run(window, "buttonX1_Click");
-                using (var con = new SqlConnection(sql.ConnectionString))
+                // The window is made as its opener makes it: its designer reads the window's own resource set.
+                using (var window = new GunsmithReturnRecords())
                 {
-                    con.Open();
-                    Assert.Equal("Cracked", new SqlCommand("SELECT REASON_FF FROM RETURNLOG WHERE RV_SERNUM = 102", con).ExecuteScalar());
+                    var grid = (DataGridViewX)typeof(GunsmithReturnRecords).GetField("dataGridViewX1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+
+                    Run(window, "GunsmithReturnRecords_Load");
+                    var log = (DataTable)grid.DataSource;
+                    Assert.Equal(new[] { "AB123", "CD456" }, new[] { log.Rows[0]["RV_SERIAL"], log.Rows[1]["RV_SERIAL"] });
+
+                    log.Rows[1]["REASON_FF"] = "Cracked";
+                    Run(window, "buttonX1_Click");
+                    using (var con = new SqlConnection(sql.ConnectionString))
+                    {
+                        con.Open();
+                        Assert.Equal("Cracked", new SqlCommand("SELECT REASON_FF FROM RETURNLOG WHERE RV_SERNUM = 102", con).ExecuteScalar());
+                    }
                 }
             }
         }
