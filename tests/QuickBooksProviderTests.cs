@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.CData.QuickBooks;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -237,6 +238,15 @@ namespace TelvoLio.Tests
                 Assert.Equal(new[] { "Holster", "Sling" }, new[] { lines.Rows[0]["ItemName"], lines.Rows[1]["ItemName"] });
                 Assert.Equal(60m, decimal.Parse((string)lines.Rows[0]["ItemAmount"], System.Globalization.CultureInfo.InvariantCulture));
             });
+        }
+
+        // The entity and deleted-record searches take their query type by name; the number is the one SearchQuery reads
+        // (9 checks, 12 customers, 18 items, 34 deleted list records, 38 deleted transactions).
+        [Fact]
+        public void SearchQueryTypeNamesGiveTheSearchRecordsNumbers()
+        {
+            object search = Activator.CreateInstance(typeof(QuickBooksConnection).Assembly.GetType("QuickBooksConnector.DeletedSearchBase", true), true);
+            Assert.Equal(new object[] { 9, 12, 18, 34, 38 }, new[] { "Check", "Customer", "Item", "ListDeleted", "TxnDeleted" }.Select(name => Call(search, "x", name)).ToArray());
         }
 }
 }

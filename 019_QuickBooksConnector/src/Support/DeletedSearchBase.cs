@@ -12,8 +12,8 @@ namespace QuickBooksConnector
         /// <summary>The querytype input's names, at the search record's query type (see SearchQuery).</summary>
         private static readonly string[] QueryTypes =
         {
-            "", "Vendor", "Employee", "Bill", "Invoice", "CreditMemo", "VendorCredit", "SalesReceipt", "PurchaseOrder", "CCCredit",
-            "CCCharge", "Customer", "Estimate", "SalesOrder", "TimeTracking", "ReceivePayment", "JournalEntry", "Item", "Account",
+            "", "Vendor", "Employee", "Bill", "Invoice", "CreditMemo", "VendorCredit", "SalesReceipt", "PurchaseOrder", "Check",
+            "CCCredit", "CCCharge", "Customer", "Estimate", "SalesOrder", "TimeTracking", "ReceivePayment", "JournalEntry", "Item", "Account",
             "Deposit", "InventoryAdjustment", "PriceLevel", "Class", "CustomerType", "JobType", "PaymentMethod", "PayrollItemWage",
             "SalesTaxCode", "ShipMethod", "SalesRep", "VendorType", "BillToPay", "ItemAssembliesCanBuild", "ListDeleted",
             "Preferences", "ReceivePaymentToDeposit", "SalesTaxPaymentCheck", "TxnDeleted", "ItemReceipt", "BillPaymentCheck",
