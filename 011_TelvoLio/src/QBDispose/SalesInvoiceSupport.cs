@@ -18,7 +18,7 @@ namespace TelvoLio.QBDispose
     {
         public static string GetDBConnect(DBConnect db, string key)
         {
-            return Q.getPairValue(db, key);
+            return db.GetQBCustomerID(key);
         }
 
         public static void SetDBConnect(DBConnect db, string fullName, string customerId, string key)
