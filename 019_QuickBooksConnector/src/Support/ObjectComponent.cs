@@ -146,25 +146,6 @@ namespace QuickBooksConnector
 
         // ---- lines ----
 
-        /// <summary>The item lines of a transaction record (none for other records).</summary>
-        protected ObjectList ItemLines()
-        {
-            LineTransaction transaction = (QbConnection)Record as LineTransaction;
-            ObjectList lines = transaction == null ? null : transaction.GetItemLines();
-            return lines ?? new ObjectList();
-        }
-
-        protected int ItemLineCount()
-        {
-            return ItemLines().GetCount();
-        }
-
-        /// <summary>A plain field of the item line at the index, as text.</summary>
-        protected string ItemLineValue(int index, string field)
-        {
-            return StringHelpers.nn(((CompositeField)ItemLines().GetItem(index)).GetChildXml(field));
-        }
-
         /// <summary>How many children a list field (lines, linked transactions, ...) holds.</summary>
         protected static int Count(LineCollection list)
         {
