@@ -267,49 +267,42 @@ namespace TelvoLio
         /// <summary>Runs a statement with the named values (name, value, name, value, ...); returns the rows changed, 0 on failure (logged).</summary>
         private int NonQueryWith(string sql, params object[] namesAndValues)
         {
-            int rows = 0;
-            if (TryOpen())
-            {
-                try
-                {
-                    rows = CommandWith(sql, namesAndValues).ExecuteNonQuery();
-                }
-                catch (Exception ex)
-                {
-                    Log.add(ex.ToString(), "DBConnect", 0);
-                }
-                finally
-                {
-                    CloseConnection();
-                }
-            }
-            return rows;
+            return OnConnection(0, () => CommandWith(sql, namesAndValues).ExecuteNonQuery());
         }
 
         /// <summary>The first value a statement with the named values returns; null when none or on failure (logged).</summary>
         private object ScalarWith(string sql, params object[] namesAndValues)
         {
-            object value = null;
-            if (TryOpen())
+            return OnConnection(null, () =>
             {
-                try
-                {
-                    value = CommandWith(sql, namesAndValues).ExecuteScalar();
-                    if (value == DBNull.Value)
-                    {
-                        value = null;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    Log.add(ex.ToString(), "DBConnect", 0);
-                }
-                finally
-                {
-                    CloseConnection();
-                }
+                object value = CommandWith(sql, namesAndValues).ExecuteScalar();
+                return value == DBNull.Value ? null : value;
+            });
+        }
+
+        /// <summary>
+        /// Runs the work on the opened connection and closes it after; the fallback when the connection does not open
+        /// or the work fails (the error is logged).
+        /// </summary>
+        private T OnConnection<T>(T fallback, Func<T> work)
+        {
+            if (!TryOpen())
+            {
+                return fallback;
             }
-            return value;
+            try
+            {
+                return work();
+            }
+            catch (Exception ex)
+            {
+                Log.add(ex.ToString(), "DBConnect", 0);
+                return fallback;
+            }
+            finally
+            {
+                CloseConnection();
+            }
         }
 
         private SqlCommand CommandWith(string sql, object[] namesAndValues)

@@ -148,32 +148,16 @@ namespace TelvoLio
 
         private object ProcedureScalar(string procedure, object first, object second)
         {
-            object value = null;
-            if (TryOpen())
+            return OnConnection(null, () =>
             {
-                try
-                {
-                    SqlCommand command = new SqlCommand(procedure, connection);
-                    command.CommandType = CommandType.StoredProcedure;
-                    bool dates = first is DateTime;
-                    command.Parameters.AddWithValue(dates ? "@para_date_1" : "@para_string_1", first ?? DBNull.Value);
-                    command.Parameters.AddWithValue(dates ? "@para_date_2" : "@para_string_2", second ?? DBNull.Value);
-                    value = command.ExecuteScalar();
-                    if (value == DBNull.Value)
-                    {
-                        value = null;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    Log.add(ex.ToString(), "DBConnect", 0);
-                }
-                finally
-                {
-                    CloseConnection();
-                }
-            }
-            return value;
+                SqlCommand command = new SqlCommand(procedure, connection);
+                command.CommandType = CommandType.StoredProcedure;
+                bool dates = first is DateTime;
+                command.Parameters.AddWithValue(dates ? "@para_date_1" : "@para_string_1", first ?? DBNull.Value);
+                command.Parameters.AddWithValue(dates ? "@para_date_2" : "@para_string_2", second ?? DBNull.Value);
+                object value = command.ExecuteScalar();
+                return value == DBNull.Value ? null : value;
+            });
         }
     }
 }

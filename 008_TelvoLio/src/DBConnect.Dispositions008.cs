@@ -16,71 +16,29 @@ namespace TelvoLio
         /// <summary>Runs a statement with the values' properties as its parameters; the rows it changed, -1 when it failed (errors are logged).</summary>
         internal int ExecuteWithValues(string sql, object values)
         {
-            int rows = -1;
-            if (TryOpen())
-            {
-                try
-                {
-                    rows = connection.Execute(sql, values);
-                }
-                catch (Exception ex)
-                {
-                    Log.add(ex.ToString(), "DBConnect", 0);
-                }
-                finally
-                {
-                    CloseConnection();
-                }
-            }
-            return rows;
+            return OnConnection(-1, () => connection.Execute(sql, values));
         }
 
         /// <summary>The rows a query gives with the values' properties as its parameters; an empty table on error (errors are logged).</summary>
         internal DataTable QueryTable(string sql, object values)
         {
             DataTable table = new DataTable();
-            if (TryOpen())
+            return OnConnection(table, () =>
             {
-                try
+                using (IDataReader reader = connection.ExecuteReader(sql, values))
                 {
-                    using (IDataReader reader = connection.ExecuteReader(sql, values))
-                    {
-                        table.Load(reader);
-                    }
+                    table.Load(reader);
                 }
-                catch (Exception ex)
-                {
-                    Log.add(ex.ToString(), "DBConnect", 0);
-                }
-                finally
-                {
-                    CloseConnection();
-                }
-            }
-            return table;
+                return table;
+            });
         }
 
         /// <summary>The first column of the first row a query gives with the values' properties as its parameters; default when none or on error.</summary>
         internal T QueryValue<T>(string sql, object values)
         {
-            T value = default(T);
-            if (TryOpen())
-            {
-                try
-                {
-                    value = connection.ExecuteScalar<T>(sql, values);
-                }
-                catch (Exception ex)
-                {
-                    Log.add(ex.ToString(), "DBConnect", 0);
-                }
-                finally
-                {
-                    CloseConnection();
-                }
-            }
-            return value;
+            return OnConnection(default(T), () => connection.ExecuteScalar<T>(sql, values));
         }
+
         /// <summary>
         /// Logs an NFA transfer's fee on the date (NICCheckLog: transfer, date); the rows written, -1
         /// (NFAUtility.NFALog_Failed) when it failed. (The manual 4473 window's save.)
