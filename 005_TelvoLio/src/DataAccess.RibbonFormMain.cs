@@ -14,7 +14,7 @@ namespace TelvoLio
         /// <summary>Today as a day number (days since 1 January 1900), as the licence expiry is counted.</summary>
         public int ToDay
         {
-            get { return (DateTime.Today - new DateTime(1900, 1, 1)).Days; }
+            get { return License.Subscription.DayNumber(DateTime.Today); }
         }
 
         public int ServerDay
@@ -25,7 +25,7 @@ namespace TelvoLio
         /// <summary>Today in UTC as a day number.</summary>
         public int UTCDateTime
         {
-            get { return (DateTime.UtcNow.Date - new DateTime(1900, 1, 1)).Days; }
+            get { return License.Subscription.DayNumber(DateTime.UtcNow); }
         }
 
         /// <summary>Whether the stored subscription is an evaluation.</summary>

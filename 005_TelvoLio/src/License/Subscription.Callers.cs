@@ -206,7 +206,8 @@ namespace TelvoLio.License
                 return current.IsLicensed;
         }
 
-        private static int DayNumber(DateTime date)
+        /// <summary>The date as a day number (days since 1 January 1900).</summary>
+        internal static int DayNumber(DateTime date)
         {
             return (date.Date - new DateTime(1900, 1, 1)).Days;
         }

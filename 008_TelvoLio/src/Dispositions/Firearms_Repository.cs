@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
-using Dapper;
 using TelvoLio.Models;
 
 namespace TelvoLio.Dispositions
@@ -23,11 +21,8 @@ namespace TelvoLio.Dispositions
         /// <summary>True when the firearm's disposition is recorded on or before the date.</summary>
         public static bool IsAlreadyDisposed(DataAccess db, int firearmId, DateTime dispositionDate)
         {
-            using (SqlConnection connection = new SqlConnection(db.ConnectionString))
-            {
-                return connection.ExecuteScalar<int>("SELECT COUNT(*) FROM dbo.[firearms] WHERE [id] = @id AND [dispositiondate] IS NOT NULL AND [dispositiondate] <= @date",
-                    new { id = firearmId, date = dispositionDate }) > 0;
-            }
+            return db.GetFieldValue<int>("SELECT COUNT(*) FROM dbo.[firearms] WHERE [id] = @id AND [dispositiondate] IS NOT NULL AND [dispositiondate] <= @date",
+                new { id = firearmId, date = dispositionDate }) > 0;
         }
 
         /// <summary>

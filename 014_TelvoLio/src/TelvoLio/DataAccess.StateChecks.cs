@@ -65,13 +65,7 @@ namespace TelvoLio
         }
 
         /// <summary>Marks the 4473 void (its Status); true when it was marked.</summary>
-        public bool VoidRecord(int id)
-        {
-            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
-            {
-                return dbConnection.Execute("UPDATE F4473 SET Status = 'Void' WHERE id = @id", new { id = id }) > 0;
-            }
-        }
+        public bool VoidRecord(int id) => SetF4473Status(id, "Void");
 
         /// <summary>True when a check answer is stored for the 4473 (its status row has a status date).</summary>
         public bool apdateStampExists(int id)
@@ -110,28 +104,15 @@ FROM identificationtype t INNER JOIN F4473 f ON f.IdentificationType = t.idtype 
         /// <summary>The 4473s with their check status (ID, Name, DateRequested, Status), newest first.</summary>
         public DataTable GetNICSRequests()
         {
-            return StateCheckTable(@"SELECT f.id AS ID, f.TransfereeName AS Name, f.Date AS DateRequested, s.status_text AS Status
+            return Select(@"SELECT f.id AS ID, f.TransfereeName AS Name, f.Date AS DateRequested, s.status_text AS Status
 FROM F4473 f LEFT JOIN Status s ON s.id = f.id ORDER BY f.Date DESC");
         }
 
         /// <summary>The check status rows (ID, Name, DateTime, Status, TransferNumber), newest first.</summary>
         public DataTable GetNICSResponses()
         {
-            return StateCheckTable(@"SELECT s.id AS ID, f.TransfereeName AS Name, s.StatusDate AS DateTime, s.status_text AS Status, s.TransferNumber AS TransferNumber
+            return Select(@"SELECT s.id AS ID, f.TransfereeName AS Name, s.StatusDate AS DateTime, s.status_text AS Status, s.TransferNumber AS TransferNumber
 FROM Status s INNER JOIN F4473 f ON f.id = s.id ORDER BY s.StatusDate DESC");
-        }
-
-        private DataTable StateCheckTable(string sql)
-        {
-            using (IDbConnection dbConnection = new SqlConnection(this.ConnectionString))
-            {
-                DataTable table = new DataTable();
-                using (IDataReader reader = dbConnection.ExecuteReader(sql))
-                {
-                    table.Load(reader);
-                }
-                return table;
-            }
         }
 
         // The state check windows' calls below are written from their callers (GUIDE decision 2): a call shaped like a

@@ -161,13 +161,7 @@ namespace TelvoLio.LEEP
         public static readonly SettingsManager Instance = new SettingsManager();
 
         /// <summary>True when a value is stored under the name.</summary>
-        public bool Contains(string name)
-        {
-            using (DBConnect db = new DBConnect("DefaultConnection"))
-            {
-                return !string.IsNullOrEmpty(db.GetSetting(name));
-            }
-        }
+        public bool Contains(string name) => !string.IsNullOrEmpty(TelvoLio.Utility.CommonFunctions.AppSetting(name));
     }
 
     internal static class FileTransfer

@@ -1,5 +1,3 @@
-using System.Diagnostics;
-
 namespace TelvoLio.Seller
 {
     /// <summary>The SymmetricCore service the signature step hands the record to.</summary>
@@ -8,7 +6,7 @@ namespace TelvoLio.Seller
         /// <summary>True when a SymmetricCore process runs on this machine.</summary>
         public static bool IsSymmetricRunning()
         {
-            return Process.GetProcessesByName("SymmetricCore").Length > 0;
+            return DBConnect.isRunning("SymmetricCore");
         }
     }
 }
