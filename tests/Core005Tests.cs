@@ -148,15 +148,6 @@ namespace TelvoLio.Tests
             }
         }
     
-        static object Scalar(SqlServerStandIn server, string sql)
-        {
-            using (var con = new SqlConnection(server.ConnectionString))
-            {
-                con.Open();
-                return new SqlCommand(sql, con).ExecuteScalar();
-            }
-        }
-
         // The transfer report record of a disposition reads the buyer from the 4473 (birth date, birth place) and the
         // CT form (permit); that of an acquisition reads the seller from the book's acquisition entry.
         [Fact]
@@ -164,9 +155,9 @@ namespace TelvoLio.Tests
         {
             using (var server = new SqlServerStandIn())
             {
-                int id = Convert.ToInt32(Scalar(server, "INSERT INTO firearms (serialnumber, acquiredate, acquirename, acquirestreet1, acquirestreet2, acquirecity, acquirestate, acquirezip, acquireffl, sellerdob) " +
+                int id = Convert.ToInt32(server.Scalar("INSERT INTO firearms (serialnumber, acquiredate, acquirename, acquirestreet1, acquirestreet2, acquirecity, acquirestate, acquirezip, acquireffl, sellerdob) " +
                     "VALUES ('CT9', '2026-01-05', 'Gun Shop', '1 Range Rd', '', 'Avon', 'CT', '06001', 'F-1', '1970-02-03'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
-                Scalar(server, "INSERT INTO Store (Store_Trade_Name, Store_Address, Address2, Store_Address_City, Store_Address_State, Store_Address_Zip, permitnumber) VALUES ('Valley Arms', '12 Main St', '', 'Hartford', 'CT', '06101', 'P-778');" +
+                server.Scalar("INSERT INTO Store (Store_Trade_Name, Store_Address, Address2, Store_Address_City, Store_Address_State, Store_Address_Zip, permitnumber) VALUES ('Valley Arms', '12 Main St', '', 'Hartford', 'CT', '06101', 'P-778');" +
                     "INSERT INTO firearmtable (fid, serialnumber, typeid) VALUES (" + id + ", 'CT9', 9);" +
                     "INSERT INTO typeinformation (typeid, typenumberid, manuid, barreldesc, barrellength, pistoltype) VALUES (9, 3, 'M1', 'Pistol', '5', '.45');" +
                     "INSERT INTO lkup_manufacturers (idManufacturer, manu) VALUES ('M1', 'Colt'); INSERT INTO lkup_firearmtypes (idFirearmType, firearmtype) VALUES ('3', 'Handgun');" +
@@ -200,8 +191,8 @@ namespace TelvoLio.Tests
             {
                 db.InsertStoreInfo("Valley Arms", "12 Main St", "", "Hartford", "CT", "06101", "555-0100", "", "1-23-456", "N", "Y", "N", "12-345");
                 db.InsertStoreInfo("Hill Arms", "3 Hill Rd", "", "Avon", "CT", "06001", "555-0101", "", "1-23-457", "N", "N", "N", "12-346");
-                Assert.Equal(2, Convert.ToInt32(Scalar(server, "SELECT store_id FROM storeinfo WHERE tradename = 'Hill Arms'")));
-                Assert.Equal(2, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM storeinfo")));
+                Assert.Equal(2, Convert.ToInt32(server.Scalar("SELECT store_id FROM storeinfo WHERE tradename = 'Hill Arms'")));
+                Assert.Equal(2, Convert.ToInt32(server.Scalar("SELECT COUNT(*) FROM storeinfo")));
             }
         }
 
@@ -215,7 +206,7 @@ namespace TelvoLio.Tests
             {
                 int report = db.InsertLostStolen("06101", "Valley Arms", "3/2/2026", "Valley Arms", "Hartford", "", "CT", "06101");
                 Assert.True(report > 0);
-                Scalar(server, "INSERT INTO firearms (serialnumber, Manufacturer) VALUES ('LS-1', 'Colt'); INSERT INTO lkup_manufacturers (idManufacturer, manu) VALUES ('39', 'Colt');" +
+                server.Scalar("INSERT INTO firearms (serialnumber, Manufacturer) VALUES ('LS-1', 'Colt'); INSERT INTO lkup_manufacturers (idManufacturer, manu) VALUES ('39', 'Colt');" +
                     "INSERT INTO TempFirearm (current4473id, SerialNumber, Manufacturer) VALUES (" + report + ", 'LS-1', 'Colt');");
                 System.Data.DataRow listed = Assert.Single(db.LoadFirearms(report).Rows.Cast<System.Data.DataRow>());
                 Assert.Equal("LS-1", listed[0]);
@@ -223,10 +214,10 @@ namespace TelvoLio.Tests
 
                 Assert.True(db.AddFirearmToBBIfOut("LS-1"));
                 Assert.False(db.AddFirearmToBBIfOut("LS-1"));
-                Assert.Equal("LOST/STOLEN", Scalar(server, "SELECT dispositiontype FROM firearms WHERE serialnumber = 'LS-1'"));
+                Assert.Equal("LOST/STOLEN", server.Scalar("SELECT dispositiontype FROM firearms WHERE serialnumber = 'LS-1'"));
 
                 Assert.True(db.SaveLostStolen(report, "Filed", 2, "3/3/2026", "By e-mail"));
-                Assert.Equal("By e-mail", Scalar(server, "SELECT ContactNote FROM LostStolenReport WHERE id = " + report));
+                Assert.Equal("By e-mail", server.Scalar("SELECT ContactNote FROM LostStolenReport WHERE id = " + report));
                 Assert.True(db.DeleteLostStolen(report));
                 Assert.False(db.DeleteLostStolen(report));
             }
@@ -240,10 +231,10 @@ namespace TelvoLio.Tests
             using (var server = new SqlServerStandIn())
             using (var db = new DBConnect())
             {
-                int id = Convert.ToInt32(Scalar(server, "INSERT INTO firearms (serialnumber) VALUES ('E-1'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                int id = Convert.ToInt32(server.Scalar("INSERT INTO firearms (serialnumber) VALUES ('E-1'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
                 Assert.True(db.UpdateFirearm(id));
                 Assert.False(db.UpdateFirearm(id + 1));
-                Assert.NotNull(Scalar(server, "SELECT updateDt FROM firearms WHERE id = " + id));
+                Assert.NotNull(server.Scalar("SELECT updateDt FROM firearms WHERE id = " + id));
 
                 System.Data.DataTable note = db.CreateTable(0);
                 note.Rows[0]["acquire_ellavan_id"] = id;
@@ -267,15 +258,15 @@ namespace TelvoLio.Tests
                     v[15], v[16], v[17], v[18], v[19], v[20], v[21], v[22], v[23], v[24], v[25], v[26], v[27], v[28], v[29], v[30], v[31],
                     v[32], v[33], "1-23-456", "Dale Dealer", 4, v[37], v[38], v[39], v[40], v[41], v[42], v[43], v[44], v[45], DateTime.Now);
                 Assert.True(form > 0);
-                Assert.Equal("v1", Scalar(server, "SELECT Last_Name FROM F4473 WHERE id = " + form));
-                Assert.Equal("M", Scalar(server, "SELECT Sex FROM F4473 WHERE id = " + form));
-                Assert.Equal(new DateTime(1980, 3, 5), Convert.ToDateTime(Scalar(server, "SELECT Date_of_Birth FROM F4473 WHERE id = " + form)));
+                Assert.Equal("v1", server.Scalar("SELECT Last_Name FROM F4473 WHERE id = " + form));
+                Assert.Equal("M", server.Scalar("SELECT Sex FROM F4473 WHERE id = " + form));
+                Assert.Equal(new DateTime(1980, 3, 5), Convert.ToDateTime(server.Scalar("SELECT Date_of_Birth FROM F4473 WHERE id = " + form)));
 
-                int firearm = Convert.ToInt32(Scalar(server, "INSERT INTO ATFFirearmType (FirearmCode, FirearmType) VALUES ('P', 'Handgun'); INSERT INTO firearms (serialnumber, firearmtype) VALUES ('M-1', 'P'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                int firearm = Convert.ToInt32(server.Scalar("INSERT INTO ATFFirearmType (FirearmCode, FirearmType) VALUES ('P', 'Handgun'); INSERT INTO firearms (serialnumber, firearmtype) VALUES ('M-1', 'P'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
                 Assert.Equal("Handgun", db.getForm4473String("M-1"));
-                Scalar(server, "INSERT INTO TempFirearm (current4473id, Firearm_ID) VALUES (1, " + firearm + "); INSERT INTO TempFirearm (current4473id, Firearm_ID) VALUES (" + form + ", " + firearm + ");");
+                server.Scalar("INSERT INTO TempFirearm (current4473id, Firearm_ID) VALUES (1, " + firearm + "); INSERT INTO TempFirearm (current4473id, Firearm_ID) VALUES (" + form + ", " + firearm + ");");
                 Assert.True(db.EnforceUniqueFirearmSerialNumbers(firearm));
-                Assert.Equal(1, Convert.ToInt32(Scalar(server, "SELECT current4473id FROM TempFirearm WHERE Firearm_ID = " + firearm)));
+                Assert.Equal(1, Convert.ToInt32(server.Scalar("SELECT current4473id FROM TempFirearm WHERE Firearm_ID = " + firearm)));
             }
         }
     
@@ -286,8 +277,8 @@ namespace TelvoLio.Tests
             using (var server = new SqlServerStandIn())
             using (var db = new DBConnect())
             {
-                int form = Convert.ToInt32(Scalar(server, "INSERT INTO NFA_Forms (Status) VALUES (1); SELECT CAST(SCOPE_IDENTITY() AS int);"));
-                Scalar(server, "INSERT INTO firearms (serialnumber, nfa_form_id, acquiredate) VALUES ('NFA-1', " + form + ", '2026-03-02');" +
+                int form = Convert.ToInt32(server.Scalar("INSERT INTO NFA_Forms (Status) VALUES (1); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                server.Scalar("INSERT INTO firearms (serialnumber, nfa_form_id, acquiredate) VALUES ('NFA-1', " + form + ", '2026-03-02');" +
                     "INSERT INTO firearms (serialnumber, acquiredate, dispositiondate, dispositiontype) VALUES ('LOST-1', '2026-01-02', '2026-03-03', 'LOST/STOLEN');" +
                     "INSERT INTO firearms (serialnumber, acquiredate, deleted) VALUES ('GONE-1', '2026-01-02', 1);");
                 Func<System.Data.DataTable, string> serials = t => string.Join(",", t.Rows.Cast<System.Data.DataRow>().Select(r => r["serialnumber"]));
@@ -329,15 +320,15 @@ namespace TelvoLio.Tests
             using (var db = new DBConnect())
             {
                 int sale = 31;
-                Scalar(server, "INSERT INTO Status (id, StatusCode) VALUES (31, 0)");
+                server.Scalar("INSERT INTO Status (id, StatusCode) VALUES (31, 0)");
                 Assert.Equal(0, db.GetCloudStatus(sale.ToString()));
                 db.UpdateDocumentStatus(sale, "", 1);
                 Assert.Equal(1, db.GetCloudStatus(sale.ToString()));
 
                 db.updateFreeTextValues("MIL", "Military ID", "N", "Y", 3);
                 db.updateFreeTextValues("MIL", "Military ID card", "N", "Y", 3);
-                Assert.Equal(1, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM identificationtype WHERE idtype = 'MIL'")));
-                Assert.Equal("Military ID card", Scalar(server, "SELECT iddescription FROM identificationtype WHERE idtype = 'MIL'"));
+                Assert.Equal(1, Convert.ToInt32(server.Scalar("SELECT COUNT(*) FROM identificationtype WHERE idtype = 'MIL'")));
+                Assert.Equal("Military ID card", server.Scalar("SELECT iddescription FROM identificationtype WHERE idtype = 'MIL'"));
             }
         }
 
@@ -349,12 +340,12 @@ namespace TelvoLio.Tests
             using (var server = new SqlServerStandIn())
             using (var db = new DBConnect())
             {
-                Scalar(server, "INSERT INTO Firearms_NFA_Vendors (Customer_ID, SKU) VALUES (5, 'SUP-1'); INSERT INTO firearms (serialnumber, sku) VALUES ('S-1', 'SUP-1');" +
+                server.Scalar("INSERT INTO Firearms_NFA_Vendors (Customer_ID, SKU) VALUES (5, 'SUP-1'); INSERT INTO firearms (serialnumber, sku) VALUES ('S-1', 'SUP-1');" +
                     "INSERT INTO firearms (serialnumber, sku) VALUES ('S-2', 'OTHER');");
                 db.InsertFirearms_NFA();
                 db.InsertFirearms_NFA();
-                Assert.Equal(5, Convert.ToInt32(Scalar(server, "SELECT Customer_ID FROM firearms_nfa")));
-                Assert.Equal(1, Convert.ToInt32(Scalar(server, "SELECT COUNT(*) FROM firearms_nfa")));
+                Assert.Equal(5, Convert.ToInt32(server.Scalar("SELECT Customer_ID FROM firearms_nfa")));
+                Assert.Equal(1, Convert.ToInt32(server.Scalar("SELECT COUNT(*) FROM firearms_nfa")));
 
                 var dealers = new System.Data.DataTable("fflDealers");
                 dealers.Columns.Add("dealerId", typeof(int));

@@ -153,15 +153,6 @@ namespace TelvoLio.Tests
             }
         }
     
-        static object Scalar(SqlServerStandIn sql, string text)
-        {
-            using (var con = new SqlConnection(sql.ConnectionString))
-            {
-                con.Open();
-                return new SqlCommand(text, con).ExecuteScalar();
-            }
-        }
-
         // The dispose window's disposition record (a gunsmith return makes one the same way): firearms are put on it,
         // the save's NFA step marks it pending (the status its pending check reads), a firearm can be taken off while
         // it is open and no longer once it is complete, and a deleted record takes its firearms with it.
@@ -183,7 +174,7 @@ namespace TelvoLio.Tests
                 db.SpDispositionComplete(record);
                 Assert.False(db.RemoveDisposition(11));
                 db.DeleteDisposition(record);
-                Assert.Equal(0, Convert.ToInt32(Scalar(sql, "SELECT COUNT(*) FROM DispositionItems")));
+                Assert.Equal(0, Convert.ToInt32(sql.Scalar("SELECT COUNT(*) FROM DispositionItems")));
             }
         }
 
@@ -195,17 +186,17 @@ namespace TelvoLio.Tests
             using (var sql = new SqlServerStandIn())
             using (var db = new DBConnect())
             {
-                int firearm = Convert.ToInt32(Scalar(sql, "INSERT INTO firearms (serialnumber) VALUES ('T-1'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                int firearm = Convert.ToInt32(sql.Scalar("INSERT INTO firearms (serialnumber) VALUES ('T-1'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
                 Assert.True(db.SpTransferInCreate(new DateTime(2026, 3, 2), "Hill Arms", "1-23-457", firearm, "Hill Arms", "3 Hill Rd", "", "Avon, CT 06001", "555-0101", 1));
-                Assert.Equal("1-23-457", Scalar(sql, "SELECT dispositionffl FROM firearms WHERE id = " + firearm));
-                Assert.Equal(new DateTime(2026, 3, 2), Convert.ToDateTime(Scalar(sql, "SELECT dispositiondate FROM firearms WHERE id = " + firearm)));
+                Assert.Equal("1-23-457", sql.Scalar("SELECT dispositionffl FROM firearms WHERE id = " + firearm));
+                Assert.Equal(new DateTime(2026, 3, 2), Convert.ToDateTime(sql.Scalar("SELECT dispositiondate FROM firearms WHERE id = " + firearm)));
                 db.SpHistoryAdd("Transfer", firearm, 0, "NOTES", firearm.ToString(), "3/2/2026", "Title");
-                Assert.Equal("Transfer", Scalar(sql, "SELECT Action FROM TransactionHistory WHERE ItemID = " + firearm));
+                Assert.Equal("Transfer", sql.Scalar("SELECT Action FROM TransactionHistory WHERE ItemID = " + firearm));
 
-                int vendor = Convert.ToInt32(Scalar(sql, "INSERT INTO Vendor (Name, FFLNumber, ExpireDate) VALUES ('Hill Arms', '1-23-000', '2020-01-01'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                int vendor = Convert.ToInt32(sql.Scalar("INSERT INTO Vendor (Name, FFLNumber, ExpireDate) VALUES ('Hill Arms', '1-23-000', '2020-01-01'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
                 Assert.True(db.IsFFLExpired(vendor, false));
                 db.UpdateStoreFFLNumber(vendor, "1-23-457");
-                Assert.Equal("1-23-457", Scalar(sql, "SELECT FFLNumber FROM Vendor WHERE VendorID = " + vendor));
+                Assert.Equal("1-23-457", sql.Scalar("SELECT FFLNumber FROM Vendor WHERE VendorID = " + vendor));
                 Assert.False(db.IsFFLExpired(vendor + 1, false));
             }
         }
@@ -218,7 +209,7 @@ namespace TelvoLio.Tests
             using (var sql = new SqlServerStandIn())
             using (var db = new DBConnect())
             {
-                Scalar(sql, "INSERT INTO IgnoredManufacturers (Manufacturer) VALUES ('Acme')");
+                sql.Scalar("INSERT INTO IgnoredManufacturers (Manufacturer) VALUES ('Acme')");
                 Assert.True(db.IgnoredManufacturers("Acme"));
                 Assert.False(db.IgnoredManufacturers("Colt"));
                 var report = new System.Data.DataTable();
@@ -238,9 +229,9 @@ namespace TelvoLio.Tests
             using (var db = new DBConnect())
             {
                 db.DispositionTransaction("3/2/2026", "REF-1", "C1", "Gunsmith Co", "40.00", "Barrel", "Returned", 21, 4);
-                Assert.Equal("REF-1", Scalar(sql, "SELECT Reference FROM DispositionTransactions WHERE FirearmID = 21"));
+                Assert.Equal("REF-1", sql.Scalar("SELECT Reference FROM DispositionTransactions WHERE FirearmID = 21"));
                 db.CreateQuery("Item Scrapped", 21, 1, "Scrapped", "Gunsmith/Parts", "NEW-9");
-                Assert.Equal("NEW-9", Scalar(sql, "SELECT ReplacementSerial FROM scraps WHERE FID = 21 AND Type = 'Scrapped'"));
+                Assert.Equal("NEW-9", sql.Scalar("SELECT ReplacementSerial FROM scraps WHERE FID = 21 AND Type = 'Scrapped'"));
             }
         }
 
@@ -251,11 +242,11 @@ namespace TelvoLio.Tests
             using (var sql = new SqlServerStandIn())
             using (var db = new DBConnect())
             {
-                int booking = Convert.ToInt32(Scalar(sql, "INSERT INTO Bookings (customernumber, StatusDate) VALUES ('C-7', '2026-03-05'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                int booking = Convert.ToInt32(sql.Scalar("INSERT INTO Bookings (customernumber, StatusDate) VALUES ('C-7', '2026-03-05'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
                 Assert.Equal("0", db.UpdateBookingStatusIfOlderThanToday(booking, new DateTime(2026, 3, 1)));
                 Assert.Equal("1", db.UpdateBookingStatusIfOlderThanToday(booking, new DateTime(2026, 3, 6)));
                 Assert.True(db.UpdateBookingStatusIfOlderThanToday(new DateTime(2026, 3, 6), "a%, b%, c", booking, "T", "N", "Cat", "Done", "note", 2));
-                Assert.Equal("Done", Scalar(sql, "SELECT Status FROM Bookings WHERE importkey = " + booking));
+                Assert.Equal("Done", sql.Scalar("SELECT Status FROM Bookings WHERE importkey = " + booking));
                 Assert.True(db.RemoveBooking(booking));
                 Assert.False(db.RemoveBooking(booking));
             }
@@ -269,11 +260,11 @@ namespace TelvoLio.Tests
             using (var sql = new SqlServerStandIn())
             using (var db = new DBConnect())
             {
-                int firearm = Convert.ToInt32(Scalar(sql, "INSERT INTO firearms (serialnumber) VALUES ('N-1'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
+                int firearm = Convert.ToInt32(sql.Scalar("INSERT INTO firearms (serialnumber) VALUES ('N-1'); SELECT CAST(SCOPE_IDENTITY() AS int);"));
                 Assert.True(db.SaveManualDisposition("3/2/2026", "LEE, ANN", "5 Elm", "", "AVON", "CT", "06001", firearm, "T-88", "Name"));
-                Assert.Equal("Name", Scalar(sql, "SELECT dispositiontype FROM firearms WHERE id = " + firearm));
+                Assert.Equal("Name", sql.Scalar("SELECT dispositiontype FROM firearms WHERE id = " + firearm));
                 Assert.True(db.SaveManual4473("3/3/2026", "LEE", "000123", "5 Elm", "", "AVON", "CT", "06001", firearm, "T-89"));
-                Assert.Equal("000123", Scalar(sql, "SELECT dispositionnumber FROM firearms WHERE id = " + firearm));
+                Assert.Equal("000123", sql.Scalar("SELECT dispositionnumber FROM firearms WHERE id = " + firearm));
                 Assert.False(db.SaveManual4473("3/3/2026", "LEE", "1", "", "", "", "", "", firearm + 1, "T-90"));
             }
         }

@@ -34,6 +34,16 @@ namespace TelvoLio.Tests
             settings["telvolioConnectionString"] = ConnectionString;
         }
 
+        /// <summary>Runs the statements on a new connection and returns the first value they give.</summary>
+        public object Scalar(string sql)
+        {
+            using (var con = new System.Data.SqlClient.SqlConnection(ConnectionString))
+            {
+                con.Open();
+                return new System.Data.SqlClient.SqlCommand(sql, con).ExecuteScalar();
+            }
+        }
+
         public void Dispose()
         {
             // Pooled connections would outlive this server; the next test starts a new one on the same port.

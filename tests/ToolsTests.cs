@@ -40,11 +40,7 @@ namespace TelvoLio.Tests
 
                     log.Rows[1]["REASON_FF"] = "Cracked";
                     Run(window, "buttonX1_Click");
-                    using (var con = new SqlConnection(sql.ConnectionString))
-                    {
-                        con.Open();
-                        Assert.Equal("Cracked", new SqlCommand("SELECT REASON_FF FROM RETURNLOG WHERE RV_SERNUM = 102", con).ExecuteScalar());
-                    }
+                    Assert.Equal("Cracked", sql.Scalar("SELECT REASON_FF FROM RETURNLOG WHERE RV_SERNUM = 102"));
                 }
             }
         }
