@@ -5,8 +5,8 @@ using DevComponents.DotNetBar;
 namespace TelvoLio.NFA
 {
     /// <summary>
-    /// The "eForms" window opened from the main window. The project holds no more of it than its
-    /// callers show (constructor, Show); its content is still to be written.
+    /// The "eForms" window of the main window's NFA tab, given the database path. No line of the first commit names
+    /// what it shows or edits (no table, column or statement of eForms), so it has no content (named in the README).
     /// </summary>
     public class EForms : OfficeForm
     {

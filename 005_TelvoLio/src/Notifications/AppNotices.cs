@@ -5,8 +5,9 @@ using DevComponents.DotNetBar;
 namespace TelvoLio.Notifications
 {
     /// <summary>
-    /// The "Notices" window opened from the main window. The project holds no more of it than its
-    /// callers show (constructor, Show); its content is still to be written.
+    /// The "Notices" window the main window opens (its Notices command, and at start when notices are shown), given
+    /// the program's name or the store's id and a flag. No line of the first commit names what it lists or edits (no
+    /// table, column or statement of notices), so it has no content (named in the README).
     /// </summary>
     public class AppNotices : OfficeForm
     {

@@ -5,8 +5,9 @@ using DevComponents.DotNetBar;
 namespace TelvoLio.OutsideProcesses
 {
     /// <summary>
-    /// The "Outside Process Items" window opened from the main window. The project holds no more of it than its
-    /// callers show (constructor, Show); its content is still to be written.
+    /// The "Outside Process Items" window (the ribbon's Outside Items command and ManProcessEdit open it). No line of
+    /// the first commit names what it lists or edits (no table, column or statement of outside-process items), so it
+    /// has no content (named in the README).
     /// </summary>
     public class ManageOutSideProcessItems : OfficeForm
     {

@@ -5,8 +5,8 @@ using DevComponents.DotNetBar;
 namespace TelvoLio.Sandbox
 {
     /// <summary>
-    /// The "Concept" window opened from the main window. The project holds no more of it than its
-    /// callers show (constructor, Show); its content is still to be written.
+    /// The "Concept" window of the main window's Tools tab. No line of the first commit names what it shows or edits,
+    /// so it has no content (named in the README).
     /// </summary>
     public class Concept1 : OfficeForm
     {
