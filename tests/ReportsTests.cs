@@ -66,5 +66,24 @@ namespace TelvoLio.Tests
                 Assert.Equal(2, TelvoLio.Core.EllaVan.getEllavanData(db, "ATF_5300.23", -1, 0, "", "", "", false).Rows.Count);
             }
         }
+
+        // The trace window (opened by the ribbon with the store information) lists the bound books that DBEllavansParent
+        // gives, sorted on the year of each book's first date.
+        [Fact]
+        public void TheTraceWindowListsTheBoundBooksInYearOrder()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO firearms (serialnumber, BoundBookNo, BB_Date) VALUES ('A1', 'Alpha', '2024-02-01'), " +
+                    "('A2', 'Alpha', '2024-06-01'), ('B1', 'Bravo', '2019-03-01')");
+                using (var window = new TelvoLio.FirearmTrace.TraceForm(null))
+                {
+                    var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    window.GetType().GetMethod("TraceForm_Load", flags).Invoke(window, new object[] { null, EventArgs.Empty });
+                    var books = (System.Windows.Forms.ComboBox)window.GetType().GetField("cmbNames", flags).GetValue(window);
+                    Assert.Equal(new[] { "Bravo", "Alpha" }, books.Items.Cast<object>().Select(books.GetItemText).ToArray());
+                }
+            }
+        }
     }
 }

@@ -2464,6 +2464,21 @@ BEGIN
 END
 GO
 
+-- The bound books the trace window lists (004 TraceForm): one line a book number of the book's firearms (BoundBookNo) as
+-- OldFilename, the book's first date (BB_Date) as Date, with [Year(Date)] and Store (the store's name), the two
+-- columns the window sorts on.
+CREATE PROCEDURE dbo.[DBEllavansParent]
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT [BoundBookNo] AS [OldFilename], MIN([BB_Date]) AS [Date], YEAR(MIN([BB_Date])) AS [Year(Date)],
+        (SELECT TOP 1 [Store_Name] FROM dbo.[Store] ORDER BY [id]) AS [Store]
+    FROM dbo.[firearms]
+    WHERE ISNULL([deleted], 0) = 0 AND [BoundBookNo] IS NOT NULL
+    GROUP BY [BoundBookNo];
+END
+GO
+
 -- The electronic 4473's form sequence (008 Electronic4473): with no value it gives the last number kept
 -- (0 at first); with one (DataAccess.Execute) it keeps that number. Kept in Setting as FormSequence.
 CREATE PROCEDURE dbo.[proFindFormSequence]

@@ -13,7 +13,7 @@ namespace TelvoLio.FirearmTrace
         /// <summary>The catalog the bound books are read from (as the bound-book reports open it).</summary>
         public static string ConnectionStringFromLogFile { get; set; } = "EllavanReports";
 
-        /// <summary>The procedure listing the bound books (OldFilename, Date, Store).</summary>
+        /// <summary>The procedure listing the bound books (OldFilename, Date, Year(Date), Store).</summary>
         public static string Database_DBEllavansParent { get; set; } = "DBEllavansParent";
 
         /// <summary>True when the store information holds no more than one store.</summary>
