@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Tools;
@@ -41,6 +42,45 @@ namespace TelvoLio.Tests
                     log.Rows[1]["REASON_FF"] = "Cracked";
                     Run(window, "buttonX1_Click");
                     Assert.Equal("Cracked", sql.Scalar("SELECT REASON_FF FROM RETURNLOG WHERE RV_SERNUM = 102"));
+                }
+            }
+        }
+
+        static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        // The dashboard (QuickView) as it opens on today's reviews: its two counts (TotalLicenseeReviewed,
+        // LastLoginFailed) and its six grids, one level and grade or one Schoolwide/HighRisk pair each, filtered under the
+        // window's "ALL District" scope; the open then stops at LoadRecords' hidden table.
+        [Fact]
+        public void TheDashboardShowsItsCountsAndFillsItsGridsOnOpen()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    var insert = new SqlCommand("INSERT INTO QuickView (Facility, Level, Grade, Schoolwide, HighRisk, ReviewDate, LastLoginFailed) VALUES " +
+                        "('North', 6, 3, 'N', 'N', @today, 'Y'), ('South', 6, 0, 'N', 'N', @today, 'N'), ('East', 0, 0, 'N', 'Y', @today, 'Y'), " +
+                        "('West', 0, 0, 'Y', 'N', @today, NULL), ('Old', 6, 3, 'N', 'N', @before, 'N')", con);
+                    insert.Parameters.AddWithValue("@today", DateTime.Today.AddHours(9));
+                    insert.Parameters.AddWithValue("@before", DateTime.Today.AddDays(-10));
+                    insert.ExecuteNonQuery();
+                }
+                using (var window = new TelvoLio.Dashboad.QuickView.QuickView())
+                {
+                    var stop = Assert.Throws<TargetInvocationException>(() => Run(window, "RefreshLabels"));
+                    Assert.IsType<NotSupportedException>(stop.InnerException);
+                    Assert.Equal("5", ((DevComponents.DotNetBar.LabelX)Field(window, "errorLabel")).Text);
+                    Assert.Equal("2", ((DevComponents.DotNetBar.LabelX)Field(window, "footerLabel")).Text);
+                    Func<string, string> facilities = grid => string.Join(",", ((DataTable)((DataGridViewX)Field(window, grid)).DataSource).Rows.Cast<DataRow>().Select(r => r["Facility"]));
+                    Assert.Equal("North", facilities("pendingGrid"));
+                    Assert.Equal("South", facilities("reviewGrid"));
+                    Assert.Equal("East", facilities("closedGrid"));
+                    Assert.Equal("West", facilities("overdueGrid"));
+                    Assert.Equal("", facilities("approvedGrid") + facilities("quaternaryGrid"));
                 }
             }
         }

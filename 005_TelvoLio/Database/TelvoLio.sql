@@ -3435,8 +3435,31 @@ CREATE TABLE dbo.[QuickView] (
     [Grade] int NULL,
     [Schoolwide] nvarchar(1) NULL,
     [HighRisk] nvarchar(1) NULL,
-    [ReviewDate] datetime NULL
+    [ReviewDate] datetime NULL,
+    [LastLoginFailed] nvarchar(1) NULL
 );
+GO
+
+-- The dashboard's two counts (012 QuickView, with two empty values): the licensees (Facility) reviewed, and those
+-- whose last login failed (LastLoginFailed 'Y').
+CREATE PROCEDURE dbo.[TotalLicenseeReviewed]
+    @para_string_1 nvarchar(255) = '',
+    @para_string_2 nvarchar(255) = ''
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT COUNT(DISTINCT [Facility]) FROM dbo.[QuickView] WHERE [ReviewDate] IS NOT NULL;
+END
+GO
+
+CREATE PROCEDURE dbo.[LastLoginFailed]
+    @para_string_1 nvarchar(255) = '',
+    @para_string_2 nvarchar(255) = ''
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT COUNT(DISTINCT [Facility]) FROM dbo.[QuickView] WHERE [LastLoginFailed] = 'Y';
+END
 GO
 
 -- A manual (paper) 4473 (015 Manual4473: DBConnect.SaveManual4473, in the order of DBConnect.15's Paper4473Create) as an

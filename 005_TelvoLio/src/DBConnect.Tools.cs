@@ -95,11 +95,11 @@ namespace TelvoLio
         /// <summary>
         /// The dashboard's reviews of one grid (QuickView: the filter on Schoolwide and HighRisk, the level and grade, the
         /// dates): the QuickView rows of that level and grade reviewed between the two dates, both days included, that the
-        /// filter keeps; through GetData.
+        /// filter keeps; through GetData. The filter's scope text "ALL District" names every district: no condition.
         /// </summary>
         public object GetQuickViewData(string para_string_1, int para_int_1, int para_int_2, DateTime para_date_1, DateTime para_date_2, string para_string_2, bool para_bool_1)
         {
-            return GetData("SELECT * FROM QuickView WHERE Level = @para_int_1 AND Grade = @para_int_2 AND ReviewDate >= @para_date_1 AND ReviewDate < DATEADD(day, 1, @para_date_2) AND " + para_string_1,
+            return GetData("SELECT * FROM QuickView WHERE Level = @para_int_1 AND Grade = @para_int_2 AND ReviewDate >= @para_date_1 AND ReviewDate < DATEADD(day, 1, @para_date_2) AND " + para_string_1.Replace("ALL District", ""),
                 para_int_1, para_int_2, para_date_1.Date, para_date_2.Date, para_string_2, para_bool_1);
         }
 
