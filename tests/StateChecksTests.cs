@@ -219,5 +219,21 @@ namespace TelvoLio.Tests
             text.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
             return Encoding.ASCII.GetBytes(text.ToString());
         }
+
+        // The Utah transaction window's load looks its check's licence up by its licence sequence (LicenseInfo_IN).
+        [Fact]
+        public void UtahTransactionWindowFindsTheStoredLicence()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO LicenseInfo_IN (bname, Business, [Lic Seq]) VALUES ('Kerr Arms', 'Kerr LLC', '1-23'), ('Marsh Guns', 'Marsh Inc', '4-56')");
+                using (var window = new TelvoLio.LEEP.UtahTransactionForm { Id = "1-23" })
+                {
+                    window.GetType().GetMethod("UtahTransactionForm_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+                    var licence = window._NICSInfoDT.Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new object[] { "Kerr LLC", "Kerr Arms" }, new[] { licence["Business"], licence["bname"] });
+                }
+            }
+        }
     }
 }

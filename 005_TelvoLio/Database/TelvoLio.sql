@@ -1641,7 +1641,8 @@ GO
 
 CREATE TABLE dbo.[LicenseInfo_IN] (
     [bname] nvarchar(255) NULL,
-    [Business] nvarchar(255) NULL
+    [Business] nvarchar(255) NULL,
+    [Lic Seq] nvarchar(255) NULL
 );
 GO
 
