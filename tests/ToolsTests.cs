@@ -84,5 +84,34 @@ namespace TelvoLio.Tests
                 }
             }
         }
+
+        // Delete in the firearm picture control, answered Yes, removes the shown picture's row (proc_images_delete).
+        [Fact]
+        public void DeletingAFirearmPictureRemovesItsRow()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                byte[] gif = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7");
+                db.InsertImage(5, 0, gif);
+                db.InsertImage(5, 0, gif);
+                using (var images = new TelvoLio.GraphicsDB.ImageClass())
+                using (var control = new TelvoLio.GraphicsDB.ImageUC { ImageIndex = images.GetImageListFromDB(5) })
+                {
+                    control.SetInitialImage();
+                    var answer = new System.Windows.Forms.Timer { Interval = 200 };
+                    answer.Tick += (s, e) =>
+                    {
+                        var box = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Modal);
+                        if (box != null) { answer.Stop(); box.DialogResult = System.Windows.Forms.DialogResult.Yes; }
+                    };
+                    answer.Start();
+                    Run(control, "buttonXDelete_Click");
+                    answer.Dispose();
+                    Assert.Equal(1, Convert.ToInt32(sql.Scalar("SELECT COUNT(*) FROM ffl_firearm_images")));
+                    Assert.Equal(2, Convert.ToInt32(sql.Scalar("SELECT id FROM ffl_firearm_images")));
+                }
+            }
+        }
     }
 }

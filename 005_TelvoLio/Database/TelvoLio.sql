@@ -1157,6 +1157,15 @@ CREATE TABLE dbo.[ffl_firearm_images] (
 );
 GO
 
+-- Deletes one firearm picture (012 ImageUC's Delete: DBConnect.Delete_Image).
+CREATE PROCEDURE dbo.[proc_images_delete]
+    @image_id int
+AS
+BEGIN
+    DELETE FROM dbo.[ffl_firearm_images] WHERE [id] = @image_id;
+END
+GO
+
 CREATE TABLE dbo.[FFL_Image] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [fflimage_type] int NULL,

@@ -401,6 +401,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand command = new SqlCommand(query, connection);
+                    command.CommandType = System.Data.CommandType.StoredProcedure;
 
                     command.Parameters.AddWithValue("@image_id", id);
 
