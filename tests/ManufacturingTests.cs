@@ -100,5 +100,26 @@ namespace TelvoLio.Tests
                 Assert.True(all.Checked);
             }
         }
+
+        // The SKU description window (ribbon command) lists what SQL.ManSKUDescription gives in the manufacturing catalog,
+        // with the columns its copy buttons fill.
+        [Fact]
+        public void SkuDescriptionWindowListsItsRows()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("USE manufacturing; INSERT INTO ManSKUDescEdit (SKU, Description, SKU2, MDSKU, NDC, NDCNo) VALUES " +
+                    "('AC-100', 'Ranger', 'K-1', 'M-1', 'N-1', '0001'), ('BX-200', 'Scout', 'K-2', 'M-2', 'N-2', '0002')");
+                using (var window = new TelvoLio.FireamEdit.ManSKUDescEdit())
+                {
+                    const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+                    window.GetType().GetMethod("ManSKUDescEdit_Load", Private).Invoke(window, new object[] { null, EventArgs.Empty });
+                    var grid = ((DevComponents.DotNetBar.SuperGrid.SuperGridControl)window.GetType().GetField("grdSKUDesc", Private).GetValue(window)).PrimaryGrid;
+                    Func<string, string> column = name => string.Join(",", grid.Rows.Cast<DevComponents.DotNetBar.SuperGrid.GridRow>().Select(r => r.Cells[grid.Columns[name].ColumnIndex].Value));
+                    Assert.Equal("AC-100,BX-200", column("SKU"));
+                    Assert.Equal("K-1,K-2|M-1,M-2|N-1,N-2|0001,0002", string.Join("|", new[] { "SKU2", "MDSKU", "NDC", "NDCNo" }.Select(column)));
+                }
+            }
+        }
     }
 }

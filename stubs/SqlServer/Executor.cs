@@ -319,6 +319,7 @@ namespace SqlServerStandIn
                     catalogs.Create(cd.DatabaseName.Value);
                     w.Done(DoneTok(s), 0, 0);
                     return;
+                case CreateSchemaStatement _: w.Done(DoneTok(s), 0, 0); return;   // names are kept without their schema
                 case DropDatabaseStatement dd:
                     foreach (var db in dd.Databases)
                     {
