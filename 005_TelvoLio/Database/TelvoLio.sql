@@ -1157,6 +1157,15 @@ CREATE TABLE dbo.[ffl_firearm_images] (
 );
 GO
 
+-- Deletes one firearm picture (012 ImageUC's Delete: DBConnect.Delete_Image).
+CREATE PROCEDURE dbo.[proc_images_delete]
+    @image_id int
+AS
+BEGIN
+    DELETE FROM dbo.[ffl_firearm_images] WHERE [id] = @image_id;
+END
+GO
+
 CREATE TABLE dbo.[FFL_Image] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [fflimage_type] int NULL,
@@ -1641,7 +1650,8 @@ GO
 
 CREATE TABLE dbo.[LicenseInfo_IN] (
     [bname] nvarchar(255) NULL,
-    [Business] nvarchar(255) NULL
+    [Business] nvarchar(255) NULL,
+    [Lic Seq] nvarchar(255) NULL
 );
 GO
 
@@ -2461,6 +2471,21 @@ BEGIN
     FROM dbo.[firearms]
     WHERE ISNULL([deleted], 0) = 0
     ORDER BY [acquiredate], [id];
+END
+GO
+
+-- The bound books the trace window lists (004 TraceForm): one line a book number of the book's firearms (BoundBookNo) as
+-- OldFilename, the book's first date (BB_Date) as Date, with [Year(Date)] and Store (the store's name), the two
+-- columns the window sorts on.
+CREATE PROCEDURE dbo.[DBEllavansParent]
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT [BoundBookNo] AS [OldFilename], MIN([BB_Date]) AS [Date], YEAR(MIN([BB_Date])) AS [Year(Date)],
+        (SELECT TOP 1 [Store_Name] FROM dbo.[Store] ORDER BY [id]) AS [Store]
+    FROM dbo.[firearms]
+    WHERE ISNULL([deleted], 0) = 0 AND [BoundBookNo] IS NOT NULL
+    GROUP BY [BoundBookNo];
 END
 GO
 
@@ -3420,8 +3445,31 @@ CREATE TABLE dbo.[QuickView] (
     [Grade] int NULL,
     [Schoolwide] nvarchar(1) NULL,
     [HighRisk] nvarchar(1) NULL,
-    [ReviewDate] datetime NULL
+    [ReviewDate] datetime NULL,
+    [LastLoginFailed] nvarchar(1) NULL
 );
+GO
+
+-- The dashboard's two counts (012 QuickView, with two empty values): the licensees (Facility) reviewed, and those
+-- whose last login failed (LastLoginFailed 'Y').
+CREATE PROCEDURE dbo.[TotalLicenseeReviewed]
+    @para_string_1 nvarchar(255) = '',
+    @para_string_2 nvarchar(255) = ''
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT COUNT(DISTINCT [Facility]) FROM dbo.[QuickView] WHERE [ReviewDate] IS NOT NULL;
+END
+GO
+
+CREATE PROCEDURE dbo.[LastLoginFailed]
+    @para_string_1 nvarchar(255) = '',
+    @para_string_2 nvarchar(255) = ''
+AS
+BEGIN
+    SET NOCOUNT ON;
+    SELECT COUNT(DISTINCT [Facility]) FROM dbo.[QuickView] WHERE [LastLoginFailed] = 'Y';
+END
 GO
 
 -- A manual (paper) 4473 (015 Manual4473: DBConnect.SaveManual4473, in the order of DBConnect.15's Paper4473Create) as an
