@@ -1685,8 +1685,23 @@ CREATE TABLE dbo.[ManModelsFirearms] (
 );
 GO
 
+-- The suppliers the Vendors window (012 Vendors/VendorEditForm) lists and loads (DBConnect.GetVendorInfo): the grid
+-- reads the id first and the name second; VendorID is the id, by which VendorDB reads the on-hold flag.
 CREATE TABLE dbo.[Manufacturers] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [VendorName] nvarchar(255) NULL,
+    [VendorEmail] nvarchar(255) NULL,
+    [VendorAddr1] nvarchar(255) NULL,
+    [VendorAddr2] nvarchar(255) NULL,
+    [VendorCity] nvarchar(255) NULL,
+    [Category] nvarchar(255) NULL,
+    [AcctNo] nvarchar(255) NULL,
+    [VendorDiaNum] nvarchar(255) NULL,
+    [VendorZIP] nvarchar(255) NULL,
+    [DiaExpDate] datetime NULL,
+    [ModDate] datetime NULL,
+    [VendorID] AS ([id]),
+    [SchedType] nvarchar(255) NULL,
     [OnHold] bit NULL,
     [Active] bit NULL
 );

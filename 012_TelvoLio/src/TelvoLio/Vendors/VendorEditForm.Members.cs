@@ -5,13 +5,14 @@ using System.Drawing;
 namespace TelvoLio.Vendors
 {
     // The window's state and the parts its handlers call that were lost with its designer file:
-    // the constructor (user, manufacturing catalogue flag), ClearInputs and ResetGridCells.
+    // the constructor (user, manufacturing catalogue flag; the grid lists the vendor table, Manufacturers, that
+    // DBConnect.GetVendorInfo reads), ClearInputs and ResetGridCells.
     public partial class VendorEditForm
     {
         private readonly DBConnect dbConnection = new DBConnect();
         private readonly string userName;
         private readonly bool includeInactive;
-        private readonly DataView filterView = new DataView();
+        private readonly DataView filterView;
         private DataTable pendingTable = new DataTable();
         private long alertCount;
         private bool isBusy;
@@ -23,6 +24,7 @@ namespace TelvoLio.Vendors
             InitializeComponent();
             this.userName = userName;
             this.includeInactive = includeInactive;
+            filterView = new DataView(dbConnection.GetDataTable("SELECT * FROM Manufacturers"));
             vendorGrid.DataSource = filterView;
         }
 
