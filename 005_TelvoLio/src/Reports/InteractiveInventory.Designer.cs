@@ -38,9 +38,12 @@ namespace TelvoLio.Reports
         private int totalColumnWidth;
         private global::DYMO.Label.Framework.ILabel currentLabel;
 
+        /// <summary>Lists the stock on open, as the Refresh button reads it.</summary>
         public InteractiveInventory()
         {
             InitializeComponent();
+            inventoryTable = DBLogic.SelectPropInventoryInfo(dbConnection);
+            resultGrid.PrimaryGrid.DataSource = inventoryTable;
         }
 
         /// <summary>Opens the window under a name its opener gives (kept as the window's Tag, which the help looks up).</summary>
