@@ -2,7 +2,8 @@ namespace TelvoLio.UI
 {
     /// <summary>
     /// The firearms data set: the firearms table (its columns are built by InitializeColumns) and the
-    /// vInventoryOnHand view the inventory report binds to. Each table is made when first asked for.
+    /// vInventoryOnHand view the inventory report binds to. The view's table is made with the set, so a designer's
+    /// DataMember finds it; the firearms table is made when first asked for.
     /// </summary>
     public partial class firearmsDataSet
     {
@@ -12,6 +13,8 @@ namespace TelvoLio.UI
         public firearmsDataSet()
         {
             DataSetName = "firearmsDataSet";
+            tableInventoryOnHand = new InventoryOnHandDataTable();
+            Tables.Add(tableInventoryOnHand);
         }
 
         public firearmsDataTable firearms
@@ -29,15 +32,7 @@ namespace TelvoLio.UI
 
         public InventoryOnHandDataTable InventoryOnHand
         {
-            get
-            {
-                if (tableInventoryOnHand == null)
-                {
-                    tableInventoryOnHand = new InventoryOnHandDataTable();
-                    Tables.Add(tableInventoryOnHand);
-                }
-                return tableInventoryOnHand;
-            }
+            get { return tableInventoryOnHand; }
         }
 
         public partial class firearmsDataTable
@@ -112,11 +107,15 @@ namespace TelvoLio.UI
             }
         }
 
-        /// <summary>The vInventoryOnHand view; its columns come from the view when filled.</summary>
+        /// <summary>
+        /// The vInventoryOnHand view; its columns come from the view when filled. It is keyed by the firearm's id, as a
+        /// typed table is, so a fill that does not clear first replaces the rows it reads again.
+        /// </summary>
         public class InventoryOnHandDataTable : global::System.Data.DataTable
         {
             public InventoryOnHandDataTable() : base("vInventoryOnHand")
             {
+                PrimaryKey = new[] { Columns.Add("id", typeof(int)) };
             }
 
             protected override global::System.Data.DataTable CreateInstance()
