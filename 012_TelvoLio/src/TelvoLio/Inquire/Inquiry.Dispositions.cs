@@ -1,5 +1,3 @@
-using System.Drawing;
-
 namespace TelvoLio.Inquire
 {
     /// <summary>The kinds an inquiry window is opened for (the electronic 4473 window names them).</summary>
@@ -24,16 +22,13 @@ namespace TelvoLio.Inquire
     /// <summary>What the disposition windows ask of the inquiry window: its form by kind, and the rematch after they changed the records.</summary>
     public partial class Inquiry
     {
+        /// <summary>The window for a kind of inquiry, opened with the session's values as the other openers pass them.</summary>
         public Inquiry(Dictionary.InquiryType inquiryType, Dictionary.InquiryFormType formType, Dictionary.InquiryLogType logType)
+            : base(Global._UseDROS, Global.Restored, Global._DYMO)
         {
             InquiryType = inquiryType;
             FormType = formType;
             LogType = logType;
-            SuspendLayout();
-            ClientSize = new Size(1000, 600);
-            Name = "Inquiry";
-            Text = "Inquiry";
-            ResumeLayout(false);
         }
 
         public Dictionary.InquiryType InquiryType { get; private set; }

@@ -1,23 +1,14 @@
-using System.Drawing;
-using System.Windows.Forms;
-using DevComponents.DotNetBar;
-
 namespace TelvoLio.Inquire
 {
     /// <summary>
-    /// The newer inquiry window, chosen over OldInquiry by the AcquireIndividual setting. The
-    /// project holds no more of it than its callers show (a constructor taking the same session
-    /// values as OldInquiry); its content is still to be written.
+    /// The newer inquiry window, chosen over OldInquiry by the AcquireIndividual setting: it is the inquiry window
+    /// OldInquiry, opened with the same session values, with the rematch the disposition windows call
+    /// (Inquiry.Dispositions).
     /// </summary>
-    public partial class Inquiry : OfficeForm
+    public partial class Inquiry : OldInquiry
     {
-        public Inquiry(bool UseDROS, string Restored, bool DYMO)
+        public Inquiry(bool UseDROS, string Restored, bool DYMO) : base(UseDROS, Restored, DYMO)
         {
-            SuspendLayout();
-            ClientSize = new Size(1000, 600);
-            Name = "Inquiry";
-            Text = "Inquiry";
-            ResumeLayout(false);
         }
     }
 }
