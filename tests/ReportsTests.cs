@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace TelvoLio.Tests
@@ -64,6 +66,55 @@ namespace TelvoLio.Tests
                 Assert.Equal(new[] { "STOCK", "SOLD" }, Serials(TelvoLio.Core.EllaVan.getEllavanData(db, "Incoming", -1, 0, "", "", "", false)));
                 Assert.Equal(new[] { "SOLD" }, Serials(TelvoLio.Core.EllaVan.getEllavanData(db, "Outgoing", -1, 0, "", "", "", false)));
                 Assert.Equal(2, TelvoLio.Core.EllaVan.getEllavanData(db, "ATF_5300.23", -1, 0, "", "", "", false).Rows.Count);
+            }
+        }
+
+        // The interactive inventory, as the ribbon opens it, lists the firearms in stock, and its Refresh reads them again.
+        [Fact]
+        public void TheInteractiveInventoryListsTheStockOnOpenAndRefreshes()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO firearms (sku, serial, model, Manufacturer, dispositiondate) VALUES ('S1', 'AA1', 'M1', 'Acme', NULL), ('S2', 'BB2', 'M2', 'Bolt', NULL), ('S3', 'CC3', 'M3', 'Colt', '2024-02-01')");
+                using (var window = new TelvoLio.Reports.InteractiveInventory())
+                {
+                    window.Show();
+                    var grid = (DevComponents.DotNetBar.SuperGrid.SuperGridControl)typeof(TelvoLio.Reports.InteractiveInventory).GetField("resultGrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                    Func<object[]> serials = () => Enumerable.Range(0, grid.PrimaryGrid.Rows.Count).Select(r => grid.PrimaryGrid.GetCell(r, 2).Value).ToArray();
+                    Assert.Equal(new object[] { "AA1", "BB2" }, serials());
+
+                    sql.Scalar("INSERT INTO firearms (sku, serial, model, Manufacturer) VALUES ('S4', 'DD4', 'M4', 'Dan')");
+                    typeof(TelvoLio.Reports.InteractiveInventory).GetMethod("btnUpdateColors_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(new object[] { "AA1", "BB2", "DD4" }, serials());
+                }
+            }
+        }
+
+        // The inventory report, as the ribbon opens it, shows each firearm in stock once, and again once after Refresh.
+        [Fact]
+        public void TheInventoryReportShowsEachFirearmInStockOnceAlsoAfterRefresh()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    foreach (string serial in new[] { "R1", "R2", "R3", "R4" })
+                        AddFirearm(con, serial, null, "2024-01-02", null, 0);
+                    AddFirearm(con, "GONE", null, "2024-01-02", "2024-02-01", 0);
+                }
+                using (var window = new TelvoLio.Reports.ReportInventory())
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    var viewer = (Microsoft.Reporting.WinForms.ReportViewer)typeof(TelvoLio.Reports.ReportInventory).GetField("reportViewer1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                    Func<string[]> shown = () => viewer.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Single(p => p.Text == "DataSet1").Controls.OfType<DataGridView>().Single()
+                        .Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["serialnumber"].Value).OrderBy(s => s).ToArray();
+                    Assert.Equal(new[] { "R1", "R2", "R3", "R4" }, shown());
+
+                    viewer.RefreshReport();
+                    Assert.Equal(new[] { "R1", "R2", "R3", "R4" }, shown());
+                }
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using DevComponents.DotNetBar.Controls;
 using TelvoLio.Tools;
@@ -14,6 +15,11 @@ namespace TelvoLio.Tests
         static object Run(object target, string method)
         {
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
         // The Gunsmith Returns window lists the return log (RETURNLOG) and writes an edited reason back on Save.
@@ -43,6 +49,47 @@ namespace TelvoLio.Tests
                     Assert.Equal("Cracked", sql.Scalar("SELECT REASON_FF FROM RETURNLOG WHERE RV_SERNUM = 102"));
                 }
             }
+        }
+
+        // The Vendors window, opened as the ribbon opens it (the user, and off for the flag the ribbon reads from a hidden
+        // table), lists the vendor table; Edit on a picked row loads that vendor into the boxes and marks an on-hold
+        // vendor's number (a vendor with no category: a category's text runs a check that reads a hidden table).
+        [Fact]
+        public void VendorsListsTheVendorsAndLoadsThePickedOneIntoTheBoxes()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO Manufacturers (VendorName, VendorEmail, VendorAddr1, VendorCity, Category, VendorDiaNum, VendorZIP, DiaExpDate, ModDate, OnHold, Active) VALUES " +
+                    "('ACME ARMS', 'sales@acme.test', '1 MAIN ST', 'Dover', 'Firearms', '1-23-456-78-9A-12345', '19901', '2027-01-31', '2026-01-05', 0, 1), " +
+                    "('BOLT SUPPLY', 'bolt@bolt.test', '9 ELM RD', 'Salem', NULL, '5-43-210-98-7B-54321', '97301', '2027-06-30', '2026-02-10', 1, 1)");
+
+                using (var window = new TelvoLio.Vendors.VendorEditForm("admin", false))
+                {
+                    window.Show();
+                    var grid = (DataGridViewX)Field(window, "vendorGrid");
+                    Assert.Equal(new object[] { "ACME ARMS", "BOLT SUPPLY" }, new[] { grid.Rows[0].Cells[1].Value, grid.Rows[1].Cells[1].Value });
+
+                    grid.ClearSelection();
+                    grid.Rows[1].Selected = true;
+                    Run(window, "OnFormLoad");
+                    Assert.Equal(new[] { "BOLT SUPPLY", "bolt@bolt.test", "9 ELM RD", "Salem", "5-43-210-98-7B-54321", "97301" },
+                        new[] { "contactBox", "contactTextBox", "addressTextBox", "cityBox", "fflNumberBox", "addressBox" }.Select(b => ((TextBoxX)Field(window, b)).Text));
+                    Assert.Equal(new DateTime(2027, 6, 30), ((DevComponents.Editors.DateTimeAdv.DateTimeInput)Field(window, "expirationDateInput")).Value);
+                    Assert.Equal(System.Drawing.Color.MistyRose, ((TextBoxX)Field(window, "fflNumberBox")).BackColor);
+                }
+            }
+        }
+
+        // The newer inquiry window, which the ribbon opens under the AcquireIndividual setting and the 4473 window by
+        // kind, is the inquiry window OldInquiry: it opens as OldInquiry does and stops where it stops, at the hidden
+        // table its connection name is read from.
+        [Fact]
+        public void InquiryOpensAsTheOldInquiryWindow()
+        {
+            string stop = Assert.Throws<NotSupportedException>(() => new TelvoLio.Inquire.OldInquiry(false, "", false)).Message;
+            Assert.Equal(stop, Assert.Throws<NotSupportedException>(() => new TelvoLio.Inquire.Inquiry(false, "", false)).Message);
+            Assert.Equal(stop, Assert.Throws<NotSupportedException>(() => new TelvoLio.Inquire.Inquiry(TelvoLio.Inquire.Dictionary.InquiryType.INQUIRY,
+                TelvoLio.Inquire.Dictionary.InquiryFormType.NONE, TelvoLio.Inquire.Dictionary.InquiryLogType.NONE)).Message);
         }
     }
 }
