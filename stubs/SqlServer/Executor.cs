@@ -99,7 +99,7 @@ namespace SqlServerStandIn
         {
             w = writer;
             if (!keepTransaction && tranCount > 0) { tranCount = 0; Exec("ROLLBACK"); }
-            noCount = false;
+            noCount = fmtOnly = browse = false;
             if (!Database.Equals(loginDatabase) && tranCount == 0)
             {
                 string old = Database;
@@ -594,8 +594,10 @@ namespace SqlServerStandIn
                 foreach (var a in args.Skip(2))
                     if (a.Name != null) scope.Vars[a.Name] = new Variable { Type = null, Value = a.Value };
                 var script = Translator.Parse(stmt);
+                var saved = (noCount, fmtOnly, browse);   // SET options made inside dynamic SQL end with it
                 try { foreach (var batch in script.Batches) RunStatements(batch.Statements, scope); }
                 catch (ReturnSignal) { }
+                finally { (noCount, fmtOnly, browse) = saved; }
                 foreach (var a in args.Skip(2)) if (a.Output && a.Name != null) a.Result = scope.Vars[a.Name].Value;
                 return 0;
             }
