@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using TelvoLio.Models;
 using Xunit;
 
@@ -371,6 +374,63 @@ namespace TelvoLio.Tests
                 Assert.Equal("True", db.GetSQLResults(4, "AutoSend"));
                 db.SaveSetting("AppStatus", "Online");
                 Assert.True(db.IsAppStatus("OnLine"));
+            }
+        }
+
+        static T Field<T>(object window, string name)
+        {
+            return (T)window.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+        }
+
+        // Runs the work while a timer closes each message box the window shows (as its button does); gives their texts.
+        static List<string> AnsweringMessageBoxes(Action work)
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                work();
+            }
+            return texts;
+        }
+
+        // The ZIP code window (the ribbon's OpenZipEdit) finds the codes by their first digits; on Save an edited, a
+        // deleted and an added code are written, after the command builder has read the key of zips.
+        [Fact]
+        public void TheZipCodeWindowSavesAnEditedADeletedAndAnAddedCode()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO zips (zipcode, city, county, state) VALUES ('62701', 'Springfield', 'Sangamon', 'IL'), " +
+                           "('62702', 'Springfield', 'Sangamon', 'IL'), ('60601', 'Chicago', 'Cook', 'IL')");
+                using (var window = new TelvoLio.FireamEdit.ZIPEdit())
+                {
+                    window.Show();
+                    Field<TextBox>(window, "textZip").Text = "627";
+                    Field<Button>(window, "buttonFind").PerformClick();
+                    var zips = (System.Data.DataTable)Field<DataGridView>(window, "gridZips").DataSource;
+                    Assert.Equal(new[] { "62701", "62702" }, zips.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["zipcode"]).ToArray());
+
+                    zips.Rows[0]["city"] = "Capital City";
+                    zips.Rows[1].Delete();
+                    var added = zips.NewRow();
+                    added["zipcode"] = "62703";
+                    added["city"] = "Springfield";
+                    zips.Rows.Add(added);
+                    Assert.Equal(new[] { "3 ZIP code row(s) saved." }, AnsweringMessageBoxes(() => Field<Button>(window, "buttonSave").PerformClick()));
+
+                    Assert.Equal("Capital City", sql.Scalar("SELECT city FROM zips WHERE zipcode = '62701'"));
+                    Assert.Equal(0, Convert.ToInt32(sql.Scalar("SELECT COUNT(*) FROM zips WHERE zipcode = '62702'")));
+                    Assert.Equal("Springfield", sql.Scalar("SELECT city FROM zips WHERE zipcode = '62703'"));
+                }
             }
         }
     }

@@ -2416,6 +2416,7 @@ CREATE TABLE dbo.[webform_canvas_webforms] (
 GO
 
 CREATE TABLE dbo.[zips] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [city] nvarchar(255) NULL,
     [zipcode] nvarchar(255) NULL,
     [county] nvarchar(255) NULL,
