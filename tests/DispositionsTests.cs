@@ -311,5 +311,21 @@ namespace TelvoLio.Tests
                 }
             }
         }
+
+        // The multiple-sale check (DataAccess.GetMultipleFirearmInfo): the buyer's handguns disposed of between the two
+        // dates, both days included; a sale the book dates with a date-only literal on the first day is found.
+        [Fact]
+        public void TheMultipleSaleCheckFindsTheBuyersHandgunsFromTheFirstDayOfTheWindow()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO firearms (serialnumber, firearmtype, dispositionname, dispositiondate) VALUES ('H1', 'Pistol', 'Ann Marsh', '2026-12-14'), " +
+                           "('H2', 'Revolver', 'Ann Marsh', '2026-12-16'), ('H0', 'Pistol', 'Ann Marsh', '2026-12-11'), ('L1', 'Rifle', 'Ann Marsh', '2026-12-15')");
+                using (var db = new DataAccess())
+                {
+                    Assert.Equal(new[] { "H1", "H2" }, db.GetMultipleFirearmInfo("Marsh", new DateTime(2026, 12, 14), new DateTime(2026, 12, 18), true).ConvertAll(f => f.SerialNumber).ToArray());
+                }
+            }
+        }
     }
 }

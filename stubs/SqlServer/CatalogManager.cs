@@ -247,7 +247,7 @@ namespace SqlServerStandIn
                         return scale >= 0 ? Math.Round(x, scale, MidpointRounding.AwayFromZero) : x;
                     }
                 case "datetime": case "datetime2": case "smalldatetime": case "datetimeoffset":
-                    return ToDate(v).ToString(DateFormat, Inv);
+                    return (v is string blank && blank.Trim().Length == 0 ? new DateTime(1900, 1, 1) : ToDate(v)).ToString(DateFormat, Inv);   // '' is 1900-01-01
                 case "date": return ToDate(v).ToString("yyyy-MM-dd", Inv);
                 case "time": return ToDate(v).ToString("HH:mm:ss", Inv);
                 case "uniqueidentifier": return Guid.Parse(Str(v)).ToString().ToUpperInvariant();

@@ -353,7 +353,7 @@ namespace SqlServerStandIn
 
         static bool HasOutput(TSqlStatement st) => st is InsertStatement i && i.InsertSpecification.OutputClause != null;
 
-        Translator NewTranslator() => new Translator(Database, catalogs.Names, InsertColumns);
+        Translator NewTranslator() => new Translator(Database, catalogs.Names, InsertColumns, TableColumns);
 
         /// <summary>For INSERT without a column list: the table's columns less its identity column, or null when it has none.</summary>
         List<string> InsertColumns(string db, string table)
@@ -369,6 +369,20 @@ namespace SqlServerStandIn
             using (var r = cmd.ExecuteReader())
                 while (r.Read())
                     if (!(r.GetInt64(2) == 1 && r.GetString(1).Equals("INTEGER", StringComparison.OrdinalIgnoreCase))) cols.Add(r.GetString(0));
+            return cols;
+        }
+
+        /// <summary>A table's columns in order with their declared types.</summary>
+        List<(string name, string type)> TableColumns(string db, string table)
+        {
+            string schema = db == null || db.Equals(Database, StringComparison.OrdinalIgnoreCase) ? "main" : db;
+            EnsureAttached(new[] { db }.Where(x => x != null && schema != "main"));
+            using var cmd = conn.CreateCommand();
+            cmd.CommandText = $"SELECT name, type FROM pragma_table_info($t, '{schema}')";
+            cmd.Parameters.AddWithValue("$t", table);
+            var cols = new List<(string, string)>();
+            using (var r = cmd.ExecuteReader())
+                while (r.Read()) cols.Add((r.GetString(0), r.GetString(1)));
             return cols;
         }
 

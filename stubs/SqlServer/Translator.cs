@@ -3,8 +3,9 @@
 // CONVERT/CAST, LEN, LEFT/RIGHT, DATEADD/DATEDIFF/DATEPART, SCOPE_IDENTITY()/@@IDENTITY,
 // string '+', [brackets], dbo. and db.. prefixes, WITH (NOLOCK), OUTPUT INSERTED, INSERT without
 // a column list on identity tables, CREATE/ALTER/DROP TABLE, CREATE INDEX/VIEW, TRUNCATE,
-// SELECT INTO, and the catalog views sys.databases/sysdatabases, sys.objects, syscolumns,
-// INFORMATION_SCHEMA.TABLES/COLUMNS, OBJECT_ID().
+// SELECT INTO, the catalog views sys.databases/sysdatabases, sys.objects, syscolumns,
+// INFORMATION_SCHEMA.TABLES/COLUMNS, OBJECT_ID(), and string literals inserted into datetime columns (stored
+// as dates are).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,14 +37,17 @@ namespace SqlServerStandIn
         readonly string currentDb;
         readonly Func<IEnumerable<string>> catalogNames;
         readonly Func<string, string, List<string>> insertColumns;   // (db or null, table) -> columns without the identity column
+        readonly Func<string, string, List<(string name, string type)>> tableColumns;   // (db or null, table) -> columns and declared types
+        readonly HashSet<TSqlFragment> dateLiterals = new HashSet<TSqlFragment>();   // string literals going into datetime columns
         readonly Dictionary<int, List<TSqlFragment>> rewrites = new Dictionary<int, List<TSqlFragment>>();
         readonly HashSet<TSqlFragment> active = new HashSet<TSqlFragment>();
         IList<TSqlParserToken> tokens;
         HashSet<string> dbs, vars;
 
-        public Translator(string currentDb, Func<IEnumerable<string>> catalogNames, Func<string, string, List<string>> insertColumns)
+        public Translator(string currentDb, Func<IEnumerable<string>> catalogNames, Func<string, string, List<string>> insertColumns,
+                          Func<string, string, List<(string name, string type)>> tableColumns)
         {
-            this.currentDb = currentDb; this.catalogNames = catalogNames; this.insertColumns = insertColumns;
+            this.currentDb = currentDb; this.catalogNames = catalogNames; this.insertColumns = insertColumns; this.tableColumns = tableColumns;
         }
 
         public static TSqlScript Parse(string sql)
@@ -251,6 +255,7 @@ namespace SqlServerStandIn
                 case ConvertCall cc:
                     return "tsql_convert(" + Lit(TypeName(cc.DataType)) + ", " + Render(cc.Parameter) + (cc.Style != null ? ", " + Render(cc.Style) : "") + ")";
                 case CastCall ca: return "tsql_convert(" + Lit(TypeName(ca.DataType)) + ", " + Render(ca.Parameter) + ")";
+                case StringLiteral s when dateLiterals.Contains(s): return "tsql_convert('datetime', " + Render(s) + ")";
                 case LeftFunctionCall l: return "substr(" + Render(l.Parameters[0]) + ", 1, " + Render(l.Parameters[1]) + ")";
                 case RightFunctionCall r: return "tsql_right(" + Render(r.Parameters[0]) + ", " + Render(r.Parameters[1]) + ")";
                 case IIfCall ii: return "CASE WHEN " + Render(ii.Predicate) + " THEN " + Render(ii.ThenExpression) + " ELSE " + Render(ii.ElseExpression) + " END";
@@ -292,10 +297,21 @@ namespace SqlServerStandIn
             var sb = new StringBuilder("INSERT INTO ");
             sb.Append(Render(ins.Target));
             int from = ins.Target.LastTokenIndex + 1;
+            List<string> cols = null;
             if (ins.Columns.Count == 0 && ins.Target is NamedTableReference nt)
             {
-                var cols = insertColumns(nt.SchemaObject.DatabaseIdentifier?.Value, nt.SchemaObject.BaseIdentifier.Value);
+                cols = insertColumns(nt.SchemaObject.DatabaseIdentifier?.Value, nt.SchemaObject.BaseIdentifier.Value);
                 if (cols != null) sb.Append(" (").Append(string.Join(", ", cols.Select(Q))).Append(')');
+            }
+            if (ins.InsertSource is ValuesInsertSource values && ins.Target is NamedTableReference target)
+            {
+                // SQL Server converts a string going into a datetime column: such a literal is stored as a date is
+                var types = tableColumns(target.SchemaObject.DatabaseIdentifier?.Value, target.SchemaObject.BaseIdentifier.Value);
+                cols = ins.Columns.Count > 0 ? ins.Columns.Select(c => c.MultiPartIdentifier.Identifiers.Last().Value).ToList() : cols ?? types.Select(c => c.name).ToList();
+                var dates = new HashSet<string>(types.Where(c => IsDateType(c.type)).Select(c => c.name), StringComparer.OrdinalIgnoreCase);
+                foreach (var row in values.RowValues)
+                    for (int i = 0; i < row.ColumnValues.Count && i < cols.Count; i++)
+                        if (row.ColumnValues[i] is StringLiteral s && dates.Contains(cols[i]) && dateLiterals.Add(s)) Register(s);
             }
             var output = ins.OutputClause;
             if (output != null)
@@ -436,6 +452,12 @@ namespace SqlServerStandIn
             if (t is ParameterizedDataTypeReference p && p.Parameters.Count > 0)
                 name += "(" + string.Join(",", p.Parameters.Select(x => x is MaxLiteral ? "max" : x.Value)) + ")";
             return name;
+        }
+
+        static bool IsDateType(string type)
+        {
+            string b = type.Split('(')[0].ToLowerInvariant();
+            return b == "datetime" || b == "datetime2" || b == "smalldatetime" || b == "date";
         }
 
         static bool IsTextType(string type)
