@@ -1,6 +1,7 @@
 // Stand-in for DevComponents DotNetBar (not served by any registry): SuperGridControl.
-// The grid's model (GridPanel with GridColumns, GridRows and GridCells, filled by hand or from a DataSource) is shown
-// through a DataGridView that the control hosts; clicks, edits and selection in it are reported through the model.
+// The grid's model (GridPanel with GridColumns, GridRows and GridCells, filled by hand or from a DataSource whose list it
+// follows as it changes) is shown through a DataGridView that the control hosts; clicks, edits and selection in it are
+// reported through the model.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -289,13 +290,43 @@ namespace DevComponents.DotNetBar.SuperGrid
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; Bind(); }
+            set { dataSource = value; Follow(); Bind(); }
         }
 
         public string DataMember
         {
             get { return dataMember; }
-            set { dataMember = value ?? ""; if (dataSource != null) Bind(); }
+            set { dataMember = value ?? ""; Follow(); if (dataSource != null) Bind(); }
+        }
+
+        private IBindingList followed;
+
+        /// <summary>Listens to the source's list (a binding source, a view, or the bound table's default view), so the rows
+        /// follow it as it changes.</summary>
+        private void Follow()
+        {
+            if (followed != null) followed.ListChanged -= SourceListChanged;
+            followed = dataSource as IBindingList;
+            if (followed == null && dataSource is IListSource) followed = SourceTable()?.DefaultView;
+            if (followed != null) followed.ListChanged += SourceListChanged;
+        }
+
+        /// <summary>Rows added, removed, moved or reset make the rows again; a changed item gets its cells' new values.</summary>
+        private void SourceListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemChanged) { Bind(); return; }
+            var list = (IList)sender;
+            object item = e.NewIndex >= 0 && e.NewIndex < list.Count ? list[e.NewIndex] : null;
+            var changed = (item as DataRowView)?.Row;
+            foreach (var r in AllRows())
+            {
+                if (r.DataItem != item && (changed == null || (r.DataItem as DataRowView)?.Row != changed)) continue;
+                for (int i = 0; i < Columns.Count && i < r.Cells.Count; i++)
+                {
+                    object v = ReadValue(r.DataItem, Columns[i].DataPropertyName);
+                    if (!Equals(v, r.Cells[i].Value)) r.Cells[i].Show(v);
+                }
+            }
         }
 
         /// <summary>All rows, groups left out.</summary>
@@ -799,6 +830,14 @@ namespace DevComponents.DotNetBar.SuperGrid
                 var g = SuperGrid;
                 if (g != null) g.ShowValue(this);
             }
+        }
+
+        /// <summary>Takes a value the bound item now holds and shows it (nothing is written back).</summary>
+        internal void Show(object v)
+        {
+            value = v;
+            var g = SuperGrid;
+            if (g != null) g.ShowValue(this);
         }
 
         internal void SetFromView(object v)
