@@ -433,5 +433,35 @@ namespace TelvoLio.Tests
                 }
             }
         }
+
+        // The vendor expiration report (VendorReportForm) fills its grid from the vendors on open: each vendor's name,
+        // address, licence number and expiry under the grid's columns.
+        [Fact]
+        public void TheVendorExpirationReportListsEachVendorsNameAddressNumberAndExpiry()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO vendors (Name, FullAddress, FFL, FFL_ExpireDate) VALUES " +
+                           "('Acme Arms', '1 Main St, Springfield IL', '1-23-456-78-9A-12345', '2025-01-31'), " +
+                           "('Kerr Supply', '9 Elm St, Dover DE', '5-51-001-07-2B-00042', '2025-06-30'), " +
+                           "('Marsh Guns', '4 Oak Ave, Troy NY', '6-16-123-45-3C-54321', '2026-02-01')");
+                using (var window = new TelvoLio.Reports.VendorReportForm())
+                {
+                    window.Show();
+                    var grid = Field<DevComponents.DotNetBar.SuperGrid.SuperGridControl>(window, "grdExpired");
+                    var rows = grid.PrimaryGrid.Rows.Cast<DevComponents.DotNetBar.SuperGrid.GridRow>()
+                        .Select(r => new[] { r["VendorName"].Value, r["address"].Value, r["FFLNumber"].Value, r["EndDate"].Value }).ToArray();
+                    Assert.Equal(new[]
+                    {
+                        new object[] { "Acme Arms", "1 Main St, Springfield IL", "1-23-456-78-9A-12345", new DateTime(2025, 1, 31) },
+                        new object[] { "Kerr Supply", "9 Elm St, Dover DE", "5-51-001-07-2B-00042", new DateTime(2025, 6, 30) },
+                        new object[] { "Marsh Guns", "4 Oak Ave, Troy NY", "6-16-123-45-3C-54321", new DateTime(2026, 2, 1) },
+                    }, rows);
+                    Application.DoEvents();
+                    var shown = grid.Controls.OfType<DataGridView>().Single();
+                    Assert.Equal(new[] { "Acme Arms", "Kerr Supply", "Marsh Guns" }, shown.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VendorName"].Value).ToArray());
+                }
+            }
+        }
     }
 }

@@ -4,7 +4,8 @@ namespace TelvoLio.Reports.ExpiredVendorsDataSetTableAdapters
 {
     /// <summary>
     /// The connection and adapter of the vendors adapter: Fill reads the vendors table, Update saves
-    /// the edited rows through the commands InitAdapter builds.
+    /// the edited rows through the commands InitAdapter builds. Fill also gives the name, address, licence
+    /// number and its expiry under the names VendorReportForm's grid binds (VendorName, address, FFLNumber, EndDate).
     /// </summary>
     public partial class vendorsTableAdapter
     {
@@ -45,7 +46,7 @@ namespace TelvoLio.Reports.ExpiredVendorsDataSetTableAdapters
 
         public virtual int Fill(global::TelvoLio.Reports.ExpiredVendorsDataSet.vendorsDataTable dataTable)
         {
-            Adapter.SelectCommand = new SqlCommand("SELECT ID, Name, FFL, CCL, COE_ExpireDate, FFL_ExpireDate, Reminder60Days, Reminder30Days, Reminder7Days, AfterFFLExpire, AfterCOEExpire, Notes, FullAddress, Phone, LocationType FROM dbo.vendors", Connection);
+            Adapter.SelectCommand = new SqlCommand("SELECT ID, Name, FFL, CCL, COE_ExpireDate, FFL_ExpireDate, Reminder60Days, Reminder30Days, Reminder7Days, AfterFFLExpire, AfterCOEExpire, Notes, FullAddress, Phone, LocationType, Name AS VendorName, FullAddress AS address, FFL AS FFLNumber, FFL_ExpireDate AS EndDate FROM dbo.vendors", Connection);
             if (ClearBeforeFill)
             {
                 dataTable.Clear();
