@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using TelvoLio.Models;
 using Xunit;
 
@@ -371,6 +374,93 @@ namespace TelvoLio.Tests
                 Assert.Equal("True", db.GetSQLResults(4, "AutoSend"));
                 db.SaveSetting("AppStatus", "Online");
                 Assert.True(db.IsAppStatus("OnLine"));
+            }
+        }
+
+        static T Field<T>(object window, string name)
+        {
+            return (T)window.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+        }
+
+        // Runs the work while a timer closes each message box the window shows (as its button does); gives their texts.
+        static List<string> AnsweringMessageBoxes(Action work)
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                work();
+            }
+            return texts;
+        }
+
+        // The ZIP code window (the ribbon's OpenZipEdit) finds the codes by their first digits; on Save an edited, a
+        // deleted and an added code are written, after the command builder has read the key of zips.
+        [Fact]
+        public void TheZipCodeWindowSavesAnEditedADeletedAndAnAddedCode()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO zips (zipcode, city, county, state) VALUES ('62701', 'Springfield', 'Sangamon', 'IL'), " +
+                           "('62702', 'Springfield', 'Sangamon', 'IL'), ('60601', 'Chicago', 'Cook', 'IL')");
+                using (var window = new TelvoLio.FireamEdit.ZIPEdit())
+                {
+                    window.Show();
+                    Field<TextBox>(window, "textZip").Text = "627";
+                    Field<Button>(window, "buttonFind").PerformClick();
+                    var zips = (System.Data.DataTable)Field<DataGridView>(window, "gridZips").DataSource;
+                    Assert.Equal(new[] { "62701", "62702" }, zips.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["zipcode"]).ToArray());
+
+                    zips.Rows[0]["city"] = "Capital City";
+                    zips.Rows[1].Delete();
+                    var added = zips.NewRow();
+                    added["zipcode"] = "62703";
+                    added["city"] = "Springfield";
+                    zips.Rows.Add(added);
+                    Assert.Equal(new[] { "3 ZIP code row(s) saved." }, AnsweringMessageBoxes(() => Field<Button>(window, "buttonSave").PerformClick()));
+
+                    Assert.Equal("Capital City", sql.Scalar("SELECT city FROM zips WHERE zipcode = '62701'"));
+                    Assert.Equal(0, Convert.ToInt32(sql.Scalar("SELECT COUNT(*) FROM zips WHERE zipcode = '62702'")));
+                    Assert.Equal("Springfield", sql.Scalar("SELECT city FROM zips WHERE zipcode = '62703'"));
+                }
+            }
+        }
+
+        // The vendor expiration report (VendorReportForm) fills its grid from the vendors on open: each vendor's name,
+        // address, licence number and expiry under the grid's columns.
+        [Fact]
+        public void TheVendorExpirationReportListsEachVendorsNameAddressNumberAndExpiry()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO vendors (Name, FullAddress, FFL, FFL_ExpireDate) VALUES " +
+                           "('Acme Arms', '1 Main St, Springfield IL', '1-23-456-78-9A-12345', '2025-01-31'), " +
+                           "('Kerr Supply', '9 Elm St, Dover DE', '5-51-001-07-2B-00042', '2025-06-30'), " +
+                           "('Marsh Guns', '4 Oak Ave, Troy NY', '6-16-123-45-3C-54321', '2026-02-01')");
+                using (var window = new TelvoLio.Reports.VendorReportForm())
+                {
+                    window.Show();
+                    var grid = Field<DevComponents.DotNetBar.SuperGrid.SuperGridControl>(window, "grdExpired");
+                    var rows = grid.PrimaryGrid.Rows.Cast<DevComponents.DotNetBar.SuperGrid.GridRow>()
+                        .Select(r => new[] { r["VendorName"].Value, r["address"].Value, r["FFLNumber"].Value, r["EndDate"].Value }).ToArray();
+                    Assert.Equal(new[]
+                    {
+                        new object[] { "Acme Arms", "1 Main St, Springfield IL", "1-23-456-78-9A-12345", new DateTime(2025, 1, 31) },
+                        new object[] { "Kerr Supply", "9 Elm St, Dover DE", "5-51-001-07-2B-00042", new DateTime(2025, 6, 30) },
+                        new object[] { "Marsh Guns", "4 Oak Ave, Troy NY", "6-16-123-45-3C-54321", new DateTime(2026, 2, 1) },
+                    }, rows);
+                    Application.DoEvents();
+                    var shown = grid.Controls.OfType<DataGridView>().Single();
+                    Assert.Equal(new[] { "Acme Arms", "Kerr Supply", "Marsh Guns" }, shown.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VendorName"].Value).ToArray());
+                }
             }
         }
     }

@@ -99,7 +99,7 @@ namespace SqlServerStandIn
         {
             w = writer;
             if (!keepTransaction && tranCount > 0) { tranCount = 0; Exec("ROLLBACK"); }
-            noCount = false;
+            noCount = fmtOnly = browse = false;
             if (!Database.Equals(loginDatabase) && tranCount == 0)
             {
                 string old = Database;
@@ -354,7 +354,7 @@ namespace SqlServerStandIn
 
         static bool HasOutput(TSqlStatement st) => st is InsertStatement i && i.InsertSpecification.OutputClause != null;
 
-        Translator NewTranslator() => new Translator(Database, catalogs.Names, InsertColumns);
+        Translator NewTranslator() => new Translator(Database, catalogs.Names, InsertColumns, TableColumns);
 
         /// <summary>For INSERT without a column list: the table's columns less its identity column, or null when it has none.</summary>
         List<string> InsertColumns(string db, string table)
@@ -370,6 +370,20 @@ namespace SqlServerStandIn
             using (var r = cmd.ExecuteReader())
                 while (r.Read())
                     if (!(r.GetInt64(2) == 1 && r.GetString(1).Equals("INTEGER", StringComparison.OrdinalIgnoreCase))) cols.Add(r.GetString(0));
+            return cols;
+        }
+
+        /// <summary>A table's columns in order with their declared types.</summary>
+        List<(string name, string type)> TableColumns(string db, string table)
+        {
+            string schema = db == null || db.Equals(Database, StringComparison.OrdinalIgnoreCase) ? "main" : db;
+            EnsureAttached(new[] { db }.Where(x => x != null && schema != "main"));
+            using var cmd = conn.CreateCommand();
+            cmd.CommandText = $"SELECT name, type FROM pragma_table_info($t, '{schema}')";
+            cmd.Parameters.AddWithValue("$t", table);
+            var cols = new List<(string, string)>();
+            using (var r = cmd.ExecuteReader())
+                while (r.Read()) cols.Add((r.GetString(0), r.GetString(1)));
             return cols;
         }
 
@@ -595,8 +609,10 @@ namespace SqlServerStandIn
                 foreach (var a in args.Skip(2))
                     if (a.Name != null) scope.Vars[a.Name] = new Variable { Type = null, Value = a.Value };
                 var script = Translator.Parse(stmt);
+                var saved = (noCount, fmtOnly, browse);   // SET options made inside dynamic SQL end with it
                 try { foreach (var batch in script.Batches) RunStatements(batch.Statements, scope); }
                 catch (ReturnSignal) { }
+                finally { (noCount, fmtOnly, browse) = saved; }
                 foreach (var a in args.Skip(2)) if (a.Output && a.Name != null) a.Result = scope.Vars[a.Name].Value;
                 return 0;
             }
