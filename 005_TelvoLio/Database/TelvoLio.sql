@@ -3137,6 +3137,7 @@ GO
 -- The scrap (destruction) disposition forms the dispositions window's Scrap list shows (008 Scrap: procedure
 -- Masterdisp), the firearms of each form (Config.SelItemDisp), the licence holders of the Class 5 scrap manager and
 -- their scrap records (008 ScrapManager: spScrapCustomers_Filter, spScrapForm_Get; GSReturn writes scraps too).
+-- The Scrap list's filters read SW, Approved and Dispositor, and match approvedDate with LIKE: it is kept as text.
 CREATE TABLE dbo.[DispositionForms] (
     [SoldBy] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [ManuDate] datetime NULL,
@@ -3144,7 +3145,10 @@ CREATE TABLE dbo.[DispositionForms] (
     [Title] nvarchar(255) NULL,
     [Status] nvarchar(255) NULL,
     [SubmittedDate] datetime NULL,
-    [approvedDate] datetime NULL
+    [approvedDate] nvarchar(255) NULL,
+    [SW] nvarchar(255) NULL,
+    [Approved] nvarchar(255) NULL,
+    [Dispositor] nvarchar(255) NULL
 );
 GO
 
