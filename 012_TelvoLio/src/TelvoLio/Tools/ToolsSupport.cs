@@ -40,7 +40,8 @@ namespace TelvoLio.Tools
         }
     }
 
-    /// <summary>The firearm manager's tables (cF4473ToolsClass.X): the 4473 forms, the firearms attached to a form (TempFirearm.current4473id) and their fields.</summary>
+    /// <summary>The firearm manager's tables (cF4473ToolsClass.X): the 4473 forms, the firearms attached to a form (TempFirearm.current4473id) and their fields.
+    /// The serial search's table gives each serial's form id under ID, which the search compares with the forms grid's.</summary>
     internal static class cF4473ToolsClass
     {
         public const string TMPIDFIELD = "ID";
@@ -49,7 +50,7 @@ namespace TelvoLio.Tools
         public const string F4473TBL = "SELECT id AS FormID, LastName AS BuyerLastName, FirstName AS BuyerFirstName, DateSubmittedForTransfer AS TransferDate, "
             + "'' AS TransactionNumber, TransferCompleted AS Status, LocationId AS Location, '' AS Notes, CompletedDate AS Completed FROM F4473 WHERE id = @para_int_1";
         public const string F4473VIEW = F4473TBL;
-        public const string TEMPFIREARMTBL = "SELECT * FROM TempFirearm";
+        public const string TEMPFIREARMTBL = "SELECT current4473id AS ID, SerialNumber FROM TempFirearm";
         public const string TEMPFIREARMVIEW = "SELECT ID, Manufacturer, SerialNumber, Model, Type, Caliber, Importer, Country FROM TempFirearm WHERE current4473id = @para_int_1";
         public const string TEMPFIREARMDELETETBL = "DELETE FROM TempFirearm WHERE ID = @para_1";
     }
