@@ -42,5 +42,9 @@ namespace TelvoLio.Models
         public int TransactionType { get; set; }
         public int TransferNumber { get; set; }
         public DateTime Updated { get; set; }
+        // The buyer's names the export disposition window puts on the 4473's status row; after id, which the seller's grids read as column 0.
+        public string lastname { get; set; }
+        public string firstname { get; set; }
+        public string middlename { get; set; }
     }
 }

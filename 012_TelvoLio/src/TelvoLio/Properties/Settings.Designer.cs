@@ -165,5 +165,29 @@ namespace TelvoLio.Properties {
                 this["ShowAllSerials"] = value;
             }
         }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string interval {
+            get {
+                return ((string)(this["interval"]));
+            }
+            set {
+                this["interval"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string CurrentF4473View {
+            get {
+                return ((string)(this["CurrentF4473View"]));
+            }
+            set {
+                this["CurrentF4473View"] = value;
+            }
+        }
     }
 }
