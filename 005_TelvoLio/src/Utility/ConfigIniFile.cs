@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace TelvoLio.Utility
 {
@@ -26,7 +27,7 @@ namespace TelvoLio.Utility
                 string section = SectionOf(connection);
                 foreach (var entry in ReadSection(File.Exists(FilePath) ? File.ReadAllLines(FilePath) : new string[0], section))
                     if (string.Equals(entry.Key, key, StringComparison.OrdinalIgnoreCase))
-                        return entry.Value;
+                        return Regex.Replace(entry.Value, "%(25|0D|0A)", m => m.Value == "%25" ? "%" : m.Value == "%0D" ? "\r" : "\n");
                 return string.Empty;
             }
         }
@@ -48,7 +49,8 @@ namespace TelvoLio.Utility
                         if (string.Equals(t.Substring(1, t.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase)) start = i;
                     }
                 }
-                string line = key + "=" + (value ?? string.Empty);
+                // A value's line breaks (and %) are written as %0D, %0A (%25), so each value stays on its key's line.
+                string line = key + "=" + (value ?? string.Empty).Replace("%", "%25").Replace("\r", "%0D").Replace("\n", "%0A");
                 if (start < 0)
                 {
                     lines.Add("[" + section + "]");
