@@ -17,7 +17,8 @@ namespace TelvoLio
             string sql = @"select [id] as Firearm_ID, [serialnumber] as ser, [manufacturer], [model],
                                   [calibergauge] as cal, [firearmtype] as type, [barrellength] as barrel,
                                   [importer] as import, [coo] as country, [acquiredate] as DateReceived,
-                                  [acquirename] as ReceivedFrom, [acquiredate] as DateOnBook
+                                  [acquirename] as ReceivedFrom, [acquiredate] as DateOnBook,
+                                  [serialnumber] as Display, [firearmtype] as MakeShortName
                            from [dbo].[firearms]
                            where ([deleted] is null or [deleted] = 0)
                              and (@showAll = 1 or [dispositiondate] is null)

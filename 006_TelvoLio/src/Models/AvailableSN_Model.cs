@@ -20,7 +20,7 @@ namespace TelvoLio.Models
         public string country { get; set; }
         public string othername { get; set; }
         public string SSN { get; set; }
-        public DateTime ErectionDate { get; set; }
+        public DateTime? ErectionDate { get; set; }
         public string MakeShortName { get; set; }
         public int FirearmType { get; set; }
         public int ATFFirearmTypeID { get; set; }
