@@ -1,6 +1,8 @@
 using System;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using TelvoLio.Models;
 using Xunit;
 
@@ -371,6 +373,38 @@ namespace TelvoLio.Tests
                 Assert.Equal("True", db.GetSQLResults(4, "AutoSend"));
                 db.SaveSetting("AppStatus", "Online");
                 Assert.True(db.IsAppStatus("OnLine"));
+            }
+        }
+
+        // The transfer receipt settings window keeps a two-line phone: saved, it reads back with both lines when the
+        // window opens again.
+        [Fact]
+        public void TransferReceiptSettingsKeepATwoLinePhone()
+        {
+            string ini = TelvoLio.Utility.ConfigIniFile.FilePath;
+            string kept = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            try
+            {
+                using (new SqlServerStandIn())
+                {
+                    Func<TelvoLio.Option.TransferReceiptSettings, System.Windows.Forms.Control> phone = window =>
+                        (System.Windows.Forms.Control)window.GetType().GetField("txtPhone", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                    using (var window = new TelvoLio.Option.TransferReceiptSettings())
+                    {
+                        window.Show();
+                        phone(window).Text = "555-0100\n555-0199";
+                        window.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+                    }
+                    using (var window = new TelvoLio.Option.TransferReceiptSettings())
+                    {
+                        window.Show();
+                        Assert.Equal("555-0100\n555-0199", phone(window).Text);
+                    }
+                }
+            }
+            finally
+            {
+                if (kept == null) File.Delete(ini); else File.WriteAllText(ini, kept);
             }
         }
     }

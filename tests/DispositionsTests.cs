@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
 using TelvoLio.Dispositions;
 using TelvoLio.Models;
 using Xunit;
@@ -309,6 +311,52 @@ namespace TelvoLio.Tests
                         Assert.Equal(row.GetInt32(3), row.GetInt32(2));
                     }
                 }
+            }
+        }
+
+        // The Scrap list's filter under each choice (Submitted, Approved, Denied, Destroyed, All) narrows the listed scrap
+        // forms to those whose column holds the typed text; Destroyed matches the approval date as text.
+        [Fact]
+        public void ScrapFiltersNarrowTheListUnderEachChoice()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO DispositionForms (Firearm, SW, Approved, Dispositor, approvedDate) VALUES " +
+                    "('SN-1', 'Smith', 'Jones', 'Lee', '2026-03-02'), ('SN-2', 'Brown', 'King', 'Ray', '2026-04-09')");
+                using (var scrap = new TelvoLio.Dispositions.Scrap())
+                {
+                    Func<string, object> field = name => typeof(TelvoLio.Dispositions.Scrap).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(scrap);
+                    typeof(TelvoLio.Dispositions.Scrap).GetMethod("Scrap_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(scrap, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(2, ((DataView)field("dataView")).Count);
+                    foreach (var choice in new[] { Tuple.Create("rdbtnSubmitted", "Smi", "SN-1"), Tuple.Create("rdbtnApproved", "Kin", "SN-2"),
+                        Tuple.Create("rdbtnDenied", "Lee", "SN-1"), Tuple.Create("rdbtnDestroyed", "04-09", "SN-2"), Tuple.Create("rdbtnAll", "SN-1", "SN-1") })
+                    {
+                        ((System.Windows.Forms.RadioButton)field(choice.Item1)).Checked = true;
+                        scrap.textBoxFilter.Text = choice.Item2;
+                        var view = (DataView)field("dataView");
+                        Assert.Equal(choice.Item3, Assert.Single(view.Cast<DataRowView>())["Firearm"]);
+                    }
+                }
+            }
+        }
+
+        // Adding a firearm to a 4473 (AddFirearmDialog): the list shows the serials of the firearms in stock, and picking
+        // one stores it on the form (TempFirearm) with its serial.
+        [Fact]
+        public void AddFirearmDialogListsTheSerialsAndStoresThePickedFirearmOnThe4473()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO ATFFirearmType (FirearmCode, FirearmType, ShortName) VALUES ('1', 'Pistol', 'P'); " +
+                    "INSERT INTO firearms (serialnumber, manufacturer, model, firearmtype) VALUES ('AF-100', 'Acme', 'Ranger', 'P'), ('AF-200', 'Acme', 'Scout', 'P')");
+                using (var dialog = new AddFirearmDialog { F4473ID = 12 })
+                {
+                    dialog.Show();
+                    var combo = dialog.comboBoxExSerialNumber;
+                    Assert.Equal(new[] { "AF-100", "AF-200" }, Enumerable.Range(0, combo.Items.Count).Select(i => combo.GetItemText(combo.Items[i])));
+                    combo.SelectedIndex = 1;
+                }
+                Assert.Equal("AF-200", sql.Scalar("SELECT SerialNumber FROM TempFirearm WHERE current4473id = 12"));
             }
         }
     }

@@ -243,5 +243,26 @@ namespace TelvoLio.Tests
                 }
             }
         }
+
+        // The seller window opens (its settings read) and a click on a row of its buyer list loads that row's 4473.
+        [Fact]
+        public void SellerWindowOpensAndARowClickLoadsThatForm()
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO F4473 (Last_Name) VALUES ('Carter'), ('Lee'); INSERT INTO Status (id, status, lastname) VALUES (2, 1, 'Lee')");
+                TelvoLio.Global._user_id = Convert.ToInt32(sql.Scalar("INSERT INTO users (user_name) VALUES ('clerk'); SELECT SCOPE_IDENTITY()"));
+                using (var window = (System.Windows.Forms.Form)Activator.CreateInstance(Type.GetType("TelvoLio.Seller.F4473Seller, TelvoLio", true)))
+                {
+                    window.Show();
+                    var grid = (System.Windows.Forms.DataGridView)window.GetType().GetField("BuyerGrid", Private).GetValue(window);
+                    grid.Rows[0].Selected = true;
+                    typeof(System.Windows.Forms.DataGridView).GetMethod("OnCellClick", Private).Invoke(grid, new object[] { new System.Windows.Forms.DataGridViewCellEventArgs(1, 0) });
+                    var form = (TelvoLio.Models.F4473)window.GetType().GetField("currentForm", Private).GetValue(window);
+                    Assert.Equal("Lee", form?.Last_Name);
+                }
+            }
+        }
     }
 }

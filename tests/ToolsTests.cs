@@ -1,8 +1,10 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar.SuperGrid;
 using TelvoLio.Tools;
 using Xunit;
 
@@ -41,6 +43,28 @@ namespace TelvoLio.Tests
                     log.Rows[1]["REASON_FF"] = "Cracked";
                     Run(window, "buttonX1_Click");
                     Assert.Equal("Cracked", sql.Scalar("SELECT REASON_FF FROM RETURNLOG WHERE RV_SERNUM = 102"));
+                }
+            }
+        }
+
+        // Manage Firearms' serial search selects the 4473 the typed serial is attached to and lists that form's firearms.
+        [Fact]
+        public void ManageFirearmsSerialSearchSelectsTheFormOfTheSerial()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO F4473 (LastName) VALUES ('Marsh'), ('Kerr'); INSERT INTO TempFirearm (current4473id, SerialNumber) VALUES (1, 'SN100A'), (1, 'SN100B'), (2, 'SN200C')");
+                using (var window = new ManageFirearms())
+                {
+                    Func<string, object> field = name => typeof(ManageFirearms).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                    window.Show();
+                    System.Windows.Forms.Application.DoEvents();
+                    ((TextBoxX)field("txtCatId")).Text = "SN100B";
+
+                    var forms = ((SuperGridControl)field("superGridControl3")).PrimaryGrid.Rows.Cast<GridRow>();
+                    Assert.Equal(1, Convert.ToInt32(Assert.Single(forms, r => r.IsSelected).Cells[0].Value));
+                    var firearms = ((SuperGridControl)field("superGridControl1")).PrimaryGrid.Rows.Cast<GridRow>();
+                    Assert.Equal(new[] { "SN100A", "SN100B" }, firearms.Select(r => Convert.ToString(r.Cells[2].Value)));
                 }
             }
         }
