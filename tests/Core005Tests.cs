@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -461,6 +462,38 @@ namespace TelvoLio.Tests
                     var shown = grid.Controls.OfType<DataGridView>().Single();
                     Assert.Equal(new[] { "Acme Arms", "Kerr Supply", "Marsh Guns" }, shown.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VendorName"].Value).ToArray());
                 }
+            }
+        }
+
+        // The transfer receipt settings window keeps a two-line phone: saved, it reads back with both lines when the
+        // window opens again.
+        [Fact]
+        public void TransferReceiptSettingsKeepATwoLinePhone()
+        {
+            string ini = TelvoLio.Utility.ConfigIniFile.FilePath;
+            string kept = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            try
+            {
+                using (new SqlServerStandIn())
+                {
+                    Func<TelvoLio.Option.TransferReceiptSettings, System.Windows.Forms.Control> phone = window =>
+                        (System.Windows.Forms.Control)window.GetType().GetField("txtPhone", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                    using (var window = new TelvoLio.Option.TransferReceiptSettings())
+                    {
+                        window.Show();
+                        phone(window).Text = "555-0100\n555-0199";
+                        window.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+                    }
+                    using (var window = new TelvoLio.Option.TransferReceiptSettings())
+                    {
+                        window.Show();
+                        Assert.Equal("555-0100\n555-0199", phone(window).Text);
+                    }
+                }
+            }
+            finally
+            {
+                if (kept == null) File.Delete(ini); else File.WriteAllText(ini, kept);
             }
         }
     }

@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar.SuperGrid;
 using TelvoLio.Tools;
 using Xunit;
 
@@ -59,16 +60,11 @@ namespace TelvoLio.Tests
         {
             using (var sql = new SqlServerStandIn())
             {
-                using (var con = new SqlConnection(sql.ConnectionString))
-                {
-                    con.Open();
-                    var insert = new SqlCommand("INSERT INTO QuickView (Facility, Level, Grade, Schoolwide, HighRisk, ReviewDate, LastLoginFailed) VALUES " +
-                        "('North', 6, 3, 'N', 'N', @today, 'Y'), ('South', 6, 0, 'N', 'N', @today, 'N'), ('East', 0, 0, 'N', 'Y', @today, 'Y'), " +
-                        "('West', 0, 0, 'Y', 'N', @today, NULL), ('Old', 6, 3, 'N', 'N', @before, 'N')", con);
-                    insert.Parameters.AddWithValue("@today", DateTime.Today.AddHours(9));
-                    insert.Parameters.AddWithValue("@before", DateTime.Today.AddDays(-10));
-                    insert.ExecuteNonQuery();
-                }
+                // Reviews dated by date-only literals, as SQL Server converts them into the datetime column.
+                string today = DateTime.Today.ToString("yyyy-MM-dd"), before = DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd");
+                sql.Scalar("INSERT INTO QuickView (Facility, Level, Grade, Schoolwide, HighRisk, ReviewDate, LastLoginFailed) VALUES " +
+                    "('North', 6, 3, 'N', 'N', '" + today + "', 'Y'), ('South', 6, 0, 'N', 'N', '" + today + "', 'N'), ('East', 0, 0, 'N', 'Y', '" + today + "', 'Y'), " +
+                    "('West', 0, 0, 'Y', 'N', '" + today + "', NULL), ('Old', 6, 3, 'N', 'N', '" + before + "', 'N')");
                 using (var window = new TelvoLio.Dashboad.QuickView.QuickView())
                 {
                     var stop = Assert.Throws<TargetInvocationException>(() => Run(window, "RefreshLabels"));
@@ -153,6 +149,28 @@ namespace TelvoLio.Tests
             Assert.Equal(stop, Assert.Throws<NotSupportedException>(() => new TelvoLio.Inquire.Inquiry(false, "", false)).Message);
             Assert.Equal(stop, Assert.Throws<NotSupportedException>(() => new TelvoLio.Inquire.Inquiry(TelvoLio.Inquire.Dictionary.InquiryType.INQUIRY,
                 TelvoLio.Inquire.Dictionary.InquiryFormType.NONE, TelvoLio.Inquire.Dictionary.InquiryLogType.NONE)).Message);
+        }
+
+        // Manage Firearms' serial search selects the 4473 the typed serial is attached to and lists that form's firearms.
+        [Fact]
+        public void ManageFirearmsSerialSearchSelectsTheFormOfTheSerial()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO F4473 (LastName) VALUES ('Marsh'), ('Kerr'); INSERT INTO TempFirearm (current4473id, SerialNumber) VALUES (1, 'SN100A'), (1, 'SN100B'), (2, 'SN200C')");
+                using (var window = new ManageFirearms())
+                {
+                    Func<string, object> field = name => typeof(ManageFirearms).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                    window.Show();
+                    System.Windows.Forms.Application.DoEvents();
+                    ((TextBoxX)field("txtCatId")).Text = "SN100B";
+
+                    var forms = ((SuperGridControl)field("superGridControl3")).PrimaryGrid.Rows.Cast<GridRow>();
+                    Assert.Equal(1, Convert.ToInt32(Assert.Single(forms, r => r.IsSelected).Cells[0].Value));
+                    var firearms = ((SuperGridControl)field("superGridControl1")).PrimaryGrid.Rows.Cast<GridRow>();
+                    Assert.Equal(new[] { "SN100A", "SN100B" }, firearms.Select(r => Convert.ToString(r.Cells[2].Value)));
+                }
+            }
         }
     }
 }
