@@ -1282,6 +1282,8 @@ CREATE TABLE dbo.[Firearm] (
     [AcquireZip] nvarchar(255) NULL,
     [DealerName] nvarchar(255) NULL,
     [DealerNumber] nvarchar(255) NULL,
+    [DT_ExpressReceived] datetime NULL,
+    [DT_ExpressShipped] datetime NULL,
     [DT_NICStatus] nvarchar(255) NULL,
     [FirearmStatus] nvarchar(255) NULL,
     [last_checkin] datetime NULL,
