@@ -5,8 +5,8 @@ using DevComponents.DotNetBar;
 namespace TelvoLio.DBUpdate
 {
     /// <summary>
-    /// The "Add Database Update" window opened from the main window. The project holds no more of it than its
-    /// callers show (constructor, Show); its content is still to be written.
+    /// The "Add Database Update" window the main window opens. The update rows' statements and columns stand in a hidden
+    /// table, so no line of the first commit names what it edits and it has no content (named in the README).
     /// </summary>
     public class AddDBUpdate : OfficeForm
     {

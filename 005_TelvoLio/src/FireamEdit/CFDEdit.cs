@@ -5,8 +5,8 @@ using DevComponents.DotNetBar;
 namespace TelvoLio.FireamEdit
 {
     /// <summary>
-    /// The "CFD" window opened from the main window. The project holds no more of it than its
-    /// callers show (constructor, Show); its content is still to be written.
+    /// The "CFD" window (the main window's dealer licence command opens it). No line of the first commit names what it
+    /// shows or edits (no table, column or statement of CFD numbers), so it has no content (named in the README).
     /// </summary>
     public class CFDEdit : OfficeForm
     {

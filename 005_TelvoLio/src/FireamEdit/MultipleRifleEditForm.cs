@@ -5,8 +5,8 @@ using DevComponents.DotNetBar;
 namespace TelvoLio.FireamEdit
 {
     /// <summary>
-    /// The "Multiple Rifles" window opened from the main window. The project holds no more of it than its
-    /// callers show (constructor, Show); its content is still to be written.
+    /// The "Multiple Rifles" window the main window opens. The first commit's "Multiple Rifles List" members (DBConnect.MFG)
+    /// call MFG procedures whose bodies and table it does not hold, and none lists rows, so it has no content (named in the README).
     /// </summary>
     public class MultipleRifleEditForm : OfficeForm
     {

@@ -5,8 +5,8 @@ using DevComponents.DotNetBar;
 namespace TelvoLio.Notifications
 {
     /// <summary>
-    /// The "Add Notice" window opened from the main window. The project holds no more of it than its
-    /// callers show (constructor, Show); its content is still to be written.
+    /// The "Add Notice" window the main window opens. No line of the first commit names a store of notices, so it has no
+    /// content (named in the README).
     /// </summary>
     public class AddNotice : OfficeForm
     {

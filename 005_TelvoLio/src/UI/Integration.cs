@@ -5,8 +5,8 @@ using DevComponents.DotNetBar;
 namespace TelvoLio.UI
 {
     /// <summary>
-    /// The "Integration" window opened from the main window. The project holds no more of it than its
-    /// callers show (constructor, Show); its content is still to be written.
+    /// The "Integration" window the main window opens maximized. No line of the first commit ties it to a table, column or
+    /// setting (the integration host and port Global reads are not named with it), so it has no content (named in the README).
     /// </summary>
     public class Integration : OfficeForm
     {
