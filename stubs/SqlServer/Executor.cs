@@ -359,32 +359,31 @@ namespace SqlServerStandIn
         /// <summary>For INSERT without a column list: the table's columns less its identity column, or null when it has none.</summary>
         List<string> InsertColumns(string db, string table)
         {
-            string schema = db == null || db.Equals(Database, StringComparison.OrdinalIgnoreCase) ? "main" : db;
-            EnsureAttached(new[] { db }.Where(x => x != null && schema != "main"));
             using var cmd = conn.CreateCommand();
-            cmd.CommandText = $"SELECT sql FROM {Translator.Q(schema)}.sqlite_master WHERE type = 'table' AND name = $t COLLATE NOCASE";
+            cmd.CommandText = $"SELECT sql FROM {Translator.Q(SchemaOf(db))}.sqlite_master WHERE type = 'table' AND name = $t COLLATE NOCASE";
             cmd.Parameters.AddWithValue("$t", table);
             if (!((cmd.ExecuteScalar() as string) ?? "").Contains("AUTOINCREMENT")) return null;
-            cmd.CommandText = $"SELECT name, type, pk FROM pragma_table_info($t, '{schema}')";
-            var cols = new List<string>();
+            return TableColumns(db, table).Where(c => !(c.key && c.type.Equals("INTEGER", StringComparison.OrdinalIgnoreCase))).Select(c => c.name).ToList();
+        }
+
+        /// <summary>A table's columns in order with their declared types, and whether each is the primary key.</summary>
+        List<(string name, string type, bool key)> TableColumns(string db, string table)
+        {
+            using var cmd = conn.CreateCommand();
+            cmd.CommandText = $"SELECT name, type, pk FROM pragma_table_info($t, '{SchemaOf(db)}')";
+            cmd.Parameters.AddWithValue("$t", table);
+            var cols = new List<(string, string, bool)>();
             using (var r = cmd.ExecuteReader())
-                while (r.Read())
-                    if (!(r.GetInt64(2) == 1 && r.GetString(1).Equals("INTEGER", StringComparison.OrdinalIgnoreCase))) cols.Add(r.GetString(0));
+                while (r.Read()) cols.Add((r.GetString(0), r.GetString(1), r.GetInt64(2) == 1));
             return cols;
         }
 
-        /// <summary>A table's columns in order with their declared types.</summary>
-        List<(string name, string type)> TableColumns(string db, string table)
+        /// <summary>The SQLite schema a catalog's tables stand in on this connection (main for the current one), attached when needed.</summary>
+        string SchemaOf(string db)
         {
             string schema = db == null || db.Equals(Database, StringComparison.OrdinalIgnoreCase) ? "main" : db;
             EnsureAttached(new[] { db }.Where(x => x != null && schema != "main"));
-            using var cmd = conn.CreateCommand();
-            cmd.CommandText = $"SELECT name, type FROM pragma_table_info($t, '{schema}')";
-            cmd.Parameters.AddWithValue("$t", table);
-            var cols = new List<(string, string)>();
-            using (var r = cmd.ExecuteReader())
-                while (r.Read()) cols.Add((r.GetString(0), r.GetString(1)));
-            return cols;
+            return schema;
         }
 
         void RunSql(Translation t, Scope s, bool query, ushort curCmd)

@@ -37,7 +37,7 @@ namespace SqlServerStandIn
         readonly string currentDb;
         readonly Func<IEnumerable<string>> catalogNames;
         readonly Func<string, string, List<string>> insertColumns;   // (db or null, table) -> columns without the identity column
-        readonly Func<string, string, List<(string name, string type)>> tableColumns;   // (db or null, table) -> columns and declared types
+        readonly Func<string, string, List<(string name, string type, bool key)>> tableColumns;   // (db or null, table) -> columns and declared types
         readonly HashSet<TSqlFragment> dateLiterals = new HashSet<TSqlFragment>();   // string literals going into datetime columns
         readonly Dictionary<int, List<TSqlFragment>> rewrites = new Dictionary<int, List<TSqlFragment>>();
         readonly HashSet<TSqlFragment> active = new HashSet<TSqlFragment>();
@@ -45,7 +45,7 @@ namespace SqlServerStandIn
         HashSet<string> dbs, vars;
 
         public Translator(string currentDb, Func<IEnumerable<string>> catalogNames, Func<string, string, List<string>> insertColumns,
-                          Func<string, string, List<(string name, string type)>> tableColumns)
+                          Func<string, string, List<(string name, string type, bool key)>> tableColumns)
         {
             this.currentDb = currentDb; this.catalogNames = catalogNames; this.insertColumns = insertColumns; this.tableColumns = tableColumns;
         }
