@@ -3,22 +3,17 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
 
 namespace TelvoLio.FireamEdit
 {
     /// <summary>
     /// The edit windows that find rows by the typed text, let one column be changed in the grid and save the rows back
-    /// through a command builder (CFLCEdit, InventoryIDEdit): the layout, Find and Save. Each window gives its select.
+    /// through a command builder (CFLCEdit, InventoryIDEdit): Find and Save, and the status line they write beside the
+    /// buttons (the layout is FindSaveForm's). Each window gives its select.
     /// </summary>
-    public abstract class ColumnEditForm : OfficeForm
+    public abstract class ColumnEditForm : FindSaveForm
     {
-        protected TextBox textFind;
-        protected Button buttonFind;
-        protected Button buttonSave;
         private Label labelStatus;
-        private DataGridView grid;
-        private Panel panelTop;
         private SqlDataAdapter adapter;
         private DataTable rows;
         private readonly string editableColumn;
@@ -27,16 +22,20 @@ namespace TelvoLio.FireamEdit
         /// <param name="editableColumn">The one column the grid lets the user change.</param>
         /// <param name="rowsName">What the status line counts (e.g. "firearm(s)").</param>
         protected ColumnEditForm(string name, string text, string editableColumn, string rowsName)
+            : base(name, text)
         {
             this.editableColumn = editableColumn;
             this.rowsName = rowsName;
-            InitializeComponent(name, text);
+            labelStatus = new Label();
+            labelStatus.Location = new Point(340, 10);
+            labelStatus.AutoSize = true;
+            panelTop.Controls.Add(labelStatus);
         }
 
         /// <summary>The select of the rows found for the typed text, on the connection given.</summary>
         protected abstract SqlCommand FindCommand(string text, SqlConnection connection);
 
-        private void buttonFind_Click(object sender, EventArgs e)
+        protected override void Find()
         {
             SqlConnection connection = new SqlConnection(global::TelvoLio.Properties.Settings.Default.telvolioConnectionString);
             adapter = new SqlDataAdapter(FindCommand(textFind.Text.Trim(), connection));
@@ -56,7 +55,7 @@ namespace TelvoLio.FireamEdit
             }
         }
 
-        private void buttonSave_Click(object sender, EventArgs e)
+        protected override void Save()
         {
             if (adapter == null || rows == null)
                 return;
@@ -70,44 +69,6 @@ namespace TelvoLio.FireamEdit
             {
                 MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-        }
-
-        private void InitializeComponent(string name, string text)
-        {
-            panelTop = new Panel();
-            textFind = new TextBox();
-            buttonFind = new Button();
-            buttonSave = new Button();
-            labelStatus = new Label();
-            grid = new DataGridView();
-            SuspendLayout();
-            textFind.Location = new Point(8, 8);
-            textFind.Width = 160;
-            buttonFind.Location = new Point(176, 6);
-            buttonFind.Text = "Find";
-            buttonFind.Click += new EventHandler(buttonFind_Click);
-            buttonSave.Location = new Point(256, 6);
-            buttonSave.Text = "Save";
-            buttonSave.Click += new EventHandler(buttonSave_Click);
-            labelStatus.Location = new Point(340, 10);
-            labelStatus.AutoSize = true;
-            panelTop.Controls.Add(textFind);
-            panelTop.Controls.Add(buttonFind);
-            panelTop.Controls.Add(buttonSave);
-            panelTop.Controls.Add(labelStatus);
-            panelTop.Dock = DockStyle.Top;
-            panelTop.Height = 36;
-            grid.Dock = DockStyle.Fill;
-            grid.AllowUserToAddRows = false;
-            grid.AllowUserToDeleteRows = false;
-            Controls.Add(grid);
-            Controls.Add(panelTop);
-            AcceptButton = buttonFind;
-            ClientSize = new Size(800, 560);
-            Name = name;
-            StartPosition = FormStartPosition.CenterParent;
-            Text = text;
-            ResumeLayout(false);
         }
     }
 }
