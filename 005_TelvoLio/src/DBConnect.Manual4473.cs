@@ -65,29 +65,16 @@ namespace TelvoLio
             object[] values = { v1, v2, v3, v4, v5, v6, v7, v8, v9, v10, v11, v12, v13, v14, v15, v16, v17, v18, v19, v20, v21, v22,
                 v23, v24, v25, v26, v27, v28, v29, v30, v31, v32, v33, v34, fflNumber, dealerName, dealerId, v38, v39, v40, v41, v42,
                 v43, v44, v45, v46, Global._user_id, saved };
-            int id = -1;
-            if (TryOpen())
+            return OnConnection(-1, () =>
             {
-                try
+                SqlCommand command = new SqlCommand("NewPaper4473Create", connection);
+                command.CommandType = CommandType.StoredProcedure;
+                for (int i = 0; i < names.Length; i++)
                 {
-                    SqlCommand command = new SqlCommand("NewPaper4473Create", connection);
-                    command.CommandType = CommandType.StoredProcedure;
-                    for (int i = 0; i < names.Length; i++)
-                    {
-                        command.Parameters.AddWithValue(names[i], values[i] ?? DBNull.Value);
-                    }
-                    id = Convert.ToInt32(command.ExecuteScalar());
+                    command.Parameters.AddWithValue(names[i], values[i] ?? DBNull.Value);
                 }
-                catch (Exception ex)
-                {
-                    Log.add(ex.ToString(), "DBConnect", 0);
-                }
-                finally
-                {
-                    CloseConnection();
-                }
-            }
-            return id;
+                return Convert.ToInt32(command.ExecuteScalar());
+            });
         }
 
         /// <summary>
