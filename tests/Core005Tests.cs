@@ -404,7 +404,8 @@ namespace TelvoLio.Tests
         }
 
         // The ZIP code window (the ribbon's OpenZipEdit) finds the codes by their first digits; on Save an edited, a
-        // deleted and an added code are written, after the command builder has read the key of zips.
+        // deleted and an added code are written, after the command builder has read the key of zips. The added code,
+        // then typed over in the grid and saved again, is stored too.
         [Fact]
         public void TheZipCodeWindowSavesAnEditedADeletedAndAnAddedCode()
         {
@@ -431,6 +432,10 @@ namespace TelvoLio.Tests
                     Assert.Equal("Capital City", sql.Scalar("SELECT city FROM zips WHERE zipcode = '62701'"));
                     Assert.Equal(0, Convert.ToInt32(sql.Scalar("SELECT COUNT(*) FROM zips WHERE zipcode = '62702'")));
                     Assert.Equal("Springfield", sql.Scalar("SELECT city FROM zips WHERE zipcode = '62703'"));
+
+                    Field<DataGridView>(window, "gridZips").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["zipcode"].Value == "62703").Cells["city"].Value = "Leland Grove";
+                    Assert.Equal(new[] { "1 ZIP code row(s) saved." }, AnsweringMessageBoxes(() => Field<Button>(window, "buttonSave").PerformClick()));
+                    Assert.Equal("Leland Grove", sql.Scalar("SELECT city FROM zips WHERE zipcode = '62703'"));
                 }
             }
         }
@@ -454,13 +459,40 @@ namespace TelvoLio.Tests
                         .Select(r => new[] { r["VendorName"].Value, r["address"].Value, r["FFLNumber"].Value, r["EndDate"].Value }).ToArray();
                     Assert.Equal(new[]
                     {
-                        new object[] { "Acme Arms", "1 Main St, Springfield IL", "1-23-456-78-9A-12345", new DateTime(2025, 1, 31) },
-                        new object[] { "Kerr Supply", "9 Elm St, Dover DE", "5-51-001-07-2B-00042", new DateTime(2025, 6, 30) },
-                        new object[] { "Marsh Guns", "4 Oak Ave, Troy NY", "6-16-123-45-3C-54321", new DateTime(2026, 2, 1) },
+                        new object[] { "Acme Arms", "1 Main St, Springfield IL", "1-23-456-78-9A-12345", "2025-01-31" },
+                        new object[] { "Kerr Supply", "9 Elm St, Dover DE", "5-51-001-07-2B-00042", "2025-06-30" },
+                        new object[] { "Marsh Guns", "4 Oak Ave, Troy NY", "6-16-123-45-3C-54321", "2026-02-01" },
                     }, rows);
                     Application.DoEvents();
                     var shown = grid.Controls.OfType<DataGridView>().Single();
                     Assert.Equal(new[] { "Acme Arms", "Kerr Supply", "Marsh Guns" }, shown.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VendorName"].Value).ToArray());
+                }
+            }
+        }
+
+        // A name typed over a vendor's in the vendor expiration report is stored, for a vendor with an expiry date and one
+        // without, and shows when the report opens again.
+        [Fact]
+        public void TheVendorExpirationReportStoresANameTypedInTheGrid()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO vendors (Name, FFL, FFL_ExpireDate) VALUES ('Cobb Outfitters', '1-23-456-78-9A-12345', '2025-01-31'), ('Dale Arms', '5-51-001-07-2B-00042', NULL)");
+                Func<TelvoLio.Reports.VendorReportForm, DataGridView> shown = window =>
+                {
+                    Application.DoEvents();
+                    return Field<DevComponents.DotNetBar.SuperGrid.SuperGridControl>(window, "grdExpired").Controls.OfType<DataGridView>().Single();
+                };
+                using (var window = new TelvoLio.Reports.VendorReportForm())
+                {
+                    window.Show();
+                    shown(window).Rows[0].Cells["VendorName"].Value = "Cobb Outfitters LLC";
+                    shown(window).Rows[1].Cells["VendorName"].Value = "Dale Arms Inc";
+                }
+                using (var window = new TelvoLio.Reports.VendorReportForm())
+                {
+                    window.Show();
+                    Assert.Equal(new[] { "Cobb Outfitters LLC", "Dale Arms Inc" }, shown(window).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VendorName"].Value).ToArray());
                 }
             }
         }

@@ -359,5 +359,33 @@ namespace TelvoLio.Tests
                 Assert.Equal("AF-200", sql.Scalar("SELECT SerialNumber FROM TempFirearm WHERE current4473id = 12"));
             }
         }
+
+        // A pick in the Add firearm dialog links the firearm of that serial, make and model when two in stock share the
+        // serial; a firearm whose type has no ATF match is stored with type code 1.
+        [Fact]
+        public void AddFirearmDialogLinksThePickedMakeOfASharedSerialAndTakesCodeOneForATypeWithoutMatch()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                int acme = Convert.ToInt32(sql.Scalar("INSERT INTO firearms (serialnumber, manufacturer, model, firearmtype) VALUES ('DUP-1', 'Acme', 'Ranger', 'P'); SELECT SCOPE_IDENTITY();"));
+                sql.Scalar("INSERT INTO firearms (serialnumber, manufacturer, model, firearmtype) VALUES ('DUP-1', 'Kerr', 'Scout', 'P'), ('RC-9', 'Acme', 'Lower', 'Receiver'); " +
+                    "INSERT INTO ATFFirearmType (FirearmCode, FirearmType, ShortName) VALUES ('1', 'Pistol', 'P')");
+                Func<int, Func<AvailableSN_Model, bool>, AvailableSN_Model> pick = (form, which) =>
+                {
+                    using (var dialog = new AddFirearmDialog { F4473ID = form })
+                    {
+                        dialog.Show();
+                        var combo = dialog.comboBoxExSerialNumber;
+                        var firearm = combo.Items.Cast<AvailableSN_Model>().Single(which);
+                        combo.SelectedIndex = combo.Items.IndexOf(firearm);
+                        return firearm;
+                    }
+                };
+                pick(21, f => f.Firearm_ID == acme);
+                Assert.Equal(acme, Convert.ToInt32(sql.Scalar("SELECT Firearm_ID FROM TempFirearm WHERE current4473id = 21")));
+                Assert.Equal(1, pick(22, f => f.ser == "RC-9").FirearmType);
+                Assert.Equal("RC-9", sql.Scalar("SELECT SerialNumber FROM TempFirearm WHERE current4473id = 22"));
+            }
+        }
     }
 }

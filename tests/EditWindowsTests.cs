@@ -53,7 +53,7 @@ namespace TelvoLio.Tests
             }
         }
 
-        // CFLC lists the firearms by serial and saves an edited CFLC number.
+        // CFLC lists the firearms by serial and saves a CFLC number typed into the grid, the row's edit still open.
         [Fact]
         public void CflcEditListsFirearmsAndSavesTheirCflc()
         {
@@ -65,14 +65,15 @@ namespace TelvoLio.Tests
 
                 DataTable rows = Find(window, "SN2");
                 Assert.Equal("Ruger", rows.Rows.Cast<DataRow>().Single()["manufacturer"]);
-                rows.Rows[0]["cflc"] = "CF-7731";
+                window.Controls.OfType<DataGridView>().Single().Rows[0].Cells["cflc"].Value = "CF-7731";
                 Click(window, "buttonSave");
                 Assert.Equal("CF-7731", sql.Scalar("SELECT cflc FROM firearms WHERE serialnumber = 'SN200C'"));
                 Assert.Equal(DBNull.Value, sql.Scalar("SELECT cflc FROM firearms WHERE serialnumber = 'SN100A'"));
             }
         }
 
-        // Shipping lists the firearms by serial and saves the dealer and the shipped date through DBConnect.UpdateShipping.
+        // Shipping lists the firearms by serial and saves the dealer (typed into the grid, the row's edit still open) and
+        // the shipped date through DBConnect.UpdateShipping.
         [Fact]
         public void ShippingManagerSavesTheDealerAndShippedDate()
         {
@@ -84,9 +85,9 @@ namespace TelvoLio.Tests
 
                 DataTable rows = Find(window, "SN100");
                 Assert.Equal("Old Dealer", rows.Rows.Cast<DataRow>().Single()["DealerName"]);
-                rows.Rows[0]["DealerName"] = "Range Sports";
                 rows.Rows[0]["DealerLicense"] = "9-99-999-01-2B-12345";
                 rows.Rows[0]["DT_ExpressShipped"] = new DateTime(2026, 3, 2);
+                window.Controls.OfType<DataGridView>().Single().Rows[0].Cells["DealerName"].Value = "Range Sports";
                 Click(window, "buttonSave");
 
                 // The list is read again after the save.

@@ -2405,9 +2405,9 @@ CREATE TABLE dbo.[vendors] (
     [AfterCOEExpire] nvarchar(255) NULL,
     [AfterFFLExpire] nvarchar(255) NULL,
     [CCL] nvarchar(255) NULL,
-    [COE_ExpireDate] datetime NULL,
+    [COE_ExpireDate] nvarchar(40) NULL,
     [FFL] nvarchar(255) NULL,
-    [FFL_ExpireDate] datetime NULL,
+    [FFL_ExpireDate] nvarchar(40) NULL,
     [FullAddress] nvarchar(158) NULL,
     [LocationType] nchar(20) NULL,
     [Name] nvarchar(255) NULL,
@@ -2598,9 +2598,10 @@ CREATE PROCEDURE dbo.[p_Insert_TempFirearm]
 AS
 BEGIN
     SET NOCOUNT ON;
-    -- The row is linked to the book's firearm of that serial still in stock (the one a disposition of the 4473 disposes of).
+    -- The row is linked to the book's firearm of that serial, make and model (where given) still in stock (the one a disposition of the 4473 disposes of).
     INSERT INTO dbo.[TempFirearm] ([current4473id], [Firearm_ID], [SerialNumber], [Manufacturer], [Model], [Caliber], [Type], [BarrelLength], [Importer], [Country], [OtherName], [SSN], [ErectionDate])
-    VALUES (@current4473id, (SELECT TOP 1 [id] FROM dbo.[firearms] WHERE [serialnumber] = @serialnumber AND [dispositiondate] IS NULL ORDER BY [id] DESC),
+    VALUES (@current4473id, (SELECT TOP 1 [id] FROM dbo.[firearms] WHERE [serialnumber] = @serialnumber AND [dispositiondate] IS NULL
+            AND (@make IS NULL OR [Manufacturer] = @make) AND (@model IS NULL OR [model] = @model) ORDER BY [id] DESC),
         @serialnumber, @make, @model, @caliber, @type, @barrel, @import, @country, @othername, @SSN, @Erection_Date);
     SET @Results = @@ROWCOUNT;
 END

@@ -60,6 +60,7 @@ namespace TelvoLio.FireamEdit
             if (adapter == null || rows == null)
                 return;
             grid.EndEdit();
+            BindingContext[rows].EndCurrentEdit();
             try
             {
                 int saved = adapter.Update(rows);

@@ -50,9 +50,12 @@ namespace TelvoLio.FireamEdit
             if (adapter == null || zips == null)
                 return;
             gridZips.EndEdit();
+            BindingContext[zips].EndCurrentEdit();
             try
             {
                 int saved = adapter.Update(zips);
+                // The added rows get their id from the database: the list is read again, so a later save finds them.
+                buttonFind_Click(sender, e);
                 MessageBox.Show(this, saved + " ZIP code row(s) saved.", Text);
             }
             catch (Exception ex) when (ex is SqlException || ex is InvalidOperationException || ex is DBConcurrencyException)

@@ -43,6 +43,7 @@ namespace TelvoLio.Shipping
             if (shipping == null)
                 return;
             grid.EndEdit();
+            BindingContext[shipping].EndCurrentEdit();
             DataTable changed = shipping.GetChanges(DataRowState.Modified);
             if (changed == null)
                 return;

@@ -64,7 +64,7 @@ namespace TelvoLio.Dispositions {
 				S.F4473_ID = F4473ID;
 				// Type ID 0 maps to code 1 and 41 to code 2; any other ID leaves FirearmType as
 				// loaded.
-				int firearmType = _fireamrTypes.Where(x => x.ShortName == S.MakeShortName).Select(x => (int?)x.Firearm_ID).First() ?? 0;
+				int firearmType = _fireamrTypes.Where(x => x.ShortName == S.MakeShortName).Select(x => (int?)x.Firearm_ID).FirstOrDefault() ?? 0;
 				if (firearmType == 0) {
 					S.FirearmType = 1;
 				} else if (firearmType == 41) {

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Data.SqlClient;
 
 namespace TelvoLio.Reports.ExpiredVendorsDataSetTableAdapters
@@ -54,8 +55,22 @@ namespace TelvoLio.Reports.ExpiredVendorsDataSetTableAdapters
             return Adapter.Fill(dataTable);
         }
 
+        /// <summary>
+        /// Hands the values the grid edits (VendorName, address, FFLNumber, EndDate) to the columns the update commands
+        /// write (Name, FullAddress, FFL, FFL_ExpireDate) in each changed row, then saves the changed rows.
+        /// </summary>
         public virtual int Update(global::TelvoLio.Reports.ExpiredVendorsDataSet.vendorsDataTable dataTable)
         {
+            foreach (DataRow row in dataTable.Rows)
+            {
+                if (row.RowState == DataRowState.Modified || row.RowState == DataRowState.Added)
+                {
+                    row["Name"] = row["VendorName"];
+                    row["FullAddress"] = row["address"];
+                    row["FFL"] = row["FFLNumber"];
+                    row["FFL_ExpireDate"] = row["EndDate"];
+                }
+            }
             return Adapter.Update(dataTable);
         }
     }
