@@ -416,9 +416,9 @@ namespace TelvoLio.Tests
                 using (var window = new TelvoLio.FireamEdit.ZIPEdit())
                 {
                     window.Show();
-                    Field<TextBox>(window, "textZip").Text = "627";
+                    Field<TextBox>(window, "textFind").Text = "627";
                     Field<Button>(window, "buttonFind").PerformClick();
-                    var zips = (System.Data.DataTable)Field<DataGridView>(window, "gridZips").DataSource;
+                    var zips = (System.Data.DataTable)Field<DataGridView>(window, "grid").DataSource;
                     Assert.Equal(new[] { "62701", "62702" }, zips.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["zipcode"]).ToArray());
 
                     zips.Rows[0]["city"] = "Capital City";
@@ -433,7 +433,7 @@ namespace TelvoLio.Tests
                     Assert.Equal(0, Convert.ToInt32(sql.Scalar("SELECT COUNT(*) FROM zips WHERE zipcode = '62702'")));
                     Assert.Equal("Springfield", sql.Scalar("SELECT city FROM zips WHERE zipcode = '62703'"));
 
-                    Field<DataGridView>(window, "gridZips").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["zipcode"].Value == "62703").Cells["city"].Value = "Leland Grove";
+                    Field<DataGridView>(window, "grid").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["zipcode"].Value == "62703").Cells["city"].Value = "Leland Grove";
                     Assert.Equal(new[] { "1 ZIP code row(s) saved." }, AnsweringMessageBoxes(() => Field<Button>(window, "buttonSave").PerformClick()));
                     Assert.Equal("Leland Grove", sql.Scalar("SELECT city FROM zips WHERE zipcode = '62703'"));
                 }

@@ -59,8 +59,7 @@ namespace TelvoLio.FireamEdit
         {
             if (adapter == null || rows == null)
                 return;
-            grid.EndEdit();
-            BindingContext[rows].EndCurrentEdit();
+            EndRowEdit(rows);
             try
             {
                 int saved = adapter.Update(rows);

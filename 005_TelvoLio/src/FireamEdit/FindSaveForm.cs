@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -7,8 +8,8 @@ namespace TelvoLio.FireamEdit
 {
     /// <summary>
     /// The layout of the edit windows that find rows by the typed text, change them in the grid and save them
-    /// (ColumnEditForm's CFLCEdit and InventoryIDEdit, Shipping.ShippingManager): the find box, Find and Save buttons
-    /// over the grid. Each window gives what Find and Save do.
+    /// (ColumnEditForm's CFLCEdit and InventoryIDEdit, Shipping.ShippingManager, ZIPEdit): the find box, Find and Save
+    /// buttons over the grid. Each window gives what Find and Save do.
     /// </summary>
     public abstract class FindSaveForm : OfficeForm
     {
@@ -26,6 +27,16 @@ namespace TelvoLio.FireamEdit
         protected abstract void Find();
 
         protected abstract void Save();
+
+        /// <summary>
+        /// Ends the grid's cell edit and the edit of its current row in the table it shows, so a value typed and saved
+        /// straight away is in the table's changes.
+        /// </summary>
+        protected void EndRowEdit(DataTable table)
+        {
+            grid.EndEdit();
+            BindingContext[table].EndCurrentEdit();
+        }
 
         private void InitializeComponent(string name, string text)
         {

@@ -42,8 +42,7 @@ namespace TelvoLio.Shipping
         {
             if (shipping == null)
                 return;
-            grid.EndEdit();
-            BindingContext[shipping].EndCurrentEdit();
+            EndRowEdit(shipping);
             DataTable changed = shipping.GetChanges(DataRowState.Modified);
             if (changed == null)
                 return;
