@@ -659,6 +659,10 @@ namespace DataAccess {
                 {
                     AppLog.WriteLog(ex.ToString(), StringTable.Get(1386), ResourceBlob.ReadInt32(952));
                 }
+                finally
+                {
+                    CloseConnection();
+                }
 
             }
             return result;
