@@ -107,7 +107,7 @@ namespace DataAccess
 
 		/// <summary>
 		/// Every exception from Fill is swallowed, so an empty table means either no rows or a
-		/// failure. The same pattern holds for the selects and procedure calls that follow.
+		/// failure. The same pattern holds for most of the selects and procedure calls that follow.
 		/// </summary>
 		public DataTable SelectTable(string strValue)
 		{
@@ -268,6 +268,7 @@ namespace DataAccess
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
                 finally
                 {
@@ -299,8 +300,8 @@ namespace DataAccess
                             // The last column gets a different suffix (4854 instead of 4857) so
                             // that no separator is left trailing before the WHERE text. If the key
                             // column is the last column, it is skipped, and the item written
-                            // before it still ends with the non-final separator.
-                            if (i == dr.Table.Columns.Count - 1)
+                            // before it takes the final suffix instead.
+                            if (i == dr.Table.Columns.Count - 1 || (i == dr.Table.Columns.Count - 2 && string.Equals(dr.Table.Columns[i + 1].ColumnName.ToString(), keyColumn)))
                             {
                                 s_temp.Append(string.Concat(StringTable.GetString(4840), columnName, StringTable.GetString(4843), columnName, StringTable.GetString(4854)));
                                 objDataCommand.Parameters.AddWithValue(columnName, dr[columnName]);
@@ -382,6 +383,7 @@ namespace DataAccess
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
                 finally
                 {
@@ -602,8 +604,8 @@ namespace DataAccess
 		}
 
         /// <summary>
-        /// This method never calls CloseConnection on the connection that
-        /// TestConnectionWithException opened, so the connection stays open after it returns. False
+        /// This method calls CloseConnection on the connection that
+        /// TestConnectionWithException opened, so the connection is closed after it returns. False
         /// comes back when the open fails or when Update throws.
         /// </summary>
         public bool UpdateTable(DataTable dt)
@@ -630,6 +632,10 @@ namespace DataAccess
                 }
                 catch (Exception)
                 {
+                }
+                finally
+                {
+                    CloseConnection();
                 }
             }
             return retVal;
