@@ -28,10 +28,10 @@ namespace DataAccess
         private void StartUp()
         {
             // An empty TransferMode skips everything. Cleanup runs only when TryUpload returns
-            // true.
+            // false.
             if (!String.IsNullOrEmpty(settings.TransferMode))
             {
-                if (TryUpload())
+                if (!TryUpload())
                 {
                     AppLog.WriteLog(StringTable.Get(7647), StringTable.Get(3516), ResourceBlob.ReadInt32(1372));
                     if (!String.IsNullOrEmpty(settings.CleanupMode))
@@ -183,8 +183,8 @@ namespace DataAccess
                 catch { }
                 bool targetdirExists = ftpConnection.DirectoryExists(targetfolder);
 
-                // The first failed upload stops the remaining files. The exception is swallowed
-                // here, so TryUpload never sees FTP upload failures.
+                // The first failed upload stops the remaining files. The exception is passed on,
+                // so TryUpload flags FTP upload failures.
                 try
                 {
                     foreach (var uploadfile in Directory.GetFiles(uploadfilepath, StringTable.Get(7925), SearchOption.TopDirectoryOnly))
@@ -192,9 +192,9 @@ namespace DataAccess
                         ftpConnection.UploadFile(uploadfile, Path.GetFileName(uploadfile));
                     }
                 }
-                catch { }
+                catch { throw; }
             }
-            catch { }
+            catch { throw; }
             finally
             {
                 // Close runs even when Connect or the address handling throws.
