@@ -72,7 +72,9 @@ namespace Singletons
                     pdfLibrary.SetFormFieldValueByTitle(ResourceStrings.Get(7032), ResourceStrings.Get(7070));
                 }
 
-                for (int i = pdfLibrary.GetPageCount(); i > 0; i--) pdfLibrary.DeletePage(i);
+                // Removes the template's pages after the first, from the last one down, so the
+                // numbers of the pages still to visit stay valid; page 1 holds the filled form.
+                for (int i = pdfLibrary.GetPageCount(); i > 1; i--) pdfLibrary.DeletePage(i);
 
                 // Both passwords are empty; the encryption level and each permission come from
                 // stored values.
