@@ -78,8 +78,9 @@ namespace TelvoLio.Acquire
             // An empty licence number clears the form instead of saving, so no row is written.
             if (phoneTextBox.Text.Length != 0)
             {
-                // Only a slice of the entered number is looked up; Substring throws if the text is
-                // shorter than that slice.
+                // Only a slice of the entered number is looked up; a text shorter than that slice
+                // ends the submit without changes.
+                if (phoneTextBox.Text.Length < EmbeddedBlob.ReadInt32(11016) + EmbeddedBlob.ReadInt32(11020)) return;
                 if (SearchDB.RecordExists(dataAccess, phoneTextBox.Text.Substring(EmbeddedBlob.ReadInt32(11016), EmbeddedBlob.ReadInt32(11020))))
                 {
                     string strBuilderInfo = string.Empty;
