@@ -137,6 +137,7 @@ namespace TelvoLio.Acquire
 
         private void OnVendorSelected(object sender, FFLEventArgs e)
         {
+            bool saveFailed = false;
             try
             {
                 Vendor_Model vendorModel = Singletons.DefaultHolder93.Call();
@@ -148,7 +149,7 @@ namespace TelvoLio.Acquire
                     Singletons.InstanceHolder96.Invoke(progressSpinner, Singletons.EmbeddedBlob.ReadInt32(11416) != 0);
                     Singletons.SelfInstanceHolder050.Invoke(progressSpinner, Singletons.EmbeddedBlob.ReadInt32(11420) != 0);
                     Singletons.InstanceHolder96.Invoke(actionGroupPanel, Singletons.EmbeddedBlob.ReadInt32(11424) != 0);
-                    // This early return is the only path that skips SubmitAcquisition. When the
+                    // This early return skips SubmitAcquisition, as does a failed save below. When the
                     // event check fails, the panels are restored here and nothing is submitted.
                     return;
                 }
@@ -262,8 +263,10 @@ namespace TelvoLio.Acquire
                     Singletons.PairHolder106.Invoke(phoneTextBox);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                saveFailed = true;
+                MessageBox.Show(ex.Message);
             }
 
             Singletons.Holder125.Invoke(contentPanel);
@@ -271,6 +274,9 @@ namespace TelvoLio.Acquire
             Singletons.InstanceHolder96.Invoke(progressSpinner, Singletons.EmbeddedBlob.ReadInt32(11468) != 0);
             Singletons.SelfInstanceHolder050.Invoke(progressSpinner, Singletons.EmbeddedBlob.ReadInt32(11472) != 0);
             Singletons.InstanceHolder96.Invoke(actionGroupPanel, Singletons.EmbeddedBlob.ReadInt32(11476) != 0);
+
+            if (saveFailed)
+                return;
 
             SubmitAcquisition();
             Singletons.PairHolder106.Invoke(serialNumberValidator);
