@@ -159,12 +159,11 @@ namespace TelvoLio.Acquire
         /// </summary>
         private void OnDeleteRowClick(object sender, EventArgs e)
         {
-            // Needs a selected grid row; the index read here assumes the grid and the source table
-            // share the same row order.
-            string itemText = sourceTable.Rows[acquireGrid.SelectedRows[EmbeddedBlob.ReadInt32(11756)].Index][ResourceStrings.Get(9409)].ToString();
+            // Needs a selected grid row; the text is read from the grid's bound row.
+            string itemText = ((DataRowView)acquireGrid.SelectedRows[EmbeddedBlob.ReadInt32(11756)].DataBoundItem).Row[ResourceStrings.Get(9409)].ToString();
             if ((int)MessageBox.Show(string.Concat(ResourceStrings.Get(38344), itemText, ResourceStrings.Get(38455)), ResourceStrings.Get(38458), (MessageBoxButtons)EmbeddedBlob.ReadInt32(11760)) == EmbeddedBlob.ReadInt32(11764))
             {
-                // The id to delete is taken from the grid's bound row, not from the row whose text
+                // The id to delete is taken from the grid's bound row, the same row whose text
                 // was shown in the prompt.
                 DataRowView boundItem = (DataRowView)acquireGrid.Rows[acquireGrid.SelectedRows[EmbeddedBlob.ReadInt32(11768)].Index].DataBoundItem;
                 dataAccess.DeleteAcquisition(Convert.ToInt32(boundItem.Row[ResourceStrings.Get(2219)]));
