@@ -95,7 +95,7 @@ namespace TelvoLio.Acquire
                 {
                     // Rows.Find throws if the table has no primary key or the key type does not
                     // match. In that case no bill is offered at all.
-                    flatFeeRow = ((DataTable)firearmCombo2.DataSource).Rows.Find(firearmCombo2.SelectedItem);
+                    flatFeeRow = ((DataTable)firearmCombo2.DataSource).Rows.Find(firearmCombo2.SelectedValue);
                 }
                 catch
                 {
