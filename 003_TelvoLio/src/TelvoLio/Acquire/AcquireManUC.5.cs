@@ -179,7 +179,7 @@ namespace TelvoLio.Acquire
                 {
                     this.textBoxStatus.Text = AcquireRes.AcquireUC_Notes_DealerSale_Text;
                 }
-                else
+                else if (this.firearmCombo2.SelectedIndex >= 0)
                 {
                     // The status text comes from the data row at the current selection, so it
                     // depends on the list loaded before this point.
