@@ -99,7 +99,7 @@ namespace TelvoLio.Acquire
                 this.accumulatedAmount += 1L;
                 TelvoLio.AlertUserUtlity
                         .Alert(string.Concat(ColumnNames.GetString(36581), text), this.accumulatedAmount, 0, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight);
-                result = true;
+                result = false;
             }
             else
             {
