@@ -19,8 +19,10 @@ namespace TelvoLio.Acquire
             // AcquireTable.
             if (comboFirearms.Text == ColumnNames.Get(35020)) { ClearAcquireDetails(); ImportSeller(); return; }
 
+            if (comboFirearms.SelectedIndex == -1) { ClearAcquireDetails(); _ = comboFirearms.Focus(); return; }
+
             // Every field reads the same row, so SelectedIndex must point at a valid row of
-            // ComboDataDT; an index of -1 throws here.
+            // ComboDataDT; an index of -1 returns above without a save.
             finishTextBox.Text = comboFirearms.ComboDataDT.Rows[comboFirearms.SelectedIndex][ColumnNames.Get(17258)].ToString();
             manufacturerBox.Text = comboFirearms.ComboDataDT.Rows[comboFirearms.SelectedIndex][ColumnNames.Get(1253)].ToString();
             descriptionBox.Text = comboFirearms.ComboDataDT.Rows[comboFirearms.SelectedIndex][ColumnNames.Get(1262)].ToString();
