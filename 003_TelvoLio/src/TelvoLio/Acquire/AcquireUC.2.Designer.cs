@@ -56,6 +56,7 @@ namespace TelvoLio.Acquire
         
         private void LoadVendor(object sender, FFLEventArgs e)
         {
+            bool loadFailed = false;
             try
             {
                 TelvoLio.Models.Vendor_Model vendorModel = DefaultHolder93.Call();
@@ -153,14 +154,19 @@ namespace TelvoLio.Acquire
                     PairHolder106.Invoke(firearmSerialTextBox);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                loadFailed = true;
+                MessageBox.Show(ex.Message);
+            }
 
             Holder125.Invoke(detailsPanel2);
             InstanceHolder96.Invoke(detailsPanel2, EmbeddedBlob.ReadInt32(21420) != 0);
             InstanceHolder96.Invoke(progressIndicator, EmbeddedBlob.ReadInt32(21424) != 0);
             SelfInstanceHolder050.Invoke(progressIndicator, EmbeddedBlob.ReadInt32(21428) != 0);
             InstanceHolder96.Invoke(actionGroupPanel, EmbeddedBlob.ReadInt32(21432) != 0);
-            SaveAcquisition();
+            if (!loadFailed)
+                SaveAcquisition();
             bool serialFocused = PairHolder106.Invoke(serialNumberValidator);
         }
     }
