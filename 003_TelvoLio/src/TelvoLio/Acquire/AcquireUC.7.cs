@@ -187,9 +187,11 @@ namespace TelvoLio.Acquire
                 InstanceHolder96.Invoke(comboFirearms, EmbeddedBlob.ReadInt32(19864) != 0);
                 SelfInstanceHolder070.Invoke(comboFirearms, EmbeddedBlob.ReadInt32(19868) != 0);
                 SelfInstanceHolder032.Invoke(comboFirearms, EmbeddedBlob.ReadInt32(19872));
+                Holder069.Invoke(comboFirearms, new EventHandler(HandleSave));
                 SingletonHolder112.Invoke(comboFirearms, new EventHandler(HandleSave));
                 SelfInstanceHolder070.Invoke(comboFirearms, EmbeddedBlob.ReadInt32(19876) != 0);
                 PairHolder106.Invoke(comboFirearms);
+                Holder069.Invoke(acquisitionTypeCombo, new EventHandler(OnAcquisitionTypeChanged));
                 SingletonHolder112.Invoke(acquisitionTypeCombo, new EventHandler(OnAcquisitionTypeChanged));
                 SelfInstanceHolder070.Invoke(acquisitionTypeCombo, EmbeddedBlob.ReadInt32(19880) != 0);
             }
