@@ -88,6 +88,10 @@ namespace TelvoLio.Acquire
 				{
 					excelDataReader = Excel.ExcelReaderFactory.CreateOpenXmlReader(fileStream);
 				}
+				else
+				{
+					excelDataReader = Excel.ExcelReaderFactory.CreateBinaryReader(fileStream);
+				}
 				excelDataReader.IsFirstRowAsColumnNames = true;
 				foreach (DataTable table in excelDataReader.AsDataSet().Tables)
 				{
