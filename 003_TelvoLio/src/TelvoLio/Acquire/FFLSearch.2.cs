@@ -53,9 +53,10 @@ namespace TelvoLio.Acquire
                                 txtFoundName.Text = Convert.ToString(dr[0]["fldCompanyLegal"]);
 
                             txtFoundAddress.Text = Convert.ToString(dr[0]["fldPrem_Street"]);
-                            // The zip must hold at least five characters, because Substring(0, 5)
-                            // throws on anything shorter.
-                            txtFoundCityStateZip.Text = Convert.ToString(dr[0]["fldPrem_City"]) + ", " + Convert.ToString(dr[0]["fldPrem_State"]) + " " + Convert.ToString(dr[0]["fldPrem_Zip"]).Substring(0, 5);
+                            // Only the first five characters of the zip are shown; a shorter
+                            // zip is shown as it is.
+                            string zip = Convert.ToString(dr[0]["fldPrem_Zip"]);
+                            txtFoundCityStateZip.Text = Convert.ToString(dr[0]["fldPrem_City"]) + ", " + Convert.ToString(dr[0]["fldPrem_State"]) + " " + (zip.Length > 5 ? zip.Substring(0, 5) : zip);
                             txtLicNum.Text = Convert.ToString(dr[0]["fldLic_Regn"]) + "-" + Convert.ToString(dr[0]["fldLic_Dist"]) + "-" + Convert.ToString(dr[0]["fldLic_Cnty"]) + "-" + Convert.ToString(dr[0]["fldLic_Type"]) + "-" + Convert.ToString(dr[0]["fldLic_Xprdte"]) + "-" + Convert.ToString(dr[0]["fldLic_Seqn"]);
 
                             string phoneNumber = Convert.ToString(dr[0]["fldPhone"]).Trim();
