@@ -75,8 +75,7 @@ namespace TelvoLio.FirearmTrace
                 dataGV.PrimaryGrid.DataSource = dtTrackerTable;
             }
 
-            if (dtTrackerTable.Rows.Count > 0)
-                ButtonPrintPreview.Visible = true;
+            ButtonPrintPreview.Visible = dtTrackerTable.Rows.Count > 0;
         }
 
         private void cmbNames_SelectedIndexChanged(object sender, System.EventArgs e)
