@@ -55,7 +55,7 @@ namespace TelvoLio.GunsmithDated
 			else if (Showing == "SoldDOTD")
 			{
 				Reporttitle = "за продадените оръжия по посочената дата";
-				dropin = Options.DROBookoptIn != 0;
+				dropin = Options.DROBookoptOut != 0;
 			}
 
 			InitializeComponent();
