@@ -231,6 +231,8 @@ namespace TelvoLio.Standard
 
             helpForm.Text = "Ellavan Report Help";
 
+            helpForm.Show();
+
             helpForm.Activate();
 
             // Restores the window if it was minimized before bringing it to the front.
