@@ -136,10 +136,10 @@ namespace TelvoLio.Admin
 
             if (command == StringResources.GetString(402009))
             {
-                // The statement must split into at least four space-separated words, because
-                // words[3] names the result table below whether or not the rewrite runs.
-                string[] words = rtbSQL.Text.ToUpper().Split(new char[] { ' ' });
-                if (words[1] == StringResources.GetString(200701))
+                // The statement is split into whitespace-separated words. words[3], when there is
+                // one, names the result table below; the rewrite needs at least three words.
+                string[] words = rtbSQL.Text.ToUpper().Split(new char[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length > 2 && words[1] == StringResources.GetString(200701))
                 {
                     // Wraps the third word in the two resource strings unless it already starts
                     // with the opening one, so running the same text twice does not wrap it again.
@@ -156,7 +156,7 @@ namespace TelvoLio.Admin
                     }
                 }
                 myODBCData = dataAccess.FetchTable(rtbSQL.Text);
-                myODBCData.TableName = StringResources.GetString(402061) + words[3];
+                myODBCData.TableName = StringResources.GetString(402061) + (words.Length > 3 ? words[3] : string.Empty);
                 dgCSV.DataSource = myODBCData;
                 lCols.Text = myODBCData.Rows.Count.ToString() + StringResources.GetString(402074);
                 labelX4.Text = string.Empty;
