@@ -37,9 +37,19 @@ namespace TelvoLio.BackupSet
 			// IndexOutOfRangeException.
 			string[] value = file.ToString().Split(separator, StringSplitOptions.None);
 			backupDomain = value[IntConstants.GetFlag(102208)].ToString();
-			// The dialog result is stored but never read, so the dialog has no effect on the path
-			// taken after it closes.
+			// The dialog result decides whether the program is restarted with elevated rights.
 			eTaskDialogResult eTaskDialogResult = TaskDialog.Show(BuildTaskDialogInfo());
+			if (eTaskDialogResult == eTaskDialogResult.Yes)
+			{
+				try
+				{
+					System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Application.ExecutablePath) { UseShellExecute = true, Verb = "runas", WorkingDirectory = Application.StartupPath });
+					Application.Exit();
+				}
+				catch (System.ComponentModel.Win32Exception)
+				{
+				}
+			}
 		}
 
 		private TaskDialogInfo BuildTaskDialogInfo()
