@@ -100,7 +100,9 @@ namespace TelvoLio.BackupSet
             try
             {
                 //Open Connection
-                FtpWebResponse fTPStatus = (FtpWebResponse)ftpRequest.GetResponse();
+                using (FtpWebResponse fTPStatus = (FtpWebResponse)ftpRequest.GetResponse())
+                {
+                }
             }
             catch (WebException ex)
             {
@@ -114,7 +116,7 @@ namespace TelvoLio.BackupSet
 
                         // Sends the local file with the FTP command given as the method; the
                         // response bytes are not used.
-                        byte[] responseArray = tmpClt.UploadFile(addr + path + "/" + new FileInfo(filename).Name, "MKD", filename);
+                        byte[] responseArray = tmpClt.UploadFile(addr + path + "/" + new FileInfo(filename).Name, WebRequestMethods.Ftp.UploadFile, filename);
                     }
                 }
             }
@@ -192,13 +194,13 @@ namespace TelvoLio.BackupSet
         {
             try
             {
-                InHouse.Common.SaveSetting(conn, "Type", bk_type);
-                InHouse.Common.SaveSetting(conn, "ServerAddress", bk_addr);
-                // The results of each save are not checked; only an exception turns the result
-                // into false.
+                bool ret0 = InHouse.Common.SaveSetting(conn, "Type", bk_type);
+                bool ret1 = InHouse.Common.SaveSetting(conn, "ServerAddress", bk_addr);
+                // Every save must report success; an exception or any false result turns the
+                // result into false.
                 bool ret = InHouse.Common.SaveSetting(conn, "BackUpDir", bk_path);
                 bool ret2 = InHouse.Common.SaveSetting(conn, "User", bk_user);
-                InHouse.Common.SaveSetting(conn, "Password", bk_pass);
+                bool retPass = InHouse.Common.SaveSetting(conn, "Password", bk_pass);
                 bool ret3 = InHouse.Common.SaveSetting(conn, "RetentionDay", bk_retent);
                 bool ret4 = InHouse.Common.SaveSetting(conn, "RetentPara", bk_para);
                 bool ret5 = InHouse.Common.SaveSetting(conn, "BackupTime", bk_time);
@@ -206,7 +208,7 @@ namespace TelvoLio.BackupSet
                 bool ret7 = InHouse.Common.SaveSetting(conn, "Domain", bk_domain);
 
 
-                return true;
+                return ret0 && ret1 && ret && ret2 && retPass && ret3 && ret4 && ret5 && ret6 && ret7;
             }
             catch
             {
@@ -288,6 +290,7 @@ namespace TelvoLio.BackupSet
             catch
             {
                 sqlConnection.Disconnect();
+                throw;
             }
         }
     }
