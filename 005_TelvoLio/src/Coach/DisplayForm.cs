@@ -234,7 +234,7 @@ namespace TelvoLio.Coach
             {
                 // BitConverter yields "AB-CD-..."; lowercasing and removing dashes gives 32 hex
                 // characters for MD5.
-                _hashString = Path.Combine(BitConverter.ToString(_alg.ComputeHash(_filestream)).ToLower().Replace("-", ""), StringResources.GetString(233069));
+                _hashString = BitConverter.ToString(_alg.ComputeHash(_filestream)).ToLower().Replace("-", "") + StringResources.GetString(233069);
             }
             finally
             {
@@ -387,7 +387,7 @@ namespace TelvoLio.Coach
                         // catch makes the selection do nothing.
                         string storedHash = gatheringTraining.Select(StringResources.GetString(268119) + fileName + StringResources.GetString(36863))[0][StringResources.GetString(106280)].ToString();
                         string fileHash = FileToHash(Path.Combine(_localDirPath, fileName), MD5.Create());
-                        // FileToHash appends a suffix through Path.Combine. It is stripped here so
+                        // FileToHash appends a suffix to the digest. It is stripped here so
                         // the comparison uses the bare lowercase hex digest, for example
                         // "d41d8cd98f00b204e9800998ecf8427e".
                         fileHash = fileHash.Replace(StringResources.GetString(233069), "");
