@@ -50,7 +50,7 @@ namespace TelvoLio.Consignment
 					return;
 				}
 				GridRow row = (GridRow)superGridControlConsignments.PrimaryGrid.ActiveRow;
-				maxColumn = row.RowIndex;
+				currentRow = row.RowIndex;
 				DateRange(this, (int)row.Cells[IntConstants.GetFlag(62036)].Value);
 			}
 			catch
@@ -95,7 +95,7 @@ namespace TelvoLio.Consignment
 			newRow[StringResources.GetString(131970)] = (double)row.Cells[StringResources.GetString(262202)].Value;
 			newRow[StringResources.GetString(132022)] = (double)row.Cells[StringResources.GetString(262584)].Value;
 			newRow[StringResources.GetString(262630)] = DBNull.Value;
-			newRow[StringResources.GetString(262605)] = (DateTime)row.Cells[StringResources.GetString(262066)].Value;
+			newRow[StringResources.GetString(262605)] = row.Cells[StringResources.GetString(262066)].Value is DBNull ? DBNull.Value : (object)(DateTime)row.Cells[StringResources.GetString(262066)].Value;
 			if (row.Cells[StringResources.GetString(262066)].Value.GetType() == typeof(DBNull))
 			{
 				newRow["consignorNotificationPreference"] = IntConstants.GetFlag(62040);
@@ -124,7 +124,7 @@ namespace TelvoLio.Consignment
 			try
 			{
 				// Only consignments created in the last 90 days, newest first.
-				string sqlData = "SELECT * FROM forms_4473.consignment WHERE consignmentCreateDate >= current_date() - 90 ORDER BY consignmentCreateDate DESC;";
+				string sqlData = "SELECT * FROM forms_4473.consignment WHERE consignmentCreateDate >= DATEADD(day, -90, CAST(GETDATE() AS date)) ORDER BY consignmentCreateDate DESC;";
 				DataTable consignments = dbConnection.Select(sqlData, IntConstants.GetFlag(62052), IntConstants.GetFlag(62056), "", "", "", IntConstants.GetFlag(62060) != 0);
 				if (consignments.Rows.Count > IntConstants.GetFlag(62064))
 				{
