@@ -222,9 +222,8 @@ namespace TelvoLio.Consignment
         private void HandleCellClick(object sender, DevComponents.DotNetBar.SuperGrid.GridCellClickEventArgs e)
         {
             DevComponents.DotNetBar.SuperGrid.GridRow dgRow = (DevComponents.DotNetBar.SuperGrid.GridRow)e.GridCell.GridRow;
-            // Keeps the index of the clicked row. The Enter handler later passes this value to
-            // GetCell when it moves the edit down.
-            maxColumn = dgRow.RowIndex;
+            // Keeps the index of the clicked row.
+            currentRow = dgRow.RowIndex;
 
             // The unboxing cast needs the ID cell to hold a boxed int.
             PopulateFirearms((int)dgRow[Constants.ColConsignments.ID].Value);
@@ -252,7 +251,7 @@ namespace TelvoLio.Consignment
                     {
                         currentRow += 1;
                     }
-                    cell1 = panel1.GetCell(maxColumn, currentRow);
+                    cell1 = panel1.GetCell(columnIndex, currentRow);
                     // The return values of SetActiveCell and BeginEdit are not used.
                     bool flag1 = panel1.SetActiveCell(cell1);
                     IGridCellEditControl flag2 = cell1.BeginEdit(true);
@@ -262,7 +261,7 @@ namespace TelvoLio.Consignment
                     // Any key other than Enter reloads the firearm list for the active row, so the
                     // detail grid follows keyboard navigation.
                     DevComponents.DotNetBar.SuperGrid.GridRow activeRow = (DevComponents.DotNetBar.SuperGrid.GridRow)superGridControlConsignments.PrimaryGrid.ActiveRow;
-                    maxColumn = activeRow.RowIndex;
+                    currentRow = activeRow.RowIndex;
                     PopulateFirearms((int)activeRow[Constants.ColConsignments.ID].Value);
                 }
             }
