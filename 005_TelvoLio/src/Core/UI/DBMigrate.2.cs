@@ -75,7 +75,10 @@ namespace TelvoLio.Core.UI
                 {
                     text = text + "\r\n  " + dataRow["filename"].ToString() + " - ";
                 }
-                text = text.Substring(0, text.Length - 3) + "\r\n";
+                if (text.Length >= 3)
+                {
+                    text = text.Substring(0, text.Length - 3) + "\r\n";
+                }
             }
             finally
             {
