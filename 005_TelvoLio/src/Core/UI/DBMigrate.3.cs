@@ -106,6 +106,12 @@ namespace TelvoLio.Core.UI
 
         private void OnMigrationCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                progressDetailLabel.Text = String.Concat("Migration of ", Source, " to ", Destination, " failed: ", e.Error.Message);
+                progressIndicator.IsRunning = false;
+                return;
+            }
             migrationPage.FinishButtonEnabled = eWizardButtonState.True;
             progressDetailLabel.Text = String.Concat("Migration of ", Source, " to ", Destination);
             progressIndicator.Visible = true;
