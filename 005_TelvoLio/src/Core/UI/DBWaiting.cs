@@ -140,18 +140,20 @@ namespace TelvoLio.Core.UI
         private string GetMacAddress()
         {
             string PhysicalAddress = string.Empty;
-            // Any missing subkey before Interfaces makes the chained OpenSubKey call throw on
-            // null.
-            var regCardInfo = (RegistryKey)Registry.LocalMachine.OpenSubKey("SYSTEM")
-                                                                .OpenSubKey("CurrentControlSet")
-                                                                .OpenSubKey("Services")
-                                                                .OpenSubKey("Tcpip")
-                                                                .OpenSubKey("Parameters")
-                                                                .OpenSubKey("Interfaces");
 
-            // Reading the default value of the Interfaces key returns null when none is set, and
-            // then an empty string is returned.
-            object regCardAddress = regCardInfo?.GetValue("");
+            // The address of the first operational non-loopback adapter is used; when none is
+            // found, an empty string is returned.
+            object regCardAddress = null;
+            foreach (var nic in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+            {
+                if (nic.NetworkInterfaceType != System.Net.NetworkInformation.NetworkInterfaceType.Loopback
+                    && nic.OperationalStatus == System.Net.NetworkInformation.OperationalStatus.Up
+                    && nic.GetPhysicalAddress().GetAddressBytes().Length > 0)
+                {
+                    regCardAddress = nic.GetPhysicalAddress();
+                    break;
+                }
+            }
             if (regCardAddress != null)
             {
                 PhysicalAddress = regCardAddress.ToString();
@@ -253,7 +255,7 @@ namespace TelvoLio.Core.UI
                 // Any failure in the search, whether in GetDataSources or in the invoked block,
                 // reports DBWOK false and closes the dialog.
                 this.DBWOK = false;
-                this.Close();
+                this.Invoke(new System.Windows.Forms.MethodInvoker(this.Close));
             }
         }
         private void ButtonImport_Click(object sender, EventArgs e)
