@@ -182,7 +182,7 @@ public partial class EditFirearmForm : OfficeForm
 		{
 			if (i != IntConstants.GetFlag(72740) && i != IntConstants.GetFlag(72744) && i != IntConstants.GetFlag(72748))
 			{
-				if (Convert.ToString(savedValues[i]) == Convert.ToString(currentValues[i]))
+				if (Convert.ToString(savedValues[i]) != Convert.ToString(currentValues[i]))
 				{
 					return IntConstants.GetFlag(72752) != 0;
 				}
