@@ -85,7 +85,7 @@ namespace TelvoLio.Core.UI
                         // later one uses "added". The order follows fieldsLayout.Controls.
                         if (hasChanges == 0)
                         {
-                            so.Append(string.Format("{0} was changed from {1} to {2}.", control.Tag, control.Text));
+                            so.Append(string.Format("{0} was changed to {1}.", control.Tag, control.Text));
                             hasChanges += 1;
                         }
                         else
