@@ -15,8 +15,11 @@ namespace TelvoLio.Core.UI
 		/// </summary>
 		private void SaveIdentification(object sender, EventArgs e)
 		{
-			// Throws when no row is selected, since SelectedRows[0] is read before the try block
-			// below.
+			// Nothing is saved when no row is selected.
+			if (IdGrid.SelectedRows.Count == 0)
+			{
+				return;
+			}
 			int id = Convert.ToInt32(IdGrid.Rows[IdGrid.SelectedRows[0].Index].Cells[0].Value);
 			string empty = string.Empty;
 			try
