@@ -17,9 +17,12 @@ namespace TelvoLio.Core.UI
 				// Database.save.
 				if (RowClickFlag)
 				{
-					// All fields below are written to Rows[0], so the added row is their target
-					// only if the table held no rows before this call.
-					IdentificationTable.Rows.Add(StringResources.GetString(302917));
+					// All fields below are written to Rows[0]; a row is added only when the
+					// table holds no rows before this call.
+					if (IdentificationTable.Rows.Count == 0)
+					{
+						IdentificationTable.Rows.Add(StringResources.GetString(302917));
+					}
 					IdentificationTable.Rows[0][StringResources.GetString(11045)] = SelectedTypeId;
 					IdentificationTable.Rows[0][StringResources.GetString(61901)] = ((ExpiryTextBox.Text));
 					IdentificationTable.Rows[0][StringResources.GetString(36615)] = ((IssuerTextBox.Text));
