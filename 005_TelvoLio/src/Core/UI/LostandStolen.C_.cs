@@ -69,7 +69,13 @@ namespace TelvoLio.Core.UI
                 // the values currently on screen.
                 dataHelper.FillTable(mainPanel.Controls, firearmsTable);
                 bool result = dbConnection.SaveLostStolen(currentUserId, StringResources.GetString(308680), IntConstants.GetFlag(84452), dateUpdatedInput.Text, BuildValidationMessage());
-                // The id is reset after the save, whatever the save returned.
+                if (!result)
+                {
+                    MessageBox.Show("The report could not be saved.");
+                    return;
+                }
+
+                // The id is reset only after a successful save.
                 currentUserId = IntConstants.GetFlag(84456);
             }
         }
