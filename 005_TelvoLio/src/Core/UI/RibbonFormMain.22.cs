@@ -137,10 +137,9 @@ namespace TelvoLio.Core.UI
             SingletonHolder0852.Invoke(CurrentSession.Invoke());
             foreach (Form f in Application.OpenForms)
             {
-                // CreationBB is shared by all three creation reports, so this finds whichever of
-                // them is open, not only this one. The first match found in Application.OpenForms
-                // is the one brought forward.
-                if (f.GetType() == typeof(CreationReports.CreationBB))
+                // CreationBB is shared by all three creation reports, so the Tag set below tells
+                // this report apart from the other two.
+                if (f.GetType() == typeof(CreationReports.CreationBB) && "CreationReportOne".Equals(f.Tag))
                 {
                     SelfHolder061.Call(f);
                     return;
@@ -150,6 +149,7 @@ namespace TelvoLio.Core.UI
             // The flag becomes a bool by comparing it with zero, so any nonzero value means true.
             CreationReports.CreationBB f8 = new CreationReports.CreationBB(IntConstants.GetFlag(92104) != 0, SelfHolder110.Invoke(), StringResources.GetString(322966));
             f8.MdiParent = this;
+            f8.Tag = "CreationReportOne";
             f8.WindowState = (FormWindowState)IntConstants.GetFlag(92108);
             f8.Show();
             // Only the creation reports make this call, and it comes after Show, so it receives a
@@ -163,10 +163,9 @@ namespace TelvoLio.Core.UI
             SingletonHolder0852.Invoke(CurrentSession.Invoke());
             foreach (Form f in Application.OpenForms)
             {
-                // This check matches the same CreationBB type as the other two creation report
-                // commands. While any one creation report is open, choosing a different one brings
-                // the open report forward instead of opening the requested one.
-                if (f.GetType() == typeof(CreationReports.CreationBB))
+                // CreationBB is shared by all three creation reports, so the Tag set below tells
+                // this report apart from the other two.
+                if (f.GetType() == typeof(CreationReports.CreationBB) && "CreationReportTwo".Equals(f.Tag))
                 {
                     SelfHolder061.Call(f);
                     return;
@@ -175,6 +174,7 @@ namespace TelvoLio.Core.UI
 
             CreationReports.CreationBB f9 = new CreationReports.CreationBB(IntConstants.GetFlag(92116) != 0, SelfHolder110.Invoke(), StringResources.GetString(323177));
             f9.MdiParent = this;
+            f9.Tag = "CreationReportTwo";
             f9.WindowState = (FormWindowState)IntConstants.GetFlag(92120);
             f9.Show();
             Singletons.Anchor.Call(f9);
@@ -186,9 +186,9 @@ namespace TelvoLio.Core.UI
             SingletonHolder0852.Invoke(CurrentSession.Invoke());
             foreach (Form f in Application.OpenForms)
             {
-                // Same shared-type match as the other creation reports. The title string passed
-                // below has no effect while another creation report is open.
-                if (f.GetType() == typeof(CreationReports.CreationBB))
+                // Same shared type as the other creation reports, so the Tag set below tells
+                // this report apart from them.
+                if (f.GetType() == typeof(CreationReports.CreationBB) && "CreationReportThree".Equals(f.Tag))
                 {
                     SelfHolder061.Call(f);
                     return;
@@ -197,6 +197,7 @@ namespace TelvoLio.Core.UI
 
             CreationReports.CreationBB f10 = new CreationReports.CreationBB(IntConstants.GetFlag(92128) != 0, SelfHolder110.Invoke(), StringResources.GetString(323190));
             f10.MdiParent = this;
+            f10.Tag = "CreationReportThree";
             f10.WindowState = (FormWindowState)IntConstants.GetFlag(92132);
             f10.Show();
             Singletons.Anchor.Call(f10);
