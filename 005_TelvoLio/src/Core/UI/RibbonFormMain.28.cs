@@ -101,9 +101,8 @@ namespace TelvoLio.Core.UI
                 ftpClient.Connect();
 
                 string dwnDirectory = dataAccess.SelectAString("SELECT ftp_save_path FROM fn_table WHERE ifl_number = 0");
-                // Returning here still runs the Close call below, since the return is inside the
-                // try and Close follows the catch.
-                if (string.IsNullOrEmpty(dwnDirectory)) return;
+                // Returning here skips the Close call below, so the connection is closed first.
+                if (string.IsNullOrEmpty(dwnDirectory)) { ftpClient.Close(); return; }
 
                 ftpClient.ChangeWorkingDirectory(dwnDirectory);
                 // Directories are dropped and files are ordered newest first, so imports run from
