@@ -144,7 +144,7 @@ namespace TelvoLio.Core.UI
 									continue;
 								}
 
-								if (localHash == remoteHash)
+								if (localHash != remoteHash)
 								{
 									FileDownload(hashBaseUrl + Path.GetFileName(localFile), footerText + Path.GetFileName(localFile));
 									var downloadedHash = ComputeFileHash(footerText + Path.GetFileName(localFile), MD5.Create());
@@ -176,7 +176,8 @@ namespace TelvoLio.Core.UI
 				}
 			}
 
-			e.Result = IntConstants.GetFlag(93696) != 0;
+			if (e.Result == null)
+				e.Result = IntConstants.GetFlag(93696) != 0;
 		}
 	}
 }
