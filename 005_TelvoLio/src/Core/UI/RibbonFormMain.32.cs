@@ -107,7 +107,7 @@ namespace TelvoLio.Core.UI
 								}
 								continue;
 							}
-							if (StringEquality.Call(ComputeFileHash(localPath, InstanceHolder0564.Call()), Convert.ToString(row[StringResources.GetString(106280)])))
+							if (!StringEquality.Call(ComputeFileHash(localPath, InstanceHolder0564.Call()), Convert.ToString(row[StringResources.GetString(106280)])))
 							{
 								using (WebClient client = new WebClient())
 								{
