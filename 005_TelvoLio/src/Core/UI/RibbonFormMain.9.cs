@@ -22,8 +22,8 @@ namespace TelvoLio.Core.UI
     public partial class RibbonFormMain : RibbonForm
     {
         /// <summary>
-        /// Only the first adapter reported by the system is read, even if it is loopback or
-        /// disconnected. With no adapters at all, an empty string is returned.
+        /// Only the first adapter reported by the system with an address of at least 12 characters
+        /// is read, even if it is loopback or disconnected. With no such adapter, an empty string is returned.
         /// </summary>
         static public string GetMACAddress()
         {
@@ -32,6 +32,8 @@ namespace TelvoLio.Core.UI
             {
                 NetworkInterface adapter = nics[i];
                 IPInterfaceProperties properties = adapter.GetIPProperties();
+                if (adapter.GetPhysicalAddress().ToString().Length < 12)
+                    continue;
                 string[] p = new string[11];
                 // The address text is uppercase hex with no separators and must have at least 12
                 // characters, or Substring throws. For example, "001A2B3C4D5E" becomes "00", CRLF,
@@ -47,7 +49,7 @@ namespace TelvoLio.Core.UI
                 p[8] = adapter.GetPhysicalAddress().ToString().Substring(8, 2);
                 p[9] = "\r\n";
                 p[10] = adapter.GetPhysicalAddress().ToString().Substring(10, 2);
-                // This returns inside the first iteration, so later adapters are never examined.
+                // This returns at the first usable adapter, so later adapters are never examined.
                 return string.Concat(p);
 
             }
