@@ -107,9 +107,11 @@ namespace TelvoLio.Core.UI
                     ShowDetailedStatus = false;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Console.WriteLine(ex);
                 ShowDetailedStatus = false;
+                worker.ReportProgress(15);
             }
         }
 
@@ -124,7 +126,8 @@ namespace TelvoLio.Core.UI
             {
                 case 0:
                     // ModeItem is hidden from step 0 until step 15 or 16 shows it again. A run
-                    // that fails or skips through step 17 does not show it here.
+                    // that fails also reports step 15; a run that skips through step 17 does not
+                    // show it here.
                     ModeItem.Visible = false;
                     statusLabel.Text = "Refreshing local data";
                     break;
