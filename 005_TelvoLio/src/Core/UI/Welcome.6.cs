@@ -173,6 +173,7 @@ namespace TelvoLio.Core.UI
 
                     if (!SecurityManager.AdminMode)
                     {
+                        this.KeyDown -= HandleAuthorizeKey;
                         this.KeyDown += HandleAuthorizeKey;
                     }
                     else
