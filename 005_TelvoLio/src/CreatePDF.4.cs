@@ -17,7 +17,7 @@ namespace TelvoLio
             string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             string fileName = "SuppRP.pdf";
 
-            string savePath2 = Path.Combine(desktop, fileName, String.Concat(new string[]
+            string savePath2 = Path.Combine(desktop, String.Concat(new string[]
             {
                 "SuppRP",
                 DateTime.Now.ToString("MMddyyyy_hh-mm-sstt"),
