@@ -28,8 +28,8 @@ namespace TelvoLio
         {
             // Makes sure the forms folder under the user's application data exists before the
             // output path that points into it is built.
-            if (!Directory.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringResources.GetString(5805))))
-                Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringResources.GetString(5805)));
+            if (!Directory.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringResources.GetString(5805).Trim(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar))))
+                Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringResources.GetString(5805).Trim(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar)));
 
             string sliderOne = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringResources.GetString(5842));
             string outputFile = string.Empty;
@@ -79,11 +79,11 @@ namespace TelvoLio
                 string formsFolder = StringResources.GetString(5805);
                 string fileNameFormat = StringResources.GetString(5899);
 
-                // appPath and the folder name are joined by plain concatenation, not Path.Combine,
-                // so the folder string from resource 5805 must start and end with a separator for
-                // the file to land inside that folder. Trim strips spaces the format leaves at
+                // appPath and the folder name are joined with Path.Combine after separators are
+                // stripped from both ends of the folder string from resource 5805, so the file
+                // lands inside that folder. Trim strips spaces the format leaves at
                 // either end, such as when the last name is empty.
-                outputFile = string.Concat(appPath, formsFolder,
+                outputFile = Path.Combine(appPath, formsFolder.Trim(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar),
                     string.Format(fileNameFormat, current4473.ID, rpCounter, person.person_LastName, formNumber).Trim());
 
                 #region Form Population
