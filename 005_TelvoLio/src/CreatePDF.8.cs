@@ -30,8 +30,8 @@ namespace TelvoLio
             string folderPath = @"FFL Tools\Manufacturing\";
             string path = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 
-            string[] aContent = new string[] { DateTime.Now.ToString("MMMM-dd-yyyy"), "\r\n", invNumber, "\r\n", string.Join(Environment.NewLine, firearmList.Select(fi => fi.make)), ".pdf" };
-            string outputFile = path + folderPath + String.Join("", aContent);
+            string[] aContent = new string[] { DateTime.Now.ToString("MMMM-dd-yyyy"), "_", invNumber, "_", string.Join("_", firearmList.Select(fi => fi.make)), ".pdf" };
+            string outputFile = Path.Combine(path, folderPath, String.Join("", aContent));
             // Everything below runs only when the template loads with a return of 1; otherwise
             // nothing is filled, saved or opened.
             if (pdfLibrary.LoadFromFile(templateFile, "") == 1)
@@ -101,8 +101,8 @@ namespace TelvoLio
                 // 750.00.
                 double number = costPer * firearmList.Count();
                 // The rate is a fraction printed with the percent format, so 0.07 shows as 7.00%.
-                // When sotaxID is blank, 1.0 is used.
-                double num4 = !string.IsNullOrWhiteSpace(transDT.Rows[0]["sotaxID"].ToString()) ? Convert.ToDouble(transDT.Rows[0]["sotaxID"].ToString()) : 1.0;
+                // When sotaxID is blank, 0.0 is used.
+                double num4 = !string.IsNullOrWhiteSpace(transDT.Rows[0]["sotaxID"].ToString()) ? Convert.ToDouble(transDT.Rows[0]["sotaxID"].ToString()) : 0.0;
                 // With 750.00 at 0.07 this gives 52.50, which goes into fldTotal.
                 double num5 = number * num4;
                 // With 20.00 shipping the total cost is 750.00 + 52.50 + 20.00 = 822.50.
