@@ -6,6 +6,7 @@ using System;
 using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using File = System.IO.File;
@@ -149,7 +150,7 @@ namespace TelvoLio
         public static string CleanFileName(string filename)
         {
             string newFileName = filename;
-            newFileName = newFileName.Replace(@"[^\w\.@-]", " ");
+            newFileName = Regex.Replace(newFileName, @"[^\w\.@-]", " ");
             // Splitting on an empty separator array splits on whitespace, and RemoveEmptyEntries
             // drops the empty pieces, so concatenating them removes every whitespace character; "a
             // b  c" becomes "abc".
