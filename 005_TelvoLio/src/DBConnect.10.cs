@@ -104,9 +104,9 @@ namespace TelvoLio
                 {
                     SqlDataAdapter sda = new SqlDataAdapter();
                     sda.SelectCommand = new SqlCommand(query, connection);
-                    // The whole list is passed as one parameter value; the query must be written
-                    // to accept it in that form.
-                    SqlParameter para1 = sda.SelectCommand.Parameters.AddWithValue("@para_list_1", para_list_1);
+                    // The whole list is passed as one comma-separated string value; the query must
+                    // be written to accept it in that form.
+                    SqlParameter para1 = sda.SelectCommand.Parameters.AddWithValue("@para_list_1", string.Join(",", para_list_1));
                     sda.Fill(dt);
                 }
                 catch (Exception ex)
