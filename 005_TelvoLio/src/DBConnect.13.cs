@@ -193,14 +193,14 @@ namespace TelvoLio
                     // cleanup query can filter on it.
                     if (Convert.ToInt32(CheckColumnExists().Execute()) == 0)
                     {
-                        QueryFactory().Query("ALTER TABLE tempTable ADD COLUMN toDelete BIT;").Execute();
+                        QueryFactory().Query("ALTER TABLE tempTable ADD toDelete BIT;").Execute();
                     }
                 }
                 catch
                 {
                     // If the existence check itself throws, the column is added anyway. An
                     // exception from this call is not caught here and reaches the caller.
-                    QueryFactory().Query("ALTER TABLE tempTable ADD COLUMN toDelete BIT;").Execute();
+                    QueryFactory().Query("ALTER TABLE tempTable ADD toDelete BIT;").Execute();
                 }
 
                 // Chooses between the short insert and the one that also writes nfaBit and
@@ -225,6 +225,7 @@ namespace TelvoLio
                         // relationship stored in tempTable.
                         cmd.Parameters.AddWithValue("@toID", LastID);
                         SqlParameter param_PBBit = cmd.Parameters.AddWithValue("@PBBit", nfaBit);
+                        cmd.Parameters.AddWithValue("@toDelete", DBNull.Value);
                         cmd.ExecuteNonQuery();
                         success = true;
                     }
