@@ -1,6 +1,7 @@
 namespace TelvoLio
 {
     using System;
+    using System.Data;
     using System.Data.SqlClient;
     using System.Windows.Forms;
 
@@ -36,6 +37,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand cmd = new SqlCommand(sqlCommand, connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
 
                     // Each name must match a parameter of the procedure. Checkbox-style values
                     // such as male/female, the race flags, usa/nonusa and pawnYes/pawnNo are
@@ -133,6 +135,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand cmd = new SqlCommand(sqlCommand, connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
 
                     SqlParameter paraidType = cmd.Parameters.AddWithValue("@typeName", idType);
                     cmd.Parameters.AddWithValue("@typeDescription", idDescription); 
@@ -172,6 +175,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand cmd = new SqlCommand(sqlCommand, connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
 
                     SqlParameter paraName = cmd.Parameters.AddWithValue("@name", eventName);
                     SqlParameter paraDescription = cmd.Parameters.AddWithValue("@description", eventDescription);
