@@ -71,7 +71,7 @@ namespace TelvoLio
                 "ON [dis].DispositionSupplementID = [dis_supp].DispositionSupplementID " +
                 "LEFT JOIN TB_ThirdPartyTransfer as [bkg] " +
                 "ON [4473].FirearmID = [bkg].FirearmID " +
-                "CROSS APPLY(SELECT MAX (h) FROM (VALUES(acq.FirearmTypeID),(acs.FirearmTypeID),(dis.FirearmTypeID), (dis_supp.FirearmTypeID), (bkg.FirearmTypeID), (4473.FirearmType)) AS vals(h)) AS MERGED(firearmtypeid) " +
+                "CROSS APPLY(SELECT MAX (h) FROM (VALUES(acq.FirearmTypeID),(acs.FirearmTypeID),(dis.FirearmTypeID), (dis_supp.FirearmTypeID), (bkg.FirearmTypeID), ([4473].FirearmType)) AS vals(h)) AS MERGED(firearmtypeid) " +
                 "WHERE [4473].FirearmID = @data";
 
             if (TryOpen())
@@ -191,7 +191,7 @@ namespace TelvoLio
                         // column must hold an int and the table must have at least one row.
                         // Otherwise this cleanup throws, and the inner catch shows the original
                         // error.
-                        SqlHelper.ExecuteNonquery(connection, $"DELETE FROM [dbo].{Data.TableName} WHERE 4473ID = {Data.Rows[0].Field<int>(0)};", ex.Message, (int)ImportMessageSource.Persons, String.Empty);
+                        SqlHelper.ExecuteNonquery(connection, $"DELETE FROM [dbo].{Data.TableName} WHERE [4473ID] = {Data.Rows[0].Field<int>(0)};", ex.Message, (int)ImportMessageSource.Persons, String.Empty);
                         Crud.ExecuteSql($@"Fail Import {Data.TableName} - {this} : " + "Customer: " + Data.Rows[0].Field<int>(0) + " Message: " + ex.Message, Config.TBevents);
                     } catch { Crud.ShowExceptionError(ex.ToString(), "Error", 2064); }
                 }
