@@ -1,5 +1,6 @@
 using TelvoLio.Utility;
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 
@@ -24,6 +25,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand command = new SqlCommand(query, connection);
+                    command.CommandType = CommandType.StoredProcedure;
                     command.Parameters.AddWithValue("@id", id);
                     // The date goes over as a string, so the server converts it and its format
                     // must be one the server accepts.
@@ -311,7 +313,7 @@ namespace TelvoLio
 
                         command = new SqlCommand(query, connection);
 
-                        param = command.Parameters.AddWithValue("@module_button", module_button);
+                        param = command.Parameters.AddWithValue("@module_id", returnValue);
                         _ = command.ExecuteNonQuery();
                     }
                 }
@@ -343,6 +345,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand command = new SqlCommand(query, connection);
+                    command.CommandType = CommandType.StoredProcedure;
 
                     SqlParameter param = command.Parameters.AddWithValue("@setting_name", settingName);
 
@@ -526,6 +529,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand command = new SqlCommand(query, connection);
+                    command.CommandType = CommandType.StoredProcedure;
 
                     command.Parameters.AddWithValue("@name", acquireType);
 
