@@ -52,7 +52,8 @@ namespace TelvoLio
                     SqlParameter sp_2 = cmd.Parameters.AddWithValue("@SettingName", settingname);
                     if (cmd.ExecuteNonQuery() == Convert.ToInt16(FFLVariables.VAR_NO))
                     {
-                        UpdateSettingsInfo(settingname, value);
+                        cmd.CommandText = "INSERT INTO Settings (section, setting, value) VALUES ('Current', @settingname, @value)";
+                        cmd.ExecuteNonQuery();
                     }
                     // Set whenever ExecuteNonQuery returns without throwing, regardless of the row
                     // count.
