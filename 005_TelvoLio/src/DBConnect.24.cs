@@ -33,7 +33,7 @@ namespace TelvoLio
                     var update4473RowCommand = new SqlCommand();
                     update4473RowCommand.Connection = connection;
                     var query = new StringBuilder();
-                    query.Append("UPDATE TelvoLio.dbo.4473_History_Special SET ");
+                    query.Append("UPDATE TelvoLio.dbo.[4473_History_Special] SET ");
                     // Starts at index 5, so the first five columns of the table are never written.
                     // The column named by where is skipped and used only in the WHERE clause.
                     for (var x = 5; x < row.Table.Columns.Count; x++)
