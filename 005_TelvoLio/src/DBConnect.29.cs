@@ -17,7 +17,7 @@ namespace TelvoLio
     {
         /// <summary>
         /// Column keys in the row carry the "@" prefix, so the row's column names must match the
-        /// parameter names exactly. Any failure is swallowed, and the caller gets no signal.
+        /// parameter names exactly. Any failure is shown to the user as the full exception text.
         /// </summary>
         public void InsertLabel(DataRow row)
         {
@@ -48,8 +48,9 @@ namespace TelvoLio
                     // closes its own connection.
                     int RowAffected = cmd.ExecuteNonQuery();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.ToString());
                 }
                 finally
                 {
