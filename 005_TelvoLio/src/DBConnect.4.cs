@@ -85,7 +85,7 @@ public partial class DBConnect : IDisposable
 						// are saved. Export records already inserted are not undone if a later
 						// command or the save fails.
 						SqlCommand sqlCommand = new SqlCommand("SPInsertExportDisposal", connection);
-						SqlParameter value = sqlCommand.Parameters.AddWithValue("@SerialNo", Convert.ToString(table.Rows[num]["@ComplianceID"]));
+						SqlParameter value = sqlCommand.Parameters.AddWithValue("@SerialNo", Convert.ToString(table.Rows[num]["ComplianceID"]));
 						SqlParameter value2 = sqlCommand.Parameters.AddWithValue("@Street", disStreet);
 						SqlParameter value3 = sqlCommand.Parameters.AddWithValue("@City", disCity);
 						SqlParameter value4 = sqlCommand.Parameters.AddWithValue("@State", disState);
