@@ -24,6 +24,7 @@ namespace TelvoLio
                 try
                 {
                     var command = new SqlCommand(cmd, connection);
+                    command.CommandType = CommandType.StoredProcedure;
                     var paramlist = command.Parameters.Add("@userId", user_id);
                     paramlist = command.Parameters.Add("@moduleType", module_type);
                     var reader = command.ExecuteReader();
@@ -64,6 +65,7 @@ namespace TelvoLio
                 {
                     var sqlDataAdapter = new SqlDataAdapter();
                     sqlDataAdapter.SelectCommand = new SqlCommand(cmd, connection);
+                    sqlDataAdapter.SelectCommand.CommandType = CommandType.StoredProcedure;
                     sqlDataAdapter.SelectCommand.Parameters.Add("@userId", user_id);
                     sqlDataAdapter.SelectCommand.Parameters.Add("@moduleType", module_type);
                     var records = sqlDataAdapter.Fill(sqlResponse);
