@@ -26,6 +26,7 @@ namespace TelvoLio
                 {
                                         trans = connection.BeginTransaction();
                     SqlCommand command = new SqlCommand(sql, connection, trans);
+                    command.CommandType = CommandType.StoredProcedure;
                     // The editor and dealer ids are sent as strings, not as their numeric types.
                     command.Parameters.AddWithValue("@EditorID", Global.IncomingEditorID.ToString());
                     command.Parameters.AddWithValue("@DealerID", Global.DealerID.ToString());
