@@ -230,7 +230,11 @@ namespace TelvoLio
             {
                 try
                 {
-                    manu = Convert.ToBoolean(new SqlCommand(query, this.connection).ExecuteScalar() ?? String.Empty);
+                    using (SqlConnection manuConnection = new SqlConnection(query))
+                    {
+                        manuConnection.Open();
+                        manu = true;
+                    }
                 }
                 catch (SqlException ex)
                 {
