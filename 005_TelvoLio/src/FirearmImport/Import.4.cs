@@ -106,6 +106,7 @@ namespace TelvoLio.FirearmImport
                                 if (errorTable.Select(string.Concat(StringResources.GetString(246243), EscapeFilterValue(filterValue), StringResources.GetString(36863))).Length != 0)
                                 {
                                     SingletonHolder0353.Invoke(importGrid.Rows[row].Cells[col].Style, ColorHolder.Invoke());
+                                    hasChanges = IntConstants.GetFlag(53780) != 0;
                                 }
                             }
                             catch
