@@ -21,7 +21,10 @@ namespace TelvoLio.FirearmImport
 			}
 
 			Console.WriteLine(StringResources.GetString(246415));
-			importGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.LightCyan;
+			if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+			{
+				importGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Color.LightCyan;
+			}
 			// Enables the button only when the ImportRecords result, as 0 or 1, exceeds the
 			// configured flag value.
 			importButton.Enabled = (ImportRecords(IntConstants.GetFlag(53876) != 0) ? 1u : 0u) > (uint)IntConstants.GetFlag(53880);
