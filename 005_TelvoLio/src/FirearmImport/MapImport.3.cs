@@ -111,9 +111,21 @@ namespace TelvoLio.FirearmImport
             string fieldName = field.Tag.ToString();
             string columnName = (string)e.Data.GetData(DataFormats.Text);
             // Renames the dragged spreadsheet column to the target field's Tag, so the import
-            // later finds it under the field name; a column name not present in importDT makes the
-            // indexer return null and this line throws.
-            importDT.Columns[columnName].ColumnName = fieldName;
+            // later finds it under the field name; the original name is kept in the Caption. A
+            // name matching neither a column name nor a kept original name leaves the column null
+            // and the rename throws.
+            DataColumn column = importDT.Columns[columnName];
+            if (column == null)
+            {
+                foreach (DataColumn candidate in importDT.Columns)
+                {
+                    if (candidate.Caption == columnName) { column = candidate; }
+                }
+            }
+            DataColumn previous = importDT.Columns[fieldName];
+            if (previous != null && previous != column) { previous.ColumnName = previous.Caption; }
+            column.Caption = columnName;
+            column.ColumnName = fieldName;
             // Commits the rename so the table carries no pending changes into the import.
             importDT.AcceptChanges();
             // The field shows the original column name, which stays the same after importDT
