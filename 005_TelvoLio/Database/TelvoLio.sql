@@ -434,6 +434,7 @@ CREATE TABLE dbo.[ellatra-business-store-management-product-v1-016.SAC_Settings_
     [UseConsignment] nvarchar(255) NULL,
     [UseDocumentsDB] nvarchar(255) NULL,
     [UseIntegration] nvarchar(255) NULL,
+    [TopazCapture] nvarchar(255) NULL,
     [UseInventoryID] int NULL,
     [UseTransactionNumber] nvarchar(255) NULL
 );

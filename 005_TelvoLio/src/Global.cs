@@ -83,7 +83,7 @@ namespace TelvoLio
               // integer that Utility.Convert.ToInt can read.
               socket.Connect(userName, Utility.Parsing.ToInt(password));
             }
-            catch
+            catch (Exception ex) when (!(ex is SocketException))
             {
               return !ServiceConstants.UseIntegration;
             }
@@ -753,7 +753,7 @@ namespace TelvoLio
       get
       {
         using (DBConnect db = new DBConnect("DefaultConnection"))
-          return SQL.GetBoolean(db, "SELECT * FROM \"ellatra-business-store-management-product-v1-016.SAC_Settings_TBL\"");
+          return SQL.GetBoolean(db, "SELECT TopazCapture FROM \"ellatra-business-store-management-product-v1-016.SAC_Settings_TBL\"");
       }
     }
 
