@@ -85,7 +85,7 @@ namespace TelvoLio
                     return text.Substring(0, charLocation);
                 }
             }
-            return String.Empty;
+            return text ?? String.Empty;
         }
 
         /// <summary>
@@ -188,13 +188,14 @@ namespace TelvoLio
         {
             string selected = comboBoxName.Text;
             int selectValue = comboBoxName.FindStringExact(selected);
-            if (!required)
+            if (required || !string.IsNullOrEmpty(selected))
             {
                 if (selectValue == -1)
                 {
                     var dr = MessageBox.Show(comboBoxDescription + " \"" + selected + "\" is not a valid value. An invalid record would be created!", "Invalid " + comboBoxDescription, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     comboBoxName.Text = string.Empty;
                     bool a = comboBoxName.Focus();
+                    return false;
                 }
             }
             return true;
