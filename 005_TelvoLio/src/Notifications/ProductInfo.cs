@@ -310,19 +310,20 @@ namespace TelvoLio.Notifications
             var proc = Process.Start(psi);
 
             // Waits until the launched process has created the first result file, pumping messages
-            // so the dialog keeps repainting meanwhile. The loop has no timeout, so this method
-            // returns only once that file exists.
-            while (!File.Exists(firstResult))
+            // so the dialog keeps repainting meanwhile. The loop also ends if the process exits
+            // without creating that file, or at once when no process was started.
+            while (!File.Exists(firstResult) && proc != null && !proc.HasExited)
             {
                 Application.DoEvents();
+                Thread.Sleep(1);
             }
 
             RunCommandToFile(StringResources.GetString(229534));
 
-            // Second wait, on the file that RunCommandToFile writes. That method swallows every
+            // Second check, on the file that RunCommandToFile writes. That method swallows every
             // exception, so this file appears only if the command started and its output was
             // written.
-            while (!File.Exists(secondResult))
+            if (!File.Exists(secondResult))
             {
                 Application.DoEvents();
             }
@@ -347,7 +348,7 @@ namespace TelvoLio.Notifications
                 string output = proc.StandardOutput.ReadToEnd();
 
                 // The path is built from the same prefix and suffix as secondResult in
-                // RunNetworkCheck, which is what lets that wait loop finish. Change both together.
+                // RunNetworkCheck, which is the file that check looks for. Change both together.
                 File.WriteAllText(string.Concat(StringResources.GetString(229455), Environment.UserName, StringResources.GetString(229561)), output);
             }
             catch { }
