@@ -49,7 +49,7 @@ namespace TelvoLio.Option
         {
             // The range check and the save run only when this comparison holds; every other
             // outcome falls through to the single notice at the end.
-            if (StringEquality.Call(FormNameReader.Invoke(numberTextBox), string.Empty))
+            if (!StringEquality.Call(FormNameReader.Invoke(numberTextBox), string.Empty))
             {
                 if (InstanceHolder622.Call(FormNameReader.Invoke(numberTextBox)) >= IntConstants.GetFlag(34172))
                 {
