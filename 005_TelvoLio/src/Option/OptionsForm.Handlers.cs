@@ -102,16 +102,15 @@ namespace TelvoLio.Option
 
         private void OnSearchKeyDown(object sender, KeyEventArgs e)
         {
-            // This saves the date box text on every key press, so the stored value holds the text
-            // as it was before that key took effect.
-            SingletonHolder0733.Invoke(dbConnection, StringResources.GetString(109591), FormNameReader.Invoke(nfaDateBox));
+            // This saves the date box text on every key press, once that key has taken effect.
+            BeginInvoke((MethodInvoker)(() => SingletonHolder0733.Invoke(dbConnection, StringResources.GetString(109591), FormNameReader.Invoke(nfaDateBox))));
         }
 
         private void OnCodeTextChanged(object sender, EventArgs e)
         {
-            // The code is checked and saved only when this comparison passes and the length check
+            // The code is checked and saved only when the text is not empty and the length check
             // below passes as well; every other case falls through to the alert at the end.
-            if (StringEquality.Call(FormNameReader.Invoke(codeTextBox), string.Empty))
+            if (!StringEquality.Call(FormNameReader.Invoke(codeTextBox), string.Empty))
             {
                 if (InstanceHolder622.Call(FormNameReader.Invoke(codeTextBox)) >= IntConstants.GetFlag(35144))
                 {
