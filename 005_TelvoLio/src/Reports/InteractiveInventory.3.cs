@@ -40,7 +40,7 @@ namespace TelvoLio.Reports
 			GridPanel panel = resultGrid.PrimaryGrid;
 
 			// Closing is cancelled only when the first cell of the active row is empty text.
-			if (panel.GetCell(panel.ActiveRow.Index, 0).Value.ToString() == string.Empty)
+			if (panel.ActiveRow != null && panel.GetCell(panel.ActiveRow.Index, 0)?.Value?.ToString() == string.Empty)
 				e.Cancel = true;
 		}
 
@@ -94,13 +94,14 @@ namespace TelvoLio.Reports
 								}
 								else
 								{
-									currentLabel.Print(lwPrinter);
+									currentLabel.Print(ip);
 								}
 							}
 						}
 					}
-					catch
+					catch (Exception ex)
 					{
+						MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 				}
 			}
