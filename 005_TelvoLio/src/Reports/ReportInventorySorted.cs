@@ -29,12 +29,17 @@ namespace TelvoLio.Reports
             foreach (Form frm in Application.OpenForms)
             {
                 // The help window is looked up by name among the open forms; if none is found,
-                // active stays null and the calls below throw.
+                // a new one is created below.
                 if (frm.Name == "FormHelp")
                 {
                     active = frm as HelpForm;
                     break;
                 }
+            }
+
+            if (active == null)
+            {
+                active = new HelpForm();
             }
 
             active.Filename = "dashboard_help.pdf";
