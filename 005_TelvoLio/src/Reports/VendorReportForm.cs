@@ -127,7 +127,10 @@ namespace TelvoLio.Reports
                             "FFL Number Problem",
                             MessageBoxButtons.YesNo,
                             MessageBoxIcon.Question);
-                        return;
+                        if (result != DialogResult.Yes)
+                        {
+                            return;
+                        }
                     }
                     // From here until the flag is cleared, the cell writes below do not trigger a
                     // save each.
@@ -165,14 +168,20 @@ namespace TelvoLio.Reports
 
                         catch
                         {
-                            // This catch covers failures from EZCheck and from Update. Execution
-                            // then continues to the reload below, so pbNoChangeAllowed is still
-                            // cleared.
+                            // This catch covers failures from EZCheck and from Update. On Yes,
+                            // execution continues to the reload below, which clears
+                            // pbNoChangeAllowed. On No, the flag is cleared and the reload is
+                            // skipped so the row keeps its values for correction.
                             DialogResult result = MessageBox.Show("There is a problem with the FFL Number, would you like to continue printing or would you like to correct the problem?\r\n\r\nClick Yes to continue printing without changing the FFL Number. Click No to correct the FFL number.",
                                 "FFL Number Problem",
                                 MessageBoxButtons.YesNo,
                                 MessageBoxIcon.Question,
                                 MessageBoxDefaultButton.Button2);
+                            if (result != DialogResult.Yes)
+                            {
+                                pbNoChangeAllowed = false;
+                                return;
+                            }
                         }
                     }
                     // Re-fresh the vendor data from the database
