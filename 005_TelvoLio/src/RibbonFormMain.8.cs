@@ -169,7 +169,10 @@ namespace TelvoLio
 					e.Result = false;
 				}
 			}
-			e.Result = true;
+			if (e.Result == null)
+			{
+				e.Result = true;
+			}
 		}
 
 		public void FileDownload(string weburl, string file)
@@ -195,7 +198,7 @@ namespace TelvoLio
 					string hashFile = filename.Replace(Path.GetExtension(filename), ".md5");
 					string url = string.Concat("https://updates.example/", path, "/", hashFile);
 					string serverHash = new WebClient().DownloadString(url);
-					string localHash = string.Concat(this.Hash(string.Concat(this.cf4b83e32b58c96fc9cb82f409834b53c, "\\", filename), MD5.Create()), "\r\n");
+					string localHash = string.Concat(this.Hash(string.Concat(filepath, filename), MD5.Create()), "\r\n");
 					result = (serverHash == localHash);
 				}
 				catch (WebException ex)
