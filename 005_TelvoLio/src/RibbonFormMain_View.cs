@@ -52,7 +52,7 @@ namespace TelvoLio
                                 if (!string.IsNullOrWhiteSpace(inventoryMfgReportIncludeTooltipFilter.Text)) { prev = inventoryMfgReportIncludeTooltipFilter.Text.Length; }
                             }
                             catch { }
-                            size = Generic.ToInt(dt.Rows[ctr][7].ToString());
+                            size = Generic.ToInt(dt.Rows[ctr][1].ToString());
                             if (0 == Generic.ToInt(dt.Rows[ctr][1].ToString())) { inventoryMfgReportIncludeTooltipFilter.Text = ""; }
                             else
                             {
