@@ -82,9 +82,9 @@ namespace Singletons
                 pdfLibrary.SetFormFieldValueByTitle(StringResources.GetString(131495), row[StringResources.GetString(11111)].ToString());
                 pdfLibrary.SetFormFieldValueByTitle(StringResources.GetString(131512), row[StringResources.GetString(11134)].ToString());
 
-                // Pages are removed from the last one down to page 1. Going downward means the
+                // Pages are removed from the last one down to page 2. Going downward means the
                 // numbering of the pages not yet visited stays the same after each delete.
-                for (int pageNoS = pdfLibrary.GetPageCount(); pageNoS > 0; pageNoS--)
+                for (int pageNoS = pdfLibrary.GetPageCount(); pageNoS > 1; pageNoS--)
                 {
                     pdfLibrary.DeletePage(pageNoS);
                 }
