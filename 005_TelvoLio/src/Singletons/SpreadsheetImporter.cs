@@ -152,8 +152,9 @@ namespace Singletons {
 						// never resets per table.
 						rowNumber += 1;
 						// Values are matched by header name, not position, so a sheet missing a
-						// column leaves that field holding the previous row's value, or null on
-						// the first row.
+						// column leaves that field null for every row.
+						field01 = field02 = field03 = field04 = field05 = field06 = field07 = field08 = field09 = field10 = field11 = null;
+						field12 = field13 = field14 = field15 = field16 = field17 = field18 = field19 = field20 = field21 = null;
 						foreach (DataColumn column in dataTable.Columns)
 						{
 							string name = column.ColumnName;
@@ -177,9 +178,8 @@ namespace Singletons {
 							{
 								try
 								{
-									// A cell that fails to convert leaves field09 holding the
-									// previous row's value, so the row is still added with that
-									// stale date after the message.
+									// A cell that fails to convert leaves field09 null, so the
+									// row is still added without that date after the message.
 									field09 = ConvertDate(row[column], true);
 								}
 								catch
