@@ -168,16 +168,15 @@ namespace Singletons
         {
             // Any dataType other than "PW" or "SELLER" yields empty command text, which
             // ExecuteReader rejects with an exception that is not caught here.
-            string query = dataType == "PW" ? "acusistw3_mssql.PWDetailData" : dataType == "SELLER" ? "acusistw3_mssql.SellerData" : "";
+            string query = dataType == "PW" ? "SELECT * FROM acusistw3_mssql.PWDetailData" : dataType == "SELLER" ? "SELECT * FROM acusistw3_mssql.SellerData" : "";
 
             List<string>[] lists = new List<string>[IntConstants.GetFlag(63476)];
             lists[IntConstants.GetFlag(63480)] = new List<string>();
             lists[IntConstants.GetFlag(63484)] = new List<string>();
             if (OpenConnection())
             {
-                // A bare table name as command text works because SqlCommand defaults to
-                // CommandType.Text, and a plain name is then run as a statement by the server only
-                // if it is valid SQL; the shown text relies on the server accepting it.
+                // SqlCommand defaults to CommandType.Text, so the query selects from the table
+                // explicitly rather than passing a bare name.
                 SqlDataReader reader = new SqlCommand(query, connection).ExecuteReader();
                 while (reader.Read())
                 {
@@ -197,11 +196,10 @@ namespace Singletons
         }
         public List<string>[] GetNameListsByKey(string idOrName, string firstOrLastName, string dataType)
         {
-            // The @idOrName inside quotes is literal text to SQL Server, not the parameter, so the
-            // added parameters do not change what these LIKE patterns match. At most 7 rows come
-            // back.
-            string query = dataType == "PW" ? "SELECT TOP 7 ISNULL(VOUCHERID,'') as id,ISNULL(FIRSTNM,'') as name FROM acusistw3_mssql.PWDetailData WHERE (VOUCHERID like '%@idOrName%' or FIRSTNM like '%@idOrName%' or MDLNM like '%@idOrName%' or  LASTNM like '%@idOrName%') and (VOUCHERREVISEDNO <> '999999' OR VOUCHERREVISEDNO> (SELECT max(VoucherRevisedNo) FROM acusistw3_mssql.PWDetailData WHERE VOUCHERID = '@idOrName' ));" :
-                dataType == "SELLER" ? "SELECT TOP 7 ISNULL(VOUCHERID,'') as id,ISNULL(LASTBUSINESSNM,'') as name FROM acusistw3_mssql.SellerData WHERE (VOUCHERID like '%@idOrName%' or LASTBUSINESSNM like '%@idOrName%') and (VOUCHERREVISEDNO <> '999999' OR VOUCHERREVISEDNO> (SELECT max(VoucherRevisedNo) FROM acusistw3_mssql.PWDetailData WHERE VOUCHERID = '@idOrName' ));" : "";
+            // The @idOrName parameter is concatenated into the LIKE patterns, so it matches the
+            // value anywhere in the column. At most 7 rows come back.
+            string query = dataType == "PW" ? "SELECT TOP 7 ISNULL(VOUCHERID,'') as id,ISNULL(FIRSTNM,'') as name FROM acusistw3_mssql.PWDetailData WHERE (VOUCHERID like '%' + @idOrName + '%' or FIRSTNM like '%' + @idOrName + '%' or MDLNM like '%' + @idOrName + '%' or  LASTNM like '%' + @idOrName + '%') and (VOUCHERREVISEDNO <> '999999' OR VOUCHERREVISEDNO> (SELECT max(VoucherRevisedNo) FROM acusistw3_mssql.PWDetailData WHERE VOUCHERID = @idOrName ));" :
+                dataType == "SELLER" ? "SELECT TOP 7 ISNULL(VOUCHERID,'') as id,ISNULL(LASTBUSINESSNM,'') as name FROM acusistw3_mssql.SellerData WHERE (VOUCHERID like '%' + @idOrName + '%' or LASTBUSINESSNM like '%' + @idOrName + '%') and (VOUCHERREVISEDNO <> '999999' OR VOUCHERREVISEDNO> (SELECT max(VoucherRevisedNo) FROM acusistw3_mssql.PWDetailData WHERE VOUCHERID = @idOrName ));" : "";
 
             List<string>[] lists = new List<string>[IntConstants.GetFlag(63504)];
             lists[IntConstants.GetFlag(63508)] = new List<string>();
@@ -230,7 +228,7 @@ namespace Singletons
         }
         public List<string>[] GetQuadNameLists(string idOrName, string firstOrLastName)
         {
-            // Unlike the queries above, the parameters here are concatenated outside the quotes,
+            // Like the queries above, the parameters here are concatenated outside the quotes,
             // so '%' + @idOrName + '%' matches the value anywhere in the column. The outer SELECT
             // returns a single totalcount column in one row.
             const string query =
@@ -272,8 +270,8 @@ namespace Singletons
 
         public List<string>[] GetNameListsByPair(string idOrName, string firstOrLastName, string dataType)
         {
-            string query = dataType == "PW" ? "SELECT TOP 7 ISNULL(VOUCHERID,'') as id,ISNULL(FIRSTNM,'') as name FROM acusistw3_mssql.PWDetailData WHERE (VOUCHERID like '%@idOrName%' or FIRSTNM like '%@idOrName%' or MDLNM like '%@idOrName%' or  LASTNM like '%@idOrName%') AND (VOUCHERREVISEDNO <> '999999' OR VOUCHERREVISEDNO> (SELECT max(VOUCHERREVISEDNO) FROM acusistw3_mssql.PWDetailData WHERE VOUCHERID = '@idOrName' ));" :
-                dataType == "SELLER" ? "SELECT TOP 7 ISNULL(VOUCHERID,'') as id,ISNULL(LASTBUSINESSNM,'') as name FROM acusistw3_mssql.SellerData WHERE (VOUCHERID like '%@idOrName%' or LASTBUSINESSNM like '%@idOrName%') AND (VOUCHERREVISEDNO <> '999999' OR VOUCHERREVISEDNO> (SELECT max(VOUCHERREVISEDNO) FROM acusistw3_mssql.PWDetailData WHERE VOUCHERID = '@idOrName' ));" : "";
+            string query = dataType == "PW" ? "SELECT TOP 7 ISNULL(VOUCHERID,'') as id,ISNULL(FIRSTNM,'') as name FROM acusistw3_mssql.PWDetailData WHERE (VOUCHERID like '%' + @idOrName + '%' or FIRSTNM like '%' + @idOrName + '%' or MDLNM like '%' + @idOrName + '%' or  LASTNM like '%' + @idOrName + '%') AND (VOUCHERREVISEDNO <> '999999' OR VOUCHERREVISEDNO> (SELECT max(VOUCHERREVISEDNO) FROM acusistw3_mssql.PWDetailData WHERE VOUCHERID = @idOrName ));" :
+                dataType == "SELLER" ? "SELECT TOP 7 ISNULL(VOUCHERID,'') as id,ISNULL(LASTBUSINESSNM,'') as name FROM acusistw3_mssql.SellerData WHERE (VOUCHERID like '%' + @idOrName + '%' or LASTBUSINESSNM like '%' + @idOrName + '%') AND (VOUCHERREVISEDNO <> '999999' OR VOUCHERREVISEDNO> (SELECT max(VOUCHERREVISEDNO) FROM acusistw3_mssql.PWDetailData WHERE VOUCHERID = @idOrName ));" : "";
 
             // Only one list is created here, so callers must not expect the id/name pair the other
             // lookups return.
@@ -473,9 +471,13 @@ namespace Singletons
                     MessageBox.Show(ex.ToString());
                     CloseConnection();
                 }
+                catch (FormatException)
+                {
+                    CloseConnection();
+                }
             }
-            // Reached both when the connection fails and after a SqlException, so both cases
-            // return the same value.
+            // Reached when the connection fails, after a SqlException and when no row matched,
+            // so all cases return the same value.
             return IntConstants.GetFlag(63648);
         }
     }
