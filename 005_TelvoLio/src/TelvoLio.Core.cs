@@ -47,9 +47,9 @@ namespace TelvoLio
                 try
                 {
                     SqlDataAdapter adapter = new SqlDataAdapter();
-                    // No CommandType is set, so the procedure name runs as command text with the
-                    // parameter passed alongside it.
+                    // The procedure name runs as a stored procedure with the parameter passed to it.
                     adapter.SelectCommand = new SqlCommand(commandText, connection);
+                    adapter.SelectCommand.CommandType = CommandType.StoredProcedure;
                     SqlParameter parameter = adapter.SelectCommand.Parameters.AddWithValue("_4473ID", _4473ID);
                     adapter.Fill(table);
                     if (DatabaseName == "ConsolidatedFFL")
@@ -67,6 +67,7 @@ namespace TelvoLio
                         try
                         {
                             SqlCommand command = new SqlCommand(empty, connection);
+                            command.CommandType = CommandType.StoredProcedure;
                             SqlParameter parameter2 = command.Parameters.Add(new SqlParameter("@DisDate", SqlDbType.DateTime));
                             command.Parameters["@DisDate"].Value = Convert.ToDateTime(disDate);
                             SqlParameter parameter3 = command.Parameters.AddWithValue("@DisName", disName);
@@ -152,6 +153,7 @@ namespace TelvoLio
                 {
                     SqlDataAdapter dataAdapter = new SqlDataAdapter();
                     dataAdapter.SelectCommand = new SqlCommand(commandText, connection);
+                    dataAdapter.SelectCommand.CommandType = CommandType.StoredProcedure;
                     SqlParameter parameter = dataAdapter.SelectCommand.Parameters.AddWithValue("_4473ID", _4473ID);
                     dataAdapter.Fill(dataTable);
 
@@ -199,9 +201,8 @@ namespace TelvoLio
 
                         if (DatabaseName == "ConsolidatedFFL")
                         {
-                            // The lookup key is the row's _4473ID, passed in the DispositionID
-                            // position.
-                            dataRow["FireArmsID"] = GetColumnValue("Dispositions", "FireArmsID", "DispositionID", Convert.ToInt32(dataTable.Rows[num]["_4473ID"]), 0, "", "");
+                            // The lookup key is the row's DispositionID.
+                            dataRow["FireArmsID"] = GetColumnValue("Dispositions", "FireArmsID", "DispositionID", Convert.ToInt32(dataTable.Rows[num]["DispositionID"]), 0, "", "");
                         }
 
                         num += 1;
