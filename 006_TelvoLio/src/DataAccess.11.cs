@@ -54,6 +54,7 @@ namespace TelvoLio
 			catch (SqlTypeException ex)
 			{
 				Console.WriteLine(string.Concat(StringTable.ReadString(13448), ex.ToString()));
+				throw;
 			}
 		}
     }
