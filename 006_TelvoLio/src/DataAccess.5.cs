@@ -35,10 +35,12 @@ namespace TelvoLio
             {
                 if (para_bool)
                 {
+                    cnn.Open();
                     cnn.ChangeDatabase("query_database");
                 }
 
-                // Dapper opens the closed connection for this call and closes it afterwards. All
+                // Dapper opens a closed connection for this call and closes it afterwards; an
+                // already open connection is left open until it is disposed. All
                 // four parameters are always sent, so the query may use any or none of them. The
                 // defaults 0 and an empty string are sent as real values; only a null string is
                 // sent as NULL.
