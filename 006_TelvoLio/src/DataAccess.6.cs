@@ -54,6 +54,10 @@ namespace TelvoLio
                 }
 
             }
+            if (sql[sql.Length - 1] == ',')
+            {
+                sql[sql.Length - 1] = ' ';
+            }
             sql.Append(String.Concat("where ", @where, "=@", @where));
 
 
