@@ -79,7 +79,7 @@ namespace TelvoLio
             }
             else
             {
-                record.DateTimeFinish = DateTime.Parse("0001-01-01");
+                record.DateTimeFinish = System.Data.SqlTypes.SqlDateTime.MinValue.Value;
             }
             parameters.Add("@DateTimeFinish", record.DateTimeFinish);
             parameters.Add("@COMPLETED", record.COMPLETED);
