@@ -81,9 +81,9 @@ namespace App.Payments.Receipts
                     pdfLibrary.SetFormFieldValueByTitle("NDiscl1Txt_46" + fieldIndex.ToString(), lineTotal.ToString("0", CultureInfo.InvariantCulture));
                     fieldIndex += 14;
                     // Extra items are written only when the table holds more than three rows, and
-                    // then all of them are written after every item row, each taking its own block
-                    // of 14.
-                    if (extraItems.Rows.Count > 3)
+                    // then all of them are written once, after the last item row, each taking its
+                    // own block of 14.
+                    if (extraItems.Rows.Count > 3 && row == items.Rows[items.Rows.Count - 1])
                     {
                         foreach (DataRow extraRow in extraItems.Rows)
                         {
