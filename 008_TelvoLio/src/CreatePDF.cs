@@ -88,7 +88,7 @@ namespace TelvoLio
                     catch
                     {
                         DialogResult result = MessageBox.Show("There was a problem overwritting the existing file '" + att);
-                        File.Delete(att);
+                        try { File.Delete(att); } catch { }
                     }
                 }
             }
@@ -154,7 +154,7 @@ namespace TelvoLio
                 try
                 {
                     printing.StartInfo.FileName = printer ?? "";
-                    printing.StartInfo.Arguments = PDFFileToProcess ?? "";
+                    printing.StartInfo.Arguments = "\"" + (PDFFileToProcess ?? "") + "\"";
                     bool e = printing.Start();
                 }
                 catch
