@@ -38,20 +38,20 @@ namespace TelvoLio.Dispositions
 			}
 			string empty = string.Empty;
 			int num = 0;
-			// Joins row indexes into a comma-separated list, e.g. rows 3, 7 and 12 give "3, 7,
+			// Joins firearm invoice ids into a comma-separated list, e.g. ids 3, 7 and 12 give "3, 7,
 			// 12". An empty TempFirearms leaves the list as an empty string.
 			foreach (TempFirearm_Model item in TempFirearms)
 			{
 				if (num == 0)
 				{
-					int rowIndx = item.rowIndx;
+					int rowIndx = FirearmInvoiceIdExtractor.Run(item);
 					empty = rowIndx.ToString();
 				}
 				else
 				{
 					string obj = empty;
 					string separator = ", ";
-					int rowIndx = item.rowIndx;
+					int rowIndx = FirearmInvoiceIdExtractor.Run(item);
 					empty = obj + separator + rowIndx.ToString();
 				}
 				num++;
@@ -59,7 +59,7 @@ namespace TelvoLio.Dispositions
 			DataTable invoiceData2;
 			using (DataAccess dataAccess = new DataAccess())
 			{
-				// The query is given the joined row index list, so its rows follow whatever
+				// The query is given the joined invoice id list, so its rows follow whatever
 				// TempFirearms held at click time.
 				invoiceData2 = SalesDataQuery.Run(dataAccess, "dispoData/qbServices/getQBInvoiceData", ConstantResolver.Resolve(17984), ConstantResolver.Resolve(17988), empty, "", "", ConstantResolver.Resolve(17992) != 0);
 			}
@@ -131,7 +131,7 @@ namespace TelvoLio.Dispositions
 			{
 				if (num == 0)
 				{
-					// Unlike the receipt handler, the list is built from FirearmInvoiceIdExtractor
+					// As in the receipt handler, the list is built from FirearmInvoiceIdExtractor
 					// values, not row indexes.
 					int firearmId = FirearmInvoiceIdExtractor.Run(item);
 					empty = firearmId.ToString();
