@@ -12,7 +12,7 @@ namespace TelvoLio.Dispositions
     public partial class Electronic4473 : UserControl
     {
         /// <summary>
-        /// Any exception in the read, check, save or notify steps is swallowed, and the method
+        /// Any exception in the read, check, save or notify steps is shown to the user, and the method
         /// still goes on to refresh the item count below.
         /// </summary>
         private void SaveForm2(object sender, EventArgs e)
@@ -22,7 +22,7 @@ namespace TelvoLio.Dispositions
             try
             {
                 rowIndex = firearmsGrid.SelectedRows[ConstantResolver.ReadInt32(16664)].Index;
-                // Value.ToString() throws when a cell is null; the empty catch then skips every
+                // Value.ToString() throws when a cell is null; the catch then skips every
                 // later step in the try block.
                 purchaserName = firearmsGrid.Rows[rowIndex].Cells["Purchaser"].Value.ToString();
                 if (!string.IsNullOrEmpty(firearmsGrid.Rows[rowIndex].Cells["SaleId"].Value.ToString()))
@@ -48,10 +48,11 @@ namespace TelvoLio.Dispositions
                     new Alert("Venta completada, siguiente cliente ...", runningTotal, ConstantResolver.ReadInt32(16692), ConstantResolver.ReadInt32(16696), (eDesktopAlertColor)ConstantResolver.ReadInt32(16700), (eAlertPosition)ConstantResolver.ReadInt32(16704)).Show();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
-            // This runs on success and after a swallowed exception alike, so the box always
+            // This runs on success and after a reported exception alike, so the box always
             // matches the grid's current row count.
             TextBoxX itemCount = outputBox;
             int i = firearmsGrid.Rows.Count;
