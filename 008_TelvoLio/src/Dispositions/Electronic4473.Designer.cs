@@ -172,8 +172,10 @@ namespace TelvoLio.Dispositions
                     SetAddressButtons(CobaltLantern.Get(CellValueReader.Invoke(FirstItemSelector.Invoke(addressColumns, DefaultValues.ReadString(48169)))));
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
+                ControlEnabler.Invoke(actionPanel, false);
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
