@@ -383,15 +383,15 @@ namespace TelvoLio.Dispositions
 				switch (ResultsGrid.SortOrder)
 				{
 				case System.Windows.Forms.SortOrder.None:
-					sortOrder = System.Windows.Forms.SortOrder.Ascending;
+					sortOrder = System.Windows.Forms.SortOrder.None;
 					break;
 				case System.Windows.Forms.SortOrder.Ascending:
-					sortOrder = System.Windows.Forms.SortOrder.Descending;
-					ResultsGrid.Sort(ResultsGrid.SortedColumn, ListSortDirection.Descending);
-					break;
-				case System.Windows.Forms.SortOrder.Descending:
 					sortOrder = System.Windows.Forms.SortOrder.Ascending;
 					ResultsGrid.Sort(ResultsGrid.SortedColumn, ListSortDirection.Ascending);
+					break;
+				case System.Windows.Forms.SortOrder.Descending:
+					sortOrder = System.Windows.Forms.SortOrder.Descending;
+					ResultsGrid.Sort(ResultsGrid.SortedColumn, ListSortDirection.Descending);
 					break;
 				}
 				LoadStatuses();
