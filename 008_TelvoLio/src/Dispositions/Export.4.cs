@@ -77,9 +77,13 @@ namespace TelvoLio.Dispositions
                         F4473_Repository.CompleteForm(DA, form4473.ID);
                         DA.CommitTransaction();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        // Nothing was saved: the error is shown and the success alert and
+                        // reset below are skipped, so the entries stay for another try.
                         DA.RollbackTransaction();
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                        return;
                     }
                 }
 
