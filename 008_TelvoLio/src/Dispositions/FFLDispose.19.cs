@@ -96,6 +96,7 @@ namespace TelvoLio.Dispositions
         {
             string text = string.Empty;
             int num = ConstantResolver.ReadInt32(26888);
+            bool found = false;
             if (InstanceHolder02.Invoke(vendorComboBox) != ConstantResolver.ReadInt32(26892))
             {
                 // The key is read from the selected row before Holder050 runs on the combo box.
@@ -111,12 +112,21 @@ namespace TelvoLio.Dispositions
                 foreach (DataRow dataRow in TableRowsAccessor.Invoke((DataTable)InstanceHolder0562.Invoke(vendorComboBox)))
                 {
                     // num advances once per row before the comparison, so it stops at the matching
-                    // row. If no row matches, it has advanced past every row.
+                    // row. If no row matches, the selection is cleared instead.
                     num += ConstantResolver.ReadInt32(26896);
                     if (Holder117.Get(CellValueConverter.Invoke(RowValueGetter.Invoke(dataRow, DefaultValues.GetString(44353))), text))
                     {
+                        found = true;
                         break;
                     }
+                }
+                if (!found)
+                {
+                    // As for an empty key below: the selection and the text are cleared and
+                    // nothing is loaded.
+                    Sentinel141.Invoke(vendorComboBox, ConstantResolver.ReadInt32(26900));
+                    TextSetter.Invoke(vendorComboBox, string.Empty);
+                    return;
                 }
                 Sentinel141.Invoke(vendorComboBox, num);
                 // SaveDisposition2 runs only when the reselected combo box shows empty text.
