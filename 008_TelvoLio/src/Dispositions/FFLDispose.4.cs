@@ -93,11 +93,12 @@ namespace TelvoLio.Dispositions
 						bool focused = FocusSetter.Invoke(searchBox);
 						return;
 					}
-					catch
+					catch (System.Exception ex)
 					{
-						// Any failure while building or saving ends the method here. No alert is
-						// raised and the form is not reset, so the entry values remain for another
+						// Any failure while building or saving ends the method here. The error is
+						// shown and the form is not reset, so the entry values remain for another
 						// try.
+						MessageBox.Show(ex.Message);
 						return;
 					}
 				}
