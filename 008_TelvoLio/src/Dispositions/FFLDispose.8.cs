@@ -60,8 +60,13 @@ namespace TelvoLio.Dispositions
                     TextSetter.Invoke(target, ByRefHelper.Call(ref rowCount));
                     ButtonEnabler.Invoke(vendorComboBox, ConstantResolver.Resolve(25592) != 0);
                 }
-                catch
+                catch (System.Exception ex)
                 {
+                    // A click on the column header (row -1) has no row to add; it stays silent.
+                    if (e.RowIndex >= 0)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                 }
                 return;
             }
