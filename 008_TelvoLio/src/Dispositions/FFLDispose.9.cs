@@ -89,10 +89,10 @@ namespace TelvoLio.Dispositions
                                 values[7] = searchResult.Rows[i][DefaultValues.GetString(9649)].ToString();
                                 values[8] = searchResult.Rows[i][DefaultValues.GetString(17852)].ToString();
                                 values[9] = searchResult.Rows[i][DefaultValues.GetString(37399)].ToString();
-                                reportTable.Rows.Add(values);
-                                // Each new item is saved as soon as its row is added. The call
+                                // Each new item is saved just before its row is added. The call
                                 // uses currentId, which SaveDisposition may have just set above.
                                 dbConnection.SaveDispositionItem(currentId, Convert.ToInt32(searchResult.Rows[i][DefaultValues.GetString(2289)]), ConstantResolver.ReadInt32(25748));
+                                reportTable.Rows.Add(values);
                             }
                         }
                         // This marks the added rows unchanged, since each one was already saved
@@ -108,8 +108,12 @@ namespace TelvoLio.Dispositions
                         descriptionBox.Text = reportTable.Rows.Count.ToString();
                         vendorComboBox.Enabled = ConstantResolver.ReadInt32(25764) != 0;
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        reportTable.AcceptChanges();
+                        recordsGrid.Refresh();
+                        descriptionBox.Text = reportTable.Rows.Count.ToString();
+                        MessageBox.Show(ex.Message);
                     }
                 }
                 else if (alertShown)
