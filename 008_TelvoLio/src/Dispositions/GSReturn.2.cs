@@ -61,23 +61,27 @@ namespace TelvoLio.Dispositions
             // The direct (int) cast throws unless the cell holds a boxed int.
             if (SelfHolder103.Invoke(saveDb, InstanceHolder0563.InvokeStatic(ref date), referenceBox.Text, codeBox.Text, nameBox.Text, amountBox.Text, remarksBox.Text, statusBox.Text, (int)GetSelectedCellValue(ConstantResolver.ReadInt32(35424), ConstantResolver.ReadInt32(35428)), dispositionCode))
             {
-                // An exception from this stock record is swallowed, so the transfer record, alert,
-                // reset and refresh still run.
+                // An exception from this stock record is shown and the method returns, so the
+                // transfer record, alert, reset and refresh do not run.
                 try
                 {
                     SingletonHolder023.Invoke(connection, DefaultValues.GetString(51732), Convert.ToInt32(GetSelectedCellValue(ConstantResolver.ReadInt32(35432), ConstantResolver.ReadInt32(35436))), "", ConstantResolver.ReadInt32(35440) != 0);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
+                    return;
                 }
 
-                // An exception from this transfer record is swallowed in the same way.
+                // An exception from this transfer record is handled in the same way.
                 try
                 {
                     InstanceHolder1234.Invoke(connection, DefaultValues.GetString(87571), ConstantResolver.ReadInt32(35444) != 0, ConstantResolver.ReadInt32(35448), ConstantResolver.ReadInt32(35452), CellValueConverter.Invoke(GetSelectedCellValue(ConstantResolver.ReadInt32(35456), ConstantResolver.ReadInt32(35460))), referenceBox.Text, ConstantResolver.ReadInt32(35464));
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
+                    return;
                 }
 
                 string message = string.Concat(DefaultValues.GetString(87755), CellValueConverter.Invoke(GetSelectedCellValue(ConstantResolver.ReadInt32(35468), ConstantResolver.ReadInt32(35472))), DefaultValues.GetString(87810), referenceBox.Text);
