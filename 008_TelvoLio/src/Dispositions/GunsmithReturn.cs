@@ -171,7 +171,7 @@ namespace TelvoLio.Dispositions
 
                     // Which menu items show depends on whether this cell has text. The early
                     // return means the second pair of assignments applies only to empty cells.
-                    if (!string.IsNullOrEmpty(GunsmithGrid.Rows[selectedRowIndex].Cells[ConstantResolver.ReadInt32(39068)].Value.ToString()))
+                    if (!string.IsNullOrEmpty(Convert.ToString(GunsmithGrid.Rows[selectedRowIndex].Cells[ConstantResolver.ReadInt32(39068)].Value)))
                     {
                         deleteMenuItem.Visible = ConstantResolver.ReadInt32(39072) != 0; editMenuItem.Visible = ConstantResolver.ReadInt32(39076) != 0;
                         return;
