@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using App.Payments.Receipts;
@@ -191,6 +192,10 @@ namespace TelvoLio.Dispositions
             // day.
             int num = this.ContainsDay(dateTime.DayOfWeek, array) ? ConstantResolver.ReadInt32(42396) : ConstantResolver.ReadInt32(42392);
             int num2 = ConstantResolver.ReadInt32(42400);
+            if (!Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>().Any(d => this.ContainsDay(d, array)))
+            {
+                return dateTime;
+            }
             for (int i = ConstantResolver.ReadInt32(42404); i <= num; i += ConstantResolver.ReadInt32(42416))
             {
                 // Each pass applies -num2 to date rather than to the previous result, and num2
