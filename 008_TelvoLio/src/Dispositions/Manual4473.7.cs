@@ -60,10 +60,11 @@ namespace TelvoLio.Dispositions
                     string[] iSplit = addForFixingTable.Rows[i][StringConstants.FULLNAME].ToString().Split(separator, StringSplitOptions.RemoveEmptyEntries);
                     string[] target = textBoxXFullName.Text.Split(separator, StringSplitOptions.RemoveEmptyEntries);
 
-                    // Rows whose first word equals the buyer's first word are removed here. Both
+                    // Rows whose first word equals the buyer's first word are moved aside here. Both
                     // arrays assume non-empty names, since index 0 throws on a blank name.
                     if (iSplit[0] == target[0])
                     {
+                        addForFixingTableFuzzy.ImportRow(addForFixingTable.Rows[i]);
                         addForFixingTable.Rows[i].Delete();
                     }
                 }
