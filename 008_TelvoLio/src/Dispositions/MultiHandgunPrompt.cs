@@ -42,9 +42,9 @@ namespace TelvoLio.Dispositions
             // this point.
             if ((addresses).Count > 2)
             {
-                // Each row past the second adds 100 pixels to a 50-pixel base, so four rows give
-                // 50 + 100 × 2 = 250.
-                int height = 50 + (100 * ((addresses).Count - 2));
+                // Each row past the second adds 100 pixels to the designer height, so four rows
+                // add 100 × 2 = 200.
+                int height = Height + (100 * ((addresses).Count - 2));
                 Size = new Size(900, height);
             }
         }
