@@ -39,17 +39,28 @@ namespace TelvoLio.Dispositions
                     values[7] = dataGridViewX2.Rows[e.RowIndex].Cells[7].Value.ToString();
                     values[8] = dataGridViewX2.Rows[e.RowIndex].Cells[8].Value.ToString();
                     // Cells 0-8 fill the nine table columns in order; a null cell value throws in
-                    // ToString() and the empty catch drops the whole row silently.
+                    // ToString() and the catch reports the error without adding the row.
                     DataRow dr = dt.Rows.Add(values);
                     dt.AcceptChanges();
                     dataGridViewX1.Refresh();
                     bool saved = FFLDB.UpdateOrAddPCHolderBullets(bid, System.Convert.ToInt32(dataGridViewX2.Rows[e.RowIndex].Cells[0].Value), 1);
+                    if (!saved)
+                    {
+                        dt.Rows.Remove(dr);
+                        dt.AcceptChanges();
+                        dataGridViewX1.Refresh();
+                        MessageBox.Show("The item could not be saved.");
+                        return;
+                    }
                     ClearControls();
                     btnSave.Enabled = false;
                     int count = dt.Rows.Count;
                     textLIC.Text = count.ToString();
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
 
             }
         }
