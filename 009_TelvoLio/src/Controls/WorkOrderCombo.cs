@@ -46,11 +46,11 @@ namespace TelvoLio.Controls
         }
 
         /// <summary>
-        /// The DefaultValue attribute says true, but the backing field starts as false, so a new
+        /// The DefaultValue attribute and the backing field are both false, so a new
         /// instance does not add the blank row until this is set.
         /// </summary>
         [Description("If true adds empty row to WorkOrderCombo")]
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         [Category("TelvoLio")]
         [Browsable(true)]
         public bool AddEmptyRow
