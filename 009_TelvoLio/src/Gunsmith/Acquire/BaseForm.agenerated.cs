@@ -74,7 +74,7 @@ namespace TelvoLio.Gunsmith.Acquire
             SuspendLayout();
             panelEx1.CanvasColor = SystemColors.Control;
             panelEx1.ColorSchemeStyle = eDotNetBarStyle.StyleManagerControlled;
-            panelEx1.Controls.Add(workOrderControl);
+            Controls.Add(workOrderControl);
             panelEx1.DisabledBackColor = Color.Empty;
             panelEx1.Dock = DockStyle.Top;
             panelEx1.Location = new Point(1, 1);
