@@ -169,6 +169,8 @@ namespace TelvoLio.Gunsmith.Acquire
 						return;
 					}
             }
+
+            InstanceHolder137.Invoke(this.firearmCombo, new System.EventHandler(this.HandleFirearmSelected));
         }
         private void ResetFirearmInput()
         {
