@@ -153,6 +153,11 @@ namespace TelvoLio.Gunsmith.Mail
             {
                 MessageBox.Show(ex.Message, "Something Went Wrong!", MessageBoxButtons.OK);
             }
+            finally
+            {
+                message.Dispose();
+                client.Dispose();
+            }
 
         }
 
