@@ -102,6 +102,11 @@ namespace TelvoLio.Options
                 Console.WriteLine("SMTP server return error");
                 Utility.ErrorLogger.LogError("Email could not be send sucessfully from SmtpMail component!", ep.ToString());
             }
+            catch (FormatException ep)
+            {
+                Console.WriteLine("SMTP port is not a valid number");
+                Utility.ErrorLogger.LogError("Email could not be send sucessfully from SmtpMail component!", ep.ToString());
+            }
         }
         void btnBrowseEmailAttachments_Click(object sender, EventArgs e)
         {
