@@ -15,6 +15,7 @@ namespace DataAccess {
             if (TryOpenConnection()) {
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
+                    COM.CommandType = CommandType.StoredProcedure;
                     int i = 0;
 
                     // An empty table executes nothing. A failure stops the loop, and rows already
@@ -69,6 +70,7 @@ namespace DataAccess {
                     SqlDataAdapter SQL = new SqlDataAdapter();
 
                     SQL.SelectCommand = new SqlCommand(spname, connection);
+                    SQL.SelectCommand.CommandType = CommandType.StoredProcedure;
 
                     SqlParameter IDParam = SQL.SelectCommand.Parameters.AddWithValue("@ID", (object)ID);
                     SqlParameter PairIDParam = SQL.SelectCommand.Parameters.AddWithValue("@PairID", (object)PairID);
@@ -120,6 +122,7 @@ namespace DataAccess {
 
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
+                    COM.CommandType = CommandType.StoredProcedure;
                     // Needs at least three comma-separated parts. "a,b,c" binds a, b and c. Fewer
                     // parts throw inside the try, are logged, and the method returns an empty
                     // string. Parts after the third are ignored.
