@@ -168,10 +168,11 @@ namespace DataAccess
                     SqlParameter param1 = cmd1.Parameters.Add(new SqlParameter("@Tablename", tableName));
 
                     object result = cmd1.ExecuteScalar();
-                    // A null result becomes an empty string, which Convert.ToInt32 rejects with a
-                    // FormatException; only SqlException is caught below, so that escapes the
-                    // method.
-                    colid = Convert.ToInt32(result == null ? "" : result.ToString());
+                    // A missing or null result leaves the configured default in place.
+                    if (result != null && result != DBNull.Value)
+                    {
+                        colid = Convert.ToInt32(result.ToString());
+                    }
                 }
                 catch (SqlException ex)
                 {
