@@ -33,16 +33,16 @@ namespace DataAccess
                     DBConn.AddParameter(oCmd.Parameters, FFL.Mfg_Profiles.PARM_GroupBy, GroupBy);
 
 
-                    // The EntrymanId parameter is turned into an output after its value is set, so
+                    // The EntrymanId parameter is turned into an input-output after its value is set, so
                     // the procedure's result code comes back in the same parameter. Direction must
                     // be set before ExecuteNonQuery or no value is read back.
-                    oParam.Direction = System.Data.ParameterDirection.Output;
+                    oParam.Direction = System.Data.ParameterDirection.InputOutput;
 
                     oCmd.ExecuteNonQuery();
                     // Success is judged only by the returned code matching Result_Success. The
-                    // cast needs the output value to be an int, or it throws and is logged like
+                    // conversion needs the output value to be numeric, or it throws and is logged like
                     // any other failure.
-                    bRtn = (int)oParam.Value == FFL.Mfg_Profiles.Result_Success;
+                    bRtn = Convert.ToInt32(oParam.Value) == FFL.Mfg_Profiles.Result_Success;
 
                 }
                 catch (Exception ex)
