@@ -362,7 +362,15 @@ namespace DataAccess
                     // and closes its own connection through the same field.
                     if (cmdSQL.ExecuteNonQuery() == 0)
                     {
-                        InsertRecord(nCode, sCode, sProp);
+                        SqlConnection outerConnection = connection;
+                        try
+                        {
+                            InsertRecord(nCode, sCode, sProp);
+                        }
+                        finally
+                        {
+                            connection = outerConnection;
+                        }
                     }
                 }
                 catch
@@ -428,6 +436,7 @@ namespace DataAccess
                     // && here, because neither side has side effects.
                     if (string.IsNullOrEmpty(returnValue) & bFour_Digit)
                     {
+                        SqlConnection outerConnection = connection;
                         try
                         {
                             // When the lookup is empty and bFour_Digit is true, sParam is written
@@ -440,6 +449,10 @@ namespace DataAccess
                         catch
                         {
                             returnValue = string.Empty;
+                        }
+                        finally
+                        {
+                            connection = outerConnection;
                         }
                     }
                 }
