@@ -23,6 +23,7 @@ namespace DataAccess
                 try
                 {
                     SqlCommand cmd = new SqlCommand(sql, connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
 
                     int i = 0;
                     while (i < checkinTable.Rows.Count)
@@ -66,6 +67,7 @@ namespace DataAccess
                 try
                 {
                     SqlCommand cmd = new SqlCommand(sql, connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
                     SqlParameter p1 = cmd.Parameters.AddWithValue("LinkID", linkcard["LinkID"]);
                     SqlParameter p2 = cmd.Parameters.AddWithValue("Quantity", linkcard["Quantity"]);
                     SqlParameter p3 = cmd.Parameters.AddWithValue("Starting", linkcard["Starting"]);
@@ -119,6 +121,7 @@ namespace DataAccess
                     int count = adapter.Fill(dt);
                     adapter.Dispose();
                     SqlCommand cmd = new SqlCommand(resetSql, connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
 
                     foreach (DataRow row in dt.Rows)
                     {
@@ -297,6 +300,7 @@ namespace DataAccess
                 try
                 {
                     SqlCommand cmd = new SqlCommand(sql, connection);
+                    cmd.CommandType = CommandType.StoredProcedure;
                     SqlParameter p1 = cmd.Parameters.AddWithValue("@LinkID", linkID);
                     cmd.ExecuteNonQuery();
                     result = true;
