@@ -36,9 +36,8 @@ namespace DataAccess
         }
 
         /// <summary>
-        /// On any exception the caught error is discarded and the preallocated buffer is returned,
-        /// so callers cannot tell a failure from stored data of that length. If no row matches,
-        /// ExecuteScalar yields null and null is returned.
+        /// On any exception inside the try the caught error is written out and null is returned.
+        /// If no row matches, ExecuteScalar yields null and null is returned.
         /// </summary>
         public byte[] ReadBinary(int id, int index)
         {
@@ -53,12 +52,14 @@ namespace DataAccess
                     SqlCommand command = new SqlCommand(sql, this.connection);
                     command.Parameters.AddWithValue(StringTable.Get(0xf08), id);
                     command.Parameters.AddWithValue(StringTable.Get(0x100d), index);
-                    // A DBNull column value fails this cast, which lands in the empty catch and
-                    // returns the preallocated buffer instead.
+                    // A DBNull column value fails this cast, which lands in the catch and
+                    // returns null instead.
                     return (byte[])command.ExecuteScalar();
                 }
-                catch
+                catch (Exception exception)
                 {
+                    SingletonHolder43.Write(exception.ToString());
+                    return null;
                 }
                 finally
                 {
