@@ -18,30 +18,26 @@ namespace DataAccess
                 cmd.Connection = connection;
 
                 StringBuilder comBld = new StringBuilder();
-                comBld.Append("UPDATE Mfg_ProcessFlow SET Status = " + QuoteName(r.Table.ToString()));
+                comBld.Append("UPDATE " + QuoteName(r.Table.ToString()) + " SET ");
 
                 // Only every eighth column from index 196 on is visited, so a table with 196 or
-                // fewer columns adds no CASE branch; with 212 columns, indexes 196 and 204 are
-                // visited.
+                // fewer columns sets no column (the statement then fails and is logged); with 212
+                // columns, indexes 196 and 204 are visited.
+                string separator = string.Empty;
                 for (int i = 196; i < r.Table.Columns.Count; i += 8)
                 {
                     string columnName = r.Table.Columns[i].ColumnName.ToString();
-                    // The column named by FieldName is left out of the CASE chain; its value is
-                    // bound separately below.
+                    // The column named by FieldName is left out of the SET list; its value is
+                    // bound separately below for the WHERE clause.
                     if (columnName != FieldName)
-                        if (i == r.Table.Columns.Count - 8)
-                        {
-                            comBld.Append(string.Format("CASE WHEN Step = {0} THEN @FieldValue ELSE Status END ", QuoteName(columnName), columnName));
-                            cmd.Parameters.AddWithValue(columnName, r[columnName]);
-                        }
-                        else
-                        {
-                            comBld.Append(string.Format("CASE WHEN Step = {0} THEN @FieldValue ELSE ", QuoteName(columnName), columnName));
-                            cmd.Parameters.AddWithValue(columnName, r[columnName]);
-                        }
+                    {
+                        comBld.Append(string.Format("{0}{1} = @{2}", separator, QuoteName(columnName), columnName));
+                        cmd.Parameters.AddWithValue(columnName, r[columnName]);
+                        separator = ", ";
+                    }
                 }
 
-                comBld.Append(" WHERE RollID = @RollID and lAuto = 1" + QuoteName(FieldName));
+                comBld.Append(" WHERE " + QuoteName(FieldName) + " = @" + FieldName);
                 // DataColumnCollection returns null for an unknown name, so a missing FieldName
                 // throws here and is logged by the catch.
                 cmd.Parameters.AddWithValue(FieldName, r[r.Table.Columns[FieldName].ColumnName.ToString()]);
@@ -146,6 +142,7 @@ namespace DataAccess
                 {
                     SqlCommand cmd = new SqlCommand(commandSelect, connection);
                     SqlOperation.AddParameter(cmd, "@Company", Company);
+                    SqlOperation.AddParameter(cmd, "@FFL", FFL);
                     // Convert.ToString turns null or DBNull into an empty string, which TryParse
                     // rejects.
                     s = Convert.ToString(SqlOperation.ExecuteScalar(cmd));
