@@ -12,7 +12,7 @@ namespace DataAccess
         /// </summary>
         public bool Save(DataTable dataTable)
         {
-            var result = true;
+            var result = false;
 
             var sSql = StringTable.Get(17231);
 
@@ -20,6 +20,7 @@ namespace DataAccess
             {
                 try
                 {
+                    result = true;
                     // One command serves every row. Only its parameter values change between
                     // iterations.
                     var sqlCommand = CommandFactory.Create(sSql, connection);
@@ -58,6 +59,7 @@ namespace DataAccess
                     // and later rows are not attempted. The NumberTable entry differs from the row
                     // overload's, so the log shows which overload failed.
                     WriteEventLog(ex.ToString(), StringTable.Get(1846), NumberTable.Get(496));
+                    result = false;
                 }
                 finally
                 {
@@ -74,7 +76,7 @@ namespace DataAccess
         /// </summary>
         public bool Save(DataRow dataRow)
         {
-            var result = true;
+            var result = false;
 
             var sSql = StringTable.Get(19516);
 
@@ -109,6 +111,7 @@ namespace DataAccess
                 {
                     // Logs under a different NumberTable entry than the table overload.
                     WriteEventLog(ex.ToString(), StringTable.Get(1846), NumberTable.Get(512));
+                    result = false;
                 }
                 finally
                 {
