@@ -362,7 +362,10 @@ namespace DataAccess
 
                     // Nothing affected, fall back to the second statement
                     if (cmd.ExecuteNonQuery() == 0)
+                    {
+                        this.TryCloseConnection();
                         UpdateRecord(id, name, value);
+                    }
                 }
                 catch
                 { }
@@ -417,6 +420,7 @@ namespace DataAccess
                     {
                         try
                         {
+                            this.TryCloseConnection();
                             InsertEntry(section, name, defaultValue);
                             // InsertEntry swallows its own failures, so value becomes defaultValue
                             // whether or not the row was written.
