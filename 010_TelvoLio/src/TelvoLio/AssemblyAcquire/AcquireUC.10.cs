@@ -150,6 +150,7 @@ namespace TelvoLio.AssemblyAcquire
                     fifthFirearmBox.Text = string.Empty;
                     break;
                 case "4473 4-16a(3)":
+                    eighthFirearmBox.Text = string.Empty;
                     barrelCombo.Text = string.Empty;
                     calibreCombo.Text = string.Empty;
                     fifthFirearmBox.Text = string.Empty;
