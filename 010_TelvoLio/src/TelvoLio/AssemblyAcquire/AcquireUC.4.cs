@@ -145,6 +145,11 @@ namespace TelvoLio.AssemblyAcquire {
             // Detached while this method runs so the selection changes it makes below do not
             // re-enter it; each branch that returns reattaches it through ApplyFirearmSelection,
             // ClearFormFields or ShowVendorDialog.
+            if (comboFirearms.SelectedIndex < 0)
+            {
+                return;
+            }
+
             comboFirearms.SelectedItemChanged -= OnFirearmSelectionChanged;
 
             ComboBoxFirearms firearms = sender as ComboBoxFirearms;
@@ -200,6 +205,7 @@ namespace TelvoLio.AssemblyAcquire {
             }
 
             textBoxFFLValidator.SkipValidation = false;
+            comboFirearms.SelectedItemChanged += OnFirearmSelectionChanged;
         }
 
         private void PromptForVendorIfRequired()
@@ -248,16 +254,22 @@ namespace TelvoLio.AssemblyAcquire {
             comboFirearms.ResetData();
 
             index = -1;
+            bool matched = false;
             // Finds the row whose FFLNumber matches the number entered in the dialog. If nothing
-            // matches, the loop runs to the end and index is left on the last row rather than -1;
-            // with an empty table it stays -1.
+            // matches, index is set to -1.
             foreach (DataRow row in ((DataTable)comboFirearms.DataSource).Rows)
             {
                 index += 1;
                 if (row["FFLNumber"].ToString() == message)
                 {
+                    matched = true;
                     break;
                 }
+            }
+
+            if (!matched)
+            {
+                index = -1;
             }
 
             comboFirearms.SelectedIndex = index;
