@@ -146,7 +146,8 @@ namespace TelvoLio.AssemblyAcquire
         protected override void InitLayout()
         {
             // The connection is chosen from Catalog at this moment, so Catalog has to be set
-            // before the control is laid out. Changing it afterwards does not reload the list.
+            // before the control is laid out. The list is loaded again when the control is
+            // created; changing it after that does not reload the list.
             _gateway.ConnectionString = GetConnection();
             base.InitLayout();
             if (!DesignMode)
@@ -167,6 +168,7 @@ namespace TelvoLio.AssemblyAcquire
             {
                 // Binding is kept apart from loading, so SetComboParameters can also be called
                 // from outside to rebind after ComboDataDT has been replaced.
+                GetComboFirearmsData();
                 SetComboParameters();
             }
         }
@@ -478,14 +480,16 @@ namespace TelvoLio.AssemblyAcquire
                     WatermarkText = Language.Strings.Description;
                     break;
                 case ComboTypeFirearmsEnum.Vendor:
-                    // The Vendor and Customer cases set no DataSource here, so these combos show
-                    // whatever is already bound.
+                    // The Vendor and Customer cases also show drop-down columns.
+                    this.DataSource = ComboDataDT;
                     DisplayMember = Language.Strings.Name;
                     ValueMember = Language.Strings.Name;
                     DropDownColumns = Language.Strings.Vendor;
                     DropDownColumnsHeaders = Language.Strings.VendorName;
                     break;
                 case ComboTypeFirearmsEnum.Customer:
+                    this.DataSource = ComboDataDT;
+                    DisplayMember = Language.Strings.Name;
                     ValueMember = Language.Strings.Name;
                     DropDownColumns = Language.Strings.Customer;
                     DropDownColumnsHeaders = Language.Strings.CustomerName;
