@@ -39,13 +39,17 @@ namespace TelvoLio.AssemblyDispose
 
                             if (firstMatch)
                             {
-                                // isLoaded is only reassigned when one category matches; otherwise
-                                // it keeps whatever value it already held.
+                                // isLoaded is set from the matching category; when neither matches
+                                // it is cleared so the row's own value is used.
                                 isLoaded = ConfigValues.GetInt(45980) != 0;
                             }
                             else if (secondMatch)
                             {
                                 isLoaded = ConfigValues.GetInt(45984) != 0;
+                            }
+                            else
+                            {
+                                isLoaded = false;
                             }
                         }
 
@@ -152,8 +156,9 @@ namespace TelvoLio.AssemblyDispose
                     DisposalRecords.Reset();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
