@@ -21,9 +21,9 @@ namespace TelvoLio.AssemblyDispose
             ComboBoxFirearms combo = sender as ComboBoxFirearms;
             // This treats SelectedIndex as a row index into the bound DataTable, so the combo's
             // items must stay in the same order as Data.Rows.
-            DataRow reasonRow = ((DataTable)firearmsComboBox.Data).Rows[firearmsComboBox.SelectedIndex];
             try
             {
+                DataRow reasonRow = ((DataTable)firearmsComboBox.Data).Rows[firearmsComboBox.SelectedIndex];
                 // If the selected row's vendor column is missing, null or not numeric, the catch
                 // below falls back to a configured vendor ID instead of failing.
                 textBoxFFLValidator.VendorID = Convert.ToInt32(reasonRow[ResourceStrings.GetString(7472)]);
@@ -113,6 +113,7 @@ namespace TelvoLio.AssemblyDispose
             // the dialog closed.
             firearmsComboBox.RefreshAndSelect();
             x = ConfigValues.GetInt(46156);
+            bool found = false;
             // x starts from a configured value and is advanced before each comparison, so when a
             // row matches, x is that row's position relative to the start. When nothing matches, x
             // ends one step past the last row.
@@ -121,10 +122,14 @@ namespace TelvoLio.AssemblyDispose
                 x += ConfigValues.GetInt(46160);
                 if (row[ResourceStrings.GetString(15753)].ToString() == refnum)
                 {
+                    found = true;
                     break;
                 }
             }
-            firearmsComboBox.SelectedIndex = x;
+            if (found)
+            {
+                firearmsComboBox.SelectedIndex = x;
+            }
             SaveRowState();
             firearmsComboBox.HaltSelection = ConfigValues.GetInt(46164) != 0;
             firearmGrid.Enabled = ConfigValues.GetInt(46168) != 0;
