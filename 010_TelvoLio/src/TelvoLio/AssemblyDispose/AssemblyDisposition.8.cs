@@ -61,9 +61,9 @@ public partial class AssemblyDisposition : OfficeForm
 					firearmsComboBox.FillCombo();
 					if (id > 0)
 					{
-						// num starts at 1 and is incremented for every row before the match. If no
-						// row matches, it ends at row count plus one.
-						int num = 1;
+						// num starts at 0 and is incremented for every row before the match. If no
+						// row matches, it ends at row count and the previous selectedRow is kept.
+						int num = 0;
 						foreach (DataRow row2 in ((DataTable)firearmsComboBox.DataSource).Rows)
 						{
 							try
@@ -78,7 +78,10 @@ public partial class AssemblyDisposition : OfficeForm
 							}
 							num++;
 						}
-						selectedRow = num;
+						if (num < ((DataTable)firearmsComboBox.DataSource).Rows.Count)
+						{
+							selectedRow = num;
+						}
 					}
 					// If id is not positive, the previous selectedRow is reused.
 					firearmsComboBox.SelectedIndex = selectedRow;
