@@ -111,6 +111,7 @@ namespace TelvoLio.ManAcquire
 					{
 						Singleton011.Invoke(this.comboBox);
 						int index = ConfigValues.GetValue(34584);
+						bool found = false;
 						// Counts rows up to and including the first one whose licence column
 						// equals the entered number. If none matches, the count runs past every
 						// row.
@@ -119,10 +120,11 @@ namespace TelvoLio.ManAcquire
 							index += ConfigValues.GetValue(34588);
 							if (string.Equals(row[ResourceStrings.GetString(15753)].ToString(), fflNumber))
 							{
+								found = true;
 								break;
 							}
 						}
-						this.comboBox.SelectedIndex = index;
+						this.comboBox.SelectedIndex = found ? index : ConfigValues.GetValue(34592);
 					}
 					else
 					{
@@ -204,8 +206,9 @@ namespace TelvoLio.ManAcquire
 				this.AcquireManufactureRows();
 				this.printButton.Focus();
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 
