@@ -17,7 +17,7 @@ namespace TelvoLio.ManControls
 	public class ComboBoxMan : ComboBoxEx
 	{
 		[Category("TelvoLio")]
-		[DefaultValue(true)]
+		[DefaultValue(false)]
 		[Description("If true comboBox cannot be left blank")]
 		[Browsable(true)]
 		public bool Required
@@ -245,11 +245,10 @@ namespace TelvoLio.ManControls
 					Focus();
 				}
 			}
+			// The base Leave handling, and so any Leave event subscribers, run on every Leave.
+			base.OnLeave(e);
 			if (Validate)
 			{
-				// The base Leave handling, and so any Leave event subscribers, run only on this
-				// branch.
-				base.OnLeave(e);
 				if (FindStringExact(Text) == ConfigValues.Get(37328))
 				{
 					failCount += ConfigValues.Get(37332);
