@@ -16,10 +16,10 @@ namespace DataAccess
         // Every Sku with its details.
         public const string Sku =
             "SELECT Sku, Model, FirearmType, Caliber_Gauge, Description FROM ManufacturedFirearms ORDER BY Sku";
-        // Models (ModString: a model, or '' for all).
+        // Models, optionally of one Sku (SkuString, set when a Sku box changes).
         public const string Model =
             "SELECT DISTINCT Model FROM ManufacturedFirearms " +
-            "WHERE @para_string_1 = '' OR Model = @para_string_1 ORDER BY Model";
+            "WHERE @para_string_1 = '' OR Sku = @para_string_1 ORDER BY Model";
         // Calibers or gauges, optionally of one model (ModString, set when a Model box changes).
         public const string CaliberGauge =
             "SELECT DISTINCT Caliber_Gauge FROM ManufacturedFirearms " +

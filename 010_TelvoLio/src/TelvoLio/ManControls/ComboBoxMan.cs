@@ -295,7 +295,7 @@ namespace TelvoLio.ManControls
         case ComboTypeManEnum.Model:
 
           SelectString = COM.Model;
-          ComboDataDT = dataAccess.FillPagedTable(SelectString, 0, 0, ModString, "", false);
+          ComboDataDT = dataAccess.FillPagedTable(SelectString, 0, 0, SkuString, "", false);
           ComboSKUManufacturer();
           DataSource = ComboDataDT;
           MaxDropDownItems = 20;
