@@ -187,6 +187,7 @@ namespace TelvoLio.ManControls
         protected override void OnLeave(System.EventArgs e)
         {
             ComboDatabaseOSP();
+            base.OnLeave(e);
         }
 
         private void AddBlanktoComboDataDT()
