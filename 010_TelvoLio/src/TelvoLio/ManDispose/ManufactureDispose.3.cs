@@ -82,8 +82,16 @@ namespace TelvoLio.ManDispose
                     // reference rows.
                     string filter = InstanceHolder117.Call(ResourceStrings.GetString(92206), InstanceHolder087.Invoke(parts[ConfigValues.GetInt(30288)]), InstanceHolder087.Invoke(parts[ConfigValues.GetInt(30292)]), InstanceHolder087.Invoke(parts[ConfigValues.GetInt(30296)]));
                     // The matches[...] indexes below assume this lookup returned at least one row.
-                    // An empty result throws before the cache row is committed.
+                    // An empty result stops the run before the cache row is inserted.
                     DataRow[] matches = ColumnExistsChecker.Invoke(referenceTable, filter);
+                    if (matches.Length == 0)
+                    {
+                        alertId += ConfigValues.GetInt(30672);
+                        DesktopAlertService.Invoke(SingletonHolder1392.Call(ResourceStrings.GetString(92592), alertId, ConfigValues.GetInt(30676), ConfigValues.GetInt(30680), (eDesktopAlertColor)ConfigValues.GetInt(30684), (eAlertPosition)ConfigValues.GetInt(30688)));
+                        RebuildTables();
+                        ResetControls();
+                        return;
+                    }
 
                     // The cache row is inserted at the same position as the loop index, so
                     // cacheRows stays in grid order.
