@@ -166,12 +166,12 @@ namespace TelvoLio.ManFirearmEdit
                     {
                         if (count == 0)
                         {
-                            filter.Append(string.Format(ResourceStrings.GetString(39856), control.Name, control.Text));
+                            filter.Append(string.Format(ResourceStrings.GetString(39856), control.Name, EscapeFilterValue(control.Text)));
                             count += 1;
                         }
                         else
                         {
-                            filter.Append(string.Format(ResourceStrings.GetString(39889), control.Name, control.Text));
+                            filter.Append(string.Format(ResourceStrings.GetString(39889), control.Name, EscapeFilterValue(control.Text)));
                             count += 1;
                         }
                     }
@@ -181,6 +181,14 @@ namespace TelvoLio.ManFirearmEdit
             // With every box empty the filter is "", which shows all rows.
             PendingText = filter.ToString();
             SourceTable.DefaultView.RowFilter = PendingText;
+        }
+
+        /// <summary>
+        /// Doubles apostrophes so the text can sit inside a quoted filter literal.
+        /// </summary>
+        private static string EscapeFilterValue(string value)
+        {
+            return value.Replace("'", "''");
         }
 
         private void OnResetClicked(object sender, EventArgs e)
