@@ -53,14 +53,14 @@ namespace TelvoLio.ManInventory {
 
                     if (drawGroupHeader) {
                         string title = "Report Verify";
-                        // Title and date sit above PageBounds.Top, 13 units higher than the text
-                        // height.
-                        e.Graphics.DrawString(title, new Font(dataGrid.Font, FontStyle.Bold), Brushes.Black, e.PageBounds.Left, e.PageBounds.Top - e.Graphics.MeasureString(title, new Font(dataGrid.Font, FontStyle.Bold), e.PageBounds.Width).Height - 13f);
+                        // Title and date sit at PageBounds.Top; the column names start 13 units
+                        // below the text height.
+                        e.Graphics.DrawString(title, new Font(dataGrid.Font, FontStyle.Bold), Brushes.Black, e.PageBounds.Left, e.PageBounds.Top);
 
                         string txt = DateTime.Now.ToLongDateString() + ": " + DateTime.Now.ToShortTimeString();
-                        e.Graphics.DrawString(txt, new Font(dataGrid.Font, FontStyle.Bold), Brushes.Black, e.PageBounds.Left + (e.PageBounds.Width - e.Graphics.MeasureString(txt, new Font(dataGrid.Font, FontStyle.Bold), e.PageBounds.Width).Width), e.PageBounds.Top - e.Graphics.MeasureString(title, new Font(new Font(dataGrid.Font, FontStyle.Bold), FontStyle.Bold), e.PageBounds.Width).Height - 13f);
+                        e.Graphics.DrawString(txt, new Font(dataGrid.Font, FontStyle.Bold), Brushes.Black, e.PageBounds.Left + (e.PageBounds.Width - e.Graphics.MeasureString(txt, new Font(dataGrid.Font, FontStyle.Bold), e.PageBounds.Width).Width), e.PageBounds.Top);
 
-                        yPos = e.PageBounds.Top;
+                        yPos = e.PageBounds.Top + (int)e.Graphics.MeasureString(title, new Font(dataGrid.Font, FontStyle.Bold), e.PageBounds.Width).Height + 13;
 
                         // Draw column names.
                         foreach (DataGridViewColumn col in dataGrid.Columns) {
