@@ -137,7 +137,8 @@ namespace TelvoLio.ManInventory
             {
                 col.ReadOnly = dataSource.ReadCount() != 0;
 
-                col.EditorType = null;
+                if (col.Name != "TAG")
+                    col.EditorType = null;
 
                 // Without the label printer, columns with an empty name are hidden along with the
                 // two printer buttons above.
