@@ -143,7 +143,7 @@ namespace TelvoLio.ManProcesses
 			if (isProcessing)
 				return;
 
-			if (processGrid.Columns[e.ColumnIndex].Name == ResourceStrings.Get(17343))
+			if (e.RowIndex >= 0 && processGrid.Columns[e.ColumnIndex].Name == ResourceStrings.Get(17343))
 			{
 				// Each click in the assignment column writes that row's two cell values straight
 				// to the store, without waiting for the Apply button.
@@ -224,11 +224,12 @@ namespace TelvoLio.ManProcesses
 		private bool IsValidProcessName(string value)
 		{
 			Regex regex = new Regex(ResourceStrings.Get(63050));
-			// isKnownName is only assigned when the second pattern matches, so otherwise it keeps
-			// its result from an earlier call on this form.
+			// isKnownName is false unless the second pattern matches and the store accepts the
+			// value.
 			isPatternMatch = regex.Match(value).Success;
 
 			regex = new Regex(ResourceStrings.Get(63131));
+			isKnownName = false;
 			if (regex.Match(value).Success)
 			{
 				isKnownName = dataStore.CheckValues(value);
