@@ -29,9 +29,9 @@ namespace TelvoLio.ManScrap
 			Firearm = firearm;
             this.scrapdate = scrapdate;
             
-            // The firearm ID is read from the first row's buUserGroup column, so the table must
+            // The firearm ID is read from the first row's FirearmID column, so the table must
             // have at least one row, and that value must convert to an Int32.
-            firearmID = Convert.ToInt32(Firearm.Rows[0]["buUserGroup"]);
+            firearmID = Convert.ToInt32(Firearm.Rows[0]["FirearmID"]);
             Filter = DisposalRecords.LoadTableFresh();
             // This sets a shared static user ID. OnClickButtonNext later passes that same value to
             // ExecuteProcedure.
