@@ -182,6 +182,11 @@ namespace TelvoLio.ManScrap
         /// </summary>
         private void DataGridViewX1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+
             string cmd = string.Concat(_ffldata, " where [RecordID] is not null");
             // _dtLocal is overwritten here with the detail result and handed to the dialog. After
             // this call the field no longer holds the list shown in the grid.
