@@ -119,6 +119,28 @@ namespace TelvoLio.OutsideProcesses
 		{
 		}
 
+		private static string EscapeFilterValue(object value)
+		{
+			string text = Convert.ToString(value) ?? string.Empty;
+			System.Text.StringBuilder sb = new System.Text.StringBuilder(text.Length);
+			foreach (char c in text)
+			{
+				if (c == '*' || c == '%' || c == '[' || c == ']')
+				{
+					sb.Append('[').Append(c).Append(']');
+				}
+				else if (c == '\'')
+				{
+					sb.Append("''");
+				}
+				else
+				{
+					sb.Append(c);
+				}
+			}
+			return sb.ToString();
+		}
+
 		/// <summary>
 		/// Builds a filter from every TextBoxBase in inputLayout whose text passes the check below
 		/// and applies it to gridData. Until LoadData has run, gridData is null.
@@ -144,12 +166,12 @@ namespace TelvoLio.OutsideProcesses
 							// the first.
 							if (num == 0)
 							{
-								SingletonHolder0362.Invoke(stringBuilder, SingletonHolder0262.Call(ResourceStrings.Get(39856), ControlNameReader.Invoke(textBoxBase), SingletonHolder126.Invoke(textBoxBase)));
+								SingletonHolder0362.Invoke(stringBuilder, SingletonHolder0262.Call(ResourceStrings.Get(39856), ControlNameReader.Invoke(textBoxBase), EscapeFilterValue(SingletonHolder126.Invoke(textBoxBase))));
 								num += ConfigValues.Get(3636);
 							}
 							else
 							{
-								SingletonHolder0362.Invoke(stringBuilder, SingletonHolder0262.Call(ResourceStrings.Get(39889), ControlNameReader.Invoke(textBoxBase), SingletonHolder126.Invoke(textBoxBase)));
+								SingletonHolder0362.Invoke(stringBuilder, SingletonHolder0262.Call(ResourceStrings.Get(39889), ControlNameReader.Invoke(textBoxBase), EscapeFilterValue(SingletonHolder126.Invoke(textBoxBase))));
 								num += ConfigValues.Get(3640);
 							}
 						}
