@@ -112,6 +112,7 @@ namespace TelvoLio.OutsideProcesses
                     dr[ResourceStrings.Get(9820)] = item.Cells[ResourceStrings.Get(20786)].Value;
                     dr[ResourceStrings.Get(9970)] = item.Cells[ResourceStrings.Get(20830)].Value;
                     dr[ResourceStrings.Get(9991)] = ResourceStrings.Get(45817);
+                    dr[ResourceStrings.Get(7947)] = Mode;
                     dr[ResourceStrings.Get(45824)] = ConfigValues.GetInt(6464);
                     dr[ResourceStrings.Get(45833)] = ConfigValues.GetInt(6468);
                     dr[ResourceStrings.Get(45848)] = ConfigValues.GetInt(6472);
