@@ -218,8 +218,8 @@ namespace TelvoLio.VendorReport
 						{
 							if (gridCell.Visible)
 							{
-								// Values are written as they are, with no quoting.
-								text2 = text2 + Convert.ToString(gridCell.Value) + ",";
+								// Values holding a comma, quote or line break are quoted.
+								text2 = text2 + CsvField(Convert.ToString(gridCell.Value)) + ",";
 							}
 						}
 						// This drops the trailing comma the same way, so each row also needs at
@@ -229,6 +229,15 @@ namespace TelvoLio.VendorReport
 					}
 				}
 			}
+		}
+
+		private static string CsvField(string value)
+		{
+			if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
+			{
+				return value;
+			}
+			return "\"" + value.Replace("\"", "\"\"") + "\"";
 		}
 
 		private void btnPrintInvoice_Click(object sender, EventArgs e)
