@@ -16,7 +16,7 @@ namespace TelvoLio.QBAcquire
       DataRow[] foundRows;
       // The cleaned bill vendor name may match either Name or FullName; the first matching row is
       // used.
-      foundRows = VendorTable.Select(string.Format("Name='{0}' OR FullName='{0}'", removeCrLfFromAddress(BillTable.Rows[0]["VendorName"].ToString())));
+      foundRows = VendorTable.Select(string.Format("Name='{0}' OR FullName='{0}'", removeCrLfFromAddress(BillTable.Rows[0]["VendorName"].ToString()).Replace("'", "''")));
 
       if (foundRows.Length != 0)
       {
@@ -136,7 +136,8 @@ namespace TelvoLio.QBAcquire
 
     void comboBoxEx1_AfterSelect(object Sender, EventArgs e)
     {
-      setDueDate();
+      if (TermsCombo.SelectedValue != null)
+        setDueDate();
     }
     #endregion 
 
