@@ -209,6 +209,7 @@ namespace TelvoLio.QBAcquire
             if (e.ColumnIndex != 0) return;
             // The handler is attached on each entry to the first column and detaches itself when
             // it fires, so each entry handles one value change.
+            billGrid.CellValueChanged -= OnBillGridCellValueChanged;
             billGrid.CellValueChanged += OnBillGridCellValueChanged;
             DevComponents.DotNetBar.Controls.DataGridViewComboBoxExEditingControl dcb = (billGrid.EditingControl as DevComponents.DotNetBar.Controls.DataGridViewComboBoxExEditingControl);
             if (dcb != null)
