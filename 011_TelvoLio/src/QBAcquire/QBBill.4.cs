@@ -51,15 +51,15 @@ namespace TelvoLio.QBAcquire
                     // count of 4 the line amount is 50.
                     Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(60052)), (object)(num2 * itemRowCount));
                     Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(58134)), Singletons.SlotHolder122.ToText(Singletons.SingletonHolder100.GetValue(row, Singletons.StringResources.GetString(8811))));
-                    // If a cell write throws, this reset is skipped and the flag stays as set
-                    // above, which keeps OnDetailCellEdited returning early until another fill
-                    // completes.
+                    // If a cell write throws, this reset is skipped and the catch below resets the
+                    // flag instead.
                     isInitialized = Singletons.IntConstants.GetIndex(43368) != 0;
                     break;
                 }
             }
             catch
             {
+                isInitialized = Singletons.IntConstants.GetIndex(43368) != 0;
             }
         }
 
@@ -98,6 +98,7 @@ namespace TelvoLio.QBAcquire
             }
             catch
             {
+                isInitialized = Singletons.IntConstants.GetIndex(43384) != 0;
             }
         }
 
