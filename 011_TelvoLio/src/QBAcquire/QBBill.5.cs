@@ -58,7 +58,7 @@ namespace TelvoLio.QBAcquire
 			// Text that still cannot be read as a decimal returns 0 rather than throwing.
 			try
 			{
-				num = Convert.ToDouble(Convert.ToDecimal(amountTextBox.Text));
+				num = Convert.ToDouble(Convert.ToDecimal(amountTextBox.Text.Replace("$", "")));
 			}
 			catch
 			{
@@ -122,6 +122,7 @@ namespace TelvoLio.QBAcquire
 				QBFC.TelvoLio_printError("", ex);
 			}
 			billGrid.CellEndEdit += OnDetailCellEdited;
+			billGrid.CellValueChanged += OnBillGridCellValueChanged;
 		}
 
 		/// <summary>
