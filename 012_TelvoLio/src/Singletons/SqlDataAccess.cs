@@ -749,6 +749,10 @@ namespace Singletons
                     // update itself.
                     Utility.ShowSqlErrors(ex.ToString(), "N/A", 0);
                 }
+                finally
+                {
+                    CloseConnection();
+                }
             }
 
             return bResult;

@@ -724,9 +724,11 @@ namespace App.Singletons
                 }
                 catch (Exception ex)
                 {
-                    // No finally block here closes the connection, so on this path it stays open
-                    // until the next call replaces the field.
                     InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ex), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(296));
+                }
+                finally
+                {
+                    CloseConnection();
                 }
             }
             return succeeded;
