@@ -409,6 +409,7 @@ namespace DataAccess
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
                 finally
                 {
