@@ -164,9 +164,13 @@ namespace TelvoLio.Acquire
                 }
                 else
                 {
-                    // The alert quotes the same slice of the number that failed the lookup, and
-                    // nothing in the table is changed.
-                    string strNotice = string.Concat(ColumnNames.Get(36073), phoneTextBox.Text.Substring(EmbeddedBlob.ReadInt32(11144), EmbeddedBlob.ReadInt32(11148)), ColumnNames.Get(36094));
+                    // The alert quotes the same slice of the number that failed the lookup (the
+                    // whole text when it is shorter than that slice), and nothing in the table is
+                    // changed.
+                    string strSlice = phoneTextBox.Text.Length < EmbeddedBlob.ReadInt32(11144) + EmbeddedBlob.ReadInt32(11148)
+                        ? phoneTextBox.Text
+                        : phoneTextBox.Text.Substring(EmbeddedBlob.ReadInt32(11144), EmbeddedBlob.ReadInt32(11148));
+                    string strNotice = string.Concat(ColumnNames.Get(36073), strSlice, ColumnNames.Get(36094));
                     Messager.queueAlert(strNotice, alertSequence, EmbeddedBlob.ReadInt32(11152), EmbeddedBlob.ReadInt32(11156), eDesktopAlertColor.Red,
                         eAlertPosition.TopRight).Show();
                     return;
