@@ -139,9 +139,8 @@ namespace TelvoLio.Acquire
 
         private void OnRemoveRowClicked(object sender, EventArgs e)
         {
-            // The grid row index is used to look up sourceTable, so this assumes the grid shows
-            // sourceTable rows in the same order.
-            string name = this.sourceTable.Rows[this.firearmsGrid.SelectedRows[EmbeddedBlob.ReadInt32(21712)].Index][Singletons.ColumnNames.Get(9409)].ToString();
+            // The text is read from the grid's bound row, the row whose id is deleted below.
+            string name = ((DataRowView)this.firearmsGrid.SelectedRows[EmbeddedBlob.ReadInt32(21712)].DataBoundItem).Row[Singletons.ColumnNames.Get(9409)].ToString();
             if ((int)MessageBox.Show(Singletons.ColumnNames.Get(38344) + name + Singletons.ColumnNames.Get(38455), Singletons.ColumnNames.Get(38458), (MessageBoxButtons)EmbeddedBlob.ReadInt32(21716)) == EmbeddedBlob.ReadInt32(21720))
             {
                 // After the delete, the grid is reloaded and the buttons and count text are
