@@ -21,10 +21,10 @@ namespace TelvoLio.Acquire
                 if (sourceTable.Rows.Count == 0)
                     return;
 
-                // Uses the first selected cell's row index to pick the row from sourceTable, so
-                // grid rows and table rows must stay in the same order; an empty selection throws
-                // and is swallowed by the catch below.
-                var selectedRow = sourceTable.Rows[acquireGrid.SelectedCells[0].RowIndex];
+                // Uses the grid row of the first selected cell and its bound table row, the same
+                // row whose id is sent below; an empty selection throws and is swallowed by the
+                // catch below.
+                var selectedRow = ((DataRowView)acquireGrid.Rows[acquireGrid.SelectedCells[0].RowIndex].DataBoundItem).Row;
                 serialNumberValidator.Text = selectedRow[Singletons.ColumnNames.Get(9409)].ToString();
                 makeCombo.Text = selectedRow[Singletons.ColumnNames.Get(19837)].ToString();
                 calibreCombo.Text = selectedRow[Singletons.ColumnNames.Get(9465)].ToString();

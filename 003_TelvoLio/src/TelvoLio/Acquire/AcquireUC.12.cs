@@ -25,9 +25,9 @@ namespace TelvoLio.Acquire
                     return;
                 }
 
-                // The grid row index is used to pick the table row, so this relies on the grid
-                // showing sourceTable rows in their original order, unsorted and unfiltered.
-                DataRow selectedRow = this.sourceTable.Rows[this.firearmsGrid.SelectedRows[0].Index];
+                // The selected grid row's bound table row is used, the same row whose id is read
+                // below, whatever the grid's sort order.
+                DataRow selectedRow = ((DataRowView)this.firearmsGrid.SelectedRows[0].DataBoundItem).Row;
                 this.serialNumberValidator.Text = selectedRow[ColumnNames.GetString(9409)].ToString();
                 this.caliberComboBox.Text = selectedRow[ColumnNames.GetString(19837)].ToString();
                 this.comboFirearm2.Text = selectedRow[ColumnNames.GetString(9465)].ToString();
