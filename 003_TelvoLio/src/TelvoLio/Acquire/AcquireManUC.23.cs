@@ -19,9 +19,14 @@ namespace TelvoLio.Acquire {
                 this.SelectSellerFromDialog();
                 return;
             }
+            if (this.firearmCombo.SelectedIndex == -1) {
+                this.ResetAcquireFields();
+                this.firearmCombo.Focus();
+                return;
+            }
             // Every field read uses the combo's SelectedIndex as a row index into ComboDataDT, so
             // the combo's items and the table's rows must stay in the same order; a SelectedIndex
-            // of -1 makes Rows[] throw.
+            // of -1 returns above without a save.
             this.discountTextBox.Text = this.firearmCombo.ComboDataDT.Rows[this.firearmCombo.SelectedIndex]["finish"].ToString();
             this.sellerStateBox.Text = this.firearmCombo.ComboDataDT.Rows[this.firearmCombo.SelectedIndex]["caliber"].ToString();
             this.caliberBox.Text = this.firearmCombo.ComboDataDT.Rows[this.firearmCombo.SelectedIndex]["type"].ToString();
