@@ -202,9 +202,11 @@ namespace TelvoLio.Acquire
                 // The same OnAcquireClick and OnDealerChanged handlers are passed in the else
                 // branch. A delegate made from the same method on the same instance compares equal
                 // to an earlier one, so a new EventHandler still matches the one given here.
+                Singletons.Holder069.Invoke(this.firearmCombo, new EventHandler(this.OnAcquireClick));
                 Singletons.SingletonHolder112.Invoke(this.firearmCombo, new EventHandler(this.OnAcquireClick));
                 Singletons.SelfInstanceHolder070.Invoke(this.firearmCombo, Singletons.EmbeddedBlob.ReadInt32(9904) != 0);
                 Singletons.PairHolder106.Invoke(this.firearmCombo);
+                Singletons.Holder069.Invoke(this.actionComboBox2, new EventHandler(this.OnDealerChanged));
                 Singletons.SingletonHolder112.Invoke(this.actionComboBox2, new EventHandler(this.OnDealerChanged));
                 Singletons.SelfInstanceHolder070.Invoke(this.actionComboBox2, Singletons.EmbeddedBlob.ReadInt32(9908) != 0);
             }
