@@ -104,6 +104,7 @@ namespace TelvoLio.AlveNia
                 }
             }
             FormTitleSetter.Call(helpForm, EmbeddedStringTable.ReadPackedString(11178));
+            helpForm.Show();
             Holder069.Call(helpForm);
             helpForm.WindowState = (FormWindowState)EmbeddedData.ReadInt32(1472);
             InstanceHolder059.Call(helpForm);
