@@ -111,7 +111,7 @@ namespace TelvoLio.QBDispose
             string[] strArray2 = strArray;
             // Both name parts are read, so a one-word name (Split gives one element) would throw
             // here; an empty name yields two null parts instead.
-            DataRow[] dataRowArray = this.customerTable.Select(string.Format((CNames.CustomerFilter), (object)this.documentNumber.Replace(CNames.Quote, CNames.EscapedQuote), (object)string.Format((CNames.CustomerNameFormat), (object)strArray2[0], (object)strArray2[1])));
+            DataRow[] dataRowArray = this.customerTable.Select(string.Format((CNames.CustomerFilter), (object)this.documentNumber.Replace(CNames.Quote, CNames.EscapedQuote), (object)string.Format((CNames.CustomerNameFormat), (object)strArray2[0], (object)strArray2[1]).Replace(CNames.Quote, CNames.EscapedQuote)));
             if (dataRowArray.Length != 0)
             {
                 this.customerId = StringValue.StringNullToEmpty(dataRowArray[0][(CNames.CustomerIdColumn)]);
