@@ -199,6 +199,10 @@ namespace TelvoLio.QBAcquire
             DevComponents.DotNetBar.Controls.ComboBoxEx editcb = e.Control as DevComponents.DotNetBar.Controls.ComboBoxEx;
             if (editcb != null)
             {
+                // The grid reuses its editing control, so the handlers are removed before they
+                // are attached again.
+                editcb.SelectedValueChanged -= OnComboSelectionChanged;
+                editcb.SelectedIndexChanged -= OnComboSelectionChanged;
                 editcb.SelectedValueChanged += OnComboSelectionChanged;
                 editcb.SelectedIndexChanged += OnComboSelectionChanged;
             }

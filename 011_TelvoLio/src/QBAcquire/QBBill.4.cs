@@ -174,8 +174,10 @@ namespace TelvoLio.QBAcquire
             ComboBoxEx comboBoxEx = Singletons.SlotHolder038.GetControl(e) as ComboBoxEx;
             if (comboBoxEx != null)
             {
-                // Each time an editor is shown the handler is attached again; a reused combo box
-                // can end up holding it more than once.
+                // Each time an editor is shown the handler is attached again, so the copies a
+                // reused combo box holds from an earlier showing are removed first.
+                comboBoxEx.SelectedIndexChanged -= OnHeaderComboChanged;
+                comboBoxEx.SelectedIndexChanged -= OnHeaderComboChanged;
                 Singletons.InstanceHolder1392.Bind(comboBoxEx, OnHeaderComboChanged);
                 Singletons.InstanceHolder006.Register(comboBoxEx, OnHeaderComboChanged);
             }
