@@ -41,7 +41,9 @@ namespace TelvoLio
                         var columnName = row.Table.Columns[x].ColumnName;
                         if (!string.Equals(columnName, where))
                         {
-                            if (x == row.Table.Columns.Count - 1) // this is the last column, no comma needed
+                            // the last column written needs no comma: the table's last column, or the one
+                            // before it when the key (where) is last
+                            if (x == row.Table.Columns.Count - 1 || (x == row.Table.Columns.Count - 2 && string.Equals(row.Table.Columns[x + 1].ColumnName, where)))
                                 query.Append(string.Format("{0} = @{0}", columnName));
                             else
                                 query.Append(string.Format("{0} = @{0},", columnName));

@@ -302,10 +302,9 @@ namespace Singletons
                         if (name != ColumnName)
                         {
                             // The last column gets a different closing piece than the others. When
-                            // ColumnName is itself the last column, the loop ends on a column that
-                            // skips this branch, so the final appended piece is the one that
-                            // follows every other column.
-                            if (tempA == DataRow.Table.Columns.Count - 1)
+                            // ColumnName is itself the last column, the column before it gets that
+                            // closing piece instead.
+                            if (tempA == DataRow.Table.Columns.Count - 1 || (tempA == DataRow.Table.Columns.Count - 2 && DataRow.Table.Columns[tempA + 1].ColumnName == ColumnName))
                             {
                                 SB.Append(string.Concat(new string[]
                                 {
