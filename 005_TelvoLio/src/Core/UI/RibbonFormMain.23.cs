@@ -27,8 +27,9 @@ namespace TelvoLio.Core.UI
 				{
 					Form current = (Form)EnumeratorCurrent2.Call(enumerator);
 					// The comparison is by exact runtime type, so a form of a subclass of
-					// CreationBB would not count as a match.
-					if (SingletonHolder1304.Invoke(ObjectTypeOf.Call(current), BrookHolder.Invoke(typeof(CreationBB).TypeHandle)))
+					// CreationBB would not count as a match. The creation book commands open
+					// CreationBB too, so the Tag set below tells this report apart.
+					if (SingletonHolder1304.Invoke(ObjectTypeOf.Call(current), BrookHolder.Invoke(typeof(CreationBB).TypeHandle)) && "CreationReport".Equals(current.Tag))
 					{
 						SelfHolder061.Call(current);
 						return;
@@ -50,6 +51,7 @@ namespace TelvoLio.Core.UI
 			CreationBB creationBB = InstanceHolder1309.Invoke(IntConstants.GetFlag(92140) != 0, SelfHolder110.Invoke(), StringResources.GetString(323199));
 			// The parent is assigned before the form is shown so that it opens inside this window.
 			SingletonHolder0752.Call(creationBB, this);
+			creationBB.Tag = "CreationReport";
 			SingletonHolder0185.Call(creationBB, (FormWindowState)IntConstants.GetFlag(92144));
 			InstanceHolder109.Call(creationBB);
 			Singletons.Anchor.Call(creationBB);
