@@ -375,6 +375,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand command = new SqlCommand(query, connection);
+                    command.CommandType = CommandType.StoredProcedure;
 
                     command.Parameters.AddWithValue("@fa_id", fa_id);
 
