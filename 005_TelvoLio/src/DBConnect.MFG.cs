@@ -76,6 +76,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand command = new SqlCommand(sql, connection);
+                    command.CommandType = CommandType.StoredProcedure;
                     command.Parameters.AddWithValue("@SerialNumber", serialNumber);
                     command.Parameters.AddWithValue("@Sku", SKU);
                     command.Parameters.AddWithValue("@Answer", answer);
@@ -102,6 +103,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand command = new SqlCommand(sql, connection);
+                    command.CommandType = CommandType.StoredProcedure;
                     command.Parameters.AddWithValue("@SerialNumber", serialnumber);
                     command.Parameters.AddWithValue("@TempID", tempid);
                     var retVal = command.ExecuteNonQuery();
@@ -129,6 +131,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand command = new SqlCommand(sql, connection);
+                    command.CommandType = CommandType.StoredProcedure;
                     command.Parameters.AddWithValue("@SerialNumber", serialnumber);
                     command.Parameters.AddWithValue("@TempID", tempid);
                     var retVal = command.ExecuteNonQuery();
@@ -158,6 +161,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand command = new SqlCommand(sql, connection);
+                    command.CommandType = CommandType.StoredProcedure;
                     command.Parameters.AddWithValue("@Sku", SKU);
                     object obj = command.ExecuteScalar();
                     string retvar = obj == null ? null : obj.ToString();
@@ -192,6 +196,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand command = new SqlCommand(sql, connection);
+                    command.CommandType = CommandType.StoredProcedure;
                     command.Parameters.AddWithValue("@Sku", SKU);
                     object obj = command.ExecuteScalar();
                     string retvar = obj == null ? null : obj.ToString();
@@ -227,6 +232,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand command = new SqlCommand(sql, connection);
+                    command.CommandType = CommandType.StoredProcedure;
                     command.Parameters.AddWithValue("@ID", firearmID);
                     object obj = command.ExecuteScalar();
                     string retvar = obj == null ? null : obj.ToString();
@@ -258,6 +264,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand command = new SqlCommand(sql, connection);
+                    command.CommandType = CommandType.StoredProcedure;
                     command.Parameters.AddWithValue("@Id", id);
                     command.Parameters.AddWithValue("@Answer", answer);
                     int retVal = command.ExecuteNonQuery();
