@@ -18,11 +18,13 @@ namespace TelvoLio.Reports
 		private void ConfirmDeleteSelected(object sender, EventArgs e)
 		{
 			GridPanel panel = resultGrid.PrimaryGrid;
+			if (panel.ActiveRow == null)
+				return;
 			// The index is taken before the dialog opens, so the removal targets the row that was
 			// active when the command ran.
 			int rowIndex = panel.ActiveRow.Index;
 
-			string message = panel.GetCell(panel.ActiveRow.Index, 0).Value.ToString();
+			string message = Convert.ToString(panel.GetCell(panel.ActiveRow.Index, 0)?.Value);
 
 			if (MessageBox.Show(message, string.Empty, MessageBoxButtons.YesNo,
 				    MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
