@@ -15,12 +15,14 @@ namespace TelvoLio.ManInventory
 	{
 		private void HandleShown(object sender, EventArgs e)
 		{
+			if (gridControl.PrimaryGrid.ActiveRow == null)
+				return;
 			// The row index is read before the prompt so that the same row is named and then
 			// removed.
 			var rowIndex = gridControl.PrimaryGrid.ActiveRow.Index;
 
 			if (
-				MessageBox.Show("Remove the entry " + gridControl.PrimaryGrid.GetCell(rowIndex, 1).Value.ToString() + " from the list?",
+				MessageBox.Show("Remove the entry " + Convert.ToString(gridControl.PrimaryGrid.GetCell(rowIndex, 1)?.Value) + " from the list?",
 					"Warning In Interactive Inventory!",
 					MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				gridControl.PrimaryGrid.Rows.RemoveAt(rowIndex);
