@@ -136,7 +136,7 @@ namespace TelvoLio
                     {
                         DialogResult dialogResult =
                             MessageBox.Show(String.Concat("Unable to overwrite ", fileToAttachToPDF));
-                        File.Delete(fileToAttachToPDF);
+                        try { File.Delete(fileToAttachToPDF); } catch { }
                     }
                 }
             }
