@@ -202,29 +202,29 @@ namespace TelvoLio.LEEP
                     refreshPanel.buttonRefreshGrid.Visible = true;
                     try
                     {
-                        // Records the opposite of the grid's current direction and re-sorts the
-                        // old column that way before reloading. With no sort, the grid ends up
-                        // descending after the reload.
+                        // Records the grid's current direction and re-sorts the old column that
+                        // way before reloading, so the reload keeps it. With no sort, the grid
+                        // ends up descending after the reload.
                         switch (dataGridViewTwo.SortOrder)
                         {
                             case SortOrder.None:
                                 masterTablePriorSortOrder = SortOrder.Descending;
                                 break;
                             case SortOrder.Ascending:
-                                masterTablePriorSortOrder = SortOrder.Descending;
+                                masterTablePriorSortOrder = SortOrder.Ascending;
                                 // SortedColumn is null when nothing is sorted, so Sort would
                                 // throw. The empty catch keeps the reload going in that case.
                                 dataGridViewTwo.Sort(
                                     dataGridViewTwo.SortedColumn,
                                     System.ComponentModel.ListSortDirection
-                                        .Descending);
+                                        .Ascending);
                                 break;
                             case SortOrder.Descending:
-                                masterTablePriorSortOrder = SortOrder.Ascending;
+                                masterTablePriorSortOrder = SortOrder.Descending;
                                 dataGridViewTwo.Sort(
                                     dataGridViewTwo.SortedColumn,
                                     System.ComponentModel.ListSortDirection
-                                        .Ascending);
+                                        .Descending);
                                 break;
                         }
                     }
