@@ -103,8 +103,10 @@ namespace TelvoLio.Dispositions
                     SetAddressButtons(CobaltLantern.Call(CellValueReader.Invoke(FirstItemSelector.Invoke(ColumnReader.Invoke(GridSelectionWrapper.Invoke(CellAccessor.Invoke(ResultsGrid), customerId)), DefaultValues.GetString(48169)))));
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ControlEnabler.Invoke(actionPanel, false);
+                MessageBox.Show(ex.Message);
             }
         }
 
