@@ -40,21 +40,25 @@ namespace TelvoLio.Dispositions
             // InvalidCastException.
             if (SelfHolder103.Invoke(conn2, InstanceHolder0563.Invoke(ref ReturnDate), firstTextBox.Text, addressBox.Text, addressTextBox.Text, licenseBox.Text, emailTextBox.Text, fifthTextBox.Text, (int)GunsmithGrid.Rows[GunsmithGrid.SelectedCells[ConstantResolver.ReadInt32(39128)].RowIndex].Cells[ConstantResolver.ReadInt32(39132)].Value, currentUserId))
             {
-                // Failures in these two calls are swallowed, so once the return is saved the
-                // alert, export and clearing still run.
+                // A failure in either call is shown and the method returns, so the success
+                // alert, export and clearing do not run.
                 try
                 {
                     SingletonHolder023.Invoke(database, DefaultValues.GetString(51732), Convert.ToInt32(GunsmithGrid.Rows[GunsmithGrid.SelectedCells[ConstantResolver.ReadInt32(39136)].RowIndex].Cells[ConstantResolver.ReadInt32(39140)].Value), "", ConstantResolver.ReadInt32(39144) != 0);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
+                    return;
                 }
                 try
                 {
                     InstanceHolder1234.Invoke(database, DefaultValues.GetString(87571), ConstantResolver.ReadInt32(39148) != 0, ConstantResolver.ReadInt32(39152), ConstantResolver.ReadInt32(39156), GunsmithGrid.Rows[GunsmithGrid.SelectedCells[ConstantResolver.ReadInt32(39160)].RowIndex].Cells[ConstantResolver.ReadInt32(39164)].Value.ToString(), firstTextBox.Text, ConstantResolver.ReadInt32(39168));
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
+                    return;
                 }
                 string message = string.Concat(DefaultValues.GetString(87755), GunsmithGrid.Rows[GunsmithGrid.SelectedCells[ConstantResolver.ReadInt32(39172)].RowIndex].Cells[ConstantResolver.ReadInt32(39176)].Value.ToString(), DefaultValues.GetString(87810), firstTextBox.Text);
                 alertCount += ConstantResolver.ReadInt32(39180);
