@@ -1,6 +1,7 @@
 using TelvoLio.Inquire;
 using TelvoLio.Utility;
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using App.Payments.Receipts;
 
@@ -156,6 +157,11 @@ namespace TelvoLio.Dispositions
 			// The count depends on whether the start day itself is in the list.
 			int num = IsDayInList(dateTime.DayOfWeek, array) ? ConstantResolver.ReadInt32(17080) : ConstantResolver.ReadInt32(17076);
 			int num2 = ConstantResolver.ReadInt32(17084);
+			// With no weekday in the list, no day could ever count, so the date is kept.
+			if (!Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>().Any(d => IsDayInList(d, array)))
+			{
+				return dateTime;
+			}
 			for (int j = ConstantResolver.ReadInt32(17088); j <= num; j += ConstantResolver.ReadInt32(17100))
 			{
 				dateTime = startDate.AddDays(-num2);
