@@ -55,7 +55,7 @@ namespace TelvoLio.Dispositions {
                         (eAlertPosition)ConstantResolver.ReadInt32(22496)));
                 }
             }
-            catch (Exception) {}
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
 
             // This sits after the try/catch so the button and count match the grid whether or not
             // the export succeeded.
