@@ -176,8 +176,9 @@ namespace TelvoLio.Dispositions
 					new AlertNotification("Deleted Unapproved Disposition", alertCounter, 3000, 1, eDesktopAlertColor.Red, eAlertPosition.BottomRight).Show();
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 			// This runs even after a failed or thrown removal, so the grid and buttons match the
 			// reloaded data.
