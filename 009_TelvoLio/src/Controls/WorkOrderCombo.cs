@@ -66,12 +66,12 @@ namespace TelvoLio.Controls
         }
 
         /// <summary>
-        /// The DefaultValue attribute says true, but the backing field starts as false.
+        /// The DefaultValue attribute and the backing field are both false.
         /// </summary>
         [Description("If true only allows CAPS in WorkOrderCombo")]
         [Browsable(true)]
         [Category("TelvoLio")]
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool CapsOnly
         {
             get
