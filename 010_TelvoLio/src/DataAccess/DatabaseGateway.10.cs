@@ -44,6 +44,7 @@ namespace DataAccess {
             if (TryOpenConnection()) {
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
+                    COM.CommandType = CommandType.StoredProcedure;
                     COM.Parameters.AddWithValue("@Result", (object)WIT_ID);
 
                     int Affected = COM.ExecuteNonQuery();
