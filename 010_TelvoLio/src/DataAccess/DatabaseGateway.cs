@@ -117,7 +117,11 @@ namespace DataAccess
                     cmdSQL.Parameters.AddWithValue(ResourceStrings.GetString(3711), sParam);
                     object result = cmdSQL.ExecuteScalar();
 
-                    returnValue = Convert.ToInt32(((result == null) ? null : result.ToString()) ?? string.Empty);
+                    // A missing row (null) or a NULL column (DBNull, empty text) leaves 0, as the
+                    // readable SqlDataAccess.ExecuteNonQuery does.
+                    string value = result == null ? null : result.ToString();
+                    if (!string.IsNullOrWhiteSpace(value))
+                        returnValue = Convert.ToInt32(value);
                 }
                 catch (SqlException ex)
                 {
