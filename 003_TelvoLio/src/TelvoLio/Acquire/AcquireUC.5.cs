@@ -249,6 +249,7 @@ namespace TelvoLio.Acquire
             // The index is advanced before each comparison, so on a match it holds the position of
             // the first matching row. With no match, it ends one step past the last row visited.
             int index = EmbeddedBlob.ReadInt32(19600);
+            bool found = false;
             // Rows are matched by FFL number against the value read from the dialog. The name
             // written to the combobox text at line 209 is not used for matching.
             foreach (DataRow row in ComboDataSource.Invoke((DataTable)SingletonHolder0122.Invoke(firearmCombo)))
@@ -256,10 +257,13 @@ namespace TelvoLio.Acquire
                 index += EmbeddedBlob.ReadInt32(19608);
                 if (StringMatcher.Call(SelfInstanceHolder085.Invoke(SingletonHolder1412.Invoke(row, ColumnNames.Get(32764))), ffl))
                 {
+                    found = true;
                     break;
                 }
             }
-            SelfInstanceHolder032.Invoke(firearmCombo, index);
+            // With no match the picker is reset as for "no vendor" instead of being set past the
+            // last row.
+            SelfInstanceHolder032.Invoke(firearmCombo, found ? index : EmbeddedBlob.ReadInt32(19596));
             InitializeFirearmControls();
             ApplySelectedFirearm(cbox);
             SelfInstanceHolder070.Invoke(firearmCombo, EmbeddedBlob.ReadInt32(19612) != 0);
