@@ -244,6 +244,7 @@ namespace TelvoLio.Acquire
             // The position is advanced once per row before the match test, so it ends on the
             // matching row. If no row matches, it ends past the last row counted.
             position = EmbeddedBlob.ReadInt32(9628);
+            bool found = false;
 
             IEnumerator rows = SingletonHolder0682.Invoke(ComboDataSource.Invoke((DataTable)SingletonHolder0122.Invoke(firearmCombo2)));
             try
@@ -254,6 +255,7 @@ namespace TelvoLio.Acquire
                     position += EmbeddedBlob.ReadInt32(9636);
                     if (StringMatcher.Call(SelfInstanceHolder085.Invoke(SingletonHolder1412.Invoke(row, ColumnNames.Get(32764))), fflNumber))
                     {
+                        found = true;
                         break;
                     }
                 }
@@ -270,7 +272,9 @@ namespace TelvoLio.Acquire
             }
             // The picker moves to the row whose FFL number matches the number typed in the dialog.
             // The state update and details load then follow from that selection.
-            SelfInstanceHolder032.Invoke(firearmCombo2, position);
+            // With no match the picker is reset as for "no vendor" instead of being set past the
+            // last row.
+            SelfInstanceHolder032.Invoke(firearmCombo2, found ? position : EmbeddedBlob.ReadInt32(9624));
 
             UpdateFirearmState();
             LoadFirearmDetails(comboBox);
