@@ -96,6 +96,7 @@ namespace TelvoLio.Dispositions
                     // The index is raised before each row is tested, so after a break it refers to
                     // the matching row, not the one after it.
                     int vendorIndex = ConstantResolver.ReadInt32(25380);
+                    bool found = false;
                     IEnumerator rowEnumerator = EnumeratorProvider.Invoke(TableRowsAccessor.Invoke((DataTable)InstanceHolder0562.Invoke(vendorComboBox)));
                     try
                     {
@@ -105,6 +106,7 @@ namespace TelvoLio.Dispositions
                             vendorIndex += ConstantResolver.ReadInt32(25384);
                             if (Holder117.Call(CellValueConverter.Invoke(RowValueGetter.Invoke(vendorRow, DefaultValues.GetString(44353))), ControlValueReader.Invoke(vendorDialog.textBoxFFLNumber)))
                             {
+                                found = true;
                                 break;
                             }
                         }
@@ -129,7 +131,9 @@ namespace TelvoLio.Dispositions
                     }
                     else
                     {
-                        Sentinel141.Invoke(vendorComboBox, vendorIndex);
+                        // With no match the selection is reset as for "no vendor" instead of being
+                        // set past the last row.
+                        Sentinel141.Invoke(vendorComboBox, found ? vendorIndex : ConstantResolver.ReadInt32(25388));
                         // Focus moves to the notes only when SaveDisposition2 returns true.
                         if (SaveDisposition2())
                         {
