@@ -43,7 +43,7 @@ namespace TelvoLio.ManControls
 
     #region properties
 
-    [Browsable(true), Category("TelvoLio"), DefaultValue(true), Description("If true comboBox cannot be left blank")]
+    [Browsable(true), Category("TelvoLio"), DefaultValue(false), Description("If true comboBox cannot be left blank")]
     public bool Required
     {
       get { return required; }
@@ -168,11 +168,11 @@ namespace TelvoLio.ManControls
         }
       }
 
+      // The base Leave handling, and so the Leave event, runs on every Leave.
+      base.OnLeave(e);
+
       if (Required)
       {
-        // The base Leave handling, and so the Leave event, runs only when Required is set.
-        base.OnLeave(e);
-
         if (FindStringExact(Text) == -1)
         {
           errorNumber += 95;
