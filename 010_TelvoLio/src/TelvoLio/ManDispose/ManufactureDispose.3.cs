@@ -217,6 +217,14 @@ namespace TelvoLio.ManDispose
                     string[] parts = StringSplitter.Invoke(orderText, separators);
                     string filter = InstanceHolder117.Call(ResourceStrings.GetString(92206), InstanceHolder087.Invoke(parts[ConfigValues.GetInt(30488)]), InstanceHolder087.Invoke(parts[ConfigValues.GetInt(30492)]), InstanceHolder087.Invoke(parts[ConfigValues.GetInt(30496)]));
                     DataRow[] matches = ColumnExistsChecker.Invoke(referenceTable, filter);
+                    if (matches.Length == 0)
+                    {
+                        alertId += ConfigValues.GetInt(30672);
+                        DesktopAlertService.Invoke(SingletonHolder1392.Call(ResourceStrings.GetString(92592), alertId, ConfigValues.GetInt(30676), ConfigValues.GetInt(30680), (eDesktopAlertColor)ConfigValues.GetInt(30684), (eAlertPosition)ConfigValues.GetInt(30688)));
+                        RebuildTables();
+                        ResetControls();
+                        return;
+                    }
 
                     // The cache row position follows the selection index, not the grid row index.
                     SingletonHolder107.Invoke(cacheRows, SingletonHolder0132.Invoke(cacheTable), r);
