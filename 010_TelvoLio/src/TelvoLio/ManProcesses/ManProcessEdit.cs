@@ -143,7 +143,7 @@ namespace TelvoLio.ManProcesses
 			if (isProcessing)
 				return;
 
-			if (e.RowIndex >= 0 && processGrid.Columns[e.ColumnIndex].Name == ResourceStrings.Get(17343))
+			if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && processGrid.Columns[e.ColumnIndex].Name == ResourceStrings.Get(17343))
 			{
 				// Each click in the assignment column writes that row's two cell values straight
 				// to the store, without waiting for the Apply button.
