@@ -115,12 +115,12 @@ namespace TelvoLio.ManProcesses
 					{
 						if (count == 0)
 						{
-							builder.Append(string.Format(ResourceStrings.Get(39856), control.Name, control.Text));
+							builder.Append(string.Format(ResourceStrings.Get(39856), control.Name, control.Text.Replace("'", "''")));
 							count += 1;
 						}
 						else
 						{
-							builder.Append(string.Format(ResourceStrings.Get(39889), control.Name, control.Text));
+							builder.Append(string.Format(ResourceStrings.Get(39889), control.Name, control.Text.Replace("'", "''")));
 							count += 1;
 						}
 					}

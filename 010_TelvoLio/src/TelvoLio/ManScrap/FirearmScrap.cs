@@ -159,12 +159,12 @@ namespace TelvoLio.ManScrap
                 {
                     if (i == 0)
                     {
-                        errorMsgs += TelvoLio.Utility.Strings.ConstructErrorString(ResourceStrings.Get(39856), ctr.Name.ToString(), ctr.Text.ToString());
+                        errorMsgs += TelvoLio.Utility.Strings.ConstructErrorString(ResourceStrings.Get(39856), ctr.Name.ToString(), ctr.Text.ToString().Replace("'", "''"));
                         i += ConfigValues.GetInt(15276);
                     }
                     else
                     {
-                        errorMsgs += TelvoLio.Utility.Strings.ConstructErrorString(ResourceStrings.Get(39889), ctr.Name.ToString(), ctr.Text.ToString());
+                        errorMsgs += TelvoLio.Utility.Strings.ConstructErrorString(ResourceStrings.Get(39889), ctr.Name.ToString(), ctr.Text.ToString().Replace("'", "''"));
                         i += ConfigValues.GetInt(15280);
                     }
                 }

@@ -135,12 +135,12 @@ namespace TelvoLio.OutsideProcesses
                             // Box name and typed text are placed into the filter as they are, so
                             // the names must match columns of OwnersTable and text that breaks the
                             // filter syntax makes RowFilter throw.
-                            sbFilter.Append(string.Format(ResourceStrings.Get(39856), any.Name, any.Text));
+                            sbFilter.Append(string.Format(ResourceStrings.Get(39856), any.Name, any.Text.Replace("'", "''")));
                             filterCount += ConfigValues.GetInt(6588);
                         }
                         else
                         {
-                            sbFilter.Append(string.Format(ResourceStrings.Get(39889), any.Name, any.Text));
+                            sbFilter.Append(string.Format(ResourceStrings.Get(39889), any.Name, any.Text.Replace("'", "''")));
                             filterCount += ConfigValues.GetInt(6592);
                         }
                     }
