@@ -74,6 +74,15 @@ namespace TelvoLio.Charting
             hf.BringToFront();
         }
 
+        private static string CsvField(string value)
+        {
+            if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
+            {
+                return value;
+            }
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
+        }
+
         private void ChartFormMain_FormClosing(object sender, CancelEventArgs e)
         {
             using (StreamWriter sw = new StreamWriter(exportDialog.FileName))
@@ -108,7 +117,7 @@ namespace TelvoLio.Charting
                         {
                             if (cell.Visible)
                             {
-                                line += cell.Value + ",";
+                                line += CsvField(Convert.ToString(cell.Value)) + ",";
                             }
                         }
 
