@@ -53,7 +53,7 @@ namespace TelvoLio.Tests
         [Fact]
         public void DBConnectReadsBackTheMachineSettingsItStores()
         {
-            using (new SqlServerStandIn())
+            using (var server = new SqlServerStandIn())
             using (var db = new DBConnect())
             {
                 Assert.Equal("", db.GetMachineSetting("PC1", "PdfViewer"));
@@ -63,6 +63,21 @@ namespace TelvoLio.Tests
                 db.UpdateMachineSetting("PC1", "PdfViewer", "other.exe");
                 Assert.Equal("other.exe", db.GetMachineSetting("PC1", "PdfViewer", "x", create: true));
                 Assert.Equal("", db.GetMachineSetting("PC2", "PdfViewer"));
+
+                // The vendor window's last-used date: a program setting no row holds yet is added, then changed.
+                Assert.True(db.UpdateSettingsInfo("UserLastUsedDate_4", "2026-12-01T10:00:00"));
+                Assert.True(db.UpdateSettingsInfo("UserLastUsedDate_4", "2026-12-02T10:00:00"));
+                using (var con = new SqlConnection(server.ConnectionString))
+                {
+                    con.Open();
+                    var read = new SqlCommand("SELECT value FROM settings WHERE section = 'Current' AND setting = 'UserLastUsedDate_4'", con);
+                    using (var rows = read.ExecuteReader())
+                    {
+                        Assert.True(rows.Read());
+                        Assert.Equal("2026-12-02T10:00:00", rows.GetString(0));
+                        Assert.False(rows.Read());
+                    }
+                }
             }
         }
 
@@ -89,6 +104,13 @@ namespace TelvoLio.Tests
                 Assert.False(db.Check_Permission(4, moduleId));
                 // The module's id by name reads the table GetOrCreateModule writes.
                 Assert.Equal(moduleId, db.GetModuleID("Sales"));
+                // Deleting the module by its button removes it.
+                db.DeleteModuleButton("frmSales");
+                using (var con = new SqlConnection(server.ConnectionString))
+                {
+                    con.Open();
+                    Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tbl_modules WHERE module_button = 'frmSales'", con).ExecuteScalar()));
+                }
             }
         }
 

@@ -81,6 +81,15 @@ namespace TelvoLio.Tests
                 form.PrintedName = "Pat Q. Doe";
                 Assert.False(data.InsertUpdateCT4473(form, Update: true));
                 Assert.Equal(1, data.GetLastDocketFFL("1-23-456-07-8A-90123", 2026));
+
+                // A form not finished yet (no finish time) is stored too.
+                var unfinished = new TelvoLio.Models.CT4473
+                {
+                    DateTimeStart = day, EffectiveDate = day, PermitExpireDate = day.AddYears(2), F2ManuImpoDate = day, PurchaseDate = day,
+                    FFL = "1-23-456-07-8A-90123", DocketNumber = "D-2", PrintedName = "Lee Roe"
+                };
+                Assert.False(data.InsertUpdateCT4473(unfinished));
+                Assert.Equal(2, data.GetLastDocketFFL("1-23-456-07-8A-90123", 2026));
             }
         }
     }

@@ -44,6 +44,12 @@ namespace TelvoLio.Tests
                     Assert.Equal("AC-200", skus.Rows[2]["Sku"]);
                     Assert.Equal("Sku", combo.ValueMember);
                 }
+                // The Model box that follows a chosen Sku lists that Sku's model only.
+                using (var models = new ComboBoxMan { ComboType = ComboTypeManEnum.Model, SkuString = "BX-100" })
+                {
+                    models.SetComboData();
+                    Assert.Equal("Scout", Assert.Single(models.ComboDataDT.Rows.Cast<DataRow>().Where(r => !r.IsNull("Model")))["Model"]);
+                }
             }
         }
 
