@@ -105,6 +105,13 @@ namespace TelvoLio.Tests
                     sql.Scalar("INSERT INTO firearms (sku, serial, model, Manufacturer) VALUES ('S4', 'DD4', 'M4', 'Dan')");
                     typeof(TelvoLio.Reports.InteractiveInventory).GetMethod("btnUpdateColors_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
                     Assert.Equal(new object[] { "AA1", "BB2", "DD4" }, serials());
+
+                    // Once nothing is in stock no row is active, and the window closes.
+                    sql.Scalar("UPDATE firearms SET dispositiondate = '2024-03-01'");
+                    typeof(TelvoLio.Reports.InteractiveInventory).GetMethod("btnUpdateColors_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { null, EventArgs.Empty });
+                    Assert.Empty(serials());
+                    window.Close();
+                    Assert.True(window.IsDisposed);
                 }
             }
         }
