@@ -48,7 +48,7 @@ namespace TelvoLio.Tests
                 using (var models = new ComboBoxMan { ComboType = ComboTypeManEnum.Model, SkuString = "BX-100" })
                 {
                     models.SetComboData();
-                    Assert.Equal("Scout", Assert.Single(models.ComboDataDT.Rows.Cast<DataRow>().Where(r => !r.IsNull("Model")))["Model"]);
+                    Assert.Equal("Scout", Assert.Single(models.ComboDataDT.Rows.Cast<DataRow>(), r => !r.IsNull("Model"))["Model"]);
                 }
             }
         }
