@@ -67,17 +67,8 @@ namespace TelvoLio.Tests
                 // The vendor window's last-used date: a program setting no row holds yet is added, then changed.
                 Assert.True(db.UpdateSettingsInfo("UserLastUsedDate_4", "2026-12-01T10:00:00"));
                 Assert.True(db.UpdateSettingsInfo("UserLastUsedDate_4", "2026-12-02T10:00:00"));
-                using (var con = new SqlConnection(server.ConnectionString))
-                {
-                    con.Open();
-                    var read = new SqlCommand("SELECT value FROM settings WHERE section = 'Current' AND setting = 'UserLastUsedDate_4'", con);
-                    using (var rows = read.ExecuteReader())
-                    {
-                        Assert.True(rows.Read());
-                        Assert.Equal("2026-12-02T10:00:00", rows.GetString(0));
-                        Assert.False(rows.Read());
-                    }
-                }
+                Assert.Equal(1, Convert.ToInt32(server.Scalar("SELECT COUNT(*) FROM settings WHERE section = 'Current' AND setting = 'UserLastUsedDate_4'")));
+                Assert.Equal("2026-12-02T10:00:00", server.Scalar("SELECT value FROM settings WHERE section = 'Current' AND setting = 'UserLastUsedDate_4'"));
             }
         }
 
@@ -106,11 +97,7 @@ namespace TelvoLio.Tests
                 Assert.Equal(moduleId, db.GetModuleID("Sales"));
                 // Deleting the module by its button removes it.
                 db.DeleteModuleButton("frmSales");
-                using (var con = new SqlConnection(server.ConnectionString))
-                {
-                    con.Open();
-                    Assert.Equal(0, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tbl_modules WHERE module_button = 'frmSales'", con).ExecuteScalar()));
-                }
+                Assert.Equal(0, Convert.ToInt32(server.Scalar("SELECT COUNT(*) FROM tbl_modules WHERE module_button = 'frmSales'")));
             }
         }
 
