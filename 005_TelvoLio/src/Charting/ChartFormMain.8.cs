@@ -74,15 +74,6 @@ namespace TelvoLio.Charting
             hf.BringToFront();
         }
 
-        private static string CsvField(string value)
-        {
-            if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
-            {
-                return value;
-            }
-            return "\"" + value.Replace("\"", "\"\"") + "\"";
-        }
-
         private void ChartFormMain_FormClosing(object sender, CancelEventArgs e)
         {
             using (StreamWriter sw = new StreamWriter(exportDialog.FileName))
@@ -117,7 +108,7 @@ namespace TelvoLio.Charting
                         {
                             if (cell.Visible)
                             {
-                                line += CsvField(Convert.ToString(cell.Value)) + ",";
+                                line += TelvoLio.Utility.Strings.CsvField(cell.Value) + ",";
                             }
                         }
 

@@ -421,7 +421,7 @@ namespace TelvoLio.ManInquire
                             // Skipping hidden cells keeps each row aligned with the header.
                             if (C.Visible)
                             {
-                                Tmp = Tmp + _CsvField(C.Value) + ",";
+                                Tmp = Tmp + TelvoLio.Utility.Strings.CsvField(C.Value) + ",";
                             }
                         }
                         // Removes the trailing comma, as with the header.
@@ -430,14 +430,6 @@ namespace TelvoLio.ManInquire
                     }
                 }
             }
-        }
-
-        private static string _CsvField(object value)
-        {
-            string text = Convert.ToString(value);
-            if (text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
-                text = "\"" + text.Replace("\"", "\"\"") + "\"";
-            return text;
         }
 
         #endregion

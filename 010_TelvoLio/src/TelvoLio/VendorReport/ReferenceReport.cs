@@ -219,7 +219,7 @@ namespace TelvoLio.VendorReport
 							if (gridCell.Visible)
 							{
 								// Values holding a comma, quote or line break are quoted.
-								text2 = text2 + CsvField(Convert.ToString(gridCell.Value)) + ",";
+								text2 = text2 + TelvoLio.Utility.Strings.CsvField(gridCell.Value) + ",";
 							}
 						}
 						// This drops the trailing comma the same way, so each row also needs at
@@ -229,15 +229,6 @@ namespace TelvoLio.VendorReport
 					}
 				}
 			}
-		}
-
-		private static string CsvField(string value)
-		{
-			if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
-			{
-				return value;
-			}
-			return "\"" + value.Replace("\"", "\"\"") + "\"";
 		}
 
 		private void btnPrintInvoice_Click(object sender, EventArgs e)
