@@ -86,10 +86,7 @@ namespace TelvoLio.ManDispose
                     DataRow[] matches = ColumnExistsChecker.Invoke(referenceTable, filter);
                     if (matches.Length == 0)
                     {
-                        alertId += ConfigValues.GetInt(30672);
-                        DesktopAlertService.Invoke(SingletonHolder1392.Call(ResourceStrings.GetString(92592), alertId, ConfigValues.GetInt(30676), ConfigValues.GetInt(30680), (eDesktopAlertColor)ConfigValues.GetInt(30684), (eAlertPosition)ConfigValues.GetInt(30688)));
-                        RebuildTables();
-                        ResetControls();
+                        ShowFailureAndReset();
                         return;
                     }
 
@@ -219,10 +216,7 @@ namespace TelvoLio.ManDispose
                     DataRow[] matches = ColumnExistsChecker.Invoke(referenceTable, filter);
                     if (matches.Length == 0)
                     {
-                        alertId += ConfigValues.GetInt(30672);
-                        DesktopAlertService.Invoke(SingletonHolder1392.Call(ResourceStrings.GetString(92592), alertId, ConfigValues.GetInt(30676), ConfigValues.GetInt(30680), (eDesktopAlertColor)ConfigValues.GetInt(30684), (eAlertPosition)ConfigValues.GetInt(30688)));
-                        RebuildTables();
-                        ResetControls();
+                        ShowFailureAndReset();
                         return;
                     }
 
@@ -355,11 +349,20 @@ namespace TelvoLio.ManDispose
             {
                 // On a failed save the built rows are not kept. The tables and controls are reset
                 // just as on success, so the user has to start again.
-                alertId += ConfigValues.GetInt(30672);
-                DesktopAlertService.Invoke(SingletonHolder1392.Call(ResourceStrings.GetString(92592), alertId, ConfigValues.GetInt(30676), ConfigValues.GetInt(30680), (eDesktopAlertColor)ConfigValues.GetInt(30684), (eAlertPosition)ConfigValues.GetInt(30688)));
-                RebuildTables();
-                ResetControls();
+                ShowFailureAndReset();
             }
+        }
+
+        /// <summary>
+        /// The failure alert, then the tables and controls reset: a failed save, or a row whose
+        /// order matches no reference row, ends the run this way.
+        /// </summary>
+        private void ShowFailureAndReset()
+        {
+            alertId += ConfigValues.GetInt(30672);
+            DesktopAlertService.Invoke(SingletonHolder1392.Call(ResourceStrings.GetString(92592), alertId, ConfigValues.GetInt(30676), ConfigValues.GetInt(30680), (eDesktopAlertColor)ConfigValues.GetInt(30684), (eAlertPosition)ConfigValues.GetInt(30688)));
+            RebuildTables();
+            ResetControls();
         }
     }
 }
