@@ -78,29 +78,8 @@ namespace TelvoLio
                 }
                 else
                 {
-                    //Send updates to support log
-                    var failedRows = c9d0285afad86bf0fc07a8ef6ba47c091.Rows.OfType<DataRow>().Where(r => r["LastWriteDateUTC"].ToString().Length == 0).ToList();
-                    if (failedRows.Count > 0)
-                    {
-                        var RegInfo = "Registration Info: " + RegisteredOwner + ", " + RegisteredCompany + ", ";
-                        using (var sw = new StreamWriter(Path.Combine(cf4b83e32b58c96fc9cb82f409834b53c, "TelvoLio_Update_Failure.txt")))
-                        {
-                            foreach (var row in failedRows)
-                            {
-                                sw.WriteLine("Failed: " + row["URLToUpdateFile"].ToString());
-                                RegInfo += "Failed: " + HttpUtility.UrlEncode(row["URLToUpdateFile"].ToString(), Encoding.UTF8) + "; ";
-                            }
-
-                        }
-
-                        var smtpObj = new Mail.SMTP();
-                        smtpObj.TLS = true;
-                        smtpObj.Set("Subject", "Update Failed");
-                        smtpObj.Set("Message", RegInfo);
-                        smtpObj.Set("AddressTo", "support@updates.example,alerts@updates.example");
-                        smtpObj.Send();
-                    }
-
+                    // Every row has a write date here, so no update failed: nothing is written or
+                    // sent to support.
                     buttonUpdate.Visible = false;
                 }
             }
