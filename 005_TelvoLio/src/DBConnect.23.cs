@@ -72,9 +72,9 @@ namespace TelvoLio
                     {
                         if (!row.Table.Columns[i].ColumnName.Equals(where))
                         {
-                            // The last column takes a different closing fragment from the rest; if
-                            // the key is the last column, the column before it takes that fragment.
-                            if (i == (row.Table.Columns.Count - 1) || (i == row.Table.Columns.Count - 2 && row.Table.Columns[i + 1].ColumnName.Equals(where)))
+                            // The last column written takes a different closing fragment from the
+                            // rest.
+                            if (Utility.IsLastSetColumn(row.Table, i, where))
                             {
                                 string[] values = new string[] { StringResources.GetString(90377), row.Table.Columns[i].ColumnName, StringResources.GetString(90380), row.Table.Columns[i].ColumnName, StringResources.GetString(626) };
                                 sql.Append(string.Concat(values));

@@ -41,9 +41,8 @@ namespace TelvoLio
                         var columnName = row.Table.Columns[x].ColumnName;
                         if (!string.Equals(columnName, where))
                         {
-                            // the last column written needs no comma: the table's last column, or the one
-                            // before it when the key (where) is last
-                            if (x == row.Table.Columns.Count - 1 || (x == row.Table.Columns.Count - 2 && string.Equals(row.Table.Columns[x + 1].ColumnName, where)))
+                            // the last column written needs no comma
+                            if (Utility.IsLastSetColumn(row.Table, x, where))
                                 query.Append(string.Format("{0} = @{0}", columnName));
                             else
                                 query.Append(string.Format("{0} = @{0},", columnName));

@@ -39,6 +39,17 @@ namespace TelvoLio
                 if (show) ShowError(text);
             }
 
+            /// <summary>
+            /// Whether the column at index is the last one an UPDATE's SET list writes, and so takes the
+            /// ending without a separator: the table's last column, or the one before it when the key
+            /// column, which the SET list leaves out, is last.
+            /// </summary>
+            public static bool IsLastSetColumn(System.Data.DataTable table, int index, string key)
+            {
+                int last = table.Columns.Count - 1;
+                return index == last || (index == last - 1 && table.Columns[last].ColumnName.Equals(key));
+            }
+
             /// <summary>SQL text and parameter names of the CMN queries: kept in a table that is not shipped.</summary>
             public static class Strings
             {
