@@ -27,9 +27,11 @@ namespace TelvoLio
         int rpCounter, int formNumber)
         {
             // Makes sure the forms folder under the user's application data exists before the
-            // output path that points into it is built.
-            if (!Directory.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringResources.GetString(5805).Trim(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar))))
-                Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringResources.GetString(5805).Trim(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar)));
+            // output path that points into it is built. Separators are stripped from both ends of
+            // the folder string from resource 5805, so Path.Combine keeps it inside that folder.
+            string formsDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), StringResources.GetString(5805).Trim(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
+            if (!Directory.Exists(formsDirectory))
+                Directory.CreateDirectory(formsDirectory);
 
             string sliderOne = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, StringResources.GetString(5842));
             string outputFile = string.Empty;
@@ -75,15 +77,11 @@ namespace TelvoLio
             if (pdfLibrary.LoadFromFile(sliderOne, "") == 1)
             {
 
-                string appPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string formsFolder = StringResources.GetString(5805);
                 string fileNameFormat = StringResources.GetString(5899);
 
-                // appPath and the folder name are joined with Path.Combine after separators are
-                // stripped from both ends of the folder string from resource 5805, so the file
-                // lands inside that folder. Trim strips spaces the format leaves at
-                // either end, such as when the last name is empty.
-                outputFile = Path.Combine(appPath, formsFolder.Trim(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar),
+                // The file lands inside the forms folder made above. Trim strips spaces the format
+                // leaves at either end, such as when the last name is empty.
+                outputFile = Path.Combine(formsDirectory,
                     string.Format(fileNameFormat, current4473.ID, rpCounter, person.person_LastName, formNumber).Trim());
 
                 #region Form Population
