@@ -6,8 +6,14 @@ export MONO_IOMAP=all
 dotnet build TelvoLio.slnx -c Debug -v q -nologo
 runner="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe"
 run=(mono "$runner" tests/bin/Debug/TelvoLio.Tests.dll -noshadow -parallel none "$@")
-# Tests that show windows need a display: xvfb-run gives them one.
-if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then
-  run=(xvfb-run -a "${run[@]}")
+# Tests that show windows need a display. Xvfb is started here on a display number it picks itself (-displayfd),
+# so that another run on the same machine can neither take nor close it (xvfb-run -a races for the number).
+if command -v Xvfb >/dev/null; then
+  dfile="$(mktemp)"
+  Xvfb -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp 3>"$dfile" 2>/dev/null &
+  xvfb=$!
+  trap 'kill $xvfb 2>/dev/null; rm -f "$dfile"' EXIT
+  for _ in $(seq 100); do [ -s "$dfile" ] && break; sleep 0.1; done
+  export DISPLAY=":$(head -1 "$dfile")"
 fi
-exec "${run[@]}"
+"${run[@]}"
