@@ -5,6 +5,12 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build TelvoLio.slnx -c Debug -v q -nologo
 runner="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe"
+# The tests start the SQL Server stand-in at the ports that their settings name (tests/App.config, and the program's
+# own for the start test): each run takes free ports of its own there, so that runs on one machine do not meet.
+for config in tests/bin/Debug/TelvoLio.Tests.dll.config tests/bin/Debug/TelvoLio.exe.config; do
+  port="$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')"
+  sed -i -E "s/127\.0\.0\.1,[0-9]+/127.0.0.1,$port/g" "$config"
+done
 run=(mono "$runner" tests/bin/Debug/TelvoLio.Tests.dll -noshadow -parallel none "$@")
 # Tests that show windows need a display. Xvfb is started here on a display number it picks itself (-displayfd),
 # so that another run on the same machine can neither take nor close it (xvfb-run -a races for the number).
