@@ -223,9 +223,11 @@ namespace TelvoLio.QBControls
         private void SetFirearmComboRows()
         {
             DataRow dr = ComboDataDT.NewRow();
-            // Fills the first two columns with "N/A", which gives a selectable placeholder entry.
+            // Fills the first column, and the second when present, with "N/A", which gives a
+            // selectable placeholder entry.
             dr[0] = "N/A";
-            dr[1] = "N/A";
+            if (ComboDataDT.Columns.Count > 1)
+                dr[1] = "N/A";
             ComboDataDT.Rows.InsertAt(dr, 0);
             ComboDataDT.AcceptChanges();
         }
