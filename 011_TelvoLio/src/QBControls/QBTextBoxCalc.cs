@@ -122,7 +122,7 @@ namespace TelvoLio.QBControls
             {
                 // If parsing, evaluating or formatting throws, Text and ForeColor stay unchanged.
                 NCalc.Expression e = new NCalc.Expression(theFormula);
-                this.Text = string.Format(System.Globalization.CultureInfo.CurrentCulture, "{0} = {1}", e.Evaluate());
+                this.Text = string.Format(System.Globalization.CultureInfo.CurrentCulture, "{0}", e.Evaluate());
 
                 if (Convert.ToDecimal(this.Text) < 0)
                 {
