@@ -80,6 +80,10 @@ namespace TelvoLio.QBCustomer {
 
             tempdt.Columns.Add(StringResources.GetString(67711), typeof(string));
 
+            tempdt.Columns.Add(StringResources.GetString(67926), typeof(string));
+
+            tempdt.Columns.Add(StringResources.GetString(67953), typeof(string));
+
             tempdt.Columns.Add(StringResources.GetString(67738), typeof(string));
 
             tempdt.Columns.Add(StringResources.GetString(67763), typeof(string));
@@ -120,7 +124,7 @@ namespace TelvoLio.QBCustomer {
 
             newCustomerRow[StringResources.GetString(67883)] = addressRow[StringResources.GetString(67340)].ToString();
 
-            return addressRow;
+            return newCustomerRow;
         }
 
         #endregion
