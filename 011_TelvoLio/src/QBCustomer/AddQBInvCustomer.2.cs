@@ -18,9 +18,9 @@ namespace TelvoLio.QBCustomer
 			{
 				customerCompany = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37676)][StringResources.GetString(69432)]).ToLower());
 				// A phone value equal to the sentinel string becomes empty. Any other value is cut
-				// with Substring, which throws if it is shorter than the start plus length taken
-				// from IntConstants.
-				customerPhone = Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37680)][StringResources.GetString(69459)]) == StringResources.GetString(62246) ? string.Empty : Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37684)][StringResources.GetString(69459)]).Substring(IntConstants.GetIndex(37688), IntConstants.GetIndex(37692));
+				// to the start and length taken from IntConstants, keeping only what is present
+				// when it is shorter.
+				customerPhone = Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37680)][StringResources.GetString(69459)]) == StringResources.GetString(62246) ? string.Empty : ClipText(Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37684)][StringResources.GetString(69459)]), IntConstants.GetIndex(37688), IntConstants.GetIndex(37692));
 				// The two-argument format is used only when the second name column is non-empty.
 				// Otherwise only the title-cased first column is formatted.
 				customerFullName = !string.IsNullOrEmpty(Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37696)][StringResources.GetString(69488)])) ? string.Format(StringResources.GetString(58951), CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37704)][StringResources.GetString(57664)]).ToLower()), Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37708)][StringResources.GetString(69488)])) : string.Format(StringResources.GetString(57689), CultureInfo.CurrentCulture.TextInfo.ToTitleCase(Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37700)][StringResources.GetString(57664)]).ToLower()));
@@ -30,6 +30,15 @@ namespace TelvoLio.QBCustomer
 				string text = !string.IsNullOrEmpty(Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37712)][StringResources.GetString(69488)])) ? string.Format(StringResources.GetString(58951), Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37720)][StringResources.GetString(57664)]), Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37724)][StringResources.GetString(69488)])) : string.Format(StringResources.GetString(57689), Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37716)][StringResources.GetString(57664)]));
 				lastDisplayName = string.Format(StringResources.GetString(62253), Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37728)][StringResources.GetString(69432)]), Convert.ToString(customerTable.Rows[IntConstants.GetIndex(37732)][StringResources.GetString(69459)]), text);
 			}
+		}
+
+		private static string ClipText(string value, int start, int length)
+		{
+			if (value.Length <= start)
+			{
+				return string.Empty;
+			}
+			return value.Substring(start, Math.Min(length, value.Length - start));
 		}
 
 		private void ReadCustomerRow()
