@@ -17,9 +17,9 @@ namespace TelvoLio.QBCustomer
 
             string strjson = InstanceHolder0112.Format(StringResources.GetString(69574), InstanceHolder0583.Get(), ADDtype);
             customerRow2[StringResources.GetString(59395)] = ADDtype;
-            // This parses addressBackup, not arrADD, so the city, state and zip written to the
-            // ship-to row are taken from whatever text that field holds when the method runs.
-            AddressParseResult newAddress = AddressParser.Default.ParseAddress(addressBackup.Replace(StringResources.GetString(17108), StringResources.GetString(17111)).Replace(StringResources.GetString(1602), StringResources.GetString(1196)));
+            // This parses the lines in arrADD, so the city, state and zip written to the
+            // ship-to row come from the address passed in.
+            AddressParseResult newAddress = AddressParser.Default.ParseAddress(string.Join("\n", arrADD).Replace(StringResources.GetString(17108), StringResources.GetString(17111)).Replace(StringResources.GetString(1602), StringResources.GetString(1196)));
 
             if (arrADD.Length > IntConstants.GetIndex(38028))
             {
@@ -113,6 +113,7 @@ namespace TelvoLio.QBCustomer
 
             qbCustomersDT.AddCol(StringResources.GetString(66511));
             customerRow = qbCustomersDT.NewRow();
+            customerName = qbTextBoxCustomerName.Text;
 
             customerRow[StringResources.GetString(16791)] = customerName;
             customerRow[StringResources.GetString(17114)] = infoTextBox1.Text;
@@ -153,7 +154,7 @@ namespace TelvoLio.QBCustomer
             if (arrShipTo.Length > IntConstants.GetIndex(38200))
             {
                 customerRow[StringResources.GetString(66618)] = BuildCustomerAddress(arrShipTo, StringResources.GetString(66830));
-                // The ship-to row gets the name captured by the KeyDown handler, which is the same
+                // The ship-to row gets the name read from the name box at load, which is the same
                 // value used for the main row.
                 customerRow2[StringResources.GetString(16791)] = customerName;
                 hasShipToAddress = IntConstants.GetIndex(38204) != 0;
