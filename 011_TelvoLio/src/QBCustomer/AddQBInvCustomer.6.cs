@@ -140,8 +140,8 @@ namespace TelvoLio.QBCustomer
         //________________________________________________________________________________________________________________________________
         DataRow CreateShipToRow()
         {
-            // The new table and newCustomerRow are filled from customerRow2, but the method
-            // returns customerRow2 itself, so newCustomerRow never leaves this method.
+            // The new table and newCustomerRow are filled from customerRow2, and the method
+            // returns newCustomerRow.
             DataTable customerTable = new DataTable();
             Helper.cDataColumn.ColumnType(customerTable.Columns, qbCommon.CompanyName, typeof(string));
             Helper.cDataColumn.ColumnType(customerTable.Columns, qbCustomer.CustomerID, typeof(string));
@@ -171,7 +171,7 @@ namespace TelvoLio.QBCustomer
             // The qbCount column was declared as bool, while the value copied here is the string
             // form of the source field.
             Helper.cDataRow.AddField(newCustomerRow, qbCustomer.qbCount, customerRow2[qbCompanyProfile.qbCount].ToString());
-            return customerRow2;
+            return newCustomerRow;
         }
         //________________________________________________________________________________________________________________________________
         private void UpdateButtonState(object sender, EventArgs e)
