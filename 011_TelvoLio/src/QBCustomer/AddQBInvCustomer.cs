@@ -146,9 +146,9 @@ namespace TelvoLio.QBCustomer
       Size = new Size(IntConstants.GetIndex(37596), IntConstants.GetIndex(37600));
 
       // Adds the blank entry only when the first row is not already one, so reopening the dialog
-      // with the same customer table does not stack duplicate blank rows. Rows[...] throws if the
-      // table is empty.
-      if (qbCustomersDT.Rows[IntConstants.GetIndex(37604)][StringResources.GetString(16762)].ToString() != StringResources.GetString(16767))
+      // with the same customer table does not stack duplicate blank rows. An empty table also
+      // gets the blank entry.
+      if (qbCustomersDT.Rows.Count == 0 || qbCustomersDT.Rows[IntConstants.GetIndex(37604)][StringResources.GetString(16762)].ToString() != StringResources.GetString(16767))
       {
         DataRow blankRow = qbCustomersDT.NewRow();
         blankRow[IntConstants.GetIndex(37608)] = StringResources.GetString(16767);
