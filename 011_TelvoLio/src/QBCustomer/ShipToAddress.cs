@@ -49,7 +49,22 @@ public partial class ShipToAddress : OfficeForm {
         canceled = false;
         // Ignores extra clicks while a save is already running.
         if (!workerThread.IsBusy) {
-            workerThread.RunWorkerAsync();
+            // Lets backup the data to QB
+            shiptoDt.TableName = "CustomerShipTo";
+            var backupRow = shiptoDt.NewRow();
+            backupRow["CustomerId"] = shipToIdRef;
+            backupRow["Name"] = customersName;
+            backupRow["Move_Name"] = TitleCase(textBoxAddressName.Text.ToString());
+            backupRow["Move_Address"] = TitleCase(textBoxAddressStreet.Text.ToString());
+            backupRow["Move_Address2"] = TitleCase(textBoxAddressStreet2.Text.ToString());
+            backupRow["Move_Address3"] = TitleCase(textBoxAddressStreet3.Text.ToString());
+            backupRow["Move_City"] = TitleCase(textBoxAddressCity.Text.ToString());
+            backupRow["Move_State"] = textBoxAddressState.Text.ToUpper();
+            backupRow["Move_Zip"] = textBoxAddressZip.Text.ToString();
+            backupRow["Move_Country"] = textBoxAddressCountry.Text.ToString();
+            backupRow["Move_Note"] = textBoxAddressNote.Text.ToString();
+            backupRow["Backup"] = checkBoxBackup.Checked;
+            workerThread.RunWorkerAsync(new DataRow[] { backupRow, BuildQuickBooksRow() });
         }
     }
 
@@ -131,43 +146,25 @@ public partial class ShipToAddress : OfficeForm {
 
     // Bacground worker to setup backup entry
     private void WorkerThread_DoWork(object sender, DoWorkEventArgs e) {
-        // Runs off the UI thread but still reads the text boxes and checkbox directly.
+        // Runs off the UI thread; the rows it saves were built from the controls before it started.
         var worker = sender as BackgroundWorker;
         // Progress 0 triggers the UI to grow the dialog and show the spinner before the slow saves
         // start.
         worker.ReportProgress(0);
 
-        // Lets backup the data to QB
-        shiptoDt.TableName = "CustomerShipTo";
-        var backupRow = shiptoDt.NewRow();
-        backupRow["CustomerId"] = shipToIdRef;
-        backupRow["Name"] = customersName;
-        backupRow["Move_Name"] = TitleCase(textBoxAddressName.Text.ToString());
-        backupRow["Move_Address"] = TitleCase(textBoxAddressStreet.Text.ToString());
-        backupRow["Move_Address2"] = TitleCase(textBoxAddressStreet2.Text.ToString());
-        backupRow["Move_Address3"] = TitleCase(textBoxAddressStreet3.Text.ToString());
-        backupRow["Move_City"] = TitleCase(textBoxAddressCity.Text.ToString());
-        backupRow["Move_State"] = textBoxAddressState.Text.ToUpper();
-        backupRow["Move_Zip"] = textBoxAddressZip.Text.ToString();
-        backupRow["Move_Country"] = textBoxAddressCountry.Text.ToString();
-        backupRow["Move_Note"] = textBoxAddressNote.Text.ToString();
-        backupRow["Backup"] = checkBoxBackup.Checked;
+        var rows = (DataRow[])e.Argument;
+        var backupRow = rows[0];
 
         // The gateway save must come first so its returned id can be stored on the local row
         // before the upsert.
-        qbShipToId = gateway.SaveRow(BuildQuickBooksRow());
+        qbShipToId = gateway.SaveRow(rows[1]);
 
         // If SaveRow throws, nothing below runs, so neither the local database nor the caller's
         // table gets the row.
         backupRow["QBShipToId"] = qbShipToId;
 
         conn.upSertQBShipTo(backupRow);
-        // The row is only attached here, after both saves, so a failed save leaves the caller's
-        // table unchanged.
-        shiptoDt.Rows.InsertAt(backupRow, shiptoDt.Rows.Count);
-
-        // Marks the new row unchanged so the caller does not see it as a pending insert.
-        shiptoDt.AcceptChanges();
+        e.Result = backupRow;
     }
 
     // On Progress change for worker thread
@@ -181,6 +178,18 @@ public partial class ShipToAddress : OfficeForm {
 
     // Lets send the form back to the main one since we are all done
     private void WorkerThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+        if (e.Error != null) {
+            canceled = true;
+            MessageBox.Show(e.Error.Message);
+        }
+        else {
+            // The row is only attached here, after both saves, so a failed save leaves the caller's
+            // table unchanged.
+            shiptoDt.Rows.InsertAt((DataRow)e.Result, shiptoDt.Rows.Count);
+
+            // Marks the new row unchanged so the caller does not see it as a pending insert.
+            shiptoDt.AcceptChanges();
+        }
         Close();
     }
 
