@@ -18,7 +18,7 @@ namespace TelvoLio.QBDispose
             // method until it is subscribed again.
             paymentGrid.CellClick -= new DataGridViewCellEventHandler(HandleCellClick);
 
-            if (e.ColumnIndex == IntConstants.GetIndex(19212))
+            if (e.RowIndex >= 0 && e.ColumnIndex == IntConstants.GetIndex(19212))
             {
                 if (Convert.ToDouble(paymentGrid.Rows[e.RowIndex].Cells[StringResources.GetString(54177)].Value) != IntConstants.GetDouble(19216))
                 {
@@ -224,6 +224,15 @@ namespace TelvoLio.QBDispose
 
         private void OnLoadCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                // A failed save reports only the payments recorded before this screen, as OK does.
+                MessageBox.Show(this, e.Error.Message);
+                TotalPaymentsReceived = previousPayments;
+                Close();
+                return;
+            }
+
             // The total is stored before Close so it can still be read after the form is closed.
             TotalPaymentsReceived = previousPayments + currentPayments;
             Close();
