@@ -16,8 +16,7 @@ namespace TelvoLio.QBDispose
         {
             TextBox txbSearchNames = (TextBox)sender;
             // Once the trimmed text reaches 50 characters, this blocks everything except digits
-            // and backspace; the digits are then blocked further down, so only backspace gets
-            // through.
+            // and backspace.
             if (txbSearchNames.Text.Trim().Length >= 50 && !char.IsDigit(e.KeyChar) && e.KeyChar != 8)
             {
                 e.Handled = true;
@@ -31,12 +30,12 @@ namespace TelvoLio.QBDispose
             }
             if (char.IsPunctuation(e.KeyChar) || e.KeyChar == Convert.ToChar(32))
                 return;
-            if (char.IsLetter(e.KeyChar))
+            if (char.IsLetterOrDigit(e.KeyChar))
                 return;
             if (e.KeyChar == Convert.ToChar(8))
                 return;
-            // Only letters, space and backspace reach an early return, so every other key, digits
-            // included, is dropped here.
+            // Only letters, digits, space and backspace reach an early return, so every other key
+            // is dropped here.
             e.Handled = true;
 
             return;
