@@ -62,7 +62,7 @@ namespace TelvoLio.QBDispose
             // Text that still cannot be converted, or is empty, yields 0 rather than an error.
             try //prevent crashes
             {
-                intAmount = Convert.ToDouble(textBoxAmount.Text.Trim());
+                intAmount = Convert.ToDouble(textBoxAmount.Text.Trim(), CultureInfo.InvariantCulture);
             }
             catch { }
             return intAmount;
