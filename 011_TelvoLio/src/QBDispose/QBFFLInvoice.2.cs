@@ -101,9 +101,12 @@ public partial class QBFFLInvoice : OfficeForm
             SendInvoiceToQuickBooks();
         }
 
-        // RunWorkerAsync throws InvalidOperationException if the worker is still busy, so this
-        // handler must not fire again before the previous refresh finishes.
-        RefreshWorker.RunWorkerAsync(IntConstants.GetIndex(21284) != 0);
+        // RunWorkerAsync throws InvalidOperationException if the worker is still busy, so the
+        // refresh is started only when the previous refresh has finished.
+        if (!RefreshWorker.IsBusy)
+        {
+            RefreshWorker.RunWorkerAsync(IntConstants.GetIndex(21284) != 0);
+        }
     }
 
     private void OnIncludeAllChanged(object sender, EventArgs e)
@@ -114,7 +117,10 @@ public partial class QBFFLInvoice : OfficeForm
             SendInvoiceToQuickBooks();
         }
 
-        RefreshWorker.RunWorkerAsync(IntConstants.GetIndex(21292) != 0);
+        if (!RefreshWorker.IsBusy)
+        {
+            RefreshWorker.RunWorkerAsync(IntConstants.GetIndex(21292) != 0);
+        }
     }
 
     /// <summary>
