@@ -9,6 +9,9 @@ namespace TelvoLio.QBDispose
 
     public partial class QBFFLInvoice : OfficeForm
     {
+        // Set by HandleAddItem when the user quits the add-item dialog and this form is closed.
+        private bool addItemQuit;
+
         private void ShowItemDetails(string QBFFLInvoiceId)
         {
             if (!string.IsNullOrEmpty(QBFFLInvoiceId))
@@ -63,6 +66,7 @@ namespace TelvoLio.QBDispose
 
         private void ProcessInvoices()
         {
+            this.addItemQuit = false;
             // A single row is handled straight from invoiceTable. Any other count goes through the
             // grouped tables from BuildInvoiceData.
             if (this.invoiceTable.Rows.Count == 1)
@@ -99,6 +103,10 @@ namespace TelvoLio.QBDispose
                         if (!this.SyncItem(dTable.Rows[0][Resource2.QBFFLInvoiceInQBId].ToString(), dTable.Rows[0][Resource2.InvoiceNumber].ToString()))
                         {
                             this.HandleAddItem(dTable.Rows[0]);
+                            if (this.addItemQuit)
+                            {
+                                return;
+                            }
                         }
                         // currentRowIndex advances only for groups that have an accounting id.
                         // Groups that raise an alert, and the single-row path, leave it unchanged.

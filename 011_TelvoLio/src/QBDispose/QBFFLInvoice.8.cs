@@ -58,6 +58,7 @@ namespace TelvoLio.QBDispose
                 if (qbClass.quit)
                 {
                     genInvoice = false;
+                    addItemQuit = true;
                     Close();
                 }
                 else if (qbClass.Mapped)
