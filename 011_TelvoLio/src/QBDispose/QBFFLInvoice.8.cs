@@ -28,7 +28,7 @@ namespace TelvoLio.QBDispose
             }
             else
             {
-                rowArray = LineItemsTable.Select(string.Format("{0} = '{1}'", PublicDefine.user_Preferences.cmbitemName, itemName));
+                rowArray = LineItemsTable.Select(string.Format("{0} = '{1}'", PublicDefine.user_Preferences.cmbitemName, itemName.Replace("'", "''")));
             }
 
             if (rowArray.Length != 0)
