@@ -28,6 +28,10 @@ namespace TelvoLio.QBDispose
             }
             if (e.ColumnIndex == 0)
             {
+                if (e.RowIndex < 0)
+                {
+                    return;
+                }
                 // The multiplier is read here and used later by RecalculateLines as the quantity,
                 // so the amount is price times this value.
                 multiplier = Convert.ToInt32(invoiceGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58147)].Value);
