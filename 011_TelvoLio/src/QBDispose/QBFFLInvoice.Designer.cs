@@ -134,6 +134,7 @@ public partial class QBFFLInvoice : OfficeForm
 			SingletonHolder71.Report(StringResources.GetString(57689), ex);
 		}
 		invoiceGrid.CellValueChanged += OnCellValueChanged;
+		invoiceGrid.CellClick += OnGridCellClick;
 	}
 }
 #pragma warning restore CS8981
