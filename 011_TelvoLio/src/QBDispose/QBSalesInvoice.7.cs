@@ -17,8 +17,11 @@ namespace TelvoLio.QBDispose
 {
     public partial class QBSalesInvoice : OfficeForm
     {
+        private bool addItemQuit;
+
         private void MapInvoiceItems()
         {
+            this.addItemQuit = false;
             // The branch depends on how many rows firearmsTable holds. One path handles a row of
             // that table directly. The other walks every table of the data set from
             // BuildInvoiceDataSet, one table at a time.
@@ -55,6 +58,10 @@ namespace TelvoLio.QBDispose
                             if (!FindMatchingItem(SlotHolder122.ToText(SingletonHolder100.GetValue(InstanceHolder026.GetRow(InstanceHolder113.GetRows(dataTable), IntConstants.GetIndex(26640)), StringResources.GetString(41975))), SlotHolder122.ToText(SingletonHolder100.GetValue(InstanceHolder026.GetRow(InstanceHolder113.GetRows(dataTable), IntConstants.GetIndex(26644)), StringResources.GetString(59815)))))
                             {
                                 this.ShowAddItemDialog(InstanceHolder026.GetRow(InstanceHolder113.GetRows(dataTable), IntConstants.GetIndex(26648)));
+                                if (this.addItemQuit)
+                                {
+                                    break;
+                                }
                             }
                             // currentRowId advances only for rows whose item field is filled. A
                             // row that raises an alert leaves it unchanged, so the next line
@@ -133,6 +140,7 @@ namespace TelvoLio.QBDispose
                 if (addQBItem.quit)
                 {
                     this.genInvoice = (IntConstants.GetIndex(26708) != 0);
+                    this.addItemQuit = true;
                     SlotHolder074.Close(this);
                     return;
                 }
