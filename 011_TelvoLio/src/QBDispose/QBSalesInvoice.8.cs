@@ -113,6 +113,7 @@ namespace TelvoLio.QBDispose
 			}
 			// Subscribes once per entry into the first two columns; the handler unsubscribes
 			// itself on its first call.
+			invoiceGrid.CellValueChanged -= HandleGridCellClick;
 			invoiceGrid.CellValueChanged += HandleGridCellClick;
 			if (invoiceGrid.EditingControl is DataGridViewComboBoxExEditingControl dataGridViewComboBoxExEditingControl)
 			{
