@@ -45,7 +45,7 @@ namespace TelvoLio.QBDispose
             {
                 return;
             }
-            CustomerName = comboBoxExCustomer.SelectedItem.ToString();
+            CustomerName = Convert.ToString(comboBoxExCustomer.SelectedValue);
             LoadCustomers();
         }
 
