@@ -165,6 +165,7 @@ namespace TelvoLio.QBDispose
 			{
 				return;
 			}
+			itemGrid.CellValueChanged -= OnItemCellValueChanged;
 			itemGrid.CellValueChanged += OnItemCellValueChanged;
 			DataGridViewComboBoxExEditingControl dataGridViewComboBoxExEditingControl = itemGrid.EditingControl as DataGridViewComboBoxExEditingControl;
 			if (dataGridViewComboBoxExEditingControl != null)
