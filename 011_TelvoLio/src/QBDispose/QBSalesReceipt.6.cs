@@ -108,8 +108,9 @@ namespace TelvoLio.QBDispose
                 {
                     // Typed text in the rate cell is parsed here, and the parsed value is written
                     // back so the cell holds a number.
-                    dblAmt = Convert.ToDouble(itemGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58172)].Value) == IntConstants.GetDouble(31232) ?
-                        IntConstants.GetDouble(31240) : ParsePastedAmounts(Convert.ToString(itemGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58172)].Value));
+                    double parsedRate = ParsePastedAmounts(Convert.ToString(itemGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58172)].Value));
+                    dblAmt = parsedRate == IntConstants.GetDouble(31232) ?
+                        IntConstants.GetDouble(31240) : parsedRate;
                     intPos = Convert.ToInt32(itemGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58147)].Value);
                     itemGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58172)].Value = dblAmt;
                     // Amount is rate times quantity; a rate of 2.5 with quantity 4 gives 10.
