@@ -162,7 +162,7 @@ namespace TelvoLio.QBDispose
             Street = accountCombo.SelectedItem != null ? accountCombo.SelectedItem.ToString() : string.Empty;
             City = dueDateCombo.SelectedItem != null ? dueDateCombo.SelectedItem.ToString() : string.Empty;
             State = classCombo.SelectedItem != null ? classCombo.SelectedItem.ToString() : string.Empty;
-            ZipCode = comboBoxExCustomer.SelectedItem.ToString();
+            ZipCode = comboBoxExCustomer.SelectedItem != null ? comboBoxExCustomer.SelectedItem.ToString() : string.Empty;
             BirthDate = dateInput.Text;
             Gender = referenceBox.Text;
             Race = memoBox.Text;
