@@ -83,6 +83,14 @@ namespace TelvoLio.QBItem
 
 		private void OnLookupCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				busyIndicator.IsRunning = IntConstants.GetIndex(15336) != 0;
+				busyIndicator.Visible = IntConstants.GetIndex(15340) != 0;
+				statusLabel.Visible = IntConstants.GetIndex(15344) != 0;
+				MessageBox.Show(this, e.Error.Message);
+				return;
+			}
 			// The stored SKU comes from the same field that validation required for the current
 			// category.
 			qbItemSku = (ItemCategory.Current == StringResources.GetString(16791)) ? nameBox.Text : descriptionBox.Text;
