@@ -73,7 +73,10 @@ namespace TelvoLio.QBMappings
 			RefreshItems(false);
 			// Scrolls back to the row last clicked. customerIndex still refers to the row position
 			// from before the reload.
-			itemsGrid.FirstDisplayedScrollingRowIndex = customerIndex;
+			if (customerIndex < itemsGrid.Rows.Count)
+			{
+				itemsGrid.FirstDisplayedScrollingRowIndex = customerIndex;
+			}
 		}
 
 		private void AdjustColumnWidths()
