@@ -17,6 +17,8 @@ namespace TelvoLio.QBMappings {
             if (e.ColumnIndex == 0 || e.ColumnIndex == IntConstants.GetIndex(10008))
             {
                 // e.RowIndex is -1 for header clicks, so indexing Rows with it throws.
+                if (e.RowIndex < 0)
+                    return;
                 DataGridViewCellCollection cells = accountsGridView.Rows[e.RowIndex].Cells;
                 dbConnection.Update(
                     StringResources.GetString(44000),
