@@ -127,8 +127,11 @@ namespace TelvoLio.QBMappings
         private void BindSelectionEvents(object sender, EventArgs e)
         {
             ResetItemSelection();
-            // Handlers are added with +=, never removed. Each call to this or ReloadCustomerData
-            // attaches one more copy, and each copy runs on every selection change.
+            // Each handler is removed before it is added. Repeated calls to this or
+            // ReloadCustomerData leave one copy attached per combo box.
+            customerControl.qbComboBoxCustomer.SelectedIndexChanged -= new EventHandler(this.qbComboBoxCustomer_SelectedIndexChanged);
+            vendorControl.qbComboBoxVendor.SelectedIndexChanged -= new EventHandler(this.qbComboBoxVendor_SelectedIndexChanged);
+            itemsControl.qbComboBoxItem.SelectedIndexChanged -= new EventHandler(this.qbComboBoxItem_SelectedIndexChanged);
             customerControl.qbComboBoxCustomer.SelectedIndexChanged += new EventHandler(this.qbComboBoxCustomer_SelectedIndexChanged);
             vendorControl.qbComboBoxVendor.SelectedIndexChanged += new EventHandler(this.qbComboBoxVendor_SelectedIndexChanged);
             itemsControl.qbComboBoxItem.SelectedIndexChanged += new EventHandler(this.qbComboBoxItem_SelectedIndexChanged);
@@ -162,6 +165,9 @@ namespace TelvoLio.QBMappings
             RefreshStatusLabel();
             ResetItemSelection();
             customerControl.Refresh();
+            customerControl.qbComboBoxCustomer.SelectedIndexChanged -= new EventHandler(this.qbComboBoxCustomer_SelectedIndexChanged);
+            vendorControl.qbComboBoxVendor.SelectedIndexChanged -= new EventHandler(this.qbComboBoxVendor_SelectedIndexChanged);
+            itemsControl.qbComboBoxItem.SelectedIndexChanged -= new EventHandler(this.qbComboBoxItem_SelectedIndexChanged);
             customerControl.qbComboBoxCustomer.SelectedIndexChanged += new EventHandler(this.qbComboBoxCustomer_SelectedIndexChanged);
             vendorControl.qbComboBoxVendor.SelectedIndexChanged += new EventHandler(this.qbComboBoxVendor_SelectedIndexChanged);
             itemsControl.qbComboBoxItem.SelectedIndexChanged += new EventHandler(this.qbComboBoxItem_SelectedIndexChanged);
