@@ -288,6 +288,8 @@ namespace TelvoLio.QBOptions
 
         private void BackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                qbTestSuccess = false;
             Close();
         }
 
