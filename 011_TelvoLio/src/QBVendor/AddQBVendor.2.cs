@@ -32,8 +32,8 @@ namespace TelvoLio.QBVendor
             // leaves no empty line.
             if (!string.IsNullOrEmpty(row[StringResources.GetString(16871)].ToString()))
             {
-                // The postal code is cut to its first five characters by Substring(0, 5), which
-                // throws if the stored value is shorter than five. This format receives nine
+                // The postal code is cut to at most its first five characters; a shorter stored
+                // value is used as it is. This format receives nine
                 // arguments, indices 0 to 8.
                 address = string.Format(StringResources.GetString(16900),
                     qbTextBoxVendorName.Text,
@@ -44,7 +44,7 @@ namespace TelvoLio.QBVendor
                     Environment.NewLine,
                     CultureInfo.CurrentCulture.TextInfo.ToTitleCase(row[StringResources.GetString(16990)].ToString().ToLower()),
                     row[StringResources.GetString(17013)].ToString(),
-                    row[StringResources.GetString(17038)].ToString().Substring(0, 5));
+                    row[StringResources.GetString(17038)].ToString().Substring(0, Math.Min(5, row[StringResources.GetString(17038)].ToString().Length)));
             }
             else
             {
@@ -56,7 +56,7 @@ namespace TelvoLio.QBVendor
                     Environment.NewLine,
                     CultureInfo.CurrentCulture.TextInfo.ToTitleCase(row[StringResources.GetString(16990)].ToString().ToLower()),
                     row[StringResources.GetString(17013)].ToString(),
-                    row[StringResources.GetString(17038)].ToString().Substring(0, 5));
+                    row[StringResources.GetString(17038)].ToString().Substring(0, Math.Min(5, row[StringResources.GetString(17038)].ToString().Length)));
             }
             richTextBoxExAddress.Text = address;
         }
