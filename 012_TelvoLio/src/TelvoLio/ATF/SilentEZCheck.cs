@@ -102,12 +102,12 @@ namespace TelvoLio.ATF
                 await this.webView21.CoreWebView2.ExecuteScriptAsync("document.getElementById(\"applicationNbr3\").value = '" + strArray[2] + "'");
                 await this.webView21.CoreWebView2.ExecuteScriptAsync("document.getElementById(\"doSubmit\").click()");
             }
-            if (currentUrl == "EZCHECK_SUMMARY" || currentUrl == "EDITED_EZCHECK_SUMMARY")
+            if (currentUrl.Contains("EZCHECK_SUMMARY") || currentUrl.Contains("EDITED_EZCHECK_SUMMARY"))
             {
                 // ExecuteScriptAsync returns the script result JSON-encoded, so the page text
                 // arrives as a JSON string literal and is deserialized rather than used directly.
                 string innerText = await this.webView21.CoreWebView2.ExecuteScriptAsync("document.getElementById('innerText').innerText");
-                SilentEZCheck.ResponseRecord root = JsonConvert.DeserializeObject<SilentEZCheck.ResponseRecord>(innerText);
+                SilentEZCheck.ResponseRecord root = new SilentEZCheck.ResponseRecord { innerText = JsonConvert.DeserializeObject<string>(innerText) };
                 List<string> ezResponse = this.ParseSilentEZCheck(root);
                 // Fewer than ten parsed tokens is treated as no usable licence record, and the
                 // licence is recorded as expired by backdating the expiry one year.
@@ -271,9 +271,8 @@ namespace TelvoLio.ATF
             List<string> arrList = new List<string>();
             string[] keyVals = new string[] { "APPLICATION_ID", "APPLICANT_ID", "PERMIT_ID", "LICENSE_NUMBER", "REGN_NUM", "FFL_NUMBER", "BUSINESS_PREMISE_LOCATION", "ADDRESS_LINE1", "CC_CLIENT_ID", "CC_SCREEN_NAME", "CC_APP_TYPE", "CC_APP_CODE", "CC_TEMPLATE_CODE", "OTHER_DIV_LIC_DETAIL_INFO", "SIGNATORY_TITLE_NM", "LOCATION_ZIP" };
             // Splitting on the known field labels drops them and leaves the surrounding text as
-            // tokens; Distinct removes repeated tokens, so two identical values collapse into one
-            // and can shift the label-to-value positions read later.
-            string[] parts = CIN.innerText.Split(keyVals, StringSplitOptions.RemoveEmptyEntries).Distinct().ToArray();
+            // tokens; repeated values are kept so the label-to-value positions read later hold.
+            string[] parts = CIN.innerText.Split(keyVals, StringSplitOptions.RemoveEmptyEntries).ToArray();
             for (int i = 0; i < parts.Length; i++)
             {
                 string key = parts[i];
