@@ -141,20 +141,22 @@ namespace TelvoLio.Controls
                 new Alert("Private Gun Sale", iRunTimeNotify, 0, 5000,
                     eDesktopAlertColor.Default,
                     eAlertPosition.BottomRight).Show();
-                // The bypass flag is never cleared inside this control, so once a PGS value is
-                // accepted with SkipValidation on, every later CheckFFL call returns at once.
+                // The bypass flag stays set until the text changes, so while this PGS value is
+                // kept with SkipValidation on, later CheckFFL calls return at once.
                 _bypasslogic = SkipValidation;
                 return (SkipValidation == true);
             }
             // First check for the format.
             Regex regShort = new Regex(@"(\d)-(.*)-(\d{2}|X{2})-(\d{4}|X{4})");
             // The patterns are not anchored, so a match anywhere in the text counts. A long number
-            // such as 1-23-456-78-90-12345 also contains text that fits the short pattern. Both
-            // flags can therefore be true at the same time.
+            // such as 1-23-456-78-90-12345 also contains text that fits the short pattern, so a
+            // number that fits the long pattern is not counted as short.
             FFLShort = (regShort.IsMatch(FFLNumber)) ? true : false;
 
             Regex regLong = new Regex(@"(\d)-(\d{2})-(\d{3})-(\d{2}|X{2})-(\d{2})-(\d{5}|X{5})");
             FFLLong = (regLong.IsMatch(FFLNumber)) ? true : false;
+            if (FFLLong)
+                FFLShort = false;
 
             if (!FFLShort && !FFLLong)
                 return false;
@@ -253,9 +255,10 @@ namespace TelvoLio.Controls
                                             // Column 11 of the first matching row is read by
                                             // position, so the column order of LoadVendors must
                                             // stay fixed. A value shorter than two characters, or
-                                            // one that is not numeric, throws here, outside the
-                                            // inner try.
-                                            if (Convert.ToInt32(foundRow[0][11].ToString().Substring(0, 1)) == 0 || Convert.ToInt32(foundRow[0][11].ToString().Substring(0, 2)) > 34)
+                                            // one that is not numeric, is skipped.
+                                            string geoVal = foundRow[0][11].ToString();
+                                            int geo1, geo2;
+                                            if (geoVal.Length >= 2 && int.TryParse(geoVal.Substring(0, 1), out geo1) && int.TryParse(geoVal.Substring(0, 2), out geo2) && (geo1 == 0 || geo2 > 34))
                                             {
                                                 try
                                                 {
@@ -412,9 +415,8 @@ namespace TelvoLio.Controls
                     string correctedFFL = words[0] + "-" + words[3] + "-" + words[4] + "-" + words[5];
 
                     this.Text = correctedFFL;
-                    // VendorID defaults to 0, so this saves vendor 0 whenever the id was never
-                    // assigned.
-                    if (VendorID >= 0)
+                    // VendorID defaults to 0, so only an assigned id is loaded and saved.
+                    if (VendorID > 0)
                     {
                         TelvoLio.Models.Vendor_Model vm = da.GetVendor(VendorID);
                         vm.FFLNumber = this.Text;
@@ -452,6 +454,7 @@ namespace TelvoLio.Controls
 
         protected override void OnTextChanged(EventArgs e)
         {
+            _bypasslogic = false;
             try
             {
                 // A 14-character length is treated as a complete number and keeps the current
