@@ -265,10 +265,10 @@ namespace TelvoLio.DYMO
             // map to the same server path.
             FtpWebRequest ftpWebRequest = (FtpWebRequest)WebRequest.Create(string.Concat(server, remoteFolder, StringTable.ReadInternedString(137524), System.IO.Path.GetFileName(localFileStr)));
             ftpWebRequest.Credentials = new NetworkCredential(user, pass);
-            ftpWebRequest.Method = "STOR";
+            ftpWebRequest.Method = WebRequestMethods.Ftp.GetFileSize;
             try
             {
-                // This STOR request sends no body. result stays false when it succeeds; the
+                // This size request only checks whether the file exists. result stays false when it succeeds; the
                 // WebClient upload runs, and result becomes true, only when the server answers
                 // with ActionNotTakenFileUnavailable. Any other failure also returns false.
                 _ = (FtpWebResponse)ftpWebRequest.GetResponse();
