@@ -329,6 +329,11 @@ namespace TelvoLio.Dashboad.FFLSearch
             // export writer uses it.
             dtMain = (DataTable)sugSearch.PrimaryGrid.DataSource;
 
+            if (dtMain == null)
+            {
+                return;
+            }
+
             dtMain.TableName = StringTable.ReadInternedString(163221);
 
             alertService.ExportExcel2007AutoSize(dtMain);
