@@ -22,8 +22,8 @@ namespace TelvoLio.Dashboad.FFLSearch
     public partial class Mainform : OfficeForm{
 
         /// <summary>
-        /// Reloads the grid and map from a fresh query. Any exception is swallowed by the outer
-        /// catch, so a failure leaves the previous grid and markers partly or wholly in place.
+        /// Reloads the grid and map from a fresh query. Any exception is reported to the user by the
+        /// outer catch, and a failure leaves the previous grid and markers partly or wholly in place.
         /// </summary>
         private void RefreshResults()
         {
@@ -106,8 +106,9 @@ namespace TelvoLio.Dashboad.FFLSearch
                 }
                 leftSlidePanel.Visible = Convert.ToBoolean(dbConnection.GetLPT3("infobar"));
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message);
             }
         }
 
