@@ -44,7 +44,7 @@ namespace TelvoLio.Dashboad.FFLSearch
                         string website = Convert.ToString(row.Cells["Website"].Value);
                         if (!string.IsNullOrEmpty(website))
                         {
-                            Process.Start(new ProcessStartInfo(website.StartsWith("http://") ? website : "http://" + website));
+                            Process.Start(new ProcessStartInfo(website.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || website.StartsWith("https://", StringComparison.OrdinalIgnoreCase) ? website : "http://" + website));
                             return;
                         }
                         MessageBox.Show("No website is listed for this licensee.", "Website", MessageBoxButtons.OK, MessageBoxIcon.Information);
