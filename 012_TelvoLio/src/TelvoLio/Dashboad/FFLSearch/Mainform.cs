@@ -2,6 +2,7 @@ using DevComponents.DotNetBar.Controls;
 using GMap.NET;
 using GMap.NET.WindowsForms.Markers;
 using Singletons;
+using System;
 using System.Data;
 
 namespace TelvoLio.Dashboad.FFLSearch
@@ -12,9 +13,9 @@ namespace TelvoLio.Dashboad.FFLSearch
 
         /// <summary>
         /// Searches either by a default position or by the typed text, binds the rows to the grid,
-        /// and plots one marker per row. Any exception thrown anywhere in here is swallowed by the
-        /// empty catch, so a failed query leaves the grid and map in whatever state they had
-        /// reached.
+        /// and plots one marker per row. Any exception thrown anywhere in here is caught and its
+        /// message is shown to the user; a failed query leaves the grid and map in whatever state
+        /// they had reached.
         /// </summary>
         private void SearchAndPlotAddresses()
         {
@@ -220,8 +221,9 @@ namespace TelvoLio.Dashboad.FFLSearch
                         (eAlertPosition)ResourceReader.ReadInt32(52140)));
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(this, ex.Message);
             }
         }
 
