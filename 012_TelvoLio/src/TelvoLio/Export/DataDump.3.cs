@@ -178,7 +178,7 @@ namespace  TelvoLio.Export
               if (Convert.ToInt32(row.Cells[0].Value) == 1)
               {
                 // The printer is looked up by name for every ticked row, so a printer removed
-                // mid-run ends the loop through the empty catch.
+                // mid-run ends the loop and the error is shown to the user.
                 IPrinter dprinter = Framework.GetPrinters()[sPrinterName[0]];
                 if (dprinter is ILabelWriterPrinter)
                 {
@@ -198,7 +198,10 @@ namespace  TelvoLio.Export
               }
             }
           }
-          catch {}
+          catch (Exception ex)
+          {
+            MessageBox.Show(this, ex.Message);
+          }
         }
       } 
     }
