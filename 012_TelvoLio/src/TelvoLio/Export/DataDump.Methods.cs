@@ -125,7 +125,7 @@ namespace TelvoLio.Export
                 // Step 1 never touches stepFile, so stepFile keeps the state it was given by
                 // default.
                 case 1:
-                    stepExport.SymbolSize = 10;
+                    stepExport.SymbolSize = 15;
 
                     stepExport.Text = stepExport.Text.Replace(StringTable.ReadInternedString(125118), StringTable.ReadInternedString(125103));
                     stepPrint.SymbolSize = 10;
