@@ -66,9 +66,11 @@ namespace TelvoLio.Generator
             List<string> words = allchars.Split(randomvalue).ToList();
             // Blank entries and repeats are dropped, so each candidate appears once.
             List<string> distinctWords = words.Where(x => string.IsNullOrEmpty(x) == false).Distinct().ToList();
-            // The loop ends only when the drawn number is the first entry of the pool; with an
-            // empty pool, or a first entry outside 0 to 999999 or written another way, it never
-            // ends.
+            // The loop ends only when the drawn number is the first entry of the pool, so an
+            // empty pool, or a first entry outside 0 to 999999 or written another way, is refused.
+            int first;
+            if (distinctWords.Count == 0 || !int.TryParse(distinctWords[0], out first) || first < 0 || first > 999999 || first.ToString() != distinctWords[0])
+                throw new InvalidOperationException("No random value available.");
             while (complete == false)
             {
                 // Random value                            
@@ -79,9 +81,8 @@ namespace TelvoLio.Generator
                 {
                     complete = true;
                     distinctWords.Remove(str);
-                    // The rest is joined with comma and space, not carriage return, so the next
-                    // split sees the whole saved pool as one entry.
-                    string str1 = string.Join(", ", distinctWords.ToArray());
+                    // The rest is joined with carriage return, matching the split above.
+                    string str1 = string.Join("\r", distinctWords.ToArray());
                     // The update result is ignored; the number is returned even if saving the pool
                     // fails.
                     bool update = conn.Update("randomvalues", str1);
@@ -97,10 +98,11 @@ namespace TelvoLio.Generator
             char[] randomvalue = new char[] { (char)13 };
             List<string> words = allchars.Split(randomvalue).ToList();
             List<string> distinctWords = words.Where(x => string.IsNullOrEmpty(x) == false).Distinct().ToList();
-            // The lookup result is not used; the pool is saved back whether or not the value is
-            // present.
+            // The value is added when it is not already present, then the pool is saved back.
             bool find = distinctWords.Contains(random);            
-            string str = string.Join(", ", distinctWords.ToArray());           
+            if (!find)
+                distinctWords.Add(random);
+            string str = string.Join("\r", distinctWords.ToArray());           
             bool update = conn.Update("randomvalues", str);
         }
     }
