@@ -513,7 +513,8 @@ namespace TelvoLio.Inquire
                 column1.HeaderText = StringTable.ReadInternedString(115902);
                 column1.DataPropertyName = StringTable.ReadInternedString(115893);
                 column1.Visible = ResourceReader.ReadInt32(37208) != 0;
-                superGridControl1.PrimaryGrid.Columns.Add(column1);
+                if (!HasColumn(column1.Name))
+                    superGridControl1.PrimaryGrid.Columns.Add(column1);
 
                 GridColumn column2 = new GridColumn();
                 column2.ReadOnly = ResourceReader.ReadInt32(37212) != 0;
@@ -522,7 +523,8 @@ namespace TelvoLio.Inquire
                 column2.HeaderText = StringTable.ReadInternedString(115924);
                 column2.DataPropertyName = StringTable.ReadInternedString(115915);
                 column2.Visible = ResourceReader.ReadInt32(37220) != 0;
-                superGridControl1.PrimaryGrid.Columns.Add(column2);
+                if (!HasColumn(column2.Name))
+                    superGridControl1.PrimaryGrid.Columns.Add(column2);
 
                 string strQuery = StringTable.ReadInternedString(116552);
                 GridDT = dbConnection.GetData(strQuery, ResourceReader.ReadInt32(37224), ResourceReader.ReadInt32(37228), "", "", "", ResourceReader.ReadInt32(37232) != 0);
@@ -539,7 +541,8 @@ namespace TelvoLio.Inquire
                 column1.HeaderText = StringTable.ReadInternedString(115902);
                 column1.DataPropertyName = StringTable.ReadInternedString(115893);
                 column1.Visible = ResourceReader.ReadInt32(37244) != 0;
-                superGridControl1.PrimaryGrid.Columns.Add(column1);
+                if (!HasColumn(column1.Name))
+                    superGridControl1.PrimaryGrid.Columns.Add(column1);
 
                 GridColumn column2 = new GridColumn();
                 column2.ReadOnly = ResourceReader.ReadInt32(37248) != 0;
@@ -548,7 +551,8 @@ namespace TelvoLio.Inquire
                 column2.HeaderText = StringTable.ReadInternedString(116677);
                 column2.DataPropertyName = StringTable.ReadInternedString(115915);
                 column2.Visible = ResourceReader.ReadInt32(37256) != 0;
-                superGridControl1.PrimaryGrid.Columns.Add(column2);
+                if (!HasColumn(column2.Name))
+                    superGridControl1.PrimaryGrid.Columns.Add(column2);
 
                 string strQuery = StringTable.ReadInternedString(116552);
                 GridDT = dbConnection.GetData(strQuery, ResourceReader.ReadInt32(37260), ResourceReader.ReadInt32(37264), "", "", "", ResourceReader.ReadInt32(37268) != 0);
@@ -559,6 +563,18 @@ namespace TelvoLio.Inquire
             string strDefaultQuery = StringTable.ReadInternedString(117292);
             GridDT = dbConnection.GetData(strDefaultQuery, ResourceReader.ReadInt32(37272), ResourceReader.ReadInt32(37276), "", "", "", ResourceReader.ReadInt32(37280) != 0);
             superGridControl1.PrimaryGrid.DataSource = GridDT;
+        }
+
+        private bool HasColumn(string name)
+        {
+            foreach (GridColumn column in superGridControl1.PrimaryGrid.Columns)
+            {
+                if (column.Name == name)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private void SetCommandTimeout(Component component, int timeout)
