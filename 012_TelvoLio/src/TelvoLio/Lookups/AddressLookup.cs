@@ -86,19 +86,18 @@ namespace TelvoLio.Lookups
             InstanceHolder134.Call(this.Txtstate, _State);
             InstanceHolder134.Call(this.Txtzip, _Zip);
             WebBrowser browser = this.browser;
-            // The URL alternates query-key literals with values. Street and city have the
-            // separator replaced before being placed in the URL, while state and zip go in as
-            // typed.
+            // The URL alternates query-key literals with values. All values are escaped, and
+            // street and city also have the separator replaced before being placed in the URL.
             string[] urlvars = new string[]
             {
                 StringTable.ReadInternedString(114831),
-                Marker065.Call(SingletonHolder66.Call(this.Txtstreet), StringTable.ReadInternedString(36997), StringTable.ReadInternedString(114985)),
+                Marker065.Call(Uri.EscapeDataString(SingletonHolder66.Call(this.Txtstreet)), Uri.EscapeDataString(StringTable.ReadInternedString(36997)), StringTable.ReadInternedString(114985)),
                 StringTable.ReadInternedString(114988),
-                Marker065.Call(SingletonHolder66.Call(this.Txtcity), StringTable.ReadInternedString(36997), StringTable.ReadInternedString(114985)),
+                Marker065.Call(Uri.EscapeDataString(SingletonHolder66.Call(this.Txtcity)), Uri.EscapeDataString(StringTable.ReadInternedString(36997)), StringTable.ReadInternedString(114985)),
                 StringTable.ReadInternedString(115001),
-                SingletonHolder66.Call(this.Txtstate),
+                Uri.EscapeDataString(SingletonHolder66.Call(this.Txtstate)),
                 StringTable.ReadInternedString(115016),
-                SingletonHolder66.Call(this.Txtzip)
+                Uri.EscapeDataString(SingletonHolder66.Call(this.Txtzip))
             };
             // Navigation is asynchronous, and the results arrive in browser_DocumentCompleted.
             SingletonHolder0385.Call(browser, InstanceHolder034.Invoke(urlvars));
