@@ -109,7 +109,12 @@ namespace TelvoLio.Sandbox
             {
                 GridItemsCollection gr = mPanel.Rows;
                 object[] rowInfo = new object[33];
-                rowInfo[26] = firearmsDT.Rows[i];
+                for (int j = 0; j < mPanel.Columns.Count && j < rowInfo.Length; j += 1)
+                {
+                    string field = mPanel.Columns[j].DataPropertyName;
+                    if (firearmsDT.Columns.Contains(field))
+                        rowInfo[j] = firearmsDT.Rows[i][field];
+                }
                 gr.Add(new GridRow(rowInfo));
             }
         }
