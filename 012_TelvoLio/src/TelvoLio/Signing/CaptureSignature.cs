@@ -60,6 +60,7 @@ namespace TelvoLio.Signing
 			m_selecttype = selectType;
 			comboBoxSignatureType.Enabled = ResourceReader.ReadInt32(17704) != 0;
 			comboBoxSignatureType.DataSource = Enum.GetValues(typeof(SignatureType));
+			m_signature = signature;
 		}
 
 		/// <summary>
@@ -514,12 +515,14 @@ namespace TelvoLio.Signing
 				}
 				else
 				{
+					bool _fits = _textbox != "";
+					if (!_fits) _textbox = _fulltext;
 					_xPos = sigCapture.LCDStringHeight(_font, _fulltext);
 					sigCapture.LCDWriteString(ResourceReader.ReadInt32(16444), ResourceReader.ReadInt32(16448), ResourceReader.ReadInt32(16452), _x, _font, _textbox);
 					_fulltext = "";
 					_textbox = "";
 					_x += _xPos;
-					i--;
+					if (_fits) i--;
 				}
 			}
 			// The last partial row is written only when something is still pending.
@@ -701,12 +704,14 @@ namespace TelvoLio.Signing
 						}
 						else
 						{
+							bool _fits = _textbox != "";
+							if (!_fits) _textbox = _fulltext;
 							_xPos = sigCapture.LCDStringHeight(_font, _fulltext);
 							sigCapture.LCDWriteString(ResourceReader.ReadInt32(16968), ResourceReader.ReadInt32(16972), ResourceReader.ReadInt32(16976), _x, _font, _textbox);
 							_fulltext = "";
 							_textbox = "";
 							_x += _xPos;
-							i--;
+							if (_fits) i--;
 						}
 					}
 					if (_textbox != "")
