@@ -59,8 +59,8 @@ public class DataGridView : DevComponents.DotNetBar.Controls.DataGridViewX
         }
         else
         {
-            // Returning false reports every other key as not handled by this method.
-            return false;
+            // Every other key goes to the grid's default command key handling.
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         // Returning true stops further processing of Enter.
         return true;
