@@ -66,13 +66,14 @@ namespace TelvoLio.Tools
 					// target.
 					Directory.CreateDirectory(text.Replace(ccf, path));
 					this.lblTotal.Text = StringTable.ReadInternedString(69476) + text.Replace(ccf, path);
-					this.prgTotal.Value = this.currentFile;
+					this.prgTotal.Value = Math.Min(this.currentFile, this.prgTotal.Maximum);
 					this.currentFile++;
 					// Pumps messages so labels repaint during the synchronous loop; it also lets
 					// the buttons be clicked again mid-run.
 					Application.DoEvents();
 					num++;
 				}
+				Directory.CreateDirectory(path);
 				files = Directory.GetFiles(ccf, StringTable.ReadInternedString(69527), SearchOption.AllDirectories);
 				num = 0;
 				while (num < files.Length)
@@ -82,7 +83,7 @@ namespace TelvoLio.Tools
 					// rather than stopping the copy.
 					File.Copy(text2, text2.Replace(ccf, path), true);
 					this.lblTotal.Text = StringTable.ReadInternedString(69476) + text2.Replace(ccf, path);
-					this.prgTotal.Value = this.currentFile;
+					this.prgTotal.Value = Math.Min(this.currentFile, this.prgTotal.Maximum);
 					this.currentFile++;
 					Application.DoEvents();
 					num++;
@@ -94,7 +95,7 @@ namespace TelvoLio.Tools
 				// either copy loop jumps to the catch before anything is deleted.
 				this.DeleteDirectory(ccf, 0);
 				// Deletion counts folders as well as files, so the counter can pass
-				// totalFileNumber, which counts only files; once that happens, Value is set above
+				// totalFileNumber, which counts only files; once that happens, Value is held at
 				// Maximum.
 				this.prgCurrent.Value = this.prgCurrent.Maximum;
 				this.currentFile = 0;
@@ -108,11 +109,12 @@ namespace TelvoLio.Tools
 					string text3 = files[num];
 					Directory.CreateDirectory(text3.Replace(ccf2, path));
 					this.lblTotalFile.Text = StringTable.ReadInternedString(69534) + text3.Replace(ccf2, path);
-					this.prgTotalFile.Value = this.currentFile;
+					this.prgTotalFile.Value = Math.Min(this.currentFile, this.prgTotalFile.Maximum);
 					this.currentFile++;
 					Application.DoEvents();
 					num++;
 				}
+				Directory.CreateDirectory(path);
 				files = Directory.GetFiles(ccf2, StringTable.ReadInternedString(69527), SearchOption.AllDirectories);
 				num = 0;
 				while (num < files.Length)
@@ -122,7 +124,7 @@ namespace TelvoLio.Tools
 					// deleted above, and any file still present throws and ends the rebuild.
 					File.Copy(text4, text4.Replace(ccf2, path), false);
 					this.lblTotalFile.Text = StringTable.ReadInternedString(69534) + text4.Replace(ccf2, path);
-					this.prgTotalFile.Value = this.currentFile;
+					this.prgTotalFile.Value = Math.Min(this.currentFile, this.prgTotalFile.Maximum);
 					this.currentFile++;
 					Application.DoEvents();
 					num++;
@@ -135,9 +137,9 @@ namespace TelvoLio.Tools
 				Thread.Sleep(500);
 				this.Close();
 			}
-			catch
+			catch (Exception ex)
 			{
-
+				MessageBox.Show(ex.Message);
 			}
 		}
 		/// <summary>
@@ -158,14 +160,14 @@ namespace TelvoLio.Tools
 				if (progress == 0)
 				{
 					this.lblCurrentFile.Text = StringTable.ReadInternedString(69583) + path;
-					this.prgCurrent.Value = this.currentFile;
+					this.prgCurrent.Value = Math.Min(this.currentFile, this.prgCurrent.Maximum);
 					this.currentFile++;
 					Application.DoEvents();
 				}
 				else if (progress == 2)
 				{
 					this.lblTotalTable.Text = StringTable.ReadInternedString(69628) + path;
-					this.prgTable.Value = this.currentFile;
+					this.prgTable.Value = Math.Min(this.currentFile, this.prgTable.Maximum);
 					this.currentFile++;
 					Application.DoEvents();
 				}
@@ -178,14 +180,14 @@ namespace TelvoLio.Tools
 				if (progress == 0)
 				{
 					this.lblCurrentFile.Text = StringTable.ReadInternedString(69583) + target_dir2;
-					this.prgCurrent.Value = this.currentFile;
+					this.prgCurrent.Value = Math.Min(this.currentFile, this.prgCurrent.Maximum);
 					this.currentFile++;
 					Application.DoEvents();
 				}
 				else if (progress == 2)
 				{
 					this.lblTotalTable.Text = StringTable.ReadInternedString(69628) + target_dir2;
-					this.prgTable.Value = this.currentFile;
+					this.prgTable.Value = Math.Min(this.currentFile, this.prgTable.Maximum);
 					this.currentFile++;
 					Application.DoEvents();
 				}
