@@ -102,6 +102,7 @@ namespace TelvoLio.Tools
             process.StartInfo = info;
 
             process.Start();
+            process.BeginErrorReadLine();
             return process.StandardOutput.ReadToEnd();
          }
          catch
