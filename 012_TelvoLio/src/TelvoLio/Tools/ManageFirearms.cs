@@ -226,6 +226,7 @@ namespace TelvoLio.Tools
                             if (string.Equals(Convert.ToString(firearmRow.Cells[2].Value), txtCatId.Text))
                             {
                                 firearmRow.IsSelected = true;
+                                superGridControl1.PrimaryGrid.SetActiveRow(firearmRow);
                                 DeleteBtn.Text = string.Concat("Delete (", txtCatId.Text, ")");
                                 return;
                             }
