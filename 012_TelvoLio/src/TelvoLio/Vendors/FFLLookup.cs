@@ -26,7 +26,11 @@ namespace TelvoLio.Vendors
             using (StreamWriter writer = new StreamWriter("C:\\temp\\FFL.pdf"))
             {
                 // Looks up the element whose id is "html" in the page just loaded.
-                writer.Write(wbrFFL.Document.GetElementById("html").OuterHtml);
+                HtmlElement element = wbrFFL.Document.GetElementById("html");
+                if (element != null)
+                {
+                    writer.Write(element.OuterHtml);
+                }
             }
         }
 
