@@ -82,26 +82,25 @@ namespace PdfExport
 					// after each written line. Otherwise the next row would overwrite the same
 					// numbered fields.
 					line += ResourceBlob.ReadInt32(932);
-					bool flag4 = extraTable.Rows.Count > ResourceBlob.ReadInt32(936);
-					if (flag4)
+				}
+				bool flag4 = extraTable.Rows.Count > ResourceBlob.ReadInt32(936);
+				if (flag4)
+				{
+					// The extra rows are written once, after the loop over ordered items. With
+					// two item rows and one extra row, three form lines are filled.
+					foreach (object obj2 in extraTable.Rows)
 					{
-						// The extra rows are written inside the loop over ordered items, so they
-						// are repeated after every item row. With two item rows and one extra row,
-						// four form lines are filled.
-						foreach (object obj2 in extraTable.Rows)
-						{
-							DataRow extraRow = (DataRow)obj2;
-							int extraItemResult = this.pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(6806) + line.ToString(), extraRow[StringTable.Get(8257)].ToString());
-							string extraNumberField = StringTable.Get(6884) + line.ToString();
-							// Reads the number from the current item row, not from the extra row,
-							// so each extra line is numbered from the item it follows.
-							number = Convert.ToInt32(dataRow[StringTable.Get(6899)]) + ResourceBlob.ReadInt32(940);
-							int extraNumberResult = this.pdfLibrary.SetFormFieldValueByTitle(extraNumberField, number.ToString());
-							int extraQuantityResult = this.pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(6912) + line.ToString(), StringTable.Get(5841));
-							this.pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(6950) + line.ToString(), extraRow[StringTable.Get(8266)].ToString());
-							int extraTotalResult = this.pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(6977) + line.ToString(), extraRow[StringTable.Get(8266)].ToString());
-							line += ResourceBlob.ReadInt32(944);
-						}
+						DataRow extraRow = (DataRow)obj2;
+						int extraItemResult = this.pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(6806) + line.ToString(), extraRow[StringTable.Get(8257)].ToString());
+						string extraNumberField = StringTable.Get(6884) + line.ToString();
+						// Reads the number from the last item row, not from the extra row,
+						// so each extra line is numbered from the item it follows.
+						number = Convert.ToInt32(table.Rows[table.Rows.Count - 1][StringTable.Get(6899)]) + ResourceBlob.ReadInt32(940);
+						int extraNumberResult = this.pdfLibrary.SetFormFieldValueByTitle(extraNumberField, number.ToString());
+						int extraQuantityResult = this.pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(6912) + line.ToString(), StringTable.Get(5841));
+						this.pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(6950) + line.ToString(), extraRow[StringTable.Get(8266)].ToString());
+						int extraTotalResult = this.pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(6977) + line.ToString(), extraRow[StringTable.Get(8266)].ToString());
+						line += ResourceBlob.ReadInt32(944);
 					}
 				}
 				bool flag5 = isPaid;
