@@ -51,10 +51,9 @@ namespace PdfExport {
                 char[] headerSeparators = new char[ResourceBlob.ReadInt32(1528)];
                 headerSeparators[ResourceBlob.ReadInt32(1532)] = (char)ResourceBlob.ReadInt32(1536);
                 string[] combinedParts = InstanceHolder0173.Invoke(combinedValue, headerSeparators);
-                // This indexes into the split result without a length check. A header value with
-                // fewer separated parts than the index needs throws IndexOutOfRangeException
-                // before the document is saved.
-                SingletonHolder14.Invoke(pdfLibrary, StringTable.Get(10331), combinedParts[ResourceBlob.ReadInt32(1540)]);
+                // This indexes into the split result after a length check. A header value with
+                // fewer separated parts than the index needs leaves this field empty.
+                SingletonHolder14.Invoke(pdfLibrary, StringTable.Get(10331), combinedParts.Length > ResourceBlob.ReadInt32(1540) ? combinedParts[ResourceBlob.ReadInt32(1540)] : "");
                 SingletonHolder14.Invoke(pdfLibrary, StringTable.Get(8566), InstanceHolder0683.Invoke(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(headerTable), ResourceBlob.ReadInt32(1544)), StringTable.Get(8577))));
                 SingletonHolder14.Invoke(pdfLibrary, StringTable.Get(10346), InstanceHolder0683.Invoke(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(headerTable), ResourceBlob.ReadInt32(1548)), StringTable.Get(8625))));
                 SingletonHolder14.Invoke(pdfLibrary, StringTable.Get(10357), InstanceHolder0683.Invoke(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(headerTable), ResourceBlob.ReadInt32(1552)), StringTable.Get(8675))));
@@ -96,7 +95,7 @@ namespace PdfExport {
                         SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10476), row), SingletonHolder1.Invoke(InstanceHolder0683.Invoke(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(detailTable), row), StringTable.Get(9541)))));
                         SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10489), row), SingletonHolder1.Invoke(InstanceHolder0683.Invoke(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(detailTable), row), StringTable.Get(9507)))));
                         SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10502), row), SingletonHolder1.Invoke(InstanceHolder0683.Invoke(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(detailTable), row), StringTable.Get(9579)))));
-                        // As above, a line value without enough separated parts throws here. Any
+                        // A line value without enough separated parts throws here. Any
                         // fields already set for this row stay unsaved.
                         SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10515), row), lineParts[ResourceBlob.ReadInt32(1640)]);
                     }
