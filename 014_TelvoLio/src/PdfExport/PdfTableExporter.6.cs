@@ -34,8 +34,8 @@ namespace PdfExport
 					string combined = dr[StringTable.Get(9309)].ToString();
 					char[] separators = new char[ResourceBlob.ReadInt32(1820)];
 					separators[ResourceBlob.ReadInt32(1824)] = (char)ResourceBlob.ReadInt32(1828);
-					// Splitting a value that has no separator gives one element, so the indexed
-					// part below can fall outside the array for such rows.
+					// Splitting a value that has no separator gives one element, so such rows
+					// get an empty value for the indexed part below.
 					string[] parts = combined.Split(separators);
 					// The field title is a fixed prefix plus the current field number, so the
 					// template's field names must follow that numbering.
@@ -44,7 +44,7 @@ namespace PdfExport
 					pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(10127) + field.ToString(), dr[StringTable.Get(9541)].ToString().Trim());
 					pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(10110) + field.ToString(), dr[StringTable.Get(9507)].ToString().Trim());
 					pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(10150) + field.ToString(), dr[StringTable.Get(9579)].ToString().Trim());
-					pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(10811) + field.ToString(), parts[ResourceBlob.ReadInt32(1832)]);
+					pdfLibrary.SetFormFieldValueByTitle(StringTable.Get(10811) + field.ToString(), parts.Length > ResourceBlob.ReadInt32(1832) ? parts[ResourceBlob.ReadInt32(1832)] : "");
 				}
 				// Flattening runs from the highest index downward, so removing a field does not
 				// shift the indices still to be visited.
