@@ -117,10 +117,9 @@ namespace PdfExport
             ///Trim length. Most of you know that Windows has file name length limits.
             if (cleaned.Length > 253)
             {
-                // Remove(253, 5) needs at least 258 characters and throws
-                // ArgumentOutOfRangeException for names 254 to 257 long. For longer names it cuts
-                // only five characters, so the result can still be longer than 253.
-                cleaned = cleaned.Remove(253, 5);
+                // Remove(253) drops every character from index 253 onward, so the result is at
+                // most 253 characters long.
+                cleaned = cleaned.Remove(253);
             }
             return cleaned;
         }
