@@ -35,7 +35,7 @@ namespace TelvoLio.GALVINO
             }
             else if (currentForm.GunShow.Equals("Yes"))
             {
-                AppendFieldAsync(strTargetPage, "IsGunShowNo", elementType.selectType, currentForm.GunShow.Substring(0, 1));
+                AppendFieldAsync(strTargetPage, "IsGunShowYes", elementType.selectType, currentForm.GunShow.Substring(0, 1));
             }
             else
             {
@@ -43,7 +43,7 @@ namespace TelvoLio.GALVINO
             }
 
             // 4) Gun Show Admission type
-            if (!string.IsNullOrEmpty(currentForm.AdmissionType)) { AppendFieldAsync(strTargetPage, "SellerGunShowAdmissionType", elementType.elementById, currentForm.AdmissionType); }
+            if (!string.IsNullOrEmpty(currentForm.AdmissionType)) { AppendFieldAsync(strTargetPage, "SellerGunShowAdmissionType", elementType.gunShowAdminClick, currentForm.AdmissionType); }
         }
 
         #endregion CodeSnippets
@@ -83,7 +83,7 @@ namespace TelvoLio.GALVINO
                     script = $"document.getElementsByTagName(\"{theTargetpage}\")[0].contentWindow.document.getElementById('{theElementName}').innerText = {ToJsString(value)}";
                     break;
                 case elementType.NameUpperLower:
-                    if (value != null)
+                    if (!string.IsNullOrEmpty(value))
                     {
                         // Capitalises the first letter and lower-cases the rest, so "sMITH"
                         // becomes "Smith".
