@@ -11,7 +11,7 @@ public partial class NICSForm : OfficeForm
     private void boxStateRemat_CheckedChanged(object sender, EventArgs e)
     {
         var transId = int.Parse(
-            detailGrid.Rows[detailGrid.CurrentCell.RowIndex].Cells[detailGrid.Columns["ID"].Index].Value.ToString() ??
+            detailGrid.Rows[detailGrid.CurrentCell.RowIndex].Cells[detailGrid.Columns["ID"].Index].Value?.ToString() ??
             "0");
         currentForm = DataAccess.GetF4473(dataAccess, transId);
 
