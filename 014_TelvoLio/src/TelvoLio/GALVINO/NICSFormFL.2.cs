@@ -22,7 +22,7 @@ namespace TelvoLio.GALVINO
 			{
 				if (openForm.Name=="MDIMainTabbed")
 				{
-					existingHelp=openForm as HelpForm;
+					existingHelp=openForm as HelpForm ?? existingHelp;
 					break;
 				}
 			}
@@ -102,9 +102,9 @@ namespace TelvoLio.GALVINO
 						DesktopAlert.Show("Form 4473 saved for transaction " + transNumber.ToString() + ".", alertCounter, 320, 160, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Default, DevComponents.DotNetBar.Controls.eAlertPosition.TopRight);
 						DateTime timestamp = currentRecord.TransactionTimestamp; 
 						DateTime now = DateTime.Now;
-						// Compares against now.Date, so this branch matches only when the
-						// transaction timestamp holds midnight of today with no time part.
-						if (timestamp == now.Date && currentRecord.BackgroundCheckConflotStatus == 0)
+						// Compares calendar dates, so this branch matches any transaction
+						// timestamp that falls on today.
+						if (timestamp.Date == now.Date && currentRecord.BackgroundCheckConflotStatus == 0)
 						{
 							currentRecord.BackgroundCheckConflotStatus=2;
 							currentRecord.BackgroundCheckCompletedTimeStamp=DateTime.Now.Date;
