@@ -123,7 +123,7 @@ public partial class NICSFormPA : OfficeForm
 				// A holiday check runs only after the weekend skips. When it moves the date,
 				// Saturday and Sunday are checked again, so a holiday next to a weekend cannot
 				// leave the due date on a weekend day.
-				if (holidays.Select("HolidayDate = " + dueDate.ToShortDateString()).Length != 0)
+				if (holidays.Select("HolidayDate = #" + dueDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#").Length != 0)
 				{
 					dueDate = dueDate.AddDays(ResourceBlob.ReadDouble(36072));
 					if (dueDate.DayOfWeek == (DayOfWeek)ResourceBlob.ReadInt32(36080))
