@@ -94,10 +94,15 @@ namespace TelvoLio.GALVINO
                 {
                     DateTime dateTime = default(DateTime);
                     // The chosen date is copied out inside the using block, before the dialog is
-                    // disposed, and is read whatever button closed the dialog.
+                    // disposed; cancelling or closing the dialog stops the submit.
                     using (ProceedDate proceedDate = new ProceedDate(StringTable.GetString(14835)))
                     {
                         DialogResult dialogResult = proceedDate.ShowDialog();
+                        if (dialogResult == DialogResult.Cancel)
+                        {
+                            this.LoadStatusList();
+                            return;
+                        }
                         dateTime = proceedDate.dateTimeInputProceed.Value;
                     }
                     // Only the date part of the chosen proceed date is compared, so its time of
