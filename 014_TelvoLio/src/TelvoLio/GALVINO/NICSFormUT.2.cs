@@ -63,8 +63,12 @@ namespace TelvoLio.GALVINO
                     try
                     {
                         var dialogResult = proceedDate.ShowDialog();
-                        // The picker value is read after the dialog closes, whatever result it
-                        // returned.
+                        if (dialogResult == DialogResult.Cancel)
+                        {
+                            this.UpdateRowCounts();
+                            return;
+                        }
+                        // The picker value is read after the dialog closes, unless it was cancelled.
                         this.currentRecord.NextApprovalDateTimeEst = proceedDate.dateTimeInputProceed.Value;
                     }
                     finally
