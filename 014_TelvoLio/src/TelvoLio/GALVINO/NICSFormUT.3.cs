@@ -15,8 +15,8 @@ namespace TelvoLio.GALVINO
         private void GridMouseDown2(object sender, MouseEventArgs e)
         {
             // Any exception, including a row index outside the grid or a missing page element, is
-            // swallowed, so a failure part way through leaves the page partly filled with no
-            // message.
+            // caught and its message shown; a failure part way through still leaves the page
+            // partly filled.
             try
             {
                 var hit = dataGrid.HitTest(e.X, e.Y);
@@ -116,8 +116,9 @@ namespace TelvoLio.GALVINO
                 today = currentRecord.DateOfBirth;
                 birthDateElement.SetAttribute(valueAttribute, string.Format(dateFormat, month, day, (object)today.Year));
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message);
             }
         }
     }
