@@ -23,6 +23,7 @@ namespace TelvoLio.LEEP
                 return ResourceBlob.ReadInt32(31640) != 0;
 
             if (string.IsNullOrEmpty(currentForm.NICSTransactionNumber) ||
+                currentForm.NICSTransactionNumber.Length < ResourceBlob.ReadInt32(31644) ||
                 currentForm.NICSTransactionNumber.Substring(currentForm.NICSTransactionNumber.Length - ResourceBlob.ReadInt32(31644)) == "1111111111")
             {
                 using (var resp = new GetNTN(currentForm.NICSTransactionNumber))
@@ -35,7 +36,7 @@ namespace TelvoLio.LEEP
                     // The form is saved before the new number is judged, so whatever was entered
                     // is kept even when the method then reports a failed check.
                     var saved = dataAccess.SaveF4473(currentForm);
-                    if (string.IsNullOrEmpty(resp.ntn) || resp.ntn.Substring(resp.ntn.Length - ResourceBlob.ReadInt32(31648)) == "1111111111")
+                    if (string.IsNullOrEmpty(resp.ntn) || resp.ntn.Length < ResourceBlob.ReadInt32(31648) || resp.ntn.Substring(resp.ntn.Length - ResourceBlob.ReadInt32(31648)) == "1111111111")
                         return ResourceBlob.ReadInt32(31652) != 0;
                 }
             }
