@@ -19,7 +19,7 @@ namespace TelvoLio.LEEP
         /// <summary>
         /// Builds a script for the element found by XPath and runs it in the secondary browser.
         /// Because this is async void, callers cannot await it, so scripts issued back to back may
-        /// finish in any order. Only textBox reads value; the default is never inserted otherwise.
+        /// finish in any order. Only textBox and setElementValue read value.
         /// </summary>
         private async void ExecuteScript(elementType elementType, string xPath, string value = "NotAValue")
         {
@@ -72,7 +72,7 @@ namespace TelvoLio.LEEP
                     break;
                 case elementType.setElementValue:
                     getValue = "var obj = document.evaluate('" + xPath +
-                               @"', document, null, XPathResult.FIRST_ORDERED_NODE_TYPE, null).singleNodeValue; obj.innerText ='";
+                               @"', document, null, XPathResult.FIRST_ORDERED_NODE_TYPE, null).singleNodeValue; obj.innerText ='" + EscapeScriptValue(value) + "';";
                     break;
             }
 
