@@ -42,8 +42,11 @@ namespace TelvoLio.LEEP {
           ProceedDate pd = new ProceedDate(Backgrounds.SetupForm.NICSLocation);
           try {
             DialogResult pdr = pd.ShowDialog();
-            // The picker value is read even when the dialog is cancelled, so a cancelled dialog
-            // still yields whatever date the picker held.
+            if (pdr == DialogResult.Cancel) {
+              RefreshStatusGrids();
+              return;
+            }
+            // The picker value is read only when the dialog is not cancelled.
             pleaseRemove = pd.dateTimeInputProceed.Value;
           }
           finally {
