@@ -212,9 +212,9 @@ namespace TelvoLio.LEEP
                 }
             }
 
-            // The comparison includes the current time, so a transfer date of today at midnight
-            // already counts as passed.
-            if (transferDate < DateTime.Now)
+            // The comparison uses calendar dates only, so a transfer date of today does not
+            // count as passed.
+            if (transferDate.Date < DateTime.Today)
             {
                 alertCount += ResourceBlob.ReadInt32(29504);
                 new TelvoLio.Utility.DesktopAlert(
