@@ -38,6 +38,9 @@ namespace TelvoLio.LEEP
                 }
                 else if (ConfirmClearStatus())
                 {
+                    currentForm = dataAccess.GetF4473(id);
+                    currentForm.NICSTransactionStatus = string.Empty;
+                    dataAccess.SaveF4473(currentForm);
                     ShowUnlockAlert(id);
                 }
         }
