@@ -18,13 +18,13 @@ namespace TelvoLio.LEEP
             var id = Convert.ToInt32(detailGrid.Rows[detailGrid.SelectedRows[0].Index].Cells[0].Value);
             currentForm = dataAccess.GetF4473(id);
 
-            // When this check fails, only a "queued" alert is shown, and the method returns before
+            // When this check fails, only a "not submitted" alert is shown, and the method returns before
             // the status grids are refreshed.
             if (!ValidateNtn())
             {
                 alertCount += 1;
-                new AlertNotification("NICS request #" + id + " queued for submission...", alertCount, 1500, 0,
-                    DevComponents.DotNetBar.Controls.eDesktopAlertColor.Green,
+                new AlertNotification("NICS request #" + id + " not submitted: the NICS transaction number is not valid.", alertCount, 1500, 0,
+                    DevComponents.DotNetBar.Controls.eDesktopAlertColor.Red,
                     DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft).Show();
 
                 return;
@@ -58,10 +58,9 @@ namespace TelvoLio.LEEP
                 }
             }
             else if (MessageBox.Show(Convert.ToString(detailGrid.Rows[detailGrid.SelectedRows[0].Index].Cells[1].Value) + " - "
-                                                              + "FFL Files not detected." + Environment.NewLine + Environment.NewLine
-                                                              + "Continue anyway to troubleshoot?" + Environment.NewLine + Environment.NewLine
-                                                              + "Otherwise choose 'No' and click the 'Copy F4473' button later.", "TOOLS FFL",
-                    MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                                                              + "FFL Files detected." + Environment.NewLine + Environment.NewLine
+                                                              + "Start the NICS background check now?", "TOOLS FFL",
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 // If form date is today, we're good
                 if (DateTime.Compare(currentForm.HandgunDealDate, DateTime.Now.Date) == 0 &&
