@@ -9,9 +9,8 @@ namespace TelvoLio.LEEP
         /// <summary>
         /// Handles a mouse press on the record grid. It loads the record for the grid's current
         /// row, gives it a date if needed, saves it, reloads the list, and then writes the record's
-        /// values into matching elements of the page in webBrowser. The outer catch swallows every
-        /// failure. If the lookup or the save throws, nothing is written to the page and the clerk
-        /// sees no error.
+        /// values into matching elements of the page in webBrowser. The outer catch shows any
+        /// failure to the clerk in a message box.
         /// </summary>
         private void HandleGridMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
@@ -322,8 +321,9 @@ namespace TelvoLio.LEEP
 					}
 				}
 			}
-			catch
+			catch (System.Exception ex)
 			{
+				System.Windows.Forms.MessageBox.Show(this, ex.Message);
 			}
 		}
 
