@@ -40,18 +40,21 @@ namespace TelvoLio.LEEP
                         // The record is changed only after the operator confirms, so declining
                         // leaves both the record and the store untouched.
                         SingletonHolder4.Call(this.currentRecord, StringTable.GetString(14790));
-                        // The result of the store is not what decides the alert. The alert below
-                        // depends only on the status update call.
+                        // The result of the store decides, together with the status update call,
+                        // which alert is shown below.
                         bool success = InstanceHolder066.Call(this.dataAccess, this.currentRecord);
 
-                        // The export runs after the record has been stored and before the status
+                        // The export runs only after the record has been stored and before the status
                         // update below, so it reflects the stored record, not the later update.
                         // Because it is not inside the update check, it runs whether that update
                         // succeeds or fails.
-                        this.ExportForm4473Pdf();
+                        if (success)
+                        {
+                            this.ExportForm4473Pdf();
+                        }
 
                         // Show Alert That It Succeeded or Failed to Update
-                        if (InstanceHolder0772.Call(this.dataAccess, submissionId))
+                        if (success && InstanceHolder0772.Call(this.dataAccess, submissionId))
                         {
                             // errorCount grows on both success and failure. It is passed to every
                             // alert, so it is shared by both buttons for the life of the form.
