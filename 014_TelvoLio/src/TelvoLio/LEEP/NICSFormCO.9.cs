@@ -29,7 +29,7 @@ namespace TelvoLio.LEEP
                 {
                     DialogResult dr = gntn.ShowDialog();
                     DateTime ntnDate = currentRecord.co_ntn_date;
-                    currentRecord.co_ntn_date = string.IsNullOrEmpty(ntnDate.ToString()) ? DateTime.Now : currentRecord.co_ntn_date;
+                    currentRecord.co_ntn_date = ntnDate == default(DateTime) ? DateTime.Now : currentRecord.co_ntn_date;
                     // The dialog's value replaces the stored number even when it is empty. It is
                     // saved before the check below, so a rejected value is still written to the
                     // record.
