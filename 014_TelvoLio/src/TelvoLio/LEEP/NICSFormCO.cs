@@ -122,7 +122,7 @@ namespace TelvoLio.LEEP
                 if (frm.Name == FormNames.FIREARM_INQUIRY_CO.ToString())
                 {
                     // The as cast gives null if that open form is not a HelpForm.
-                    helpForm = frm as TelvoLio.WebHelp.HelpForm;
+                    helpForm = (frm as TelvoLio.WebHelp.HelpForm) ?? helpForm;
                     break;
                 }
             }
@@ -226,7 +226,7 @@ namespace TelvoLio.LEEP
                     }
                     else
                     {
-                        if (currentRecord.Modified_By == (int)FormNames.NICS_PROCEED)
+                        if (currentRecord.Modified_By != (int)FormNames.NICS_PROCEED)
                         {
                             currentRecord.Modified_By = (int)FormNames.NICS_PROCEED;
                             using (ProceedDate proceed = new ProceedDate("Proceed Date"))
@@ -234,7 +234,8 @@ namespace TelvoLio.LEEP
                                 // The proceed date is read from the picker after the dialog closes
                                 // and before the using block disposes the dialog.
                                 DialogResult success = proceed.ShowDialog();
-                                currentRecord.Proceed = proceed.dateTimeInputProceed.Value;
+                                if (success == DialogResult.OK)
+                                    currentRecord.Proceed = proceed.dateTimeInputProceed.Value;
                             }
                         }
                     }
