@@ -63,8 +63,13 @@ namespace TelvoLio.LEEP
                     try
                     {
                         var result = frm.ShowDialog();
-                        // The picker's value is stored whatever the dialog result, so cancelling
-                        // still saves the picker's current date.
+                        // Cancelling the dialog leaves the record unsaved; otherwise the picker's
+                        // value is stored.
+                        if (result == DialogResult.Cancel)
+                        {
+                            RefreshGrids();
+                            return;
+                        }
                         currentRecord.opCheckDate = frm.dateTimeInputProceed.Value;
                     }
                     finally
