@@ -52,11 +52,12 @@ namespace TelvoLio.LEEP
                         bool allowed = dataAccess.NICSCheckAllow(currentRecord);
 
                         // The returned ntn gets the same empty-or-suffix test as the stored one,
-                        // with the suffix length read from its own blob offset; a short non-empty
-                        // value throws here as well.
+                        // with the suffix length read from its own blob offset; a non-empty value
+                        // shorter than that length is not treated as carrying the suffix.
                         if (string.IsNullOrEmpty(formNTN.ntn) ||
+                            (formNTN.ntn.Length >= ResourceBlob.ReadInt32(22848) &&
                             formNTN.ntn.Substring(formNTN.ntn.Length - ResourceBlob.ReadInt32(22848)) ==
-                                StringTable.GetString(34280))
+                                StringTable.GetString(34280)))
                             return (ResourceBlob.ReadInt32(22852) != 0);
                     }
                     finally
