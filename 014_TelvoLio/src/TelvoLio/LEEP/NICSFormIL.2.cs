@@ -106,8 +106,12 @@ namespace TelvoLio.LEEP
 
                     using (ProceedDate f = new ProceedDate("Proceed Date"))
                     {
-                        // The chosen date is read however the dialog was closed.
-                        f.ShowDialog();
+                        // The chosen date is read only when the dialog is confirmed.
+                        if (f.ShowDialog() != DialogResult.OK)
+                        {
+                            return;
+                        }
+
                         nicsbypassedDate = f.dateTimeInputProceed.Value;
                     }
 
