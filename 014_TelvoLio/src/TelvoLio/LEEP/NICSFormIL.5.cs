@@ -137,9 +137,12 @@ namespace TelvoLio.LEEP
                         using (ProceedDate date = new ProceedDate("Proceed Date"))
                         {
                             DialogResult DR = date.ShowDialog();
-                            // The text is taken whichever way the dialog was closed, and is stored
-                            // as shown in the input, not as a parsed date.
-                            currentRecord.ILProceedDate = date.dateTimeInputProceed.Text;
+                            // The text is taken only when the dialog was not cancelled or closed,
+                            // and is stored as shown in the input, not as a parsed date.
+                            if (DR != DialogResult.Cancel)
+                            {
+                                currentRecord.ILProceedDate = date.dateTimeInputProceed.Text;
+                            }
                         }
                     }
                 }
