@@ -80,13 +80,13 @@ namespace TelvoLio.LEEP
 		{
 			try
 			{
-				// Only the first column's value decides the colour, and it is applied to the whole
-				// row.
+				// Only the status looked up from the first column's record id decides the colour,
+				// and it is applied to the whole row.
 				if (e.ColumnIndex != 0)
 				{
 					return;
 				}
-				string text = e.Value.ToString();
+				string text = DataModels.GetStatus4473(dataAccess, Convert.ToInt32(e.Value)).ToString();
 				if (text != null)
 				{
 					if (text.ToString() == "PROCEED")
