@@ -37,10 +37,13 @@ namespace TelvoLio.LEEP
                         // after the save, using the same currentForm.
                         currentForm.GetByFormNumber(Helpers.StringTable.Get(14790));
                         bool a = Form4473.Save(dataAccess, currentForm);
-                        GeneratePdf();
-                        // Which alert appears depends only on ClearanceExists, not on the result
-                        // of the save.
-                        if (Form4473.ClearanceExists(dataAccess, idno))
+                        if (a)
+                        {
+                            GeneratePdf();
+                        }
+                        // A failed save shows the failure alert; once the save succeeds, which
+                        // alert appears depends only on ClearanceExists.
+                        if (a && Form4473.ClearanceExists(dataAccess, idno))
                         {
                             // alertCount grows with every alert shown and is passed to each new
                             // alert.
