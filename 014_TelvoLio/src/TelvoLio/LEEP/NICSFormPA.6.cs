@@ -33,7 +33,7 @@ namespace TelvoLio.LEEP
                     // The NTN date falls back to server time rather than the local clock. This
                     // keeps dates consistent with other server-stamped records.
                     DateTime ntnDate = currentForm.ntn_date;
-                    currentForm.ntn_date = string.IsNullOrEmpty(ntnDate.ToString()) ? SqliteHelper.currentServerTime() : currentForm.ntn_date;
+                    currentForm.ntn_date = ntnDate == DateTime.MinValue ? SqliteHelper.currentServerTime() : currentForm.ntn_date;
                     currentForm.ntn = customerInfo.ntn;
 
                     // The record is written even if the user left the NTN pending, so whatever was
