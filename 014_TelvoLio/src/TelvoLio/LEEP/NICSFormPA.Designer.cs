@@ -153,7 +153,7 @@ namespace TelvoLio.LEEP
 
 		private void UpdateGridRowIndex(object sender, MouseEventArgs e)
 		{
-			if (firearmsGrid.SelectedRows != null)
+			if (grid.CurrentRow != null)
 			{
 				gridRowIndex = grid.CurrentRow.Index;
 				LoadPendingFirearms();
