@@ -16,7 +16,7 @@ namespace TelvoLio.LEEP
         private bool TryProcessNtn()
         {
             if (!Classes.General_Class.isTrainingMode)
-                return false;
+                return true;
             #region Validation
             // An empty number or one ending in "990000" is treated as not yet entered, so the user
             // is prompted. The Substring call throws if a non-blank value is shorter than six
