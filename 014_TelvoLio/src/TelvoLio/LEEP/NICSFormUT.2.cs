@@ -101,11 +101,15 @@ namespace TelvoLio.LEEP
                         DateTime proceedDate = default(DateTime);
                         using (ProceedDate proceedDateForm = new ProceedDate(StringTable.Get(14835)))
                         {
-                            proceedDateForm.ShowDialog();
+                            if (proceedDateForm.ShowDialog() != DialogResult.OK)
+                            {
+                                LoadStatusGrids();
+                                return;
+                            }
                             proceedDate = proceedDateForm.dateTimeInputProceed.Value;
                         }
-                        // The dialog's value is read whether it was accepted or cancelled, so a
-                        // cancelled dialog still supplies whatever date the picker held.
+                        // The dialog's value is read only when it was accepted; a cancelled or
+                        // closed dialog leaves the record untouched.
                         if (currentRecord.TransactionDate == proceedDate.Date && currentRecord.ProceedStatus == 0)
                         {
                             currentRecord.Response = ResourceBlob.ReadInt32(42376);
