@@ -21,8 +21,13 @@ namespace TelvoLio.LEEP
     {
         private void HandleDeleteRequest(object sender, EventArgs e)
         {
-            // The id comes from the row of the first selected cell; with no cell selected this
-            // indexing throws before any dialog is shown.
+            // The id comes from the row of the first selected cell; with no cell selected the
+            // handler returns before any dialog is shown.
+            if (dataGrid.SelectedCells.Count <= ResourceBlob.ReadInt32(42736))
+            {
+                return;
+            }
+
             int transactionId = Convert.ToInt32(dataGrid.Rows[dataGrid.SelectedCells[ResourceBlob.ReadInt32(42736)].RowIndex].Cells[ResourceBlob.ReadInt32(42740)].Value);
 
             if (IsRecordCheckEnabled())
