@@ -30,8 +30,8 @@ namespace TelvoLio.LEEP
                     bool results = DataAccess.InitiateeSTATUSCheck(dataAccess, currentRecord);
                     // Returns false when no NTN was entered or when its last four characters are
                     // not "0000". The status check above has already run in either case. An NTN
-                    // shorter than four characters makes Substring throw.
-                    if ((string.IsNullOrEmpty(frm.ntn) || (frm.ntn != null && frm.ntn.Substring(frm.ntn.Length - 4) != "0000")))
+                    // shorter than four characters also returns false.
+                    if ((string.IsNullOrEmpty(frm.ntn) || (frm.ntn != null && (frm.ntn.Length < 4 || frm.ntn.Substring(frm.ntn.Length - 4) != "0000"))))
                     {
                         return false;
                     };
