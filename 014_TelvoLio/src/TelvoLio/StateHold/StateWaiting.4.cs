@@ -89,7 +89,7 @@ namespace TelvoLio.StateHold
 					bool flag = this.dataAccess.UpdateF4473(this.currentRecord);
 					// The same test as for the dealer is applied to the entered number; an empty
 					// result or an "FFL" form blocks the signature step.
-					if (string.IsNullOrEmpty(getNTN.ntn) || StringsEx.EqualsIC(getNTN.ntn.Remove(getNTN.ntn.Length - 2), "FFL"))
+					if (string.IsNullOrEmpty(getNTN.ntn) || (getNTN.ntn.Length >= 2 && StringsEx.EqualsIC(getNTN.ntn.Remove(getNTN.ntn.Length - 2), "FFL")))
 					{
 						return false;
 					}
