@@ -60,7 +60,7 @@ namespace TelvoLio.StateHold
 					{
 						currentRecord.ATFE_Status = TelvoLiohared.ATFE_Status_Waiting;
 					}
-					else if (currentRecord.ATFE_ID == TelvoLiohared.ATFE_Status_Waiting)
+					else if (currentRecord.ATFE_Status == TelvoLiohared.ATFE_Status_Waiting)
 					{
 						currentRecord.ATFE_Status_Report = TelvoLiohared.ATFE_Status_Waiting;
 						// The processed date is taken from the picker whatever the dialog result
