@@ -574,7 +574,7 @@ namespace App.Singletons
         public bool UpdateDataTable(DataTable table)
         {
             bool result = EmbeddedDataReader.ReadInt32(448) != 0;
-            // Unlike the other methods, this one has no finally calling CloseConnection.
+            // Like the other methods, this one has a finally calling CloseConnection.
             if (OpenConnection())
             {
                 try
@@ -603,6 +603,10 @@ namespace App.Singletons
                 catch (Exception exception)
                 {
                     InstanceHolder1372.Call(SingletonHolder063.Invoke(exception), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(456));
+                }
+                finally
+                {
+                    var closed = CloseConnection();
                 }
             }
             return result;
