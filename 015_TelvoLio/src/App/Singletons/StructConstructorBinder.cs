@@ -92,7 +92,7 @@ namespace App.Singletons
 					{
 						for (int j = 4; j < num; j++)
 						{
-							iLGenerator.Emit(OpCodes.Ldarg_S, j);
+							iLGenerator.Emit(OpCodes.Ldarg_S, (byte)j);
 						}
 					}
 					// A plain call, not newobj, because the target storage already exists.
