@@ -34,10 +34,10 @@ namespace TelvoLio.Form4473
 				string fflNo = string.Empty;
 				string dealerName = string.Empty;
 				int dealerId = 0;
-				if (!string.IsNullOrEmpty(formComboBox.Text))
+				if (!string.IsNullOrEmpty(formComboBox.Text) && formComboBox.SelectedIndex >= 0)
 				{
-					// This reads the row at SelectedIndex whenever the text is non-empty. Typed
-					// text with no selection gives index -1, and that index throws.
+					// This reads the row at SelectedIndex when the text is non-empty and a list
+					// item is selected. Typed text with no selection is treated as no dealer.
 					DataRow row = formComboBox.ComboDataDT.Rows[formComboBox.SelectedIndex];
 					fflNo = row["FFLNo"].ToString();
 					dealerName = string.Concat(row["FirstName"].ToString(), " ", row["LastName"].ToString());
@@ -47,8 +47,8 @@ namespace TelvoLio.Form4473
 				}
 
 				// The argument order must match SaveManual4473 exactly, since nearly all arguments
-				// are strings and a swap still compiles. SelectedValue.ToString() throws when a
-				// picker has no selection.
+				// are strings and a swap still compiles. A picker with no selection passes an
+				// empty string.
 				formId = dbConnection.SaveManual4473(
 					stateTextBox.Text,
 					lastNameTextBox.Text,
@@ -58,7 +58,7 @@ namespace TelvoLio.Form4473
 					zipTextBox.Text,
 					lastComboBox.Text.ToUpper(),
 					lotTypeComboBox.Text.ToUpper(),
-					manufacturerComboBox.SelectedValue.ToString(),
+					Convert.ToString(manufacturerComboBox.SelectedValue),
 					addressTextBox.Text,
 					lotComboBox.Text.ToUpper(),
 					transferComboBox.Text.ToUpper(),
@@ -79,7 +79,7 @@ namespace TelvoLio.Form4473
 					optionCheckBox7.Checked.ToString(),
 					optionCheckBox6.Checked.ToString(),
 					optionCheckBox5.Checked.ToString(),
-					itemComboBox.SelectedValue.ToString(),
+					Convert.ToString(itemComboBox.SelectedValue),
 					isHispanicCheckBox.Checked.ToString(),
 					isOtherCheckBox.Checked.ToString(),
 					formLinesComboBox.Text,
@@ -87,8 +87,8 @@ namespace TelvoLio.Form4473
 					fflNo,
 					dealerName,
 					dealerId,
-					categoryCombo.SelectedValue.ToString(),
-					countryComboBox.SelectedValue.ToString(),
+					Convert.ToString(categoryCombo.SelectedValue),
+					Convert.ToString(countryComboBox.SelectedValue),
 					noteTextBox2.Text.ToUpper(),
 					codeCombo.Text,
 					dateCombo2.Text,
