@@ -196,9 +196,9 @@ namespace TelvoLio.Form4473
 
         private void BirthStateCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The alert is raised only when the sender shows the resource string and the birth
+            // The alert is raised only when the birth state combo shows the resource string and the birth
             // state check also passes.
-            if (StringEquality.Equals(ControlText.GetText(sender as TextBoxX), StringResources.GetString(11538)))
+            if (StringEquality.Equals(ControlText.GetText(birthStateCombo), StringResources.GetString(11538)))
             {
                 if (BoolCheck.IsTrue(ControlName.GetValue(ControlText.GetText(birthStateCombo))))
                 {
