@@ -20,8 +20,8 @@ namespace TelvoLio.Form4473
 			{
 				try
 				{
-					// Any exception in this flow is swallowed, so a failure partway leaves the
-					// page as it was at that step.
+					// Any exception in this flow is reported to the user, and a failure partway
+					// leaves the page as it was at that step.
 					if (Helpers.ColumnNameLookup.GetIndex(cboRecords) > Helpers.IntConstants.Get(31692))
 					{
 						if (ValidateRecord(Helpers.FieldAccessor.AsString(Helpers.RowAccessor2.GetItem(Helpers.RowAccessor.GetColumns(Helpers.TableAccessor.GetRows(buyerTable), Helpers.ColumnNameLookup.GetIndex(cboRecords)), Helpers.StringResources.GetString(9479)))))
@@ -83,8 +83,9 @@ namespace TelvoLio.Form4473
 						}
 					}
 				}
-				catch
+				catch (Exception ex)
 				{
+					MessageBox.Show(this, ex.Message);
 				}
 			}
 			else
@@ -141,8 +142,9 @@ namespace TelvoLio.Form4473
 						}
 					}
 				}
-				catch
+				catch (Exception ex)
 				{
+					MessageBox.Show(this, ex.Message);
 				}
 			}
 		}
