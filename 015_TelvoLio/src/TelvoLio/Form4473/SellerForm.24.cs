@@ -88,8 +88,8 @@ namespace TelvoLio.Form4473
       }
 
       /// <summary>
-      /// Every failure inside is swallowed, including the dialog. The form stays open and no error
-      /// is shown.
+      /// A failure of the dialog itself is swallowed. A failure after confirmation is shown to the
+      /// user, and the form stays open.
       /// </summary>
       private void SaveRecordOnConfirm(object sender, EventArgs e)
       {
@@ -112,12 +112,13 @@ namespace TelvoLio.Form4473
                   {
                   }
                   // The client address comes from a field of one row in records. If that row is
-                  // missing, this throws, the inner catch absorbs it, and no remote call is made.
+                  // missing, this throws, the inner catch reports it, and no remote call is made.
                   remotableClient = (ClientRemotableObject)Helpers.RemoteActivator.GetObject(typeof(ClientRemotableObject), Helpers.MessageFormatter.Format(Helpers.StringResources.GetString(74874), Helpers.FieldAccessor.GetValue(Helpers.RowAccessor2.GetField(Helpers.RowAccessor.GetColumns(records.Rows, Helpers.IntConstants.Get(32392)), Helpers.StringResources.GetString(43500))), Helpers.StringResources.GetString(74887)));
                   Helpers.RemoteInvoker.Invoke(remotableClient, recordId);
                }
-               catch
+               catch (Exception ex)
                {
+                  MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                }
                // This sits outside the inner try, so the timer restarts after a confirmed save
                // even if the query or remote call failed.
@@ -153,8 +154,9 @@ namespace TelvoLio.Form4473
                   remotableClient = (ClientRemotableObject)Helpers.RemoteActivator.GetObject(typeof(ClientRemotableObject), Helpers.MessageFormatter.Format(Helpers.StringResources.GetString(74874), Helpers.FieldAccessor.GetValue(Helpers.RowAccessor2.GetField(Helpers.RowAccessor.GetColumns(records.Rows, Helpers.IntConstants.Get(32436)), Helpers.StringResources.GetString(43500))), Helpers.StringResources.GetString(74887)));
                   Helpers.RemoteInvoker.Invoke(remotableClient, recordId);
                }
-               catch
+               catch (Exception ex)
                {
+                  MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                }
                // Outside the inner try, so it still runs after a failed reload.
                Helpers.TimerStarter.Start(refreshTimer);
@@ -195,11 +197,12 @@ namespace TelvoLio.Form4473
                ResetForm();
                LoadGrids();
             }
-            catch
+            catch (Exception ex)
             {
+               MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             // Runs even when a step inside the try threw, because every failure there is
-            // swallowed.
+            // caught.
             Helpers.TimerStarter.Start(refreshTimer);
          }
       }
