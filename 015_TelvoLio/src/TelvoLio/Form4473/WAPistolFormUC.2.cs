@@ -164,8 +164,12 @@ namespace TelvoLio.Form4473
             detailTextBox39.Text = changeNotifier.CodeText.Substring(EmbeddedDataReader.ReadInt32(11984), EmbeddedDataReader.ReadInt32(11988));
 
             // Any exception in this block, including a short or null SecondCodeText, ThirdCodeText
-            // or FourthCodeText, is swallowed. Every box after the failing line, including
-            // detailTextBox25, then keeps its previous text.
+            // or FourthCodeText, is swallowed. Every code box after the failing line is then left
+            // empty.
+            detailTextBox54.Text = detailTextBox53.Text = detailTextBox52.Text = detailTextBox51.Text = string.Empty;
+            detailTextBox50.Text = detailTextBox49.Text = detailTextBox48.Text = detailTextBox47.Text = string.Empty;
+            detailTextBox46.Text = detailTextBox57.Text = detailTextBox56.Text = detailTextBox55.Text = string.Empty;
+            detailTextBox61.Text = detailTextBox60.Text = detailTextBox59.Text = detailTextBox58.Text = string.Empty;
             try
             {
                 detailTextBox54.Text = changeNotifier.SecondCodeText.Substring(EmbeddedDataReader.ReadInt32(11992), EmbeddedDataReader.ReadInt32(11996));
@@ -184,11 +188,12 @@ namespace TelvoLio.Form4473
                 detailTextBox60.Text = changeNotifier.FourthCodeText.Substring(EmbeddedDataReader.ReadInt32(12096), EmbeddedDataReader.ReadInt32(12100));
                 detailTextBox59.Text = changeNotifier.FourthCodeText.Substring(EmbeddedDataReader.ReadInt32(12104), EmbeddedDataReader.ReadInt32(12108));
                 detailTextBox58.Text = changeNotifier.FourthCodeText.Substring(EmbeddedDataReader.ReadInt32(12112), EmbeddedDataReader.ReadInt32(12116));
-                detailTextBox25.Text = changeNotifier.Detail25;
             }
             catch
             {
             }
+
+            detailTextBox25.Text = changeNotifier.Detail25;
 
             // These are filled after the try, so they are set even when a code split above fails.
             detailTextBox18.Text = changeNotifier.Detail18;
