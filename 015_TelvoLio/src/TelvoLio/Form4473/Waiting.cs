@@ -39,9 +39,9 @@ namespace TelvoLio.Form4473
 
         private void tmrSoldDelay_Tick(object sender, EventArgs e)
         {
-            // Skips polling while the button has focus, so the dialog does not close under the
+            // Skips polling while the button is being pressed, so the dialog does not close under the
             // user's click once the button has been shown.
-            if (base.ActiveControl == this.btnViewCurrent)
+            if (this.btnViewCurrent.Capture)
             {
                 return;
             }
