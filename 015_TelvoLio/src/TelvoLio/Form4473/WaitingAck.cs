@@ -31,10 +31,9 @@ namespace TelvoLio.Form4473
 
         private void WaitingAck_Load(object sender, EventArgs e)
         {
-            // Both timers are stopped when the form loads, so neither ticks until it is started
-            // again.
-            timer2.Stop();
-            limitTimer.Stop();
+            // Both timers are started when the form loads.
+            timer2.Start();
+            limitTimer.Start();
         }
 
         private void timer2_Tick(object sender, EventArgs e)
