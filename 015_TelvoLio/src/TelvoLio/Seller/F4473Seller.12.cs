@@ -46,12 +46,11 @@ namespace TelvoLio.Seller
             // text must match "M/d/yyyy" exactly, so one-digit months and days are accepted. Any
             // text that cannot be read falls through to the else branch.
             if (DateTime.TryParseExact(string.Concat(dateParts), formats, CultureInfo.CurrentCulture, DateTimeStyles.None, out converted))
-                if (DateTime.Compare(converted, DateTime.Today) < 0)
+                if (DateTime.Compare(converted, DateTime.Today) < 0
+                    && MessageBoxEx.Show("Date selected is in the past, continue with this date anyway?", "WARNING!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 {
-                    var result = MessageBoxEx.Show("Date selected is in the past, continue with this date anyway?", "WARNING!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
-
                     // The year box is disabled while it is cleared and enabled again afterwards.
-                    // Whatever the user answers, the box is emptied.
+                    // When the user declines the past date, the box is emptied.
                     dateComboOne.Enabled = false;
                     dateComboOne.Text = string.Empty;
                     dateComboOne.SelectedIndex = -1;
@@ -62,7 +61,7 @@ namespace TelvoLio.Seller
                 }
                 else
                 {
-                    // Only dates from today onward reach this point and are stored as FairDate.
+                    // Dates from today onward, and past dates the user accepts, are stored as FairDate.
                     currentForm.FairDate = converted;
 
                     // Only records flagged as corrected from batch also copy the date into
