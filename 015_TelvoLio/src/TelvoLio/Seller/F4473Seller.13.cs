@@ -138,8 +138,10 @@ namespace TelvoLio.Seller
                 BindGrids();
                 refreshTimer.Start();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("The record could not be saved: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                refreshTimer.Start();
             }
         }
 
@@ -195,8 +197,10 @@ namespace TelvoLio.Seller
                 BindGrids();
                 refreshTimer.Start();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("The status could not be saved: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                refreshTimer.Start();
             }
         }
 
