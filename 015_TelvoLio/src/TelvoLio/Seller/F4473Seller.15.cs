@@ -49,8 +49,9 @@ namespace TelvoLio.Seller
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
         }
@@ -61,9 +62,9 @@ namespace TelvoLio.Seller
 
             refreshTimer.Stop();
             FirearmGrid = sender as DataGridViewX;
-            LoadFirearmDetails(FirearmGrid);
             try
             {
+                LoadFirearmDetails(FirearmGrid);
                 var text = FirearmGrid.Name;
 
                 if (text == "1234")
@@ -84,8 +85,9 @@ namespace TelvoLio.Seller
                     wizard.SelectedPageIndex = GeneratePdf ? 6 : 5;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
         }
@@ -133,7 +135,7 @@ namespace TelvoLio.Seller
                     }
                 }
             }
-            catch { return; }
+            catch (ArgumentOutOfRangeException) { return; }
         }
 
         private void LoadTempFirearmGrid()
