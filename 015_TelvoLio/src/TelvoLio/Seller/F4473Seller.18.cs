@@ -101,7 +101,7 @@ namespace TelvoLio.Seller
             {
                 FirearmContext context = new FirearmContext();
                 context.Firearm = firearm;
-                string typeDescription = SingletonHolder0332.c65b74b6c807321bdb9bcf4bd96232f9a(firearmTypes.Where(context.MatchesFirearmType).Select<ATFFirearmType_Model, Box<string>>(DelegateCache.Instance.SelectDescription).First());
+                string typeDescription = SingletonHolder0332.c65b74b6c807321bdb9bcf4bd96232f9a(firearmTypes.Where(context.MatchesFirearmType).Select<ATFFirearmType_Model, Box<string>>(DelegateCache.Instance.SelectCode).First());
                 if (typeDescription != EmbeddedStringReader.ReadString(21411) && typeDescription != EmbeddedStringReader.ReadString(21417))
                 {
                     continue;
