@@ -29,10 +29,10 @@ namespace TelvoLio.Seller
             }
             // A row is reselected only when the saved index is above the stored threshold.
             // Otherwise the selection is cleared so no stale row stays highlighted.
-            if (LastClickRow > EmbeddedDataReader.ReadInt32(44912))
+            if (LastClickRow > EmbeddedDataReader.ReadInt32(44912) && LastClickRow < TransfereeGrid.Rows.Count)
             {
                 // The saved index is used as a row position after sorting, so the highlighted row
-                // is whatever now sits at that position. An index at or past the row count throws.
+                // is whatever now sits at that position. An index at or past the row count clears the selection.
                 TransfereeGrid.CurrentCell = TransfereeGrid.Rows[LastClickRow].Cells[EmbeddedStringReader.ReadString(144736)];
             }
             else
