@@ -648,9 +648,9 @@ namespace App
                     m_eventLog.WriteEntry(message, (EventLogEntryType)IntegerConstants.GetValue(176), eventID);
                 }
             }
-            catch (SqlException lException)
+            catch (Exception lException)
             {
-                WriteEventLog(lException.Message, StringResources.GetString(426), IntegerConstants.GetValue(192));
+                Debug.WriteLine(lException.Message);
             }
             finally
             {
