@@ -86,6 +86,7 @@ namespace App
 								}
 								catch
 								{
+									throw;
 								}
 							}
 							finally
