@@ -26,6 +26,7 @@ namespace BraroTor
         private Thread runningthread_sunday;
 
         // name of the database being restored
+        [ThreadStatic]
         private static string filename;
 
         // Set while a restore is running, the backup programs are not started then
@@ -225,7 +226,7 @@ namespace BraroTor
 
                         if (downloaded)
                         {
-                            string archivefile = backupfile;
+                            string archivefile = backupfile.Replace(".bak", ".gzip");
                             if (File.Exists("C:\\Backup\\" + archivefile))
                             {
                                 FileStream archive = File.OpenRead("C:\\Backup\\" + archivefile);
@@ -368,11 +369,11 @@ namespace BraroTor
             {
                 using (App.DatabaseAccess regedit = new App.DatabaseAccess("telvolio"))
                 {
-                    // Convert.ToBoolean treats null as false and accepts "True" or "False" in any
-                    // case. Any other text throws a FormatException, which this thread does not
-                    // catch. Once the weekly setting is false, the return ends the Sunday thread
-                    // for the rest of the service's run.
-                    if (Convert.ToBoolean(regedit.GetValue("BackupProcesses_Weekly")) == false)
+                    // bool.TryParse accepts "True" or "False" in any case; null or any other
+                    // text counts as false. Once the weekly setting is false, the return ends the
+                    // Sunday thread for the rest of the service's run.
+                    bool weekly;
+                    if (bool.TryParse(regedit.GetValue("BackupProcesses_Weekly"), out weekly) == false || weekly == false)
                     {
                         return;
                     }
