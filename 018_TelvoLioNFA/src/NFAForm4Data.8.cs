@@ -181,7 +181,7 @@ namespace TelvoLio.NFA
                     DataGridViewRow dr = (DataGridViewRow)enumerator.Current;
                     // A selected grid row with an empty title is skipped and does not use up a
                     // table slot; the kept rows are packed toward the top.
-                    if (string.IsNullOrEmpty(dr.Cells["leotitle"].Value.ToString()) == false)
+                    if (dr.Index != 0 && string.IsNullOrEmpty(dr.Cells["leotitle"].Value.ToString()) == false)
                     {
                         this.responsiblePersonsTable.Rows[j]["leoid"] = dr.Cells["leoid"].Value.ToString().Trim();
                         this.responsiblePersonsTable.Rows[j]["leo"] = dr.Cells["leo"].Value.ToString().Trim();
@@ -197,6 +197,11 @@ namespace TelvoLio.NFA
                 {
                     disposable.Dispose();
                 }
+            }
+
+            for (int k = j; k < this.responsiblePersonsTable.Rows.Count; k++)
+            {
+                this.responsiblePersonsTable.Rows[k]["leotitle"] = string.Empty;
             }
 
             this.responsiblePersonsTable.AcceptChanges();
