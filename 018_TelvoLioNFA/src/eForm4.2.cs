@@ -14,8 +14,8 @@ namespace TelvoLio.NFA
     public partial class eForm4 : OfficeForm
     {
         /// <summary>
-        /// Runs on every mouse-down on the grid. The whole body sits in a try with an empty catch,
-        /// so any failure ends the run with no message. That covers a missing row, a null cell, a
+        /// Runs on every mouse-down on the grid. The whole body sits in a try whose catch shows the
+        /// error, so any failure ends the run with a message. That covers a missing row, a null cell, a
         /// split with too few parts, an element that isn't on the page, or an option value that
         /// isn't in a drop-down. Whatever was already typed stays in the browser.
         /// </summary>
@@ -23,21 +23,22 @@ namespace TelvoLio.NFA
         {
             try
             {
+                // Only a click on a row starts a run.
+                var hitTest = filterGrid.HitTest(mouseEventArgs.X, mouseEventArgs.Y);
+                if ((int)hitTest.Type != Constants.Get(1284))
+                    return;
                 var options = new ChromeOptions();
                 options.AddArgument(ResourceStrings.Get(8714));
                 options.AddArgument(ResourceStrings.Get(8747));
                 options.AddArgument(ResourceStrings.Get(8792));
                 var chromeDriverService = ChromeDriverService.CreateDefaultService(ResourceStrings.Get(8551), ResourceStrings.Get(8833));
                 chromeDriverService.HideCommandPromptWindow = Constants.Get(1280) != 0;
-                // The browser is started before the hit test. A click that lands outside a row
-                // still opens a new Chrome window and loads the start page. Each click also
+                // The browser is started after the hit test, so only a click on a row opens a
+                // new Chrome window and loads the start page. Each such click also
                 // assigns a new driver to the field and does not close the previous one.
                 driver = new ChromeDriver(chromeDriverService, options);
                 driver.Url = ResourceStrings.Get(8866);
-                var hitTest = filterGrid.HitTest(mouseEventArgs.X, mouseEventArgs.Y);
-                // sequenceNumber changes only when the hit type matches. Otherwise the row chosen
-                // by an earlier click is reused, or the field's initial value if none was chosen
-                // yet.
+                // sequenceNumber is set from the row hit above.
                 if ((int)hitTest.Type == Constants.Get(1284))
                     sequenceNumber = hitTest.RowIndex;
                 // If the cell value is null, ToString throws here. The catch ends the run after
@@ -66,7 +67,7 @@ namespace TelvoLio.NFA
                         var loginText = historyTable.Rows[Constants.Get(1308)][ResourceStrings.Get(9118)].ToString();
                         // This builds a one-slot separator array, so Split cuts on that single
                         // character only. Fewer parts than the highest index used below throws
-                        // IndexOutOfRangeException, which the catch swallows.
+                        // IndexOutOfRangeException, which the catch reports.
                         var loginSeparators = new char[Constants.Get(1312)];
                         loginSeparators[Constants.Get(1316)] = (char)Constants.Get(1320);
                         var loginParts = loginText.Split(loginSeparators);
@@ -301,7 +302,7 @@ namespace TelvoLio.NFA
                 var accountSeparators = new char[Constants.Get(1764)];
                 accountSeparators[Constants.Get(1768)] = (char)Constants.Get(1772);
                 // This has the same one-character split rule as the sign-in text. Too few parts
-                // throws, and the catch swallows it.
+                // throws, and the catch reports it.
                 var accountParts = accountText.Split(accountSeparators);
                 currentElement = driver.FindElement(By.XPath(ResourceStrings.Get(11260)));
                 // Two parts are joined with nothing between them, in the same way as the first
@@ -318,8 +319,9 @@ namespace TelvoLio.NFA
                 // is left running.
                 OpenPage(Constants.Get(1792));
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
     }
