@@ -234,6 +234,11 @@ namespace TelvoLio.NFA
                             AutomationElement ourAEApp = AutomationElement.FromHandle(withBlock1.MainWindowHandle);
                             Condition cond = new PropertyCondition(AutomationElement.NameProperty, "Adobe Acrobat");
                             AutomationElement aeDialog = ourAEApp.FindFirst(TreeScope.Descendants, cond);
+                            if (aeDialog == null)
+                            {
+                                continue;
+                            }
+
                             AutomationElement DialogView = TreeWalker.ControlViewWalker.GetFirstChild(aeDialog);
                             Condition ComboBox1 = new PropertyCondition(AutomationElement.ControlTypeProperty, System.Windows.Automation.ControlType.TabItem);
 
