@@ -278,7 +278,7 @@ protected internal void WriteAccountFields(RequestContext3 rexec, AccountDeleteR
 	}
 	skip = outputCount != 0 && !outputs.Contains("SpecialAccountType");
 	if ( !skip) {
-		rexec.Hf("specialtype", quickbooks.ps("SpecialAccountType"));
+		rexec.Hf("specialaccounttype", quickbooks.ps("SpecialAccountType"));
 	}
 	skip = outputCount != 0 && !outputs.Contains("CashFlowClassification");
 	if ( !skip) {
