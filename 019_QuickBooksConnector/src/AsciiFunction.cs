@@ -10,9 +10,8 @@ namespace QuickBooksConnector
 
     public override string Evaluate(string[] args)
     {
-      // A missing or null argument returns "0". An empty string is not handled here and would
-      // throw on the index.
-      if (args.Length <= 0 || args[0] == null) return 0 + "";
+      // A missing, null or empty argument returns "0".
+      if (args.Length <= 0 || args[0] == null || args[0].Length == 0) return 0 + "";
       char c = args[0][0];
       // This returns the UTF-16 code unit, so values above 127 can appear even though the function
       // is described as ASCII.
