@@ -484,19 +484,18 @@ namespace QuickBooksConnector
 						{
 							processedLineIds = processedLineIds + lineId + ",";
 							int position = 0;
-							// Matching is done against the line ids captured before any edits, so
-							// a position found here can be stale once an earlier DELETE in this
-							// loop has removed a line from the request.
-							while (position < lineIds.Length)
+							// Matching is done against the request's current lines, so positions
+							// stay correct after an earlier DELETE in this loop.
+							while (position < request.y())
 							{
-								if (lineIds[position].Equals(lineId))
+								if (lineId.Equals(request.OY(position)))
 								{
 									lineIndex = position;
 									break;
 								}
 								position++;
 							}
-							if (position == lineIds.Length)
+							if (position == request.y())
 							{
 								throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", new object[] { lineId });
 							}
@@ -776,19 +775,18 @@ namespace QuickBooksConnector
 						{
 							processedLineIds = processedLineIds + lineId + ",";
 							int position = 0;
-							// Positions come from the line ids captured before this loop, so after
-							// a DELETE earlier in the same request the index can refer to a
-							// shifted line.
-							while (position < lineIds.Length)
+							// Positions come from the request's current expense lines, so they
+							// stay correct after a DELETE earlier in the same request.
+							while (position < request.E())
 							{
-								if (lineIds[position].Equals(lineId))
+								if (lineId.Equals(request.Or(position)))
 								{
 									lineIndex = position;
 									break;
 								}
 								position++;
 							}
-							if (position == lineIds.Length)
+							if (position == request.E())
 							{
 								throw ErrorFactory.CreateError("500", "The expense item of lineid {0} can not be found.", new object[] { lineId });
 							}
