@@ -361,9 +361,9 @@ namespace QuickBooksConnector {
 						noteXml = note.MarkAsLocked() + noteXml;
 					}
 					// Adds a wrapper only when the XML does not already start with the open tag or
-					// the close-update tag. TargetMode 0 uses the plain tags, and any other mode
+					// the open-update tag. TargetMode 0 uses the plain tags, and any other mode
 					// uses the update tags.
-					if (!(noteXml.StartsWith(note.OpenTag()) || noteXml.StartsWith(note.CloseUpdateTag()))) {
+					if (!(noteXml.StartsWith(note.OpenTag()) || noteXml.StartsWith(note.OpenUpdateTag()))) {
 						noteXml = (TargetMode == 0 ? note.OpenTag() : note.OpenUpdateTag()) + noteXml + (TargetMode == 0 ? note.CloseTag() : note.CloseUpdateTag());
 					}
 					xml += noteXml;
