@@ -391,10 +391,10 @@ internal class CustomerRequestHandler : QbXmlBuilder
  noOfItemsAdded++;
  ContactRecord contact = new ContactRecord();
  contact.LoadFromData(Actions, i);
- // With 3 existing contacts, the first ADD sets the count to 4 and writes to the slot named by the
- // count just set.
+ // With 3 existing contacts, the first ADD sets the count to 4 and writes to slot 3, the last
+ // slot under the new count.
  QBXML.QC("ContactsRetCount="+(noOfItemsAdded + count));
- QBXML.QC("ContactsRetAggregate[" + QBXML.QC("ContactsRetCount") + "]=" + contact.ToXml());
+ QBXML.QC("ContactsRetAggregate[" + (noOfItemsAdded + count - 1) + "]=" + contact.ToXml());
  }
  }
  }
@@ -435,8 +435,8 @@ internal class CustomerRequestHandler : QbXmlBuilder
  if (metaStr.Equals("ADD"))
  {
  noOfNotesAdded++;
- // With 2 stored notes, the first ADD uses index 3 and sets the count to 4.
- int counter = notesCount + noOfNotesAdded;
+ // With 2 stored notes, the first ADD uses index 2 and sets the count to 3.
+ int counter = notesCount + noOfNotesAdded - 1;
  QBXML.QC("AdditionalNotesCount=" + (counter + 1));
  QBXML.QC("AdditionalNotesAggregate[" + counter + "]=<NoteID>" + counter + "</NoteID><Note>" + StringHelpers.nm(Actions.Hv("note", i)) + "</Note>");
  }
@@ -695,6 +695,8 @@ internal class CustomerRequestHandler : QbXmlBuilder
  break;
  }
  }
+ snLeaf.c(x);
+ x--;
  }
  }
  }
