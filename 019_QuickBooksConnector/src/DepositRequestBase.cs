@@ -232,9 +232,9 @@ namespace QuickBooksConnector
                             // substring of another updated id counts as present.
                             updatedLineIds = updatedLineIds + lineId + ",";
                             int position = 0;
-                            while (position < existingLineIds.Length)
+                            while (position < message.pK())
                             {
-                                skip = !existingLineIds[position].Equals(lineId);
+                                skip = !lineId.Equals(message.rt(position));
                                 if (!skip)
                                 {
                                     index = position;
@@ -246,7 +246,7 @@ namespace QuickBooksConnector
 
                             // The loop reaching the end means no existing line has this id, so the
                             // request fails rather than changing the wrong line.
-                            skip = !(position == existingLineIds.Length);
+                            skip = !(position == message.pK());
                             if (!skip)
                             {
                                 string errorCode = "500";
@@ -388,10 +388,9 @@ namespace QuickBooksConnector
                             int position = 0;
                             while (position < message.pK())
                             {
-                                // The match is made against rb, not the line id rt used above, and
-                                // message positions are searched again because earlier deletions
-                                // have shifted them.
-                                skip = !existingLineId.Equals(message.rb(position));
+                                // The match is made against the line id rt, and message positions
+                                // are searched again because earlier deletions have shifted them.
+                                skip = !existingLineId.Equals(message.rt(position));
                                 if (!skip)
                                 {
                                     message.W(position);
