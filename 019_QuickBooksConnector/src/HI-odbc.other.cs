@@ -100,8 +100,8 @@ namespace QuickBooksConnector
         public AdditionalContactRef GetContactRef(int index)
         {
             AdditionalContactRef item;
-            // An index equal to the count is let through here, so it reaches GetItem.
-            bool inRange = index >= 0 && !(index > IsOwnerTransient());
+            // An index equal to the count is rejected here, so it never reaches GetItem.
+            bool inRange = index >= 0 && !(index >= IsOwnerTransient());
             if (!inRange)
             {
                 item = null;
