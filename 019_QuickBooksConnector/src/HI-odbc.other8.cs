@@ -53,7 +53,7 @@ namespace QuickBooksConnector
         }
 
         /// <summary>
-        /// Replaces the whole list, so after any add it holds one item. The text between the first
+        /// Appends one item to the list. The text between the first
         /// LinkToTxnID open and close tags becomes that item's value.
         /// </summary>
         public override void AddChild(string value)
@@ -62,7 +62,10 @@ namespace QuickBooksConnector
             string closeTag;
             int start;
             int end;
-            Children = new ObjectList();
+            if (Children == null)
+            {
+                Children = new ObjectList();
+            }
             TextField item = new TextField(base.GetOwner(), "", "LinkToTxnID", "LinkToTxnID", this.GetMinLength(), GetMaxLength(), GetFlags());
             openTag = "<" + item.GetElementName() + ">";
             closeTag = "</" + item.GetElementName() + ">";
