@@ -274,7 +274,7 @@ namespace QuickBooksConnector
 			
 			strRetValue += this.GetGroupOpenTag();
 			// Printing all attributes before sub-aggregates.
-			strRetValue += "<TxnLineID>" + TxnLineId + "</TxnLineID>";
+			strRetValue += "<TxnLineID>" + System.Security.SecurityElement.Escape(TxnLineId) + "</TxnLineID>";
 			strRetValue += this.ItemGroupRef.BuildXml();
 			
 			// Quantity is written only when it is missing or was explicitly set. ParseXml clears
@@ -287,7 +287,7 @@ namespace QuickBooksConnector
 			// An empty unit of measure is left out.
 			if (this.UnitOfMeasure.Length > 0)
 			{
-				strRetValue += "<UnitOfMeasure>"+this.UnitOfMeasure+"</UnitOfMeasure>";
+				strRetValue += "<UnitOfMeasure>"+System.Security.SecurityElement.Escape(this.UnitOfMeasure)+"</UnitOfMeasure>";
 			}
 			
 			// Printing sub-aggregate.
@@ -393,7 +393,7 @@ namespace QuickBooksConnector
 				
 				if (strPath.Equals("TxnLineID"))
 				{
-					this.IsVersionAtMost(node.W());
+					this.IsVersionAtMost(QuickBooksConnector.XmlResponseReader.UnescapeXml(node.W()));
 				}
 				else if (strPath.Equals("Quantity"))
 				{
@@ -401,7 +401,7 @@ namespace QuickBooksConnector
 				}
 				else if (strPath.Equals("UnitOfMeasure"))
 				{
-					this.UnitOfMeasure = node.W();
+					this.UnitOfMeasure = QuickBooksConnector.XmlResponseReader.UnescapeXml(node.W());
 				}
 				else if (strPath.Equals("TotalAmount"))
 				{
