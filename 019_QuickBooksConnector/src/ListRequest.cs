@@ -261,7 +261,7 @@ namespace QuickBooksConnector {
         private String GetResponseGroupName(String v)
         {
             String ad;
-            if (v.StartsWith("Item")) {
+            if (v.StartsWith("Item") && !v.StartsWith("ItemAssembliesCanBuild")) {
                 ad = "Item";
             }
             else if (v.StartsWith("CreditCardCharge")) {
