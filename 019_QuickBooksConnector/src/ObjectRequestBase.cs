@@ -293,6 +293,7 @@ public void Execute(RequestContext3 rexec){
 	this.ApplyConnectionSettingsToDocument(Request, request);
 	bool isNotDone = this.ApplyRequestHeader(request);
 	if ( isNotDone) {
+		this.WriteResponse("Object added successfully.", request, true);
 		return ;
 	}
 	this.BuildProperties(request);
