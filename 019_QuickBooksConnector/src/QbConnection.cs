@@ -933,17 +933,17 @@ namespace QuickBooksConnector
 			{
 				try
 				{
-					// The first single quote after the name is looked for before any double quote,
-					// so a single quote in a later value can decide the cut.
+					// Whichever quote kind comes first after the name decides the cut.
 					int quotestart = connectionString.IndexOf('\'', pos);
+					int firstDouble = connectionString.IndexOf('\"', pos);
 
 					// See if we have single quotes
-					if (quotestart != -1)
+					if (quotestart != -1 && (firstDouble == -1 || quotestart < firstDouble))
 					{
 						int quoteend = connectionString.IndexOf('\'', quotestart + 1);
 						String newStr = StringUtil.V(connectionString, 0, pos);
 
-						if (quoteend < connectionString.Length)
+						if (quoteend != -1 && quoteend < connectionString.Length)
 						{
 							newStr += StringUtil.Nl(connectionString, quoteend + 1);
 						}
@@ -960,7 +960,7 @@ namespace QuickBooksConnector
 						int quoteEnd = connectionString.IndexOf('\"', quoteReplace + 1);
 						String newStr = StringUtil.V(connectionString, 0, pos);
 
-						if (quoteEnd < connectionString.Length)
+						if (quoteEnd != -1 && quoteEnd < connectionString.Length)
 						{
 							newStr += StringUtil.Nl(connectionString, quoteEnd + 1);
 						}
