@@ -9,7 +9,7 @@ namespace QuickBooksConnector
 
         /// <summary>
         /// Maps an incoming numeric code to the internal code space; for example 2010 becomes 652
-        /// and 3101 becomes 106, which GetErrorDescription reports as an invalid dollar amount.
+        /// and 3101 becomes 806.
         /// </summary>
         internal static int MapErrorCode(int iErrorCode)
         {
@@ -58,7 +58,7 @@ namespace QuickBooksConnector
                     break;
 
                 case 3101:
-                    i = 106;
+                    i = 806;
                     break;
 
                 case 3120:
