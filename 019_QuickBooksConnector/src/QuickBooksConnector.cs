@@ -316,7 +316,8 @@ internal class BatchWriter {
     }
 
     /// <summary>
-    /// Builds one parameter per column, added in column order. For insert, a key parameter is named
+    /// Builds one parameter per column, added in column order, except that for update the key
+    /// parameters are added after all others. For insert, a key parameter is named
     /// p&lt;ordinal&gt; to match the VALUES clause. For update, it is named p&lt;count+index&gt; to
     /// match the WHERE clause. For example, with 4 columns and a key at ordinal 0, insert uses p0
     /// and update uses p4 for the key. keyValues must hold one value per key when setValues is
@@ -324,7 +325,7 @@ internal class BatchWriter {
     /// </summary>
     public void AddParameters(IResultSet data, DbCommand command, bool forInsert, object[] keyValues, bool setValues) {
         int count = columnNames.GetCount();
-        DbParameter[] parameters = new DbParameter[count];
+        DbParameter[] parameters = new DbParameter[count + keyOrdinals.Length];
 
         for (int j = 0; j < keyOrdinals.Length; ++j) {
             DbParameter parameter = command.CreateParameter();
@@ -333,9 +334,9 @@ internal class BatchWriter {
                 parameter.Value = keyValues[j];
             }
             parameter.SourceColumn = keyNames[j];
-            // Key parameters are stored at their column's slot, so the final Add loop keeps column
-            // order whether the command is an insert or an update.
-            parameters[keyOrdinals[j]] = parameter;
+            // For insert, key parameters are stored at their column's slot. For update, they are
+            // stored after all columns, matching the SET list followed by the WHERE clause.
+            parameters[(forInsert) ? keyOrdinals[j] : (count + j)] = parameter;
         }
 
         RowSnapshot row = new RowSnapshot(data, context.P());
@@ -364,8 +365,10 @@ internal class BatchWriter {
                 parameters[j] = parameter;
             }
         }
-        for (int j = 0; j < count; ++j) {
-            command.Parameters.Add(parameters[j]);
+        for (int j = 0; j < parameters.Length; ++j) {
+            if (parameters[j] != null) {
+                command.Parameters.Add(parameters[j]);
+            }
         }
     }
 
@@ -463,12 +466,13 @@ internal class BatchWriter {
             keyCommand.Transaction = transaction;
             keyCommand.CommandTimeout = commandTimeout;
             this.reader = keyCommand.ExecuteReader();
-            // The key text is the key values appended one after another with no separator. The
+            // The key text is each key value prefixed with its length and a colon. The
             // same building is used for lookups below.
             while (this.reader.Read()) {
                 XmlBuilder key = new XmlBuilder();
                 for (int i = 0; i < keyOrdinals.Length; ++i) {
-                    key.XI(this.reader[i]);
+                    String part = Convert.ToString(this.reader[i]);
+                    key.XI(part.Length.ToString()).XI(":").XI(part);
                 }
                 existingKeys.u(key.ToString(), "");
             }
@@ -501,7 +505,8 @@ internal class BatchWriter {
                 XmlBuilder key = new XmlBuilder();
                 Object[] keyValues = new Object[keyOrdinals.Length];
                 for (int i = 0; i < keyOrdinals.Length; ++i) {
-                    key.XI(this.reader[keyOrdinals[i]]);
+                    String part = Convert.ToString(this.reader[keyOrdinals[i]]);
+                    key.XI(part.Length.ToString()).XI(":").XI(part);
                     keyValues[i] = this.reader[keyOrdinals[i]];
                 }
                 bool isNew = ! existingKeys.ContainsKey(key.ToString());
