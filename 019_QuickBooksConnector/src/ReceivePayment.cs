@@ -51,8 +51,7 @@ namespace QuickBooksConnector
             if (update == true)
             {
                 // This snapshot of the existing ref ids is taken before any line is added or
-                // removed. Later lookups and the absent-line pass use these original ids and not
-                // the live list.
+                // removed. The absent-line pass uses these original ids and not the live list.
                 appliedIds = new string[payment.GetItemCount()];
                 for (int i = 0; i < payment.GetItemCount(); i++)
                 {
@@ -95,7 +94,7 @@ namespace QuickBooksConnector
                     else if (appliedToBehavior.ToUpper().Equals("ADD"))
                     {
                         payment.AddItem();
-
+                        lineIndex = payment.GetItemCount() - 1;
                     }
                     else
                     {
@@ -103,18 +102,17 @@ namespace QuickBooksConnector
                         // deleteabsentlines pass can tell which existing lines were mentioned.
                         appliedIdString += appliedtorefid + ",";
                         int j;
-                        for (j = 0; j < appliedIds.Length; j++)
+                        for (j = 0; j < payment.GetItemCount(); j++)
                         {
-                            if (appliedIds[j].Equals(appliedtorefid))
+                            if (appliedtorefid != null && appliedtorefid.Equals(payment.GetItemFormat(j)))
                             {
                                 lineIndex = j;
                                 break;
                             }
                         }
-                        // No existing line has this ref id, so a new line is appended. Its index
-                        // equals the snapshot length, which matches the new position only if no
-                        // line was removed earlier in this loop.
-                        if (j == appliedIds.Length)
+                        // No current line has this ref id, so a new line is appended. Its index
+                        // equals the current line count before the append.
+                        if (j == payment.GetItemCount())
                         {
                             lineIndex = j;
                             payment.AddItem();
@@ -248,9 +246,8 @@ namespace QuickBooksConnector
                 payment.SetHeader(accountsreceivableid);
 
             }
-            // This reads "accountsreceivable", while the input spec lists
-            // "accountsreceivablename".
-            string accountsreceivable = input.jq("accountsreceivable");
+            // This reads "accountsreceivablename" as listed in the input spec.
+            string accountsreceivable = input.jq("accountsreceivablename");
             if (HasValue(accountsreceivable))
             {
                 payment.SetFooter(accountsreceivable);
