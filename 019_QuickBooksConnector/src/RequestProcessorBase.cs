@@ -184,10 +184,10 @@ namespace QuickBooksConnector {
             string s2 = "</"+EntityName()+">";
             string str = "";  
             if (!senderName.Equals("")) {
-                str = str + "<SenderName>" + senderName + "</SenderName>"; //so when importing, the target will know where it came from
+                str = str + "<SenderName>" + System.Security.SecurityElement.Escape(senderName) + "</SenderName>"; //so when importing, the target will know where it came from
             }
             if (!senderAddress.Equals("")) {
-                str = str + "<SenderAddress>" + senderAddress + "</SenderAddress>";
+                str = str + "<SenderAddress>" + System.Security.SecurityElement.Escape(senderAddress) + "</SenderAddress>";
             }
             str = str + s + v + s2; 
             int i = Checksum.ComputeChecksum(str); //MIC calc
@@ -234,10 +234,10 @@ namespace QuickBooksConnector {
                     XmlNode aP = (XmlNode)ns.ItemAt(i);
                     String s2 = aP.GetName();
                     if (s2.Equals("SenderName")) {
-                        senderName = aP.GetText();
+                        senderName = XmlResponseReader.UnescapeXml(aP.GetText());
                     }
                     else if (s2.Equals("SenderAddress")) {
-                        senderAddress = _.GetNodeText(aP);
+                        senderAddress = XmlResponseReader.UnescapeXml(_.GetNodeText(aP));
                     }
                     else if (IsEntityElement(s2)) {
                         f++;
