@@ -82,8 +82,8 @@ namespace QuickBooksConnector
 				System.String name = metadata[index].GetColumnName();
 
 				// When skipping errors, values of type 16 longer than their column's declared size
-				// are cut to that size; a null value here would throw and end reading.
-				if (metadata[index].GetDataType() == 16 && options.IsSkipErrors() == true && value.ToString().Length > columnSizes.g(name.ToLower()))
+				// are cut to that size; null values are left as they are.
+				if (metadata[index].GetDataType() == 16 && options.IsSkipErrors() == true && value != null && value.ToString().Length > columnSizes.g(name.ToLower()))
 				{
 					value = value.ToString().Substring(0, columnSizes.g(name.ToLower()));
 				}
