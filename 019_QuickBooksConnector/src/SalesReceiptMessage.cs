@@ -684,12 +684,12 @@ namespace QuickBooksConnector
 						// this list.
 						deleteLineIDs += strLineId + ",";
 						int j;
-						// Rows are matched to existing lines through the line ids captured before
-						// any edit. That keeps positions stable even after earlier rows in the
-						// loop have added lines.
-						for (j = 0; j < arrayItemListIDs.Length; j++)
+						// Rows are matched against the lines currently in the request. That keeps
+						// positions correct even after earlier rows in the loop have added or
+						// removed lines.
+						for (j = 0; j < request.nC(); j++)
 						{
-							if (arrayItemListIDs[j].Equals(strLineId))
+							if (strLineId.Equals(request.mn(j)))
 							{
 								itemIndex = j;
 								break;
@@ -698,7 +698,7 @@ namespace QuickBooksConnector
 						// If the loop ran to the end without a match, the line id is not on the
 						// transaction, and the row is rejected rather than applied to some other
 						// line.
-						if (j == arrayItemListIDs.Length)
+						if (j == request.nC())
 						{
 							throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", strLineId);
 						}
@@ -709,8 +709,7 @@ namespace QuickBooksConnector
 					}
 
 					// DELETE removes the matched line and skips all field handling. Any later row
-					// that targets a higher index still uses the positions captured before this
-					// removal.
+					// looks up its line again, so this removal does not shift its target.
 					if (strItemBehavior.ToUpper().Equals("DELETE"))
 					{
 						// Delete the line item whose line id is not nil
