@@ -342,9 +342,10 @@ namespace Singletons
                 }
                 catch (Exception ex)
                 {
-                    // Errors here are only written to the console and never reach Err.Handler, so
-                    // a failed save is silent in the Windows Forms interface.
+                    // Errors here are written to the console and then passed on to the caller; the
+                    // finally block still closes the connection.
                     Console.WriteLine(ex.Message);
+                    throw;
                 }
                 finally
                 {
