@@ -149,6 +149,8 @@ namespace TelvoLio.QBCustomer
             Helper.cDataColumn.ColumnType(customerTable.Columns, qbCustomer.HomeCity, typeof(string));
             Helper.cDataColumn.ColumnType(customerTable.Columns, qbCustomer.HomeState, typeof(string));
             Helper.cDataColumn.ColumnType(customerTable.Columns, qbCustomer.HomeZip, typeof(string));
+            Helper.cDataColumn.ColumnType(customerTable.Columns, qbCustomer.HomeAddress2, typeof(string));
+            Helper.cDataColumn.ColumnType(customerTable.Columns, qbCustomer.HomeAddress3, typeof(string));
             Helper.cDataColumn.ColumnType(customerTable.Columns, qbCustomer.HomeCountry, typeof(string));
             Helper.cDataColumn.ColumnType(customerTable.Columns, qbCustomer.Phone, typeof(string));
             Helper.cDataColumn.ColumnType(customerTable.Columns, qbCustomer.Fax, typeof(string));
