@@ -134,7 +134,7 @@ namespace TelvoLio.QBCustomer
             // Inserts the blank choice only when the leading row is not already the blank marker,
             // so reopening the dialog with the same shared table does not stack a second blank
             // row.
-            if (UtilityMethods.GetObjectAsString(qbCustomersDT.Rows[IntConstants.GetIndex(34632)][StringResources.GetString(16762)]) != StringResources.GetString(16767))
+            if (qbCustomersDT.Rows.Count == 0 || UtilityMethods.GetObjectAsString(qbCustomersDT.Rows[IntConstants.GetIndex(34632)][StringResources.GetString(16762)]) != StringResources.GetString(16767))
             {
                 DataRow qbCustomerRow = qbCustomersDT.NewRow();
                 qbCustomerRow[IntConstants.GetIndex(34636)] = StringResources.GetString(16767);

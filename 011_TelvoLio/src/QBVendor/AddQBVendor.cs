@@ -102,7 +102,7 @@ namespace TelvoLio.QBVendor
             InstanceHolder1073.SetSize(this, new Size(IntConstants.GetIndex(564), IntConstants.GetIndex(568)));
             // The default row is added only when the first row's value is not already this string,
             // so reopening the dialog with an unchanged table does not insert a second copy.
-            if (InstanceHolder082.Matches(SlotHolder122.ToText(SingletonHolder100.GetValue(InstanceHolder026.GetRow(InstanceHolder113.GetRows(qbVendorTable), IntConstants.GetIndex(572)), StringResources.GetString(16762))), StringResources.GetString(16767))) {
+            if (qbVendorTable.Rows.Count == 0 || InstanceHolder082.Matches(SlotHolder122.ToText(SingletonHolder100.GetValue(InstanceHolder026.GetRow(InstanceHolder113.GetRows(qbVendorTable), IntConstants.GetIndex(572)), StringResources.GetString(16762))), StringResources.GetString(16767))) {
                 // The new row takes the table's schema, so it can only be filled with columns that
                 // table already has.
                 DataRow row = SlotHolder133.NewRow(qbVendorTable);
