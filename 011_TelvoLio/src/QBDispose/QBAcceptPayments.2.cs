@@ -84,7 +84,7 @@ namespace TelvoLio.QBDispose
             try
             {
                 // Any parse failure is swallowed, and the initial amount set above is returned.
-                amount = Convert.ToDouble(decimal.Parse(amountBox.Text).ToString());
+                amount = Convert.ToDouble(decimal.Parse(amountBox.Text, CultureInfo.InvariantCulture).ToString());
             }
             catch { }
 

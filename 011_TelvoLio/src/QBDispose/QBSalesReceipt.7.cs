@@ -57,7 +57,7 @@ namespace TelvoLio.QBDispose
            // If the cleaned text still fails to parse, the error is ignored and 0 is returned.
            try
            {
-               balanceDue = Convert.ToDouble(memoBox2.Text.Trim());
+               balanceDue = Convert.ToDouble(memoBox2.Text.Trim(), CultureInfo.InvariantCulture);
            }
            catch
            {
