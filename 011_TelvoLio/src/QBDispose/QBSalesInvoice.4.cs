@@ -14,7 +14,7 @@ namespace TelvoLio.QBDispose
         {
             if (this.comboBoxCustomer.SelectedItem == null)
                 return;
-            this.customerId =StringValue.StringNullToEmpty(this.comboBoxCustomer.SelectedItem);
+            this.customerId =StringValue.StringNullToEmpty(this.comboBoxCustomer.SelectedValue);
             // The old address is cleared before the invoice for the new customer loads.
             this.addressTextBox.Text = string.Empty;
             this.LoadInvoice(false);
