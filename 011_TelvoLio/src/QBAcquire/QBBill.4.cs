@@ -128,14 +128,10 @@ namespace TelvoLio.QBAcquire
             }
             try
             {
-                double num3;
-                // A rate equal to the compared value is not run through ParseAmount and is
-                // replaced by a fixed default instead.
-                if (Singletons.SlotHolder087.Parse(Singletons.SingletonHolder068.GetCellValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), Singletons.SingletonHolder003.GetRowIndex(e))), Singletons.StringResources.GetString(75311)))) != Singletons.IntConstants.GetDouble(43416))
-                {
-                    num3 = ParseAmount(Singletons.SlotHolder122.ToText(Singletons.SingletonHolder068.GetCellValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), Singletons.SingletonHolder003.GetRowIndex(e))), Singletons.StringResources.GetString(75311)))));
-                }
-                else
+                // The rate is run through ParseAmount first, so pasted text is cleaned before it is
+                // converted; a rate equal to the compared value is replaced by a fixed default.
+                double num3 = ParseAmount(Singletons.SlotHolder122.ToText(Singletons.SingletonHolder068.GetCellValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), Singletons.SingletonHolder003.GetRowIndex(e))), Singletons.StringResources.GetString(75311)))));
+                if (num3 == Singletons.IntConstants.GetDouble(43416))
                 {
                     num3 = Singletons.IntConstants.GetDouble(43424);
                 }

@@ -59,7 +59,8 @@ public partial class QBFFLInvoice : OfficeForm
 		}
 		try
 		{
-			num = SlotHolder087.Parse(invoiceGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58172)].Value) == IntConstants.GetDouble(22172) ? IntConstants.GetDouble(22180) : ReadAmount(SlotHolder122.ToText(invoiceGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58172)].Value));
+			double parsedRate = ReadAmount(SlotHolder122.ToText(invoiceGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58172)].Value));
+			num = parsedRate == IntConstants.GetDouble(22172) ? IntConstants.GetDouble(22180) : parsedRate;
 			num2 = Convert.ToInt32(invoiceGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58147)].Value);
 			invoiceGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58172)].Value = num;
 			invoiceGrid.Rows[e.RowIndex].Cells[StringResources.GetString(60052)].Value = num * num2;

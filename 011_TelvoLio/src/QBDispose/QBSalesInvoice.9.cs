@@ -93,7 +93,8 @@ namespace TelvoLio.QBDispose
 			{
 				try
 				{
-					num = Convert.ToDouble(invoiceGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58172)].Value) == IntConstants.GetDouble(26860) ? IntConstants.GetDouble(26868) : ParseNumericInput(invoiceGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58172)].Value.ToString());
+					double parsedRate = ParseNumericInput(invoiceGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58172)].Value.ToString());
+					num = parsedRate == IntConstants.GetDouble(26860) ? IntConstants.GetDouble(26868) : parsedRate;
 					num2 = InstanceHolder0052.ToInt(invoiceGrid.Rows[e.RowIndex].Cells[StringResources.GetString(58147)].Value);
 					// The normalized price is written back before the amount, so the amount always
 					// uses the value shown in the cell.
