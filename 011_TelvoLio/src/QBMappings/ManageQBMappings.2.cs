@@ -166,7 +166,10 @@ namespace TelvoLio.QBMappings
             {
                 // Without a search, the grid scrolls back to the last remembered row. A filtered
                 // view could hold fewer rows than that index.
-                mappingGrid.FirstDisplayedScrollingRowIndex = selectedRowIndex;
+                if (selectedRowIndex < mappingGrid.Rows.Count)
+                {
+                    mappingGrid.FirstDisplayedScrollingRowIndex = selectedRowIndex;
+                }
             }
 
             if (itemTable.Rows.Count > 0)

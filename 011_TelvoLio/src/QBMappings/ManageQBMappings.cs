@@ -309,7 +309,10 @@ namespace TelvoLio.QBMappings
             }
             else
             {
-                itemsGrid2.FirstDisplayedScrollingRowIndex = defaultItemIndex;
+                if (defaultItemIndex < itemsGrid2.Rows.Count)
+                {
+                    itemsGrid2.FirstDisplayedScrollingRowIndex = defaultItemIndex;
+                }
             }
 
             if (itemsTable.Rows.Count > IntConstants.GetIndex(9736))
