@@ -104,6 +104,9 @@ namespace TelvoLio.QBMappings
             RefreshStatusLabel();
             RefreshItems(true);
             itemsControl.BringToFront();
+            itemsControl.qbComboBoxItem.SelectedIndexChanged -= new EventHandler(qbComboBoxItem_SelectedIndexChanged);
+            customerControl.qbComboBoxCustomer.SelectedIndexChanged -= new EventHandler(qbComboBoxCustomer_SelectedIndexChanged);
+            vendorControl.qbComboBoxVendor.SelectedIndexChanged -= new EventHandler(qbComboBoxVendor_SelectedIndexChanged);
             itemsControl.qbComboBoxItem.SelectedIndexChanged += new EventHandler(qbComboBoxItem_SelectedIndexChanged);
             customerControl.qbComboBoxCustomer.SelectedIndexChanged += new EventHandler(qbComboBoxCustomer_SelectedIndexChanged);
             vendorControl.qbComboBoxVendor.SelectedIndexChanged += new EventHandler(qbComboBoxVendor_SelectedIndexChanged);
