@@ -39,6 +39,10 @@ namespace TelvoLio.QBDispose
             }
             if (e.ColumnIndex == IntConstants.GetIndex(22104))
             {
+                if (e.RowIndex < 0)
+                {
+                    return;
+                }
                 object cellValue = invoiceGrid.Rows[e.RowIndex].Cells[StringResources.GetString(57696)].Value;
                 if (cellValue != null)
                 {
