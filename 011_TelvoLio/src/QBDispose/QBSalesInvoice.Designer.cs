@@ -101,10 +101,10 @@ namespace TelvoLio.QBDispose
             statusLabel.Visible = false;
             printButton.Name = "printButton";
             printButton.Text = "Save";
-            printButton.Click += (sender, e) => qbWorker.RunWorkerAsync(false);
+            printButton.Click += (sender, e) => { if (!qbWorker.IsBusy) qbWorker.RunWorkerAsync(false); };
             printButton2.Name = "printButton2";
             printButton2.Text = "Save && Close";
-            printButton2.Click += (sender, e) => qbWorker.RunWorkerAsync(true);
+            printButton2.Click += (sender, e) => { if (!qbWorker.IsBusy) qbWorker.RunWorkerAsync(true); };
             bottomPanel.Name = "bottomPanel";
             bottomPanel.Dock = DockStyle.Bottom;
             bottomPanel.Height = 34;
