@@ -296,7 +296,9 @@ namespace TelvoLio.Controls
                                         foundRow = dt.Select(strVendoridFFL);
                                         if (foundRow.Length > 0)
                                         {
-                                            if (Convert.ToInt32(foundRow[0][11].ToString().Substring(0, 1)) == 0 || Convert.ToInt32(foundRow[0][11].ToString().Substring(0, 2)) > 34)
+                                            string geoVal = foundRow[0][11].ToString();
+                                            int geo1, geo2;
+                                            if (geoVal.Length >= 2 && int.TryParse(geoVal.Substring(0, 1), out geo1) && int.TryParse(geoVal.Substring(0, 2), out geo2) && (geo1 == 0 || geo2 > 34))
                                             {
                                                 try
                                                 {
