@@ -168,8 +168,7 @@ namespace TelvoLio.AssemblyAcquire
         }
         /// <summary>
         /// Once the SOT path in ValidFFL has set _alreadyValidated, every later call returns here
-        /// at once. Nothing shown clears the flag, so the control stops checking for the rest of
-        /// its life.
+        /// at once, until the text changes and clears the flag.
         /// </summary>
         public void CheckFFL()
         {
@@ -434,6 +433,7 @@ namespace TelvoLio.AssemblyAcquire
         }
         protected override void OnTextChanged(EventArgs e)
         {
+            _alreadyValidated = false;
             try
             {
                 // Any edit resets the colour to white and shows the warning icon. This clears the
