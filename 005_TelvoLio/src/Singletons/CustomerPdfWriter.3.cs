@@ -115,10 +115,8 @@ namespace Singletons
 						amount = price * InstanceHolder0132.Invoke(SingletonHolder0132.Call(dataRow, StringResources.GetString(27367)));
 						num3 = StaticHolder107.Call(this.pdfLibrary, param2, DoubleFormatter.Invoke(ref amount, StringResources.GetString(117250), InstanceHolder0276.Invoke()));
 						num4 += IntConstants.GetFlag(7248);
-						// The whole extras table is written after every item row, not just once.
-						// With several items, the extra rows repeat under each item and use up
-						// more numbered lines.
-						if (InstanceHolder0583.Call(InstanceHolder713.Call(extras)) > IntConstants.GetFlag(7252))
+						// The whole extras table is written once, after the last item row.
+						if (InstanceHolder0583.Call(InstanceHolder713.Call(extras)) > IntConstants.GetFlag(7252) && dataRow == InstanceHolder044.Call(InstanceHolder713.Call(items), InstanceHolder0583.Call(InstanceHolder713.Call(items)) - 1))
 						{
 							IEnumerator enumerator2 = SingletonHolder120.Call(InstanceHolder713.Call(extras));
 							try
