@@ -55,15 +55,15 @@ namespace Singletons
 				SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8500), SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(headerTable), EmbeddedBlob.ReadInt32(1036)), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8507))));
 				SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8520), SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(headerTable), EmbeddedBlob.ReadInt32(1040)), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8527))));
 				// This header value is split, and only one element of the result goes into a
-				// field. If the value has fewer parts than that index needs,
-				// IndexOutOfRangeException is thrown after some fields are already set.
+				// field. If the value has fewer parts than that index needs, the field is left
+				// empty.
 				string s = SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(headerTable), EmbeddedBlob.ReadInt32(1044)), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8538)));
 				char[] separator = new char[EmbeddedBlob.ReadInt32(1048)];
 				separator[EmbeddedBlob.ReadInt32(1052)] = (char)EmbeddedBlob.ReadInt32(1056);
 				// The separator array is rebuilt from blob values on each use, here and in both
 				// row loops.
 				string[] array3 = Holder119.c0b8291fdc68b4683f2ee1867ff65cafb(s, separator);
-				SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8555), array3[EmbeddedBlob.ReadInt32(1060)]);
+				SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8555), array3.Length > EmbeddedBlob.ReadInt32(1060) ? array3[EmbeddedBlob.ReadInt32(1060)] : "");
 				SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8566), SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(headerTable), EmbeddedBlob.ReadInt32(1064)), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8577))));
 				SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8596), SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(headerTable), EmbeddedBlob.ReadInt32(1068)), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8625))));
 				SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8642), SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(headerTable), EmbeddedBlob.ReadInt32(1072)), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(8675))));

@@ -54,11 +54,10 @@ namespace Singletons
                 string fullName = dtAcqUsed.Rows[EmbeddedBlob.ReadInt32(1508)][ResourceStrings.Get(8538)].ToString();
                 char[] nameSeparators = new char[EmbeddedBlob.ReadInt32(1512)];
                 nameSeparators[EmbeddedBlob.ReadInt32(1516)] = (char)EmbeddedBlob.ReadInt32(1520);
-                // Split returns the whole string as one element when no separator occurs. The
-                // index read on the next line must exist for every name, or an
-                // IndexOutOfRangeException is thrown.
+                // Split returns the whole string as one element when no separator occurs. A name
+                // without the part read on the next line leaves that field empty.
                 string[] names = fullName.Split(nameSeparators);
-                pdfLibrary.SetFormFieldValueByTitle(ResourceStrings.Get(10331), names[EmbeddedBlob.ReadInt32(1524)]);
+                pdfLibrary.SetFormFieldValueByTitle(ResourceStrings.Get(10331), names.Length > EmbeddedBlob.ReadInt32(1524) ? names[EmbeddedBlob.ReadInt32(1524)] : "");
 
                 pdfLibrary.SetFormFieldValueByTitle(ResourceStrings.Get(8566), dtAcqUsed.Rows[EmbeddedBlob.ReadInt32(1528)][ResourceStrings.Get(8577)].ToString());
                 pdfLibrary.SetFormFieldValueByTitle(ResourceStrings.Get(10346), dtAcqUsed.Rows[EmbeddedBlob.ReadInt32(1532)][ResourceStrings.Get(8625)].ToString());
