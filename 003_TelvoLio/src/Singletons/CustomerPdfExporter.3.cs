@@ -101,7 +101,7 @@ namespace Singletons
 					{
 						// The same column is read and split for each row, and one element of the
 						// result goes into the last field. A row whose value has too few parts
-						// throws, leaving the form unsaved.
+						// leaves that field empty.
 						string s3 = SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(detailTable), i), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9309)));
 						char[] separator3 = new char[EmbeddedBlob.ReadInt32(1184)];
 						separator3[EmbeddedBlob.ReadInt32(1188)] = (char)EmbeddedBlob.ReadInt32(1192);
@@ -114,7 +114,7 @@ namespace Singletons
 						SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, SingletonHolder088.c9ff2f6ed3136aaa91270705a904ed5b2(ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9490), i), SingletonHolder136.c0b8291fdc68b4683f2ee1867ff65cafb(SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(detailTable), i), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9507)))));
 						SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, SingletonHolder088.c9ff2f6ed3136aaa91270705a904ed5b2(ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9518), i), SingletonHolder136.c0b8291fdc68b4683f2ee1867ff65cafb(SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(detailTable), i), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9541)))));
 						SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, SingletonHolder088.c9ff2f6ed3136aaa91270705a904ed5b2(ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9558), i), SingletonHolder136.c0b8291fdc68b4683f2ee1867ff65cafb(SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(detailTable), i), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9579)))));
-						SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, SingletonHolder088.c9ff2f6ed3136aaa91270705a904ed5b2(ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9604), i), array5[EmbeddedBlob.ReadInt32(1196)]);
+						SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, SingletonHolder088.c9ff2f6ed3136aaa91270705a904ed5b2(ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9604), i), array5.Length > EmbeddedBlob.ReadInt32(1196) ? array5[EmbeddedBlob.ReadInt32(1196)] : "");
 						// The step is read from the blob. It must match how the template numbers
 						// its row fields, or rows land on the wrong fields or are skipped.
 						i += EmbeddedBlob.ReadInt32(1200);
@@ -178,8 +178,8 @@ namespace Singletons
 					// and including this index are written, if the table has them.
 					for (; i < rowCount && i <= EmbeddedBlob.ReadInt32(1180); i += EmbeddedBlob.ReadInt32(1176))
 					{
-						// Reads and splits the same column as the other branch, with the same risk
-						// of throwing when a value has too few parts.
+						// Reads and splits the same column as the other branch; a value with too few
+						// parts leaves the field empty.
 						string s2 = SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(detailTable), i), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9309)));
 						char[] separator2 = new char[EmbeddedBlob.ReadInt32(1160)];
 						separator2[EmbeddedBlob.ReadInt32(1164)] = (char)EmbeddedBlob.ReadInt32(1168);
@@ -190,7 +190,7 @@ namespace Singletons
 						SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, SingletonHolder088.c9ff2f6ed3136aaa91270705a904ed5b2(ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9490), i), SingletonHolder136.c0b8291fdc68b4683f2ee1867ff65cafb(SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(detailTable), i), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9507)))));
 						SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, SingletonHolder088.c9ff2f6ed3136aaa91270705a904ed5b2(ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9518), i), SingletonHolder136.c0b8291fdc68b4683f2ee1867ff65cafb(SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(detailTable), i), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9541)))));
 						SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, SingletonHolder088.c9ff2f6ed3136aaa91270705a904ed5b2(ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9558), i), SingletonHolder136.c0b8291fdc68b4683f2ee1867ff65cafb(SelfInstanceHolder085.c0b8291fdc68b4683f2ee1867ff65cafb(SingletonHolder1412.c0b8291fdc68b4683f2ee1867ff65cafb(SharedHolder71.c0b8291fdc68b4683f2ee1867ff65cafb(ComboDataSource.c0b8291fdc68b4683f2ee1867ff65cafb(detailTable), i), ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9579)))));
-						SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, SingletonHolder088.c9ff2f6ed3136aaa91270705a904ed5b2(ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9604), i), array4[EmbeddedBlob.ReadInt32(1172)]);
+						SingletonHolder056.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, SingletonHolder088.c9ff2f6ed3136aaa91270705a904ed5b2(ResourceStrings.c3c560175ab36de34c1db024d9f101dfc(9604), i), array4.Length > EmbeddedBlob.ReadInt32(1172) ? array4[EmbeddedBlob.ReadInt32(1172)] : "");
 					}
 					// Saves once, with no page-level calls and no continuation pages.
 					SelfInstanceHolder035.c0b8291fdc68b4683f2ee1867ff65cafb(pdfLibrary, outputPath);

@@ -50,9 +50,9 @@ namespace Singletons
                     SingletonHolder056.Call(pdfLibrary, Holder059.Invoke(ResourceStrings.GetString(10110), SingletonHolder138.Invoke(ref page)), SingletonHolder136.Call(GetCellText(dtCart, count, ResourceStrings.GetString(9507))));
                     SingletonHolder056.Call(pdfLibrary, Holder059.Invoke(ResourceStrings.GetString(10127), SingletonHolder138.Invoke(ref page)), SingletonHolder136.Call(GetCellText(dtCart, count, ResourceStrings.GetString(9541))));
                     SingletonHolder056.Call(pdfLibrary, Holder059.Invoke(ResourceStrings.GetString(10150), SingletonHolder138.Invoke(ref page)), SingletonHolder136.Call(GetCellText(dtCart, count, ResourceStrings.GetString(9579))));
-                    // The last field takes one token from the split text, so a cell with too few
-                    // separators throws IndexOutOfRangeException.
-                    SingletonHolder056.Call(pdfLibrary, Holder059.Invoke(ResourceStrings.GetString(10171), SingletonHolder138.Invoke(ref page)), sTokens[EmbeddedBlob.ReadInt32(1372)]);
+                    // The last field takes one token from the split text; a cell with too few
+                    // separators leaves it empty.
+                    SingletonHolder056.Call(pdfLibrary, Holder059.Invoke(ResourceStrings.GetString(10171), SingletonHolder138.Invoke(ref page)), sTokens.Length > EmbeddedBlob.ReadInt32(1372) ? sTokens[EmbeddedBlob.ReadInt32(1372)] : "");
                     // count and page advance together, which keeps row and page numbering in step.
                     count += EmbeddedBlob.ReadInt32(1376);
                     page += EmbeddedBlob.ReadInt32(1380);

@@ -92,7 +92,7 @@ namespace Singletons
                         char[] separators = new char[EmbeddedBlob.ReadInt32(1612)];
                         separators[EmbeddedBlob.ReadInt32(1616)] = (char)EmbeddedBlob.ReadInt32(1620);
                         // The same rule applies here: a description without the separator yields a
-                        // single part, so the index used below must exist for every row.
+                        // single part, and a row without the part used below leaves it empty.
                         string[] descriptionParts = description.Split(separators);
 
                         // rowIndex is both the DataTable row and the number formatted into the
@@ -103,7 +103,7 @@ namespace Singletons
                         pdfLibrary.SetFormFieldValueByTitle(string.Format(ResourceStrings.Get(10476), rowIndex), dtBooked.Rows[rowIndex][ResourceStrings.Get(9541)].ToString().Trim());
                         pdfLibrary.SetFormFieldValueByTitle(string.Format(ResourceStrings.Get(10489), rowIndex), dtBooked.Rows[rowIndex][ResourceStrings.Get(9507)].ToString().Trim());
                         pdfLibrary.SetFormFieldValueByTitle(string.Format(ResourceStrings.Get(10502), rowIndex), dtBooked.Rows[rowIndex][ResourceStrings.Get(9579)].ToString().Trim());
-                        pdfLibrary.SetFormFieldValueByTitle(string.Format(ResourceStrings.Get(10515), rowIndex), descriptionParts[EmbeddedBlob.ReadInt32(1624)]);
+                        pdfLibrary.SetFormFieldValueByTitle(string.Format(ResourceStrings.Get(10515), rowIndex), descriptionParts.Length > EmbeddedBlob.ReadInt32(1624) ? descriptionParts[EmbeddedBlob.ReadInt32(1624)] : "");
                     }
 
                     pdfLibrary.SaveToFile(exportPath);
@@ -124,7 +124,7 @@ namespace Singletons
                         pdfLibrary.SetFormFieldValueByTitle(string.Format(ResourceStrings.Get(10476), rowIndex), dtBooked.Rows[rowIndex][ResourceStrings.Get(9541)].ToString().Trim());
                         pdfLibrary.SetFormFieldValueByTitle(string.Format(ResourceStrings.Get(10489), rowIndex), dtBooked.Rows[rowIndex][ResourceStrings.Get(9507)].ToString().Trim());
                         pdfLibrary.SetFormFieldValueByTitle(string.Format(ResourceStrings.Get(10502), rowIndex), dtBooked.Rows[rowIndex][ResourceStrings.Get(9579)].ToString().Trim());
-                        pdfLibrary.SetFormFieldValueByTitle(string.Format(ResourceStrings.Get(10515), rowIndex), descriptionParts[EmbeddedBlob.ReadInt32(1648)]);
+                        pdfLibrary.SetFormFieldValueByTitle(string.Format(ResourceStrings.Get(10515), rowIndex), descriptionParts.Length > EmbeddedBlob.ReadInt32(1648) ? descriptionParts[EmbeddedBlob.ReadInt32(1648)] : "");
 
                         rowIndex += EmbeddedBlob.ReadInt32(1652);
                     }

@@ -43,9 +43,9 @@ namespace Singletons
 					int result3 = SingletonHolder056.Call(pdfLibrary, Holder059.Invoke(ResourceStrings.Get(10127), SingletonHolder138.Invoke(ref fieldNumber)), SingletonHolder136.Call(SelfInstanceHolder085.Call(SingletonHolder1412.Call(SharedHolder71.Call(ComboDataSource.Call(table), row), ResourceStrings.Get(9541)))));
 					SingletonHolder056.Call(pdfLibrary, Holder059.Invoke(ResourceStrings.Get(10110), SingletonHolder138.Invoke(ref fieldNumber)), SingletonHolder136.Call(SelfInstanceHolder085.Call(SingletonHolder1412.Call(SharedHolder71.Call(ComboDataSource.Call(table), row), ResourceStrings.Get(9507)))));
 					int result4 = SingletonHolder056.Call(pdfLibrary, Holder059.Invoke(ResourceStrings.Get(10150), SingletonHolder138.Invoke(ref fieldNumber)), SingletonHolder136.Call(SelfInstanceHolder085.Call(SingletonHolder1412.Call(SharedHolder71.Call(ComboDataSource.Call(table), row), ResourceStrings.Get(9579)))));
-					// If the split text has fewer parts than this index, the indexer throws
-					// IndexOutOfRangeException.
-					int result5 = SingletonHolder056.Call(pdfLibrary, Holder059.Invoke(ResourceStrings.Get(10811), SingletonHolder138.Invoke(ref fieldNumber)), parts[EmbeddedBlob.ReadInt32(1816)]);
+					// If the split text has fewer parts than this index, the field is left
+					// empty.
+					int result5 = SingletonHolder056.Call(pdfLibrary, Holder059.Invoke(ResourceStrings.Get(10811), SingletonHolder138.Invoke(ref fieldNumber)), parts.Length > EmbeddedBlob.ReadInt32(1816) ? parts[EmbeddedBlob.ReadInt32(1816)] : "");
 					row += EmbeddedBlob.ReadInt32(1820);
 					fieldNumber += EmbeddedBlob.ReadInt32(1824);
 				}

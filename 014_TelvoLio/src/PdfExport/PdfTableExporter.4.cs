@@ -163,9 +163,9 @@ namespace PdfExport
                                         table), lower),
                                 StringTable.c91d0ede15ef4de54857698266b505e02(9579)))));
                     // This field takes one fixed piece of the split value, not a whole column. A
-                    // value with too few separators has no piece at that index and throws
-                    // IndexOutOfRangeException.
-                    SingletonHolder14.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary, InstanceHolder1102.c8cd5423c65935eecadbc313423cb9d11(StringTable.c91d0ede15ef4de54857698266b505e02(10171), SelfHolder013.c8cd5423c65935eecadbc313423cb9d11(ref sliceIdx)), frag[ResourceBlob.ReadInt32(1388)]);
+                    // value with too few separators has no piece at that index and leaves the
+                    // field empty.
+                    SingletonHolder14.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary, InstanceHolder1102.c8cd5423c65935eecadbc313423cb9d11(StringTable.c91d0ede15ef4de54857698266b505e02(10171), SelfHolder013.c8cd5423c65935eecadbc313423cb9d11(ref sliceIdx)), frag.Length > ResourceBlob.ReadInt32(1388) ? frag[ResourceBlob.ReadInt32(1388)] : "");
 
                     // The row index and the field number advance by their own steps. They must
                     // both move on each pass, or the same row or the same field would be written

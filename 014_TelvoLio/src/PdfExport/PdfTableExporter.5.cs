@@ -95,9 +95,9 @@ namespace PdfExport {
                         SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10476), row), SingletonHolder1.Invoke(InstanceHolder0683.Invoke(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(detailTable), row), StringTable.Get(9541)))));
                         SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10489), row), SingletonHolder1.Invoke(InstanceHolder0683.Invoke(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(detailTable), row), StringTable.Get(9507)))));
                         SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10502), row), SingletonHolder1.Invoke(InstanceHolder0683.Invoke(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(detailTable), row), StringTable.Get(9579)))));
-                        // A line value without enough separated parts throws here. Any
-                        // fields already set for this row stay unsaved.
-                        SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10515), row), lineParts[ResourceBlob.ReadInt32(1640)]);
+                        // A line value without enough separated parts leaves this field
+                        // empty.
+                        SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10515), row), lineParts.Length > ResourceBlob.ReadInt32(1640) ? lineParts[ResourceBlob.ReadInt32(1640)] : "");
                     }
                     // In the short-list branch the document is saved once, after all rows are set.
                     SingletonHolder57.Invoke(pdfLibrary, outputPath);
@@ -114,9 +114,9 @@ namespace PdfExport {
                         SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10476), row), SingletonHolder1.Invoke(InstanceHolder0683.Invoke(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(detailTable), row), StringTable.Get(9541)))));
                         SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10489), row), SingletonHolder1.Invoke(InstanceHolder0683.Invoke(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(detailTable), row), StringTable.Get(9507)))));
                         SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10502), row), SingletonHolder1.Invoke(InstanceHolder0683.Invoke(InstanceHolder004.Invoke(SelfHolder121.Invoke(SingletonHolder272.Invoke(detailTable), row), StringTable.Get(9579)))));
-                        // The same indexing applies on the first page of a long list, so a short
-                        // line stops the whole export.
-                        SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10515), row), lineParts[ResourceBlob.ReadInt32(1664)]);
+                        // The same check applies on the first page of a long list, so a short
+                        // line leaves this field empty.
+                        SingletonHolder14.Invoke(pdfLibrary, InstanceHolder0582.Call(StringTable.Get(10515), row), lineParts.Length > ResourceBlob.ReadInt32(1664) ? lineParts[ResourceBlob.ReadInt32(1664)] : "");
                         row += ResourceBlob.ReadInt32(1668);
                     }
                     // These fixed integer pairs are sent to the PDF library only for long lists,
