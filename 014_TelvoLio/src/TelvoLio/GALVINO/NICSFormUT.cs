@@ -122,6 +122,11 @@ namespace TelvoLio.GALVINO
                         using (var frm = new ProceedDate("Proceed Date"))
                         {
                             DialogResult ret = frm.ShowDialog();
+                            if (ret == DialogResult.Cancel)
+                            {
+                                LoadStatusGrids();
+                                return;
+                            }
                             currentRecord.ProceedDate = frm.dateTimeInputProceed.Value;
                         }
                     }

@@ -63,9 +63,13 @@ namespace TelvoLio.LEEP
                     currentForm.NICSStatus = ResourceBlob.ReadInt32(30120);
                     using (var form = new ProceedDate(Strings.Input.ProceedDateTitle))
                     {
-                        // The dialog result is ignored, so the proceed date is taken from the
-                        // picker whether the user confirms or closes it.
-                        form.ShowDialog();
+                        // Cancelling or closing the dialog stops the check before anything is
+                        // saved or printed.
+                        if (form.ShowDialog() == DialogResult.Cancel)
+                        {
+                            RefreshStatusGrids();
+                            return;
+                        }
                         currentForm.NICS20DayProceed = form.dateTimeInputProceed.Value;
                     }
                 }

@@ -77,8 +77,12 @@ namespace TelvoLio.LEEP
                     var pd = new ProceedDate("Proceed Date");
                     try
                     {
-                        pd.ShowDialog();
-                        // The proceed date is read whatever result the dialog returns.
+                        if (pd.ShowDialog() == DialogResult.Cancel)
+                        {
+                            RefreshStatusGrids();
+                            return;
+                        }
+                        // The proceed date is read only when the dialog is not cancelled.
                         currentForm.ProceedDate = pd.dateTimeInputProceed.Value;
                     }
                     finally

@@ -56,7 +56,11 @@ namespace TelvoLio.LEEP
 						// inside the block.
 						using (ProceedDate proceedDate2 = SingletonHolder44.InvokeStatic(StringTable.GetString(14832)))
 						{
-							SharedHolder041.Invoke(proceedDate2);
+							if (SharedHolder041.Invoke(proceedDate2) == DialogResult.Cancel)
+							{
+								RefreshStatusGrids();
+								return;
+							}
 							InstanceHolder0913.Invoke(currentForm, InstanceHolder1393.Invoke(proceedDate2.dateTimeInputProceed));
 						}
 					}

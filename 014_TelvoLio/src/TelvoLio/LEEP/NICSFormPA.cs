@@ -221,14 +221,17 @@ namespace TelvoLio.LEEP
                     }
                     else if (currentForm.NICSResponse == 2)
                     {
-                        // Response 2 becomes 3 before the dialog opens, so the change is stored
-                        // whatever the user does in the dialog.
+                        // Response 2 becomes 3 before the dialog opens; it is stored only when the
+                        // dialog is not cancelled.
                         currentForm.NICSResponse = 3;
                         using (ProceedDate proceedDate = new ProceedDate("Enter the proceed date"))
                         {
-                            proceedDate.ShowDialog();
-                            // The picker value is read without checking the dialog result, so
-                            // closing the dialog still stores whatever date it shows.
+                            if (proceedDate.ShowDialog() == DialogResult.Cancel)
+                            {
+                                LoadStatusList();
+                                return;
+                            }
+                            // The picker value is read only when the dialog is not cancelled.
                             currentForm.ProceedDate = proceedDate.dateTimeInputProceed.Value;
                         }
                     }

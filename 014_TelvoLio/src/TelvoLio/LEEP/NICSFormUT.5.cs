@@ -63,9 +63,13 @@ namespace TelvoLio.LEEP
 
                     using (ProceedDate proceedDate = new ProceedDate("Proceed Date"))
                     {
-                        proceedDate.ShowDialog();
+                        if (proceedDate.ShowDialog() == DialogResult.Cancel)
+                        {
+                            LoadStatusGrids();
+                            return;
+                        }
                         // Read the picker inside the using block, while the dialog is not yet
-                        // disposed. The value is taken whatever button closed it.
+                        // disposed.
                         currentRecord.PROCEED_DATE = proceedDate.dateTimeInputProceed.Value;
                     }
                 }

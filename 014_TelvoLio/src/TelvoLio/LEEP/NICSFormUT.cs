@@ -234,12 +234,15 @@ namespace TelvoLio.LEEP
           {
             currentRecord.delayStatus = ResourceBlob.ReadInt32(42148);
 
-            // For a delayed record, the user is asked for the delayed proceed date. The date part
-            // of the dialog's input is used even if the dialog is dismissed, because its result is
-            // not checked.
+            // For a delayed record, the user is asked for the delayed proceed date. Cancelling the
+            // dialog leaves the record unsaved.
             using (ProceedDate myPD = new ProceedDate(StringTable.Get(14832)))
             {
-              myPD.ShowDialog();
+              if (myPD.ShowDialog() == DialogResult.Cancel)
+              {
+                LoadStatusGrids();
+                return;
+              }
               currentRecord.delayedProceedDate = myPD.dateTimeInputProceed.Value.Date;
             }
           }
