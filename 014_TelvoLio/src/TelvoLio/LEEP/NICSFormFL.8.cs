@@ -21,12 +21,12 @@ namespace TelvoLio.LEEP
                 return (ResourceBlob.ReadInt32(22840) != 0);
             else
             {
-                // The trailing-suffix test throws ArgumentOutOfRangeException when ntn is shorter
-                // than the length read from the blob, so a non-empty ntn must be at least that
-                // long.
+                // A non-empty ntn shorter than the length read from the blob is not treated as
+                // carrying the suffix.
                 if (string.IsNullOrEmpty(currentRecord.ntn) ||
+                    (currentRecord.ntn.Length >= ResourceBlob.ReadInt32(22844) &&
                     currentRecord.ntn.Substring(currentRecord.ntn.Length - ResourceBlob.ReadInt32(22844)) ==
-                        StringTable.GetString(34280))
+                        StringTable.GetString(34280)))
                 {
                     GetNTN formNTN = new GetNTN(currentRecord.ntn);
 

@@ -22,7 +22,7 @@ namespace TelvoLio.LEEP
 
             // Prompts when the NTN is empty or ends with the pending suffix. A full NTN skips the
             // dialog.
-            if (string.IsNullOrEmpty(currentForm.ntn) || currentForm.ntn.Substring(currentForm.ntn.Length - Constants.PENDING_NTN_SUFFIX.Length) == Constants.PENDING_NTN_SUFFIX)
+            if (string.IsNullOrEmpty(currentForm.ntn) || (currentForm.ntn.Length >= Constants.PENDING_NTN_SUFFIX.Length && currentForm.ntn.Substring(currentForm.ntn.Length - Constants.PENDING_NTN_SUFFIX.Length) == Constants.PENDING_NTN_SUFFIX))
             {
                 GetNTN customerInfo = new GetNTN(currentForm.ntn);
 
@@ -40,7 +40,7 @@ namespace TelvoLio.LEEP
                     // entered is kept before the check below.
                     Form4473.Update(dataAccess, currentForm);
 
-                    if (string.IsNullOrEmpty(customerInfo.ntn) || customerInfo.ntn.Substring(customerInfo.ntn.Length - Constants.PENDING_NTN_SUFFIX.Length) == Constants.PENDING_NTN_SUFFIX)
+                    if (string.IsNullOrEmpty(customerInfo.ntn) || (customerInfo.ntn.Length >= Constants.PENDING_NTN_SUFFIX.Length && customerInfo.ntn.Substring(customerInfo.ntn.Length - Constants.PENDING_NTN_SUFFIX.Length) == Constants.PENDING_NTN_SUFFIX))
                         return false;
                 }
                 finally

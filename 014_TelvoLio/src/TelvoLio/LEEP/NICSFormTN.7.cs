@@ -19,9 +19,8 @@ namespace TelvoLio.LEEP
                 return true;
             #region Validation
             // An empty number or one ending in "990000" is treated as not yet entered, so the user
-            // is prompted. The Substring call throws if a non-blank value is shorter than six
-            // characters.
-            if (String.IsNullOrWhiteSpace(currentRecord.ntn) || currentRecord.ntn.Substring(currentRecord.ntn.Length - 6).Equals("990000"))
+            // is prompted. A non-blank value shorter than six characters does not end in it.
+            if (String.IsNullOrWhiteSpace(currentRecord.ntn) || (currentRecord.ntn.Length >= 6 && currentRecord.ntn.Substring(currentRecord.ntn.Length - 6).Equals("990000")))
             {
                 GetNTN ntn = new GetNTN(currentRecord.ntn);
                 try
@@ -39,7 +38,7 @@ namespace TelvoLio.LEEP
 
                     // The same blank-or-"990000" rule is applied to the dialog's value; failing it
                     // reports false even though the record was already saved.
-                    if (String.IsNullOrWhiteSpace(ntn.ntn) || ntn.ntn.Substring(ntn.ntn.Length - 6).Equals("990000"))
+                    if (String.IsNullOrWhiteSpace(ntn.ntn) || (ntn.ntn.Length >= 6 && ntn.ntn.Substring(ntn.ntn.Length - 6).Equals("990000")))
                         return false;
                 }
                 finally

@@ -73,7 +73,7 @@ namespace TelvoLio.StateHold
 			// The null-or-empty check runs first, so a missing dealer opens the transfer number
 			// dialog without reaching Remove. A dealer value ending in two characters after "FFL"
 			// also opens it.
-			if (string.IsNullOrEmpty(this.currentRecord.Dealer) || StringsEx.EqualsIC(this.currentRecord.Dealer.Remove(this.currentRecord.Dealer.Length - 2), "FFL"))
+			if (string.IsNullOrEmpty(this.currentRecord.Dealer) || (this.currentRecord.Dealer.Length >= 2 && StringsEx.EqualsIC(this.currentRecord.Dealer.Remove(this.currentRecord.Dealer.Length - 2), "FFL")))
 			{
 				GetNTN getNTN = new GetNTN(this.currentRecord.Dealer);
 				try
