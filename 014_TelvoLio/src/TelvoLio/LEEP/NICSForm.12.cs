@@ -31,7 +31,7 @@ namespace TelvoLio.LEEP
                     _ = resp.ShowDialog();
                     // Keeps an approval time that is already set, and otherwise stamps the current
                     // time.
-                    currentForm.NICSApprovedDateTime = string.IsNullOrEmpty(currentForm.NICSApprovedDateTime.ToString()) ? DateTime.Now : currentForm.NICSApprovedDateTime;
+                    currentForm.NICSApprovedDateTime = currentForm.NICSApprovedDateTime == default(DateTime) ? DateTime.Now : currentForm.NICSApprovedDateTime;
                     currentForm.NICSTransactionNumber = resp.ntn;
                     // The form is saved before the new number is judged, so whatever was entered
                     // is kept even when the method then reports a failed check.

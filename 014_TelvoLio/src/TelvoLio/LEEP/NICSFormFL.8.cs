@@ -36,10 +36,9 @@ namespace TelvoLio.LEEP
 
                         DateTime etsDate = currentRecord.LE_etsNTNdate;
 
-                        // DateTime is a value type and its ToString never yields an empty string,
-                        // so this keeps the existing LE_etsNTNdate in every case and DateTime.Now
-                        // is never chosen.
-                        currentRecord.LE_etsNTNdate = string.IsNullOrEmpty(etsDate.ToString()) ?
+                        // An existing LE_etsNTNdate is kept; DateTime.Now is chosen only when it
+                        // is still unset.
+                        currentRecord.LE_etsNTNdate = etsDate == default(DateTime) ?
                             DateTime.Now : currentRecord.LE_etsNTNdate;
 
                         // The dialog's value is copied back even when the dialog was cancelled, so

@@ -28,8 +28,8 @@ namespace TelvoLio.LEEP
                     DialogResult r = ntn.ShowDialog();
 
                     // Keeps an existing ntnDate and only stamps the current time when the stored
-                    // date renders as blank.
-                    currentRecord.ntnDate = String.IsNullOrWhiteSpace(currentRecord.ntnDate.ToString()) ? DateTime.Now : currentRecord.ntnDate;
+                    // date is unset.
+                    currentRecord.ntnDate = currentRecord.ntnDate == default(DateTime) ? DateTime.Now : currentRecord.ntnDate;
                     // The record is saved with whatever the dialog returned, even when the user
                     // leaves it blank, before the result is checked below.
                     currentRecord.ntn = ntn.ntn;

@@ -28,7 +28,7 @@ namespace TelvoLio.LEEP
                         DialogResult dr = ntn.ShowDialog();
 
                         DateTime completedDate = currentRecord.transfereeCompletedDate;
-                        currentRecord.transfereeCompletedDate = string.IsNullOrEmpty(completedDate.ToString()) ? DateTime.Now : currentRecord.transfereeCompletedDate;
+                        currentRecord.transfereeCompletedDate = completedDate == default(DateTime) ? DateTime.Now : currentRecord.transfereeCompletedDate;
 
                         // The dialog's NTN is stored and saved before the suffix test below, so a
                         // blank or non-matching value still replaces the old one.

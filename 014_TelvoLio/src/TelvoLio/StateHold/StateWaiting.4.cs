@@ -81,8 +81,8 @@ namespace TelvoLio.StateHold
 					DialogResult dialogResult = getNTN.ShowDialog();
 					DateTime questionToken = this.currentRecord.question_token;
 					// The record keeps any question_token it already has; DateTime.Now is used
-					// only when the check on its string form succeeds.
-					this.currentRecord.question_token = string.IsNullOrEmpty(questionToken.ToString()) ? DateTime.Now : this.currentRecord.question_token;
+					// only when it is still unset.
+					this.currentRecord.question_token = questionToken == default(DateTime) ? DateTime.Now : this.currentRecord.question_token;
 					this.currentRecord.SetTransferNumber(getNTN.ntn);
 					// The record is saved with whatever the dialog returned before that value is
 					// checked, so an empty number is stored too.
