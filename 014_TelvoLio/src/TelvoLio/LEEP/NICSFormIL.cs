@@ -132,7 +132,7 @@ namespace TelvoLio.LEEP
             {
                 if (frm.Name == "HelpForm")
                 {
-                    hlpform = frm as HelpForm;
+                    hlpform = (frm as HelpForm) ?? hlpform;
                     break;
                 }
             }

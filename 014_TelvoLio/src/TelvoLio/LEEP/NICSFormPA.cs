@@ -140,7 +140,7 @@ namespace TelvoLio.LEEP
             {
                 if (f.Name == "FormLEEPNICS")
                 {
-                    f4 = f as HelpForm;
+                    f4 = (f as HelpForm) ?? f4;
 
                     break;
                 }

@@ -145,7 +145,7 @@ namespace TelvoLio.LEEP
             {
                 if (form.Name == StringTable.Get(38535))
                 {
-                    helpForm = form as HelpForm;
+                    helpForm = (form as HelpForm) ?? helpForm;
                     break;
                 }
             }

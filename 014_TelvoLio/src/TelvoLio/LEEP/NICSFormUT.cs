@@ -128,7 +128,7 @@ namespace TelvoLio.LEEP
       foreach (Form frm in Application.OpenForms)
         if (frm.Name == "HelpForm_5_2")
         {
-          hlpForm = frm as TelvoLio.WebHelp.HelpForm;
+          hlpForm = (frm as TelvoLio.WebHelp.HelpForm) ?? hlpForm;
           break;
         }
       hlpForm.Text = "NICS Form Help";

@@ -114,7 +114,7 @@ namespace TelvoLio.LEEP
             {
                 if (form.Name == StringTable.Get(38535))
                 {
-                    helpform = form as HelpForm;
+                    helpform = (form as HelpForm) ?? helpform;
                     break;
                 }
             }

@@ -153,7 +153,7 @@ namespace TelvoLio.LEEP
             {
                 if (oFrm.Name == "HelpForm")
                 {
-                    OpenHelp = oFrm as HelpForm;
+                    OpenHelp = (oFrm as HelpForm) ?? OpenHelp;
                     break;
                 }
             }
