@@ -161,13 +161,13 @@ namespace TelvoLio.LEEP
 						== ResourceBlob.ReadInt32(29976))
 					{
 						SingletonHolder332.Invoke(currentForm, ResourceBlob.ReadInt32(29980));
-						// The dialog result is read but not tested; the date from the picker is
-						// applied even if the dialog is cancelled.
+						// The date from the picker is applied only when the dialog is confirmed.
 						using (ProceedDate proceedDialog = SingletonHolder44.Call(StringTable.Get(14832)))
 						{
 							DialogResult dialogResult = SharedHolder041.Invoke(proceedDialog);
-							InstanceHolder0913.Invoke(currentForm,
-								InstanceHolder1393.Invoke(proceedDialog.dateTimeInputProceed));
+							if (dialogResult == DialogResult.OK)
+								InstanceHolder0913.Invoke(currentForm,
+									InstanceHolder1393.Invoke(proceedDialog.dateTimeInputProceed));
 						}
 					}
 				}

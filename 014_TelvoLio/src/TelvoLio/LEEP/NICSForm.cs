@@ -107,8 +107,8 @@ namespace TelvoLio.LEEP
 					Sentinel008.Invoke(currentForm, ResourceBlob.ReadInt32(29072));
 					using (ProceedDate proceedDate = SingletonHolder44.InvokeStatic(StringTable.GetString(48890)))
 					{
-						SharedHolder041.Invoke(proceedDate);
-						SingletonHolder292.Invoke(currentForm, InstanceHolder1393.Invoke(proceedDate.dateTimeInputProceed));
+						if (SharedHolder041.Invoke(proceedDate) == DialogResult.OK)
+							SingletonHolder292.Invoke(currentForm, InstanceHolder1393.Invoke(proceedDate.dateTimeInputProceed));
 					}
 				}
 				// Saved only after a successful check call; a failure leaves the record unsaved.

@@ -96,9 +96,10 @@ namespace TelvoLio.LEEP
                         try
                         {
                             DialogResult result = SharedHolder041.Invoke(proceedDate);
-                            // The proceed date is copied from the dialog whatever button closed
-                            // it; the dialog result is not checked.
-                            InstanceHolder0913.Invoke(currentRecord, InstanceHolder1393.Invoke(proceedDate.dateTimeInputProceed));
+                            // The proceed date is copied from the dialog only when it was
+                            // confirmed.
+                            if (result == DialogResult.OK)
+                                InstanceHolder0913.Invoke(currentRecord, InstanceHolder1393.Invoke(proceedDate.dateTimeInputProceed));
                         }
                         finally
                         {

@@ -58,8 +58,13 @@ namespace TelvoLio.LEEP
                     using (ProceedDate proceedDate = new ProceedDate("9:30am"))
                     {
                         DialogResult resultProceedDialog = proceedDate.ShowDialog();
-                        // Takes the picker value whatever button closed the dialog, so cancelling
-                        // still stores a proceed date.
+                        // A dialog that is not confirmed stops the step before anything is saved
+                        // or exported.
+                        if (resultProceedDialog != DialogResult.OK)
+                        {
+                            LoadStatusList();
+                            return;
+                        }
                         currentRecord.proceedDate = proceedDate.dateTimeInputProceed.Value;
                     }
                 }

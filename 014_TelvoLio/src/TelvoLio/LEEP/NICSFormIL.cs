@@ -235,12 +235,12 @@ namespace TelvoLio.LEEP
                     else if (currentRecord.Proceed_Status == 2)
                     {
                         currentRecord.Proceed_Code = 3;
-                        // The dialog's date is copied whatever the dialog result, so it is stored
-                        // even when the dialog is cancelled.
+                        // The dialog's date is copied only when the dialog is confirmed.
                         using (ProceedDate pd = new ProceedDate("F4473"))
                         {
                             DialogResult dr = pd.ShowDialog();
-                            currentRecord.Proceed_Date = pd.dateTimeInputProceed.Value;
+                            if (dr == DialogResult.OK)
+                                currentRecord.Proceed_Date = pd.dateTimeInputProceed.Value;
                         }
                     }
 

@@ -232,10 +232,9 @@ namespace TelvoLio.LEEP
                         currentRecord.Days_Old = ResourceBlob.ReadInt32(38904);
                         using (ProceedDate frm = new ProceedDate(StringTable.Get(14832)))
                         {
-                            // The dialog's date is taken however the dialog was closed, including
-                            // by cancel.
-                            frm.ShowDialog();
-                            currentRecord.Proceed_Date = frm.dateTimeInputProceed.Value;
+                            // The dialog's date is taken only when the dialog is confirmed.
+                            if (frm.ShowDialog() == DialogResult.OK)
+                                currentRecord.Proceed_Date = frm.dateTimeInputProceed.Value;
                         }
                     }
                     // The record is saved whenever the status update succeeded, even if neither

@@ -99,7 +99,8 @@ namespace TelvoLio.LEEP
                         using (ProceedDate nicsProceedDateMDialog = new ProceedDate("NICS Proceed Date"))
                         {
                             DialogResult theDialogResult = nicsProceedDateMDialog.ShowDialog();
-                            currentRecord.Form4473RecordIdentifier = nicsProceedDateMDialog.dateTimeInputProceed.Value;
+                            if (theDialogResult == DialogResult.OK)
+                                currentRecord.Form4473RecordIdentifier = nicsProceedDateMDialog.dateTimeInputProceed.Value;
                         }
                     }
                 }

@@ -57,9 +57,13 @@ namespace TelvoLio.LEEP
                     ProceedDate proceed = new ProceedDate("Proceed Approval Date");
                     try
                     {
-                        // The date is read whatever button closes the dialog, so a cancelled
-                        // dialog still stores the picker's current value.
+                        // A dialog that is not confirmed stops the step before anything is saved.
                         var result = proceed.ShowDialog();
+                        if (result != System.Windows.Forms.DialogResult.OK)
+                        {
+                            RefreshGrids();
+                            return;
+                        }
                         currentRecord.ProceedApprovalDate = proceed.dateTimeInputProceed.Value;
                     }
                     finally

@@ -216,8 +216,8 @@ namespace TelvoLio.LEEP
                         currentRecord.NicsStatusId = ResourceBlob.ReadInt32(46440);
                         using (ProceedDate proceedDate = new ProceedDate(StringTable.Get(14832)))
                         {
-                            proceedDate.ShowDialog();
-                            currentRecord.NicsProceedDate = proceedDate.dateTimeInputProceed.Value;
+                            if (proceedDate.ShowDialog() == DialogResult.OK)
+                                currentRecord.NicsProceedDate = proceedDate.dateTimeInputProceed.Value;
                         }
                     }
                     // The record is written back even when neither branch changed it, but only

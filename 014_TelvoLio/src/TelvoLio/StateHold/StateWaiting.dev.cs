@@ -63,12 +63,13 @@ namespace TelvoLio.StateHold
 					else if (currentRecord.ATFE_Status == TelvoLiohared.ATFE_Status_Waiting)
 					{
 						currentRecord.ATFE_Status_Report = TelvoLiohared.ATFE_Status_Waiting;
-						// The processed date is taken from the picker whatever the dialog result
-						// is, so cancelling still stores its value.
+						// The processed date is taken from the picker only when the dialog is
+						// confirmed.
 						using (ProceedDate pro = new ProceedDate(TelvoLiohared.ATFE))
 						{
 							DialogResult result = pro.ShowDialog();
-							currentRecord.ATFE_OrderProcessedOn = pro.dateTimeInputProceed.Value;
+							if (result == DialogResult.OK)
+								currentRecord.ATFE_OrderProcessedOn = pro.dateTimeInputProceed.Value;
 						}
 					}
 					// Saves only after a successful submission; a failed submission leaves the
