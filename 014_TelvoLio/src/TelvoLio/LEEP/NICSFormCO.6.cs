@@ -58,15 +58,18 @@ namespace TelvoLio.LEEP
 						// stored record carries the new value. The export then runs from the
 						// already-saved state.
 						SingletonHolder4.Invoke(currentRecord, StringTable.Get(14790));
-						InstanceHolder066.Invoke(dataAccess, currentRecord);
-						// The export runs before the status update below. If the export throws,
-						// the record stays saved but the transaction status is never updated and
-						// no alert is shown.
-						ExportForm4473Pdf();
+						bool success = InstanceHolder066.Invoke(dataAccess, currentRecord);
+						// The export runs only after a successful save and before the status
+						// update below. If the export throws, the record stays saved but the
+						// transaction status is never updated and no alert is shown.
+						if (success)
+						{
+							ExportForm4473Pdf();
+						}
 						// Both outcomes add to errorCount and pass the running total to the alert.
 						// The counter therefore grows on success as well as failure, by whatever
-						// amounts the resource table holds.
-						if (InstanceHolder0772.Invoke(dataAccess, transNum))
+						// amounts the resource table holds. A failed save shows the failure alert.
+						if (success && InstanceHolder0772.Invoke(dataAccess, transNum))
 						{
 							// The message is built from the transaction number placed between two
 							// table strings. SelfHolder013 takes the number by ref, so transNum

@@ -31,11 +31,14 @@ namespace TelvoLio.LEEP
             // The record is updated and saved before the form prints, so the printout reflects the
             // saved change.
             SingletonHolder4.Invoke(this.currentRecord, StringTable.Get(14790));
-            InstanceHolder066.Invoke(this.dataAccess, this.currentRecord);
-            this.PrintForm4473();
+            bool saved = InstanceHolder066.Invoke(this.dataAccess, this.currentRecord);
+            if (saved)
+            {
+              this.PrintForm4473();
+            }
             // The count changes only after this check, whichever way it goes, so the alert shows
-            // the new total.
-            if (InstanceHolder0772.Invoke(this.dataAccess, recordId))
+            // the new total. A failed save shows the failure alert.
+            if (saved && InstanceHolder0772.Invoke(this.dataAccess, recordId))
             {
               this.errorCount += ResourceBlob.ReadInt32(25160);
               this.ShowAlert(StringTable.Get(31768), recordId, StringTable.Get(33336), 25164, 25168, 25172, 25176);

@@ -56,13 +56,16 @@ namespace TelvoLio.LEEP
                         // before printing. PrintForm4473 therefore sees the updated value, and the
                         // validated and transfer paths never print.
                         currentRecord.FirearmTracking = StringTable.GetString(14790);
-                        dataAccess.UpdateF4473(currentRecord);
-                        PrintForm4473();
+                        bool saved = dataAccess.UpdateF4473(currentRecord);
+                        if (saved)
+                        {
+                            PrintForm4473();
+                        }
 
                         // MarkAsSent runs after the print call regardless of how printing went. A
                         // false result only changes which alert is shown, and the refresh still
-                        // follows.
-                        if (dataAccess.MarkAsSent(Id))
+                        // follows. A failed save skips it and shows the failure alert.
+                        if (saved && dataAccess.MarkAsSent(Id))
                         {
                             // errorCount grows on success as well as failure, so it counts alerts
                             // shown rather than errors. Each alert receives the running total.

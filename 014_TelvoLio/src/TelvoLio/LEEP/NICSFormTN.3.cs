@@ -37,11 +37,15 @@ namespace TelvoLio.LEEP
 						// The field is set before the save so that the stored record and the PDF
 						// both carry the new value.
 						SingletonHolder4.Invoke(currentRecord, StringTable.Get(14790));
-						InstanceHolder066.Invoke(dataAccess, currentRecord);
+						bool saved = InstanceHolder066.Invoke(dataAccess, currentRecord);
 						// The PDF is made from the saved record, and before the submit call, so a
-						// failed submit still leaves the form behind.
-						GeneratePdf();
-						if (InstanceHolder0772.Invoke(dataAccess, recordId))
+						// failed submit still leaves the form behind. A failed save makes no PDF
+						// and shows the failure alert.
+						if (saved)
+						{
+							GeneratePdf();
+						}
+						if (saved && InstanceHolder0772.Invoke(dataAccess, recordId))
 						{
 							// alertCount is passed with each alert, so every alert this form shows
 							// gets its own running number.

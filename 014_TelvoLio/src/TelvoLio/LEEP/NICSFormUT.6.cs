@@ -37,12 +37,15 @@ namespace TelvoLio.LEEP
 						// and the final call below. The other confirmed branches skip both steps
 						// and go straight to that call.
 						bool updated = InstanceHolder066.Invoke(this.dataAccess, this.currentRecord);
-						// The export runs after the save, so the PDF reflects the value just set
-						// on the record.
-						this.ExportPdf();
-						// The alert shown depends only on this call's result, not on the update
-						// above, so a failed update can still show the success alert.
-						if (InstanceHolder0772.Invoke(this.dataAccess, recordId))
+						// The export runs only after a successful save, so the PDF reflects the
+						// value just set on the record.
+						if (updated)
+						{
+							this.ExportPdf();
+						}
+						// A failed update shows the failure alert; otherwise the alert shown
+						// depends on this call's result.
+						if (updated && InstanceHolder0772.Invoke(this.dataAccess, recordId))
 						{
 							// The counter grows on success as well as failure and is passed to
 							// every alert, so it is shared across all actions on this form rather
