@@ -89,7 +89,7 @@ namespace App.Singletons
 					{
 						for (int j = 4; j < num; j++)
 						{
-							iLGenerator.Emit(OpCodes.Ldarg_S, j);
+							iLGenerator.Emit(OpCodes.Ldarg_S, (byte)j);
 						}
 					}
 					iLGenerator.Emit(OpCodes.Newobj, constructorInfo);

@@ -111,7 +111,7 @@ namespace App.Singletons
 							{
 								// Arguments from index 4 up need the short-form opcode; the loop
 								// only runs when num exceeds 4.
-								iLGenerator.Emit(OpCodes.Ldarg_S, k);
+								iLGenerator.Emit(OpCodes.Ldarg_S, (byte)k);
 							}
 						}
 						// The opcode depends on the field's accessibility, not the method: a
