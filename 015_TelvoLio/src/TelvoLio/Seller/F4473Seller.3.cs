@@ -51,7 +51,7 @@ namespace TelvoLio.Seller
                 case SortOrder.None:
                     break;
             }
-            if (LastClickColumn > EmbeddedDataReader.ReadInt32(44924))
+            if (LastClickColumn > EmbeddedDataReader.ReadInt32(44924) && LastClickColumn < BuyerGrid.Rows.Count)
             {
                 // The buyer grid reads its row position from LastClickColumn, and the product grid
                 // below reads it from LastClickButton. Each is used as a row index, whatever its
@@ -74,7 +74,7 @@ namespace TelvoLio.Seller
                 case SortOrder.None:
                     break;
             }
-            if (LastClickButton > EmbeddedDataReader.ReadInt32(44936))
+            if (LastClickButton > EmbeddedDataReader.ReadInt32(44936) && LastClickButton < ProductGrid.Rows.Count)
             {
                 ProductGrid.CurrentCell = ProductGrid.Rows[LastClickButton].Cells[EmbeddedStringReader.ReadString(144796)];
                 return;
