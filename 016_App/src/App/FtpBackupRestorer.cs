@@ -68,7 +68,7 @@ namespace App
 					bool downloaded = DownloadBackup(backupFile);
 					if (downloaded)
 					{
-						string fileName = backupFile;
+						string fileName = backupFile.Replace(StringResources.GetString(4047), StringResources.GetString(4038));
 						if (File.Exists(StringResources.GetString(3997) + fileName))
 						{
 							FileStream input = File.OpenRead(StringResources.GetString(3997) + fileName);
