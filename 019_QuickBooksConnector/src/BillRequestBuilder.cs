@@ -385,11 +385,11 @@ namespace QuickBooksConnector
 					{
 						deleteLineIDs = deleteLineIDs + itemlineid + ",";
 						int j = 0;
-						for (; j < lineids.Length; j++)
+						for (; j < qb.Hd(); j++)
 						{
-							if (lineids[j].Equals(itemlineid)) { rowIndex = j; break; }
+							if (itemlineid.Equals(qb.KG(j))) { rowIndex = j; break; }
 						}
-						if (j == lineids.Length) throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", new object[1] { (String)itemlineid });
+						if (j == qb.Hd()) throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", new object[1] { (String)itemlineid });
 					}
 					else throw ErrorFactory.CreateError("500", "The {0} must be specified for update or delete line items.", new object[1] { (String)"itemlineid" });
 
@@ -561,11 +561,11 @@ namespace QuickBooksConnector
 					{
 						deleteLineIDs = deleteLineIDs + expenselineid + ",";
 						int j = 0;
-						for (; j < lineids.Length; j++)
+						for (; j < qb.T(); j++)
 						{
-							if (lineids[j].Equals(expenselineid)) { rowIndex = j; break; }
+							if (expenselineid.Equals(qb.r(j))) { rowIndex = j; break; }
 						}
-						if (j == lineids.Length) throw ErrorFactory.CreateError("500", "The expense item of lineid {0} can not be found.", new object[1] { (String)expenselineid });
+						if (j == qb.T()) throw ErrorFactory.CreateError("500", "The expense item of lineid {0} can not be found.", new object[1] { (String)expenselineid });
 					}
 					else throw ErrorFactory.CreateError("500", "The {0} must be specified for update or delete line items.", new object[1] { (String)"expenselineid" });
 

@@ -327,15 +327,15 @@ namespace QuickBooksConnector
 						{
 							processedLineIds = processedLineIds + lineId + ",";
 							int j;
-							for (j = 0; j < existingLineIds.Length; j++)
+							for (j = 0; j < creditMemo.Ng(); j++)
 							{
-								if (existingLineIds[j].Equals(lineId))
+								if (lineId.Equals(creditMemo.k(j)))
 								{
 									index = j;
 									break;
 								}
 							}
-							if (j == existingLineIds.Length)
+							if (j == creditMemo.Ng())
 							{
 								throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", new object[]{lineId});
 							}

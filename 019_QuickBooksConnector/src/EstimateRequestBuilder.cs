@@ -247,13 +247,13 @@ namespace QuickBooksConnector
                     } else if (!StringHelpers.mj(lineId)) {
                         touchedLineIds = touchedLineIds + lineId + ",";
                         int existingIndex = 0;
-                        for (; existingIndex < existingLineIds.Length; existingIndex++) {
-                            if (existingLineIds[existingIndex].Equals(lineId)) {
+                        for (; existingIndex < request.b(); existingIndex++) {
+                            if (lineId.Equals(request.m(existingIndex))) {
                                 lineIndex = existingIndex;
                                 break;
                             }
                         }
-                        if (existingIndex == existingLineIds.Length) throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", new object[] { lineId });
+                        if (existingIndex == request.b()) throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", new object[] { lineId });
                     }
                     else {
                         throw ErrorFactory.CreateError("500", "The {0} must be specified for update or delete line items.", new object[] { "itemlineid" });

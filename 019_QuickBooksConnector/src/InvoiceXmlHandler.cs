@@ -379,16 +379,16 @@ namespace QuickBooksConnector
                         {
                             deleteabsentlines += itemlineid + ",";
                             int lcaa = 0;
-                            while (lcaa < itemlineidlist.Length)
+                            while (lcaa < invoice.eS())
                             {
-                                if (itemlineidlist[lcaa].Equals(itemlineid))
+                                if (itemlineid.Equals(invoice.Hy(lcaa)))
                                 {
                                     lca = lcaa;
                                     break;
                                 }
                                 ++lcaa;
                             }
-                            if (lcaa == itemlineidlist.Length)
+                            if (lcaa == invoice.eS())
                             {
                                 throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", new object[] { itemlineid });
                             }

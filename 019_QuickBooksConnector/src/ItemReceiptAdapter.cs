@@ -472,16 +472,16 @@ namespace QuickBooksConnector
 							processedLineIds = processedLineIds + lineId + ",";
 
 							int match;
-							for (match = 0; match < existingLineIds.Length; match++)
+							for (match = 0; match < receipt.E(); match++)
 							{
-								if (existingLineIds[match].Equals(lineId))
+								if (lineId.Equals(receipt.KO(match)))
 								{
 									lineIndex = match;
 									break;
 								}
 							}
 
-							if (match == existingLineIds.Length)
+							if (match == receipt.E())
 							{
 								throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", lineId);
 							}
@@ -783,16 +783,16 @@ namespace QuickBooksConnector
 						{
 							processedLineIds = processedLineIds + lineId + ",";
 							int match;
-							for (match = 0; match < existingLineIds.Length; match++)
+							for (match = 0; match < receipt.b(); match++)
 							{
-								if (existingLineIds[match].Equals(lineId))
+								if (lineId.Equals(receipt.T(match)))
 								{
 									lineIndex = match;
 									break;
 								}
 							}
 
-							if (match == existingLineIds.Length)
+							if (match == receipt.b())
 							{
 								throw ErrorFactory.CreateError("500", "The expense item of lineid {0} can not be found.", lineId);
 							}

@@ -454,9 +454,9 @@ namespace QuickBooksConnector
 					{
 						if (!StringHelpers.mj(jelid))
 						{
-							for(int k=0; k<originallines.Length; ++k)
+							for(int k=0; k<xRequest.Q(); ++k)
 							{
-								if (originallines[k].Equals(jelid))
+								if (jelid.Equals(xRequest.r(k)))
 								{
 									outlineidx = k;
 									break;

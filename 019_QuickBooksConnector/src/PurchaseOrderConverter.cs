@@ -454,16 +454,16 @@ namespace QuickBooksConnector
 						{
 							processedLineIds = processedLineIds + lineId + ",";
 							int i = 0;
-							while (i < existingLineIds.Length)
+							while (i < order.y())
 							{
-								if (existingLineIds[i].Equals(lineId))
+								if (lineId.Equals(order.b(i)))
 								{
 									index = i;
 									break;
 								}
 								i++;
 							}
-							if (i == existingLineIds.Length)
+							if (i == order.y())
 							{
 								throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", new object[]
 								{

@@ -786,13 +786,13 @@ namespace QuickBooksConnector
                     } else if (!StringHelpers.mj(lineId)) {
                         processedIds += lineId + ",";
                         int position;
-                        for (position = 0; position < existingLineIds.Length; position++) {
-                            if (existingLineIds[position].Equals(lineId)) {
+                        for (position = 0; position < request.GetEntryCount(); position++) {
+                            if (lineId.Equals(request.GetEntryName(position))) {
                                 index = position;
                                 break;
                             }
                         }
-                        if (position == existingLineIds.Length) {
+                        if (position == request.GetEntryCount()) {
                             throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", new object[] { lineId });
                         }
                     } else {

@@ -198,20 +198,19 @@ namespace QuickBooksConnector {
 					}
 					else {
 						// Update and delete must name an existing line id. The id is looked up in
-						// the snapshot taken before any change, so the indexes refer to the lines
-						// as they were loaded.
+						// the current lines, so the indexes stay right after an earlier delete.
 						if (!StringHelpers.mj(lineId)) {
 							touchedLineIds = (touchedLineIds + (lineId + ","));
 							int position;
-							for (position = 0; (position < existingLineIds.Length); position++) {
-								if (existingLineIds[position].Equals(lineId)) {
+							for (position = 0; (position < transaction.k()); position++) {
+								if (lineId.Equals(transaction.QB(position))) {
 									lineIndex = position;
 									break;
 								}
 							}
 
-							// The loop only reaches the array length when no id matched.
-							if (position == existingLineIds.Length) {
+							// The loop only reaches the line count when no id matched.
+							if (position == transaction.k()) {
 								throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", lineId);
 							}
 						}
@@ -464,19 +463,19 @@ namespace QuickBooksConnector {
 						transaction.m();
 					}
 					else {
-						// The lookup uses the ids captured before this loop, so an id added in
-						// this request cannot be targeted.
+						// The lookup uses the current expense lines, so the indexes stay right
+						// after an earlier delete.
 						if (!StringHelpers.mj(lineId)) {
 							touchedLineIds = (touchedLineIds + (lineId + ","));
 							int position;
-							for (position = 0; (position < existingLineIds.Length); position++) {
-								if (existingLineIds[position].Equals(lineId)) {
+							for (position = 0; (position < transaction.i()); position++) {
+								if (lineId.Equals(transaction.Z(position))) {
 									lineIndex = position;
 									break;
 								}
 							}
 
-							if (position == existingLineIds.Length) {
+							if (position == transaction.i()) {
 								throw ErrorFactory.CreateError("500", "The expense item of lineid {0} can not be found.", lineId);
 							}
 						}

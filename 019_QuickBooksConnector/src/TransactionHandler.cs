@@ -286,9 +286,8 @@ namespace QuickBooksConnector
             int itemrows = 0;
 			if (GetQbxmlMode() == 1)
 			{
-                // Snapshot of the existing line ids, taken before any row changes them. Later,
-                // lookups resolve a lineid to its original index, and deleteabsentlines uses the
-                // same list.
+                // Snapshot of the existing line ids, taken before any row changes them.
+                // deleteabsentlines uses this list.
                 itemsToDelete = new string[p.pa()];
 
                 for (int i = 0; i < p.pa(); ++i)
@@ -389,18 +388,18 @@ namespace QuickBooksConnector
                             deletedkeys = deletedkeys + itemlineid + ",";
                             
                             int i;
-                            for (i = 0; i < itemsToDelete.Length; i++)
+                            for (i = 0; i < p.pa(); i++)
                             {
-                                if (itemsToDelete[i].Equals(itemlineid))
+                                if (itemlineid.Equals(p.Kw(i)))
                                 {
                                     lineno = i;
                                     break;
                                 }
                             }
 
-                            // Reaching the end of the snapshot without a match means the lineid
-                            // does not exist, which is an error.
-                            if (i == itemsToDelete.Length)
+                            // Reaching the end of the current lines without a match means the
+                            // lineid does not exist, which is an error.
+                            if (i == p.pa())
                             {
 								throw ErrorFactory.CreateError(
 										"500",
@@ -418,9 +417,7 @@ namespace QuickBooksConnector
 					}
 					if (behavior.ToUpper().Equals("DELETE"))
 					{
-						// KK deletes by index, and the index comes from the snapshot taken before
-						// any deletion. A later row in the same request may therefore point at a
-						// shifted position.
+						// KK deletes by index, and the index comes from the current lines.
 						p.KK(lineno);
 						continue;
 					}
@@ -653,8 +650,7 @@ namespace QuickBooksConnector
             int expenserows = 0;
             if (GetQbxmlMode() == 1)
             {
-                // Snapshot of the existing expense line ids, used to map lineids to indexes and to
-                // drive deleteabsentlines.
+                // Snapshot of the existing expense line ids, used to drive deleteabsentlines.
                 expensesToDelete = new string[p.pq()];
 
                 for (int i = 0; i < p.pq(); ++i)
@@ -722,16 +718,16 @@ namespace QuickBooksConnector
                             deletedkeys = deletedkeys + expenselineid + ",";
 
                             int i;
-                            for (i = 0; i < expensesToDelete.Length; i++)
+                            for (i = 0; i < p.pq(); i++)
                             {
-                                if (expensesToDelete[i].Equals(expenselineid))
+                                if (expenselineid.Equals(p.g(i)))
                                 {
                                     lineno = i;
                                     break;
                                 }
                             }
 
-                            if (i == expensesToDelete.Length)
+                            if (i == p.pq())
                             {
                                 throw ErrorFactory.CreateError(
                                         "500",
@@ -749,8 +745,8 @@ namespace QuickBooksConnector
                     }
                     if (behavior.ToUpper().Equals("DELETE"))
                     {
-                        // Deletion uses the index from the snapshot taken before the loop, the
-                        // same way as for item lines.
+                        // Deletion uses the index from the current lines, the same way as for
+                        // item lines.
                         p.P(lineno);
                         continue;
                     }

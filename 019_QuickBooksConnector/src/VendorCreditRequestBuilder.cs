@@ -349,16 +349,16 @@ namespace QuickBooksConnector
                   vcValsG += vcLineIDV + ",";
                   // find the item by lineid
                   int j;
-                  for (j = 0; j < itemlineIDsG.Length; j++)
+                  for (j = 0; j < qbRS.V(); j++)
                   {
-                    if (itemlineIDsG[j].Equals(vcLineIDV))
+                    if (vcLineIDV.Equals(qbRS.OI(j)))
                     {
                       index = j;
                       break;
                     }
                   }
                   // line not found
-                  if (j == itemlineIDsG.Length) throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", new object[] { vcLineIDV });
+                  if (j == qbRS.V()) throw ErrorFactory.CreateError("500", "The line item of lineid {0} can not be found.", new object[] { vcLineIDV });
                 }
                 else
                 {
@@ -593,16 +593,16 @@ namespace QuickBooksConnector
                   vcValsG += vcLineIDV + ",";
                   // find the item by lineid
                   int j;
-                  for (j = 0; j < expenselineIDsG.Length; j++)
+                  for (j = 0; j < qbRS.l(); j++)
                   {
-                    if (expenselineIDsG[j].Equals(vcLineIDV))
+                    if (vcLineIDV.Equals(qbRS.T(j)))
                     {
                       index = j;
                       break;
                     }
                   }
                   // line not found
-                  if (j == expenselineIDsG.Length) throw ErrorFactory.CreateError("500", "The expense item of lineid {0} can not be found.", new object[] { vcLineIDV });
+                  if (j == qbRS.l()) throw ErrorFactory.CreateError("500", "The expense item of lineid {0} can not be found.", new object[] { vcLineIDV });
                 }
                 else
                 {
