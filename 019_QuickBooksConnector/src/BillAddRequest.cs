@@ -158,9 +158,9 @@ namespace QuickBooksConnector {
 			int appliedtorefidcount = apicontext.getPropertyCount("appliedtorefid");
 			int count;
 			int behavior = GetQbxmlMode();
-			// The existing ref ids are captured before anything is added or removed. The later
-			// matching and the deleteabsentlines pass both work from this snapshot, not from the
-			// live list.
+			// The existing ref ids are captured before anything is added or removed. The
+			// deleteabsentlines pass works from this snapshot; the matching below uses the live
+			// list.
 			if (behavior == BEHAVIOR_UPDATE) {
 				oldappliedtorefid = new string[requestnode.getAppliedToCount()];
 				count = 0;
@@ -184,29 +184,30 @@ namespace QuickBooksConnector {
 				string appliedto_behavior = apicontext.getProperty("appliedto_behavior",count);
 				// In add mode the input index doubles as the aggregate index. That holds only
 				// because the list was emptied and one tag is appended per line. In update mode
-				// the index is replaced by the matched position in the snapshot.
+				// the index is replaced by the new or matched position in the live list.
 				int appliedtoindex = count;
 				if (behavior == BEHAVIOR_UPDATE) {
 					if (StringHelpers.isEmpty(appliedto_behavior)) {
 						throw ErrorFactory.CreateError("500","The {0} must be specified for Update items.",new object[] { "appliedto_behavior" });
 					} else if (appliedto_behavior.ToUpper().Equals("ADD")) {
 						requestnode.AddAppliedToTag();
+						appliedtoindex = requestnode.getAppliedToCount() - 1;
 					} else {
 						// Ref ids that were updated or deleted are collected as a comma-joined
 						// string, for example "A,B,". deleteabsentlines later tests membership
 						// against this string.
 						amappliedto = amappliedto + appliedtorefid + ",";
 						int ptr = 0;
-						while (ptr < oldappliedtorefid.Length) {
-							if (oldappliedtorefid[ptr].Equals(appliedtorefid)) {
+						while (ptr < requestnode.getAppliedToCount()) {
+							if (requestnode.GetAppliedToRefId(ptr).Equals(appliedtorefid)) {
 								appliedtoindex = ptr;
 								break;
 							}
 							ptr++;
 						}
-						// ptr reaches the snapshot length only when the loop found no match, so
+						// ptr reaches the line count only when the loop found no match, so
 						// this throws for an unknown ref id instead of writing to a wrong index.
-						if (ptr == oldappliedtorefid.Length) {
+						if (ptr == requestnode.getAppliedToCount()) {
 							throw ErrorFactory.CreateError("500","The appliedto item of refid {0} can not be found.",new object[] { appliedtorefid });
 						}
 					}
