@@ -104,8 +104,8 @@ namespace QuickBooksConnector
         public ContactsRet GetContactsRetAt(int index)
         {
             ContactsRet item;
-            // An index equal to GetCount() passes this check.
-            bool inRange = index >= 0 && !(index > GetCount());
+            // An index equal to GetCount() is rejected here, so it never reaches GetItem.
+            bool inRange = index >= 0 && !(index >= GetCount());
             if (!inRange)
             {
                 item = null;
