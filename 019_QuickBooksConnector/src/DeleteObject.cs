@@ -9,7 +9,7 @@ namespace QuickBooksConnector
 	{
 		/// <summary>
 		/// Generic delete driven by the request. When ApplyRequestHeader returns true, none of the
-		/// id handling below runs and no delete response is written here.
+		/// id handling below runs and the raw response is written.
 		/// </summary>
 		public void Execute(RequestContext3 context)
 		{
@@ -37,6 +37,10 @@ namespace QuickBooksConnector
 				// The false argument is passed through unchanged with the fixed success message.
 				WriteResponse("Object deleted successfully.", document, false); 
 			} 
+			else
+			{
+				WriteResponse("Object deleted successfully.", document, true);
+			}
 
 		} 
 

@@ -46,6 +46,10 @@ namespace QuickBooksConnector
 				document.Q();
 				WriteResponse("Object updated successfully.", document, false);
 			}
+			else
+			{
+				WriteResponse("Object updated successfully.", document, true);
+			}
 		}
 
 		public String Describe()
