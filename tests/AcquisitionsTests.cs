@@ -145,6 +145,28 @@ namespace TelvoLio.Tests
             }
         }
 
+        // The acquire windows' licence box where the short format is demanded: a long number is no valid short one (it
+        // goes to the correction), while the short number the correction makes of it is.
+        [Fact]
+        public void TheLicenceBoxTakesALongNumberForNoShortOne()
+        {
+            bool demand = Global._FullFFL;
+            try
+            {
+                Global._FullFFL = false;
+                using (var box = new TelvoLio.Controls.TextBoxFFLValidator())
+                {
+                    Assert.False(box.ValidFFL("1-23-456-78-90-12345"));
+                    Assert.True(box.FFLLong);
+                    Assert.True(box.ValidFFL("1-78-90-12345"));
+                }
+            }
+            finally
+            {
+                Global._FullFFL = demand;
+            }
+        }
+
         // The manufacturer window's job grid: jobs newest first under the captions given, inactive or old ones only when asked.
         [Fact]
         public void TheJobGridListsTheManufacturersActiveRecentJobs()

@@ -240,6 +240,61 @@ namespace TelvoLio.Tests
             });
         }
 
+        // An update naming one of a deposit's two lines, with deleteabsentlines, removes the other line.
+        [Fact]
+        public void UpdatingADepositWithDeleteAbsentLinesRemovesTheLinesNotNamed()
+        {
+            WithOpenConnection(conn =>
+            {
+                object id = new QuickBooksCommand("INSERT INTO DepositLineItems (DepositToAccount, ItemAccount, ItemAmount, ItemMemo) " +
+                    "VALUES ('Checking', 'Sales', 100, 'first'), ('Checking', 'Sales', 50, 'second')", conn).ExecuteScalar();
+                var lines = new DataTable();
+                new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ItemLineId FROM DepositLineItems WHERE ID = '" + id + "'", conn)).Fill(lines);
+                Assert.Equal(2, lines.Rows.Count);
+
+                var update = new QuickBooksCommand("UPDATE Deposits SET item_behavior = 'UPDATE', ItemLineId = @line, DeleteAbsentLines = 'DepositLineItems' WHERE ID = @id", conn);
+                update.Parameters.AddWithValue("@line", lines.Rows[0]["ItemLineId"]);
+                update.Parameters.AddWithValue("@id", id);
+                Assert.Equal(1, update.ExecuteNonQuery());
+                var after = new DataTable();
+                new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ItemMemo FROM DepositLineItems WHERE ID = '" + id + "'", conn)).Fill(after);
+                Assert.Equal(new object[] { "first" }, after.Rows.Cast<DataRow>().Select(r => r["ItemMemo"]).ToArray());
+            });
+        }
+
+        // A check update that deletes its first line and then changes its third finds the third line after the delete.
+        [Fact]
+        public void UpdatingACheckDeletesALineAndThenChangesALaterOne()
+        {
+            WithOpenConnection(conn =>
+            {
+                object id = new QuickBooksCommand("INSERT INTO CheckLineItems (Account, Payee, Date, ItemName, ItemDescription, ItemAmount) " +
+                    "VALUES ('Checking', 'Range Supply', '2024-05-01', 'Targets', 'one', 10), ('Checking', 'Range Supply', '2024-05-01', 'Targets', 'two', 20), ('Checking', 'Range Supply', '2024-05-01', 'Targets', 'three', 30)", conn).ExecuteScalar();
+                var lines = new DataTable();
+                new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ItemLineId FROM CheckLineItems WHERE ID = '" + id + "'", conn)).Fill(lines);
+                Assert.Equal(3, lines.Rows.Count);
+
+                // Two rows of line inputs, as the check update operation takes them: DELETE the first line, UPDATE the third.
+                Assembly provider = typeof(QuickBooksConnection).Assembly;
+                object inputs = Activator.CreateInstance(provider.GetType("QuickBooksConnector.RequestParams", true), true);
+                object ado = typeof(QuickBooksConnection).BaseType.GetField("ado", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(conn);
+                Call(inputs, "Ho", "conn", (string)Call(ado, "BuildConnectorString"));
+                Call(inputs, "Ho", "id", (string)id);
+                Call(inputs, "D", "item_behavior", "DELETE", 0);
+                Call(inputs, "D", "itemlineid", (string)lines.Rows[0]["ItemLineId"], 0);
+                Call(inputs, "D", "item_behavior", "UPDATE", 1);
+                Call(inputs, "D", "itemlineid", (string)lines.Rows[2]["ItemLineId"], 1);
+                Call(inputs, "D", "itemdescription", "three changed", 1);
+                object checks = provider.GetType("QuickBooksConnector.OperationTable", true).GetMethod("Find").Invoke(null, new object[] { "Checks" });
+                object update = checks.GetType().GetField("Update").GetValue(checks);
+                Call(update, "Run", inputs);
+
+                var after = new DataTable();
+                new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ItemDescription FROM CheckLineItems WHERE ID = '" + id + "'", conn)).Fill(after);
+                Assert.Equal(new object[] { "two", "three changed" }, after.Rows.Cast<DataRow>().Select(r => r["ItemDescription"]).ToArray());
+            });
+        }
+
         // The entity and deleted-record searches take their query type by name; the number is the one SearchQuery reads
         // (9 checks, 12 customers, 18 items, 34 deleted list records, 38 deleted transactions).
         [Fact]

@@ -55,6 +55,27 @@ namespace TelvoLio.Tests
             }
         }
 
+        // The FFL invoice's amount box (QBFFLInvoice.ReadAmount) keeps a dot as the decimal point on a machine whose culture
+        // writes decimals with a comma: the box itself strips every character but digits, minus and dot.
+        [Fact]
+        public void FflInvoiceAmountKeepsItsDecimalPointUnderACommaCulture()
+        {
+            var window = (QBFFLInvoice)FormatterServices.GetUninitializedObject(typeof(QBFFLInvoice));
+            GC.SuppressFinalize(window);
+            typeof(QBFFLInvoice).GetField("textBoxAmount", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, new DevComponents.DotNetBar.Controls.TextBoxX());
+            MethodInfo read = typeof(QBFFLInvoice).GetMethod("ReadAmount", BindingFlags.Instance | BindingFlags.NonPublic);
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Assert.Equal(12.5, (double)read.Invoke(window, new object[] { "12.50" }));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         // The mapping window's item tab (the ribbon's QuickBooks Mappings): every SKU with the QuickBooks item it is
         // linked to, as DBConnect.InsertQBItemxRef stores the link when an item is mapped.
         [Fact]
@@ -168,6 +189,21 @@ namespace TelvoLio.Tests
             }
         }
 
+        // The payment window's amount cell (QBAcceptPayments.OnAmountKeyPress, on the cell's editing box) takes the digits typed.
+        [Fact]
+        public void PaymentAmountCellTakesTheDigitsTyped()
+        {
+            var window = (QBAcceptPayments)FormatterServices.GetUninitializedObject(typeof(QBAcceptPayments));
+            GC.SuppressFinalize(window);
+            MethodInfo keyPress = typeof(QBAcceptPayments).GetMethod("OnAmountKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (var box = new System.Windows.Forms.TextBox())
+            {
+                var digit = new System.Windows.Forms.KeyPressEventArgs('7');
+                keyPress.Invoke(window, new object[] { box, digit });
+                Assert.False(digit.Handled);
+            }
+        }
+
         // The FFL invoice's matching of an order's item to its QuickBooks item (QBFFLInvoice.SyncItem): first by the item
         // field the QuickBooks settings name, then through the link that match kept; the link is kept once per item.
         [Fact]
@@ -202,6 +238,36 @@ namespace TelvoLio.Tests
                 Assert.Equal(1, links.Rows.Count);
                 Assert.Equal("G17", Convert.ToString(links.Rows[0]["qbitem"]));
                 Assert.False((bool)sync.Invoke(window, new object[] { "M1911", "" }));
+            }
+        }
+
+        // An order's item whose name holds an apostrophe is matched by name like any other (QBFFLInvoice.SyncItem).
+        [Fact]
+        public void FflInvoiceMatchesAnItemWhoseNameHoldsAnApostrophe()
+        {
+            Directory.CreateDirectory("C:/ProgramData/Full Featured Licensing/RFID4473Seller");
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                using (var con = new SqlConnection(sql.ConnectionString))
+                {
+                    con.Open();
+                    new SqlCommand("INSERT INTO [ellatra-business-store-management-product-v1-016.QBSettings_TBL] (QBItemName) VALUES ('FullName')", con).ExecuteNonQuery();
+                }
+                var items = new DataTable();
+                items.Columns.Add("ItemID", typeof(int));
+                items.Columns.Add("FullName");
+                items.Columns.Add("QBName");
+                items.Rows.Add(7, "Hunter's Edition", "Marlin 336 Hunter's Edition");
+
+                var window = (QBFFLInvoice)FormatterServices.GetUninitializedObject(typeof(QBFFLInvoice));
+                GC.SuppressFinalize(window);
+                foreach (var field in new[] { Tuple.Create("dbConnection", (object)db), Tuple.Create("LineItemsTable", (object)items), Tuple.Create("invoiceGrid", (object)new DevComponents.DotNetBar.Controls.DataGridViewX()) })
+                    typeof(QBFFLInvoice).GetField(field.Item1, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, field.Item2);
+                MethodInfo sync = typeof(QBFFLInvoice).GetMethod("SyncItem", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                Assert.True((bool)sync.Invoke(window, new object[] { "Hunter's Edition", "" }));
+                Assert.Equal("7", db.GetQBItemID("Hunter's Edition"));
             }
         }
     }

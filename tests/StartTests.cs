@@ -117,5 +117,30 @@ namespace TelvoLio.Tests
                 Assert.False(buttonShown);
             }
         }
+
+        // The Waiting window goes on polling the sale's status after View Current is clicked (the click gives the
+        // button the focus and marks the sale), so the next tick reads the status and closes the window.
+        [Fact]
+        public void WaitingWindowPollsOnAfterViewCurrentIsClicked()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var window = (Form)Activator.CreateInstance(Type.GetType("TelvoLio.Form4473.Waiting, TelvoLio", true)))
+            {
+                sql.Scalar("INSERT INTO Status (id, StatusCode) VALUES (31, 0)");
+                Action<string> handler = name => window.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { window, EventArgs.Empty });
+                var button = window.Controls.OfType<Button>().Single();
+                window.Shown += (s, e) =>
+                {
+                    window.Controls.OfType<TextBox>().Single().Text = "31";
+                    handler("tmrViewDelay_Tick");
+                    window.ActiveControl = button;
+                    button.PerformClick();
+                    handler("tmrSoldDelay_Tick");
+                    window.Close();
+                };
+                window.ShowDialog();
+                Assert.Equal(1, (int)window.GetType().GetField("status").GetValue(window));
+            }
+        }
     }
 }

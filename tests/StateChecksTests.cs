@@ -127,6 +127,16 @@ namespace TelvoLio.Tests
             }
         }
 
+        // The PDF export's file names (PdfExport.PdfTableExporter.NormalizeText) are cut to 253 characters: a name of
+        // 255 characters keeps its first 253, and so does one of 300.
+        [Fact]
+        public void ExportFileNameIsCutTo253Characters()
+        {
+            string name = new string('a', 250) + "12345";
+            Assert.Equal(name.Substring(0, 253), (string)Export("PdfTableExporter", "NormalizeText", name));
+            Assert.Equal(new string('b', 253), (string)Export("PdfTableExporter", "NormalizeText", new string('b', 300)));
+        }
+
         // The state hold window's and the state check windows' data calls on a 4473 of the SQL Server stand-in: the
         // override sets it back to Waiting, the instant check marks it (TransferStatus 1), the duplicates of its
         // transfer are read by column, and removing it from the hold moves its status row out of the waiting status.
@@ -158,6 +168,27 @@ namespace TelvoLio.Tests
                     Assert.Equal(0, status.status);
                     Assert.True(data.Get_Backgrounds_Ready_to_Go(1));
                 }
+            }
+        }
+
+        // The Illinois window colours a row of its check list by the stored status of the record whose id is in column 0.
+        [Fact]
+        public void IllinoisListColoursAProceedRowGreen()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO Status (id, status, status_text) VALUES (1, 1, 'PROCEED')");
+                var type = typeof(TelvoLio.LEEP.NICSFormIL);
+                var window = FormatterServices.GetUninitializedObject(type);
+                var gridField = type.GetField("dataGridView", BindingFlags.Instance | BindingFlags.NonPublic);
+                var grid = (System.Windows.Forms.DataGridView)Activator.CreateInstance(gridField.FieldType);
+                grid.Columns.Add("ID", "ID");
+                grid.Rows.Add(1);
+                gridField.SetValue(window, grid);
+                type.GetField("dataAccess", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, new DataAccess());
+                type.GetMethod("GridCellFormatting", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { grid,
+                    new System.Windows.Forms.DataGridViewCellFormattingEventArgs(0, 0, 1, typeof(string), new System.Windows.Forms.DataGridViewCellStyle()) });
+                Assert.Equal(System.Drawing.Color.Green, grid.Rows[0].DefaultCellStyle.ForeColor);
             }
         }
 
@@ -233,6 +264,18 @@ namespace TelvoLio.Tests
                     var licence = window._NICSInfoDT.Rows.Cast<DataRow>().Single();
                     Assert.Equal(new object[] { "Kerr LLC", "Kerr Arms" }, new[] { licence["Business"], licence["bname"] });
                 }
+            }
+        }
+
+        // Without checks through the ATF (USINGATF off) the Tennessee window's transaction-number step is skipped and passes.
+        [Fact]
+        public void TennesseeNtnStepPassesWithoutATF()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO AppSetting (Name, Value) VALUES ('USINGATF', 'False')");
+                var window = FormatterServices.GetUninitializedObject(typeof(TelvoLio.LEEP.NICSFormTN));
+                Assert.True((bool)typeof(TelvoLio.LEEP.NICSFormTN).GetMethod("TryProcessNtn", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, null));
             }
         }
     }
