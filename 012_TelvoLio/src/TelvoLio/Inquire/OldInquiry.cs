@@ -513,7 +513,7 @@ namespace TelvoLio.Inquire
                 column1.HeaderText = StringTable.ReadInternedString(115902);
                 column1.DataPropertyName = StringTable.ReadInternedString(115893);
                 column1.Visible = ResourceReader.ReadInt32(37208) != 0;
-                if (!HasColumn(column1.Name))
+                if (superGridControl1.PrimaryGrid.Columns[column1.Name] == null)
                     superGridControl1.PrimaryGrid.Columns.Add(column1);
 
                 GridColumn column2 = new GridColumn();
@@ -523,7 +523,7 @@ namespace TelvoLio.Inquire
                 column2.HeaderText = StringTable.ReadInternedString(115924);
                 column2.DataPropertyName = StringTable.ReadInternedString(115915);
                 column2.Visible = ResourceReader.ReadInt32(37220) != 0;
-                if (!HasColumn(column2.Name))
+                if (superGridControl1.PrimaryGrid.Columns[column2.Name] == null)
                     superGridControl1.PrimaryGrid.Columns.Add(column2);
 
                 string strQuery = StringTable.ReadInternedString(116552);
@@ -541,7 +541,7 @@ namespace TelvoLio.Inquire
                 column1.HeaderText = StringTable.ReadInternedString(115902);
                 column1.DataPropertyName = StringTable.ReadInternedString(115893);
                 column1.Visible = ResourceReader.ReadInt32(37244) != 0;
-                if (!HasColumn(column1.Name))
+                if (superGridControl1.PrimaryGrid.Columns[column1.Name] == null)
                     superGridControl1.PrimaryGrid.Columns.Add(column1);
 
                 GridColumn column2 = new GridColumn();
@@ -551,7 +551,7 @@ namespace TelvoLio.Inquire
                 column2.HeaderText = StringTable.ReadInternedString(116677);
                 column2.DataPropertyName = StringTable.ReadInternedString(115915);
                 column2.Visible = ResourceReader.ReadInt32(37256) != 0;
-                if (!HasColumn(column2.Name))
+                if (superGridControl1.PrimaryGrid.Columns[column2.Name] == null)
                     superGridControl1.PrimaryGrid.Columns.Add(column2);
 
                 string strQuery = StringTable.ReadInternedString(116552);
@@ -563,18 +563,6 @@ namespace TelvoLio.Inquire
             string strDefaultQuery = StringTable.ReadInternedString(117292);
             GridDT = dbConnection.GetData(strDefaultQuery, ResourceReader.ReadInt32(37272), ResourceReader.ReadInt32(37276), "", "", "", ResourceReader.ReadInt32(37280) != 0);
             superGridControl1.PrimaryGrid.DataSource = GridDT;
-        }
-
-        private bool HasColumn(string name)
-        {
-            foreach (GridColumn column in superGridControl1.PrimaryGrid.Columns)
-            {
-                if (column.Name == name)
-                {
-                    return true;
-                }
-            }
-            return false;
         }
 
         private void SetCommandTimeout(Component component, int timeout)
