@@ -62,10 +62,6 @@ namespace QuickBooksConnector
             string closeTag;
             int start;
             int end;
-            if (Children == null)
-            {
-                Children = new ObjectList();
-            }
             TextField item = new TextField(base.GetOwner(), "", "LinkToTxnID", "LinkToTxnID", this.GetMinLength(), GetMaxLength(), GetFlags());
             openTag = "<" + item.GetElementName() + ">";
             closeTag = "</" + item.GetElementName() + ">";
