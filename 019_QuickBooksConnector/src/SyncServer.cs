@@ -160,21 +160,17 @@ namespace QuickBooksConnector
         {
             while (this.mExit == false)
             {
-            }
-            while (this.mExit == true)
-            {
                 lock (this.mutex2)
                 {
-                    if (this.mExit == false)
+                    if (this.mExit == true)
                     {
-                        if (this.HasOpenCompanyFile() == true)
-                        {
-                            this.mqbPS.Session.CheckPersistentTimeout();
-                            ThreadWaiter.Wait(this.mutex2);
-                        }
                         return;
                     }
                     this.mqbPS.Session.DecPersistentTimeout();
+                    if (this.HasOpenCompanyFile() == true)
+                    {
+                        this.mqbPS.Session.CheckPersistentTimeout();
+                    }
                     ThreadWaiter.Wait(this.mutex2);
                     System.Threading.Thread.Sleep(100);
                 }
