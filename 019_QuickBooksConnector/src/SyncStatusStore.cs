@@ -197,7 +197,7 @@ namespace QuickBooksConnector
                     if (_cacheProviderFactory.GetProviderName().Equals("System.Data.OleDb"))
                       ((System.Data.OleDb.OleDbParameter)parameter).OleDbType = System.Data.OleDb.OleDbType.Date;
                   }
-                  parameter.Value = paramList[i];
+                  parameter.Value = paramList[i] ?? DBNull.Value;
                     cmd.Parameters.Add(parameter);
                 }
 
