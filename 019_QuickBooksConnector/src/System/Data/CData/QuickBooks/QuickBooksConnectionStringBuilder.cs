@@ -830,10 +830,11 @@ namespace System.Data.CData.QuickBooks
 
 	  /// <summary>
 	  /// This resets the backing fields to the same values as the DefaultValue attributes. It
-	  /// assigns the fields directly, so nothing is written to the base dictionary here.
+	  /// assigns the fields directly and empties the base dictionary, writing no entries to it.
 	  /// </summary>
 	  public override void Clear()
 	  {
+	    base.Clear();
 	    _ApplicationName = "CData QuickBooks Connector";
 	    _AutoCache = false;
 	    _CacheConnection = "";
@@ -1591,10 +1592,9 @@ namespace System.Data.CData.QuickBooks
 	      Verbosity = Convert.ToString(value);
 	    }
 	    else if (ProviderUndocumentedPropertyList.Contains(key)) {
-	      // Dictionary.Add throws an ArgumentException if this option was already set on this
-	      // builder since the last Clear. The value is kept only in this dictionary and does not
-	      // appear in ConnectionString.
-	      UndocumentedProperties.Add(key, Convert.ToString(value));
+	      // A later assignment of the same option replaces the earlier value. The value is kept
+	      // only in this dictionary and does not appear in ConnectionString.
+	      UndocumentedProperties[key] = Convert.ToString(value);
 	    }
 	    else
 	    {
