@@ -244,9 +244,9 @@ namespace QuickBooksConnector
 
             LogResponse(context, entry);
 
-            // The billable status is tied to the "ListID" filter key. Codes outside 0–3 write no
+            // The billable status is tied to the "BillableStatus" filter key. Codes outside 0–3 write no
             // output.
-            if (size == 0 || fields.Contains("ListID"))
+            if (size == 0 || fields.Contains("BillableStatus"))
                 switch (entry.GetBillableStatus())
                 {
                     case 0: context.SetOutput("billablestatus", "Empty"); break;
