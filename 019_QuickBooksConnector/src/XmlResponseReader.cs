@@ -58,14 +58,16 @@ namespace QuickBooksConnector {
                                         empty = true;
                                     }
                                     else {
-                                        // A body that does not parse as an int leaves v unchanged,
-                                        // but i still jumps to the ';', so "&#abc;" disappears
-                                        // from the output. An empty body "&#;" keeps i, so the
-                                        // "#;" that follows is copied as plain text.
-                                        v = v + (char)int.Parse(b);
+                                        // A body that does not parse as an int keeps its '&' and i,
+                                        // so "&#abc;" is copied as plain text. An empty body "&#;"
+                                        // keeps i, so the "#;" that follows is copied as plain text.
+                                        int n = int.Parse(b);
+                                        v = v + (n > 0xFFFF ? char.ConvertFromUtf32(n) : ((char)n).ToString());
                                     }
                                 }
                                 catch (System.Exception) {
+                                    v = v + '&';
+                                    empty = true;
                                 }
                                 if (!empty) {
                                     i = e;
@@ -97,7 +99,13 @@ namespace QuickBooksConnector {
             while (i < a.Length) {
                 char c = a[i];
                 if (c > 127) {
-                    v = v + "&#" + (int)c + ";";
+                    if (char.IsHighSurrogate(c) && i + 1 < a.Length && char.IsLowSurrogate(a[i + 1])) {
+                        v = v + "&#" + char.ConvertToUtf32(c, a[i + 1]) + ";";
+                        i++;
+                    }
+                    else {
+                        v = v + "&#" + (int)c + ";";
+                    }
                 }
                 else if (c < ' ') {
                     if (c == '\t' || c == '\n' || c == '\r') {
