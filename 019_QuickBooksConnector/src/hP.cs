@@ -725,8 +725,10 @@ namespace QuickBooksConnector {
 					rowsRemaining = this.maxRows;
 					if (offset >= 0) {
 						rowsRemaining += offset;
-						skip = offset;
 					}
+				}
+				if (offset > 0) {
+					skip = offset;
 				}
 			}
 
