@@ -124,6 +124,22 @@ namespace TelvoLio.Tests
             });
         }
 
+        // A character outside the basic plane (two UTF-16 halves) is sent as one character reference, which the host takes.
+        [Fact]
+        public void InsertsACustomerWhoseNameHoldsACharacterOutsideTheBasicPlane()
+        {
+            WithOpenConnection(conn =>
+            {
+                string name = "Range Day \U0001F3AF";
+                var insert = new QuickBooksCommand("INSERT INTO Customers (Name) VALUES (@name)", conn);
+                insert.Parameters.AddWithValue("@name", name);
+                Assert.Equal(1, insert.ExecuteNonQuery());
+                var table = new DataTable();
+                new QuickBooksDataAdapter(new QuickBooksCommand("SELECT Name FROM Customers", conn)).Fill(table);
+                Assert.Equal(name, table.Rows[0]["Name"]);
+            });
+        }
+
         [Fact]
         public void InsertsAnInvoiceWithTwoLinesAndSelectsItBackWithItsLines()
         {
