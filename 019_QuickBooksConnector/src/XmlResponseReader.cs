@@ -99,8 +99,8 @@ namespace QuickBooksConnector {
             while (i < a.Length) {
                 char c = a[i];
                 if (c > 127) {
-                    if (char.IsHighSurrogate(c) && i + 1 < a.Length && char.IsLowSurrogate(a[i + 1])) {
-                        v = v + "&#" + char.ConvertToUtf32(c, a[i + 1]) + ";";
+                    if (char.IsSurrogatePair(a, i)) {
+                        v = v + "&#" + char.ConvertToUtf32(a, i) + ";";
                         i++;
                     }
                     else {
