@@ -115,7 +115,7 @@ FROM F4473 f LEFT JOIN Status s ON s.id = f.id ORDER BY f.Date DESC");
 FROM Status s INNER JOIN F4473 f ON f.id = s.id ORDER BY s.StatusDate DESC");
         }
 
-        // The state check windows' calls below are written from their callers (GUIDE decision 2): a call shaped like a
+        // The state check windows' calls below are written from their callers: a call shaped like a
         // status record (id, status, text, date) records the check status of the 4473 (UpdateNICSStatus); a read of
         // "the record" by an id reads the 4473 (GetF4473); a save of the record stores it (UpdateF4473); a mark on a
         // 4473 by its id writes the 4473's Status text or its status row; a setting by its name reads the settings table.
