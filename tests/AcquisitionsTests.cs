@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // The acquisitions part (003_TelvoLio): the sequential serial number window, the acquire windows' save into the
+    // The acquisitions part (src/TelvoLio/Acquire): the sequential serial number window, the acquire windows' save into the
     // book and the firearm lists of their combos.
     public class AcquisitionsTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // The backup service BraroTor (016_App) through its own class, against the SQL Server stand-in. The service
+    // The backup service BraroTor through its own class, against the SQL Server stand-in. The service
     // restores on MACHINE\SQLEXPRESS: the stand-in answers for that instance (SQL Browser stand-in, --instance).
     public class BackupProgramsTests
     {

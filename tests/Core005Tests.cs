@@ -10,7 +10,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // 005_TelvoLio: the main window's data access (DBConnect's user and machine settings, images) and the transfer
+    // The main window's data access (DBConnect's user and machine settings, images) and the transfer
     // report record (CTFirearm) against the SQL Server stand-in.
     public class Core005Tests
     {

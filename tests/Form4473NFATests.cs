@@ -86,7 +86,7 @@ namespace TelvoLio.Tests
             }
         }
 
-        // The seller window's record boxes (F4473Seller.11, wired to their Validated events by the designer part): the buyer's
+        // The seller window's record boxes (F4473Seller.HandleFieldValidated, wired to their Validated events by the designer part): the buyer's
         // name goes into the 4473, and for a record of type 1 the record's number becomes its serial number and fills the
         // serial box; a blank stock number leaves the stored one.
         [Fact]
@@ -111,7 +111,7 @@ namespace TelvoLio.Tests
             }
         }
 
-        // The seller window's buyer name box (F4473Seller.12, wired to its TextChanged): for a record corrected from batch
+        // The seller window's buyer name box (F4473Seller.ValidatePurchaseDate, wired to its TextChanged): for a record corrected from batch
         // only, the typed name becomes the record's transfer text and fills the serial box.
         [Fact]
         public void SellerWindowCopiesTheBuyerNameOfABatchCorrectedRecordToTheSerialBox()

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // The record book reports (004_TelvoLio): the listings the report windows read through the program's DBConnect.
+    // The record book reports: the listings the report windows read through the program's DBConnect.
     public class ReportsTests
     {
         static void AddFirearm(SqlConnection con, string serial, string importer, string acquired, string disposed, int nfaForm)

@@ -24,7 +24,7 @@ namespace TelvoLio.Tests
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
             data = Path.Combine(Path.GetTempPath(), "sqlstandin-" + Guid.NewGuid().ToString("N"));
             var psi = new ProcessStartInfo("dotnet", string.Format("\"{0}\" --port {1} --data \"{2}\" --schema \"{3}\" {4}",
-                Path.Combine(root, "stubs/SqlServer/bin/Debug/SqlServer.dll"), port, data, Path.Combine(root, "005_TelvoLio/Database"), extraArgs))
+                Path.Combine(root, "stubs/SqlServer/bin/Debug/SqlServer.dll"), port, data, Path.Combine(root, "src/Database"), extraArgs))
             { UseShellExecute = false, RedirectStandardOutput = true };
             process = Process.Start(psi);
             Assert.Contains("listening", process.StandardOutput.ReadLine());

@@ -1,4 +1,4 @@
-// Stand-in for QuickBooks (the host behind 019_QuickBooksConnector): the company data it keeps, in a JSON file.
+// Stand-in for QuickBooks (the host behind QuickBooksConnector): the company data it keeps, in a JSON file.
 using System;
 using System.Collections.Generic;
 using System.IO;

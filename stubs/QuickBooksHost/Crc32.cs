@@ -1,4 +1,4 @@
-// Stand-in for QuickBooks' Remote Connector (the host behind 019_QuickBooksConnector): the request integrity code (X-AcctSyncMIC).
+// Stand-in for QuickBooks' Remote Connector (the host behind QuickBooksConnector): the request integrity code (X-AcctSyncMIC).
 using System.Text;
 
 namespace QuickBooksHost

@@ -1,4 +1,4 @@
-// Stand-in for QuickBooks' Remote Connector (the host behind 019_QuickBooksConnector): the HTTP side the provider posts to.
+// Stand-in for QuickBooks' Remote Connector (the host behind QuickBooksConnector): the HTTP side the provider posts to.
 using System;
 using System.IO;
 using System.Net;

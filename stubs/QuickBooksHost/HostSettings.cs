@@ -1,4 +1,4 @@
-// Stand-in for QuickBooks and its Remote Connector (the host behind 019_QuickBooksConnector): its settings.
+// Stand-in for QuickBooks and its Remote Connector (the host behind QuickBooksConnector): its settings.
 using System;
 using System.IO;
 using System.Text.Json;

@@ -1,4 +1,4 @@
-// Stand-in for QuickBooks and its Remote Connector (the host behind 019_QuickBooksConnector): the start.
+// Stand-in for QuickBooks and its Remote Connector (the host behind QuickBooksConnector): the start.
 using System;
 using System.Threading;
 

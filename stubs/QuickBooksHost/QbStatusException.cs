@@ -1,4 +1,4 @@
-// Stand-in for QuickBooks (the host behind 019_QuickBooksConnector): a request that QuickBooks answers with an error status.
+// Stand-in for QuickBooks (the host behind QuickBooksConnector): a request that QuickBooks answers with an error status.
 using System;
 
 namespace QuickBooksHost

@@ -1,4 +1,4 @@
-// Stand-in for QuickBooks (the host behind 019_QuickBooksConnector): answers qbXML Add/Mod/Query/Del requests from the data it keeps.
+// Stand-in for QuickBooks (the host behind QuickBooksConnector): answers qbXML Add/Mod/Query/Del requests from the data it keeps.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

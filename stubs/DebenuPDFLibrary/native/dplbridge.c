@@ -1,5 +1,5 @@
 /*
- * Stand-in for the native Debenu PDF Library DLL that 012_TelvoLio/src/DebenuPDFLibraryDLL1011 loads (a
+ * Stand-in for the native Debenu PDF Library DLL that src/DebenuPDFLibraryDLL1011 loads (a
  * Windows-only vendor DLL that no registry serves). The program loads it with kernel32 LoadLibrary and binds its
  * exports with GetProcAddress. Under Mono on Linux there is no kernel32, so the program's configuration maps
  * those three kernel32 functions (dllmap/dllentry) to dpl_LoadLibrary, dpl_GetProcAddress and dpl_FreeLibrary

@@ -1,9 +1,0 @@
--- Schema of the `QualityReporting` catalog: 010_TelvoLio's SqlDataAccess reads its users there
--- ("USE QualityReporting ..."). Batches are separated by GO lines.
-
-CREATE TABLE dbo.[USERS] (
-    [USER_NAME] nvarchar(255) NOT NULL PRIMARY KEY,
-    [FFLNAS_UserName] nvarchar(255) NULL,
-    [SUPERVISOR_Access_Level] int NULL
-);
-GO

@@ -1,0 +1,10 @@
+// helper call class: its calls in Dashboad/FFLSearch/Mainform.cs, written from the call sites and the readable
+// copy of the same steps (MainForm.RefreshResults.cs / MainForm.MapMarkers.cs).
+namespace Singletons
+{
+    internal static partial class InstanceHolder141
+    {
+        public static bool Call(string a0, string a1) { return a0 == a1; }
+        public static bool Invoke(string a0, string a1) { return string.Equals(a0, a1); }
+    }
+}

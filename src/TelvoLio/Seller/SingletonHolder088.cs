@@ -1,0 +1,20 @@
+using System;
+using System.Data;
+using DevComponents.DotNetBar.SuperGrid;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using TelvoLio.Controls;
+using TelvoLio.Models;
+
+namespace TelvoLio.Seller
+{
+    // Helper call of the 4473 seller window: the 4473's answer to question 21.d (Q21D), shown on the seller's summary page.
+    internal static class SingletonHolder088
+    {
+        public static int? Invoke(F4473 form) => form.Q21D;
+        public static FormCollection Execute() => Application.OpenForms;  // as in src/TelvoLio/NFA/SingletonHolder088.cs
+    }
+}
