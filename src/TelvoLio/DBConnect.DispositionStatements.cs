@@ -5,7 +5,7 @@ using Dapper;
 namespace TelvoLio
 {
     /// <summary>
-    /// Statements of the 008 disposition windows that take their values as named parameters (written from their
+    /// Statements of the disposition windows that take their values as named parameters (written from their
     /// callers: the Form 3 disposition's firearm records), and the user the FFL disposition window reads.
     /// </summary>
     public partial class DBConnect

@@ -12,7 +12,7 @@ namespace TelvoLio.Tests
 {
     // The main window's data access (DBConnect's user and machine settings, images) and the transfer
     // report record (CTFirearm) against the SQL Server stand-in.
-    public class Core005Tests
+    public class MainWindowDataTests
     {
         [Fact]
         public void DBConnectCreatesAUserSettingOnFirstReadAndUpdatesItPerUser()

@@ -6,7 +6,7 @@ namespace TelvoLio.Core.UI
     /// <summary>
     /// Members the main window's handlers use that no file held: the report modes passed to the
     /// store book reports, the method-entry trace, tab visibility and bar layout, and the MDI
-    /// container the openers scan (the licence check's own gaps: RibbonFormMain.Licence.cs).
+    /// container the openers scan (the licence check's own members: RibbonFormMain.Licence.cs).
     /// </summary>
     public partial class RibbonFormMain
     {
