@@ -835,7 +835,7 @@ namespace TelvoLio.Acquire
             this.panelSecondary.Size = new System.Drawing.Size(870, 30);
             this.Load += new System.EventHandler(this.HandleLoad);
             this.saveButton.Click += new System.EventHandler(this.SaveButtonClick);
-            this.buttonAddFirearm.Click += new System.EventHandler(this.OnAcquireClick2);
+            this.buttonAddFirearm.Click += new System.EventHandler(this.OnAddFirearmButtonClick);
             this.cancelButton.Click += new System.EventHandler(this.HandleCancelClick);
             this.contextDeleteItem.Click += new System.EventHandler(this.OnDeleteRowClick);
             this.dateAcquire.ValueChanged += new System.EventHandler(this.ValidateAcquireDate);

@@ -7,7 +7,7 @@ namespace TelvoLio.Acquire
 {
     public partial class AcquireManUC : UserControl
     {
-        private void OnAcquireClick2(object sender, EventArgs e)
+        private void OnAddFirearmButtonClick(object sender, EventArgs e)
         {
             // When required fields are missing, nothing is copied, saved or reset.
             if (CheckRequiredFields())

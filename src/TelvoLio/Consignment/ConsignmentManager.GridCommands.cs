@@ -115,10 +115,10 @@ namespace TelvoLio.Consignment
 
 		private void OnFormLoad(object sender, EventArgs e)
 		{
-			LoadConsignments2();
+			ReloadConsignmentGrid();
 		}
 
-		private void LoadConsignments2()
+		private void ReloadConsignmentGrid()
 		{
 			DBConnect dataCheckConnection = new DBConnect("Consignment Data Check");
 			try

@@ -84,7 +84,7 @@ namespace TelvoLio.Consignment
         private void HandleLoad(object sender, EventArgs e)
         {
             ConfigureImageColumn();
-            LoadConsignments2();
+            ReloadConsignmentGrid();
         }
 
         private void HandleEnabledChanged(object sender, EventArgs e)

@@ -15,7 +15,7 @@ namespace TelvoLio.Dispositions
         /// Any exception in the read, check, save or notify steps is shown to the user, and the method
         /// still goes on to refresh the item count below.
         /// </summary>
-        private void SaveForm2(object sender, EventArgs e)
+        private void CompleteSale(object sender, EventArgs e)
         {
             int rowIndex;
             string purchaserName;

@@ -525,9 +525,9 @@ namespace TelvoLio.Dispositions
             // A header click sorts the records, so the loaded record's row (customerId) no longer names it: the form is cleared.
             this.ResultsGrid.ColumnHeaderMouseClick += new global::System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnGridCellMouseClick);
             // The firearm list's menu: the second item adds a firearm to the record (the dialog opens by the grid), the
-            // first completes the sale of the firearm row selected by the right press (SaveForm2).
+            // first completes the sale of the firearm row selected by the right press (CompleteSale).
             this.editMenuItem.Click += new global::System.EventHandler(this.ShowAddFirearmDialog);
-            this.deleteMenuItem.Click += new global::System.EventHandler(this.SaveForm2);
+            this.deleteMenuItem.Click += new global::System.EventHandler(this.CompleteSale);
             // The QuickBooks buttons, as in the manual 4473: the one the firearm list's edits enable (ShouldEnablePrint, like
             // Manual4473's CanPrint on its invoice button) makes the invoice; the one SetAddressButtons enables for an unbilled
             // row with firearms and turns off, with submitButton on, once billed (as the receipt handler itself does) makes the

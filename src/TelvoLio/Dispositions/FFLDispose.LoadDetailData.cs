@@ -134,7 +134,7 @@ namespace TelvoLio.Dispositions
 				resultTable = dbConnection.Select(query, ConstantResolver.ReadInt32(24768), ConstantResolver.ReadInt32(24772), "", "", "", ConstantResolver.ReadInt32(24776) != 0);
 				ItemsGrid.DataSource = resultTable;
 			}
-			UpdateSummaryText();
+			ApplySearchFilter();
 		}
 
 		/// <summary>

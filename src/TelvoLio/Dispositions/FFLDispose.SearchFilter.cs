@@ -46,10 +46,10 @@ namespace TelvoLio.Dispositions
 
 		private void OnSelectionChanged(object sender, EventArgs e)
 		{
-			UpdateSummaryText();
+			ApplySearchFilter();
 		}
 
-		private void UpdateSummaryText()
+		private void ApplySearchFilter()
 		{
 			// An empty search clears the filter, so all rows show.
 			if (filterTextBox.Text == string.Empty)

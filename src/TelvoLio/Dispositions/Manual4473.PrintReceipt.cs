@@ -39,7 +39,7 @@ namespace TelvoLio.Dispositions
             return hasKeys;
         }
 
-        private void SaveSale()
+        private void ApplyCardFee()
         {
             try
             {
@@ -68,7 +68,7 @@ namespace TelvoLio.Dispositions
             {
                 // Recalculate the fee before the save button state is recomputed, so both see the
                 // same rows.
-                SaveSale();
+                ApplyCardFee();
             }
             saveButton.Enabled = CanPrint();
         }
@@ -77,7 +77,7 @@ namespace TelvoLio.Dispositions
         {
             if (Program.QBLed)
             {
-                SaveSale();
+                ApplyCardFee();
             }
             saveButton.Enabled = CanPrint();
         }

@@ -292,12 +292,12 @@ namespace TelvoLio.Dispositions
             this.radioOption4.CheckedChanged += new global::System.EventHandler(this.OnSortChanged);
             this.radioOption5.CheckedChanged += new global::System.EventHandler(this.OnGridRefresh);
             this.noteBox.TextChanged += new global::System.EventHandler(this.HandleRefreshClick);
-            // The save button (kept enabled only while the grid has rows) updates each listed row's booking (ShowDesktopAlerts).
-            this.saveButton.Click += new global::System.EventHandler(this.ShowDesktopAlerts);
+            // The save button (kept enabled only while the grid has rows) updates each listed row's booking (SaveBookingUpdates).
+            this.saveButton.Click += new global::System.EventHandler(this.SaveBookingUpdates);
             this.contextMenuItem.Click += new global::System.EventHandler(this.SaveAndNotify);
             this.pagesGrid.MouseDown += new global::System.Windows.Forms.MouseEventHandler(this.OnGridMouseDown);
             this.notesBox.TextChanged += new global::System.EventHandler(this.SyncComboBoxes);
-            this.cancelButton.Click += new global::System.EventHandler(this.ConfirmAndResetState);
+            this.cancelButton.Click += new global::System.EventHandler(this.ConfirmRemoveBooking);
             this.Load += new global::System.EventHandler(this.HandleLoad);
             this.pagesGrid.ContextMenuStrip = this.contextMenu;
             this.Controls.Add(this.pagesGrid);

@@ -9,7 +9,7 @@ namespace TelvoLio.Dispositions
 {
     public partial class PCDispose : UserControl
     {
-        private void ShowDesktopAlerts(object sender, System.EventArgs e)
+        private void SaveBookingUpdates(object sender, System.EventArgs e)
         {
             // Each pageTable row is checked first. If any returns "0", a blue alert shows that
             // row's customer number and the method stops, so nothing in the grid is saved.
@@ -147,7 +147,7 @@ namespace TelvoLio.Dispositions
             }
         }
 
-        private void ConfirmAndResetState(object sender, System.EventArgs e)
+        private void ConfirmRemoveBooking(object sender, System.EventArgs e)
         {
             // The default button is No, so pressing Enter keeps the booking.
             if (MessageBox.Show("Are you sure you want to remove booking #", "Remove Booking", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)

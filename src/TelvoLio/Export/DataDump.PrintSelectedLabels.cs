@@ -22,7 +22,7 @@ namespace  TelvoLio.Export
       {
         try
         {
-          int tiqty = 0;
+          int tickedCount = 0;
           foreach(DataGridViewRow row in previewGrid.Rows)
           {
             // The caption decides the direction: while it reads the tick-all text every row is
@@ -30,7 +30,7 @@ namespace  TelvoLio.Export
             if(cancelButton.Text == StaticLists.LABEL_STRINGS[20])
             {
               row.Cells["lclogitstat"].Value = 1;
-              tiqty += 1;
+              tickedCount += 1;
             }
             else
               row.Cells["lclogitstat"].Value = 0;
@@ -49,8 +49,8 @@ namespace  TelvoLio.Export
             cancelButton.Image = Properties.Resources.CheckAll;
           }
 
-          // When rows are cleared tiqty stays 0, which disables the print button.
-          UpdatePrintButton(tiqty);
+          // When rows are cleared tickedCount stays 0, which disables the print button.
+          UpdatePrintButton(tickedCount);
           return;
         }
         catch {}
@@ -59,13 +59,13 @@ namespace  TelvoLio.Export
       {
         try
         {
-          int tiqty = 0;
+          int tickedCount = 0;
           foreach(DataGridViewRow row in dataGridView.Rows)
           {
             if(cancelButton.Text == StaticLists.LABEL_STRINGS[20])
             {
               row.Cells["lclogitstat"].Value = 1;
-              tiqty += 1;
+              tickedCount += 1;
             }
             else
               row.Cells["lclogitstat"].Value = 0;
@@ -82,7 +82,7 @@ namespace  TelvoLio.Export
             cancelButton.Image = Properties.Resources.CheckAll;
           }
 
-          UpdatePrintButton(tiqty);
+          UpdatePrintButton(tickedCount);
           return;
         }
         catch {}
@@ -95,7 +95,7 @@ namespace  TelvoLio.Export
      */
     private void CountMatchingRows()
     {
-      int tiqty = 0; // total ticked rows
+      int tickedCount = 0; // total ticked rows
 
       if(includeSelectionOnly)
       {
@@ -106,10 +106,10 @@ namespace  TelvoLio.Export
             // The first cell holds the tick state; a value that cannot be converted throws, and
             // the empty catch then leaves the button unchanged.
             if(Convert.ToInt32(row.Cells[0].Value) == 1)
-              tiqty += 1;
+              tickedCount += 1;
           }
 
-          UpdatePrintButton(tiqty);
+          UpdatePrintButton(tickedCount);
         }
         catch{}
       }
@@ -120,10 +120,10 @@ namespace  TelvoLio.Export
           foreach (DataGridViewRow  row in dataGridView.Rows)
           {
             if (Convert.ToInt32(row.Cells[0].Value) == 1)
-              tiqty = tiqty+ 1;
+              tickedCount = tickedCount+ 1;
           }
 
-          UpdatePrintButton(tiqty);
+          UpdatePrintButton(tickedCount);
         }
         catch {}
       }
@@ -168,7 +168,7 @@ namespace  TelvoLio.Export
           // The setting is split on the printer delimiter: part 0 is the printer name, part 1 the
           // roll name and part 2 the label file under the DYMO library path.
           label = global::DYMO.Label.Framework.Label.Open(Path.Combine(StaticLists.Path2DymoLibs, sPrinterName[2]));
-          bool b4pnt = false;
+          bool useRollParams = false;
           ILabelWriterPrintParams m_frparams = new LabelWriterPrintParams();
           DataGridViewX grid = includeSelectionOnly ? previewGrid : dataGridView;
           try
@@ -186,12 +186,12 @@ namespace  TelvoLio.Export
                   // RollSelection name exactly or Enum.Parse throws and printing stops.
                   if (((ILabelWriterPrinter)dprinter).IsTwinTurbo)
                     m_frparams.RollSelection = (RollSelection)Enum.Parse(typeof(RollSelection), sPrinterName[1]);
-                  b4pnt = true;
+                  useRollParams = true;
                 }
                 // PrintRow runs before each print so the shared label carries this row's data when
                 // it is sent.
                 PrintRow(row);
-                if (b4pnt)
+                if (useRollParams)
                   label.Print(dprinter, m_frparams);
                 else
                   label.Print(dprinter);

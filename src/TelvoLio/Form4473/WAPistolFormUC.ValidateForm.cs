@@ -85,17 +85,17 @@ namespace TelvoLio.Form4473 {
         /// Saves before changing the shared index, so the stored form reflects the current entries
         /// before OrderHolder acts on this control.
         /// </summary>
-        private void OnFormLoadUnsubscribe(object sender, System.EventArgs e) {
+        private void OnPreviousPage(object sender, System.EventArgs e) {
             SaveForm();
-            // Subtracts a stored step from the shared index, opposite to OnFormLoadSubscribe, and
+            // Subtracts a stored step from the shared index, opposite to OnNextPage, and
             // then hands this control to OrderHolder.
             changeNotifier.Index -= EmbeddedDataReader.ReadInt32(12472); OrderHolder.c8cd5423c65935eecadbc313423cb9d11(this);
         }
         /// <summary>
-        /// Mirror of OnFormLoadUnsubscribe: it saves first, then raises the shared index by a
+        /// Mirror of OnPreviousPage: it saves first, then raises the shared index by a
         /// stored step.
         /// </summary>
-        private void OnFormLoadSubscribe(object sender, System.EventArgs e) {
+        private void OnNextPage(object sender, System.EventArgs e) {
             SaveForm();
             changeNotifier.Index += EmbeddedDataReader.ReadInt32(12476); OrderHolder.c8cd5423c65935eecadbc313423cb9d11(this);
         }

@@ -281,7 +281,7 @@ namespace TelvoLio.LEEP
             this.contextMenuItemThree.Name = StringTable.Get(35655);
             this.contextMenuItemThree.Size = new System.Drawing.Size(ResourceBlob.ReadInt32(55924), ResourceBlob.ReadInt32(55928));
             this.contextMenuItemThree.Text = StringTable.Get(25438);
-            this.contextMenuItemThree.Click += new System.EventHandler(this.HandleAddClick);
+            this.contextMenuItemThree.Click += new System.EventHandler(this.HandleValidateLetterClick);
             // 
             // contextMenuSeparator
             // 
@@ -294,7 +294,7 @@ namespace TelvoLio.LEEP
             this.contextMenuItemFour.Name = StringTable.Get(35932);
             this.contextMenuItemFour.Size = new System.Drawing.Size(ResourceBlob.ReadInt32(55940), ResourceBlob.ReadInt32(55944));
             this.contextMenuItemFour.Text = StringTable.Get(35983);
-            this.contextMenuItemFour.Click += new System.EventHandler(this.HandleRemoveClick);
+            this.contextMenuItemFour.Click += new System.EventHandler(this.HandleDeleteLetterClick);
             // 
             // contextMenuSeparatorTwo
             // 
@@ -307,7 +307,7 @@ namespace TelvoLio.LEEP
             this.contextMenuItemFive.Name = StringTable.Get(36322);
             this.contextMenuItemFive.Size = new System.Drawing.Size(ResourceBlob.ReadInt32(55956), ResourceBlob.ReadInt32(55960));
             this.contextMenuItemFive.Text = StringTable.Get(36393);
-            this.contextMenuItemFive.Click += new System.EventHandler(this.HandleCopyClick);
+            this.contextMenuItemFive.Click += new System.EventHandler(this.HandleValidateAllClick);
             // 
             // dataGridView
             // 

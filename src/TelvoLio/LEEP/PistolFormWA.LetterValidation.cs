@@ -9,7 +9,7 @@ namespace TelvoLio.LEEP
 {
     public partial class PistolFormWA : OfficeForm
     {
-        private void HandleAddClick(object sender, EventArgs e)
+        private void HandleValidateLetterClick(object sender, EventArgs e)
         {
             // Reads the letter ID from the fourth cell of the first selected row; throws if
             // nothing is selected or the cell is not numeric.
@@ -34,7 +34,7 @@ namespace TelvoLio.LEEP
             LoadStatuses();
         }
 
-        private void HandleRemoveClick(object sender, EventArgs e)
+        private void HandleDeleteLetterClick(object sender, EventArgs e)
         {
             int ID = Convert.ToInt32(dataGridViewTwo.Rows[dataGridViewTwo.SelectedRows[0].Index].Cells[3].Value);
             if (MessageBox.Show(dataGridViewTwo.Rows[dataGridViewTwo.SelectedRows[0].Index].Cells[3].Value.ToString() + "Are you sure to Delete this record?", "Pistol Driver", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -54,7 +54,7 @@ namespace TelvoLio.LEEP
             }
         }
 
-        private void HandleCopyClick(object sender, EventArgs e)
+        private void HandleValidateAllClick(object sender, EventArgs e)
         {
             int ID = Convert.ToInt32(dataGridViewTwo.Rows[dataGridViewTwo.SelectedRows[0].Index].Cells[3].Value);
             // Passes 0, a fixed note and the current user's GeneralUser value along with the ID;

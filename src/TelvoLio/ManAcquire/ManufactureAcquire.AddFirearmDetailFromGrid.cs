@@ -17,7 +17,7 @@ namespace TelvoLio.ManAcquire
 {
     public partial class ManufactureAcquire : OfficeForm
     {
-        private void WriteDR(DataRow dr)
+        private void FillLabelFromRow(DataRow dr)
         {
             // With no label loaded there is nothing to fill.
             if (labelDocument == null)

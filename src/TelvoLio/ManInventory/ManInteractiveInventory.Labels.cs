@@ -8,7 +8,7 @@ namespace TelvoLio.ManInventory
     {
         /// <summary>
         /// The label button (shown with the DYMO printer): each ticked row (first cell) fills the
-        /// label's objects through ProcessRowText and is printed on the first label printer found.
+        /// label's objects through FillLabelFromRow and is printed on the first label printer found.
         /// </summary>
         private void OnActionButton2Click(object sender, EventArgs e)
         {
@@ -24,7 +24,7 @@ namespace TelvoLio.ManInventory
             foreach (GridRow row in gridControl.PrimaryGrid.Rows)
                 if (Convert.ToBoolean(row.Cells[0].Value))
                 {
-                    ProcessRowText(row);
+                    FillLabelFromRow(row);
                     label.Print(printer);
                 }
         }

@@ -79,7 +79,7 @@ namespace TelvoLio.ManInventory
 		/// Does nothing when no label is loaded; label objects whose names match no case are left
 		/// unchanged.
 		/// </summary>
-		private void ProcessRowText(GridRow o)
+		private void FillLabelFromRow(GridRow o)
 		{
 			if (label is null)
 				return;

@@ -1031,7 +1031,7 @@ namespace TelvoLio.Option
             // Apply also saves the transaction number (shown with it, SetTransNumberDisplay), the FFL check boxes and the
             // dealer record's fields.
             this.applyButton.Click += new System.EventHandler(this.ValidateNumberAndAlert);
-            this.applyButton.Click += new System.EventHandler(this.ShowCheckBoxAlerts);
+            this.applyButton.Click += new System.EventHandler(this.SaveFflRecordOptions);
             this.applyButton.Click += new System.EventHandler(this.SaveRecord);
             this.buttonX1.Click += new System.EventHandler(this.OpenMultiHandgunDialog);
             this.buttonX2.Click += new System.EventHandler(this.OpenBackupSettings);

@@ -15,7 +15,7 @@ namespace TelvoLio.Option
         /// Builds one settings string from the seven record checkboxes and saves it under a single
         /// key, then shows a success or failure notice.
         /// </summary>
-        void ShowCheckBoxAlerts(object sender, EventArgs e)
+        void SaveFflRecordOptions(object sender, EventArgs e)
         {
             string typeString = InstanceHolder0476.Invoke(fflLogCheck) ? StringResources.GetString(204472) : StringResources.GetString(90667);
 

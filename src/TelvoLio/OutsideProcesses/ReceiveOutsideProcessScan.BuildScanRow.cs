@@ -82,7 +82,7 @@ public partial class ReceiveOutsideProcessScan : OfficeForm
         }
     }
 
-    private void RunScan2(object sender, EventArgs e)
+    private void SaveReceipt(object sender, EventArgs e)
     {
         foreach (DataRow row in processTable.Rows)
         {

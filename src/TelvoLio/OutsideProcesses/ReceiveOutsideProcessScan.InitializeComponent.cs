@@ -428,7 +428,7 @@ namespace TelvoLio.OutsideProcesses
 			this.exportButton.Style = (eDotNetBarStyle)ConfigValues.GetInt32(10296);
 			this.exportButton.TabIndex = ConfigValues.GetInt32(10300);
 			this.exportButton.Text = ResourceStrings.Get(46523);
-			this.exportButton.Click += this.RunScan2;
+			this.exportButton.Click += this.SaveReceipt;
 			this.dateInput.BackgroundStyle.Class = ResourceStrings.Get(46534);
 			this.dateInput.BackgroundStyle.CornerType = (eCornerType)ConfigValues.GetInt32(10304);
 			this.dateInput.ButtonDropDown.Shortcut = (eShortcut)ConfigValues.GetInt32(10308);

@@ -46,16 +46,16 @@ namespace TelvoLio.QBAcquire
             DataRow[] drResults;
             // A non-empty result means the class is tied to an account or department, and the item
             // is then looked up by item id instead of by class.
-            string cn = QBNmaes.GetQBItemAcctDepFile(DbConnection, classN);
+            string cn = QBNames.GetQBItemAcctDepFile(DbConnection, classN);
 
             // Case for classifications with associated Accts or Deps.
             if (!string.IsNullOrEmpty(cn))
             {
-                drResults = billTable.Select(QBNmaes.GetQueryClause(CommonTools.Strings.itemid, cn));
+                drResults = billTable.Select(QBNames.GetQueryClause(CommonTools.Strings.itemid, cn));
             }
             else
             {
-                drResults = billTable.Select(QBNmaes.GetClasscase(QBNmaes.GetItemID(), classN));
+                drResults = billTable.Select(QBNames.GetClasscase(QBNames.GetItemID(), classN));
             }
 
             // A matching item was found; record the mapping.
@@ -63,7 +63,7 @@ namespace TelvoLio.QBAcquire
             {
                 // The class name is stored from the addlclass column only when the item id setting
                 // is "addlclass"; otherwise it comes from className.
-                string className = (QBNmaes.GetItemID() == "addlclass")
+                string className = (QBNames.GetItemID() == "addlclass")
                     ? drResults[0]["addlclass"].ToString()
                     : drResults[0]["className"].ToString();
                 RecalculateRow(RemainingRows, drResults[0]);
@@ -89,7 +89,7 @@ namespace TelvoLio.QBAcquire
                 // set so the item list is reloaded.
                 if (item.Mapped == true)
                 {
-                    DataRow[] dr = billTable.Select(QBNmaes.GetQueryClause(CommonTools.Strings.itemid, item.qbItemID));
+                    DataRow[] dr = billTable.Select(QBNames.GetQueryClause(CommonTools.Strings.itemid, item.qbItemID));
                     RecalculateRow(RemainingRows, dr[0]);
                     return;
                 }
@@ -114,7 +114,7 @@ namespace TelvoLio.QBAcquire
                 // billTable is reloaded after the dialog so an item created there can be found
                 // when the detail rows are filled.
                 billTable.Dispose();
-                billTable = dbConnection.Select(QBNmaes.GetQueryClause(CommonTools.Strings.IsActive, QBNmaes.GetItemID()), 0, 0, "", "", "", true);
+                billTable = dbConnection.Select(QBNames.GetQueryClause(CommonTools.Strings.IsActive, QBNames.GetItemID()), 0, 0, "", "", "", true);
                 PopulateDetailRows(RemainingRows, item.qbItemSku);
             }
             finally
@@ -233,7 +233,7 @@ namespace TelvoLio.QBAcquire
                 // If no item matches the typed value, a one-row table with billTable2's schema is
                 // built so the dialog gets a row carrying that className.
                 string qbitem = billGrid.Rows[e.RowIndex].Cells[CommonTools.Fields.Ordered].Value.ToString();
-                if (billTable.Select(QBNmaes.GetClasscase(QBNmaes.GetItemID(), qbitem)).Length == 0)
+                if (billTable.Select(QBNames.GetClasscase(QBNames.GetItemID(), qbitem)).Length == 0)
                 {
                     // The current grid row index is recorded so the detail rows are filled at that
                     // position.

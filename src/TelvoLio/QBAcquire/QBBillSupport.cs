@@ -3,8 +3,8 @@ using System.Data;
 
 namespace TelvoLio.QBAcquire
 {
-    /// <summary>The bill window's item lookups (QBNmaes.X): the item field setting and the filters it selects items with.</summary>
-    internal static class QBNmaes
+    /// <summary>The bill window's item lookups (QBNames.X): the item field setting and the filters it selects items with.</summary>
+    internal static class QBNames
     {
         /// <summary>The QuickBooks item field the program matches its items against (the QBItemName of the QuickBooks settings).</summary>
         public static string GetItemID()

@@ -194,10 +194,10 @@ namespace TelvoLio.QBDispose
 			{
 				return;
 			}
-			string strML = itemGrid.Rows[e.RowIndex].Cells[StringResources.GetString(57696)].Value.ToString();
+			string itemName = itemGrid.Rows[e.RowIndex].Cells[StringResources.GetString(57696)].Value.ToString();
 			// When no line item matches the typed value, a one-row table with only the key set is
 			// built so the item dialog can create it.
-			if (LineItemTable.Select(string.Format(StringResources.GetString(54576), SingletonHolder31.Invoke(), strML)).Length == 0)
+			if (LineItemTable.Select(string.Format(StringResources.GetString(54576), SingletonHolder31.Invoke(), itemName)).Length == 0)
 			{
 				// The current row is recorded before the dialog opens, since the lines are filled
 				// back at this offset afterwards.
@@ -205,7 +205,7 @@ namespace TelvoLio.QBDispose
 				DataTable dataTable = new DataTable();
 				dataTable = FirearmsTable.Clone();
 				DataRow dataRow = dataTable.NewRow();
-				dataRow[StringResources.GetString(41975)] = strML;
+				dataRow[StringResources.GetString(41975)] = itemName;
 				dataTable.Rows.InsertAt(dataRow, IntConstants.GetIndex(31160));
 				dataTable.AcceptChanges();
 				SaveReceiptItem(dataTable.Rows[IntConstants.GetIndex(31164)]);
@@ -214,22 +214,22 @@ namespace TelvoLio.QBDispose
 
 		private void OnItemComboSelected(object sender, EventArgs e)
 		{
-			string strML = ((DataGridViewComboBoxExEditingControl)sender).Text;
-			if (strML != null)
+			string itemName = ((DataGridViewComboBoxExEditingControl)sender).Text;
+			if (itemName != null)
 			{
 				RowOffset = itemGrid.CurrentRow.Index;
-				FillReceiptLines(RowOffset, strML);
+				FillReceiptLines(RowOffset, itemName);
 			}
 		}
 
 		private void OnItemComboTextChanged(object sender, EventArgs e)
 		{
-			string strML = ((DataGridViewComboBoxExEditingControl)sender).Text;
-			if (strML != null)
+			string itemName = ((DataGridViewComboBoxExEditingControl)sender).Text;
+			if (itemName != null)
 			{
 				// A matching receipt row copies its value into the current grid row, and totals
 				// are recomputed only then.
-				DataRow[] array = ReceiptTable.Select(string.Format(StringResources.GetString(59985), strML));
+				DataRow[] array = ReceiptTable.Select(string.Format(StringResources.GetString(59985), itemName));
 				if (array.Length != 0)
 				{
 					itemGrid.Rows[itemGrid.CurrentRow.Index].Cells[StringResources.GetString(60010)].Value = array[IntConstants.GetIndex(31168)][StringResources.GetString(60033)].ToString();

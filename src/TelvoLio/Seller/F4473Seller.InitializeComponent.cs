@@ -1095,7 +1095,7 @@ namespace TelvoLio.Seller
             this.wizard.WizardPageChanging += new WizardCancelPageChangeEventHandler(this.OnWizardPageChanged);
             this.wizard.WizardPageChanging += new WizardCancelPageChangeEventHandler(this.HandleWizardPageEntering);
             this.wizard.WizardPageChanged += new WizardPageChangeEventHandler(this.HandleWizardPageChanged);
-            this.wizard.WizardPageChanged += new WizardPageChangeEventHandler(this.HandleWizardPageChanged2);
+            this.wizard.WizardPageChanged += new WizardPageChangeEventHandler(this.ShowResponseStatus);
             this.wizard.FinishButtonClick += new CancelEventHandler(this.OnWizardFinishing);
             this.wizard.FinishButtonClick += new CancelEventHandler(this.HandleWizardBeforeFinish);
             this.wizard.FinishButtonClick += new CancelEventHandler(this.SaveCurrentRecord);

@@ -18,7 +18,7 @@ namespace TelvoLio.Seller
         /// Runs when the wizard page changes. It sets the response icon from the record's status,
         /// marks each buyer answer and decides whether the purchase step may move on.
         /// </summary>
-        private void HandleWizardPageChanged2(object sender, WizardPageChangeEventArgs e)
+        private void ShowResponseStatus(object sender, WizardPageChangeEventArgs e)
         {
             string status = this.currentForm.Status;
             if (status == EmbeddedStringReader.ReadString(7582))

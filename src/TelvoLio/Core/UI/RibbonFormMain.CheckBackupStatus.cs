@@ -116,7 +116,7 @@ namespace TelvoLio.Core.UI {
 			Kelp.Invoke();
 		}
 
-		private void RestoreDatabase2(object sender, EventArgs e) {
+		private void RestorePriorBackup(object sender, EventArgs e) {
 			SingletonHolder0852.Invoke(CurrentSession.Invoke());
 			DBRestore t;
 

@@ -33,11 +33,11 @@ namespace TelvoLio.Core.UI
                             // the icon.
                             if (historyTable.Rows.Count < 10)
                             {
-                                buttonExportExcel.Image = DrawWatermarkText(buttonExportExcel.Image, historyTable.Rows.Count, 13);
+                                buttonExportExcel.Image = DrawCountBadge(buttonExportExcel.Image, historyTable.Rows.Count, 13);
                             }
                             else
                             {
-                                buttonExportExcel.Image = DrawWatermarkText(buttonExportExcel.Image, historyTable.Rows.Count, 8);
+                                buttonExportExcel.Image = DrawCountBadge(buttonExportExcel.Image, historyTable.Rows.Count, 8);
                             }
                             // For example, 3 history rows and 12 detail rows give "3 of 12
                             // Updates".
@@ -66,7 +66,7 @@ namespace TelvoLio.Core.UI
             }
         }
 
-        private Image DrawWatermarkText(Image img1, int value, int x)
+        private Image DrawCountBadge(Image img1, int value, int x)
         {
             // Draws onto a copy, so the caller's image is left unchanged and a new bitmap is
             // returned each call.

@@ -34,7 +34,7 @@ namespace TelvoLio.Core.UI
         /// Runs when the background refresh finishes: fills the four status buttons from the first
         /// row of ResultTable, then clears StatusUpdating so another refresh can start.
         /// </summary>
-        void OnRefreshCompleted2(object sender, RunWorkerCompletedEventArgs e)
+        void OnStatusRefreshCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
 
             try

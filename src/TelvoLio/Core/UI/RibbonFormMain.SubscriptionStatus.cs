@@ -16,7 +16,7 @@ namespace TelvoLio.Core.UI {
         /// Opens the integration window maximized and disables the application button while it is
         /// open.
         /// </summary>
-        private void OnFormResized(object sender, System.EventArgs e) {
+        private void OpenIntegrationForm(object sender, System.EventArgs e) {
             TelvoLio.UI.Integration form = new TelvoLio.UI.Integration();
             form.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 

@@ -720,7 +720,7 @@ namespace TelvoLio.Core.UI
             buttonSyncFtpFiles = CommandButton(buttonSyncFtpFiles, "buttonSyncFtpFiles", "FTP Sync", SyncFtpFiles);
             buttonOpenBrowser = CommandButton(buttonOpenBrowser, "buttonOpenBrowser", "File Browser", OpenBrowser);
             AddBar(ribbonPanelTools, ribbonBar18, "Data", buttonShowDataRebuildDialog, buttonRebuildDataTables, buttonShowDbMigrateDialog, buttonShowDiagnosticsDialog, buttonSyncFtpFiles, buttonOpenBrowser);
-            buttonOnFormResized = CommandButton(buttonOnFormResized, "buttonOnFormResized", "Integration", OnFormResized);
+            buttonOnFormResized = CommandButton(buttonOnFormResized, "buttonOnFormResized", "Integration", OpenIntegrationForm);
             buttonLaunchProcess = CommandButton(buttonLaunchProcess, "buttonLaunchProcess", "Companion Program", LaunchProcess);
             buttonShowCoachForm = CommandButton(buttonShowCoachForm, "buttonShowCoachForm", "Coach", ShowCoachForm);
             buttonOpenSandboxConcept = CommandButton(buttonOpenSandboxConcept, "buttonOpenSandboxConcept", "Concept", OpenSandboxConcept);
@@ -733,7 +733,7 @@ namespace TelvoLio.Core.UI
             buttonOnBackupRequested = CommandButton(buttonOnBackupRequested, "buttonOnBackupRequested", "Backup", OnBackupRequested);
             buttonCheckBackupStatus = CommandButton(buttonCheckBackupStatus, "buttonCheckBackupStatus", "Backup Status", CheckBackupStatus);
             buttonRestoreDatabase = CommandButton(buttonRestoreDatabase, "buttonRestoreDatabase", "Restore", RestoreDatabase);
-            buttonRestoreDatabase2 = CommandButton(buttonRestoreDatabase2, "buttonRestoreDatabase2", "Restore (2)", RestoreDatabase2);
+            buttonRestoreDatabase2 = CommandButton(buttonRestoreDatabase2, "buttonRestoreDatabase2", "Restore (2)", RestorePriorBackup);
             buttonShowRestoreWaitForm = CommandButton(buttonShowRestoreWaitForm, "buttonShowRestoreWaitForm", "Restore Wait", ShowRestoreWaitForm);
             AddBar(ribbonPanelMaintenance, ribbonBar20, "Backup", buttonOnBackupRequested, buttonCheckBackupStatus, buttonRestoreDatabase, buttonRestoreDatabase2, buttonShowRestoreWaitForm);
             buttonOpenAddDbUpdate = CommandButton(buttonOpenAddDbUpdate, "buttonOpenAddDbUpdate", "Add DB Update", OpenAddDbUpdate);
@@ -810,7 +810,7 @@ namespace TelvoLio.Core.UI
             cleanupWorker.WorkerReportsProgress = true;
             cleanupWorker.DoWork += RunBackgroundLoad;
             cleanupWorker.ProgressChanged += OnProgressChanged;
-            cleanupWorker.RunWorkerCompleted += OnRefreshCompleted2;
+            cleanupWorker.RunWorkerCompleted += OnStatusRefreshCompleted;
             reminderTimer.Tick += UpdateStatusLabel;
             blinkTimer.Tick += BlinkButton;
             progressTimer.Tick += UpdateTimerTick;

@@ -114,13 +114,13 @@ namespace TelvoLio.Dashboad.FFLSearch
             if (Convert.ToString(pb.Tag) == "Y")
             {
                 pb.Tag = "N";
-                bool rresult = dbConnection.ReconcileRecordandGetErrMessage("Dashboard", "N", "Search");
+                bool reconciled = dbConnection.ReconcileRecordandGetErrMessage("Dashboard", "N", "Search");
 
             }
             else
             {
                 pb.Tag = "Y";
-                bool rresult = dbConnection.ReconcileRecordandGetErrMessage("Dashboard", "Y", "Search");
+                bool reconciled = dbConnection.ReconcileRecordandGetErrMessage("Dashboard", "Y", "Search");
                 // Only switching to "Y" shows the left panel; switching back to "N" does not hide
                 // it.
                 this.leftSlidePanel.Visible = true;
