@@ -9,6 +9,5 @@ namespace DataAccess
     internal static class CommandExecutor
     {
         public static int Invoke(SqlCommand command) => command.ExecuteNonQuery();
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(SqlCommand command) => command.ExecuteNonQuery();
     }
 }

@@ -10,6 +10,6 @@ namespace DataAccess
     {
         public static SqlCommand Create(string commandText, SqlConnection connection) => new SqlCommand(commandText, connection);
         public static SqlCommand Apply(string commandText, SqlConnection connection) => new SqlCommand(commandText, connection);
-        public static SqlCommand c8cd5423c65935eecadbc313423cb9d11(string commandText, SqlConnection connection) => new SqlCommand(commandText, connection);
+        public static SqlCommand Invoke(string commandText, SqlConnection connection) => new SqlCommand(commandText, connection);
     }
 }

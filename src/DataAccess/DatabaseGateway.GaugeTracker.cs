@@ -25,48 +25,48 @@ namespace DataAccess
             {
                 try
                 {
-                    SqlCommand command = CommandFactory.c8cd5423c65935eecadbc313423cb9d11(procedureName, connection);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cu20d04aff880a01553c93b3a48e36d76", (object)firstValue);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@ca15609d490d0f13f38beb080da56746e", (object)secondValue);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cc324510650449ffb1a91ef01da6b34d1", (object)thirdValue);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@casset_number", (object)assetNumber);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cmanufacturer", (object)manufacturer);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cpart_description", (object)partDescription);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cpart_number", (object)partNumber);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cserial_number", (object)serialNumber);
+                    SqlCommand command = CommandFactory.Invoke(procedureName, connection);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cu20d04aff880a01553c93b3a48e36d76", (object)firstValue);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@ca15609d490d0f13f38beb080da56746e", (object)secondValue);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cc324510650449ffb1a91ef01da6b34d1", (object)thirdValue);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@casset_number", (object)assetNumber);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cmanufacturer", (object)manufacturer);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cpart_description", (object)partDescription);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cpart_number", (object)partNumber);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cserial_number", (object)serialNumber);
                     // The x-ray file id parameter is created with an explicit SqlDbType taken from
                     // configuration instead of through the general helper. Its value is then
                     // assigned in a separate step on the next line, so the name string must match
                     // exactly in both places.
-                    Singleton052.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), SingletonHolder0162.c8cd5423c65935eecadbc313423cb9d11("@cx_ray_file_id", (SqlDbType)ConfigValues.c45c703687f6c3720148eeea62706b404(528)));
+                    Singleton052.Invoke(SingletonHolder132.Invoke(command), SingletonHolder0162.Invoke("@cx_ray_file_id", (SqlDbType)ConfigValues.c45c703687f6c3720148eeea62706b404(528)));
                     // The raw xRayFileId string is converted by SharedHolder50 before it is
                     // assigned. Empty or non-numeric input is handled by that converter, not here.
-                    InstanceHolder122.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0713.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cx_ray_file_id"), (object)SharedHolder50.c8cd5423c65935eecadbc313423cb9d11(xRayFileId));
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@ccx_ray_room", (object)xRayRoom);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cdjgt_quote_file_id", (object)quoteFileId);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cdjgt_quote_room", (object)quoteRoom);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cCoc_file_id", (object)cocFileId);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cCoc_room", (object)cocRoom);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@czeroed_comments", (object)zeroedComments);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@ctechnician", (object)technician);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cnotes", (object)notes);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cstored_by", (object)storedBy);
+                    InstanceHolder122.Invoke(SingletonHolder0713.Invoke(SingletonHolder132.Invoke(command), "@cx_ray_file_id"), (object)SharedHolder50.c8cd5423c65935eecadbc313423cb9d11(xRayFileId));
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@ccx_ray_room", (object)xRayRoom);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cdjgt_quote_file_id", (object)quoteFileId);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cdjgt_quote_room", (object)quoteRoom);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cCoc_file_id", (object)cocFileId);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cCoc_room", (object)cocRoom);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@czeroed_comments", (object)zeroedComments);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@ctechnician", (object)technician);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cnotes", (object)notes);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cstored_by", (object)storedBy);
                     // The four Testing_Specifics counts are never taken from the caller. Each one
                     // is a fixed value read from ConfigValues, so every save sends the same
                     // counts.
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@Testing_Specifics_UOM116Count", (object)ConfigValues.c45c703687f6c3720148eeea62706b404(532));
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@Testing_Specifics_StandardLocationCount", (object)ConfigValues.c45c703687f6c3720148eeea62706b404(536));
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@Testing_Specifics_GoldotCount", (object)ConfigValues.c45c703687f6c3720148eeea62706b404(540));
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@Testing_Specifics_WalkByLocationCount", (object)ConfigValues.c45c703687f6c3720148eeea62706b404(544));
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@Testing_Specifics_UOM116Count", (object)ConfigValues.c45c703687f6c3720148eeea62706b404(532));
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@Testing_Specifics_StandardLocationCount", (object)ConfigValues.c45c703687f6c3720148eeea62706b404(536));
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@Testing_Specifics_GoldotCount", (object)ConfigValues.c45c703687f6c3720148eeea62706b404(540));
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@Testing_Specifics_WalkByLocationCount", (object)ConfigValues.c45c703687f6c3720148eeea62706b404(544));
                     // The uploaded-file id is typed and set the same two-step way as the x-ray id.
                     // It is also filled from xRayFileId, so both parameters always receive the
                     // same converted value.
-                    Singleton052.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), SingletonHolder0162.c8cd5423c65935eecadbc313423cb9d11("@Testing_Specifics_UploadedFile_ID", (SqlDbType)ConfigValues.c45c703687f6c3720148eeea62706b404(548)));
-                    InstanceHolder122.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0713.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@Testing_Specifics_UploadedFile_ID"), (object)SharedHolder50.c8cd5423c65935eecadbc313423cb9d11(xRayFileId));
+                    Singleton052.Invoke(SingletonHolder132.Invoke(command), SingletonHolder0162.Invoke("@Testing_Specifics_UploadedFile_ID", (SqlDbType)ConfigValues.c45c703687f6c3720148eeea62706b404(548)));
+                    InstanceHolder122.Invoke(SingletonHolder0713.Invoke(SingletonHolder132.Invoke(command), "@Testing_Specifics_UploadedFile_ID"), (object)SharedHolder50.c8cd5423c65935eecadbc313423cb9d11(xRayFileId));
                     // dynamicUpdate goes to the procedure unchanged. Whether the call inserts or
                     // updates is decided inside the procedure, not in this method.
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@Dynamic_Update", (object)dynamicUpdate);
-                    CommandExecutor.c65b74b6c807321bdb9bcf4bd96232f9a(command);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@Dynamic_Update", (object)dynamicUpdate);
+                    CommandExecutor.Invoke(command);
                     // saved is only reassigned after the command executes without throwing.
                     saved = ConfigValues.c45c703687f6c3720148eeea62706b404(552) != 0;
                 }
@@ -75,7 +75,7 @@ namespace DataAccess
                     // Failures are logged under the "experimental_redo" tag with a code from
                     // ConfigValues, and the exception is swallowed, so callers only see the saved
                     // flag.
-                    ErrorLogger.c8cd5423c65935eecadbc313423cb9d11(InstanceHolder087.c65b74b6c807321bdb9bcf4bd96232f9a(ex), "experimental_redo", ConfigValues.c45c703687f6c3720148eeea62706b404(556));
+                    ErrorLogger.Invoke(InstanceHolder087.Invoke(ex), "experimental_redo", ConfigValues.c45c703687f6c3720148eeea62706b404(556));
                 }
                 finally
                 {
@@ -98,13 +98,13 @@ namespace DataAccess
             {
                 try
                 {
-                    SqlCommand command = CommandFactory.c8cd5423c65935eecadbc313423cb9d11(commandText, connection);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cdata_id", (object)dataId);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@doneBy", (object)doneBy);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@is_error", (object)isError);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@message", (object)message);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@detailMessage", (object)detailMessage);
-                    CommandExecutor.c65b74b6c807321bdb9bcf4bd96232f9a(command);
+                    SqlCommand command = CommandFactory.Invoke(commandText, connection);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cdata_id", (object)dataId);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@doneBy", (object)doneBy);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@is_error", (object)isError);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@message", (object)message);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@detailMessage", (object)detailMessage);
+                    CommandExecutor.Invoke(command);
                     // On success, control returns here; the finally block still closes the
                     // connection. Errors are logged and not rethrown, so callers get no signal of
                     // failure.
@@ -112,7 +112,7 @@ namespace DataAccess
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.c8cd5423c65935eecadbc313423cb9d11(InstanceHolder087.c65b74b6c807321bdb9bcf4bd96232f9a(ex), "experimental_redo", ConfigValues.c45c703687f6c3720148eeea62706b404(560));
+                    ErrorLogger.Invoke(InstanceHolder087.Invoke(ex), "experimental_redo", ConfigValues.c45c703687f6c3720148eeea62706b404(560));
                     return;
                 }
                 finally
@@ -133,21 +133,21 @@ namespace DataAccess
             {
                 try
                 {
-                    SqlCommand command = CommandFactory.c8cd5423c65935eecadbc313423cb9d11(procedureName, connection);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cmanufacturer", (object)manufacturer);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cpart_number", (object)partNumber);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cserial_number", (object)serialNumber);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cstored_by", (object)storedBy);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@finished_by", (object)finishedBy);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@Dynamic_Update", (object)dynamicUpdate);
+                    SqlCommand command = CommandFactory.Invoke(procedureName, connection);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cmanufacturer", (object)manufacturer);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cpart_number", (object)partNumber);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cserial_number", (object)serialNumber);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cstored_by", (object)storedBy);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@finished_by", (object)finishedBy);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@Dynamic_Update", (object)dynamicUpdate);
                     // Nothing is returned and any exception is only logged, so a caller cannot
                     // confirm the record was marked.
-                    CommandExecutor.c65b74b6c807321bdb9bcf4bd96232f9a(command);
+                    CommandExecutor.Invoke(command);
                     return;
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.c8cd5423c65935eecadbc313423cb9d11(InstanceHolder087.c65b74b6c807321bdb9bcf4bd96232f9a(ex), "experimental_redo", ConfigValues.c45c703687f6c3720148eeea62706b404(564));
+                    ErrorLogger.Invoke(InstanceHolder087.Invoke(ex), "experimental_redo", ConfigValues.c45c703687f6c3720148eeea62706b404(564));
                     return;
                 }
                 finally
@@ -164,20 +164,20 @@ namespace DataAccess
             {
                 try
                 {
-                    SqlCommand command = CommandFactory.c8cd5423c65935eecadbc313423cb9d11(procedureName, connection);
+                    SqlCommand command = CommandFactory.Invoke(procedureName, connection);
                     // DBNull.Value is passed so these parameters are present in the call but carry
                     // SQL NULL.
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cmanufacturer", (object)DBNull.Value);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cserial_number", (object)DBNull.Value);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cstored_by", (object)DBNull.Value);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@finished_by", (object)DBNull.Value);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@Dynamic_Update", (object)recordId);
-                    CommandExecutor.c65b74b6c807321bdb9bcf4bd96232f9a(command);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cmanufacturer", (object)DBNull.Value);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cserial_number", (object)DBNull.Value);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cstored_by", (object)DBNull.Value);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@finished_by", (object)DBNull.Value);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@Dynamic_Update", (object)recordId);
+                    CommandExecutor.Invoke(command);
                     return;
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.c8cd5423c65935eecadbc313423cb9d11(InstanceHolder087.c65b74b6c807321bdb9bcf4bd96232f9a(ex), "experimental_redo", ConfigValues.c45c703687f6c3720148eeea62706b404(568));
+                    ErrorLogger.Invoke(InstanceHolder087.Invoke(ex), "experimental_redo", ConfigValues.c45c703687f6c3720148eeea62706b404(568));
                     return;
                 }
                 finally
@@ -194,18 +194,18 @@ namespace DataAccess
             {
                 try
                 {
-                    SqlCommand command = CommandFactory.c8cd5423c65935eecadbc313423cb9d11(procedureName, connection);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cmanufacturer", (object)DBNull.Value);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cserial_number", (object)DBNull.Value);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@cstored_by", (object)DBNull.Value);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@finished_by", (object)DBNull.Value);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@ct_performed", (object)testsPerformed);
-                    CommandExecutor.c65b74b6c807321bdb9bcf4bd96232f9a(command);
+                    SqlCommand command = CommandFactory.Invoke(procedureName, connection);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cmanufacturer", (object)DBNull.Value);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cserial_number", (object)DBNull.Value);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@cstored_by", (object)DBNull.Value);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@finished_by", (object)DBNull.Value);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@ct_performed", (object)testsPerformed);
+                    CommandExecutor.Invoke(command);
                     return;
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.c8cd5423c65935eecadbc313423cb9d11(InstanceHolder087.c65b74b6c807321bdb9bcf4bd96232f9a(ex), "experimental_redo", ConfigValues.c45c703687f6c3720148eeea62706b404(572));
+                    ErrorLogger.Invoke(InstanceHolder087.Invoke(ex), "experimental_redo", ConfigValues.c45c703687f6c3720148eeea62706b404(572));
                     return;
                 }
                 finally
@@ -222,15 +222,15 @@ namespace DataAccess
             {
                 try
                 {
-                    SqlCommand command = CommandFactory.c8cd5423c65935eecadbc313423cb9d11(procedureName, connection);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@finished_by", (object)DBNull.Value);
-                    ParameterFactory.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder132.c65b74b6c807321bdb9bcf4bd96232f9a(command), "@ct_performed", (object)testsPerformed);
-                    CommandExecutor.c65b74b6c807321bdb9bcf4bd96232f9a(command);
+                    SqlCommand command = CommandFactory.Invoke(procedureName, connection);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@finished_by", (object)DBNull.Value);
+                    ParameterFactory.Invoke(SingletonHolder132.Invoke(command), "@ct_performed", (object)testsPerformed);
+                    CommandExecutor.Invoke(command);
                     return;
                 }
                 catch (Exception ex)
                 {
-                    ErrorLogger.c8cd5423c65935eecadbc313423cb9d11(InstanceHolder087.c65b74b6c807321bdb9bcf4bd96232f9a(ex), "experimental_redo", ConfigValues.c45c703687f6c3720148eeea62706b404(576));
+                    ErrorLogger.Invoke(InstanceHolder087.Invoke(ex), "experimental_redo", ConfigValues.c45c703687f6c3720148eeea62706b404(576));
                     return;
                 }
                 finally

@@ -13,6 +13,5 @@ namespace DataAccess
         public static void ProcessError(string message, string source, int eventId) => SqlDataAccess.WriteEventLog(message, source, eventId);
         public static void Write(string message, string source, int eventId) => SqlDataAccess.WriteEventLog(message, source, eventId);
         public static void WriteLog(string message, string source, int eventId) => SqlDataAccess.WriteEventLog(message, source, eventId);
-        public static void c8cd5423c65935eecadbc313423cb9d11(string message, string source, int eventId) => SqlDataAccess.WriteEventLog(message, source, eventId);
     }
 }

@@ -6,6 +6,5 @@ namespace DataAccess
     internal static class ErrorMessageKind
     {
         public static Stream Invoke() => TelvoLio.Properties.Resources.ItemNotFound;
-        public static Stream c8cd5423c65935eecadbc313423cb9d11() => TelvoLio.Properties.Resources.ItemNotFound;
     }
 }

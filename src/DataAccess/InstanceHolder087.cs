@@ -12,6 +12,5 @@ namespace DataAccess
         public static string Call(object value) => value.ToString();
         public static string ToText(object value) => value.ToString();
         public static string AsText(object value) => value.ToString();
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(object value) => value.ToString();
     }
 }

@@ -9,6 +9,5 @@ namespace DataAccess
     internal static class InstanceHolder122
     {
         public static void Invoke(SqlParameter parameter, object value) => parameter.Value = value;
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(SqlParameter parameter, object value) => parameter.Value = value;
     }
 }

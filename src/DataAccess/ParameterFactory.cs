@@ -9,6 +9,5 @@ namespace DataAccess
     internal static class ParameterFactory
     {
         public static SqlParameter Invoke(SqlParameterCollection parameters, string name, object value) => parameters.AddWithValue(name, value);
-        public static SqlParameter c65b74b6c807321bdb9bcf4bd96232f9a(SqlParameterCollection parameters, string name, object value) => parameters.AddWithValue(name, value);
     }
 }

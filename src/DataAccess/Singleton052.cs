@@ -9,6 +9,5 @@ namespace DataAccess
     internal static class Singleton052
     {
         public static SqlParameter Invoke(SqlParameterCollection parameters, SqlParameter parameter) => parameters.Add(parameter);
-        public static SqlParameter c65b74b6c807321bdb9bcf4bd96232f9a(SqlParameterCollection parameters, SqlParameter parameter) => parameters.Add(parameter);
     }
 }

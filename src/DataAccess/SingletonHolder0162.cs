@@ -9,6 +9,6 @@ namespace DataAccess
     internal static class SingletonHolder0162
     {
         public static SqlParameter Create(string name, SqlDbType type) => new SqlParameter(name, type);
-        public static SqlParameter c8cd5423c65935eecadbc313423cb9d11(string name, SqlDbType type) => new SqlParameter(name, type);
+        public static SqlParameter Invoke(string name, SqlDbType type) => new SqlParameter(name, type);
     }
 }

@@ -9,6 +9,5 @@ namespace DataAccess
     internal static class SingletonHolder0713
     {
         public static SqlParameter Invoke(SqlParameterCollection parameters, string name) => parameters[name];
-        public static SqlParameter c65b74b6c807321bdb9bcf4bd96232f9a(SqlParameterCollection parameters, string name) => parameters[name];
     }
 }

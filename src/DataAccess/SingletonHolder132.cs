@@ -9,6 +9,5 @@ namespace DataAccess
     internal static class SingletonHolder132
     {
         public static SqlParameterCollection Invoke(SqlCommand command) => command.Parameters;
-        public static SqlParameterCollection c65b74b6c807321bdb9bcf4bd96232f9a(SqlCommand command) => command.Parameters;
     }
 }

@@ -23,7 +23,7 @@ public partial class PDFLibrary {
     } else {
       // Index, Tag and NewValue go through as given, so a null NewValue reaches the native call as
       // null.
-      return Singletons.AnnotStringPropertySetter.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.cc1cf860b1485e073e30edb67c517ee66, this.sessionId, Index, Tag, NewValue);
+      return Singletons.AnnotStringPropertySetter.Invoke(nativeDocument.cc1cf860b1485e073e30edb67c517ee66, this.sessionId, Index, Tag, NewValue);
     }
   }
 
@@ -37,7 +37,7 @@ public partial class PDFLibrary {
     } else {
       // The colour components are forwarded without clamping, so the accepted range is whatever
       // the toolkit enforces.
-      return Singletons.Marker092.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c41bbf9cdb65ccd9ad5275b46746b6465, this.sessionId, Red, Green, Blue);
+      return Singletons.Marker092.Invoke(nativeDocument.c41bbf9cdb65ccd9ad5275b46746b6465, this.sessionId, Red, Green, Blue);
     }
   }
 
@@ -47,7 +47,7 @@ public partial class PDFLibrary {
     } else {
       // This call has the same shape as SetFillColor but takes four doubles, so it uses a
       // different dispatcher.
-      return Singletons.InstanceHolder0403.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.ce15441ef66331c582028433ef19e85f0, this.sessionId, C, M, Y, K);
+      return Singletons.InstanceHolder0403.Invoke(nativeDocument.ce15441ef66331c582028433ef19e85f0, this.sessionId, C, M, Y, K);
     }
   }
 
@@ -66,7 +66,7 @@ public partial class PDFLibrary {
       // SetFillTilingPattern uses this same string dispatcher. Only the field argument selects
       // which native function runs, so swapping fields between the two methods would silently swap
       // their behaviour.
-      return Singletons.StringArgCalls.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.ce6e0dedffbc9ea74208843a4bb68d765, this.sessionId, ShaderName);
+      return Singletons.StringArgCalls.Invoke(nativeDocument.ce6e0dedffbc9ea74208843a4bb68d765, this.sessionId, ShaderName);
     }
   }
 
@@ -74,7 +74,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2432);
     } else {
-      return Singletons.StringArgCalls.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.cc30bc509ef27f21c03e16345f20de4b5, this.sessionId, PatternName);
+      return Singletons.StringArgCalls.Invoke(nativeDocument.cc30bc509ef27f21c03e16345f20de4b5, this.sessionId, PatternName);
     }
   }
 
@@ -83,7 +83,7 @@ public partial class PDFLibrary {
       return Singletons.ResourceReader.ReadInt32(2436);
     } else {
       // SetFontEncoding shares this dispatcher, and the only difference is the field passed.
-      return Singletons.SingletonHolder0762.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c18d092d74446ae361503ad9b17d53c2d, this.sessionId, NewFindImagesMode);
+      return Singletons.SingletonHolder0762.Invoke(nativeDocument.c18d092d74446ae361503ad9b17d53c2d, this.sessionId, NewFindImagesMode);
     }
   }
 
@@ -91,7 +91,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2440);
     } else {
-      return Singletons.SingletonHolder0762.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.ca33c65902cac5d7053c93e70d80f8430, this.sessionId, Encoding);
+      return Singletons.SingletonHolder0762.Invoke(nativeDocument.ca33c65902cac5d7053c93e70d80f8430, this.sessionId, Encoding);
     }
   }
 
@@ -101,7 +101,7 @@ public partial class PDFLibrary {
     } else {
       // The eight flags are positional ints of the same type. Reordering the arguments compiles
       // cleanly but sets the wrong flags.
-      return Singletons.SingletonHolder95.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c27d8b1a4cbd568bae0ad5d7f38ee35ba, this.sessionId, Fixed, Serif, Symbolic, Script, Italic, AllCap, SmallCap, ForceBold);
+      return Singletons.SingletonHolder95.Invoke(nativeDocument.c27d8b1a4cbd568bae0ad5d7f38ee35ba, this.sessionId, Fixed, Serif, Symbolic, Script, Italic, AllCap, SmallCap, ForceBold);
     }
   }
 
@@ -117,7 +117,7 @@ public partial class PDFLibrary {
       // order, choice type, comb, flags, font, highlight mode, max length, no-export, optional
       // content, page, printable, read-only, required, rotation and standard font. Only the field
       // argument tells them apart.
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c834d88da17b079d3b0db66ffa091d141, this.sessionId, Index, Alignment);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.c834d88da17b079d3b0db66ffa091d141, this.sessionId, Index, Alignment);
     }
   }
 
@@ -125,7 +125,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2452);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c7d446ab6b2ee6f2f57adfe9c59e59f56, this.sessionId, Index, NewFlags);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.c7d446ab6b2ee6f2f57adfe9c59e59f56, this.sessionId, Index, NewFlags);
     }
   }
 
@@ -135,7 +135,7 @@ public partial class PDFLibrary {
     } else {
       // Background, border and text colour all use this dispatcher with different fields. The RGB,
       // CMYK, gray and separation variants each follow the same pairing.
-      return Singletons.SlotHolder118.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c25dd26086d042e64e0004c33c54be420, this.sessionId, Index, Red, Green, Blue);
+      return Singletons.SlotHolder118.Invoke(nativeDocument.c25dd26086d042e64e0004c33c54be420, this.sessionId, Index, Red, Green, Blue);
     }
   }
 
@@ -143,7 +143,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2460);
     } else {
-      return Singletons.SingletonHolder0044.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.cb311dc099367126dd3e2617b861b214a, this.sessionId, Index, C, M, Y, K);
+      return Singletons.SingletonHolder0044.Invoke(nativeDocument.cb311dc099367126dd3e2617b861b214a, this.sessionId, Index, C, M, Y, K);
     }
   }
 
@@ -151,7 +151,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2464);
     } else {
-      return Singletons.SlotHolder102.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.ca7a795fbbb00c6221a6baaeb9c419b6c, this.sessionId, Index, Gray);
+      return Singletons.SlotHolder102.Invoke(nativeDocument.ca7a795fbbb00c6221a6baaeb9c419b6c, this.sessionId, Index, Gray);
     }
   }
 
@@ -159,7 +159,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2468);
     } else {
-      return Singletons.InstanceHolder0553.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c5768d1e66a8b8ea7c7bbff6804b5ee79, this.sessionId, Index, ColorName, Tint);
+      return Singletons.InstanceHolder0553.Invoke(nativeDocument.c5768d1e66a8b8ea7c7bbff6804b5ee79, this.sessionId, Index, ColorName, Tint);
     }
   }
 
@@ -167,7 +167,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2472);
     } else {
-      return Singletons.SlotHolder118.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c42c9c5f372b8a096716537c87f8f324e, this.sessionId, Index, Red, Green, Blue);
+      return Singletons.SlotHolder118.Invoke(nativeDocument.c42c9c5f372b8a096716537c87f8f324e, this.sessionId, Index, Red, Green, Blue);
     }
   }
 
@@ -175,7 +175,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2476);
     } else {
-      return Singletons.SingletonHolder0044.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.ccd71fe187aa88a2a6592fb044e326955, this.sessionId, Index, C, M, Y, K);
+      return Singletons.SingletonHolder0044.Invoke(nativeDocument.ccd71fe187aa88a2a6592fb044e326955, this.sessionId, Index, C, M, Y, K);
     }
   }
 
@@ -183,7 +183,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2480);
     } else {
-      return Singletons.SlotHolder102.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.cc0fa7b541918f83875f3755a2edf6303, this.sessionId, Index, Gray);
+      return Singletons.SlotHolder102.Invoke(nativeDocument.cc0fa7b541918f83875f3755a2edf6303, this.sessionId, Index, Gray);
     }
   }
 
@@ -191,7 +191,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2484);
     } else {
-      return Singletons.InstanceHolder0553.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c07c8850c2fa9dcffd79a50bc6989355f, this.sessionId, Index, ColorName, Tint);
+      return Singletons.InstanceHolder0553.Invoke(nativeDocument.c07c8850c2fa9dcffd79a50bc6989355f, this.sessionId, Index, ColorName, Tint);
     }
   }
 
@@ -201,7 +201,7 @@ public partial class PDFLibrary {
     } else {
       // Width, DashOn and DashOff are doubles and Style is an int. The dispatcher's signature
       // fixes this order, so the arguments cannot be rearranged to match the others.
-      return Singletons.InstanceHolder070.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c25ea8636b7aed583dd02bcd46fcbd5e3, this.sessionId, Index, Width, Style, DashOn, DashOff);
+      return Singletons.InstanceHolder070.Invoke(nativeDocument.c25ea8636b7aed583dd02bcd46fcbd5e3, this.sessionId, Index, Width, Style, DashOn, DashOff);
     }
   }
 
@@ -211,7 +211,7 @@ public partial class PDFLibrary {
     } else {
       // The bounds reuse the CMYK dispatcher because both take an int followed by four doubles.
       // Left, Top, Width and Height map to those four double slots in order.
-      return Singletons.SingletonHolder0044.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c097784ef0fb03807385a2ddcd66913e8, this.sessionId, Index, Left, Top, Width, Height);
+      return Singletons.SingletonHolder0044.Invoke(nativeDocument.c097784ef0fb03807385a2ddcd66913e8, this.sessionId, Index, Left, Top, Width, Height);
     }
   }
 
@@ -219,7 +219,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2496);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c90f737734f25b9544a16ed52ee5b6647, this.sessionId, Index, Order);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.c90f737734f25b9544a16ed52ee5b6647, this.sessionId, Index, Order);
     }
   }
 
@@ -229,7 +229,7 @@ public partial class PDFLibrary {
     } else {
       // Caption, child title, default value, description and reset action all use this
       // int-plus-string dispatcher. Each string is forwarded as given, including empty or null.
-      return Singletons.InstanceHolder0313.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c07e8c61290006d24e487e0e10b807020, this.sessionId, Index, NewCaption);
+      return Singletons.InstanceHolder0313.Invoke(nativeDocument.c07e8c61290006d24e487e0e10b807020, this.sessionId, Index, NewCaption);
     }
   }
 
@@ -239,7 +239,7 @@ public partial class PDFLibrary {
     } else {
       // Icon and signature image calls share this three-int dispatcher. A mix-up between their
       // fields would not be caught at compile time.
-      return Singletons.InstanceHolder1432.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c17215748397d3b5105de2bdc885dbb69, this.sessionId, Index, CheckStyle, Position);
+      return Singletons.InstanceHolder1432.Invoke(nativeDocument.c17215748397d3b5105de2bdc885dbb69, this.sessionId, Index, CheckStyle, Position);
     }
   }
 
@@ -247,7 +247,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2508);
     } else {
-      return Singletons.InstanceHolder0313.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c581fed9623e1e5d90feb5cac02dc4e0b, this.sessionId, Index, NewTitle);
+      return Singletons.InstanceHolder0313.Invoke(nativeDocument.c581fed9623e1e5d90feb5cac02dc4e0b, this.sessionId, Index, NewTitle);
     }
   }
 
@@ -256,7 +256,7 @@ public partial class PDFLibrary {
       return Singletons.ResourceReader.ReadInt32(2512);
     } else {
       // SubIndex is a second index within the field. Like Index, it is not range-checked here.
-      return Singletons.SelfTypedHolder128.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c50ffde81b773473cdcfc1bcb3260beda, this.sessionId, Index, SubIndex, SubName, DisplayName);
+      return Singletons.SelfTypedHolder128.Invoke(nativeDocument.c50ffde81b773473cdcfc1bcb3260beda, this.sessionId, Index, SubIndex, SubName, DisplayName);
     }
   }
 
@@ -264,7 +264,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2516);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c5ab6af31c3ed7939661448e2e940d676, this.sessionId, Index, ChoiceType);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.c5ab6af31c3ed7939661448e2e940d676, this.sessionId, Index, ChoiceType);
     }
   }
 
@@ -272,7 +272,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2520);
     } else {
-      return Singletons.SlotHolder118.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.cca7cf01179044f714299b87667f13647, this.sessionId, Index, Red, Green, Blue);
+      return Singletons.SlotHolder118.Invoke(nativeDocument.cca7cf01179044f714299b87667f13647, this.sessionId, Index, Red, Green, Blue);
     }
   }
 
@@ -280,7 +280,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2524);
     } else {
-      return Singletons.SingletonHolder0044.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c236f1da6b0ae31de98b270ffc6b121e0, this.sessionId, Index, C, M, Y, K);
+      return Singletons.SingletonHolder0044.Invoke(nativeDocument.c236f1da6b0ae31de98b270ffc6b121e0, this.sessionId, Index, C, M, Y, K);
     }
   }
 
@@ -288,7 +288,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2528);
     } else {
-      return Singletons.InstanceHolder0553.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c286abce491288d025f409f0afdc8e6a5, this.sessionId, Index, ColorName, Tint);
+      return Singletons.InstanceHolder0553.Invoke(nativeDocument.c286abce491288d025f409f0afdc8e6a5, this.sessionId, Index, ColorName, Tint);
     }
   }
 
@@ -296,7 +296,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2532);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c11c0141c24c29344358a75fb5eb36a32, this.sessionId, Index, Comb);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.c11c0141c24c29344358a75fb5eb36a32, this.sessionId, Index, Comb);
     }
   }
 
@@ -304,7 +304,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2536);
     } else {
-      return Singletons.InstanceHolder0313.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.cfa8034afd4717c7389dc43948b94b856, this.sessionId, Index, NewDefaultValue);
+      return Singletons.InstanceHolder0313.Invoke(nativeDocument.cfa8034afd4717c7389dc43948b94b856, this.sessionId, Index, NewDefaultValue);
     }
   }
 
@@ -312,7 +312,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2540);
     } else {
-      return Singletons.InstanceHolder0313.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c24159d5b1b609c437a06fde7807a7b23, this.sessionId, Index, NewDescription);
+      return Singletons.InstanceHolder0313.Invoke(nativeDocument.c24159d5b1b609c437a06fde7807a7b23, this.sessionId, Index, NewDescription);
     }
   }
 
@@ -320,7 +320,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2544);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.cd8bbab508d54062cc827c99b329a7fa8, this.sessionId, Index, NewFlags);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.cd8bbab508d54062cc827c99b329a7fa8, this.sessionId, Index, NewFlags);
     }
   }
 
@@ -328,7 +328,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2548);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.caaebb0180cecd01462caf9fe3899a1d7, this.sessionId, Index, FontIndex);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.caaebb0180cecd01462caf9fe3899a1d7, this.sessionId, Index, FontIndex);
     }
   }
 
@@ -336,7 +336,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2552);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c47c4e6cdb6c507cdc7c67f3de2476217, this.sessionId, Index, NewMode);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.c47c4e6cdb6c507cdc7c67f3de2476217, this.sessionId, Index, NewMode);
     }
   }
 
@@ -344,7 +344,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2556);
     } else {
-      return Singletons.InstanceHolder1432.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c96dda76c3c72322de04e6393cfd587ac, this.sessionId, Index, IconType, CaptureID);
+      return Singletons.InstanceHolder1432.Invoke(nativeDocument.c96dda76c3c72322de04e6393cfd587ac, this.sessionId, Index, IconType, CaptureID);
     }
   }
 
@@ -354,7 +354,7 @@ public partial class PDFLibrary {
     } else {
       // Five ints follow Index, and all are positional. Placement, Scale, ScaleType and the two
       // shifts cannot be told apart by type.
-      return Singletons.InstanceHolder0742.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c4f4209c3d2e6d73f41b3f3feae70d610, this.sessionId, Index, Placement, Scale, ScaleType, HorizontalShift, VerticalShift);
+      return Singletons.InstanceHolder0742.Invoke(nativeDocument.c4f4209c3d2e6d73f41b3f3feae70d610, this.sessionId, Index, Placement, Scale, ScaleType, HorizontalShift, VerticalShift);
     }
   }
 
@@ -362,7 +362,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2564);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c6fada10018ea35ac7f2ccbcf93219195, this.sessionId, Index, NewMaxLen);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.c6fada10018ea35ac7f2ccbcf93219195, this.sessionId, Index, NewMaxLen);
     }
   }
 
@@ -370,7 +370,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2568);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c06d6123e15b0c7d169f9156ff08ed819, this.sessionId, Index, NoExport);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.c06d6123e15b0c7d169f9156ff08ed819, this.sessionId, Index, NoExport);
     }
   }
 
@@ -378,7 +378,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2572);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c2ec7ec19f1699690f150739016f134b5, this.sessionId, Index, OptionalContentGroupID);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.c2ec7ec19f1699690f150739016f134b5, this.sessionId, Index, OptionalContentGroupID);
     }
   }
 
@@ -386,7 +386,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2576);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c014db05c31774a426095a79eb3dc52fe, this.sessionId, Index, NewPage);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.c014db05c31774a426095a79eb3dc52fe, this.sessionId, Index, NewPage);
     }
   }
 
@@ -394,7 +394,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2580);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.cb21d9c4c49a2164fa045198b641d986a, this.sessionId, Index, Printable);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.cb21d9c4c49a2164fa045198b641d986a, this.sessionId, Index, Printable);
     }
   }
 
@@ -402,7 +402,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2584);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c0f3d7c222a4ad0a063bdd552d04600d8, this.sessionId, Index, ReadOnly);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.c0f3d7c222a4ad0a063bdd552d04600d8, this.sessionId, Index, ReadOnly);
     }
   }
 
@@ -410,7 +410,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2588);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.caaa68c997b68cb4d20ffe931c9700ff0, this.sessionId, Index, Required);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.caaa68c997b68cb4d20ffe931c9700ff0, this.sessionId, Index, Required);
     }
   }
 
@@ -418,7 +418,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2592);
     } else {
-      return Singletons.InstanceHolder0313.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c2b2b96b376f0fa4e67b94e7586d3afba, this.sessionId, Index, ActionType);
+      return Singletons.InstanceHolder0313.Invoke(nativeDocument.c2b2b96b376f0fa4e67b94e7586d3afba, this.sessionId, Index, ActionType);
     }
   }
 
@@ -428,7 +428,7 @@ public partial class PDFLibrary {
     } else {
       // Key and NewValue are both strings, so swapping them compiles cleanly.
       // SetFormFieldSubmitAction uses this same dispatcher with ActionType and Link.
-      return Singletons.SingletonHolder1326.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c22fbc5cddc5c6b67069a9cfc49105dad, this.sessionId, Index, Key, NewValue);
+      return Singletons.SingletonHolder1326.Invoke(nativeDocument.c22fbc5cddc5c6b67069a9cfc49105dad, this.sessionId, Index, Key, NewValue);
     }
   }
 
@@ -436,7 +436,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2600);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.cb33e80eec26f11e6ce1ea94396807321, this.sessionId, Index, Angle);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.cb33e80eec26f11e6ce1ea94396807321, this.sessionId, Index, Angle);
     }
   }
 
@@ -444,7 +444,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2604);
     } else {
-      return Singletons.InstanceHolder1432.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.ca9df876b5ad2abba165682e9c4fb8bb0, this.sessionId, Index, ImageID, Options);
+      return Singletons.InstanceHolder1432.Invoke(nativeDocument.ca9df876b5ad2abba165682e9c4fb8bb0, this.sessionId, Index, ImageID, Options);
     }
   }
 
@@ -452,7 +452,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2608);
     } else {
-      return Singletons.InstanceHolder0912.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c7b652bb37d434484c2e2434b8b62ca40, this.sessionId, Index, StandardFontID);
+      return Singletons.InstanceHolder0912.Invoke(nativeDocument.c7b652bb37d434484c2e2434b8b62ca40, this.sessionId, Index, StandardFontID);
     }
   }
 
@@ -460,7 +460,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2612);
     } else {
-      return Singletons.SingletonHolder1326.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c58cf351412d85415b3be7999954542ae, this.sessionId, Index, ActionType, Link);
+      return Singletons.SingletonHolder1326.Invoke(nativeDocument.c58cf351412d85415b3be7999954542ae, this.sessionId, Index, ActionType, Link);
     }
   }
 
@@ -472,7 +472,7 @@ public partial class PDFLibrary {
     if (nativeDocument == null) {
       return Singletons.ResourceReader.ReadInt32(2616);
     } else {
-      return Singletons.SingletonHolder862.c65b74b6c807321bdb9bcf4bd96232f9a(nativeDocument.c88d0811daf1fc1faf968c8a9d6b68ca9, this.sessionId, Index, ActionType, Link, Flags);
+      return Singletons.SingletonHolder862.Invoke(nativeDocument.c88d0811daf1fc1faf968c8a9d6b68ca9, this.sessionId, Index, ActionType, Link, Flags);
     }
   }
 }

@@ -18,6 +18,5 @@ namespace PdfExport
         public static object Call(DataRow row, string column) => row[column];
         public static object Execute(DataRow row, string column) => row[column];
         public static object Invoke(DataRow row, string column) => row[column];
-        public static object c65b74b6c807321bdb9bcf4bd96232f9a(DataRow row, string column) => row[column];
     }
 }

@@ -18,6 +18,5 @@ namespace PdfExport
         public static int Call(PDFLibrary pdf, string fileName, string password) => pdf.LoadFromFile(fileName, password);
         public static int Execute(PDFLibrary pdf, string fileName, string password) => pdf.LoadFromFile(fileName, password);
         public static int Invoke(PDFLibrary pdf, string fileName, string password) => pdf.LoadFromFile(fileName, password);
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(PDFLibrary pdf, string fileName, string password) => pdf.LoadFromFile(fileName, password);
     }
 }

@@ -18,6 +18,5 @@ namespace PdfExport
         public static string Call(string a, string b, string c) => string.Concat(a, b, c);
         public static string Invoke(string a, string b, string c) => string.Concat(a, b, c);
         public static string InvokeStatic(string a, string b, string c) => string.Concat(a, b, c);
-        public static string c8cd5423c65935eecadbc313423cb9d11(string a, string b, string c) => string.Concat(a, b, c);
     }
 }

@@ -17,6 +17,5 @@ namespace PdfExport
     {
         public static string[] Call(string text, char[] separators) => text.Split(separators);
         public static string[] Invoke(string text, char[] separators) => text.Split(separators);
-        public static string[] c65b74b6c807321bdb9bcf4bd96232f9a(string text, char[] separators) => text.Split(separators);
     }
 }

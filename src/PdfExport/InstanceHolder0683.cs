@@ -18,6 +18,5 @@ namespace PdfExport
         public static string Call(object value) => Convert.ToString(value);
         public static string Execute(object value) => Convert.ToString(value);
         public static string Invoke(object value) => Convert.ToString(value);
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(object value) => Convert.ToString(value);
     }
 }

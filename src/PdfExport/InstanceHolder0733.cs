@@ -17,6 +17,5 @@ namespace PdfExport
     {
         public static string Call() => Application.ExecutablePath;
         public static string Invoke() => Application.ExecutablePath;
-        public static string c8cd5423c65935eecadbc313423cb9d11() => Application.ExecutablePath;
     }
 }

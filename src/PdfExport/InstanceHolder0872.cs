@@ -18,6 +18,5 @@ namespace PdfExport
         public static bool Call(string text) => string.IsNullOrEmpty(text);
         public static bool Invoke(string text) => string.IsNullOrEmpty(text);
         public static bool Execute(string text) => string.IsNullOrEmpty(text);
-        public static bool c8cd5423c65935eecadbc313423cb9d11(string text) => string.IsNullOrEmpty(text);
     }
 }

@@ -16,6 +16,5 @@ namespace PdfExport
     internal static class InstanceHolder1043
     {
         public static string Invoke(string text) => text.Trim();
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(string text) => text.Trim();
     }
 }

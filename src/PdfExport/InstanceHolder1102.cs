@@ -17,6 +17,5 @@ namespace PdfExport
     {
         public static string Call(string a, string b) => string.Concat(a, b);
         public static string Invoke(string a, string b) => string.Concat(a, b);
-        public static string c8cd5423c65935eecadbc313423cb9d11(string a, string b) => string.Concat(a, b);
     }
 }

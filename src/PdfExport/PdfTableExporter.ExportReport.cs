@@ -17,11 +17,11 @@ namespace PdfExport
             string title)
         {
             string lookupKey =
-                InstanceHolder1102.c8cd5423c65935eecadbc313423cb9d11(
-                    SharedHolder048.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0733.c8cd5423c65935eecadbc313423cb9d11()),
+                InstanceHolder1102.Invoke(
+                    SharedHolder048.Invoke(InstanceHolder0733.Invoke()),
                     StringTable.c91d0ede15ef4de54857698266b505e02(9838));
             string specialBase =
-                SingletonHolder712.c8cd5423c65935eecadbc313423cb9d11(
+                SingletonHolder712.Invoke(
                     (Environment.SpecialFolder)ResourceBlob.ReadInt32(1336));
             string thirdPart = StringTable.c91d0ede15ef4de54857698266b505e02(8275);
             // The file name is built from ordered parts, then joined and normalized. The slot
@@ -30,10 +30,10 @@ namespace PdfExport
             string[] fragmentArr = dirParts;
             int elemIdx = ResourceBlob.ReadInt32(1344);
             string pdfPath;
-            System.DateTime tmpDate = Sentinel088.c8cd5423c65935eecadbc313423cb9d11();
+            System.DateTime tmpDate = Sentinel088.Invoke();
             // The first part is the current date/time formatted with a stored pattern, which makes
             // the file name dated.
-            fragmentArr[elemIdx] = Sentinel053.c8cd5423c65935eecadbc313423cb9d11(ref tmpDate,
+            fragmentArr[elemIdx] = Sentinel053.Invoke(ref tmpDate,
                 StringTable.c91d0ede15ef4de54857698266b505e02(4633));
             dirParts[ResourceBlob.ReadInt32(1348)] =
                 StringTable.c91d0ede15ef4de54857698266b505e02(4530);
@@ -46,18 +46,18 @@ namespace PdfExport
             // The page number is turned into text, so separate pages of one export get separate
             // files.
             dirParts[ResourceBlob.ReadInt32(1360)] =
-                SelfHolder013.c8cd5423c65935eecadbc313423cb9d11(ref pageNumber);
+                SelfHolder013.Invoke(ref pageNumber);
             dirParts[ResourceBlob.ReadInt32(1364)] =
                 StringTable.c91d0ede15ef4de54857698266b505e02(9930);
             // The final path is a special folder base, a fixed subfolder and the normalized file
             // name.
-            pdfPath = InstanceHolder010.c8cd5423c65935eecadbc313423cb9d11(specialBase, thirdPart,
-                NormalizeText(Sentinel032.c8cd5423c65935eecadbc313423cb9d11(dirParts)));
+            pdfPath = InstanceHolder010.Invoke(specialBase, thirdPart,
+                NormalizeText(Sentinel032.Invoke(dirParts)));
 
             // The row loop, the flatten step and the save run only when this call returns the
             // expected result code. When it does not, nothing is written, yet the same path is
             // still returned.
-            if (InstanceHolder0042.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary, lookupKey, "") ==
+            if (InstanceHolder0042.Invoke(pdfLibrary, lookupKey, "") ==
                 ResourceBlob.ReadInt32(1368))
             {
                 int lower = startRow;
@@ -73,10 +73,10 @@ namespace PdfExport
                        ResourceBlob.ReadInt32(1404))
                 {
                     string raw =
-                        InstanceHolder0683.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder004
-                            .c65b74b6c807321bdb9bcf4bd96232f9a(
-                                SelfHolder121.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                    SingletonHolder272.c65b74b6c807321bdb9bcf4bd96232f9a(
+                        InstanceHolder0683.Invoke(InstanceHolder004
+                            .Invoke(
+                                SelfHolder121.Invoke(
+                                    SingletonHolder272.Invoke(
                                         table), lower),
                             StringTable.c91d0ede15ef4de54857698266b505e02(9309)));
 
@@ -85,87 +85,87 @@ namespace PdfExport
                     char[] sep = new char[ResourceBlob.ReadInt32(1376)];
                     sep[ResourceBlob.ReadInt32(1380)] =
                         (char)ResourceBlob.ReadInt32(1384);
-                    string[] frag = InstanceHolder0173.c65b74b6c807321bdb9bcf4bd96232f9a(raw, sep);
+                    string[] frag = InstanceHolder0173.Invoke(raw, sep);
 
                     // Each field name is a stored prefix joined with the current sliceIdx text.
                     // The template has to contain a numbered field for every row slot a page can
                     // hold.
-                    int pageLine = SingletonHolder14.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary,
-                        InstanceHolder1102.c8cd5423c65935eecadbc313423cb9d11(StringTable.c91d0ede15ef4de54857698266b505e02(9991),
-                            SelfHolder013.c8cd5423c65935eecadbc313423cb9d11(ref sliceIdx)),
+                    int pageLine = SingletonHolder14.Invoke(pdfLibrary,
+                        InstanceHolder1102.Invoke(StringTable.c91d0ede15ef4de54857698266b505e02(9991),
+                            SelfHolder013.Invoke(ref sliceIdx)),
                         SingletonHolder1
-                            .c65b74b6c807321bdb9bcf4bd96232f9a(
-                                InstanceHolder0683.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                    InstanceHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                        SelfHolder121.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                            SingletonHolder272.c65b74b6c807321bdb9bcf4bd96232f9a(
+                            .Invoke(
+                                InstanceHolder0683.Invoke(
+                                    InstanceHolder004.Invoke(
+                                        SelfHolder121.Invoke(
+                                            SingletonHolder272.Invoke(
                                                 table), lower),
                                     StringTable.c91d0ede15ef4de54857698266b505e02(9355)))));
 
                     string astPage = SingletonHolder1
-                        .c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0683.c65b74b6c807321bdb9bcf4bd96232f9a(
-                            InstanceHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                SelfHolder121.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                    SingletonHolder272.c65b74b6c807321bdb9bcf4bd96232f9a(
+                        .Invoke(InstanceHolder0683.Invoke(
+                            InstanceHolder004.Invoke(
+                                SelfHolder121.Invoke(
+                                    SingletonHolder272.Invoke(
                                         table), lower),
                             StringTable.c91d0ede15ef4de54857698266b505e02(9409))));
 
-                    int leaseHolder = SingletonHolder14.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary,
-                        InstanceHolder1102.c8cd5423c65935eecadbc313423cb9d11(StringTable.c91d0ede15ef4de54857698266b505e02(10046),
-                            SelfHolder013.c8cd5423c65935eecadbc313423cb9d11(ref sliceIdx)),
-                        SingletonHolder1.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0683
-                            .c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                SelfHolder121.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                    SingletonHolder272.c65b74b6c807321bdb9bcf4bd96232f9a(
+                    int leaseHolder = SingletonHolder14.Invoke(pdfLibrary,
+                        InstanceHolder1102.Invoke(StringTable.c91d0ede15ef4de54857698266b505e02(10046),
+                            SelfHolder013.Invoke(ref sliceIdx)),
+                        SingletonHolder1.Invoke(InstanceHolder0683
+                            .Invoke(InstanceHolder004.Invoke(
+                                SelfHolder121.Invoke(
+                                    SingletonHolder272.Invoke(
                                         table), lower),
                                 StringTable.c91d0ede15ef4de54857698266b505e02(9409)))));
 
-                    SingletonHolder14.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary,
-                        InstanceHolder1102.c8cd5423c65935eecadbc313423cb9d11(StringTable.c91d0ede15ef4de54857698266b505e02(10079),
-                            SelfHolder013.c8cd5423c65935eecadbc313423cb9d11(ref sliceIdx)),
+                    SingletonHolder14.Invoke(pdfLibrary,
+                        InstanceHolder1102.Invoke(StringTable.c91d0ede15ef4de54857698266b505e02(10079),
+                            SelfHolder013.Invoke(ref sliceIdx)),
                         SingletonHolder1
-                            .c65b74b6c807321bdb9bcf4bd96232f9a(
-                                InstanceHolder0683.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                    InstanceHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                        SelfHolder121.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                            SingletonHolder272.c65b74b6c807321bdb9bcf4bd96232f9a(
+                            .Invoke(
+                                InstanceHolder0683.Invoke(
+                                    InstanceHolder004.Invoke(
+                                        SelfHolder121.Invoke(
+                                            SingletonHolder272.Invoke(
                                                 table), lower),
                                     StringTable.c91d0ede15ef4de54857698266b505e02(9465)))));
 
-                    SingletonHolder14.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary,
-                        InstanceHolder1102.c8cd5423c65935eecadbc313423cb9d11(StringTable.c91d0ede15ef4de54857698266b505e02(10110),
-                            SelfHolder013.c8cd5423c65935eecadbc313423cb9d11(ref sliceIdx)),
-                        SingletonHolder1.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0683
-                            .c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                SelfHolder121.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                    SingletonHolder272.c65b74b6c807321bdb9bcf4bd96232f9a(
+                    SingletonHolder14.Invoke(pdfLibrary,
+                        InstanceHolder1102.Invoke(StringTable.c91d0ede15ef4de54857698266b505e02(10110),
+                            SelfHolder013.Invoke(ref sliceIdx)),
+                        SingletonHolder1.Invoke(InstanceHolder0683
+                            .Invoke(InstanceHolder004.Invoke(
+                                SelfHolder121.Invoke(
+                                    SingletonHolder272.Invoke(
                                         table), lower),
                                 StringTable.c91d0ede15ef4de54857698266b505e02(9507)))));
 
-                    SingletonHolder14.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary,
-                        InstanceHolder1102.c8cd5423c65935eecadbc313423cb9d11(StringTable.c91d0ede15ef4de54857698266b505e02(10127),
-                            SelfHolder013.c8cd5423c65935eecadbc313423cb9d11(ref sliceIdx)),
-                        SingletonHolder1.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0683
-                            .c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                SelfHolder121.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                    SingletonHolder272.c65b74b6c807321bdb9bcf4bd96232f9a(
+                    SingletonHolder14.Invoke(pdfLibrary,
+                        InstanceHolder1102.Invoke(StringTable.c91d0ede15ef4de54857698266b505e02(10127),
+                            SelfHolder013.Invoke(ref sliceIdx)),
+                        SingletonHolder1.Invoke(InstanceHolder0683
+                            .Invoke(InstanceHolder004.Invoke(
+                                SelfHolder121.Invoke(
+                                    SingletonHolder272.Invoke(
                                         table), lower),
                                 StringTable.c91d0ede15ef4de54857698266b505e02(9541)))));
 
-                    int activeProps = SingletonHolder14.c65b74b6c807321bdb9bcf4bd96232f9a(
+                    int activeProps = SingletonHolder14.Invoke(
                         pdfLibrary,
-                        InstanceHolder1102.c8cd5423c65935eecadbc313423cb9d11(StringTable.c91d0ede15ef4de54857698266b505e02(10150),
-                            SelfHolder013.c8cd5423c65935eecadbc313423cb9d11(ref sliceIdx)),
-                        SingletonHolder1.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0683
-                            .c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                SelfHolder121.c65b74b6c807321bdb9bcf4bd96232f9a(
-                                    SingletonHolder272.c65b74b6c807321bdb9bcf4bd96232f9a(
+                        InstanceHolder1102.Invoke(StringTable.c91d0ede15ef4de54857698266b505e02(10150),
+                            SelfHolder013.Invoke(ref sliceIdx)),
+                        SingletonHolder1.Invoke(InstanceHolder0683
+                            .Invoke(InstanceHolder004.Invoke(
+                                SelfHolder121.Invoke(
+                                    SingletonHolder272.Invoke(
                                         table), lower),
                                 StringTable.c91d0ede15ef4de54857698266b505e02(9579)))));
                     // This field takes one fixed piece of the split value, not a whole column. A
                     // value with too few separators has no piece at that index and leaves the
                     // field empty.
-                    SingletonHolder14.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary, InstanceHolder1102.c8cd5423c65935eecadbc313423cb9d11(StringTable.c91d0ede15ef4de54857698266b505e02(10171), SelfHolder013.c8cd5423c65935eecadbc313423cb9d11(ref sliceIdx)), frag.Length > ResourceBlob.ReadInt32(1388) ? frag[ResourceBlob.ReadInt32(1388)] : "");
+                    SingletonHolder14.Invoke(pdfLibrary, InstanceHolder1102.Invoke(StringTable.c91d0ede15ef4de54857698266b505e02(10171), SelfHolder013.Invoke(ref sliceIdx)), frag.Length > ResourceBlob.ReadInt32(1388) ? frag[ResourceBlob.ReadInt32(1388)] : "");
 
                     // The row index and the field number advance by their own steps. They must
                     // both move on each pass, or the same row or the same field would be written
@@ -178,20 +178,20 @@ namespace PdfExport
                 // Counting down keeps the remaining indexes valid if a step changes the field
                 // count.
                 for (int k =
-                     SingletonHolder141.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary);
+                     SingletonHolder141.Invoke(pdfLibrary);
                      k > ResourceBlob.ReadInt32(1412);
                      k -= ResourceBlob.ReadInt32(1408))
                 {
                     int cw =
-                        SelfHolder072.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary, k);
+                        SelfHolder072.Invoke(pdfLibrary, k);
                 }
 
                 // All fields are flattened into page content before saving, so the output no
                 // longer has editable form fields.
                 int combo =
-                    SharedHolder030.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary,
+                    SharedHolder030.Invoke(pdfLibrary,
                         "", "", ResourceBlob.ReadInt32(1416),
-                        Sentinel137.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary,
+                        Sentinel137.Invoke(pdfLibrary,
                             ResourceBlob.ReadInt32(1420),
                             ResourceBlob.ReadInt32(1424),
                             ResourceBlob.ReadInt32(1428),
@@ -204,7 +204,7 @@ namespace PdfExport
                 // The document is saved to the path built above, overwriting any earlier export
                 // with the same title, page and date.
                 int final1 =
-                    SingletonHolder57.c65b74b6c807321bdb9bcf4bd96232f9a(pdfLibrary, pdfPath);
+                    SingletonHolder57.Invoke(pdfLibrary, pdfPath);
             }
 
             // Callers get this path even when the template step was skipped, so a file at this

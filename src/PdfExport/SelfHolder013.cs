@@ -18,6 +18,5 @@ namespace PdfExport
         public static string Call(ref int value) => value.ToString();
         public static string Invoke(ref int value) => value.ToString();
         public static string InvokeStatic(ref int value) => value.ToString();
-        public static string c8cd5423c65935eecadbc313423cb9d11(ref int value) => value.ToString();
     }
 }

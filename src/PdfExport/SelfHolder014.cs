@@ -18,6 +18,5 @@ namespace PdfExport
         public static int Call(object value) => Convert.ToInt32(value);
         public static int Invoke(object value) => Convert.ToInt32(value);
         public static int InvokeStatic(object value) => Convert.ToInt32(value);
-        public static int c8cd5423c65935eecadbc313423cb9d11(object value) => Convert.ToInt32(value);
     }
 }

@@ -18,6 +18,5 @@ namespace PdfExport
         public static int Call(PDFLibrary pdf, int index) => pdf.FlattenFormField(index);
         public static int Execute(PDFLibrary pdf, int index) => pdf.FlattenFormField(index);
         public static int Invoke(PDFLibrary pdf, int index) => pdf.FlattenFormField(index);
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(PDFLibrary pdf, int index) => pdf.FlattenFormField(index);
     }
 }

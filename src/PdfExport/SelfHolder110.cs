@@ -17,6 +17,6 @@ namespace PdfExport
     {
         public static bool Call(string a, string b) => a == b;
         public static bool Execute(string a, string b) => a == b;
-        public static bool c8cd5423c65935eecadbc313423cb9d11(string a, string b) => a == b;
+        public static bool Invoke(string a, string b) => a == b;
     }
 }

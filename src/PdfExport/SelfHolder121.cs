@@ -18,6 +18,5 @@ namespace PdfExport
         public static DataRow Call(DataRowCollection rows, int index) => rows[index];
         public static DataRow Execute(DataRowCollection rows, int index) => rows[index];
         public static DataRow Invoke(DataRowCollection rows, int index) => rows[index];
-        public static DataRow c65b74b6c807321bdb9bcf4bd96232f9a(DataRowCollection rows, int index) => rows[index];
     }
 }

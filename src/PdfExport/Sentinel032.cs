@@ -17,6 +17,5 @@ namespace PdfExport
     {
         public static string Call(string[] parts) => string.Concat(parts);
         public static string Invoke(string[] parts) => string.Concat(parts);
-        public static string c8cd5423c65935eecadbc313423cb9d11(string[] parts) => string.Concat(parts);
     }
 }

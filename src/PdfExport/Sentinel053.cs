@@ -17,6 +17,5 @@ namespace PdfExport
     {
         public static string Call(ref DateTime date, string format) => date.ToString(format);
         public static string Invoke(ref DateTime date, string format) => date.ToString(format);
-        public static string c8cd5423c65935eecadbc313423cb9d11(ref DateTime date, string format) => date.ToString(format);
     }
 }

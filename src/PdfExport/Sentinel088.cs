@@ -18,6 +18,5 @@ namespace PdfExport
         public static DateTime Call() => DateTime.Now;
         public static DateTime Invoke() => DateTime.Now;
         public static DateTime InvokeStatic() => DateTime.Now;
-        public static DateTime c8cd5423c65935eecadbc313423cb9d11() => DateTime.Now;
     }
 }

@@ -18,6 +18,5 @@ namespace PdfExport
         public static int Call(PDFLibrary pdf, int a, int b, int c, int d, int e, int f, int g, int h) => pdf.EncodePermissions(a, b, c, d, e, f, g, h);
         public static int Execute(PDFLibrary pdf, int a, int b, int c, int d, int e, int f, int g, int h) => pdf.EncodePermissions(a, b, c, d, e, f, g, h);
         public static int Invoke(PDFLibrary pdf, int a, int b, int c, int d, int e, int f, int g, int h) => pdf.EncodePermissions(a, b, c, d, e, f, g, h);
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(PDFLibrary pdf, int a, int b, int c, int d, int e, int f, int g, int h) => pdf.EncodePermissions(a, b, c, d, e, f, g, h);
     }
 }

@@ -18,6 +18,5 @@ namespace PdfExport
         public static string Call(string path) => Path.GetDirectoryName(path);
         public static string Execute(string path) => Path.GetDirectoryName(path);
         public static string Invoke(string path) => Path.GetDirectoryName(path);
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(string path) => Path.GetDirectoryName(path);
     }
 }

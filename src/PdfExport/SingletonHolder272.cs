@@ -18,6 +18,5 @@ namespace PdfExport
         public static DataRowCollection Call(DataTable table) => table.Rows;
         public static DataRowCollection Execute(DataTable table) => table.Rows;
         public static DataRowCollection Invoke(DataTable table) => table.Rows;
-        public static DataRowCollection c65b74b6c807321bdb9bcf4bd96232f9a(DataTable table) => table.Rows;
     }
 }

@@ -17,6 +17,5 @@ namespace PdfExport
     {
         public static string Call(Environment.SpecialFolder folder) => Environment.GetFolderPath(folder);
         public static string Invoke(Environment.SpecialFolder folder) => Environment.GetFolderPath(folder);
-        public static string c8cd5423c65935eecadbc313423cb9d11(Environment.SpecialFolder folder) => Environment.GetFolderPath(folder);
     }
 }

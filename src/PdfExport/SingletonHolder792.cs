@@ -16,6 +16,6 @@ namespace PdfExport
     internal static class SingletonHolder792
     {
         public static string Call(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
-        public static string c8cd5423c65935eecadbc313423cb9d11(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
+        public static string Invoke(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);
     }
 }

@@ -26,10 +26,5 @@ namespace Singletons
         {
             form.BringToFront();
         }
-
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(Form form)
-        {
-            form.BringToFront();
-        }
     }
 }

@@ -27,10 +27,5 @@ namespace Singletons
         {
             return Cursors.WaitCursor;
         }
-
-        public static Cursor c8cd5423c65935eecadbc313423cb9d11()
-        {
-            return Cursors.WaitCursor;
-        }
     }
 }

@@ -4,6 +4,5 @@ namespace Singletons
     internal static partial class Holder025
     {
         public static void Invoke(System.Windows.Forms.Form a0) { a0.Close(); }
-        public static void c8cd5423c65935eecadbc313423cb9d11(System.Windows.Forms.Form a0) { a0.Close(); }
     }
 }

@@ -23,11 +23,6 @@ namespace Singletons
             return Global._user_id;
         }
 
-        public static int c8cd5423c65935eecadbc313423cb9d11()
-        {
-            return Global._user_id;
-        }
-
         public static string Run()
         {
             return Environment.MachineName;

@@ -3,6 +3,6 @@ namespace Singletons
 {
     internal static partial class InstanceHolder020
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Controls.TextBoxBase a0, int a1, int a2) { a0.Select(a1, a2); }
+        public static void Invoke(TelvoLio.Controls.TextBoxBase a0, int a1, int a2) { a0.Select(a1, a2); }
     }
 }

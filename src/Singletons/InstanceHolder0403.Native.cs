@@ -7,6 +7,5 @@ namespace Singletons
     {
         public static TResult Call<T0, T1, T2, T3, T4, TResult>(Func<T0, T1, T2, T3, T4, TResult> entryPoint, T0 a0, T1 a1, T2 a2, T3 a3, T4 a4) { return entryPoint(a0, a1, a2, a3, a4); }
         public static TResult Invoke<T0, T1, T2, T3, T4, TResult>(Func<T0, T1, T2, T3, T4, TResult> entryPoint, T0 a0, T1 a1, T2 a2, T3 a3, T4 a4) { return entryPoint(a0, a1, a2, a3, a4); }
-        public static TResult c65b74b6c807321bdb9bcf4bd96232f9a<T0, T1, T2, T3, T4, TResult>(Func<T0, T1, T2, T3, T4, TResult> entryPoint, T0 a0, T1 a1, T2 a2, T3 a3, T4 a4) { return entryPoint(a0, a1, a2, a3, a4); }
     }
 }

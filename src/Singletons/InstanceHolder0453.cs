@@ -5,6 +5,6 @@ namespace Singletons
     {
         public static TelvoLio.Alert Create(string a0, long a1, int a2, int a3, DevComponents.DotNetBar.Controls.eDesktopAlertColor a4, DevComponents.DotNetBar.Controls.eAlertPosition a5) { return TelvoLio.Alert.CreateDesktopAlert(a0, a1, a2, a3, a4, a5); }
         public static TelvoLio.Alert CreateAlert(string a0, long a1, int a2, int a3, DevComponents.DotNetBar.Controls.eDesktopAlertColor a4, DevComponents.DotNetBar.Controls.eAlertPosition a5) { return TelvoLio.Alert.CreateDesktopAlert(a0, a1, a2, a3, a4, a5); }
-        public static TelvoLio.Alert c2c7548fd596d730833f05cbe6abc3180(string a0, long a1, int a2, int a3, DevComponents.DotNetBar.Controls.eDesktopAlertColor a4, DevComponents.DotNetBar.Controls.eAlertPosition a5) { return TelvoLio.Alert.CreateDesktopAlert(a0, a1, a2, a3, a4, a5); }
+        public static TelvoLio.Alert Invoke(string a0, long a1, int a2, int a3, DevComponents.DotNetBar.Controls.eDesktopAlertColor a4, DevComponents.DotNetBar.Controls.eAlertPosition a5) { return TelvoLio.Alert.CreateDesktopAlert(a0, a1, a2, a3, a4, a5); }
     }
 }

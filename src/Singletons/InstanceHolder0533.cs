@@ -5,6 +5,6 @@ namespace Singletons
     {
         public static System.Windows.Forms.TableLayoutColumnStyleCollection GetStyles(System.Windows.Forms.TableLayoutPanel a0) { return a0.ColumnStyles; }
         public static string Call(string a0, int a1, int a2) { return a0.Substring(a1, a2); }
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(string a0, int a1, int a2) { return a0.Substring(a1, a2); }
+        public static string Invoke(string a0, int a1, int a2) { return a0.Substring(a1, a2); }
     }
 }

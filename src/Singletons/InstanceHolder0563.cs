@@ -4,6 +4,6 @@ namespace Singletons
     internal static partial class InstanceHolder0563
     {
         public static void Show(TelvoLio.DesktopAlertMessage a0) { a0.Show(); }
-        public static void cb53c5793dcb48d0c3242cbd6687a80cf(TelvoLio.DesktopAlertMessage a0) { a0.Show(); }
+        public static void Invoke(TelvoLio.DesktopAlertMessage a0) { a0.Show(); }
     }
 }

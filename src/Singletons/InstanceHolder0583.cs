@@ -31,10 +31,5 @@ namespace Singletons
         {
             return rows.Count;
         }
-
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(DataRowCollection rows)
-        {
-            return rows.Count;
-        }
     }
 }

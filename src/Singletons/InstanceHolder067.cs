@@ -5,6 +5,5 @@ namespace Singletons
     {
         public static void Call(System.Windows.Forms.WebBrowser a0, System.Windows.Forms.WebBrowserDocumentCompletedEventHandler a1) { a0.DocumentCompleted += a1; }
         public static void Invoke(TelvoLio.DBConnect a0, System.Data.DataRow a1) { a0.InsertRow(a1); }
-        public static void cb53c5793dcb48d0c3242cbd6687a80cf(TelvoLio.DBConnect a0, System.Data.DataRow a1) { a0.InsertRow(a1); }
     }
 }

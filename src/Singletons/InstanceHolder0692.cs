@@ -3,6 +3,6 @@ namespace Singletons
 {
     internal static partial class InstanceHolder0692
     {
-        public static bool c8cd5423c65935eecadbc313423cb9d11(string a0, string a1) { return string.Equals(a0, a1); }
+        public static bool Invoke(string a0, string a1) { return string.Equals(a0, a1); }
     }
 }

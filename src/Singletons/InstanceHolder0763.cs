@@ -4,6 +4,6 @@ namespace Singletons
     internal static partial class InstanceHolder0763
     {
         public static void Refresh(DevComponents.DotNetBar.Controls.DataGridViewX a0) { a0.Refresh(); }
-        public static void cb53c5793dcb48d0c3242cbd6687a80cf(DevComponents.DotNetBar.Controls.DataGridViewX a0) { a0.Refresh(); }
+        public static void Invoke(DevComponents.DotNetBar.Controls.DataGridViewX a0) { a0.Refresh(); }
     }
 }

@@ -21,10 +21,5 @@ namespace Singletons
         {
             item.Enabled = enabled != 0;
         }
-
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(BaseItem item, int enabled)
-        {
-            item.Enabled = enabled != 0;
-        }
     }
 }

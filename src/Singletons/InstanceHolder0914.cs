@@ -16,11 +16,6 @@ namespace Singletons
         {
             return Global._Connected;
         }
-
-        public static bool c8cd5423c65935eecadbc313423cb9d11()
-        {
-            return Global._Connected;
-        }
         public static bool Invoke() { return TelvoLio.Global._Connected; }
     }
 }

@@ -16,10 +16,5 @@ namespace Singletons
         {
             form.Show();
         }
-
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(Form form)
-        {
-            form.Show();
-        }
     }
 }

@@ -5,7 +5,7 @@ namespace Singletons
     {
         public static void Call(System.Windows.Forms.WebBrowser a0, bool a1) { a0.Enabled = a1; }
         public static void Invoke(DevComponents.DotNetBar.ButtonX a0, bool a1) { a0.Enabled = a1; }
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(DevComponents.DotNetBar.LabelX a0, bool a1) { a0.Enabled = a1; }
+        public static void Invoke(DevComponents.DotNetBar.LabelX a0, bool a1) { a0.Enabled = a1; }
         public static void Apply(DevComponents.DotNetBar.ButtonX a0, bool a1) { a0.Enabled = a1; }
     }
 }

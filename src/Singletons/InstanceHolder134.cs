@@ -8,8 +8,8 @@ namespace Singletons
         public static void Call(DevComponents.DotNetBar.ButtonX a0, string a1) { a0.Text = a1; }
         public static void Call(DevComponents.DotNetBar.Controls.TextBoxX a0, string a1) { a0.Text = a1; }
         public static void Call(DevComponents.DotNetBar.LabelX a0, string a1) { a0.Text = a1; }
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(DevComponents.Editors.DateTimeAdv.DateTimeInput a0, string a1) { a0.Text = a1; }
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Controls.ComboBoxBase a0, string a1) { a0.Text = a1; }
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Controls.TextBoxBase a0, string a1) { a0.Text = a1; }
+        public static void Invoke(DevComponents.Editors.DateTimeAdv.DateTimeInput a0, string a1) { a0.Text = a1; }
+        public static void Invoke(TelvoLio.Controls.ComboBoxBase a0, string a1) { a0.Text = a1; }
+        public static void Invoke(TelvoLio.Controls.TextBoxBase a0, string a1) { a0.Text = a1; }
     }
 }

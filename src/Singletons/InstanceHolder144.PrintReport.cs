@@ -5,6 +5,6 @@ namespace Singletons
     /// </summary>
     internal static partial class InstanceHolder144
     {
-        public static void c8cd5423c65935eecadbc313423cb9d11(Microsoft.Reporting.WinForms.LocalReport report) { TelvoLio.FirearmTrace.ReportPrinter.Print(report); }
+        public static void Invoke(Microsoft.Reporting.WinForms.LocalReport report) { TelvoLio.FirearmTrace.ReportPrinter.Print(report); }
     }
 }

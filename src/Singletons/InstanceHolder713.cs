@@ -31,10 +31,5 @@ namespace Singletons
         {
             return table.Rows;
         }
-
-        public static DataRowCollection c65b74b6c807321bdb9bcf4bd96232f9a(DataTable table)
-        {
-            return table.Rows;
-        }
     }
 }

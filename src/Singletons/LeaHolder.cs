@@ -23,11 +23,6 @@ namespace Singletons
         {
             return Global._machine_id;
         }
-
-        public static string c8cd5423c65935eecadbc313423cb9d11()
-        {
-            return Global._machine_id;
-        }
         public static string Call() { return TelvoLio.Global._machine_id; }
     }
 }

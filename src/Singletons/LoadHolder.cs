@@ -3,6 +3,6 @@ namespace Singletons
 {
     internal static partial class LoadHolder
     {
-        public static void c8cd5423c65935eecadbc313423cb9d11(System.Windows.Forms.Form a0, System.Drawing.Image a1) { TelvoLio.Core.Utility.FFLMsgbox.ResetMsgbox(a0, a1); }
+        public static void Invoke(System.Windows.Forms.Form a0, System.Drawing.Image a1) { TelvoLio.Core.Utility.FFLMsgbox.ResetMsgbox(a0, a1); }
     }
 }

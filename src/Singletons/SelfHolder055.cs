@@ -5,6 +5,6 @@ namespace Singletons
     /// </summary>
     internal static partial class SelfHolder055
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.DBConnect db, string id, bool setOld) { db.UpdateFirearmInventoryDate(System.Convert.ToInt32(id), setOld); }
+        public static void Invoke(TelvoLio.DBConnect db, string id, bool setOld) { db.UpdateFirearmInventoryDate(System.Convert.ToInt32(id), setOld); }
     }
 }

@@ -22,10 +22,5 @@ namespace Singletons
         {
             return Global._DYMO;
         }
-
-        public static bool c8cd5423c65935eecadbc313423cb9d11()
-        {
-            return Global._DYMO;
-        }
     }
 }

@@ -28,11 +28,6 @@ namespace Singletons
             return Global._StoreInfoDT;
         }
 
-        public static DataTable c8cd5423c65935eecadbc313423cb9d11()
-        {
-            return Global._StoreInfoDT;
-        }
-
         public static DataTable GetLicenseTable()
         {
             return Global._StoreInfoDT;

@@ -5,6 +5,5 @@ namespace Singletons
     internal static partial class SingletonHolder0274
     {
         public static System.Data.DataRow Invoke(System.Data.DataRowCollection a0, int a1) { return a0[a1]; }
-        public static System.Data.DataRow c65b74b6c807321bdb9bcf4bd96232f9a(System.Data.DataRowCollection a0, int a1) { return a0[a1]; }
     }
 }

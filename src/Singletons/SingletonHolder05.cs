@@ -5,6 +5,6 @@ namespace Singletons
     {
         public static void Dispose(System.Data.DataTable a0) { a0.Dispose(); }
         public static void Release(System.Data.DataTable a0) { a0.Dispose(); }
-        public static void cb53c5793dcb48d0c3242cbd6687a80cf(System.Data.DataTable a0) { a0.Dispose(); }
+        public static void Invoke(System.Data.DataTable a0) { a0.Dispose(); }
     }
 }

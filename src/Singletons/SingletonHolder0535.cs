@@ -3,6 +3,6 @@ namespace Singletons
 {
     internal static partial class SingletonHolder0535
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Controls.TextBoxBase a0, System.Drawing.Color a1) { a0.BackColor = a1; }
+        public static void Invoke(TelvoLio.Controls.TextBoxBase a0, System.Drawing.Color a1) { a0.BackColor = a1; }
     }
 }

@@ -5,6 +5,5 @@ namespace Singletons
     internal static partial class SingletonHolder0552
     {
         public static System.Data.DataRowCollection Invoke(System.Data.DataTable a0) { return a0.Rows; }
-        public static System.Data.DataRowCollection c65b74b6c807321bdb9bcf4bd96232f9a(System.Data.DataTable a0) { return a0.Rows; }
     }
 }

@@ -4,7 +4,7 @@ namespace Singletons
     internal static partial class SingletonHolder073
     {
         public static void UpdateCustomer(TelvoLio.DBConnect a0, string a1, string a2, string a3) { a0.InsertQBCustomerxRef(a1, a2, a3); }
-        public static void cb53c5793dcb48d0c3242cbd6687a80cf(TelvoLio.DBConnect a0, string a1, string a2, string a3) { a0.InsertQBCustomerxRef(a1, a2, a3); }
+        public static void Invoke(TelvoLio.DBConnect a0, string a1, string a2, string a3) { a0.InsertQBCustomerxRef(a1, a2, a3); }
         public static void SaveCustomerLink(TelvoLio.DBConnect a0, string a1, string a2, string a3) { a0.InsertQBCustomerxRef(a1, a2, a3); }
     }
 }

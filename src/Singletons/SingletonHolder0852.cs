@@ -27,10 +27,5 @@ namespace Singletons
         {
             Cursor.Current = cursor;
         }
-
-        public static void c8cd5423c65935eecadbc313423cb9d11(Cursor cursor)
-        {
-            Cursor.Current = cursor;
-        }
     }
 }

@@ -6,6 +6,5 @@ namespace Singletons
     {
         public static int Invoke(string a0) { return a0.Length; }
         public static int Call(string a0) { return a0.Length; }
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(string a0) { return a0.Length; }
     }
 }

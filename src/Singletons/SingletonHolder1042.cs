@@ -4,7 +4,7 @@ namespace Singletons
     internal static partial class SingletonHolder1042
     {
         public static void Update(TelvoLio.DBConnect a0, string a1, string a2, string a3) { a0.InsertQBItemxRef(a1, a2, a3); }
-        public static void cb53c5793dcb48d0c3242cbd6687a80cf(TelvoLio.DBConnect a0, string a1, string a2, string a3) { a0.InsertQBItemxRef(a1, a2, a3); }
+        public static void Invoke(TelvoLio.DBConnect a0, string a1, string a2, string a3) { a0.InsertQBItemxRef(a1, a2, a3); }
         public static void SaveMapping(TelvoLio.DBConnect a0, string a1, string a2, string a3) { a0.InsertQBItemxRef(a1, a2, a3); }
     }
 }

@@ -5,6 +5,5 @@ namespace Singletons
     internal static partial class SingletonHolder1065
     {
         public static void Invoke(TelvoLio.Alert a0) { a0.Show(); }
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Alert a0) { a0.Show(); }
     }
 }

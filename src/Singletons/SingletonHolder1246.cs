@@ -4,6 +4,5 @@ namespace Singletons
     internal static partial class SingletonHolder1246
     {
         public static System.Drawing.Image Invoke(System.Windows.Forms.Form a0) { return TelvoLio.Core.Utility.LogoElements.MediumLogo(a0); }
-        public static System.Drawing.Image c8cd5423c65935eecadbc313423cb9d11(System.Windows.Forms.Form a0) { return TelvoLio.Core.Utility.LogoElements.MediumLogo(a0); }
     }
 }

@@ -4,6 +4,5 @@ namespace Singletons
     internal static partial class SingletonHolder1307
     {
         public static string Invoke(string a0, string a1, string a2) { return string.Concat(a0, a1, a2); }
-        public static string c8cd5423c65935eecadbc313423cb9d11(string a0, string a1, string a2) { return string.Concat(a0, a1, a2); }
     }
 }

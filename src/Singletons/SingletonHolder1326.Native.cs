@@ -7,6 +7,5 @@ namespace Singletons
     {
         public static TResult CallCount<T0, T1, T2, T3, TResult>(Func<T0, T1, T2, T3, TResult> entryPoint, T0 a0, T1 a1, T2 a2, T3 a3) { return entryPoint(a0, a1, a2, a3); }
         public static TResult Invoke<T0, T1, T2, T3, TResult>(Func<T0, T1, T2, T3, TResult> entryPoint, T0 a0, T1 a1, T2 a2, T3 a3) { return entryPoint(a0, a1, a2, a3); }
-        public static TResult c65b74b6c807321bdb9bcf4bd96232f9a<T0, T1, T2, T3, TResult>(Func<T0, T1, T2, T3, TResult> entryPoint, T0 a0, T1 a1, T2 a2, T3 a3) { return entryPoint(a0, a1, a2, a3); }
     }
 }

@@ -10,6 +10,5 @@ namespace Singletons
         public static System.Windows.Forms.DialogResult Call(string text, string caption) { return System.Windows.Forms.MessageBox.Show(text, caption); }
         public static System.Windows.Forms.DialogResult Invoke(string text, string caption) { return System.Windows.Forms.MessageBox.Show(text, caption); }
         public static System.Windows.Forms.DialogResult Run(string text, string caption) { return System.Windows.Forms.MessageBox.Show(text, caption); }
-        public static System.Windows.Forms.DialogResult c8cd5423c65935eecadbc313423cb9d11(string text, string caption) { return System.Windows.Forms.MessageBox.Show(text, caption); }
     }
 }

@@ -3,6 +3,6 @@ namespace Singletons
 {
     internal static partial class SingletonHolder1452
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Controls.ComboBoxBase a0) { a0.Refresh(); }
+        public static void Invoke(TelvoLio.Controls.ComboBoxBase a0) { a0.Refresh(); }
     }
 }

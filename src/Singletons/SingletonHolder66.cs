@@ -5,7 +5,7 @@ namespace Singletons
     {
         public static string Call(DevComponents.DotNetBar.Controls.TextBoxX a0) { return a0.Text; }
         public static string Invoke(DevComponents.DotNetBar.Controls.TextBoxX a0) { return a0.Text; }
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Controls.ComboBoxBase a0) { return a0.Text; }
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Controls.TextBoxBase a0) { return a0.Text; }
+        public static string Invoke(TelvoLio.Controls.ComboBoxBase a0) { return a0.Text; }
+        public static string Invoke(TelvoLio.Controls.TextBoxBase a0) { return a0.Text; }
     }
 }

@@ -3,6 +3,6 @@ namespace Singletons
 {
     internal static partial class SingletonHolder732
     {
-        public static System.DateTime c65b74b6c807321bdb9bcf4bd96232f9a(DevComponents.Editors.DateTimeAdv.DateTimeInput a0) { return a0.Value; }
+        public static System.DateTime Invoke(DevComponents.Editors.DateTimeAdv.DateTimeInput a0) { return a0.Value; }
     }
 }

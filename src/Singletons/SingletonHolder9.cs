@@ -3,6 +3,6 @@ namespace Singletons
 {
     internal static partial class SingletonHolder9
     {
-        public static void c8cd5423c65935eecadbc313423cb9d11(bool a0) { TelvoLio.Vendors.GlobalEntities.FFLToken = a0; }
+        public static void Invoke(bool a0) { TelvoLio.Vendors.GlobalEntities.FFLToken = a0; }
     }
 }

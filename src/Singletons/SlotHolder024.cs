@@ -4,6 +4,6 @@ namespace Singletons
     internal static partial class SlotHolder024
     {
         public static string Read(TelvoLio.Models.F4473 a0) { return a0.addressStreet; }
-        public static string cb53c5793dcb48d0c3242cbd6687a80cf(TelvoLio.Models.F4473 a0) { return a0.BuyerName; }
+        public static string Invoke(TelvoLio.Models.F4473 a0) { return a0.BuyerName; }
     }
 }

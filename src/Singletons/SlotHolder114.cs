@@ -4,6 +4,5 @@ namespace Singletons
     internal static partial class SlotHolder114
     {
         public static void Invoke(System.Data.DataTable a0, bool a1) { a0.CaseSensitive = a1; }
-        public static void cb53c5793dcb48d0c3242cbd6687a80cf(System.Data.DataTable a0, bool a1) { a0.CaseSensitive = a1; }
     }
 }

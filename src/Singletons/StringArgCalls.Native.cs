@@ -8,6 +8,5 @@ namespace Singletons
         public static TResult Call<T0, T1, TResult>(Func<T0, T1, TResult> entryPoint, T0 a0, T1 a1) { return entryPoint(a0, a1); }
         public static TResult CallCount<T0, T1, TResult>(Func<T0, T1, TResult> entryPoint, T0 a0, T1 a1) { return entryPoint(a0, a1); }
         public static TResult Invoke<T0, T1, TResult>(Func<T0, T1, TResult> entryPoint, T0 a0, T1 a1) { return entryPoint(a0, a1); }
-        public static TResult c65b74b6c807321bdb9bcf4bd96232f9a<T0, T1, TResult>(Func<T0, T1, TResult> entryPoint, T0 a0, T1 a1) { return entryPoint(a0, a1); }
     }
 }

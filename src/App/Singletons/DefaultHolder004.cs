@@ -7,6 +7,5 @@ namespace App.Singletons
     internal static class DefaultHolder004
     {
         public static void Invoke(DesktopAlertMessage alert) => alert.Show();
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(DesktopAlertMessage alert) => alert.Show();
     }
 }

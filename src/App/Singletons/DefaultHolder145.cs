@@ -7,6 +7,5 @@ namespace App.Singletons
     internal static class DefaultHolder145
     {
         public static void Invoke(KeyPressEventArgs e, bool handled) => e.Handled = handled;
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(KeyPressEventArgs e, bool handled) => e.Handled = handled;
     }
 }

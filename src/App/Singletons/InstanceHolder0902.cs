@@ -8,6 +8,6 @@ namespace App.Singletons
     internal static class InstanceHolder0902
     {
         public static DesktopAlertMessage Call(string text, long alertId, int autoCloseSeconds, int delayMilliseconds, eDesktopAlertColor color, eAlertPosition position) => new DesktopAlertMessage(text, alertId, autoCloseSeconds, delayMilliseconds, color, position);
-        public static DesktopAlertMessage c8cd5423c65935eecadbc313423cb9d11(string text, long alertId, int autoCloseSeconds, int delayMilliseconds, eDesktopAlertColor color, eAlertPosition position) => new DesktopAlertMessage(text, alertId, autoCloseSeconds, delayMilliseconds, color, position);
+        public static DesktopAlertMessage Invoke(string text, long alertId, int autoCloseSeconds, int delayMilliseconds, eDesktopAlertColor color, eAlertPosition position) => new DesktopAlertMessage(text, alertId, autoCloseSeconds, delayMilliseconds, color, position);
     }
 }

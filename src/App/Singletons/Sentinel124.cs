@@ -7,6 +7,6 @@ namespace App.Singletons
     internal static class Sentinel124
     {
         public static void Execute(TelvoLio.Form4473.WAPistolFormUCNew page) => page.SetUCData();
-        public static void c8cd5423c65935eecadbc313423cb9d11(TelvoLio.Form4473.WAPistolFormUCNew page) => page.SetUCData();
+        public static void Invoke(TelvoLio.Form4473.WAPistolFormUCNew page) => page.SetUCData();
     }
 }

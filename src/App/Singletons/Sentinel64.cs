@@ -7,6 +7,5 @@ namespace App.Singletons
     internal static class Sentinel64
     {
         public static bool Invoke(Control control) => control.Focus();
-        public static bool c65b74b6c807321bdb9bcf4bd96232f9a(Control control) => control.Focus();
     }
 }

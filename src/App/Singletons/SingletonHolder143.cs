@@ -7,6 +7,5 @@ namespace App.Singletons
     internal static class SingletonHolder143
     {
         public static string Invoke(Control control) => control.Text;
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(Control control) => control.Text;
     }
 }

@@ -126,7 +126,7 @@ namespace App.Singletons
                 }
                 catch (Exception ee)
                 {
-                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ee), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(88));
+                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(ee), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(88));
                 }
                 finally
                 {
@@ -155,7 +155,7 @@ namespace App.Singletons
                 }
                 catch (Exception ee)
                 {
-                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ee), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(92));
+                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(ee), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(92));
                 }
                 finally
                 {
@@ -183,7 +183,7 @@ namespace App.Singletons
                 }
                 catch (Exception ee)
                 {
-                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ee), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(96));
+                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(ee), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(96));
                 }
                 finally
                 {
@@ -217,7 +217,7 @@ namespace App.Singletons
                 {
                     // The message includes the procedure name, so the user can tell which call
                     // failed.
-                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(100));
+                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(100));
                 }
                 finally
                 {
@@ -247,7 +247,7 @@ namespace App.Singletons
                 }
                 catch (Exception ex)
                 {
-                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(104));
+                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(104));
                 }
                 finally
                 {
@@ -277,7 +277,7 @@ namespace App.Singletons
                 }
                 catch (Exception ex)
                 {
-                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(108));
+                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(108));
                 }
                 finally
                 {
@@ -298,15 +298,15 @@ namespace App.Singletons
                     SqlCommand command = SingletonHolder144.c8cd5423c65935eecadbc313423cb9d11();
                     command.Connection = connection;
                     StringBuilder builder = OutlineHolder.c8cd5423c65935eecadbc313423cb9d11();
-                    DefaultHolder068.c65b74b6c807321bdb9bcf4bd96232f9a(builder, SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(1226), SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(StaticHolder135.c65b74b6c807321bdb9bcf4bd96232f9a(row)), EmbeddedStringReader.ReadString(1241)));
+                    DefaultHolder068.c65b74b6c807321bdb9bcf4bd96232f9a(builder, SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(1226), SingletonHolder063.Invoke(StaticHolder135.c65b74b6c807321bdb9bcf4bd96232f9a(row)), EmbeddedStringReader.ReadString(1241)));
                     for (int i = 0; i < Sentinel57.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder039.c65b74b6c807321bdb9bcf4bd96232f9a(StaticHolder135.c65b74b6c807321bdb9bcf4bd96232f9a(row))); i++)
                     {
                         // The key column is matched against keyColumn with the comparison shown
                         // here. A column whose name differs only in a way that this comparison
                         // accepts is treated as the key.
-                        if (!Holder035.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder021.c65b74b6c807321bdb9bcf4bd96232f9a(RouterHolder.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder039.c65b74b6c807321bdb9bcf4bd96232f9a(StaticHolder135.c65b74b6c807321bdb9bcf4bd96232f9a(row)), i))), keyColumn))
+                        if (!Holder035.Invoke(SingletonHolder063.Invoke(SingletonHolder021.c65b74b6c807321bdb9bcf4bd96232f9a(RouterHolder.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder039.c65b74b6c807321bdb9bcf4bd96232f9a(StaticHolder135.c65b74b6c807321bdb9bcf4bd96232f9a(row)), i))), keyColumn))
                         {
-                            string columnName = SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder021.c65b74b6c807321bdb9bcf4bd96232f9a(RouterHolder.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder039.c65b74b6c807321bdb9bcf4bd96232f9a(StaticHolder135.c65b74b6c807321bdb9bcf4bd96232f9a(row)), i)));
+                            string columnName = SingletonHolder063.Invoke(SingletonHolder021.c65b74b6c807321bdb9bcf4bd96232f9a(RouterHolder.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder039.c65b74b6c807321bdb9bcf4bd96232f9a(StaticHolder135.c65b74b6c807321bdb9bcf4bd96232f9a(row)), i)));
                             // The last column gets a different closing fragment than the columns
                             // before it. This test looks at the table's last index, not at the
                             // last non-key column.
@@ -315,12 +315,12 @@ namespace App.Singletons
                                 DefaultHolder068.c65b74b6c807321bdb9bcf4bd96232f9a(builder, StaticHolder107.c8cd5423c65935eecadbc313423cb9d11(new string[] { EmbeddedStringReader.ReadString(1252), columnName, EmbeddedStringReader.ReadString(1255), columnName, EmbeddedStringReader.ReadString(1266) }));
                                 // The column name is also used as the parameter name, so column
                                 // names must be valid as parameter names.
-                                DefaultHolder047.c65b74b6c807321bdb9bcf4bd96232f9a(Holder123.c65b74b6c807321bdb9bcf4bd96232f9a(command), columnName, SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(row, columnName));
+                                DefaultHolder047.c65b74b6c807321bdb9bcf4bd96232f9a(Holder123.c65b74b6c807321bdb9bcf4bd96232f9a(command), columnName, SingletonHolder0552.Invoke(row, columnName));
                             }
                             else
                             {
                                 DefaultHolder068.c65b74b6c807321bdb9bcf4bd96232f9a(builder, StaticHolder107.c8cd5423c65935eecadbc313423cb9d11(new string[] { EmbeddedStringReader.ReadString(1252), columnName, EmbeddedStringReader.ReadString(1255), columnName, EmbeddedStringReader.ReadString(1269) }));
-                                SqlParameter parameter = DefaultHolder047.c65b74b6c807321bdb9bcf4bd96232f9a(Holder123.c65b74b6c807321bdb9bcf4bd96232f9a(command), columnName, SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(row, columnName));
+                                SqlParameter parameter = DefaultHolder047.c65b74b6c807321bdb9bcf4bd96232f9a(Holder123.c65b74b6c807321bdb9bcf4bd96232f9a(command), columnName, SingletonHolder0552.Invoke(row, columnName));
                             }
                         }
                     }
@@ -328,8 +328,8 @@ namespace App.Singletons
                     // The key value is read through the column that was looked up by keyColumn. If
                     // that column does not exist in the row's table, an exception follows and is
                     // caught below.
-                    DefaultHolder047.c65b74b6c807321bdb9bcf4bd96232f9a(Holder123.c65b74b6c807321bdb9bcf4bd96232f9a(command), keyColumn, SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(row, SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder021.c65b74b6c807321bdb9bcf4bd96232f9a(ColumnNameProvider.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder039.c65b74b6c807321bdb9bcf4bd96232f9a(StaticHolder135.c65b74b6c807321bdb9bcf4bd96232f9a(row)), keyColumn)))));
-                    command.CommandText = SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(builder);
+                    DefaultHolder047.c65b74b6c807321bdb9bcf4bd96232f9a(Holder123.c65b74b6c807321bdb9bcf4bd96232f9a(command), keyColumn, SingletonHolder0552.Invoke(row, SingletonHolder063.Invoke(SingletonHolder021.c65b74b6c807321bdb9bcf4bd96232f9a(ColumnNameProvider.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder039.c65b74b6c807321bdb9bcf4bd96232f9a(StaticHolder135.c65b74b6c807321bdb9bcf4bd96232f9a(row)), keyColumn)))));
+                    command.CommandText = SingletonHolder063.Invoke(builder);
                     // Exec
                     SingletonHolder137.c65b74b6c807321bdb9bcf4bd96232f9a(command);
                 }
@@ -365,7 +365,7 @@ namespace App.Singletons
                 }
                 catch (Exception ex)
                 {
-                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(176));
+                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(176));
                 }
                 finally
                 {
@@ -399,7 +399,7 @@ namespace App.Singletons
                 }
                 catch (Exception ex)
                 {
-                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(180));
+                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(180));
                 }
                 finally
                 {
@@ -429,7 +429,7 @@ namespace App.Singletons
                 }
                 catch (Exception ex)
                 {
-                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(184));
+                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(184));
                 }
                 finally
                 {
@@ -451,7 +451,7 @@ namespace App.Singletons
                 {
                     SqlCommand command = SingletonHolder1032.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(1449), connection);
                     SqlParameter parameter = DefaultHolder047.c65b74b6c807321bdb9bcf4bd96232f9a(Holder123.c65b74b6c807321bdb9bcf4bd96232f9a(command), EmbeddedStringReader.ReadString(1514), name);
-                    id = ScopeHolder.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder137.c65b74b6c807321bdb9bcf4bd96232f9a(command)));
+                    id = ScopeHolder.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(SingletonHolder137.c65b74b6c807321bdb9bcf4bd96232f9a(command)));
                 }
                 catch
                 {
@@ -486,11 +486,11 @@ namespace App.Singletons
                     command.Parameters.Add(EmbeddedStringReader.ReadString(1155), endDate);
                     command.Parameters.Add(EmbeddedStringReader.ReadString(1199), extra);
                     // Exec
-                    result = ScopeHolder.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder137.c65b74b6c807321bdb9bcf4bd96232f9a(command)));
+                    result = ScopeHolder.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(SingletonHolder137.c65b74b6c807321bdb9bcf4bd96232f9a(command)));
                 }
                 catch (Exception ex)
                 {
-                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(196));
+                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(ex), EmbeddedStringReader.ReadString(1182), procedureName), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(196));
                     return result;
                 }
                 finally
@@ -548,7 +548,7 @@ namespace App.Singletons
                                 {
                                     if (commandBuilder != null)
                                     {
-                                        StreamCloser.c65b74b6c807321bdb9bcf4bd96232f9a(commandBuilder);
+                                        StreamCloser.Invoke(commandBuilder);
                                     }
                                 }
                             }
@@ -556,7 +556,7 @@ namespace App.Singletons
                             {
                                 if (adapter != null)
                                 {
-                                    StreamCloser.c65b74b6c807321bdb9bcf4bd96232f9a(adapter);
+                                    StreamCloser.Invoke(adapter);
                                 }
                             }
                         }
@@ -564,7 +564,7 @@ namespace App.Singletons
                         {
                             // The whole table is rendered into the message, so a large table makes
                             // a large dialog.
-                            InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder1223.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(1562), FormatTableAsText(table), EmbeddedStringReader.ReadString(1631), SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(e)), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(212));
+                            InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder1223.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(1562), FormatTableAsText(table), EmbeddedStringReader.ReadString(1631), SingletonHolder063.Invoke(e)), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(212));
                         }
                     }
                     finally
@@ -578,7 +578,7 @@ namespace App.Singletons
                 {
                     if (bulkCopy != null)
                     {
-                        StreamCloser.c65b74b6c807321bdb9bcf4bd96232f9a(bulkCopy);
+                        StreamCloser.Invoke(bulkCopy);
                     }
                 }
             }
@@ -604,7 +604,7 @@ namespace App.Singletons
                     DataRow row = (DataRow)Holder108.c65b74b6c807321bdb9bcf4bd96232f9a(enumerator);
                     for (int column = 0; column < Sentinel57.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder039.c65b74b6c807321bdb9bcf4bd96232f9a(table)); column++)
                     {
-                        int length = InstanceHolder069.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder1303.c65b74b6c807321bdb9bcf4bd96232f9a(row, column)));
+                        int length = InstanceHolder069.Invoke(SingletonHolder063.Invoke(SingletonHolder1303.c65b74b6c807321bdb9bcf4bd96232f9a(row, column)));
                         if (widths[column] < length)
                         {
                             widths[column] = length;
@@ -617,13 +617,13 @@ namespace App.Singletons
                 IDisposable disposable = enumerator as IDisposable;
                 if (disposable != null)
                 {
-                    StreamCloser.c65b74b6c807321bdb9bcf4bd96232f9a(disposable);
+                    StreamCloser.Invoke(disposable);
                 }
             }
             // widen each column to fit its header name
             for (int column = 0; column < Sentinel57.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder039.c65b74b6c807321bdb9bcf4bd96232f9a(table)); column++)
             {
-                int headerLength = InstanceHolder069.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder021.c65b74b6c807321bdb9bcf4bd96232f9a(RouterHolder.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder039.c65b74b6c807321bdb9bcf4bd96232f9a(table), column)));
+                int headerLength = InstanceHolder069.Invoke(SingletonHolder021.c65b74b6c807321bdb9bcf4bd96232f9a(RouterHolder.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder039.c65b74b6c807321bdb9bcf4bd96232f9a(table), column)));
                 if (widths[column] < headerLength)
                 {
                     widths[column] = headerLength;
@@ -646,7 +646,7 @@ namespace App.Singletons
                     DataRow row = (DataRow)Holder108.c65b74b6c807321bdb9bcf4bd96232f9a(enumerator);
                     for (int column = 0; column < Sentinel57.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder039.c65b74b6c807321bdb9bcf4bd96232f9a(table)); column++)
                     {
-                        string text = SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder1303.c65b74b6c807321bdb9bcf4bd96232f9a(row, column));
+                        string text = SingletonHolder063.Invoke(SingletonHolder1303.c65b74b6c807321bdb9bcf4bd96232f9a(row, column));
                         DefaultHolder068.c65b74b6c807321bdb9bcf4bd96232f9a(builder, BinderHolder.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(1664), PadWithTabs(text, widths[column] + 1)));
                     }
                     // separate data by a new line character
@@ -658,10 +658,10 @@ namespace App.Singletons
                 IDisposable disposable = enumerator as IDisposable;
                 if (disposable != null)
                 {
-                    StreamCloser.c65b74b6c807321bdb9bcf4bd96232f9a(disposable);
+                    StreamCloser.Invoke(disposable);
                 }
             }
-            return SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(builder);
+            return SingletonHolder063.Invoke(builder);
         }
         /// <summary>
         ///Repeating "pad" to make a string at desired width
@@ -672,7 +672,7 @@ namespace App.Singletons
             // truncation: padding/4 tabs before, and (int)(padding/4.0 + 0.75) tabs after. For
             // example, padding 5 gives 1 tab before and 2 after. Padding 4 gives 1 before and 1
             // after. Padding 1 to 3 gives none before and 1 after. Padding 0 gives no tabs.
-            int padding = width - InstanceHolder069.c65b74b6c807321bdb9bcf4bd96232f9a(text);
+            int padding = width - InstanceHolder069.Invoke(text);
             // tabs unicode = \u0009
             return SingletonHolder0973.c8cd5423c65935eecadbc313423cb9d11(InstanceHolder119.c8cd5423c65935eecadbc313423cb9d11((char)0x9, padding / 4), text, InstanceHolder119.c8cd5423c65935eecadbc313423cb9d11((char)0x9, (int)(padding / (double)4 + .75)));
         }
@@ -704,13 +704,13 @@ namespace App.Singletons
                             // A failure of the update itself is shown as a plain dialog. Failures
                             // while building the adapter are reported by the outer catch with a
                             // caption instead.
-                            DialogResult answer = InstanceHolder1052.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ex));
+                            DialogResult answer = InstanceHolder1052.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(ex));
                         }
                         finally
                         {
                             if (commandBuilder != null)
                             {
-                                StreamCloser.c65b74b6c807321bdb9bcf4bd96232f9a(commandBuilder);
+                                StreamCloser.Invoke(commandBuilder);
                             }
                         }
                     }
@@ -718,13 +718,13 @@ namespace App.Singletons
                     {
                         if (adapter != null)
                         {
-                            StreamCloser.c65b74b6c807321bdb9bcf4bd96232f9a(adapter);
+                            StreamCloser.Invoke(adapter);
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.c65b74b6c807321bdb9bcf4bd96232f9a(ex), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(296));
+                    InstanceHolder1372.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder063.Invoke(ex), EmbeddedStringReader.ReadString(341), EmbeddedDataReader.ReadInt32(296));
                 }
                 finally
                 {

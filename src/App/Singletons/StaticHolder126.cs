@@ -8,6 +8,5 @@ namespace App.Singletons
     {
         public static void Invoke(CheckBox checkBox, bool value) => checkBox.Checked = value;
         public static void Call(CheckBox checkBox, bool value) => checkBox.Checked = value;
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(CheckBox checkBox, bool value) => checkBox.Checked = value;
     }
 }

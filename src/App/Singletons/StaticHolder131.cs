@@ -6,6 +6,6 @@ namespace App.Singletons
     internal static class StaticHolder131
     {
         public static bool Call(char c) => char.IsControl(c);
-        public static bool c8cd5423c65935eecadbc313423cb9d11(char c) => char.IsControl(c);
+        public static bool Invoke(char c) => char.IsControl(c);
     }
 }

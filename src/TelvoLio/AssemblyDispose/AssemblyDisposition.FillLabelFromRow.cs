@@ -99,7 +99,7 @@ namespace TelvoLio.AssemblyDispose
 					
 					// Single quotes are doubled so the scanned text stays one literal in the
 					// Select filter expression.
-					DataRow[] rows = firearmTable.Select($"FormControlNum = '{Singleton045.c65b74b6c807321bdb9bcf4bd96232f9a(inputTextBox.Text).Replace("'", "''")}'");
+					DataRow[] rows = firearmTable.Select($"FormControlNum = '{Singleton045.Invoke(inputTextBox.Text).Replace("'", "''")}'");
 					// With no match, rows[0] throws. The catch then gives the error notice and
 					// focus returns to the input box.
 					selectedRowIndex = firearmTable.Rows.IndexOf(rows[0]);
@@ -112,13 +112,13 @@ namespace TelvoLio.AssemblyDispose
 					buttonAddFirearm.Enabled = selectedRowIndex != -1;
 
 					if (SpecialWorkflow.RD) {
-						MessageDisplayer.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0493.c8cd5423c65935eecadbc313423cb9d11(DefaultMessageKind.c8cd5423c65935eecadbc313423cb9d11()));
+						MessageDisplayer.Invoke(SingletonHolder0493.Invoke(DefaultMessageKind.Invoke()));
 					}
 
 					TypeCombo.Select();
 				} catch {
 					if (SpecialWorkflow.RD) {
-						MessageDisplayer.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0493.c8cd5423c65935eecadbc313423cb9d11(ErrorMessageKind.c8cd5423c65935eecadbc313423cb9d11()));
+						MessageDisplayer.Invoke(SingletonHolder0493.Invoke(ErrorMessageKind.Invoke()));
 					}
 
 					inputTextBox.Select();

@@ -14,17 +14,17 @@ namespace TelvoLio.Form4473 {
             bool ac = EmbeddedDataReader.ReadInt32(12292) != 0;
             // The first alert is raised only when neither checkBoxFlagC nor chkTransferFirearm is
             // ticked; ticking either one skips it.
-            if (!Holder044.c65b74b6c807321bdb9bcf4bd96232f9a(checkBoxFlagC) && !Holder044.c65b74b6c807321bdb9bcf4bd96232f9a(chkTransferFirearm)) { alertCounter += EmbeddedDataReader.ReadInt32(12296); DefaultHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0902.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(30049), alertCounter,
+            if (!Holder044.Invoke(checkBoxFlagC) && !Holder044.Invoke(chkTransferFirearm)) { alertCounter += EmbeddedDataReader.ReadInt32(12296); DefaultHolder004.Invoke(InstanceHolder0902.Invoke(EmbeddedStringReader.ReadString(30049), alertCounter,
                     EmbeddedDataReader.ReadInt32(12300), EmbeddedDataReader.ReadInt32(12304),
                     (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedDataReader.ReadInt32(12308), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedDataReader.ReadInt32(12312)));
                 ac = EmbeddedDataReader.ReadInt32(12316) != 0;
             }
             // The serial field is required only while chkRequiresSerial is ticked, matching
             // OnCheckedChanged, which toggles that field from the same box.
-            if (Holder044.c65b74b6c807321bdb9bcf4bd96232f9a(chkRequiresSerial)) {
-                if (Holder035.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox09),
+            if (Holder044.Invoke(chkRequiresSerial)) {
+                if (Holder035.Invoke(SingletonHolder143.Invoke(detailTextBox09),
                     string.Empty)) {
-                    alertCounter += EmbeddedDataReader.ReadInt32(12320); DefaultHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0902.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(30148), alertCounter,
+                    alertCounter += EmbeddedDataReader.ReadInt32(12320); DefaultHolder004.Invoke(InstanceHolder0902.Invoke(EmbeddedStringReader.ReadString(30148), alertCounter,
                         EmbeddedDataReader.ReadInt32(12324), EmbeddedDataReader.ReadInt32(12328),
                         (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedDataReader.ReadInt32(12332), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedDataReader.ReadInt32(12336)));
                     ac = EmbeddedDataReader.ReadInt32(12340) != 0;
@@ -32,18 +32,18 @@ namespace TelvoLio.Form4473 {
             }
             // This check and the next share the same detailTextBox07 condition but raise different
             // alerts, so one acquisition state can produce both.
-            if (Holder094.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.c65b74b6c807321bdb9bcf4bd96232f9a(cboAcquisitionType))) {
-                if (Holder094.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox07))) {
-                    alertCounter += EmbeddedDataReader.ReadInt32(12344); DefaultHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0902.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(30346), alertCounter,
+            if (Holder094.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.Invoke(cboAcquisitionType))) {
+                if (Holder094.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.Invoke(detailTextBox07))) {
+                    alertCounter += EmbeddedDataReader.ReadInt32(12344); DefaultHolder004.Invoke(InstanceHolder0902.Invoke(EmbeddedStringReader.ReadString(30346), alertCounter,
                         EmbeddedDataReader.ReadInt32(12348), EmbeddedDataReader.ReadInt32(12352),
                         (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedDataReader.ReadInt32(12356), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedDataReader.ReadInt32(12360)));
                     ac = EmbeddedDataReader.ReadInt32(12364) != 0;
                 }
             }
-            if (Holder035.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.c65b74b6c807321bdb9bcf4bd96232f9a(cboAcquisitionType),
+            if (Holder035.Invoke(SingletonHolder143.Invoke(cboAcquisitionType),
                 EmbeddedStringReader.ReadString(7816))) {
-                if (Holder094.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox07))) {
-                    alertCounter += EmbeddedDataReader.ReadInt32(12368); DefaultHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0902.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(30484), alertCounter,
+                if (Holder094.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.Invoke(detailTextBox07))) {
+                    alertCounter += EmbeddedDataReader.ReadInt32(12368); DefaultHolder004.Invoke(InstanceHolder0902.Invoke(EmbeddedStringReader.ReadString(30484), alertCounter,
                         EmbeddedDataReader.ReadInt32(12372), EmbeddedDataReader.ReadInt32(12376),
                         (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedDataReader.ReadInt32(12380), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedDataReader.ReadInt32(12384)));
                     ac = EmbeddedDataReader.ReadInt32(12388) != 0;
@@ -51,23 +51,23 @@ namespace TelvoLio.Form4473 {
             }
             // Unlike the blocks above, this alert depends only on the acquisition value and not on
             // any text field.
-            if (Holder035.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.c65b74b6c807321bdb9bcf4bd96232f9a(cboAcquisitionType),
-                EmbeddedStringReader.ReadString(30636))) { alertCounter += EmbeddedDataReader.ReadInt32(12392); DefaultHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0902.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(30659), alertCounter,
+            if (Holder035.Invoke(SingletonHolder143.Invoke(cboAcquisitionType),
+                EmbeddedStringReader.ReadString(30636))) { alertCounter += EmbeddedDataReader.ReadInt32(12392); DefaultHolder004.Invoke(InstanceHolder0902.Invoke(EmbeddedStringReader.ReadString(30659), alertCounter,
                     EmbeddedDataReader.ReadInt32(12396), EmbeddedDataReader.ReadInt32(12400),
                     (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedDataReader.ReadInt32(12404), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedDataReader.ReadInt32(12408)));
                 ac = EmbeddedDataReader.ReadInt32(12412) != 0; }
-            if (Holder094.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox08))) {
-                alertCounter += EmbeddedDataReader.ReadInt32(12416); DefaultHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0902.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(30728), alertCounter,
+            if (Holder094.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.Invoke(detailTextBox08))) {
+                alertCounter += EmbeddedDataReader.ReadInt32(12416); DefaultHolder004.Invoke(InstanceHolder0902.Invoke(EmbeddedStringReader.ReadString(30728), alertCounter,
                     EmbeddedDataReader.ReadInt32(12420), EmbeddedDataReader.ReadInt32(12424),
                     (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedDataReader.ReadInt32(12428), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedDataReader.ReadInt32(12432)));
                 ac = EmbeddedDataReader.ReadInt32(12436) != 0; }
             // The transfer type fails both when it passes the same test applied to
             // cboAcquisitionType above and when it equals the value checked at line 42, so that
             // value counts as no valid choice here.
-            if (Holder094.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.c65b74b6c807321bdb9bcf4bd96232f9a(cboTransferType)) ||
-                Holder035.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.c65b74b6c807321bdb9bcf4bd96232f9a(cboTransferType),
+            if (Holder094.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.Invoke(cboTransferType)) ||
+                Holder035.Invoke(SingletonHolder143.Invoke(cboTransferType),
                 EmbeddedStringReader.ReadString(30636))) {
-                alertCounter += EmbeddedDataReader.ReadInt32(12440); DefaultHolder004.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder0902.c8cd5423c65935eecadbc313423cb9d11(EmbeddedStringReader.ReadString(30791), alertCounter,
+                alertCounter += EmbeddedDataReader.ReadInt32(12440); DefaultHolder004.Invoke(InstanceHolder0902.Invoke(EmbeddedStringReader.ReadString(30791), alertCounter,
                     EmbeddedDataReader.ReadInt32(12444), EmbeddedDataReader.ReadInt32(12448),
                     (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedDataReader.ReadInt32(12452), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedDataReader.ReadInt32(12456)));
                 ac = EmbeddedDataReader.ReadInt32(12460) != 0; }
@@ -80,7 +80,7 @@ namespace TelvoLio.Form4473 {
         /// decides which branch applies, and a second result is compared with a stored number only
         /// in the first branch.
         /// </summary>
-        private void HandleKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { DefaultHolder145.c65b74b6c807321bdb9bcf4bd96232f9a(e, !StaticHolder101.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0523.c65b74b6c807321bdb9bcf4bd96232f9a(e)) ? (StaticHolder131.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder0523.c65b74b6c807321bdb9bcf4bd96232f9a(e)) ? 1 : 0) == EmbeddedDataReader.ReadInt32(12464) : EmbeddedDataReader.ReadInt32(12468) != 0); }
+        private void HandleKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { DefaultHolder145.Invoke(e, !StaticHolder101.Invoke(SingletonHolder0523.Invoke(e)) ? (StaticHolder131.Invoke(SingletonHolder0523.Invoke(e)) ? 1 : 0) == EmbeddedDataReader.ReadInt32(12464) : EmbeddedDataReader.ReadInt32(12468) != 0); }
         /// <summary>
         /// Saves before changing the shared index, so the stored form reflects the current entries
         /// before OrderHolder acts on this control.
@@ -104,9 +104,9 @@ namespace TelvoLio.Form4473 {
         /// checks against that box; other values leave focus alone.
         /// </summary>
         private void OnAcquisitionChanged(object sender, System.EventArgs e) {
-            if (Holder035.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder143.c65b74b6c807321bdb9bcf4bd96232f9a(cboAcquisitionType),
+            if (Holder035.Invoke(SingletonHolder143.Invoke(cboAcquisitionType),
                 EmbeddedStringReader.ReadString(7816))) {
-                Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox07);
+                Sentinel64.Invoke(detailTextBox07);
             }
         }
         /// <summary>
@@ -114,8 +114,8 @@ namespace TelvoLio.Form4473 {
         /// serial field follows chkRequiresSerial.
         /// </summary>
         private void OnCheckedChanged(object sender, System.EventArgs e) {
-            SingletonHolder1103.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox09, Holder044.c65b74b6c807321bdb9bcf4bd96232f9a(chkRequiresSerial));
-            Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox09);
+            SingletonHolder1103.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox09, Holder044.Invoke(chkRequiresSerial));
+            Sentinel64.Invoke(detailTextBox09);
         }
         /// <summary>
         /// Jumps from a typed code to the field it names. Only input from a TextBoxX of one stored
@@ -124,7 +124,7 @@ namespace TelvoLio.Form4473 {
         /// </summary>
         private void OnKeyDownNavigate(object sender, System.Windows.Forms.KeyEventArgs e) {
             try {
-                string text = StaticHolder46.c65b74b6c807321bdb9bcf4bd96232f9a(sender as DevComponents.DotNetBar.Controls.TextBoxX);
+                string text = StaticHolder46.Invoke(sender as DevComponents.DotNetBar.Controls.TextBoxX);
                 if (text != null) {
                     int length = InstanceHolder069.c8cd5423c65935eecadbc313423cb9d11(text);
                     // Codes of any other length are ignored, which keeps the character read at a
@@ -138,42 +138,42 @@ namespace TelvoLio.Form4473 {
                             // strings; a code with a valid group character but no full match moves
                             // nothing.
                             case 0:
-                                if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30870))) {
-                                    Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox53); } else {
-                                    if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30879))) {
-                                        Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox56); } else {
-                                        if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30888))) {
-                                            Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox60); }
+                                if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30870))) {
+                                    Sentinel64.Invoke(detailTextBox53); } else {
+                                    if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30879))) {
+                                        Sentinel64.Invoke(detailTextBox56); } else {
+                                        if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30888))) {
+                                            Sentinel64.Invoke(detailTextBox60); }
                                         }
                                     } break;
                             case 1:
-                                if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30897))) {
-                                    Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox52); } else {
-                                    if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30906))) {
-                                        Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox55); } else {
-                                        if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30915))) {
-                                            Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox59); }
+                                if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30897))) {
+                                    Sentinel64.Invoke(detailTextBox52); } else {
+                                    if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30906))) {
+                                        Sentinel64.Invoke(detailTextBox55); } else {
+                                        if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30915))) {
+                                            Sentinel64.Invoke(detailTextBox59); }
                                         }
                                     } break;
                             case 2:
-                                if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30924))) {
-                                    Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox51); } else {
-                                    if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30933))) {
-                                        Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox61); } else {
-                                        if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30942))) {
-                                            Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox58); }
+                                if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30924))) {
+                                    Sentinel64.Invoke(detailTextBox51); } else {
+                                    if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30933))) {
+                                        Sentinel64.Invoke(detailTextBox61); } else {
+                                        if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30942))) {
+                                            Sentinel64.Invoke(detailTextBox58); }
                                         }
                                     } break;
-                            case 3: if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30951))) { Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox50); } else {
-                                    if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30960))) {
-                                        Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox25); }
+                            case 3: if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30951))) { Sentinel64.Invoke(detailTextBox50); } else {
+                                    if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30960))) {
+                                        Sentinel64.Invoke(detailTextBox25); }
                                     }
                                     break;
-                            case 4: if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30969))) { Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox49); } break;
-                            case 5: if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30978))) { Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox48); } break;
-                            case 6: if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30987))) { Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox47); } break;
-                            case 7: if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(30996))) { Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox46); } break;
-                            case 8: if (Holder035.c8cd5423c65935eecadbc313423cb9d11(text, EmbeddedStringReader.ReadString(31005))) { Sentinel64.c65b74b6c807321bdb9bcf4bd96232f9a(detailTextBox57); } break;
+                            case 4: if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30969))) { Sentinel64.Invoke(detailTextBox49); } break;
+                            case 5: if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30978))) { Sentinel64.Invoke(detailTextBox48); } break;
+                            case 6: if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30987))) { Sentinel64.Invoke(detailTextBox47); } break;
+                            case 7: if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(30996))) { Sentinel64.Invoke(detailTextBox46); } break;
+                            case 8: if (Holder035.Invoke(text, EmbeddedStringReader.ReadString(31005))) { Sentinel64.Invoke(detailTextBox57); } break;
                         }
                     }
                 }
@@ -184,7 +184,7 @@ namespace TelvoLio.Form4473 {
         /// disposal runs in both cases.
         /// </summary>
         protected override void Dispose(bool disposing) {
-            if (disposing && components != null) { StreamCloser.c65b74b6c807321bdb9bcf4bd96232f9a(components); }
+            if (disposing && components != null) { StreamCloser.Invoke(components); }
             InstanceHolder0752.c8cd5423c65935eecadbc313423cb9d11(this, disposing);
         }
     }

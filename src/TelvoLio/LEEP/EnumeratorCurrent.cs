@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the enumerator's current item.
     internal static class EnumeratorCurrent
     {
-        public static object c65b74b6c807321bdb9bcf4bd96232f9a(System.Collections.IEnumerator enumerator) => enumerator.Current;
         public static object Invoke(System.Collections.IEnumerator enumerator) => enumerator.Current;
     }
 }

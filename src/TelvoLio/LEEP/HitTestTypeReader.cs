@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: what a grid hit test found (its Type).
     internal static class HitTestTypeReader
     {
-        public static DataGridViewHitTestType c65b74b6c807321bdb9bcf4bd96232f9a(DataGridView.HitTestInfo hit) => hit.Type;
         public static DataGridViewHitTestType Invoke(DataGridView.HitTestInfo hit) => hit.Type;
     }
 }

@@ -7,6 +7,5 @@ namespace TelvoLio.LEEP
     {
         public static DataGridViewRowCollection Invoke(DataGridView grid) => grid.Rows;
         public static DataGridViewRowCollection Call(DataGridView grid) => grid.Rows;
-        public static DataGridViewRowCollection c65b74b6c807321bdb9bcf4bd96232f9a(DataGridView grid) => grid.Rows;
     }
 }

@@ -7,6 +7,5 @@ namespace TelvoLio.LEEP
     {
         public static DataGridViewCell Invoke(DataGridViewCellCollection cells, int index) => cells[index];
         public static DataGridViewCell Call(DataGridViewCellCollection cells, int index) => cells[index];
-        public static DataGridViewCell c65b74b6c807321bdb9bcf4bd96232f9a(DataGridViewCellCollection cells, int index) => cells[index];
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: sets whether the refresh control scrolls.
     internal static class InstanceHolder0412
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Controls.TimerControl control, bool scroll) => control.AutoScroll = scroll;
         public static void Invoke(TelvoLio.Controls.TimerControl control, bool scroll) => control.AutoScroll = scroll;
     }
 }

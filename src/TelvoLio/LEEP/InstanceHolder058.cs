@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the year of the date (the last part of the date text the window writes as month/day/year).
     internal static class InstanceHolder058
     {
-        public static int c8cd5423c65935eecadbc313423cb9d11(ref DateTime date) => date.Year;
         public static int Invoke(ref DateTime date) => date.Year;
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: moves the firearm list's enumerator on (MoveNext).
     internal static class InstanceHolder0623
     {
-        public static bool c8cd5423c65935eecadbc313423cb9d11(ref System.Collections.Generic.List<TempFirearm_Model>.Enumerator enumerator) => enumerator.MoveNext();
         public static bool Invoke(ref System.Collections.Generic.List<TempFirearm_Model>.Enumerator enumerator) => enumerator.MoveNext();
     }
 }

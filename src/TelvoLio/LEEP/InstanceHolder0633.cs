@@ -9,6 +9,5 @@ namespace TelvoLio.LEEP
     internal static class InstanceHolder0633
     {
         public static string Invoke(F4473 form) => form.TransfereeName;
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => form.TransfereeName;
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the grid's hit test at a point.
     internal static class InstanceHolder0652
     {
-        public static DataGridView.HitTestInfo c65b74b6c807321bdb9bcf4bd96232f9a(DataGridView grid, int x, int y) => grid.HitTest(x, y);
         public static DataGridView.HitTestInfo Invoke(DataGridView grid, int x, int y) => grid.HitTest(x, y);
     }
 }

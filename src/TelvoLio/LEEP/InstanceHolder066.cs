@@ -8,6 +8,5 @@ namespace TelvoLio.LEEP
     {
         public static bool Invoke(DataAccess dataAccess, F4473 record) => dataAccess.UpdateF4473(record);
         public static bool Call(DataAccess dataAccess, F4473 record) => dataAccess.UpdateF4473(record);
-        public static bool c65b74b6c807321bdb9bcf4bd96232f9a(DataAccess dataAccess, F4473 record) => dataAccess.UpdateF4473(record);
     }
 }

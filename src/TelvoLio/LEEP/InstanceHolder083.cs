@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the 4473's handgun box (HandGun), one of the firearm kinds the check form names.
     internal static class InstanceHolder083
     {
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => form.HandGun;
         public static int Invoke(F4473 form) => form.HandGun;
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the enumerator of an element collection.
     internal static class InstanceHolder0832
     {
-        public static System.Collections.IEnumerator c65b74b6c807321bdb9bcf4bd96232f9a(HtmlElementCollection elements) => elements.GetEnumerator();
         public static System.Collections.IEnumerator Invoke(HtmlElementCollection elements) => elements.GetEnumerator();
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: sets the refresh control's status text.
     internal static class InstanceHolder117
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Controls.TimerControl control, string text) => control.Update_Timer_Label(text);
         public static void Invoke(TelvoLio.Controls.TimerControl control, string text) => control.Update_Timer_Label(text);
     }
 }

@@ -9,6 +9,5 @@ namespace TelvoLio.LEEP
     internal static class InstanceHolder1243
     {
         public static string Invoke(string text, string oldValue, string newValue) => text.Replace(oldValue, newValue);
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(string text, string oldValue, string newValue) => text.Replace(oldValue, newValue);
     }
 }

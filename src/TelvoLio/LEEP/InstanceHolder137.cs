@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the firearm list's enumerator.
     internal static class InstanceHolder137
     {
-        public static System.Collections.Generic.List<TempFirearm_Model>.Enumerator c65b74b6c807321bdb9bcf4bd96232f9a(System.Collections.Generic.List<TempFirearm_Model> firearms) => firearms.GetEnumerator();
         public static System.Collections.Generic.List<TempFirearm_Model>.Enumerator Invoke(System.Collections.Generic.List<TempFirearm_Model> firearms) => firearms.GetEnumerator();
     }
 }

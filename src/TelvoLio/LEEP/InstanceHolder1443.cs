@@ -9,6 +9,5 @@ namespace TelvoLio.LEEP
     internal static class InstanceHolder1443
     {
         public static void Invoke(F4473 form, DateTime date) => form.TransferDate = date;
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form, DateTime date) => form.TransferDate = date;
     }
 }

@@ -50,7 +50,7 @@ namespace TelvoLio.LEEP
             this.separator4 = new ToolStripSeparator();
             this.attachItem = new ToolStripMenuItem();
             this.exportItem = new ToolStripMenuItem();
-            this.refreshControl = SingletonHolder822.c8cd5423c65935eecadbc313423cb9d11();
+            this.refreshControl = SingletonHolder822.Invoke();
             this.navigationButton = new ButtonItem();
             this.helpBrowser = new WebBrowser();
             this.idleTimer = new System.Windows.Forms.Timer(this.components);
@@ -488,14 +488,14 @@ namespace TelvoLio.LEEP
             // 
             this.refreshControl.BorderStyle = (System.Windows.Forms.BorderStyle)ResourceBlob.ReadInt32(28292);
             this.refreshControl.Dock = (DockStyle)ResourceBlob.ReadInt32(28296);
-            SelfHolder090.c65b74b6c807321bdb9bcf4bd96232f9a(this.refreshControl, ResourceBlob.ReadInt32(28300));
+            SelfHolder090.Invoke(this.refreshControl, ResourceBlob.ReadInt32(28300));
             this.refreshControl.Location = new Point(ResourceBlob.ReadInt32(28304), ResourceBlob.ReadInt32(28308));
             this.refreshControl.Name = StringTable.c91d0ede15ef4de54857698266b505e02(42344);
-            InstanceHolder0412.c65b74b6c807321bdb9bcf4bd96232f9a(this.refreshControl, ResourceBlob.ReadInt32(28312) != 0);
-            InstanceHolder117.c65b74b6c807321bdb9bcf4bd96232f9a(this.refreshControl, StringTable.c91d0ede15ef4de54857698266b505e02(38526));
+            InstanceHolder0412.Invoke(this.refreshControl, ResourceBlob.ReadInt32(28312) != 0);
+            InstanceHolder117.Invoke(this.refreshControl, StringTable.c91d0ede15ef4de54857698266b505e02(38526));
             this.refreshControl.Size = new Size(ResourceBlob.ReadInt32(28316), ResourceBlob.ReadInt32(28320));
             this.refreshControl.TabIndex = ResourceBlob.ReadInt32(28324);
-            SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(this.refreshControl, ResourceBlob.ReadInt32(28328));
+            SingletonHolder66.Invoke(this.refreshControl, ResourceBlob.ReadInt32(28328));
             // 
             // navigationButton
             // 

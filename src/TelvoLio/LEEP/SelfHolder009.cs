@@ -7,6 +7,5 @@ namespace TelvoLio.LEEP
     {
         public static object Invoke(DataGridViewCell cell) => cell.Value;
         public static object Call(DataGridViewCell cell) => cell.Value;
-        public static object c65b74b6c807321bdb9bcf4bd96232f9a(DataGridViewCell cell) => cell.Value;
     }
 }

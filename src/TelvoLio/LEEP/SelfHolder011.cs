@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the raw NICS response time as the check form shows it (the stored text).
     internal static class SelfHolder011
     {
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(DataAccess data, string rawTime) => rawTime;
         public static string Invoke(DataAccess data, string rawTime) => rawTime;
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the 4473's NICS result (NICSResult).
     internal static class SelfHolder024
     {
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => form.NICSResult;
         public static int Invoke(F4473 form) => form.NICSResult;
     }
 }

@@ -7,6 +7,6 @@ namespace TelvoLio.LEEP
     {
         public static bool Call(DateTime a, DateTime b) => a == b;
         public static bool InvokeStatic(DateTime a, DateTime b) => a == b;
-        public static bool c8cd5423c65935eecadbc313423cb9d11(DateTime a, DateTime b) => a == b;
+        public static bool Invoke(DateTime a, DateTime b) => a == b;
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the mouse position's x.
     internal static class SelfHolder086
     {
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(MouseEventArgs e) => e.X;
         public static int Invoke(MouseEventArgs e) => e.X;
     }
 }

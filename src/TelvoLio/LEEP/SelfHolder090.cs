@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: sets the refresh control's countdown seconds (its designer's first number after the dock).
     internal static class SelfHolder090
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Controls.TimerControl control, int seconds) => control.Interval = seconds;
         public static void Invoke(TelvoLio.Controls.TimerControl control, int seconds) => control.Interval = seconds;
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the firearm's type.
     internal static class SelfHolder139
     {
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(TempFirearm_Model firearm) => firearm.Type;
         public static string Invoke(TempFirearm_Model firearm) => firearm.Type;
     }
 }

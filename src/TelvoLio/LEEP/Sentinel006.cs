@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the firearm list enumerator's current firearm.
     internal static class Sentinel006
     {
-        public static TempFirearm_Model c8cd5423c65935eecadbc313423cb9d11(ref System.Collections.Generic.List<TempFirearm_Model>.Enumerator enumerator) => enumerator.Current;
         public static TempFirearm_Model Invoke(ref System.Collections.Generic.List<TempFirearm_Model>.Enumerator enumerator) => enumerator.Current;
     }
 }

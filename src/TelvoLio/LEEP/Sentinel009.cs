@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the row a grid hit test found.
     internal static class Sentinel009
     {
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(DataGridView.HitTestInfo hit) => hit.RowIndex;
         public static int Invoke(DataGridView.HitTestInfo hit) => hit.RowIndex;
     }
 }

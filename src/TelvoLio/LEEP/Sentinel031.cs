@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: sets an attribute of a page element (SetAttribute in the readable windows).
     internal static class Sentinel031
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(HtmlElement element, string attribute, object value) => element.SetAttribute(attribute, Convert.ToString(value));
         public static void Invoke(HtmlElement element, string attribute, object value) => element.SetAttribute(attribute, Convert.ToString(value));
     }
 }

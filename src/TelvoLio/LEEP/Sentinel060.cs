@@ -9,6 +9,5 @@ namespace TelvoLio.LEEP
     internal static class Sentinel060
     {
         public static void Invoke(IDisposable dialog) => dialog.Dispose();
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(IDisposable dialog) => dialog.Dispose();
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the date a text gives.
     internal static class Sentinel076
     {
-        public static DateTime c8cd5423c65935eecadbc313423cb9d11(string text) => DateTime.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
         public static DateTime Invoke(string text) => DateTime.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
     }
 }

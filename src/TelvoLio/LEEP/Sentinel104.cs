@@ -7,6 +7,5 @@ namespace TelvoLio.LEEP
     {
         public static DataGridViewRow Invoke(DataGridViewRowCollection rows, int index) => rows[index];
         public static DataGridViewRow Call(DataGridViewRowCollection rows, int index) => rows[index];
-        public static DataGridViewRow c65b74b6c807321bdb9bcf4bd96232f9a(DataGridViewRowCollection rows, int index) => rows[index];
     }
 }

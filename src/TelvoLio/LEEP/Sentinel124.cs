@@ -7,6 +7,6 @@ namespace TelvoLio.LEEP
     {
         public static DateTime Call(ref DateTime value) => value.Date;
         public static DateTime InvokeStatic(ref DateTime value) => value.Date;
-        public static DateTime c8cd5423c65935eecadbc313423cb9d11(ref DateTime value) => value.Date;
+        public static DateTime Invoke(ref DateTime value) => value.Date;
     }
 }

@@ -9,6 +9,5 @@ namespace TelvoLio.LEEP
     internal static class SharedHolder024
     {
         public static DateTime Invoke(F4473 form) => form.NICSCheckDate;
-        public static DateTime c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => form.NICSCheckDate;
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: whether two texts are the same.
     internal static class SharedHolder038
     {
-        public static bool c65b74b6c807321bdb9bcf4bd96232f9a(string a, string b) => a == b;
         public static bool Invoke(string a, string b) => a == b;
     }
 }

@@ -7,6 +7,5 @@ namespace TelvoLio.LEEP
     {
         public static int Invoke(DataGridViewRow row) => row.Index;
         public static int Call(DataGridViewRow row) => row.Index;
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(DataGridViewRow row) => row.Index;
     }
 }

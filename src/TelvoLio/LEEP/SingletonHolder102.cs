@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the 4473's form number (F4473Number), a field the check form shows.
     internal static class SingletonHolder102
     {
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => form.F4473Number;
         public static string Invoke(F4473 form) => form.F4473Number;
     }
 }

@@ -8,6 +8,5 @@ namespace TelvoLio.LEEP
     {
         public static F4473 Invoke(DataAccess dataAccess, int id) => dataAccess.GetF4473(id);
         public static F4473 Call(DataAccess dataAccess, int id) => dataAccess.GetF4473(id);
-        public static F4473 c65b74b6c807321bdb9bcf4bd96232f9a(DataAccess dataAccess, int id) => dataAccess.GetF4473(id);
     }
 }

@@ -7,6 +7,5 @@ namespace TelvoLio.LEEP
     {
         public static DataGridViewCellCollection Invoke(DataGridViewRow row) => row.Cells;
         public static DataGridViewCellCollection Call(DataGridViewRow row) => row.Cells;
-        public static DataGridViewCellCollection c65b74b6c807321bdb9bcf4bd96232f9a(DataGridViewRow row) => row.Cells;
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the day of the date (the middle part of the date text the window writes as month/day/year).
     internal static class SingletonHolder146
     {
-        public static object c8cd5423c65935eecadbc313423cb9d11(ref DateTime date) => date.Day;
         public static object Invoke(ref DateTime date) => date.Day;
     }
 }

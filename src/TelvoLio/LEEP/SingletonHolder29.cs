@@ -9,6 +9,5 @@ namespace TelvoLio.LEEP
     internal static class SingletonHolder29
     {
         public static int Invoke(F4473 form) => form.id;
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => form.id;
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the page elements with that tag.
     internal static class SingletonHolder412
     {
-        public static HtmlElementCollection c65b74b6c807321bdb9bcf4bd96232f9a(HtmlDocument document, string tag) => document.GetElementsByTagName(tag);
         public static HtmlElementCollection Invoke(HtmlDocument document, string tag) => document.GetElementsByTagName(tag);
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: sets the refresh control's inner spacing.
     internal static class SingletonHolder66
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(TelvoLio.Controls.TimerControl control, int padding) => control.Padding = new Padding(padding);
         public static void Invoke(TelvoLio.Controls.TimerControl control, int padding) => control.Padding = new Padding(padding);
     }
 }

@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: makes the window's refresh control (the TimerControl its code reads).
     internal static class SingletonHolder822
     {
-        public static TelvoLio.Controls.TimerControl c8cd5423c65935eecadbc313423cb9d11() => new TelvoLio.Controls.TimerControl();
         public static TelvoLio.Controls.TimerControl Invoke() => new TelvoLio.Controls.TimerControl();
     }
 }

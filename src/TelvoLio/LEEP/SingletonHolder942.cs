@@ -8,7 +8,6 @@ namespace TelvoLio.LEEP
     // Helper call of the state check windows: the browser's page.
     internal static class SingletonHolder942
     {
-        public static HtmlDocument c65b74b6c807321bdb9bcf4bd96232f9a(WebBrowser browser) => browser.Document;
         public static HtmlDocument Invoke(WebBrowser browser) => browser.Document;
     }
 }

@@ -96,7 +96,7 @@ namespace TelvoLio.QBCustomer
 			DataRow[] array = qbCustomersDT.Select(string.Format(StringResources.GetString(58353), qbCustomerID));
 			if (array.Length != 0)
 			{
-				SingletonHolder073.cb53c5793dcb48d0c3242cbd6687a80cf(customerConnection, Convert.ToString(array[IntConstants.GetIndex(37752)][StringResources.GetString(58966)]), qbCustomerID, lastDisplayName);
+				SingletonHolder073.Invoke(customerConnection, Convert.ToString(array[IntConstants.GetIndex(37752)][StringResources.GetString(58966)]), qbCustomerID, lastDisplayName);
 			}
 			newqbCustomer = IntConstants.GetIndex(37756) != 0;
 			qbCustomerAdded = IntConstants.GetIndex(37760) != 0;
@@ -119,7 +119,7 @@ namespace TelvoLio.QBCustomer
 				// that call sees the stored record ID.
 				qbShipToAddressID = recordIdReader.SaveRow(customerRow2);
 				customerRow2[StringResources.GetString(8811)] = qbShipToAddressID;
-				InstanceHolder067.cb53c5793dcb48d0c3242cbd6687a80cf(customerDataAdapter, customerRow2);
+				InstanceHolder067.Invoke(customerDataAdapter, customerRow2);
 			}
 			Close();
 		}

@@ -95,7 +95,7 @@ namespace TelvoLio.QBDispose
                 {
                     string message = string.Format(StringResources.GetString(64045), FirearmsTable.Rows[IntConstants.GetIndex(30980)][StringResources.GetString(59815)].ToString(), InstanceHolder0583.Get(), FirearmsTable.Rows[IntConstants.GetIndex(30984)][StringResources.GetString(25882)].ToString());
                     LastSyncTicks += IntConstants.GetIndex(30988);
-                    InstanceHolder0563.cb53c5793dcb48d0c3242cbd6687a80cf(InstanceHolder0453.c2c7548fd596d730833f05cbe6abc3180(message, LastSyncTicks, IntConstants.GetIndex(30992), IntConstants.GetIndex(30996), (eDesktopAlertColor)IntConstants.GetIndex(31000), (eAlertPosition)IntConstants.GetIndex(31004)));
+                    InstanceHolder0563.Invoke(InstanceHolder0453.Invoke(message, LastSyncTicks, IntConstants.GetIndex(30992), IntConstants.GetIndex(30996), (eDesktopAlertColor)IntConstants.GetIndex(31000), (eAlertPosition)IntConstants.GetIndex(31004)));
                 }
             }
             else
@@ -124,14 +124,14 @@ namespace TelvoLio.QBDispose
                         // successive warnings differ in that argument instead of repeating one
                         // value.
                         LastSyncTicks += IntConstants.GetIndex(31036);
-                        InstanceHolder0563.cb53c5793dcb48d0c3242cbd6687a80cf(InstanceHolder0453.c2c7548fd596d730833f05cbe6abc3180(message, LastSyncTicks, IntConstants.GetIndex(31040), IntConstants.GetIndex(31044), (eDesktopAlertColor)IntConstants.GetIndex(31048), (eAlertPosition)IntConstants.GetIndex(31052)));
+                        InstanceHolder0563.Invoke(InstanceHolder0453.Invoke(message, LastSyncTicks, IntConstants.GetIndex(31040), IntConstants.GetIndex(31044), (eDesktopAlertColor)IntConstants.GetIndex(31048), (eAlertPosition)IntConstants.GetIndex(31052)));
                     }
                 }
             }
             // Both calls run after every branch, including when only warnings were raised, so the
             // table and grid are refreshed even when nothing was saved.
-            SingletonHolder05.cb53c5793dcb48d0c3242cbd6687a80cf(FirearmsTable);
-            InstanceHolder0763.cb53c5793dcb48d0c3242cbd6687a80cf(itemGrid);
+            SingletonHolder05.Invoke(FirearmsTable);
+            InstanceHolder0763.Invoke(itemGrid);
         }
 
         private bool SaveLineItem(string DisplayName, string ItemValue)
@@ -140,7 +140,7 @@ namespace TelvoLio.QBDispose
             DataRow[] newDr;
             // A non-empty company name is matched on its own; otherwise the lookup falls back to a
             // filter built from the display name and a shared setting.
-            string CompanyName = InstanceHolder115.cb53c5793dcb48d0c3242cbd6687a80cf(PrimaryDb, DisplayName);
+            string CompanyName = InstanceHolder115.Invoke(PrimaryDb, DisplayName);
             if (!SlotHolder013.IsEmpty(CompanyName))
             {
                 newDr = LineItemTable.Select(InstanceHolder0082.Create(StringResources.GetString(58353), CompanyName));
@@ -159,7 +159,7 @@ namespace TelvoLio.QBDispose
                 // The receipt row is posted before the record is written back, and both use only
                 // the first matching row.
                 PostReceiptRow(RowOffset, newDr[IntConstants.GetIndex(31068)], ItemValue);
-                SingletonHolder1042.cb53c5793dcb48d0c3242cbd6687a80cf(PrimaryDb, DisplayName, newDr[IntConstants.GetIndex(31072)][StringResources.GetString(8811)].ToString(), currencyValue);
+                SingletonHolder1042.Invoke(PrimaryDb, DisplayName, newDr[IntConstants.GetIndex(31072)][StringResources.GetString(8811)].ToString(), currencyValue);
                 result = IntConstants.GetIndex(31076) != 0;
             }
             return result;

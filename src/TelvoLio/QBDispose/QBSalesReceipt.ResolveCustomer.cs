@@ -116,8 +116,8 @@ namespace TelvoLio.QBDispose
         private bool TryMatchCustomer()
         {
             bool result = IntConstants.GetIndex(30776) != 0;
-            SlotHolder114.cb53c5793dcb48d0c3242cbd6687a80cf(customerTable, IntConstants.GetIndex(30780) != 0);
-            string sPairValue = SlotHolder024.cb53c5793dcb48d0c3242cbd6687a80cf(Customer);
+            SlotHolder114.Invoke(customerTable, IntConstants.GetIndex(30780) != 0);
+            string sPairValue = SlotHolder024.Invoke(Customer);
             char[] array = new char[IntConstants.GetIndex(30784)];
             array[IntConstants.GetIndex(30788)] = (char)IntConstants.GetIndex(30792);
             // The split result is indexed directly below, so a pair value holding fewer parts than
@@ -130,7 +130,7 @@ namespace TelvoLio.QBDispose
             {
                 // Only the first matching row is used; any further matches are ignored.
                 CustomerName = array3[IntConstants.GetIndex(30804)][StringResources.GetString(8811)].ToString();
-                SingletonHolder073.cb53c5793dcb48d0c3242cbd6687a80cf(PrimaryDb, array3[IntConstants.GetIndex(30808)][StringResources.GetString(58966)].ToString(), CustomerName, SaleNote);
+                SingletonHolder073.Invoke(PrimaryDb, array3[IntConstants.GetIndex(30808)][StringResources.GetString(58966)].ToString(), CustomerName, SaleNote);
                 result = IntConstants.GetIndex(30812) != 0;
             }
             return result;

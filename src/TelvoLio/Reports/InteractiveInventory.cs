@@ -30,7 +30,7 @@ namespace TelvoLio.Reports
                 {
                     panel.GetCell(row, IntConstants.GetFlag(28016)).Value = DateTime.Now;
 
-                    SelfHolder055.c65b74b6c807321bdb9bcf4bd96232f9a(dbConnection, Convert.ToString(panel.GetCell(row, IntConstants.GetFlag(28020)).Value), IntConstants.GetFlag(28024) != 0);
+                    SelfHolder055.Invoke(dbConnection, Convert.ToString(panel.GetCell(row, IntConstants.GetFlag(28020)).Value), IntConstants.GetFlag(28024) != 0);
 
                     panel.GetCell(row, IntConstants.GetFlag(28028)).Value = IntConstants.GetFlag(28032) != 0;
 
@@ -100,14 +100,14 @@ namespace TelvoLio.Reports
                         DateTime now = DateTime.Now;
                         dateCell.Value = now.AddYears(IntConstants.GetFlag(28108));
 
-                        SelfHolder055.c65b74b6c807321bdb9bcf4bd96232f9a(dbConnection, Convert.ToString(panel.GetCell(rowIndex, IntConstants.GetFlag(28112)).Value), IntConstants.GetFlag(28116) != 0);
+                        SelfHolder055.Invoke(dbConnection, Convert.ToString(panel.GetCell(rowIndex, IntConstants.GetFlag(28112)).Value), IntConstants.GetFlag(28116) != 0);
                     }
                     else
                     {
                         panel.GetCell(rowIndex, IntConstants.GetFlag(28120)).Value = IntConstants.GetFlag(28124) != 0;
                         panel.GetCell(rowIndex, IntConstants.GetFlag(28128)).Value = DateTime.Now;
 
-                        SelfHolder055.c65b74b6c807321bdb9bcf4bd96232f9a(dbConnection, Convert.ToString(panel.GetCell(rowIndex, IntConstants.GetFlag(28132)).Value), IntConstants.GetFlag(28136) != 0);
+                        SelfHolder055.Invoke(dbConnection, Convert.ToString(panel.GetCell(rowIndex, IntConstants.GetFlag(28132)).Value), IntConstants.GetFlag(28136) != 0);
                     }
 
                     searchTextBox.Text = String.Empty;
@@ -130,15 +130,15 @@ namespace TelvoLio.Reports
             DataSet dataSet = new DataSet();
             dataSet.Tables.Add(table);
             List<ReportParameter> parameters = new List<ReportParameter>();
-            parameters.Add(new ReportParameter(StringResources.GetString(6320), SelfHolder110.c8cd5423c65935eecadbc313423cb9d11().Rows[IntConstants.GetFlag(28144)][StringResources.GetString(8336)].ToString()));
-            parameters.Add(new ReportParameter(StringResources.GetString(28071), SelfHolder110.c8cd5423c65935eecadbc313423cb9d11().Rows[IntConstants.GetFlag(28148)][StringResources.GetString(11928)].ToString()));
+            parameters.Add(new ReportParameter(StringResources.GetString(6320), SelfHolder110.Invoke().Rows[IntConstants.GetFlag(28144)][StringResources.GetString(8336)].ToString()));
+            parameters.Add(new ReportParameter(StringResources.GetString(28071), SelfHolder110.Invoke().Rows[IntConstants.GetFlag(28148)][StringResources.GetString(11928)].ToString()));
 
             LocalReport report = new LocalReport();
             report.ReportEmbeddedResource = StringResources.GetString(185526);
             report.DataSources.Add(new ReportDataSource(StringResources.GetString(185611), dataSet.Tables[IntConstants.GetFlag(28152)]));
 
             report.SetParameters(parameters);
-            InstanceHolder144.c8cd5423c65935eecadbc313423cb9d11(report);
+            InstanceHolder144.Invoke(report);
         }
 
         private void ResultGrid_CellValueChanged(object sender, GridCellValueChangedEventArgs e)

@@ -14,6 +14,6 @@ namespace TelvoLio.Seller
     // Helper call of the 4473 seller window: whether the pending firearm is an NFA item (it carries an NFA sequence, NFAKey); the id is the firearm's own.
     internal static class DefaultHolder013
     {
-        public static bool c65b74b6c807321bdb9bcf4bd96232f9a(TempFirearm_Model firearm, int id) => firearm.NFAKey != 0;
+        public static bool Invoke(TempFirearm_Model firearm, int id) => firearm.NFAKey != 0;
     }
 }

@@ -14,6 +14,6 @@ namespace TelvoLio.Seller
     // Helper call of the 4473 seller window: written from its callers in F4473Seller.
     internal static class DefaultHolder015
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(WizardPage page, eWizardButtonState state) => page.BackButtonEnabled = state;
+        public static void Invoke(WizardPage page, eWizardButtonState state) => page.BackButtonEnabled = state;
     }
 }

@@ -15,6 +15,5 @@ namespace TelvoLio.Seller
     internal static class FieldValueReader
     {
         public static string Invoke(F4473 form) => form.First_Name;
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => form.First_Name;
     }
 }

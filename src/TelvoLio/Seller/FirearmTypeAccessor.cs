@@ -15,6 +15,5 @@ namespace TelvoLio.Seller
     internal static class FirearmTypeAccessor
     {
         public static string Invoke(TempFirearm_Model firearm) => firearm.FirearmType;
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(TempFirearm_Model firearm) => firearm.FirearmType;
     }
 }

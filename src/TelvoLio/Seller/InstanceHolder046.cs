@@ -14,6 +14,6 @@ namespace TelvoLio.Seller
     // Helper call of the 4473 seller window: written from its callers in F4473Seller.
     internal static class InstanceHolder046
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(Status_Model status, string comment) => status.Comment = comment;
+        public static void Invoke(Status_Model status, string comment) => status.Comment = comment;
     }
 }

@@ -14,6 +14,6 @@ namespace TelvoLio.Seller
     // Helper call of the 4473 seller window: written from its callers in F4473Seller.
     internal static class InstanceHolder058
     {
-        public static int c8cd5423c65935eecadbc313423cb9d11(DateTime birthDate, DateTime laterDate) => F4473Seller.currentAge(birthDate, laterDate);
+        public static int Invoke(DateTime birthDate, DateTime laterDate) => F4473Seller.currentAge(birthDate, laterDate);
     }
 }

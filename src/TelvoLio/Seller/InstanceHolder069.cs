@@ -16,6 +16,5 @@ namespace TelvoLio.Seller
     {
         public static int Invoke(string text) => text.Length;
         public static int Call(string text) => text.Length;
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(string text) => text.Length;
     }
 }

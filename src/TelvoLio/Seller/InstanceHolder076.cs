@@ -15,6 +15,5 @@ namespace TelvoLio.Seller
     internal static class InstanceHolder076
     {
         public static DateTime Invoke(F4473 form) => form.DOB;
-        public static DateTime c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => form.DOB;
     }
 }

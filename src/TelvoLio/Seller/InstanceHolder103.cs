@@ -14,6 +14,6 @@ namespace TelvoLio.Seller
     // Helper call of the 4473 seller window: written from its callers in F4473Seller.
     internal static class InstanceHolder103
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(System.Windows.Forms.Timer timer) => timer.Stop();
+        public static void Invoke(System.Windows.Forms.Timer timer) => timer.Stop();
     }
 }

@@ -15,6 +15,6 @@ namespace TelvoLio.Seller
     internal static class InstanceHolder1272
     {
         public static bool Call(IntPtr a, IntPtr b) => a != b;
-        public static bool c8cd5423c65935eecadbc313423cb9d11(IntPtr a, IntPtr b) => a != b;
+        public static bool Invoke(IntPtr a, IntPtr b) => a != b;
     }
 }

@@ -15,6 +15,6 @@ namespace TelvoLio.Seller
     internal static class Sentinel16
     {
         public static DataAccess Call() => new DataAccess();
-        public static DataAccess c8cd5423c65935eecadbc313423cb9d11() => new DataAccess();
+        public static DataAccess Invoke() => new DataAccess();
     }
 }

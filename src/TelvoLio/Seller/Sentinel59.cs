@@ -15,6 +15,5 @@ namespace TelvoLio.Seller
     internal static class Sentinel59
     {
         public static Control Invoke(Control control) => control.Parent;
-        public static Control c65b74b6c807321bdb9bcf4bd96232f9a(Control control) => control.Parent;
     }
 }

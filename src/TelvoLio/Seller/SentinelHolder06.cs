@@ -15,6 +15,5 @@ namespace TelvoLio.Seller
     internal static class SentinelHolder06
     {
         public static int Invoke(TempFirearm_Model firearm) => firearm.ID;
-        public static int c65b74b6c807321bdb9bcf4bd96232f9a(TempFirearm_Model firearm) => firearm.ID;
     }
 }

@@ -15,6 +15,6 @@ namespace TelvoLio.Seller
     internal static class SingletonHolder0032
     {
         public static Control Call(IntPtr handle) => Control.FromHandle(handle);
-        public static Control c8cd5423c65935eecadbc313423cb9d11(IntPtr handle) => Control.FromHandle(handle);
+        public static Control Invoke(IntPtr handle) => Control.FromHandle(handle);
     }
 }

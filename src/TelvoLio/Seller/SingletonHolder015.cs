@@ -14,7 +14,7 @@ namespace TelvoLio.Seller
     // Helper call of the 4473 seller window: written from its callers in F4473Seller.
     internal static class SingletonHolder015
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(Status_Model status, int value) => status.status = value;
+        public static void Invoke(Status_Model status, int value) => status.status = value;
         public static string Invoke(string text, string oldValue, string newValue) => text.Replace(oldValue, newValue);  // as in src/TelvoLio/NFA/SingletonHolder015.cs
     }
 }

@@ -14,6 +14,6 @@ namespace TelvoLio.Seller
     // Helper call of the 4473 seller window: written from its callers in F4473Seller.
     internal static class SingletonHolder0332
     {
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(Box<string> box) => box.Value;
+        public static string Invoke(Box<string> box) => box.Value;
     }
 }

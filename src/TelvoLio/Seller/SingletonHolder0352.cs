@@ -14,6 +14,6 @@ namespace TelvoLio.Seller
     // Helper call of the 4473 seller window: removes the 4473's status row (DataAccess.DeleteStatus by the 4473's id); true when it was there.
     internal static class SingletonHolder0352
     {
-        public static bool c65b74b6c807321bdb9bcf4bd96232f9a(DataAccess dataAccess, int f4473Id) => dataAccess.DeleteStatus(f4473Id);
+        public static bool Invoke(DataAccess dataAccess, int f4473Id) => dataAccess.DeleteStatus(f4473Id);
     }
 }

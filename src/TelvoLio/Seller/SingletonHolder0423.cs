@@ -16,6 +16,5 @@ namespace TelvoLio.Seller
     {
         public static DateTime Invoke() => DateTime.Now;
         public static DateTime Call() => DateTime.Now;
-        public static DateTime c8cd5423c65935eecadbc313423cb9d11() => DateTime.Now;
     }
 }

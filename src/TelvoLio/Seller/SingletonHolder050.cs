@@ -14,7 +14,7 @@ namespace TelvoLio.Seller
     // Helper call of the 4473 seller window: removes a firearm from the 4473 (its TempFirearm row; an ineligible item is deleted).
     internal static class SingletonHolder050
     {
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(DataAccess dataAccess, int firearmId)
+        public static void Invoke(DataAccess dataAccess, int firearmId)
         {
             using (var connection = new System.Data.SqlClient.SqlConnection(dataAccess.ConnectionString))
             {

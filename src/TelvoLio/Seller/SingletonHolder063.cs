@@ -16,6 +16,5 @@ namespace TelvoLio.Seller
     {
         public static string Call(object value) => value.ToString();
         public static string Invoke(object value) => value.ToString();
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(object value) => value.ToString();
     }
 }

@@ -15,6 +15,5 @@ namespace TelvoLio.Seller
     internal static class SingletonHolder1253
     {
         public static string Invoke(F4473 form) => form.Last_Name;
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(F4473 form) => form.Last_Name;
     }
 }

@@ -15,6 +15,5 @@ namespace TelvoLio.Seller
     internal static class SingletonHolder129
     {
         public static string Invoke(AvailableSN_Model serial) => serial.type;
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(AvailableSN_Model serial) => serial.type;
     }
 }

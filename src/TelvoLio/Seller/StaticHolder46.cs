@@ -15,6 +15,5 @@ namespace TelvoLio.Seller
     internal static class StaticHolder46
     {
         public static string Invoke(Control control) => control.Text;
-        public static string c65b74b6c807321bdb9bcf4bd96232f9a(Control control) => control.Text;
     }
 }

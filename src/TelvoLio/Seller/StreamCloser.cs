@@ -15,6 +15,6 @@ namespace TelvoLio.Seller
     internal static class StreamCloser
     {
         public static void Invoke(DataAccess dataAccess) => dataAccess.Dispose();
-        public static void c65b74b6c807321bdb9bcf4bd96232f9a(System.ComponentModel.IContainer container) => container.Dispose();
+        public static void Invoke(System.ComponentModel.IContainer container) => container.Dispose();
     }
 }

@@ -105,7 +105,7 @@ namespace TelvoLio.Vendors
         /// </summary>
         public VendorDialog(bool FullFFL, bool printReport = false, bool Manufacturing = false)
         {
-            SingletonHolder9.c8cd5423c65935eecadbc313423cb9d11(FullFFL);
+            SingletonHolder9.Invoke(FullFFL);
             this.printReport = printReport;
             manufacturing = Manufacturing;
             InitializeComponent();
@@ -113,13 +113,13 @@ namespace TelvoLio.Vendors
 
         private void OnVendorDialogLoad(object sender, EventArgs e)
         {
-            LoadHolder.c8cd5423c65935eecadbc313423cb9d11(this, SingletonHolder1246.c8cd5423c65935eecadbc313423cb9d11(this));
-            SingletonHolder0535.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumber, SingletonHolder0263.c8cd5423c65935eecadbc313423cb9d11());
+            LoadHolder.Invoke(this, SingletonHolder1246.Invoke(this));
+            SingletonHolder0535.Invoke(textBoxFFLNumber, SingletonHolder0263.Invoke());
         }
 
         private void OnFFLNumberEnter(object sender, EventArgs e)
         {
-            CheckedStateReader.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumber);
+            CheckedStateReader.Invoke(textBoxFFLNumber);
         }
 
         /// <summary>
@@ -135,10 +135,10 @@ namespace TelvoLio.Vendors
             {
                 // Both combo boxes read the input before any rewrite below, so they take their
                 // slices from the text as entered.
-                Holder044.c65b74b6c807321bdb9bcf4bd96232f9a(comboBoxType, InstanceHolder0533.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput), ResourceReader.ReadInt32(4740), ResourceReader.ReadInt32(4744)));
-                SingletonHolder1452.c65b74b6c807321bdb9bcf4bd96232f9a(comboBoxType);
-                Holder044.c65b74b6c807321bdb9bcf4bd96232f9a(cityBox, InstanceHolder0533.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput), ResourceReader.ReadInt32(4748), ResourceReader.ReadInt32(4752)));
-                SingletonHolder1452.c65b74b6c807321bdb9bcf4bd96232f9a(cityBox);
+                Holder044.Invoke(comboBoxType, InstanceHolder0533.Invoke(SingletonHolder66.Invoke(textBoxFFLNumberInput), ResourceReader.ReadInt32(4740), ResourceReader.ReadInt32(4744)));
+                SingletonHolder1452.Invoke(comboBoxType);
+                Holder044.Invoke(cityBox, InstanceHolder0533.Invoke(SingletonHolder66.Invoke(textBoxFFLNumberInput), ResourceReader.ReadInt32(4748), ResourceReader.ReadInt32(4752)));
+                SingletonHolder1452.Invoke(cityBox);
                 // The flag is set before the rewrite. Further validations never trim again, even
                 // if the rewrite throws.
                 if (!validated)
@@ -146,21 +146,21 @@ namespace TelvoLio.Vendors
                     validated = ResourceReader.ReadInt32(4756) != 0;
                     // Keeps the part of the text from a fixed start up to its length minus a fixed
                     // amount. Text shorter than the cut throws and lands in the catch.
-                    InstanceHolder134.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput, InstanceHolder0533.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput), ResourceReader.ReadInt32(4760), SingletonHolder1035.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput)) - ResourceReader.ReadInt32(4764)));
+                    InstanceHolder134.Invoke(textBoxFFLNumberInput, InstanceHolder0533.Invoke(SingletonHolder66.Invoke(textBoxFFLNumberInput), ResourceReader.ReadInt32(4760), SingletonHolder1035.Invoke(SingletonHolder66.Invoke(textBoxFFLNumberInput)) - ResourceReader.ReadInt32(4764)));
                 }
                 // The rebuild below only applies when the text has exactly the expected length.
                 // Other lengths keep the text as is.
-                if (SingletonHolder1035.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput)) == ResourceReader.ReadInt32(4768))
+                if (SingletonHolder1035.Invoke(SingletonHolder66.Invoke(textBoxFFLNumberInput)) == ResourceReader.ReadInt32(4768))
                 {
-                    if (InstanceHolder0692.c8cd5423c65935eecadbc313423cb9d11(InstanceHolder0533.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput), ResourceReader.ReadInt32(4772), ResourceReader.ReadInt32(4776)), StringTable.ReadInternedString(54280)))
+                    if (InstanceHolder0692.Invoke(InstanceHolder0533.Invoke(SingletonHolder66.Invoke(textBoxFFLNumberInput), ResourceReader.ReadInt32(4772), ResourceReader.ReadInt32(4776)), StringTable.ReadInternedString(54280)))
                     {
                         // Joins two slices of the current text with the separator that was just
                         // tested.
-                        InstanceHolder134.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput, SingletonHolder1307.c8cd5423c65935eecadbc313423cb9d11(InstanceHolder0533.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput), ResourceReader.ReadInt32(4780), ResourceReader.ReadInt32(4784)), StringTable.ReadInternedString(54280), InstanceHolder0533.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput), ResourceReader.ReadInt32(4788), ResourceReader.ReadInt32(4792))));
+                        InstanceHolder134.Invoke(textBoxFFLNumberInput, SingletonHolder1307.Invoke(InstanceHolder0533.Invoke(SingletonHolder66.Invoke(textBoxFFLNumberInput), ResourceReader.ReadInt32(4780), ResourceReader.ReadInt32(4784)), StringTable.ReadInternedString(54280), InstanceHolder0533.Invoke(SingletonHolder66.Invoke(textBoxFFLNumberInput), ResourceReader.ReadInt32(4788), ResourceReader.ReadInt32(4792))));
                     }
                 }
                 // Runs on every validation, whether or not the text was changed above.
-                InstanceHolder020.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput, SingletonHolder1035.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput)), ResourceReader.ReadInt32(4796));
+                InstanceHolder020.Invoke(textBoxFFLNumberInput, SingletonHolder1035.Invoke(SingletonHolder66.Invoke(textBoxFFLNumberInput)), ResourceReader.ReadInt32(4796));
             }
             catch
             {
@@ -173,17 +173,17 @@ namespace TelvoLio.Vendors
         /// </summary>
         private void ClearFields()
         {
-            InstanceHolder1282.c65b74b6c807321bdb9bcf4bd96232f9a(expiryWarningLabel, ResourceReader.ReadInt32(4800) != 0);
-            InstanceHolder134.c65b74b6c807321bdb9bcf4bd96232f9a(dateTimeIssued, string.Empty);
-            InstanceHolder134.c65b74b6c807321bdb9bcf4bd96232f9a(dateTimeExpiration, string.Empty);
-            InstanceHolder134.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxName, string.Empty);
-            InstanceHolder134.c65b74b6c807321bdb9bcf4bd96232f9a(streetAddressBox, string.Empty);
-            InstanceHolder134.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxPhone, string.Empty);
-            InstanceHolder134.c65b74b6c807321bdb9bcf4bd96232f9a(comboBoxType, string.Empty);
-            InstanceHolder134.c65b74b6c807321bdb9bcf4bd96232f9a(cityBox, string.Empty);
-            InstanceHolder134.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput, string.Empty);
-            InstanceHolder134.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumber, string.Empty);
-            InstanceHolder134.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxAddress, string.Empty);
+            InstanceHolder1282.Invoke(expiryWarningLabel, ResourceReader.ReadInt32(4800) != 0);
+            InstanceHolder134.Invoke(dateTimeIssued, string.Empty);
+            InstanceHolder134.Invoke(dateTimeExpiration, string.Empty);
+            InstanceHolder134.Invoke(textBoxName, string.Empty);
+            InstanceHolder134.Invoke(streetAddressBox, string.Empty);
+            InstanceHolder134.Invoke(textBoxPhone, string.Empty);
+            InstanceHolder134.Invoke(comboBoxType, string.Empty);
+            InstanceHolder134.Invoke(cityBox, string.Empty);
+            InstanceHolder134.Invoke(textBoxFFLNumberInput, string.Empty);
+            InstanceHolder134.Invoke(textBoxFFLNumber, string.Empty);
+            InstanceHolder134.Invoke(textBoxAddress, string.Empty);
         }
 
         private void OnClearClick(object sender, EventArgs e)
@@ -200,41 +200,41 @@ namespace TelvoLio.Vendors
             {
                 // The table is fetched again on each save, so rows from an earlier attempt are not
                 // reused.
-                vendorTable = SingletonHolder0233.c65b74b6c807321bdb9bcf4bd96232f9a(dbConnection, ResourceReader.ReadInt32(4804), manufacturing);
+                vendorTable = SingletonHolder0233.Invoke(dbConnection, ResourceReader.ReadInt32(4804), manufacturing);
                 SingletonHolder31.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable, StringTable.ReadInternedString(54283));
                 // Each call below sets one column of one row picked by index. Both date fields
                 // come from the date pickers rather than from text.
-                InstanceHolder0832.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0274.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable), ResourceReader.ReadInt32(4808)), StringTable.ReadInternedString(38761), SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxName));
-                InstanceHolder0832.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0274.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable), ResourceReader.ReadInt32(4812)), StringTable.ReadInternedString(37039), SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(streetAddressBox));
-                InstanceHolder0832.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0274.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable), ResourceReader.ReadInt32(4816)), StringTable.ReadInternedString(53222), SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxPhone));
-                InstanceHolder0832.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0274.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable), ResourceReader.ReadInt32(4820)), StringTable.ReadInternedString(37054), SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(comboBoxType));
-                InstanceHolder0832.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0274.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable), ResourceReader.ReadInt32(4824)), StringTable.ReadInternedString(37063), SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(cityBox));
-                InstanceHolder0832.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0274.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable), ResourceReader.ReadInt32(4828)), StringTable.ReadInternedString(37074), SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumberInput));
-                InstanceHolder0832.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0274.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable), ResourceReader.ReadInt32(4832)), StringTable.ReadInternedString(53388), SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxFFLNumber));
-                InstanceHolder0832.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0274.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable), ResourceReader.ReadInt32(4836)), StringTable.ReadInternedString(53351), SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxAddress));
-                InstanceHolder0832.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0274.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable), ResourceReader.ReadInt32(4840)), StringTable.ReadInternedString(53443), SingletonHolder732.c65b74b6c807321bdb9bcf4bd96232f9a(dateTimeIssued));
-                InstanceHolder0832.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0274.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable), ResourceReader.ReadInt32(4844)), StringTable.ReadInternedString(53520), SingletonHolder732.c65b74b6c807321bdb9bcf4bd96232f9a(dateTimeExpiration));
+                InstanceHolder0832.Invoke(SingletonHolder0274.Invoke(SingletonHolder0552.Invoke(vendorTable), ResourceReader.ReadInt32(4808)), StringTable.ReadInternedString(38761), SingletonHolder66.Invoke(textBoxName));
+                InstanceHolder0832.Invoke(SingletonHolder0274.Invoke(SingletonHolder0552.Invoke(vendorTable), ResourceReader.ReadInt32(4812)), StringTable.ReadInternedString(37039), SingletonHolder66.Invoke(streetAddressBox));
+                InstanceHolder0832.Invoke(SingletonHolder0274.Invoke(SingletonHolder0552.Invoke(vendorTable), ResourceReader.ReadInt32(4816)), StringTable.ReadInternedString(53222), SingletonHolder66.Invoke(textBoxPhone));
+                InstanceHolder0832.Invoke(SingletonHolder0274.Invoke(SingletonHolder0552.Invoke(vendorTable), ResourceReader.ReadInt32(4820)), StringTable.ReadInternedString(37054), SingletonHolder66.Invoke(comboBoxType));
+                InstanceHolder0832.Invoke(SingletonHolder0274.Invoke(SingletonHolder0552.Invoke(vendorTable), ResourceReader.ReadInt32(4824)), StringTable.ReadInternedString(37063), SingletonHolder66.Invoke(cityBox));
+                InstanceHolder0832.Invoke(SingletonHolder0274.Invoke(SingletonHolder0552.Invoke(vendorTable), ResourceReader.ReadInt32(4828)), StringTable.ReadInternedString(37074), SingletonHolder66.Invoke(textBoxFFLNumberInput));
+                InstanceHolder0832.Invoke(SingletonHolder0274.Invoke(SingletonHolder0552.Invoke(vendorTable), ResourceReader.ReadInt32(4832)), StringTable.ReadInternedString(53388), SingletonHolder66.Invoke(textBoxFFLNumber));
+                InstanceHolder0832.Invoke(SingletonHolder0274.Invoke(SingletonHolder0552.Invoke(vendorTable), ResourceReader.ReadInt32(4836)), StringTable.ReadInternedString(53351), SingletonHolder66.Invoke(textBoxAddress));
+                InstanceHolder0832.Invoke(SingletonHolder0274.Invoke(SingletonHolder0552.Invoke(vendorTable), ResourceReader.ReadInt32(4840)), StringTable.ReadInternedString(53443), SingletonHolder732.Invoke(dateTimeIssued));
+                InstanceHolder0832.Invoke(SingletonHolder0274.Invoke(SingletonHolder0552.Invoke(vendorTable), ResourceReader.ReadInt32(4844)), StringTable.ReadInternedString(53520), SingletonHolder732.Invoke(dateTimeExpiration));
                 // These two columns take fixed values from the resource table, not from the form.
-                InstanceHolder0832.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0274.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable), ResourceReader.ReadInt32(4848)), StringTable.ReadInternedString(53597), ResourceReader.ReadInt32(4852));
-                InstanceHolder0832.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0274.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0552.c65b74b6c807321bdb9bcf4bd96232f9a(vendorTable), ResourceReader.ReadInt32(4856)), StringTable.ReadInternedString(53642), ResourceReader.ReadInt32(4860));
+                InstanceHolder0832.Invoke(SingletonHolder0274.Invoke(SingletonHolder0552.Invoke(vendorTable), ResourceReader.ReadInt32(4848)), StringTable.ReadInternedString(53597), ResourceReader.ReadInt32(4852));
+                InstanceHolder0832.Invoke(SingletonHolder0274.Invoke(SingletonHolder0552.Invoke(vendorTable), ResourceReader.ReadInt32(4856)), StringTable.ReadInternedString(53642), ResourceReader.ReadInt32(4860));
                 // The insert reports success as a bool. On false the form stays open with its
                 // inputs kept, so the user can retry.
-                if (InstanceHolder23.c65b74b6c807321bdb9bcf4bd96232f9a(dbConnection, vendorTable, manufacturing))
+                if (InstanceHolder23.Invoke(dbConnection, vendorTable, manufacturing))
                 {
-                    newVendor = SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxName);
+                    newVendor = SingletonHolder66.Invoke(textBoxName);
                     // The count is raised before each alert and passed along with it, so every
                     // notice gets a value that differs from the ones before it.
                     alertCount += ResourceReader.ReadInt32(4864);
-                    SingletonHolder1065.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0193.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder1307.c8cd5423c65935eecadbc313423cb9d11(StringTable.ReadInternedString(54306), SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxName), StringTable.ReadInternedString(54321)), alertCount, ResourceReader.ReadInt32(4868), ResourceReader.ReadInt32(4872), (eDesktopAlertColor)ResourceReader.ReadInt32(4876), (eAlertPosition)ResourceReader.ReadInt32(4880)));
+                    SingletonHolder1065.Invoke(SingletonHolder0193.Invoke(SingletonHolder1307.Invoke(StringTable.ReadInternedString(54306), SingletonHolder66.Invoke(textBoxName), StringTable.ReadInternedString(54321)), alertCount, ResourceReader.ReadInt32(4868), ResourceReader.ReadInt32(4872), (eDesktopAlertColor)ResourceReader.ReadInt32(4876), (eAlertPosition)ResourceReader.ReadInt32(4880)));
                     // Runs only after a successful save, once newVendor has been set.
-                    Holder025.c8cd5423c65935eecadbc313423cb9d11(this);
+                    Holder025.Invoke(this);
                 }
                 else
                 {
                     // A failed save still raises the count, so the failure notice does not reuse a
                     // value from an earlier one.
                     alertCount += ResourceReader.ReadInt32(4884);
-                    SingletonHolder1065.c65b74b6c807321bdb9bcf4bd96232f9a(SingletonHolder0193.c8cd5423c65935eecadbc313423cb9d11(SingletonHolder1307.c8cd5423c65935eecadbc313423cb9d11(StringTable.ReadInternedString(54306), SingletonHolder66.c65b74b6c807321bdb9bcf4bd96232f9a(textBoxName), StringTable.ReadInternedString(54386)), alertCount, ResourceReader.ReadInt32(4888), ResourceReader.ReadInt32(4892), (eDesktopAlertColor)ResourceReader.ReadInt32(4896), (eAlertPosition)ResourceReader.ReadInt32(4900)));
+                    SingletonHolder1065.Invoke(SingletonHolder0193.Invoke(SingletonHolder1307.Invoke(StringTable.ReadInternedString(54306), SingletonHolder66.Invoke(textBoxName), StringTable.ReadInternedString(54386)), alertCount, ResourceReader.ReadInt32(4888), ResourceReader.ReadInt32(4892), (eDesktopAlertColor)ResourceReader.ReadInt32(4896), (eAlertPosition)ResourceReader.ReadInt32(4900)));
                 }
             }
         }

@@ -6,7 +6,7 @@ namespace TelvoLio.Core.UI
     public static class FflNumberStateProvider
     {
         /// <summary>The state column of the store's licence row (Global._StoreInfoDT); empty when there is none.</summary>
-        public static string c8cd5423c65935eecadbc313423cb9d11()
+        public static string Invoke()
         {
             DataTable store = Global._StoreInfoDT;
             if (store == null || store.Rows.Count == 0 || !store.Columns.Contains("state"))

@@ -10,7 +10,7 @@ namespace TelvoLio.Core.UI
 	{
 		private void OpenPistolForm(object sender, EventArgs e)
 		{
-			SingletonHolder0852.c8cd5423c65935eecadbc313423cb9d11(CurrentSession.c8cd5423c65935eecadbc313423cb9d11());
+			SingletonHolder0852.Invoke(CurrentSession.Invoke());
 			IEnumerator enumerator = Application.OpenForms.GetEnumerator();
 			try
 			{
@@ -32,16 +32,16 @@ namespace TelvoLio.Core.UI
 					(enumerator as IDisposable).Dispose();
 				}
 			}
-			TelvoLio.LEEP.PistolFormWA pistolFormWA = new TelvoLio.LEEP.PistolFormWA(SelfHolder110.c8cd5423c65935eecadbc313423cb9d11(), Holder056.c8cd5423c65935eecadbc313423cb9d11());
+			TelvoLio.LEEP.PistolFormWA pistolFormWA = new TelvoLio.LEEP.PistolFormWA(SelfHolder110.Invoke(), Holder056.Invoke());
 			pistolFormWA.MdiParent = this;
 			pistolFormWA.WindowState = (FormWindowState)IntConstants.GetFlag(91348);
 			pistolFormWA.Show();
-			InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91352));
+			InstanceHolder0805.Invoke(applicationButton, IntConstants.GetFlag(91352));
 		}
 
 		private void OpenBrowser(object sender, EventArgs e)
 		{
-			SingletonHolder0852.c8cd5423c65935eecadbc313423cb9d11(CurrentSession.c8cd5423c65935eecadbc313423cb9d11());
+			SingletonHolder0852.Invoke(CurrentSession.Invoke());
 			IEnumerator enumerator = Application.OpenForms.GetEnumerator();
 			try
 			{
@@ -67,13 +67,13 @@ namespace TelvoLio.Core.UI
 			fileBrowserForm.MdiParent = this;
 			fileBrowserForm.WindowState = (FormWindowState)IntConstants.GetFlag(91356);
 			fileBrowserForm.Show();
-			Singletons.Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(fileBrowserForm);
-			InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91360));
+			Singletons.Anchor.Invoke(fileBrowserForm);
+			InstanceHolder0805.Invoke(applicationButton, IntConstants.GetFlag(91360));
 		}
 
 		private void OpenDataDump(object sender, EventArgs e)
 		{
-			SingletonHolder0852.c8cd5423c65935eecadbc313423cb9d11(CurrentSession.c8cd5423c65935eecadbc313423cb9d11());
+			SingletonHolder0852.Invoke(CurrentSession.Invoke());
 			IEnumerator enumerator = Application.OpenForms.GetEnumerator();
 			try
 			{
@@ -95,18 +95,18 @@ namespace TelvoLio.Core.UI
 					(enumerator as IDisposable).Dispose();
 				}
 			}
-			TelvoLio.Export.DataDump dataDump = new TelvoLio.Export.DataDump(SelfHolder107.c8cd5423c65935eecadbc313423cb9d11(), LeaHolder.c8cd5423c65935eecadbc313423cb9d11());
+			TelvoLio.Export.DataDump dataDump = new TelvoLio.Export.DataDump(SelfHolder107.Invoke(), LeaHolder.Invoke());
 			dataDump.MdiParent = this;
 			dataDump.WindowState = (FormWindowState)IntConstants.GetFlag(91364);
 			dataDump.Show();
-			Singletons.Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(dataDump);
-			InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91368));
+			Singletons.Anchor.Invoke(dataDump);
+			InstanceHolder0805.Invoke(applicationButton, IntConstants.GetFlag(91368));
 		}
 
 		private void OpenSearchForm(object sender, EventArgs e)
 		{
-			SingletonHolder0852.c8cd5423c65935eecadbc313423cb9d11(CurrentSession.c8cd5423c65935eecadbc313423cb9d11());
-			if (InstanceHolder0583.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder713.c65b74b6c807321bdb9bcf4bd96232f9a(SelfHolder110.c8cd5423c65935eecadbc313423cb9d11())) > IntConstants.GetFlag(91372))
+			SingletonHolder0852.Invoke(CurrentSession.Invoke());
+			if (InstanceHolder0583.Invoke(InstanceHolder713.Invoke(SelfHolder110.Invoke())) > IntConstants.GetFlag(91372))
 			{
 				IEnumerator enumerator = Application.OpenForms.GetEnumerator();
 				try
@@ -129,21 +129,21 @@ namespace TelvoLio.Core.UI
 						(enumerator as IDisposable).Dispose();
 					}
 				}
-				TelvoLio.Dashboad.FFLSearch.Mainform mainform = new TelvoLio.Dashboad.FFLSearch.Mainform(SelfHolder110.c8cd5423c65935eecadbc313423cb9d11(), InstanceHolder0914.c8cd5423c65935eecadbc313423cb9d11(), FflNumberStateProvider.c8cd5423c65935eecadbc313423cb9d11());
+				TelvoLio.Dashboad.FFLSearch.Mainform mainform = new TelvoLio.Dashboad.FFLSearch.Mainform(SelfHolder110.Invoke(), InstanceHolder0914.Invoke(), FflNumberStateProvider.Invoke());
 				mainform.MdiParent = this;
 				mainform.WindowState = (FormWindowState)IntConstants.GetFlag(91376);
 				mainform.Show();
-				Singletons.Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(mainform);
-				InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91380));
+				Singletons.Anchor.Invoke(mainform);
+				InstanceHolder0805.Invoke(applicationButton, IntConstants.GetFlag(91380));
 				return;
 			}
-			DialogResult dialogResult = SingletonHolder1375.c8cd5423c65935eecadbc313423cb9d11(StringResources.GetString(322180), StringResources.GetString(205958));
+			DialogResult dialogResult = SingletonHolder1375.Invoke(StringResources.GetString(322180), StringResources.GetString(205958));
 		}
 
 		private void OpenShippingManager(object sender, EventArgs e)
 		{
-			SingletonHolder0852.c8cd5423c65935eecadbc313423cb9d11(CurrentSession.c8cd5423c65935eecadbc313423cb9d11());
-			if (InstanceHolder0583.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder713.c65b74b6c807321bdb9bcf4bd96232f9a(SelfHolder110.c8cd5423c65935eecadbc313423cb9d11())) > IntConstants.GetFlag(91384))
+			SingletonHolder0852.Invoke(CurrentSession.Invoke());
+			if (InstanceHolder0583.Invoke(InstanceHolder713.Invoke(SelfHolder110.Invoke())) > IntConstants.GetFlag(91384))
 			{
 				IEnumerator enumerator = Application.OpenForms.GetEnumerator();
 				try
@@ -170,11 +170,11 @@ namespace TelvoLio.Core.UI
 				shippingManager.MdiParent = this;
 				shippingManager.WindowState = (FormWindowState)IntConstants.GetFlag(91388);
 				shippingManager.Show();
-				Singletons.Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(shippingManager);
-				InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91392));
+				Singletons.Anchor.Invoke(shippingManager);
+				InstanceHolder0805.Invoke(applicationButton, IntConstants.GetFlag(91392));
 				return;
 			}
-			DialogResult dialogResult = SingletonHolder1375.c8cd5423c65935eecadbc313423cb9d11(StringResources.GetString(322382), StringResources.GetString(205958));
+			DialogResult dialogResult = SingletonHolder1375.Invoke(StringResources.GetString(322382), StringResources.GetString(205958));
 		}
 
 		private void OpenConsignmentManager(object sender, EventArgs e)
@@ -204,14 +204,14 @@ namespace TelvoLio.Core.UI
 			consignmentManager.MdiParent = this;
 			consignmentManager.WindowState = (FormWindowState)IntConstants.GetFlag(91400);
 			consignmentManager.Show();
-			Singletons.Anchor.c65b74b6c807321bdb9bcf4bd96232f9a(consignmentManager);
-			InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91404));
+			Singletons.Anchor.Invoke(consignmentManager);
+			InstanceHolder0805.Invoke(applicationButton, IntConstants.GetFlag(91404));
 		}
 
 		private void OpenEditFirearm(object sender, EventArgs e)
 		{
-			SingletonHolder0852.c8cd5423c65935eecadbc313423cb9d11(CurrentSession.c8cd5423c65935eecadbc313423cb9d11());
-			if (InstanceHolder0583.c65b74b6c807321bdb9bcf4bd96232f9a(InstanceHolder713.c65b74b6c807321bdb9bcf4bd96232f9a(SelfHolder110.c8cd5423c65935eecadbc313423cb9d11())) > IntConstants.GetFlag(91408))
+			SingletonHolder0852.Invoke(CurrentSession.Invoke());
+			if (InstanceHolder0583.Invoke(InstanceHolder713.Invoke(SelfHolder110.Invoke())) > IntConstants.GetFlag(91408))
 			{
 				IEnumerator enumerator = Application.OpenForms.GetEnumerator();
 				try
@@ -239,15 +239,15 @@ namespace TelvoLio.Core.UI
 				editFirearmForm.WindowState = (FormWindowState)IntConstants.GetFlag(91412);
 				editFirearmForm.user_id = user_id;
 				editFirearmForm.Show();
-				InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91416));
+				InstanceHolder0805.Invoke(applicationButton, IntConstants.GetFlag(91416));
 				return;
 			}
-			DialogResult dialogResult = SingletonHolder1375.c8cd5423c65935eecadbc313423cb9d11(StringResources.GetString(322590), StringResources.GetString(205958));
+			DialogResult dialogResult = SingletonHolder1375.Invoke(StringResources.GetString(322590), StringResources.GetString(205958));
 		}
 
 		private void OpenMultipleRifleEdit(object sender, EventArgs e)
 		{
-			SingletonHolder0852.c8cd5423c65935eecadbc313423cb9d11(CurrentSession.c8cd5423c65935eecadbc313423cb9d11());
+			SingletonHolder0852.Invoke(CurrentSession.Invoke());
 			IEnumerator enumerator = Application.OpenForms.GetEnumerator();
 			try
 			{
@@ -273,12 +273,12 @@ namespace TelvoLio.Core.UI
 			multipleRifleEditForm.MdiParent = this;
 			multipleRifleEditForm.WindowState = (FormWindowState)IntConstants.GetFlag(91420);
 			multipleRifleEditForm.Show();
-			InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91424));
+			InstanceHolder0805.Invoke(applicationButton, IntConstants.GetFlag(91424));
 		}
 
 		private void OpenCflcEdit(object sender, EventArgs e)
 		{
-			SingletonHolder0852.c8cd5423c65935eecadbc313423cb9d11(CurrentSession.c8cd5423c65935eecadbc313423cb9d11());
+			SingletonHolder0852.Invoke(CurrentSession.Invoke());
 			IEnumerator enumerator = Application.OpenForms.GetEnumerator();
 			try
 			{
@@ -304,7 +304,7 @@ namespace TelvoLio.Core.UI
 			cFLCEdit.MdiParent = this;
 			cFLCEdit.WindowState = (FormWindowState)IntConstants.GetFlag(91428);
 			cFLCEdit.Show();
-			InstanceHolder0805.c65b74b6c807321bdb9bcf4bd96232f9a(applicationButton, IntConstants.GetFlag(91432));
+			InstanceHolder0805.Invoke(applicationButton, IntConstants.GetFlag(91432));
 		}
 	}
 }

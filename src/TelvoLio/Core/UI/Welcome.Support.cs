@@ -18,7 +18,7 @@ namespace TelvoLio.Core.UI
         /// <summary>The state whose LEEP (NICS transfer) form the store uses: the state of its licence.</summary>
         private string GetLEEPType()
         {
-            return FflNumberStateProvider.c8cd5423c65935eecadbc313423cb9d11();
+            return FflNumberStateProvider.Invoke();
         }
     }
 
