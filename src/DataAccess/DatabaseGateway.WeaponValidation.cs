@@ -21,7 +21,7 @@ namespace DataAccess {
                     // An empty table executes nothing. A failure stops the loop, and rows already
                     // sent stay saved.
                     while (i < dt.Rows.Count) {
-                        COM.Parameters.AddWithValue("@Result", (object)Convert.ToString(dt.Rows[i]["Validation Result"]));
+                        COM.Parameters.AddWithValue("@Result", Convert.ToString(dt.Rows[i]["Validation Result"]));
 
                         COM.ExecuteNonQuery();
                         // Clearing the parameters lets the next row add its own @Result. Without
@@ -45,7 +45,7 @@ namespace DataAccess {
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
                     COM.CommandType = CommandType.StoredProcedure;
-                    COM.Parameters.AddWithValue("@Result", (object)WIT_ID);
+                    COM.Parameters.AddWithValue("@Result", WIT_ID);
 
                     int Affected = COM.ExecuteNonQuery();
                 }
@@ -73,8 +73,8 @@ namespace DataAccess {
                     SQL.SelectCommand = new SqlCommand(spname, connection);
                     SQL.SelectCommand.CommandType = CommandType.StoredProcedure;
 
-                    SqlParameter IDParam = SQL.SelectCommand.Parameters.AddWithValue("@ID", (object)ID);
-                    SqlParameter PairIDParam = SQL.SelectCommand.Parameters.AddWithValue("@PairID", (object)PairID);
+                    SqlParameter IDParam = SQL.SelectCommand.Parameters.AddWithValue("@ID", ID);
+                    SqlParameter PairIDParam = SQL.SelectCommand.Parameters.AddWithValue("@PairID", PairID);
                     SqlParameter AParam = SQL.SelectCommand.Parameters.AddWithValue("@A", A);
                     SqlParameter BParam = SQL.SelectCommand.Parameters.AddWithValue("@B", B);
 
@@ -294,7 +294,7 @@ namespace DataAccess {
             if (TryOpenConnection()) {
                 try {
                     SqlCommand COM = new SqlCommand(SQL, connection);
-                    SqlParameter IDParam = COM.Parameters.AddWithValue(ResourceStrings.GetString(7947), (object)ID);
+                    SqlParameter IDParam = COM.Parameters.AddWithValue(ResourceStrings.GetString(7947), ID);
 
                     int Affected = COM.ExecuteNonQuery();
                 }
@@ -319,7 +319,7 @@ namespace DataAccess {
                     SqlCommand COM = new SqlCommand(SQL, connection);
                     SqlParameter NameParam = COM.Parameters.AddWithValue(ResourceStrings.GetString(9692), Name);
 
-                    COM.Parameters.AddWithValue(ResourceStrings.GetString(7947), (object)ID);
+                    COM.Parameters.AddWithValue(ResourceStrings.GetString(7947), ID);
 
                     int Affected = COM.ExecuteNonQuery();
                 }

@@ -25,9 +25,9 @@ namespace DataAccess
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(13300), code);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(13305), type);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(13312), status);
-                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(13319), (object)startDate);
-                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(13328), (object)endDate);
-                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(13333), (object)count);
+                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(13319), startDate);
+                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(13328), endDate);
+                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(13333), count);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(594), name);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(13338), attribute1);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(13347), attribute2);
@@ -72,9 +72,9 @@ namespace DataAccess
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(13347), attribute2);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(13358), attribute3);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(14091), notes);
-                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(14102), (object)createdDate);
-                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(14131), (object)modifiedDate);
-                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(14164), (object)state);
+                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(14102), createdDate);
+                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(14131), modifiedDate);
+                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(14164), state);
                     // The scalar must be a boxed int; a null or a differently typed result throws
                     // here, is logged, and the default id is returned.
                     result = (int)sqlCommand.ExecuteScalar();
@@ -109,9 +109,9 @@ namespace DataAccess
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(13347), attribute2);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(13358), attribute3);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(14091), notes);
-                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(14102), (object)createdDate);
-                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(14131), (object)modifiedDate);
-                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(5632), (object)id);
+                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(14102), createdDate);
+                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(14131), modifiedDate);
+                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(5632), id);
                     num = sqlCommand.ExecuteNonQuery();
                 }
                 catch (Exception pEx)
@@ -156,7 +156,7 @@ namespace DataAccess
                 {
                     SqlCommand sqlCommand = new SqlCommand(text, this.connection);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(14057), recordKey);
-                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(14837), (object)id);
+                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(14837), id);
                     sqlCommand.ExecuteNonQuery();
                     return;
                 }
@@ -186,11 +186,11 @@ namespace DataAccess
                     SqlCommand sqlCommand = new SqlCommand(text, this.connection);
                     // Parameters are bound by name, so the order they are added in does not
                     // matter.
-                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(15248), (object)endTime);
+                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(15248), endTime);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(14057), recordKey);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(15255), name);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(2133), details);
-                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(15268), (object)startTime);
+                    sqlCommand.Parameters.AddWithValue(StringTable.GetString(15268), startTime);
                     sqlCommand.Parameters.AddWithValue(StringTable.GetString(15297), action);
                     sqlCommand.ExecuteNonQuery();
                     return;

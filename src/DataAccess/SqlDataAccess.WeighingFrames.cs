@@ -107,7 +107,7 @@ namespace DataAccess {
             // Convert.ToInt32 rounds a fractional value to the nearest even integer, so 2.5
             // becomes 2 and 3.5 becomes 4. A DBNull or non-numeric cell throws an exception that
             // the SqlException handler does not catch.
-            cmd.Parameters.AddWithValue( "ANON_Param_1", (object)Convert.ToInt32( ANON_ReceiveData.Rows[i]["_TARGRET"] ) );
+            cmd.Parameters.AddWithValue( "ANON_Param_1", Convert.ToInt32(ANON_ReceiveData.Rows[i]["_TARGRET"]));
 
             int affectedRecordCount = cmd.ExecuteNonQuery();
 
@@ -142,7 +142,7 @@ namespace DataAccess {
           for ( int i = 0; i < ANON_ReceiveData.Rows.Count; i++ ) {
             SqlParameter ANON_Param_4 = cmd.Parameters.AddWithValue( "ANON_Param_2", ANON_NumFrame );
 
-            SqlParameter ANON_Param_1 = cmd.Parameters.AddWithValue( "ANON_Param_1", (object)Convert.ToInt32( ANON_ReceiveData.Rows[i]["_TARGRET"] ) );
+            SqlParameter ANON_Param_1 = cmd.Parameters.AddWithValue( "ANON_Param_1", Convert.ToInt32(ANON_ReceiveData.Rows[i]["_TARGRET"]));
 
             // Every row gets the same overfill limit.
             SqlParameter ANON_Param_2 = cmd.Parameters.AddWithValue( "ANON_Param_3", ANON_PeteOverfill );
@@ -179,7 +179,7 @@ namespace DataAccess {
           SqlCommand cmd = new SqlCommand( ANON_Query, connection );
 
           SqlParameter ANON_Param_3 = cmd.Parameters.AddWithValue( "ANON_Param_3", ANON_PeteOverfill );
-          cmd.Parameters.AddWithValue( "ANON_Param_1", (object)ANON_Abaque );
+          cmd.Parameters.AddWithValue( "ANON_Param_1", ANON_Abaque);
 
           int affectedRecordCount = cmd.ExecuteNonQuery();
           cmd.Parameters.Clear();

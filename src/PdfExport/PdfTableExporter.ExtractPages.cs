@@ -57,7 +57,7 @@ namespace PdfExport
                         }
                         else
                         {
-                            selection = InstanceHolder1102.Invoke(selection, InstanceHolder0582.Invoke(StringTable.Get(14414), (object)rowNumber));
+                            selection = InstanceHolder1102.Invoke(selection, InstanceHolder0582.Invoke(StringTable.Get(14414), rowNumber));
                         }
                     }
                 }
@@ -73,7 +73,7 @@ namespace PdfExport
                 // written to this form.
                 for (row = startRow, slot = ResourceBlob.ReadInt32(2748); row < endRow && slot <= ResourceBlob.ReadInt32(2764); row += ResourceBlob.ReadInt32(2756), slot += ResourceBlob.ReadInt32(2760))
                 {
-                    SingletonHolder14.Call(pdfLibrary, InstanceHolder1102.Invoke(StringTable.Get(15974), SelfHolder013.Invoke(ref slot)), InstanceHolder0582.Invoke(StringTable.Get(15989), (object)(row + ResourceBlob.ReadInt32(2752))));
+                    SingletonHolder14.Call(pdfLibrary, InstanceHolder1102.Invoke(StringTable.Get(15974), SelfHolder013.Invoke(ref slot)), InstanceHolder0582.Invoke(StringTable.Get(15989), row + ResourceBlob.ReadInt32(2752)));
                     // When the first column checked on the row passes this test, the column read
                     // on the other branch is written alone. Otherwise the two columns are joined
                     // with a separator string.

@@ -272,7 +272,7 @@ namespace PdfExport
                     for (int index = ResourceBlob.ReadInt32(4220); index < firstPageCount; index += ResourceBlob.ReadInt32(4228))
                     {
                         pdfLibrary.SetFormFieldValueByTitle(
-                            InstanceHolder0582.Call(StringTable.GetString(20799), (object)(index + ResourceBlob.ReadInt32(4224))),
+                            InstanceHolder0582.Call(StringTable.GetString(20799), index + ResourceBlob.ReadInt32(4224)),
                             string.Concat(StringTable.GetString(20814), items.Rows[index][StringTable.GetString(20839)].ToString(), items.Rows[index][StringTable.GetString(20858)].ToString(), items.Rows[index][StringTable.GetString(20879)].ToString()));
                     }
                     // This save has to happen before the overflow pages are written.

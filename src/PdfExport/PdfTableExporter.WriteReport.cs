@@ -125,7 +125,7 @@ namespace PdfExport
 					detailParts[ResourceBlob.ReadInt32(6968)] = detailTable.Rows[rowIndex][StringTable.GetString(9409)].ToString();
 					pdfLibrary.SetFormFieldValueByTitle(detailField, string.Concat(detailParts));
 					fieldNumber = rowIndex + ResourceBlob.ReadInt32(6972);
-					pdfLibrary.SetFormFieldValueByTitle(string.Concat(StringTable.GetString(27236), fieldNumber.ToString()), string.Format(StringTable.GetString(5363), (object)rowHeight));
+					pdfLibrary.SetFormFieldValueByTitle(string.Concat(StringTable.GetString(27236), fieldNumber.ToString()), string.Format(StringTable.GetString(5363), rowHeight));
 					rowIndex += ResourceBlob.ReadInt32(6976);
 				}
 				// Heights are linear in the row count. For example, rowHeight 10 with 4 rows gives
@@ -135,11 +135,11 @@ namespace PdfExport
 				extraFactor = !string.IsNullOrEmpty(headerTable.Rows[ResourceBlob.ReadInt32(6980)][StringTable.GetString(27245)].ToString()) ? Convert.ToDouble(headerTable.Rows[ResourceBlob.ReadInt32(6992)][StringTable.GetString(27245)].ToString()) : ResourceBlob.ReadDouble(6984);
 				extraHeight = rowsHeight * (extraFactor * ResourceBlob.ReadDouble(6996));
 				totalHeight = rowsHeight + extraHeight + baseHeight;
-				pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(5423), string.Format(StringTable.GetString(5363), (object)rowsHeight));
-				pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(27256), string.Format(StringTable.GetString(27271), (object)extraFactor));
-				pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(27292), string.Format(StringTable.GetString(5363), (object)extraHeight));
-				pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(26247), string.Format(StringTable.GetString(5363), (object)baseHeight));
-				pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(6790), string.Format(StringTable.GetString(5363), (object)totalHeight));
+				pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(5423), string.Format(StringTable.GetString(5363), rowsHeight));
+				pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(27256), string.Format(StringTable.GetString(27271), extraFactor));
+				pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(27292), string.Format(StringTable.GetString(5363), extraHeight));
+				pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(26247), string.Format(StringTable.GetString(5363), baseHeight));
+				pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(6790), string.Format(StringTable.GetString(5363), totalHeight));
 				pdfLibrary.SetFormFieldValueByTitle(StringTable.GetString(27309), headerTable.Rows[ResourceBlob.ReadInt32(7004)][StringTable.GetString(27320)].ToString());
 				// Encryption with empty passwords is applied last before saving, after every field
 				// value has been set.

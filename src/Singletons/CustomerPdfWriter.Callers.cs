@@ -38,7 +38,7 @@ namespace Singletons
                     {
                         if (row.RowState != DataRowState.Deleted)
                         {
-                            row[control.Name] = control.Text.Length == 0 ? (object)System.DBNull.Value : control.Text;
+                            row[control.Name] = control.Text.Length == 0 ? System.DBNull.Value : control.Text;
                         }
                     }
                 }

@@ -313,18 +313,18 @@ namespace Singletons {
                 double unitAmount = InstanceHolder593.Invoke(total) / request.Count;
                 StaticHolder107.Call(pdfLibrary,
                     StringResources.GetString(115870),
-                    SingletonHolder1262.Invoke(StringResources.GetString(8730), (object)unitAmount));
+                    SingletonHolder1262.Invoke(StringResources.GetString(8730), unitAmount));
                 StaticHolder107.Call(pdfLibrary,
                     StringResources.GetString(115907),
-                    SingletonHolder1262.Invoke(StringResources.GetString(8730), (object)InstanceHolder593.Invoke(total)));
+                    SingletonHolder1262.Invoke(StringResources.GetString(8730), InstanceHolder593.Invoke(total)));
                 int fieldResult9 =
                     StaticHolder107.Call(pdfLibrary,
                         StringResources.GetString(8772),
-                        SingletonHolder1262.Invoke(StringResources.GetString(8730), (object)InstanceHolder593.Invoke(total)));
+                        SingletonHolder1262.Invoke(StringResources.GetString(8730), InstanceHolder593.Invoke(total)));
                 int fieldResult10 =
                     StaticHolder107.Call(pdfLibrary,
                         StringResources.GetString(115936),
-                        SingletonHolder1262.Invoke(StringResources.GetString(8730), (object)InstanceHolder593.Invoke(total)));
+                        SingletonHolder1262.Invoke(StringResources.GetString(8730), InstanceHolder593.Invoke(total)));
                 int fieldResult11 =
                     StaticHolder107.Call(pdfLibrary,
                         StringResources.GetString(115959),

@@ -66,7 +66,7 @@ namespace Singletons
             {
                 name = SelfInstanceHolder133.Invoke(name, 0, index);
             }
-            return SelfInstanceHolder029.InvokeStatic(name, (object)'&');
+            return SelfInstanceHolder029.InvokeStatic(name, '&');
         }
 
         private static System.Reflection.Assembly ResolveFromLoaded(object sender, System.ResolveEventArgs args)

@@ -177,8 +177,8 @@ namespace Singletons
                     SqlDataAdapter dataAdapter = new SqlDataAdapter();
                     dataAdapter.SelectCommand = new SqlCommand(queryStr, _sqlConnection);
 
-                    SqlParameter size = dataAdapter.SelectCommand.Parameters.AddWithValue(StringResources.GetString(44170), (object)recordPerPage);
-                    dataAdapter.SelectCommand.Parameters.AddWithValue(StringResources.GetString(44191), (object)offSet);
+                    SqlParameter size = dataAdapter.SelectCommand.Parameters.AddWithValue(StringResources.GetString(44170), recordPerPage);
+                    dataAdapter.SelectCommand.Parameters.AddWithValue(StringResources.GetString(44191), offSet);
                     SqlParameter sortc = dataAdapter.SelectCommand.Parameters.AddWithValue(StringResources.GetString(44212), eSortColumn);
                     SqlParameter orderc = dataAdapter.SelectCommand.Parameters.AddWithValue(StringResources.GetString(44239), eSortOrder);
 

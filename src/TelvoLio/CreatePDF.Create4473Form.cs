@@ -50,7 +50,7 @@ namespace TelvoLio
             var frm4473Path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Forms\4473\ATF_Form_4473_8-25_Updated_-_Fillable_2024+.pdf");
             // The timestamp in the name goes down to the second, so two runs for the same record
             // get different files unless they fall in the same second.
-            string filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Brightwater TelvoLio", CleanFileName(string.Format("4473_{2}_{1}_{0}.pdf", DateTime.Now.ToString("MM_dd_yyyy HH mm ss"), (object)f4473.ID, f4473.Last_Name)));
+            string filePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Brightwater TelvoLio", CleanFileName(string.Format("4473_{2}_{1}_{0}.pdf", DateTime.Now.ToString("MM_dd_yyyy HH mm ss"), f4473.ID, f4473.Last_Name)));
 
             // A file with this name is still open in a viewer if the delete fails. The user is
             // asked to close it and the delete is tried once more, so a second failure throws out

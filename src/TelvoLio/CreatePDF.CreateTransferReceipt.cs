@@ -94,7 +94,7 @@ namespace TelvoLio
                     string input4 = string.Concat(new string[7] { description, " ", firearm.caliber, " ", firearm.SN, " ", firearm.type });
                     int num3 = ext2.SetFormFieldValueByTitle(input3, input4);
                     // Every row shows the same unit price, costPer.
-                    this.pdfLibrary.SetFormFieldValueByTitle(string.Format("fldPrice{0}", num2), string.Format("{0:C2}", (object)costPer));
+                    this.pdfLibrary.SetFormFieldValueByTitle(string.Format("fldPrice{0}", num2), string.Format("{0:C2}", costPer));
                     ++num2;
                 }
                 // Subtotal is costPer times the number of firearms: 250.00 for 3 firearms gives
@@ -107,12 +107,12 @@ namespace TelvoLio
                 double num5 = number * num4;
                 // With 20.00 shipping the total cost is 750.00 + 52.50 + 20.00 = 822.50.
                 double num6 = number + num5 + shipCost;
-                int num7 = pdfLibrary.SetFormFieldValueByTitle("fldUnitPrice", (string.Format("{0:C2}", (object)number)));
-                int num8 = pdfLibrary.SetFormFieldValueByTitle("fldTax", (string.Format("{0:0.00%}", (object)num4)));
+                int num7 = pdfLibrary.SetFormFieldValueByTitle("fldUnitPrice", (string.Format("{0:C2}", number)));
+                int num8 = pdfLibrary.SetFormFieldValueByTitle("fldTax", (string.Format("{0:0.00%}", num4)));
 
-                int num9 = pdfLibrary.SetFormFieldValueByTitle("fldTotal", (string.Format("{0:C2}", (object)num5)));
-                int num10 = pdfLibrary.SetFormFieldValueByTitle("fldShipping", (string.Format("{0:C2}", (object)shipCost)));
-                int num11 = pdfLibrary.SetFormFieldValueByTitle("fldTotalCost", (string.Format("{0:C2}", (object)num6)));
+                int num9 = pdfLibrary.SetFormFieldValueByTitle("fldTotal", (string.Format("{0:C2}", num5)));
+                int num10 = pdfLibrary.SetFormFieldValueByTitle("fldShipping", (string.Format("{0:C2}", shipCost)));
+                int num11 = pdfLibrary.SetFormFieldValueByTitle("fldTotalCost", (string.Format("{0:C2}", num6)));
 
                 int num12 = pdfLibrary.SetFormFieldValueByTitle("fldLicenselast6", transDT.Rows[0]["sotaxID"].ToString());
                 // Encryption is applied after all fields are set, so no field is written once the

@@ -40,7 +40,7 @@ namespace TelvoLio
         /// </summary>
         private static object IntToNull(int value)
         {
-            return value == 0 ? (object)DBNull.Value : value;
+            return value == 0 ? DBNull.Value : value;
         }
     }
 }

@@ -37,7 +37,7 @@ namespace TelvoLio
                     SqlParameter sqlParameter3 = sqlCommand.Parameters.AddWithValue("@City_state", _19_City_state);
                     // The int is boxed to object so AddWithValue gets the value itself and types
                     // the parameter as int.
-                    SqlParameter sqlParameter4 = sqlCommand.Parameters.AddWithValue("@Event_id", (object)_19_Event_id);
+                    SqlParameter sqlParameter4 = sqlCommand.Parameters.AddWithValue("@Event_id", _19_Event_id);
                     sqlCommand.Parameters.AddWithValue("@Identification_issuing_authority", _20a_Identification_issuing_authority);
                     SqlParameter sqlParameter5 = sqlCommand.Parameters.AddWithValue("@Identification_type_of_identification", _20a_Identification_type_of_identification);
                     SqlParameter sqlParameter6 = sqlCommand.Parameters.AddWithValue("@Identification_number_on_identification", _20a_Identification_number_on_identification);
@@ -64,7 +64,7 @@ namespace TelvoLio
                     SqlParameter sqlParameter20 = sqlCommand.Parameters.AddWithValue("@Federal_firearms_license_number", _32_Federal_firearms_license_number);
                     SqlParameter sqlParameter21 = sqlCommand.Parameters.AddWithValue("@Transferors_sellers_name", _33_Transferors_sellers_name);
                     SqlParameter sqlParameter22 = sqlCommand.Parameters.AddWithValue("@Transferors_sellers_title", _35_Transferors_sellers_title);
-                    SqlParameter sqlParameter23 = sqlCommand.Parameters.AddWithValue("@user_id", (object)user_id);
+                    SqlParameter sqlParameter23 = sqlCommand.Parameters.AddWithValue("@user_id", user_id);
                     // The row count is not checked, so a call that changes no rows still returns
                     // true.
                     int num = sqlCommand.ExecuteNonQuery();
@@ -153,8 +153,8 @@ namespace TelvoLio
                     // The ID parameter name comes from resource 21192 and must match the
                     // placeholder in the chosen command text. @Date must appear in all three
                     // texts.
-                    SqlParameter sqlParameter = sqlCommand.Parameters.AddWithValue(StringResources.GetString(21192), (object)ID);
-                    SqlParameter sqlParameter2 = sqlCommand.Parameters.AddWithValue("@Date", (object)DateTime.Now);
+                    SqlParameter sqlParameter = sqlCommand.Parameters.AddWithValue(StringResources.GetString(21192), ID);
+                    SqlParameter sqlParameter2 = sqlCommand.Parameters.AddWithValue("@Date", DateTime.Now);
                     sqlCommand.ExecuteNonQuery();
                 }
                 catch
@@ -212,8 +212,8 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand sqlCommand = new SqlCommand(text, connection);
-                    SqlParameter sqlParameter = sqlCommand.Parameters.AddWithValue(StringResources.GetString(62956), (object)_4473ID);
-                    SqlParameter sqlParameter2 = sqlCommand.Parameters.AddWithValue(StringResources.GetString(76771), (object)_4473Num);
+                    SqlParameter sqlParameter = sqlCommand.Parameters.AddWithValue(StringResources.GetString(62956), _4473ID);
+                    SqlParameter sqlParameter2 = sqlCommand.Parameters.AddWithValue(StringResources.GetString(76771), _4473Num);
                     int num = sqlCommand.ExecuteNonQuery();
                     // The return inside try still runs the finally block, so the connection is
                     // closed on both the success and the error path.
@@ -244,7 +244,7 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand sqlCommand = new SqlCommand(text, connection);
-                    SqlParameter sqlParameter = sqlCommand.Parameters.AddWithValue(StringResources.GetString(22237), (object)tempid);
+                    SqlParameter sqlParameter = sqlCommand.Parameters.AddWithValue(StringResources.GetString(22237), tempid);
                     int num = sqlCommand.ExecuteNonQuery();
                     return;
                 }
@@ -274,8 +274,8 @@ namespace TelvoLio
                 try
                 {
                     SqlCommand sqlCommand = new SqlCommand(text, connection);
-                    SqlParameter sqlParameter = sqlCommand.Parameters.AddWithValue(StringResources.GetString(11045), (object)id);
-                    SqlParameter sqlParameter2 = sqlCommand.Parameters.AddWithValue(StringResources.GetString(22237), (object)tempid);
+                    SqlParameter sqlParameter = sqlCommand.Parameters.AddWithValue(StringResources.GetString(11045), id);
+                    SqlParameter sqlParameter2 = sqlCommand.Parameters.AddWithValue(StringResources.GetString(22237), tempid);
                     int num = sqlCommand.ExecuteNonQuery();
                     return;
                 }

@@ -354,7 +354,7 @@ namespace TelvoLio
                     // Matching is on buyerName as stored, so the buyer name has to be entered the
                     // same way on each form to be found.
                     SqlParameter par = dscmd.SelectCommand.Parameters.Add(new SqlParameter("@buyerName", buyerName));
-                    SqlParameter bool1 = dscmd.SelectCommand.Parameters.Add(new SqlParameter("@handgun", (object)1));
+                    SqlParameter bool1 = dscmd.SelectCommand.Parameters.Add(new SqlParameter("@handgun", 1));
                     SqlParameter status = dscmd.SelectCommand.Parameters.Add(new SqlParameter("@status", "Active"));
                     // Dates are typed as DateTime rather than passed as text, so DATEFORMAT does
                     // not affect these bounds.

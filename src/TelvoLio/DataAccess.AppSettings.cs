@@ -9,7 +9,7 @@ namespace TelvoLio
         public object GetAppSetting(string section, string name, bool defaultValue)
         {
             string stored = GetSettingByName(name);
-            return string.IsNullOrEmpty(stored) ? (object)defaultValue : stored;
+            return string.IsNullOrEmpty(stored) ? defaultValue : stored;
         }
 
         /// <summary>

@@ -262,7 +262,7 @@ namespace App.Shared
 			{
 				string val = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion").GetValue("ProductName").ToString();
 				char[] c3 = new char[1];
-				c3[0] = (char)(Convert.ToChar(32));
+				c3[0] = Convert.ToChar(32);
 				// Splits on the space character (code 32) so only the first word of the product
 				// name is compared.
 				string[] strArr = val.Split(c3);

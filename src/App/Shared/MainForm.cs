@@ -10,9 +10,9 @@ namespace App.Shared
         {
             try
             {
-                btnBrowse.Visible = (int)FeatureFlags.GetInt(796) == 0? false : true;
-                btnSave.Visible = (int)FeatureFlags.GetInt(800) == 0? false : true;
-                bool showFolder = (int)FeatureFlags.GetInt(804) == 0? false : true;
+                btnBrowse.Visible = FeatureFlags.GetInt(796) == 0? false : true;
+                btnSave.Visible = FeatureFlags.GetInt(800) == 0? false : true;
+                bool showFolder = FeatureFlags.GetInt(804) == 0? false : true;
                 txtFolder.Visible = showFolder;
                 lblfolder.Visible = showFolder;
                 btnCancel.Text = UiText.Cancel;
@@ -23,7 +23,7 @@ namespace App.Shared
                 m_SaveThread = new System.Threading.Thread(new System.Threading.ThreadStart(RunExport));
                 m_SaveThread.Start();
             }
-            catch (Exception ex) {  RaiseResult(null, new OperationResultEventArgs((int)FeatureFlags.GetInt(808) == 0? false : true, ex));  }
+            catch (Exception ex) {  RaiseResult(null, new OperationResultEventArgs(FeatureFlags.GetInt(808) == 0? false : true, ex));  }
         }
 
         private void RunExport()
@@ -36,7 +36,7 @@ namespace App.Shared
             }
             catch (Exception ex)
             {
-                RaiseResult(null, new OperationResultEventArgs((int)FeatureFlags.GetInt(812) == 0? false : true, ex));
+                RaiseResult(null, new OperationResultEventArgs(FeatureFlags.GetInt(812) == 0? false : true, ex));
             }
         }
 
@@ -72,7 +72,7 @@ namespace App.Shared
                     // A failed result needs a non-null Error; otherwise the catch leaves the
                     // status text unchanged.
                     lblStatus.Text = e.Error.Message;
-                    btnSave.Visible = (int)FeatureFlags.GetInt(824) == 0? false : true;
+                    btnSave.Visible = FeatureFlags.GetInt(824) == 0? false : true;
                     // Reset Button text so they can start over
                     btnSave.Text = UiText.Retry;
                 }
@@ -103,7 +103,7 @@ namespace App.Shared
 
                 // This has its own try so a failure here does not skip the delegate setup and
                 // subscription below.
-                try { TopMost = (int)FeatureFlags.GetInt(828) == 0? false : true; }
+                try { TopMost = FeatureFlags.GetInt(828) == 0? false : true; }
                 catch {}
 
                 m_Event = new StatusCallback(RaiseResult);
@@ -119,8 +119,8 @@ namespace App.Shared
         {
             try
             {
-                pnlWorking.Visible = (int)FeatureFlags.GetInt(832) == 0? false : true;
-                pnlSaveAFN.Visible = (int)FeatureFlags.GetInt(836) == 0? false : true;
+                pnlWorking.Visible = FeatureFlags.GetInt(832) == 0? false : true;
+                pnlSaveAFN.Visible = FeatureFlags.GetInt(836) == 0? false : true;
                 pnlSaveAFN.Dock = (DockStyle)FeatureFlags.GetInt(840);
                 lblErrors.Text = Settings.ErrorText;
                 lblTot.Text = string.Format(UiText.lblTot, ExportService.ItemCount);
@@ -132,8 +132,8 @@ namespace App.Shared
         {
             try
             {
-                pnlSaveAFN.Visible = (int)FeatureFlags.GetInt(844) == 0? false : true;
-                pnlWorking.Visible = (int)FeatureFlags.GetInt(848) == 0? false : true;
+                pnlSaveAFN.Visible = FeatureFlags.GetInt(844) == 0? false : true;
+                pnlWorking.Visible = FeatureFlags.GetInt(848) == 0? false : true;
                 pnlWorking.Dock = (DockStyle)FeatureFlags.GetInt(852);
                 lblStatus.Text = UiText.Working;
             }

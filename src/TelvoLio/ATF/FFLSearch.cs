@@ -405,7 +405,7 @@ namespace TelvoLio.ATF
             // FFLSearchOkButton
             // 
             this.FFLSearchOkButton.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.FFLSearchOkButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.FFLSearchOkButton.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.FFLSearchOkButton.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.FFLSearchOkButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.FFLSearchOkButton.Location = new System.Drawing.Point(ResourceReader.ReadInt32(61412), ResourceReader.ReadInt32(61416));
@@ -419,7 +419,7 @@ namespace TelvoLio.ATF
             // button1
             // 
             this.button1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.button1.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.button1.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.button1.Location = new System.Drawing.Point(ResourceReader.ReadInt32(61448), ResourceReader.ReadInt32(61452));
             this.button1.Name = "button1";

@@ -249,13 +249,13 @@ namespace TelvoLio.ATF
                             }
                             catch
                             {
-                                this.NumRuns = this.NumRuns + ((long)1);
+                                this.NumRuns = this.NumRuns + 1;
                                 new FFLRichBox("Failed to print AppId: " + printDoc.PrinterName + " printing manually<br />", this.NumRuns, Color.FromArgb(40, 142, 229).ToArgb(), Color.White.ToArgb(), eDesktopAlertColor.Yellow, eAlertPosition.TopRight).Show();
                             }
                         }
                         else
                         {
-                            this.NumRuns = this.NumRuns + ((long)1);
+                            this.NumRuns = this.NumRuns + 1;
                             new FFLRichBox("Failed to print AppId: " + printDoc.PrinterName + " printing manually<br />", this.NumRuns, Color.FromArgb(40, 142, 229).ToArgb(), Color.White.ToArgb(), eDesktopAlertColor.Yellow, eAlertPosition.TopRight).Show();
                         }
                     }

@@ -137,7 +137,7 @@ namespace TelvoLio.Acquire
                             SelfInstanceHolder134.Invoke(
                                 SharedHolder71.Invoke(ComboDataSource.Invoke(acquireTable2), rowIndex),
                                 ColumnNames.Get(2219),
-                                (object)Holder047.Call(SingletonHolder1412.Invoke(row, ColumnNames.Get(2219))));
+                                Holder047.Call(SingletonHolder1412.Invoke(row, ColumnNames.Get(2219))));
                             SelfInstanceHolder134.Invoke(
                                 SharedHolder71.Invoke(ComboDataSource.Invoke(acquireTable2), rowIndex),
                                 ColumnNames.Get(9355),

@@ -15,7 +15,7 @@ namespace TelvoLio.Acquire
         public BaseForm()
         {
             SuspendLayout();
-            entry = Global._Manufacturing ? (UserControl)new AcquireManUC(this) : new AcquireUC();
+            entry = Global._Manufacturing ? new AcquireManUC(this) : new AcquireUC();
             entry.Dock = DockStyle.Fill;
             Controls.Add(entry);
             ClientSize = new Size(1000, 640);

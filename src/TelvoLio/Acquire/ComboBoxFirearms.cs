@@ -536,7 +536,7 @@ namespace TelvoLio.Acquire
                 {
                     // The key is changed before base.OnKeyPress, so the control inserts the
                     // uppercase character.
-                    e.KeyChar = char.ToUpper((char)(e.KeyChar));
+                    e.KeyChar = char.ToUpper(e.KeyChar);
                 }
             }
 

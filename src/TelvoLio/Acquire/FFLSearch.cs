@@ -66,7 +66,7 @@ namespace TelvoLio.Acquire
             // btnContinue
             //
             this.btnContinue.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnContinue.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnContinue.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnContinue.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btnContinue.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnContinue.Location = new System.Drawing.Point(140, 223);
@@ -80,7 +80,7 @@ namespace TelvoLio.Acquire
             // btnReturnToMainMenu
             //
             this.btnReturnToMainMenu.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnReturnToMainMenu.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnReturnToMainMenu.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnReturnToMainMenu.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btnReturnToMainMenu.Location = new System.Drawing.Point(268, 223);
             this.btnReturnToMainMenu.Name = "btnReturnToMainMenu";
@@ -166,7 +166,7 @@ namespace TelvoLio.Acquire
             //
             this.labelX14.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.labelX14.Dock = System.Windows.Forms.DockStyle.Top;
-            this.labelX14.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelX14.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.labelX14.Location = new System.Drawing.Point(10, 2);
             this.labelX14.Name = "labelX14";
             this.labelX14.Size = new System.Drawing.Size(449, 38);

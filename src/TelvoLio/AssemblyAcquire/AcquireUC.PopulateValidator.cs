@@ -26,7 +26,7 @@ namespace TelvoLio.AssemblyAcquire
 			// ApplyValidatorState.
 			if (dateBox.Value != DateTime.MinValue)
 			{
-				textBoxFFLValidator.ExpirationV1 = (DateTime)dateBox.Value;
+				textBoxFFLValidator.ExpirationV1 = dateBox.Value;
 				textBoxFFLValidator.compliance_ExpirationV1 = textBoxFFLValidator.ExpirationV1;
 				ApplyValidatorState();
 				textBoxFFLValidator.StateExpiryWarning();
@@ -36,7 +36,7 @@ namespace TelvoLio.AssemblyAcquire
 			}
 			if (dateBox.Value > DateTime.MinValue)
 			{
-				textBoxFFLValidator.ExpirationV1 = (DateTime)dateBox.Value;
+				textBoxFFLValidator.ExpirationV1 = dateBox.Value;
 				textBoxFFLValidator.compliance_ExpirationV1 = textBoxFFLValidator.ExpirationV1;
 				// The licence text is validated before the flags below are read, so Has03License
 				// and FFLShort reflect the current vendor.

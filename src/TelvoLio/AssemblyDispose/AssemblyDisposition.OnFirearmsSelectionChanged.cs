@@ -35,14 +35,14 @@ namespace TelvoLio.AssemblyDispose
             textBoxFFLValidator.SkipValidation = ConfigValues.GetInt(46104) != 0;
             // The three branches below are tried in order and the first match returns, so the
             // final SkipValidation assignment runs only when no branch matched.
-            if (((int)firearmsComboBox.SelectionState == ConfigValues.GetInt(46108))
+            if ((firearmsComboBox.SelectionState == ConfigValues.GetInt(46108))
                 && firearmsComboBox.Text == string.Empty)
             {
                     ClearFormFields();
                     ApplyQuantityLimits();
                     return;
             }
-            if (((int)firearmsComboBox.SelectionState == ConfigValues.GetInt(46112))
+            if ((firearmsComboBox.SelectionState == ConfigValues.GetInt(46112))
                 && firearmsComboBox.Text != ResourceStrings.GetString(96763)
                 && firearmsComboBox.Text != string.Empty)
             {
@@ -53,7 +53,7 @@ namespace TelvoLio.AssemblyDispose
             }
             // This branch handles the special entry text, which opens the vendor dialog instead of
             // loading the selected firearm.
-            if (((int)firearmsComboBox.SelectionState == ConfigValues.GetInt(46116))
+            if ((firearmsComboBox.SelectionState == ConfigValues.GetInt(46116))
                 && firearmsComboBox.Text == ResourceStrings.GetString(96763))
             {
                 SelectVendorFromDialog(combo);

@@ -131,7 +131,7 @@ namespace TelvoLio.Charting
                 // the axis skip labels.
                 secondChart.ChartAreas[0].AxisX.Interval = 1;
 
-                ShowSalespoints(secondChart, (byte)0);
+                ShowSalespoints(secondChart, 0);
             }
             else
             {
@@ -224,7 +224,7 @@ namespace TelvoLio.Charting
 
                 fourthChart.ChartAreas[0].AxisX.Interval = 1;
 
-                ShowSalespoints(fourthChart, (byte)0);
+                ShowSalespoints(fourthChart, 0);
             }
         }
     }

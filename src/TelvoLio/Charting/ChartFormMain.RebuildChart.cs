@@ -253,7 +253,7 @@ namespace TelvoLio.Charting
         {
             foreach (var c in columnGrid.PrimaryGrid.Columns)
             {
-                ((GridColumn)c).FilterExpr = null;
+                c.FilterExpr = null;
             }
         }
 

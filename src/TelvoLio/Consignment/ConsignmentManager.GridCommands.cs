@@ -49,7 +49,7 @@ namespace TelvoLio.Consignment
 					gridCell.IsSelected = IntConstants.GetFlag(62032) != 0;
 					return;
 				}
-				GridRow row = (GridRow)superGridControlConsignments.PrimaryGrid.ActiveRow;
+				GridRow row = superGridControlConsignments.PrimaryGrid.ActiveRow;
 				currentRow = row.RowIndex;
 				DateRange(this, (int)row.Cells[IntConstants.GetFlag(62036)].Value);
 			}
@@ -81,7 +81,7 @@ namespace TelvoLio.Consignment
 		{
 			// Builds a new consignment from the active row's values. Each cast throws if its cell
 			// is empty or holds another type.
-			GridRow row = (GridRow)superGridControlConsignments.PrimaryGrid.ActiveRow;
+			GridRow row = superGridControlConsignments.PrimaryGrid.ActiveRow;
 			DataRow newRow = consignmentTable.NewRow();
 			newRow["consignmentIDD"] = (int)row.Cells[StringResources.GetString(262365)].Value;
 			newRow[StringResources.GetString(21088)] = (int)row.Cells[StringResources.GetString(262392)].Value;
@@ -95,7 +95,7 @@ namespace TelvoLio.Consignment
 			newRow[StringResources.GetString(131970)] = (double)row.Cells[StringResources.GetString(262202)].Value;
 			newRow[StringResources.GetString(132022)] = (double)row.Cells[StringResources.GetString(262584)].Value;
 			newRow[StringResources.GetString(262630)] = DBNull.Value;
-			newRow[StringResources.GetString(262605)] = row.Cells[StringResources.GetString(262066)].Value is DBNull ? DBNull.Value : (object)(DateTime)row.Cells[StringResources.GetString(262066)].Value;
+			newRow[StringResources.GetString(262605)] = row.Cells[StringResources.GetString(262066)].Value is DBNull ? DBNull.Value : (DateTime)row.Cells[StringResources.GetString(262066)].Value;
 			if (row.Cells[StringResources.GetString(262066)].Value.GetType() == typeof(DBNull))
 			{
 				newRow["consignorNotificationPreference"] = IntConstants.GetFlag(62040);

@@ -85,7 +85,7 @@ namespace TelvoLio.Consignment
                 {
                     // With no rows in the primary grid, the active row is the only source; it can
                     // be null, and that case is answered with a message.
-                    GridRow g = (GridRow)superGridControlConsignments.PrimaryGrid.ActiveRow;
+                    GridRow g = superGridControlConsignments.PrimaryGrid.ActiveRow;
                     if (g != null)
                         dt = BBReports_SP.NFA20_05Individual(dbConnection, FFLID,
                         int.Parse(g.GetValue("NFA05_Id").ToString()),

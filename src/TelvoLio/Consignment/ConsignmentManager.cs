@@ -190,7 +190,7 @@ namespace TelvoLio.Consignment
 
         private void HandleCellDoubleClick(object sender, DevComponents.DotNetBar.SuperGrid.GridCellDoubleClickEventArgs e)
         {
-            DevComponents.DotNetBar.SuperGrid.GridRow dgRow = (DevComponents.DotNetBar.SuperGrid.GridRow)e.GridCell.GridRow;
+            DevComponents.DotNetBar.SuperGrid.GridRow dgRow = e.GridCell.GridRow;
 
             // Only double-clicks in the Select column do anything; every other column is ignored.
             if (e.GridCell.GridColumn == superGridControlConsignments.PrimaryGrid.Columns["Select"])
@@ -206,7 +206,7 @@ namespace TelvoLio.Consignment
                     return;
                 }
                 // The unboxing cast needs the Total cell to hold a boxed double, or it throws.
-                if ((double)dgRow.Cells[Constants.ColConsignments.Total].Value == (double)0)
+                if ((double)dgRow.Cells[Constants.ColConsignments.Total].Value == 0)
                 {
                     runningTotal += 1;
                     alert.NewAlert("Value of Selected consigned items: ", runningTotal, 3, 0, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Normal, DevComponents.DotNetBar.Controls.eAlertPosition.TopLeft).Show();
@@ -221,7 +221,7 @@ namespace TelvoLio.Consignment
 
         private void HandleCellClick(object sender, DevComponents.DotNetBar.SuperGrid.GridCellClickEventArgs e)
         {
-            DevComponents.DotNetBar.SuperGrid.GridRow dgRow = (DevComponents.DotNetBar.SuperGrid.GridRow)e.GridCell.GridRow;
+            DevComponents.DotNetBar.SuperGrid.GridRow dgRow = e.GridCell.GridRow;
             // Keeps the index of the clicked row.
             currentRow = dgRow.RowIndex;
 
@@ -260,7 +260,7 @@ namespace TelvoLio.Consignment
                 {
                     // Any key other than Enter reloads the firearm list for the active row, so the
                     // detail grid follows keyboard navigation.
-                    DevComponents.DotNetBar.SuperGrid.GridRow activeRow = (DevComponents.DotNetBar.SuperGrid.GridRow)superGridControlConsignments.PrimaryGrid.ActiveRow;
+                    DevComponents.DotNetBar.SuperGrid.GridRow activeRow = superGridControlConsignments.PrimaryGrid.ActiveRow;
                     currentRow = activeRow.RowIndex;
                     PopulateFirearms((int)activeRow[Constants.ColConsignments.ID].Value);
                 }

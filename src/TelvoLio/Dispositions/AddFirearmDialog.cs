@@ -103,7 +103,7 @@ namespace TelvoLio.Dispositions {
 			// 
 			// 
 			this.labelXSerialNumber.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			this.labelXSerialNumber.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.labelXSerialNumber.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.labelXSerialNumber.Location = new System.Drawing.Point(12, 12);
 			this.labelXSerialNumber.Name = "labelXSerialNumber";
 			this.labelXSerialNumber.Size = new System.Drawing.Size(100, 23);
@@ -119,7 +119,7 @@ namespace TelvoLio.Dispositions {
 			this.comboBoxExSerialNumber.DropDownColumnsHeaders = "Serial Number";
 			this.comboBoxExSerialNumber.DropDownHeight = 300;
 			this.comboBoxExSerialNumber.DropDownWidth = 400;
-			this.comboBoxExSerialNumber.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.comboBoxExSerialNumber.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.comboBoxExSerialNumber.FormattingEnabled = true;
 			this.highlighter.SetHighlightOnFocus(this.comboBoxExSerialNumber, true);
 			this.comboBoxExSerialNumber.IntegralHeight = false;

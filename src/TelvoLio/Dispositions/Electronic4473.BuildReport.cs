@@ -93,7 +93,7 @@ namespace TelvoLio.Dispositions {
             // the model's default, even though Transfer_Occurred may still be true. When
             // include_Transfer is false, a parsed date is replaced by null.
             if (DateTime.TryParse(transferDate_Raw, out transferDate)) {
-                reportModel.Transfer_Date = include_Transfer ? transferDate : (DateTime?)null;
+                reportModel.Transfer_Date = include_Transfer ? transferDate : null;
             }
 
             reportModel.NICS_Transaction_Number = form4473.NICS_Transaction_Number;

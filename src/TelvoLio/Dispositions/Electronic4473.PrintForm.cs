@@ -27,7 +27,7 @@ namespace TelvoLio.Dispositions
 					int length = Math.Max(array2[0].Length, array[0].Length);
 					// Similarity as a percentage of the longer token: lengths 8 and 6 with
 					// distance 2 give (8 - 2) / 8 = 75%.
-					double num2 = (double)(length - num) / (double)length;
+					double num2 = (length - num) / (double)length;
 					num2 *= 100.0;
 					// A distance of 1 is always kept, whatever its percentage.
 					if (num > 1 && num2 < 50.0)
@@ -67,7 +67,7 @@ namespace TelvoLio.Dispositions
 				try
 				{
 					transferredFirearms = new DataFunctions().GetTransferredFirearms(dataAccess, formId);
-					businessInfo = new DataFunctions().GetBusinessInfo(dataAccess, (short)5, 1, 0, "", "", "");
+					businessInfo = new DataFunctions().GetBusinessInfo(dataAccess, 5, 1, 0, "", "", "");
 					ffl = new DataFunctions().GetFFLDownload(dataAccess, 1);
 				}
 				finally

@@ -75,7 +75,7 @@ namespace TelvoLio.Dispositions
 				EmberRelay.Invoke(status, ConstantResolver.ReadInt32(16476));
 				InstanceHolder0593.Invoke(dataAccess, status);
 				runningTotal += ConstantResolver.ReadInt32(16480);
-				AlertDisplay.Invoke(AlertFactory.Call(InstanceHolder1023.Call(DefaultValues.ReadString(49934), (object)statusId), runningTotal, ConstantResolver.ReadInt32(16484), ConstantResolver.ReadInt32(16488), (eDesktopAlertColor)ConstantResolver.ReadInt32(16492), (eAlertPosition)ConstantResolver.ReadInt32(16496)));
+				AlertDisplay.Invoke(AlertFactory.Call(InstanceHolder1023.Call(DefaultValues.ReadString(49934), statusId), runningTotal, ConstantResolver.ReadInt32(16484), ConstantResolver.ReadInt32(16488), (eDesktopAlertColor)ConstantResolver.ReadInt32(16492), (eAlertPosition)ConstantResolver.ReadInt32(16496)));
 			}
 			finally
 			{

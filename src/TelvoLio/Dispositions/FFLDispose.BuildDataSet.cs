@@ -74,7 +74,7 @@ namespace TelvoLio.Dispositions
 
 		private void FillDispositionTable(string state, DataTable items)
 		{
-			DataRow dataRow = ((DataTable)vendorComboBox.ComboDataDT).Rows.Find(vendorComboBox.SelectedValue);
+			DataRow dataRow = vendorComboBox.ComboDataDT.Rows.Find(vendorComboBox.SelectedValue);
 			DataTable dataTable = dbConnection.Select("CALL GetFFLInformation()", 0, 0, "", "", "", false);
 			dataTable.TableName = "Report";
 			// The header record is a new blank row at index 0, and only its fields are set below.

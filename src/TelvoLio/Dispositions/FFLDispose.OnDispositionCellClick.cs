@@ -98,7 +98,7 @@ namespace TelvoLio.Dispositions
         {
             DataRowCollection rows = TableRowsAccessor.Invoke(reportTable);
             object[] values = new object[ConstantResolver.Resolve(sizeKey)];
-            values[ConstantResolver.Resolve(sizeKey + 4)] = (object)DialogInfoFactory.Call(ReadCell(e, ConstantResolver.Resolve(sizeKey + 8)));
+            values[ConstantResolver.Resolve(sizeKey + 4)] = DialogInfoFactory.Call(ReadCell(e, ConstantResolver.Resolve(sizeKey + 8)));
             // Steps by 8 because each slot key is followed by its column key. With 25400 and 25484
             // this reads the pairs starting at 25412 through 25484.
             for (int key = sizeKey + 12; key <= lastIndexKey; key += 8)

@@ -167,7 +167,7 @@ namespace TelvoLio.Dispositions
 			eTaskDialogButton b = (eTaskDialogButton)ConstantResolver.ReadInt32(35912);
 			b |= (eTaskDialogButton)ConstantResolver.ReadInt32(35916);
 			string text2 = "This is the completed disposition of the firearm being returned to service. Please select the type of disposal and comments";
-			return new TaskDialogInfo("Scrap Dialog", eTaskDialogIcon.Information, "<b>Disposition Information</b>", text2, b, eTaskDialogBackgroundColor.Default, (Command[])null, buttonCommands(), (Command)null, (string)null, (Image)null);
+			return new TaskDialogInfo("Scrap Dialog", eTaskDialogIcon.Information, "<b>Disposition Information</b>", text2, b, eTaskDialogBackgroundColor.Default, null, buttonCommands(), null, null, null);
 		}
 	}
 }

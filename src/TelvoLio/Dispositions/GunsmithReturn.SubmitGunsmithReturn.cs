@@ -111,7 +111,7 @@ namespace TelvoLio.Dispositions
             eTaskDialogButton |= DevComponents.DotNetBar.eTaskDialogButton.No;
             // An empty first cell in the current row selects Resources.msg_return_date_missing and
             // adds the alert commands. Otherwise only the primary command is offered.
-            return string.IsNullOrEmpty(Convert.ToString(GunsmithGrid.Rows[GunsmithGrid.CurrentCell.RowIndex].Cells[0].Value)) ? new DevComponents.DotNetBar.TaskDialogInfo((string)Resources.STR_APPLICATION_NAME, (eTaskDialogIcon)Enum.Parse(typeof(eTaskDialogIcon), Resources.question_Image), (string)Resources.messagereturnquestion, (string)Resources.msg_return_date_missing, eTaskDialogButton, (eTaskDialogBackgroundColor)Enum.Parse(typeof(eTaskDialogBackgroundColor), Resources.White), BuildAlertCommands(), BuildPrimaryCommands(), (DevComponents.DotNetBar.Command)null, (string)null, (Image)null) : new DevComponents.DotNetBar.TaskDialogInfo((string)Resources.STR_APPLICATION_NAME, (eTaskDialogIcon)Enum.Parse(typeof(eTaskDialogIcon), Resources.question_Image), (string)Resources.messagereturnquestion, (string)Resources.msg_return_confirm, eTaskDialogButton, (eTaskDialogBackgroundColor)Enum.Parse(typeof(eTaskDialogBackgroundColor), Resources.White), (DevComponents.DotNetBar.Command[])null, BuildPrimaryCommands(), (DevComponents.DotNetBar.Command)null, (string)null, (Image)null);
+            return string.IsNullOrEmpty(Convert.ToString(GunsmithGrid.Rows[GunsmithGrid.CurrentCell.RowIndex].Cells[0].Value)) ? new DevComponents.DotNetBar.TaskDialogInfo(Resources.STR_APPLICATION_NAME, (eTaskDialogIcon)Enum.Parse(typeof(eTaskDialogIcon), Resources.question_Image), Resources.messagereturnquestion, Resources.msg_return_date_missing, eTaskDialogButton, (eTaskDialogBackgroundColor)Enum.Parse(typeof(eTaskDialogBackgroundColor), Resources.White), BuildAlertCommands(), BuildPrimaryCommands(), null, null, null) : new DevComponents.DotNetBar.TaskDialogInfo(Resources.STR_APPLICATION_NAME, (eTaskDialogIcon)Enum.Parse(typeof(eTaskDialogIcon), Resources.question_Image), Resources.messagereturnquestion, Resources.msg_return_confirm, eTaskDialogButton, (eTaskDialogBackgroundColor)Enum.Parse(typeof(eTaskDialogBackgroundColor), Resources.White), null, BuildPrimaryCommands(), null, null, null);
         }
 
         private DevComponents.DotNetBar.Command[] BuildPrimaryCommands()
@@ -157,7 +157,7 @@ namespace TelvoLio.Dispositions
         {
             DevComponents.DotNetBar.eTaskDialogButton eTaskDialogButton = DevComponents.DotNetBar.eTaskDialogButton.Yes;
             eTaskDialogButton |= DevComponents.DotNetBar.eTaskDialogButton.No;
-            return new DevComponents.DotNetBar.TaskDialogInfo((string)Resources.STR_APPLICATION_NAME, (eTaskDialogIcon)Enum.Parse(typeof(eTaskDialogIcon), Resources.question_Image), (string)Resources.messagescrapquestion, (string)Resources.msg_firearms_rule, eTaskDialogButton, (eTaskDialogBackgroundColor)Enum.Parse(typeof(eTaskDialogBackgroundColor), Resources.White), (DevComponents.DotNetBar.Command[])null, BuildPrimaryCommands(), (DevComponents.DotNetBar.Command)null, (string)null, (Image)null);
+            return new DevComponents.DotNetBar.TaskDialogInfo(Resources.STR_APPLICATION_NAME, (eTaskDialogIcon)Enum.Parse(typeof(eTaskDialogIcon), Resources.question_Image), Resources.messagescrapquestion, Resources.msg_firearms_rule, eTaskDialogButton, (eTaskDialogBackgroundColor)Enum.Parse(typeof(eTaskDialogBackgroundColor), Resources.White), null, BuildPrimaryCommands(), null, null, null);
         }
     }
 }

@@ -97,7 +97,7 @@ namespace TelvoLio.Dispositions
                     // Similarity is the share of the longer word left unchanged. For example, 1
                     // edit on a 5-letter name gives (5 - 1) / 5 = 0.8, i.e. 80, which is kept. 2
                     // edits gives 60, which is dropped.
-                    double similarity = ((double)targetLength - (double)edits) / targetLength;
+                    double similarity = (targetLength - (double)edits) / targetLength;
 
                     similarity = similarity * 100;
 

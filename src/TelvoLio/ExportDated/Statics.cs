@@ -34,7 +34,7 @@ namespace TelvoLio.ExportDated
         public object GetSetting(string name)
         {
             string value = new DataAccess().GetSettingByName(name);
-            return string.IsNullOrEmpty(value) ? (object)0 : value;
+            return string.IsNullOrEmpty(value) ? 0 : value;
         }
     }
 

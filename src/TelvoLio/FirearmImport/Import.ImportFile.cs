@@ -180,7 +180,7 @@ namespace TelvoLio.FirearmImport
                             Singletons.SingletonHolder1443.Invoke(
                                 Singletons.InstanceHolder044.Invoke(Singletons.InstanceHolder713.Invoke(firearmTable), rowNumber),
                                 Singletons.StringResources.GetString(243668),
-                                (object)(rowNumber + Singletons.IntConstants.GetFlag(53668)));
+                                rowNumber + Singletons.IntConstants.GetFlag(53668));
                             // Rebuilds the text of column 242318 by joining two transformed
                             // pieces. The first is a fixed-length leading substring. The second
                             // runs from a fixed start to the value's length minus a constant, so a

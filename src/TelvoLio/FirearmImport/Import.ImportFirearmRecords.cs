@@ -115,7 +115,7 @@ namespace TelvoLio.FirearmImport
 					var hashText = StaticHolder013.Invoke(SingletonHolder0132.Invoke(source, StringResources.GetString(10452)));
 					// When SingletonHolder0036 holds for the text, DBNull is stored rather than
 					// the text itself.
-					object hash = SingletonHolder0036.InvokeStatic(hashText) ? DBNull.Value : (object)hashText;
+					object hash = SingletonHolder0036.InvokeStatic(hashText) ? DBNull.Value : hashText;
 					SingletonHolder1443.Invoke(row, StringResources.GetString(12099), hash);
 					// Each detail row is tagged with currentIndex, which the save branch below
 					// passes on to SingletonHolder141 and InstanceHolder0766.

@@ -137,7 +137,7 @@ namespace TelvoLio.Form4473
             // while EndPage already equals the path count.
             if (FormData.EndPage == FormData.PathList.Length)
             {
-                UIWizardControl.UpdateButtonText(_wizControl.SelectedPage as WizardPage, eWizardButtonState.Finish);
+                UIWizardControl.UpdateButtonText(_wizControl.SelectedPage, eWizardButtonState.Finish);
             }
         }
         private void HandleFinishClick(object sender, ClickEventArgs e)

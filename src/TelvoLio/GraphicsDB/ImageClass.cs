@@ -310,8 +310,8 @@ namespace TelvoLio.GraphicsDB
 			float percentWidth = 0.0f;
 			float percentHeight = 0.0f;
 
-			percentWidth = ((float)size.Width / (float)originalWidth);
-			percentHeight = ((float)size.Height / (float)originalHeight);
+			percentWidth = (size.Width / (float)originalWidth);
+			percentHeight = (size.Height / (float)originalHeight);
 
 			if (percentHeight < percentWidth) 
 			{ 
@@ -342,7 +342,7 @@ namespace TelvoLio.GraphicsDB
 		/// </summary>
 		public Image byteArrayToImage(byte[] byteArrayIn)
 		{
-			Image returnImage = (Image)null;
+			Image returnImage = null;
 
 			try
 			{

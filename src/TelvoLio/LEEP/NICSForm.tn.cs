@@ -110,7 +110,7 @@ namespace TelvoLio.LEEP
 								date = SelfHolder049.Invoke(currentRecord);
 								object second = SingletonHolder146.Invoke(ref date);
 								date = SelfHolder049.Invoke(currentRecord);
-								Sentinel031.Invoke(element, valueAttribute, SingletonHolder792.Invoke(format, first, second, (object)InstanceHolder058.Invoke(ref date)));
+								Sentinel031.Invoke(element, valueAttribute, SingletonHolder792.Invoke(format, first, second, InstanceHolder058.Invoke(ref date)));
 							}
 							if (SharedHolder038.Invoke(elementName, StringTable.c91d0ede15ef4de54857698266b505e02(53560)))
 							{

@@ -31,7 +31,7 @@ namespace TelvoLio.LEEP
                 {
                     // This message is shown before the confirmation and whatever the operator
                     // answers.
-                    MessageSender.Invoke(InstanceHolder0582.Invoke(StringTable.GetString(32540), (object)submissionId));
+                    MessageSender.Invoke(InstanceHolder0582.Invoke(StringTable.GetString(32540), submissionId));
                     // The same confirmation appears on all three paths. Its caption comes from the
                     // selected grid row, read again here, not from submissionId. Declining on this
                     // path skips the reload, because control falls to the end of the method.

@@ -76,7 +76,7 @@ namespace TelvoLio.LEEP
                     theRow["AppDate"] = Convert.ToDateTime(theRow["AppDate"]).AddDays(ResourceBlob.ReadDouble(22788));
 
                 // In .NET, DayOfWeek value 0 is Sunday.
-                if ((int)Convert.ToDateTime(theRow["AppDate"]).DayOfWeek == 0)
+                if (Convert.ToDateTime(theRow["AppDate"]).DayOfWeek == 0)
                     theRow["AppDate"] = Convert.ToDateTime(theRow["AppDate"]).AddDays(ResourceBlob.ReadDouble(22796));
             }
 

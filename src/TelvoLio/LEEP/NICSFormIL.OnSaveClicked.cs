@@ -23,7 +23,7 @@ namespace TelvoLio.LEEP
         this.currentRecord = SingletonHolder106.Invoke(this.dataAccess, recordId);
         if (!InstanceHolder0872.Call(Sentinel105.Invoke(this.currentRecord)))
         {
-          MessageSender.Call(InstanceHolder0582.Call(StringTable.Get(32540), (object) recordId));
+          MessageSender.Call(InstanceHolder0582.Call(StringTable.Get(32540), recordId));
           // If the user declines, nothing is written or printed and the handler ends without a
           // refresh.
           if (this.AskAboutCurrentCell(25136, 25140, 25144, 25148, 25152) == ResourceBlob.ReadInt32(25156))

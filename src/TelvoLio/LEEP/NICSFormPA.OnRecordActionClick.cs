@@ -27,7 +27,7 @@ namespace TelvoLio.LEEP
                 currentForm = Form4473.GetByID(dataAccess, idno);
                 if (!Form4473.IsNull(currentForm.FormNumber))
                 {
-                    Trace.WriteLine(string.Format(Helpers.StringTable.Get(32540), (object)idno));
+                    Trace.WriteLine(string.Format(Helpers.StringTable.Get(32540), idno));
                     // The prompt text re-reads the selected row's cell rather than using idno. If
                     // the selection changes between the two reads, the prompt can describe a
                     // different record.

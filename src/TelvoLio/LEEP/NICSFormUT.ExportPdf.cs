@@ -46,7 +46,7 @@ namespace TelvoLio.LEEP
                         dataGrid.ClearSelection();
                         dataGrid.Rows[hitTestInfo.RowIndex].Selected = true;
                         //Get pdf file name.
-                        int pdf_file_index = (int)dataGrid.FindCellValue("PdfFile").GetValueOrDefault(-1);
+                        int pdf_file_index = dataGrid.FindCellValue("PdfFile").GetValueOrDefault(-1);
                         string pdf_file_name = dataAccess.GetFieldValue<string>("SELECT dbo.[F4473_PdfFileName](@PdfFileIndex)", new { PdfFileIndex = pdf_file_index });
                         exportItem.Visible = true;
                         previewItem.Visible = false;

@@ -105,7 +105,7 @@ public partial class NICSFormUT : OfficeForm
                     date = InstanceHolder0383.Call(ref date, ResourceBlob.ReadDouble(42616));
                 }
 
-                if ((int)InstanceHolder097.Call(ref date) == 0)
+                if (InstanceHolder097.Call(ref date) == 0)
                 {
                     date = InstanceHolder0383.Call(ref date, ResourceBlob.ReadDouble(42624));
                 }
@@ -121,7 +121,7 @@ public partial class NICSFormUT : OfficeForm
                         date = InstanceHolder0383.Call(ref date, ResourceBlob.ReadDouble(42644));
                     }
 
-                    if ((int)InstanceHolder097.Call(ref date) == 0)
+                    if (InstanceHolder097.Call(ref date) == 0)
                     {
                         date = InstanceHolder0383.Call(ref date, ResourceBlob.ReadDouble(42652));
                     }

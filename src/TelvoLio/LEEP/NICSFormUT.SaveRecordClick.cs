@@ -27,7 +27,7 @@ namespace TelvoLio.LEEP
 				// copy must refer to the same id.
 				if (!InstanceHolder0872.Call(Sentinel105.Invoke(this.currentRecord)))
 				{
-					DialogResult dialogResult = MessageSender.Call(InstanceHolder0582.Call(StringTable.GetString(32540), (object)recordId));
+					DialogResult dialogResult = MessageSender.Call(InstanceHolder0582.Call(StringTable.GetString(32540), recordId));
 					// Only the answer that matches the stored result continues. Any other answer
 					// leaves without changing the record or refreshing the grids.
 					if ((int)Sentinel131.Call(InstanceHolder1102.Call(InstanceHolder0683.Invoke(SelfHolder009.Invoke(InstanceHolder0082.Invoke(SingletonHolder143.Invoke(Sentinel104.Invoke(InstanceHolder0073.Invoke(this.recordGrid), SharedHolder110.Invoke(InstanceHolder017.Invoke(SelfHolder062.Invoke(this.recordGrid), ResourceBlob.ReadInt32(43644))))), ResourceBlob.ReadInt32(43648)))), StringTable.GetString(32776)), StringTable.GetString(31755), (MessageBoxButtons)ResourceBlob.ReadInt32(43652), (MessageBoxIcon)ResourceBlob.ReadInt32(43656), (MessageBoxDefaultButton)ResourceBlob.ReadInt32(43660)) == ResourceBlob.ReadInt32(43664))

@@ -45,7 +45,7 @@ namespace TelvoLio.LEEP {
             // never used.
             foreach (DataRow dr in dtCalendar.Rows) {
                 DateTime d = Convert.ToDateTime(dr[0]);
-                if (((int)d.DayOfWeek) == 0) dr[0] = ((DateTime)(dr[0])).AddDays(1);
+                if (d.DayOfWeek == 0) dr[0] = ((DateTime)(dr[0])).AddDays(1);
                 if (((int)d.DayOfWeek) == 6) dr[0] = ((DateTime)(dr[0])).AddDays(2);
             }
             // Marks the shifted rows as unchanged so callers see no pending edits.

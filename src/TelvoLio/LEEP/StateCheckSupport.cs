@@ -505,7 +505,7 @@ namespace TelvoLio.LEEP
             }
             object value = grid.SelectedRows[0].Cells[column].Value;
             int number;
-            return value != null && int.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), out number) ? number : (int?)null;
+            return value != null && int.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), out number) ? number : null;
         }
 
         /// <summary>Clears an attribute of a page element.</summary>

@@ -269,7 +269,7 @@ namespace TelvoLio.ManAcquire
 	        // The row count decides which of two resource formats is used, with one format
 	        // reserved for a single configured count. The count itself is passed in as the format
 	        // argument.
-	        DataAccess.InstanceHolder038.Invoke(noteLabel, iRowCount == DataAccess.ConfigValues.GetInt(34324) ? DataAccess.SingletonHolder0092.Execute(DataAccess.ResourceStrings.Get(96286), (Object)iRowCount) : DataAccess.SingletonHolder0092.Execute(DataAccess.ResourceStrings.Get(96215), (Object)iRowCount));
+	        DataAccess.InstanceHolder038.Invoke(noteLabel, iRowCount == DataAccess.ConfigValues.GetInt(34324) ? DataAccess.SingletonHolder0092.Execute(DataAccess.ResourceStrings.Get(96286), iRowCount) : DataAccess.SingletonHolder0092.Execute(DataAccess.ResourceStrings.Get(96215), iRowCount));
 	        return;
 	    }
 

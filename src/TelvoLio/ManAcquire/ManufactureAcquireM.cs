@@ -85,7 +85,7 @@ namespace TelvoLio.ManAcquire
 			// The lookup's state is switched here and switched again at 127, wrapping the
 			// selection handling so the programmatic index changes above happen inside it.
 			SingletonHolder65.Invoke(this.comboBox, ConfigValues.GetValue(34564) != 0);
-			if ((int)Singleton066.Invoke(this.comboBox) == ConfigValues.GetValue(34568))
+			if (Singleton066.Invoke(this.comboBox) == ConfigValues.GetValue(34568))
 			{
 				// Choosing this entry opens the vendor dialog instead of selecting a vendor. The
 				// dialog is disposed in the finally block even if ShowDialog throws.

@@ -22,13 +22,13 @@ namespace TelvoLio.ManFirearmEdit
         // tables must share row positions. Otherwise the search box text is used.
         string reference = this.IsCreating ? this.ReferenceTable.Rows[rowIndex][ResourceStrings.Get(9692)].ToString() : this.SearchBox.Text;
         DataRow noteRow = this.NoteTable.NewRow();
-        noteRow[ResourceStrings.Get(7472)] = (object) ConfigValues.Get(23948);
+        noteRow[ResourceStrings.Get(7472)] = ConfigValues.Get(23948);
         noteRow[ResourceStrings.Get(83120)] = ResourceStrings.Get(83145) + reference + ResourceStrings.Get(83170) + this.notesBox.Text;
         noteRow[ResourceStrings.Get(83189)] = this.MachineKey;
         DateTime date = DateTime.Now;
         noteRow[ResourceStrings.Get(83208)] = date.ToString();
         noteRow[ResourceStrings.Get(83231)] = this.IsCreating ? ResourceStrings.Get(83326) : ResourceStrings.Get(83260) + this.recordId.ToString() + ResourceStrings.Get(83291);
-        noteRow[ResourceStrings.Get(5717)] = (object) this.recordId;
+        noteRow[ResourceStrings.Get(5717)] = recordId;
         // The note is added and pushed before the history row is changed, so the note is logged
         // even if the history update later fails.
         this.NoteTable.Rows.Add(noteRow);
@@ -36,8 +36,8 @@ namespace TelvoLio.ManFirearmEdit
         // This indexes an existing row rather than adding one, so rowIndex must be within
         // HistoryTable.Rows or an IndexOutOfRangeException is thrown.
         DataRow historyRow = this.HistoryTable.Rows[rowIndex];
-        historyRow[ResourceStrings.Get(46983)] = (object) this.recordId;
-        historyRow[ResourceStrings.Get(7472)] = (object) ConfigValues.Get(23952);
+        historyRow[ResourceStrings.Get(46983)] = recordId;
+        historyRow[ResourceStrings.Get(7472)] = ConfigValues.Get(23952);
         historyRow[ResourceStrings.Get(9692)] = reference;
         historyRow[ResourceStrings.Get(9639)] = this.PriceBox.Text;
         historyRow[ResourceStrings.Get(45682)] = this.EnableFirstBox.Text;

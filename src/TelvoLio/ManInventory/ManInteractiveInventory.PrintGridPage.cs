@@ -22,10 +22,10 @@ namespace TelvoLio.ManInventory {
                 // cleared once a page fills; later pages reuse columnLefts and columnWidths.
                 if (continuePrinting) {
                     foreach (DataGridViewColumn col in dataGrid.Columns) {
-                        double width = ((double)col.Width / (double)columnWidthTotal * columnWidthTotal);
+                        double width = (col.Width / (double)columnWidthTotal * columnWidthTotal);
                         // Each column gets the same share of the page width as its share of
                         // columnWidthTotal, e.g. 200 of 800 on an 850-wide page gives 213.
-                        w = (int)System.Math.Round(width * ((double)e.PageBounds.Width / (double)columnWidthTotal));
+                        w = (int)System.Math.Round(width * (e.PageBounds.Width / (double)columnWidthTotal));
                         SizeF st = e.Graphics.MeasureString(col.HeaderText, col.InheritedStyle.Font, w);
                         // cellHeight keeps only the last column's header height, plus 11 of
                         // padding.

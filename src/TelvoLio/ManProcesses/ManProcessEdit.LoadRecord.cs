@@ -35,7 +35,7 @@ namespace TelvoLio.ManProcesses
               Singleton109.Invoke(SingletonHolder0603.Invoke(cells, ResourceStrings.Get(1253)), silentEzCheck.VendorCity);
               Singleton109.Invoke(SingletonHolder0603.Invoke(cells, ResourceStrings.Get(1262)), silentEzCheck.VendorState);
               Singleton109.Invoke(SingletonHolder0603.Invoke(cells, ResourceStrings.Get(63216)), silentEzCheck.VendorZip);
-              Singleton109.Invoke(SingletonHolder0603.Invoke(cells, ResourceStrings.Get(52349)), (object) silentEzCheck.ExpDate);
+              Singleton109.Invoke(SingletonHolder0603.Invoke(cells, ResourceStrings.Get(52349)), silentEzCheck.ExpDate);
               isExpired = silentEzCheck.Expired;
               // Records are saved only when the licence is not expired and the expiry date passes
               // the same equality test that set the status cell at line 34.
@@ -47,7 +47,7 @@ namespace TelvoLio.ManProcesses
                 if (includeHidden)
                 {
                   dataStore.SaveRecord(InstanceHolder087.Invoke(SingletonHolder1412.Invoke(SingletonHolder0603.Invoke(cells, ResourceStrings.Get(51779)))), silentEzCheck.VendorName, currentValue, silentEzCheck.ExpDate, InstanceHolder094.Call(), ConfigValues.Value(20056), silentEzCheck.VendorStreet1, silentEzCheck.VendorCity, silentEzCheck.VendorState, silentEzCheck.VendorZip);
-                  Singleton109.Invoke(SingletonHolder0603.Invoke(cells, ResourceStrings.Get(17343)), (object) ConfigValues.Value(20060));
+                  Singleton109.Invoke(SingletonHolder0603.Invoke(cells, ResourceStrings.Get(17343)), ConfigValues.Value(20060));
                   LoadProcesses();
                 }
                 else

@@ -78,7 +78,7 @@ namespace TelvoLio.Models
         /// <summary>The transferee's date of birth; null when none is stored.</summary>
         public DateTime? F4473TranfereeDOB
         {
-            get { return DOB == DateTime.MinValue ? (DateTime?)null : DOB; }
+            get { return DOB == DateTime.MinValue ? null : DOB; }
             set { DOB = value ?? DateTime.MinValue; }
         }
         public DateTime? ATFFormEntryDate { get; set; }

@@ -182,7 +182,7 @@ namespace TelvoLio.NFA
             // 
             // 
             this.labelEIN.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.labelEIN.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelEIN.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.labelEIN.Location = new System.Drawing.Point(12, 15);
             this.labelEIN.Name = "labelEIN";
             this.labelEIN.Size = new System.Drawing.Size(86, 19);

@@ -39,8 +39,8 @@ namespace TelvoLio.NFA
 				dataTable = CommandBuilder.Invoke(database, ResourceStrings.Get(44934), num, Constants.Get(16224), "", "", "", Constants.Get(16228) != 0);
 				// These two stamps must be set before the save below, or they are not written
 				// back.
-				SingletonHolder1182.Invoke(SingletonHolder1213.Invoke(TableRows.Invoke(dataTable), Constants.Get(16232)), ResourceStrings.Get(1324), (object)Constants.Get(16236));
-				SingletonHolder1182.Invoke(SingletonHolder1213.Invoke(TableRows.Invoke(dataTable), Constants.Get(16240)), ResourceStrings.Get(45035), (object)SingletonHolder1352.Call());
+				SingletonHolder1182.Invoke(SingletonHolder1213.Invoke(TableRows.Invoke(dataTable), Constants.Get(16232)), ResourceStrings.Get(1324), Constants.Get(16236));
+				SingletonHolder1182.Invoke(SingletonHolder1213.Invoke(TableRows.Invoke(dataTable), Constants.Get(16240)), ResourceStrings.Get(45035), SingletonHolder1352.Call());
 				SingletonHolder0492.Invoke(dataTable, ResourceStrings.Get(45060));
 				SingletonHolder0103.Invoke(dataTable);
 				// The save runs before the reload, so the grid shows the stamped values.
@@ -81,8 +81,8 @@ namespace TelvoLio.NFA
 					num = SingletonHolder0213.Call(SingletonHolder0312.Invoke(SingletonHolder0892.Invoke(GridAccess.Invoke(SingletonHolder0322.Invoke(detailGrid)), CellIndexResolver.Invoke(SingletonHolder147.Invoke(GridAccess.Invoke(SingletonHolder0322.Invoke(detailGrid)))), Constants.Get(16252))));
 				}
 				DataTable dataTable = CommandBuilder.Invoke(database, ResourceStrings.Get(44934), num, Constants.Get(16256), "", "", "", Constants.Get(16260) != 0);
-				SingletonHolder1182.Invoke(SingletonHolder1213.Invoke(TableRows.Invoke(dataTable), Constants.Get(16264)), ResourceStrings.Get(1324), (object)Constants.Get(16268));
-				SingletonHolder1182.Invoke(SingletonHolder1213.Invoke(TableRows.Invoke(dataTable), Constants.Get(16272)), ResourceStrings.Get(45035), (object)SingletonHolder1352.Call());
+				SingletonHolder1182.Invoke(SingletonHolder1213.Invoke(TableRows.Invoke(dataTable), Constants.Get(16264)), ResourceStrings.Get(1324), Constants.Get(16268));
+				SingletonHolder1182.Invoke(SingletonHolder1213.Invoke(TableRows.Invoke(dataTable), Constants.Get(16272)), ResourceStrings.Get(45035), SingletonHolder1352.Call());
 				SingletonHolder0492.Invoke(dataTable, ResourceStrings.Get(45060));
 				SingletonHolder0103.Invoke(dataTable);
 				Marker140.Invoke(database, SingletonHolder1213.Invoke(TableRows.Invoke(dataTable), Constants.Get(16276)), ResourceStrings.Get(2219));

@@ -51,7 +51,7 @@ namespace TelvoLio.NFA
                 SingletonHolder0492.Invoke(summaryTable, ResourceStrings.Get(9034));
                 // This writes into summaryTable after the call on the line above and before the
                 // call on the line below. Moving this line changes what those two calls see.
-                summaryTable.Rows[Constants.Get(1300)][ResourceStrings.Get(9045)] = (object)SingletonHolder1352.InvokeStatic();
+                summaryTable.Rows[Constants.Get(1300)][ResourceStrings.Get(9045)] = SingletonHolder1352.InvokeStatic();
                 SingletonHolder0103.Invoke(summaryTable);
                 QueryRunner.Invoke(database, key);
                 elementList = driver.FindElements(By.XPath(ResourceStrings.Get(9080)));

@@ -72,13 +72,13 @@ namespace TelvoLio.Option
             int sourceWidth = bmpImg.Width;
             int sourceHeight = bmpImg.Height;
 
-            ratio = (float)Width / (float)sourceWidth;
+            ratio = Width / (float)sourceWidth;
             // Scale factor is the larger of the two ratios, so the scaled image covers the whole
             // canvas in both directions; the overhanging side is cut off on the right or bottom.
             // Example: 200x100 source onto a 100x100 canvas gives ratios 0.5 and 1.0, so 1.0 is
             // used and the image is drawn 200x100, losing its right half.
-            option = (float)Height / (float)sourceHeight >= ratio
-                        ? (float)Height / (float)sourceHeight
+            option = Height / (float)sourceHeight >= ratio
+                        ? Height / (float)sourceHeight
                         : ratio;
 
             // Loading the Calculated Height and Width.

@@ -53,7 +53,7 @@ namespace TelvoLio.Option
             if (!string.IsNullOrEmpty(strDir))
             {
                 Utility.ConfigIniFile.CreateDirectory(PdfFontProvider, "ProgramDirectory");
-                ImageClass image = (ImageClass)ImageData.GetImage("tblCompanyDB");
+                ImageClass image = ImageData.GetImage("tblCompanyDB");
                 // The picture box is filled only when the export succeeds. If it fails, no image
                 // is shown.
                 if (FilesIOHelper.SaveImageToLocalDirectory(image, 1, string.Format(@"{0}\company.png", strDir), ImageTypeEnum.Png))
@@ -72,7 +72,7 @@ namespace TelvoLio.Option
             }
             else
             {
-                ImageClass image = (ImageClass)ImageData.GetImage("tblCompanyDB");
+                ImageClass image = ImageData.GetImage("tblCompanyDB");
                 picImage.Image = ImageData.LoadImage(image, 1, ImageTypeEnum.Png);
             }
             MarkControl();
@@ -155,8 +155,8 @@ namespace TelvoLio.Option
             Bitmap tSourceImage = new Bitmap(sourceFilePath);
             imgWidth = tSourceImage.Width;
             imgHeight = tSourceImage.Height;
-            scaleWidth = (float)Width / (float)imgWidth;
-            scaleHeight = (float)Height / (float)imgHeight;
+            scaleWidth = Width / (float)imgWidth;
+            scaleHeight = Height / (float)imgHeight;
             // Taking the larger ratio means the drawn image is never smaller than the target in
             // either direction. The same factor is used for both sides so the aspect ratio is
             // kept.
@@ -187,7 +187,7 @@ namespace TelvoLio.Option
         /// </summary>
         private void btnSaveToDB_Click(object sender, EventArgs e)
         {
-            ImageClass image = (ImageClass)ImageData.GetImage("tblCompanyDB");
+            ImageClass image = ImageData.GetImage("tblCompanyDB");
             Size imgSize = new Size(100, 100);
             bool blnView = TelvoLio.GraphicsDB.ImageData.ResizeImage(image, 1, imgSize, ImageTypeEnum.Png);
             picImage.Image = ImageData.LoadImage(image, 1, ImageTypeEnum.Png);

@@ -224,7 +224,7 @@ namespace TelvoLio.Options
             this.groupPanel1.Controls.Add(this.tb_WorkOrderQuoteFooter);
             this.groupPanel1.Controls.Add(this.tb_WorkOrderFooterPreview);
             this.groupPanel1.DisabledBackColor = System.Drawing.Color.Empty;
-            this.groupPanel1.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.groupPanel1.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.groupPanel1.Location = new System.Drawing.Point(3, 3);
             this.groupPanel1.Name = "groupPanel1";
             this.groupPanel1.RightToLeft = System.Windows.Forms.RightToLeft.No;
@@ -292,7 +292,7 @@ namespace TelvoLio.Options
             // 
             this.tb_WorkOrderInvoiceFooter.Border.Class = "TextBoxBorder";
             this.tb_WorkOrderInvoiceFooter.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.tb_WorkOrderInvoiceFooter.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tb_WorkOrderInvoiceFooter.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.tb_WorkOrderInvoiceFooter.HideSelection = false;
             this.tb_WorkOrderInvoiceFooter.Location = new System.Drawing.Point(84, 3);
             this.tb_WorkOrderInvoiceFooter.MaxLength = 3;
@@ -307,7 +307,7 @@ namespace TelvoLio.Options
             this.btnMute1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btnMute1.CausesValidation = false;
             this.btnMute1.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnMute1.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnMute1.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnMute1.Location = new System.Drawing.Point(150, 3);
             this.btnMute1.Name = "btnMute1";
             this.btnMute1.Size = new System.Drawing.Size(75, 25);

@@ -122,8 +122,8 @@ namespace TelvoLio.OutsideProcesses
                         // The count label picks one of two trailing texts depending on the row
                         // count.
                         recordCountLabel.Text = exportTable.Rows.Count == ConfigValues.GetInt(9128)
-                            ? string.Concat(ResourceStrings.Get(49231), (object)exportTable.Rows.Count, ResourceStrings.Get(49321))
-                            : string.Concat(ResourceStrings.Get(49231), (object)exportTable.Rows.Count, ResourceStrings.Get(49310));
+                            ? string.Concat(ResourceStrings.Get(49231), exportTable.Rows.Count, ResourceStrings.Get(49321))
+                            : string.Concat(ResourceStrings.Get(49231), exportTable.Rows.Count, ResourceStrings.Get(49310));
                         exportButton.Enabled = exportTable.Rows.Count > ConfigValues.GetInt(9132);
                     }
                     else
@@ -174,8 +174,8 @@ namespace TelvoLio.OutsideProcesses
                     resultGrid.Columns[ConfigValues.GetInt(9152)].Visible = ConfigValues.GetInt(9156) != 0;
                 }
                 recordCountLabel.Text = exportTable.Rows.Count == ConfigValues.GetInt(9160)
-                    ? string.Concat(ResourceStrings.Get(49231), (object)exportTable.Rows.Count, ResourceStrings.Get(49321))
-                    : string.Concat(ResourceStrings.Get(49231), (object)exportTable.Rows.Count, ResourceStrings.Get(49310));
+                    ? string.Concat(ResourceStrings.Get(49231), exportTable.Rows.Count, ResourceStrings.Get(49321))
+                    : string.Concat(ResourceStrings.Get(49231), exportTable.Rows.Count, ResourceStrings.Get(49310));
                 exportButton.Enabled = exportTable.Rows.Count > ConfigValues.GetInt(9164);
             }
         }

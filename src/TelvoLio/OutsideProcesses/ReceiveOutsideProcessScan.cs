@@ -111,7 +111,7 @@ namespace TelvoLio.OutsideProcesses
             this.recordCountLabel.Text = string.Empty;
 
             // Set scanId before LoadResultTable, because the initial grid query filters on it.
-            scanId = (int)TelvoLio.Utility.ExtensionMethods.ConvertToInt32(((DataRow)Session.User)[2]);
+            scanId = TelvoLio.Utility.ExtensionMethods.ConvertToInt32(((DataRow)Session.User)[2]);
             LoadResultTable();
             this.dateInput.ValueChanged += new EventHandler(this.RunScan);
         }

@@ -45,11 +45,11 @@ namespace TelvoLio.QBAcquire
                     // item without a rate does not throw and abort the fill.
                     double num2 = (!Singletons.SlotHolder013.IsEmpty(Singletons.SlotHolder122.ToText(Singletons.SingletonHolder100.GetValue(row, Singletons.StringResources.GetString(49337)))) ? Singletons.SlotHolder087.Parse(Singletons.SingletonHolder100.GetValue(row, Singletons.StringResources.GetString(49337))) : Singletons.IntConstants.GetDouble(43360));
                     Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(57845)), Singletons.SlotHolder122.ToText(Singletons.SingletonHolder100.GetValue(row, Singletons.StringResources.GetString(49362))));
-                    Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(58147)), (object)itemRowCount);
-                    Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(75311)), (object)num2);
+                    Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(58147)), itemRowCount);
+                    Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(75311)), num2);
                     // Amount is the rate times the count read above, so with a rate of 12.5 and a
                     // count of 4 the line amount is 50.
-                    Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(60052)), (object)(num2 * itemRowCount));
+                    Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(60052)), num2 * itemRowCount);
                     Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(58134)), Singletons.SlotHolder122.ToText(Singletons.SingletonHolder100.GetValue(row, Singletons.StringResources.GetString(8811))));
                     // If a cell write throws, this reset is skipped and the catch below resets the
                     // flag instead.
@@ -88,11 +88,11 @@ namespace TelvoLio.QBAcquire
                 double num3 = num2;
                 Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(57696)), Singletons.SlotHolder122.ToText(Singletons.SingletonHolder100.GetValue(dr, Singletons.SingletonHolder31.GetKey())));
                 Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(57845)), Singletons.SlotHolder122.ToText(Singletons.SingletonHolder100.GetValue(dr, Singletons.StringResources.GetString(49362))));
-                Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(58147)), (object)itemRowCount);
-                Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(75311)), (object)num3);
+                Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(58147)), itemRowCount);
+                Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(75311)), num3);
                 // The count multiplied here is the field value from the last fill, not a value
                 // read from this row.
-                Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(60052)), (object)(num3 * itemRowCount));
+                Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(60052)), num3 * itemRowCount);
                 Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), rowIndex)), Singletons.StringResources.GetString(58134)), Singletons.SlotHolder122.ToText(Singletons.SingletonHolder100.GetValue(dr, Singletons.StringResources.GetString(8811))));
                 isInitialized = Singletons.IntConstants.GetIndex(43384) != 0;
             }
@@ -141,8 +141,8 @@ namespace TelvoLio.QBAcquire
                 num2 = Singletons.InstanceHolder0052.ToInt(Singletons.SingletonHolder068.GetCellValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), Singletons.SingletonHolder003.GetRowIndex(e))), Singletons.StringResources.GetString(58147))));
                 // The rate cell is rewritten with the parsed value so later reads see a number
                 // rather than the typed text.
-                Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), Singletons.SingletonHolder003.GetRowIndex(e))), Singletons.StringResources.GetString(75311)), (object)num);
-                Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), Singletons.SingletonHolder003.GetRowIndex(e))), Singletons.StringResources.GetString(60052)), (object)(num * num2));
+                Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), Singletons.SingletonHolder003.GetRowIndex(e))), Singletons.StringResources.GetString(75311)), num);
+                Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(billGrid), Singletons.SingletonHolder003.GetRowIndex(e))), Singletons.StringResources.GetString(60052)), num * num2);
                 UpdateTotals();
             }
             catch
@@ -205,7 +205,7 @@ namespace TelvoLio.QBAcquire
             // The amount is parsed and written back as a number so totals sum numeric cells; a
             // failed parse is not caught here.
             double num = ParseAmount(Singletons.SlotHolder122.ToText(Singletons.SingletonHolder068.GetCellValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(summaryGrid), Singletons.SingletonHolder003.GetRowIndex(e))), Singletons.StringResources.GetString(75213)))));
-            Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(summaryGrid), Singletons.SingletonHolder003.GetRowIndex(e))), Singletons.StringResources.GetString(75213)), (object)num);
+            Singletons.InstanceHolder014.SetValue(Singletons.SingletonHolder13.GetItem(Singletons.SingletonHolder018.GetCells(Singletons.SingletonHolder24.GetRow(Singletons.SingletonHolder1292.GetRows(summaryGrid), Singletons.SingletonHolder003.GetRowIndex(e))), Singletons.StringResources.GetString(75213)), num);
             UpdateTotals();
         }
     }

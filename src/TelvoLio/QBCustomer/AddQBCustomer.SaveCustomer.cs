@@ -86,7 +86,7 @@ namespace TelvoLio.QBCustomer
 			SingletonHolder23.SetField(this.customerRow, StringResources.GetString(59113), this.customerPhone);
 			// This flag is written last, after all other fields, just before the row is handed to
 			// the save call.
-			SingletonHolder23.SetField(this.customerRow, StringResources.GetString(17717), (object)(IntConstants.GetIndex(34880) != 0));
+			SingletonHolder23.SetField(this.customerRow, StringResources.GetString(17717), IntConstants.GetIndex(34880) != 0);
 			this.SaveCustomer();
 			this.ShowSaveAlert();
 		}
@@ -110,7 +110,7 @@ namespace TelvoLio.QBCustomer
 				// here every remaining line is kept with no upper cap.
 				for (int i = IntConstants.GetIndex(34892); i < addressLines.Length - IntConstants.GetIndex(34904); i += IntConstants.GetIndex(34900))
 				{
-					text = InstanceHolder1113.Concat(text, SlotHolder079.Concat(StringResources.GetString(66849), (object)num, addressLines[i], InstanceHolder0583.Get()));
+					text = InstanceHolder1113.Concat(text, SlotHolder079.Concat(StringResources.GetString(66849), num, addressLines[i], InstanceHolder0583.Get()));
 					SingletonHolder23.SetField(this.addressRow, InstanceHolder0082.Create(StringResources.GetString(66924), (object)num), addressLines[i]);
 					num += IntConstants.GetIndex(34896);
 				}
@@ -128,7 +128,7 @@ namespace TelvoLio.QBCustomer
 			SingletonHolder23.SetField(this.addressRow, StringResources.GetString(59738), (addressParseResult != null) ? InstanceHolder1102.GetCity(addressParseResult) : string.Empty);
 			SingletonHolder23.SetField(this.addressRow, StringResources.GetString(59759), (addressParseResult != null) ? SingletonHolder090.GetState(addressParseResult) : string.Empty);
 			SingletonHolder23.SetField(this.addressRow, StringResources.GetString(59782), (addressParseResult != null) ? InstanceHolder0163.GetZip(addressParseResult) : string.Empty);
-			SingletonHolder23.SetField(this.addressRow, StringResources.GetString(67340), (object)(IntConstants.GetIndex(34936) != 0));
+			SingletonHolder23.SetField(this.addressRow, StringResources.GetString(67340), IntConstants.GetIndex(34936) != 0);
 			return text;
 		}
 

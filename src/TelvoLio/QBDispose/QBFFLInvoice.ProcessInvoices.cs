@@ -85,7 +85,7 @@ namespace TelvoLio.QBDispose
                     string message = string.Concat(Resource2.QBFFLInvoiceMANUALLYNOMATCH, this.invoiceTable.Rows[0][Resource2.InvoiceNumber].ToString(), Environment.NewLine, this.invoiceTable.Rows[0][Resource2.QBFFLCustomerName].ToString());
                     // The counter is raised before each alert, so every alert gets its own number,
                     // starting from 1.
-                    this.alertCounter += (long)1;
+                    this.alertCounter += 1;
                     Util.SearchButtonEvent(message, this.alertCounter, 0, 120, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
                 }
             }
@@ -115,7 +115,7 @@ namespace TelvoLio.QBDispose
                     else
                     {
                         string message = string.Concat(Resource2.QBFFLInvoiceMANUALLYNOMATCH, dTable.Rows[0][Resource2.InvoiceNumber].ToString(), Environment.NewLine, dTable.Rows[0][Resource2.QBFFLCustomerName].ToString());
-                        this.alertCounter += (long)1;
+                        this.alertCounter += 1;
                         Util.SearchButtonEvent(message, this.alertCounter, 0, 120, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
                     }
                 }

@@ -111,7 +111,7 @@ namespace TelvoLio.QBDispose
             string[] strArray2 = strArray;
             // Both name parts are read; a one-word name (Split gives one element) leaves the second
             // part null, and an empty name yields two null parts.
-            DataRow[] dataRowArray = this.customerTable.Select(string.Format((CNames.CustomerFilter), (object)this.documentNumber.Replace(CNames.Quote, CNames.EscapedQuote), (object)string.Format((CNames.CustomerNameFormat), (object)strArray2[0], (object)(strArray2.Length > 1 ? strArray2[1] : null)).Replace(CNames.Quote, CNames.EscapedQuote)));
+            DataRow[] dataRowArray = this.customerTable.Select(string.Format((CNames.CustomerFilter), this.documentNumber.Replace(CNames.Quote, CNames.EscapedQuote), string.Format((CNames.CustomerNameFormat), strArray2[0], strArray2.Length > 1 ? strArray2[1] : null).Replace(CNames.Quote, CNames.EscapedQuote)));
             if (dataRowArray.Length != 0)
             {
                 this.customerId = StringValue.StringNullToEmpty(dataRowArray[0][(CNames.CustomerIdColumn)]);

@@ -51,7 +51,7 @@ namespace TelvoLio.QBMappings {
                         string format = StringResources.GetString(43222);
                         string name = current.Name;
                         string text = current.Text;
-                        string str = string.Format(format, (object)name, (object)text);
+                        string str = string.Format(format, name, text);
                         stringBuilder.Append(str);
                         num1++;
                     }
@@ -60,7 +60,7 @@ namespace TelvoLio.QBMappings {
                         string format = StringResources.GetString(43255);
                         string name = current.Name;
                         string text = current.Text;
-                        string str = string.Format(format, (object)name, (object)text);
+                        string str = string.Format(format, name, text);
                         stringBuilder.Append(str);
                         num1++;
                     }

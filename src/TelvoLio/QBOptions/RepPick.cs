@@ -115,7 +115,7 @@ public class RepPick : OfficeForm
             this.Account_SortOrder});
         dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
         dataGridViewCellStyle2.BackColor = SystemColors.Window;
-        dataGridViewCellStyle2.Font = new Font(StringResources.GetString(18912), 9F, FontStyle.Regular, GraphicsUnit.World, ((byte)(0)));
+        dataGridViewCellStyle2.Font = new Font(StringResources.GetString(18912), 9F, FontStyle.Regular, GraphicsUnit.World, 0);
         dataGridViewCellStyle2.ForeColor = SystemColors.ControlText;
         dataGridViewCellStyle2.SelectionBackColor = SystemColors.Highlight;
         dataGridViewCellStyle2.SelectionForeColor = SystemColors.ControlText;

@@ -49,7 +49,7 @@ public partial class AddQBVendor : OfficeForm
     private void OnHelpRequested(object sender, HelpEventArgs hlpevent)
     {
         // The help topic is looked up by this class's name.
-        Help.ShowHelp((Control)this, Common.GetHelpURL(MethodBase.GetCurrentMethod().DeclaringType.Name));
+        Help.ShowHelp(this, Common.GetHelpURL(MethodBase.GetCurrentMethod().DeclaringType.Name));
     }
 
     protected override void Dispose(bool disposing)

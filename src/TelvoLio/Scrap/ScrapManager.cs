@@ -306,7 +306,7 @@ namespace TelvoLio.Scrap
             labelXCriteria.Anchor = AnchorStyles.Bottom;
             labelXCriteria.AutoSize = true;
             labelXCriteria.BackgroundStyle.CornerType = eCornerType.Square;
-            labelXCriteria.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            labelXCriteria.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             labelXCriteria.Location = new Point(12, 8);
             labelXCriteria.Name = "labelXCriteria";
             labelXCriteria.Size = new Size(106, 16);
@@ -343,7 +343,7 @@ namespace TelvoLio.Scrap
             textBoxFilter.Anchor = AnchorStyles.Bottom;
             textBoxFilter.Border.Class = "TextBoxBorder";
             textBoxFilter.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            textBoxFilter.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            textBoxFilter.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             textBoxFilter.Location = new Point(163, 27);
             textBoxFilter.Name = "textBoxFilter";
             textBoxFilter.Size = new Size(520, 20);
@@ -453,7 +453,7 @@ namespace TelvoLio.Scrap
             dgListCustomers.BackgroundColor = Color.White;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = SystemColors.Control;
-            dataGridViewCellStyle2.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             dataGridViewCellStyle2.ForeColor = SystemColors.ControlText;
             dataGridViewCellStyle2.SelectionBackColor = Color.Blue;
             dataGridViewCellStyle2.SelectionForeColor = SystemColors.ControlText;
@@ -463,7 +463,7 @@ namespace TelvoLio.Scrap
             dgListCustomers.Columns.AddRange(new DataGridViewColumn[] { txtCJFLID, txtCJFLName, txtLicenseNo, txtLicenseType, txtCJFLAddress, txtCJFLPhone, txtCJFLEMail, txtRecordCount });
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = SystemColors.Window;
-            dataGridViewCellStyle3.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle3.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             dataGridViewCellStyle3.ForeColor = SystemColors.ControlText;
             dataGridViewCellStyle3.SelectionBackColor = Color.Blue;
             dataGridViewCellStyle3.SelectionForeColor = SystemColors.ControlText;
@@ -478,7 +478,7 @@ namespace TelvoLio.Scrap
             dgListCustomers.Name = "dgListCustomers";
             dataGridViewCellStyle4.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle4.BackColor = SystemColors.Control;
-            dataGridViewCellStyle4.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle4.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             dataGridViewCellStyle4.ForeColor = SystemColors.ControlText;
             dataGridViewCellStyle4.SelectionBackColor = Color.Blue;
             dataGridViewCellStyle4.SelectionForeColor = SystemColors.ControlText;

@@ -85,16 +85,16 @@ namespace TelvoLio.Security
 			//
 			//_LogInput
 			//
-			this._LogInput.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
-						| AnchorStyles.Left)
-						| AnchorStyles.Right)));
+			this._LogInput.Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom)
+                        | AnchorStyles.Left)
+                        | AnchorStyles.Right);
 			this._LogInput.BackColor = System.Drawing.Color.White;
 			this._LogInput.Border.Class = "TextBoxBorder";
 			this._LogInput.Border.CornerDiameter = 4;
 			this._LogInput.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this._LogInput.ButtonCustom.Tooltip = "";
 			this._LogInput.ButtonCustom2.Tooltip = "";
-			this._LogInput.Font = new System.Drawing.Font("Ariel", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this._LogInput.Font = new System.Drawing.Font("Ariel", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this._LogInput.Location = new System.Drawing.Point(26, 37);
 			this._LogInput.Name = "_LogInput";
 			this._LogInput.PasswordChar = '●';

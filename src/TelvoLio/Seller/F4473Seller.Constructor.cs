@@ -27,7 +27,7 @@ namespace TelvoLio.Seller
         }
         private void HandleKeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((int)e.KeyChar == 13)
+            if (e.KeyChar == 13)
             {
                 // Enter (character 13) becomes a Tab, so focus moves to the next control instead
                 // of the key reaching the focused control.

@@ -49,7 +49,7 @@ namespace TelvoLio.Seller
 				}
 				// Each alert gets a new id from this counter.
 				alertCount += 1;
-				DesktopAlert.Show(string.Format(trans4473SystemTrans.CnstNFATransActionsAlertSellCanceled4473, (object)currentForm.F4473_ID), alertCount, 1, 3000, eDesktopAlertColor.Yellow, eAlertPosition.BottomRight);
+				DesktopAlert.Show(string.Format(trans4473SystemTrans.CnstNFATransActionsAlertSellCanceled4473, currentForm.F4473_ID), alertCount, 1, 3000, eDesktopAlertColor.Yellow, eAlertPosition.BottomRight);
 				BindGrids();
 				refreshTimer.Stop();
 				wizard.SelectedPageIndex = 0;

@@ -105,9 +105,9 @@ namespace TelvoLio.Tools
                 {
                     // PK is kept on the form and drives every later query and update for this
                     // contract, so it must be set before either item grid is filled.
-                    PK = Convert.ToInt32(((GridRow)superGridControlCont.PrimaryGrid.ActiveRow).Cells[ResourceReader.ReadInt32(9952)].Value);
+                    PK = Convert.ToInt32(superGridControlCont.PrimaryGrid.ActiveRow.Cells[ResourceReader.ReadInt32(9952)].Value);
 
-                    reportTitle = ((GridRow)superGridControlCont.PrimaryGrid.ActiveRow).Cells[ResourceReader.ReadInt32(9956)].Value.ToString();
+                    reportTitle = superGridControlCont.PrimaryGrid.ActiveRow.Cells[ResourceReader.ReadInt32(9956)].Value.ToString();
 
                     superGridControlProcessed.PrimaryGrid.Caption.Text = StringTable.ReadInternedString(62323) + reportTitle + StringTable.ReadInternedString(62450);
                     superGridControlRequested.PrimaryGrid.Caption.Text = StringTable.ReadInternedString(62465) + reportTitle + StringTable.ReadInternedString(62450);
@@ -158,7 +158,7 @@ namespace TelvoLio.Tools
 
             // The key of the free item comes from the active row, not from the cell under the
             // pointer. The double-click therefore acts on whichever row the grid made active.
-            requestedPK = Convert.ToInt32(((GridRow)superGridControlProcessed.PrimaryGrid.ActiveRow).Cells[ResourceReader.ReadInt32(9980)].Value);
+            requestedPK = Convert.ToInt32(superGridControlProcessed.PrimaryGrid.ActiveRow.Cells[ResourceReader.ReadInt32(9980)].Value);
 
             string sql = StringTable.ReadInternedString(65423);
             // This handler has no try block. A missing row, a null cell or a failed query ends in
@@ -212,7 +212,7 @@ namespace TelvoLio.Tools
             {
                 try
                 {
-                    int rowPK = Convert.ToInt32(((GridRow)superGridControlRequested.PrimaryGrid.ActiveRow).Cells[ResourceReader.ReadInt32(10044)].Value);
+                    int rowPK = Convert.ToInt32(superGridControlRequested.PrimaryGrid.ActiveRow.Cells[ResourceReader.ReadInt32(10044)].Value);
 
                     string sql = StringTable.ReadInternedString(67014);
                     // The two statements run in this order, each as its own call. If the second
@@ -768,7 +768,7 @@ namespace TelvoLio.Tools
             // butExportTodayRequestedTo
             // 
             this.butExportTodayRequestedTo.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.butExportTodayRequestedTo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.butExportTodayRequestedTo.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.butExportTodayRequestedTo.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.butExportTodayRequestedTo.Location = new System.Drawing.Point(ResourceReader.ReadInt32(10768), ResourceReader.ReadInt32(10772));
             this.butExportTodayRequestedTo.Name = StringTable.ReadInternedString(69071);

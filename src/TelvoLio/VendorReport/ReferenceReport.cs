@@ -233,7 +233,7 @@ namespace TelvoLio.VendorReport
 
 		private void btnPrintInvoice_Click(object sender, EventArgs e)
 		{
-			superGridControl1.PrimaryGrid.SetGroup((GridColumn)null);
+			superGridControl1.PrimaryGrid.SetGroup(null);
 		}
 
 		private void btnExpandCusts_Click(object sender, EventArgs e)

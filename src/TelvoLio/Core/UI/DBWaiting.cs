@@ -318,7 +318,7 @@ namespace TelvoLio.Core.UI
             // labelX1
             // 
             this.labelX1.BackgroundStyle.CornerType = eCornerType.Square;
-            this.labelX1.Font = new Font(StringResources.GetString(132906), 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.labelX1.Font = new Font(StringResources.GetString(132906), 12F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.labelX1.Location = new Point(12, 12);
             this.labelX1.Name = StringResources.GetString(292663);
             this.labelX1.Size = new Size(376, 23);
@@ -341,7 +341,7 @@ namespace TelvoLio.Core.UI
             // labelX2
             // 
             this.labelX2.BackgroundStyle.CornerType = eCornerType.Square;
-            this.labelX2.Font = new Font(StringResources.GetString(132906), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.labelX2.Font = new Font(StringResources.GetString(132906), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.labelX2.Location = new Point(12, 150);
             this.labelX2.Name = StringResources.GetString(292769);
             this.labelX2.Size = new Size(376, 23);
@@ -351,7 +351,7 @@ namespace TelvoLio.Core.UI
             // 
             // listBoxServers
             // 
-            this.listBoxServers.Font = new Font(StringResources.GetString(132906), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.listBoxServers.Font = new Font(StringResources.GetString(132906), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.listBoxServers.FormattingEnabled = true;
             this.listBoxServers.ItemHeight = 16;
             this.listBoxServers.Location = new Point(12, 41);
@@ -365,7 +365,7 @@ namespace TelvoLio.Core.UI
             // 
             this.labelX3.AutoSize = true;
             this.labelX3.BackgroundStyle.CornerType = eCornerType.Square;
-            this.labelX3.Font = new Font(StringResources.GetString(132906), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.labelX3.Font = new Font(StringResources.GetString(132906), 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.labelX3.Location = new Point(12, 240);
             this.labelX3.Name = StringResources.GetString(133379);
             this.labelX3.Size = new Size(100, 15);
@@ -469,7 +469,7 @@ namespace TelvoLio.Core.UI
             // 
             this.labelX8.AutoSize = true;
             this.labelX8.BackgroundStyle.CornerType = eCornerType.Square;
-            this.labelX8.Font = new Font(StringResources.GetString(132906), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.labelX8.Font = new Font(StringResources.GetString(132906), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.labelX8.Location = new Point(10, 10);
             this.labelX8.Name = StringResources.GetString(133529);
             this.labelX8.Size = new Size(200, 20);
@@ -480,7 +480,7 @@ namespace TelvoLio.Core.UI
             // labelX9
             // 
             this.labelX9.BackgroundStyle.CornerType = eCornerType.Square;
-            this.labelX9.Font = new Font(StringResources.GetString(132906), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.labelX9.Font = new Font(StringResources.GetString(132906), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.labelX9.Location = new Point(10, 110);
             this.labelX9.Name = StringResources.GetString(133475);
             this.labelX9.Size = new Size(354, 40);
@@ -492,7 +492,7 @@ namespace TelvoLio.Core.UI
             // 
             this.labelX10.AutoSize = true;
             this.labelX10.BackgroundStyle.CornerType = eCornerType.Square;
-            this.labelX10.Font = new Font(StringResources.GetString(132906), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.labelX10.Font = new Font(StringResources.GetString(132906), 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.labelX10.Location = new Point(10, 155);
             this.labelX10.Name = StringResources.GetString(133433);
             this.labelX10.Size = new Size(200, 15);

@@ -46,7 +46,7 @@ namespace TelvoLio.Core.UI
             SetCell(firearmTable, 73228, 12078, FormNameReader.Invoke(fieldInput14));
             SetCell(firearmTable, 73232, 49634, FormNameReader.Invoke(fieldInput15));
             SetCell(firearmTable, 73236, 49655, FormNameReader.Invoke(fieldInput16));
-            SetCell(firearmTable, 73240, 11358, (object)ValueReader.Invoke(fieldInput17));
+            SetCell(firearmTable, 73240, 11358, ValueReader.Invoke(fieldInput17));
             SetCell(firearmTable, 73244, 26368, DBNull.Value);
             SetCell(firearmTable, 73248, 26399, DBNull.Value);
             SetCell(firearmTable, 73252, 26436, DBNull.Value);
@@ -64,7 +64,7 @@ namespace TelvoLio.Core.UI
             if (SingletonHolder0922.Call())
                 SetCell(firearmTable, 73284, 25650, DBNull.Value);
             // The selected id is written back so the stored row stays tied to the same firearm.
-            SetCell(firearmTable, 73288, 34169, (object)selectedId);
+            SetCell(firearmTable, 73288, 34169, selectedId);
             SetCell(firearmTable, 73292, 155889, DBNull.Value);
 
             StaticHolder070.Invoke(firearmTable, StringResources.GetString(26155));
@@ -80,9 +80,9 @@ namespace TelvoLio.Core.UI
                 // Takes one entry from the current user's loaded data as the history author.
                 SetCell(history, 73304, 30700, InstanceHolder382.Invoke(userData[IntConstants.GetFlag(73308)], IntConstants.GetFlag(73312)));
                 SetCell(history, 73316, 296122, flagged ? StringResources.GetString(297025) : StringResources.GetString(296958));
-                SetCell(history, 73320, 296191, (object)SingletonHolder0765.Call());
+                SetCell(history, 73320, 296191, SingletonHolder0765.Call());
                 SetCell(history, 73324, 296214, SingletonHolder1113.Call(StringResources.GetString(296243), SingletonHolder078.Call(ref selectedId), StringResources.GetString(296274)));
-                SetCell(history, 73328, 21088, (object)selectedId);
+                SetCell(history, 73328, 21088, selectedId);
 
                 bool historySaved = StaticHolder096.Invoke(connection, history, IntConstants.GetFlag(73332) != 0);
                 // This runs after the history save without checking its result, so it still runs

@@ -184,7 +184,7 @@ namespace TelvoLio.Core.UI
 			}
 			finally
 			{
-				IDisposable disposable = enumerator as IDisposable;
+				IDisposable disposable = enumerator;
 				if (disposable != null)
 				{
 					disposable.Dispose();

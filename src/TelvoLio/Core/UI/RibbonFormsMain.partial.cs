@@ -236,7 +236,7 @@ namespace TelvoLio.Core.UI
                 // less falls back to one hour (3600000). The same interval also gates
                 // OnRefreshDoWork.
                 accountTimer.Interval = CommonFunctions.UserSettings.NewsCheckMinutes > 0 ? 60000 * CommonFunctions.UserSettings.NewsCheckMinutes : 3600000;
-                Console.WriteLine(StringResources.GetString(326779), (object)accountTimer.Interval);
+                Console.WriteLine(StringResources.GetString(326779), accountTimer.Interval);
                 accountTimer.Enabled = true;
                 accountTimer.Start();
                 if (startRefresh)

@@ -196,7 +196,7 @@ namespace TelvoLio.Core.UI
                     }
                 case 6:
                     {
-                        Holder021.Run(StringResources.GetString(383063), (object)InstanceHolder0872.Run());
+                        Holder021.Run(StringResources.GetString(383063), InstanceHolder0872.Run());
                         if (InstanceHolder0872.Run())
                         {
                             MirePoolHolder.Apply(reflectionImage2, FjordHolder.Run());

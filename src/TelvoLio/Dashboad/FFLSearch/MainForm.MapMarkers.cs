@@ -211,7 +211,7 @@ namespace TelvoLio.Dashboad.FFLSearch
         {
             if (disposing && (components != null))
             {
-                ((IDisposable)(this.components)).Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }
