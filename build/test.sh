@@ -22,4 +22,21 @@ if command -v Xvfb >/dev/null; then
   for _ in $(seq 100); do [ -s "$dfile" ] && break; sleep 0.1; done
   export DISPLAY=":$(head -1 "$dfile")"
 fi
-"${run[@]}"
+# Mono now and then stays spinning after the runner's last test while it unloads the test domain (a timer thread
+# aborted there), before it prints the summary. A run that has finished its tests and does not exit within two
+# minutes is stopped and run once more.
+for attempt in 1 2; do
+  out="$(mktemp)"
+  "${run[@]}" > >(tee "$out") 2>&1 &
+  pid=$!
+  finished=""; stopped=""
+  while kill -0 $pid 2>/dev/null; do
+    sleep 2
+    if [ -z "$finished" ] && grep -q "^  Finished: " "$out"; then finished=$SECONDS; fi
+    if [ -n "$finished" ] && [ $((SECONDS - finished)) -gt 120 ]; then kill -9 $pid 2>/dev/null; stopped=1; break; fi
+  done
+  rc=0; wait $pid || rc=$?
+  rm -f "$out"
+  if [ -z "$stopped" ] || [ $attempt -eq 2 ]; then exit $rc; fi
+  echo "The runner did not exit after its tests; running them once more."
+done
