@@ -31,14 +31,14 @@ namespace TelvoLio.Acquire
 				var importerRow = SharedHolder71.Invoke(ComboDataSource.Invoke(importersTable), importerIndex);
 				var importerKey = SelfInstanceHolder085.Invoke(SingletonHolder1412.Invoke(importerRow, ColumnNames.Get(9409)));
 				// A key whose lookup result is above the limit gets an alert instead of a row.
-				// accumulatedAmount is a field, so it keeps growing across alerts and across
+				// alertSequence is a field, so it keeps growing across alerts and across
 				// clicks.
 				if (SharedHolder107.Invoke(dataAccess, importerKey) > EmbeddedBlob.ReadInt32(18832))
 				{
-					accumulatedAmount += EmbeddedBlob.ReadInt32(18836);
+					alertSequence += EmbeddedBlob.ReadInt32(18836);
 					SharedHolder12.Invoke(DefaultHolder84.Call(
 						DefaultHolder119.Call(ColumnNames.Get(33598), importerKey, ColumnNames.Get(33627)),
-						accumulatedAmount,
+						alertSequence,
 						EmbeddedBlob.ReadInt32(18840),
 						EmbeddedBlob.ReadInt32(18844),
 						(eDesktopAlertColor)EmbeddedBlob.ReadInt32(18848),

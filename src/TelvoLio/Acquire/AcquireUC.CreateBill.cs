@@ -54,20 +54,20 @@ namespace TelvoLio.Acquire
                         if (qBBill.qbSuccess)
                         {
                             string colorTextBoxXVendor = String.Format("Vendor: {0}", qBBill.textBoxXVendor.Text);
-                            // Each notice gets a one-higher value from accumulatedAmount so
+                            // Each notice gets a one-higher value from alertSequence so
                             // repeated bills produce distinct alerts.
-                            accumulatedAmount += 1;
-                            new TelvoLio.EasyToast(colorTextBoxXVendor, accumulatedAmount, 10, 0, eDesktopAlertColor.Blue, eAlertPosition.TopRight).Show();
+                            alertSequence += 1;
+                            new TelvoLio.EasyToast(colorTextBoxXVendor, alertSequence, 10, 0, eDesktopAlertColor.Blue, eAlertPosition.TopRight).Show();
                             return;
                         }
                         string failedText = String.Format("FAILED: QB Bill for {0}", qBBill.textBoxXVendor.Text, Environment.NewLine);
-                        accumulatedAmount += 1;
-                        new TelvoLio.EasyToast(failedText, accumulatedAmount, 10, 0, eDesktopAlertColor.Orange, eAlertPosition.TopRight).Show();
+                        alertSequence += 1;
+                        new TelvoLio.EasyToast(failedText, alertSequence, 10, 0, eDesktopAlertColor.Orange, eAlertPosition.TopRight).Show();
                         return;
                     }
                     string vendorText = String.Format("Vendor: {0}", qBBill.textBoxXVendor.Text, Environment.NewLine);
-                    accumulatedAmount += 1;
-                    new TelvoLio.EasyToast(vendorText, accumulatedAmount, 10, 0, eDesktopAlertColor.Blue, eAlertPosition.TopRight).Show();
+                    alertSequence += 1;
+                    new TelvoLio.EasyToast(vendorText, alertSequence, 10, 0, eDesktopAlertColor.Blue, eAlertPosition.TopRight).Show();
                 }
                 finally
                 {

@@ -27,8 +27,8 @@ namespace TelvoLio.Acquire
                 return;
 
             caliberComboBox.Visible = (EmbeddedBlob.ReadInt32(19976) != 0);
-            accumulatedAmount += EmbeddedBlob.ReadInt32(19980);
-            SharedHolder12.Invoke(DefaultHolder84.Call("FFL_ADDED_AQ", accumulatedAmount, EmbeddedBlob.ReadInt32(19984), EmbeddedBlob.ReadInt32(19988),
+            alertSequence += EmbeddedBlob.ReadInt32(19980);
+            SharedHolder12.Invoke(DefaultHolder84.Call("FFL_ADDED_AQ", alertSequence, EmbeddedBlob.ReadInt32(19984), EmbeddedBlob.ReadInt32(19988),
                                                        (eDesktopAlertColor)EmbeddedBlob.ReadInt32(19992), (eAlertPosition)EmbeddedBlob.ReadInt32(19996)));
             serialNumberValidator.Focus();
         }

@@ -125,9 +125,9 @@ namespace TelvoLio.Acquire
             detailsPanel.Enabled = true;
             panelDetails.Enabled = true;
             _ = acquisitionTypeCombo.Focus();
-            // Each alert adds 20 to accumulatedAmount, so 3 alerts give 60.
-            accumulatedAmount += 20L;
-            Animations.ColorFadeBlue(ColumnNames.Get(39863), accumulatedAmount, 150, 50, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Yellow, DevComponents.DotNetBar.Controls.eAlertPosition.Right).Show();
+            // Each alert adds 20 to alertSequence, so 3 alerts give 60.
+            alertSequence += 20L;
+            Animations.ColorFadeBlue(ColumnNames.Get(39863), alertSequence, 150, 50, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Yellow, DevComponents.DotNetBar.Controls.eAlertPosition.Right).Show();
             alertStage = 2;
         }
 

@@ -22,27 +22,27 @@ namespace TelvoLio.Acquire
 
         private void ShowAlert(TelvoLio.Controls.TextBoxBase textBox, string message = "")
         {
-            accumulatedAmount += EmbeddedBlob.ReadInt32(21308);
+            alertSequence += EmbeddedBlob.ReadInt32(21308);
             var alertText = DefaultHolder119.Call(SelfInstanceHolder085.Invoke(PairHolder42.Invoke(textBox)), Singletons.ColumnNames.Get(37208), message);
-            var alert = DefaultHolder84.Call(alertText, accumulatedAmount, EmbeddedBlob.ReadInt32(21312), EmbeddedBlob.ReadInt32(21316), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedBlob.ReadInt32(21320), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedBlob.ReadInt32(21324));
+            var alert = DefaultHolder84.Call(alertText, alertSequence, EmbeddedBlob.ReadInt32(21312), EmbeddedBlob.ReadInt32(21316), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedBlob.ReadInt32(21320), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedBlob.ReadInt32(21324));
             SharedHolder12.Invoke(alert);
             PairHolder106.Invoke(textBox);
         }
 
         private void ShowAlert(ComboBoxBase comboBox)
         {
-            accumulatedAmount += EmbeddedBlob.ReadInt32(21328);
+            alertSequence += EmbeddedBlob.ReadInt32(21328);
             var alertText = Holder059.Call(SelfInstanceHolder085.Invoke(PairHolder42.Invoke(comboBox)), Singletons.ColumnNames.Get(37208));
-            var alert = DefaultHolder84.Call(alertText, accumulatedAmount, EmbeddedBlob.ReadInt32(21332), EmbeddedBlob.ReadInt32(21336), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedBlob.ReadInt32(21340), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedBlob.ReadInt32(21344));
+            var alert = DefaultHolder84.Call(alertText, alertSequence, EmbeddedBlob.ReadInt32(21332), EmbeddedBlob.ReadInt32(21336), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedBlob.ReadInt32(21340), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedBlob.ReadInt32(21344));
             SharedHolder12.Invoke(alert);
             PairHolder106.Invoke(comboBox);
         }
 
         private void ShowAlert(DateTimeInput dateInput)
         {
-            accumulatedAmount += EmbeddedBlob.ReadInt32(21348);
+            alertSequence += EmbeddedBlob.ReadInt32(21348);
             var alertText = Holder059.Call(SelfInstanceHolder085.Invoke(PairHolder42.Invoke(dateInput)), Singletons.ColumnNames.Get(37208));
-            var alert = DefaultHolder84.Call(alertText, accumulatedAmount, EmbeddedBlob.ReadInt32(21352), EmbeddedBlob.ReadInt32(21356), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedBlob.ReadInt32(21360), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedBlob.ReadInt32(21364));
+            var alert = DefaultHolder84.Call(alertText, alertSequence, EmbeddedBlob.ReadInt32(21352), EmbeddedBlob.ReadInt32(21356), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)EmbeddedBlob.ReadInt32(21360), (DevComponents.DotNetBar.Controls.eAlertPosition)EmbeddedBlob.ReadInt32(21364));
             SharedHolder12.Invoke(alert);
             PairHolder106.Invoke(dateInput);
         }

@@ -55,9 +55,9 @@ namespace TelvoLio.Acquire
                             {
                                 // The alert count goes up on a cancelled capture as well, so it
                                 // counts handled items, not only completed ones.
-                                accumulatedAmount += 1;
+                                alertSequence += 1;
 
-                                DesktopAlert.Show(String.Format("Firearms imported: {0}", accumulatedAmount),
+                                DesktopAlert.Show(String.Format("Firearms imported: {0}", alertSequence),
                                                   EmbeddedBlob.ReadInt32(21536), EmbeddedBlob.ReadInt32(21540),
                                                   eDesktopAlertColor.Blue,
                                                   eAlertPosition.BottomRight);

@@ -196,9 +196,9 @@ namespace TelvoLio.Acquire
 					// control's index and its text matches the empty string.
 					if (Holder011.Invoke(combo) < num)
 					{
-						// accumulatedAmount is never reset in this method. Each warning raises it
+						// alertSequence is never reset in this method. Each warning raises it
 						// further, and the running total is what the alert receives.
-						this.accumulatedAmount += EmbeddedBlob.ReadInt32(21856);
+						this.alertSequence += EmbeddedBlob.ReadInt32(21856);
 						object item = PairHolder42.Invoke(combo);
 						string itemText;
 						// When there is no item, itemText is null rather than empty, and that null
@@ -211,7 +211,7 @@ namespace TelvoLio.Acquire
 						{
 							itemText = SelfInstanceHolder085.Invoke(item);
 						}
-						SharedHolder12.Invoke(DefaultHolder84.Call(Holder059.Call(itemText, ColumnNames.Get(39036)), this.accumulatedAmount, EmbeddedBlob.ReadInt32(21860), EmbeddedBlob.ReadInt32(21864), (eDesktopAlertColor)EmbeddedBlob.ReadInt32(21868), (eAlertPosition)EmbeddedBlob.ReadInt32(21872)));
+						SharedHolder12.Invoke(DefaultHolder84.Call(Holder059.Call(itemText, ColumnNames.Get(39036)), this.alertSequence, EmbeddedBlob.ReadInt32(21860), EmbeddedBlob.ReadInt32(21864), (eDesktopAlertColor)EmbeddedBlob.ReadInt32(21868), (eAlertPosition)EmbeddedBlob.ReadInt32(21872)));
 						// The entry is cleared only after the alert has been raised with its text.
 						PairHolder106.Invoke(combo);
 					}
@@ -238,8 +238,8 @@ namespace TelvoLio.Acquire
 				{
 					// This is reached only when no row's column matched the entered value. The
 					// alert is built from that value, and then the entry is cleared.
-					this.accumulatedAmount += EmbeddedBlob.ReadInt32(21888);
-					SharedHolder12.Invoke(DefaultHolder84.Call(SingletonHolder088.Call(ColumnNames.Get(39118), ValidatorReader.Invoke(combo)), this.accumulatedAmount, EmbeddedBlob.ReadInt32(21892), EmbeddedBlob.ReadInt32(21896), (eDesktopAlertColor)EmbeddedBlob.ReadInt32(21900), (eAlertPosition)EmbeddedBlob.ReadInt32(21904)));
+					this.alertSequence += EmbeddedBlob.ReadInt32(21888);
+					SharedHolder12.Invoke(DefaultHolder84.Call(SingletonHolder088.Call(ColumnNames.Get(39118), ValidatorReader.Invoke(combo)), this.alertSequence, EmbeddedBlob.ReadInt32(21892), EmbeddedBlob.ReadInt32(21896), (eDesktopAlertColor)EmbeddedBlob.ReadInt32(21900), (eAlertPosition)EmbeddedBlob.ReadInt32(21904)));
 					PairHolder106.Invoke(combo);
 				}
 			}

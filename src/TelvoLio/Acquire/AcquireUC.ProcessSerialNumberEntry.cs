@@ -32,7 +32,7 @@ namespace TelvoLio.Acquire
 				{
 					// The counter is never reset in this method, so each Enter press that raises
 					// an alert passes a larger amount.
-					accumulatedAmount += EmbeddedBlob.ReadInt32(20656);
+					alertSequence += EmbeddedBlob.ReadInt32(20656);
 					string prefix = ColumnNames.Get(34332);
 					string subtype = cboSubtype.Text;
 					string suffix = ColumnNames.Get(35977);
@@ -40,7 +40,7 @@ namespace TelvoLio.Acquire
 					// A null context gives null, which string concatenation treats as empty, so
 					// the message still builds.
 					string contextText = context == null ? null : context.ToString();
-					AlertFactory.Create(prefix + subtype + suffix + contextText, accumulatedAmount, EmbeddedBlob.ReadInt32(20660), EmbeddedBlob.ReadInt32(20664), (eDesktopAlertColor)EmbeddedBlob.ReadInt32(20668), (eAlertPosition)EmbeddedBlob.ReadInt32(20672)).Show();
+					AlertFactory.Create(prefix + subtype + suffix + contextText, alertSequence, EmbeddedBlob.ReadInt32(20660), EmbeddedBlob.ReadInt32(20664), (eDesktopAlertColor)EmbeddedBlob.ReadInt32(20668), (eAlertPosition)EmbeddedBlob.ReadInt32(20672)).Show();
 					cboSubtype.Focus();
 				}
 			}

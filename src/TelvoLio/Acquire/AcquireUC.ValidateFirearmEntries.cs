@@ -96,9 +96,9 @@ namespace TelvoLio.Acquire
                 }
                 // The counter grows by one on every alert and is passed to Alert, so each alert
                 // gets a new, increasing value.
-                this.accumulatedAmount += 1L;
+                this.alertSequence += 1L;
                 TelvoLio.AlertUserUtlity
-                        .Alert(string.Concat(ColumnNames.GetString(36581), text), this.accumulatedAmount, 0, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight);
+                        .Alert(string.Concat(ColumnNames.GetString(36581), text), this.alertSequence, 0, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight);
                 result = false;
             }
             else

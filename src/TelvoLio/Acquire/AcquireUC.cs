@@ -47,7 +47,7 @@ namespace TelvoLio.Acquire
         private ComboBoxBase cboAction;
         private ComboBoxBase actionComboBox2;
         private ComboBoxFirearms firearmCombo;
-        private long accumulatedAmount;
+        private long alertSequence;
         private Panel dealerPanel;
         private LabelX dateLabel;
         private TelvoLio.Controls.TextBoxBase emailTextBox;

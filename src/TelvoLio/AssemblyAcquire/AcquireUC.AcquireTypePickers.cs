@@ -65,7 +65,7 @@ namespace TelvoLio.AssemblyAcquire
             }
         }
 
-        private void OnFirearmSelectionChanged2(object sender, EventArgs e)
+        private void ApplyAcquireTypeToPickers(object sender, EventArgs e)
         {
             // The sender must be a ComboBoxFirearms; anything else leaves acquireType null, and
             // the next line throws NullReferenceException.

@@ -471,7 +471,7 @@ namespace TelvoLio.AssemblyAcquire
             this.barrelCombo.SelectedIndexChanged += new global::System.EventHandler(this.HandleFirearmChanged);
             this.finishCombo.SelectedIndexChanged += new global::System.EventHandler(this.HandleFirearmChanged);
             this.eighthFirearmBox.SelectedIndexChanged += new global::System.EventHandler(this.HandleFirearmChanged);
-            this.comboFirearms.SelectedIndexChanged += new global::System.EventHandler(this.OnFirearmSelectionChanged2);
+            this.comboFirearms.SelectedIndexChanged += new global::System.EventHandler(this.ApplyAcquireTypeToPickers);
             this.comboFirearms.SelectionChangeCommitted += new global::System.EventHandler(this.ClearFirearmCombos);
             this.Load += new global::System.EventHandler(this.HookFflSelection);
             this.quantityInput.ValueChanged += new global::System.EventHandler(this.SaveQuantity);

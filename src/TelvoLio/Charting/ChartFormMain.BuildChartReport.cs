@@ -10,14 +10,14 @@ namespace TelvoLio.Charting
     public partial class ChartFormMain : OfficeForm
     {
         /// <summary>
-        /// Rebuilds one of two charts for the period in selection1. The file value picks between
+        /// Rebuilds one of two charts for the period in periodKey. The file value picks between
         /// secondChart and fourthChart; apart from that, the two branches do the same steps.
         /// </summary>
-        private void BuildChartReport(string selection1, string title, string file)
+        private void BuildChartReport(string periodKey, string title, string file)
         {
-            // The period's date is used only in the chart title; the data queries take selection1
+            // The period's date is used only in the chart title; the data queries take periodKey
             // itself.
-            DateTime time = util.Year(selection1);
+            DateTime time = util.Year(periodKey);
             String timeString = time.ToString(LocRM.GetString("m1248"));
 
             if (file == LocRM.GetString("m1726"))
@@ -44,7 +44,7 @@ namespace TelvoLio.Charting
 
                 // Entry [0] of record gives the number of series, [1] holds each series name and
                 // [2] its legend text. All three lists are read at the same index i.
-                List<string>[] record = dataSource.RetrieveTypes(selection1, title, file);
+                List<string>[] record = dataSource.RetrieveTypes(periodKey, title, file);
                 for (int i = 0; i < record[0].Count; i++)
                 {
                     // Series names must be unique in the chart, because the charting library
@@ -74,14 +74,14 @@ namespace TelvoLio.Charting
                         // Each category's count becomes the single Y value of that series' point,
                         // and the category name is its X value. Point j in every series therefore
                         // belongs to type[j].
-                        store[0] = dataSource.RetrieveCount(selection1, title, record[1][i], type[j], file);
+                        store[0] = dataSource.RetrieveCount(periodKey, title, record[1][i], type[j], file);
                         int Index = Points.AddXY(series1, store);
                     }
                 }
 
                 for (int z = 0; z < type.Length; z += 1)
                 {
-                    int TotalSales = dataSource.TotalCount(selection1, title, type[z], file);
+                    int TotalSales = dataSource.TotalCount(periodKey, title, type[z], file);
                     TextAnnotation newAnnotation = new TextAnnotation();
                     newAnnotation.Text = LocRM.GetString("m3420") + TotalSales.ToString() + LocRM.GetString("m3424");
                     newAnnotation.BackColor = System.Drawing.Color.White;
@@ -151,7 +151,7 @@ namespace TelvoLio.Charting
                     }
                 }
 
-                List<string>[] record = dataSource.RetrieveTypes(selection1, title, file);
+                List<string>[] record = dataSource.RetrieveTypes(periodKey, title, file);
                 for (int i = 0; i < record[0].Count; i++)
                 {
                     Series load = fourthChart.Series.Add(record[1][i]);
@@ -175,14 +175,14 @@ namespace TelvoLio.Charting
                         DataPointCollection Points = fourthChart.Series[i].Points;
                         String series1 = type[j];
                         Object[] store = new Object[1];
-                        store[0] = dataSource.RetrieveCount(selection1, title, record[1][i], type[j], file);
+                        store[0] = dataSource.RetrieveCount(periodKey, title, record[1][i], type[j], file);
                         int Index = Points.AddXY(series1, store);
                     }
                 }
 
                 for (int z = 0; z < type.Length; z += 1)
                 {
-                    int TotalSales = dataSource.TotalCount(selection1, title, type[z], file);
+                    int TotalSales = dataSource.TotalCount(periodKey, title, type[z], file);
                     TextAnnotation newAnnotation = new TextAnnotation();
                     newAnnotation.Text = LocRM.GetString("m3420") + TotalSales.ToString() + LocRM.GetString("m3424");
                     newAnnotation.BackColor = System.Drawing.Color.White;

@@ -240,7 +240,7 @@ namespace TelvoLio.Charting
             this.overviewChart.MouseMove += new System.Windows.Forms.MouseEventHandler(this.HighlightHoveredPoint);
             this.secondaryEndButton.Click += new System.EventHandler(this.btnUpdateRange_Click);
             this.minimumSlider.ValueChanged += new System.EventHandler(this.sliderMainGraphRange_Change);
-            this.maximumSlider.ValueChanged += new System.EventHandler(this.slider3_Change);
+            this.maximumSlider.ValueChanged += new System.EventHandler(this.maximumSlider_Change);
             this.buttonWeek.Click += new System.EventHandler(this.buttonWeek_Click);
             this.buttonMonth.Click += new System.EventHandler(this.buttonMonth_Click);
             this.buttonQuarter.Click += new System.EventHandler(this.buttonQuarter_Click);

@@ -54,7 +54,7 @@ namespace TelvoLio.Charting
             s[propertyName] = sliderValue.ToString();
         }
 
-        private void slider3_Change(object sender, EventArgs e)
+        private void maximumSlider_Change(object sender, EventArgs e)
         {
             Series s = dataChart.Series[StringResources.GetString(283112)];
             string propertyName = StringResources.GetString(283243);

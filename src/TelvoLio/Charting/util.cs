@@ -1,4 +1,4 @@
-// util: date helper of the chart window (ChartFormMain.BuildChartReport.cs: util.Year(selection1), the period's date for the chart title).
+// util: date helper of the chart window (ChartFormMain.BuildChartReport.cs: util.Year(periodKey), the period's date for the chart title).
 using System;
 
 namespace TelvoLio.Charting

@@ -112,7 +112,7 @@ namespace TelvoLio.Consignment
             this.footerButton1.Style = (DevComponents.DotNetBar.eDotNetBarStyle)IntConstants.GetFlag(62412);
             this.footerButton1.TabIndex = IntConstants.GetFlag(62416);
             this.footerButton1.Text = StringResources.GetString(266825);
-            this.footerButton1.Click += new System.EventHandler(this.HandleLoad2);
+            this.footerButton1.Click += new System.EventHandler(this.LoadSelectedNfa05Records);
             // 
             // footerButton2
             // 

@@ -16,7 +16,7 @@ namespace TelvoLio.Consignment
     public partial class ConsignmentManager : OfficeForm
     {
 
-        private void HandleLoad2(object sender, EventArgs e)
+        private void LoadSelectedNfa05Records(object sender, EventArgs e)
         {
             DataTable dt = new DataTable();
             string FFLID = EnumTools.GetDescription(Settings.IdvFFL.Primary);

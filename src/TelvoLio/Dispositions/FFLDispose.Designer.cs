@@ -587,7 +587,7 @@ namespace TelvoLio.Dispositions
             this.vendorComboBox.TextChanged += new global::System.EventHandler(this.SaveDisposition);
             this.codeValidator.ButtonCustomClick += new global::System.EventHandler(this.OnRefreshRequested);
             this.refreshTimer.Tick += new global::System.EventHandler(this.HandleItemsChanged);
-            this.Load += new global::System.EventHandler(this.HandleLoad2);
+            this.Load += new global::System.EventHandler(this.HandleLoadLayout);
             this.HelpRequested += new global::System.Windows.Forms.HelpEventHandler(this.HandleHelpRequest);
             this.Load += new global::System.EventHandler(this.HandleLoad);
             this.recordsGrid.ContextMenuStrip = this.gridContextMenu;

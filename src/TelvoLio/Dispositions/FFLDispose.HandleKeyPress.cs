@@ -39,7 +39,7 @@ namespace TelvoLio.Dispositions
                     if (SelfHolder075.Invoke(this.ItemsGrid) > ConstantResolver.ReadInt32(24936))
                     {
                         // The counter is raised before each alert and passed to it, so every alert
-                        // gets a new value. LoadSettings does not reset it.
+                        // gets a new value. ResetForm does not reset it.
                         alertCounter += ConstantResolver.ReadInt32(24940);
                         AlertDisplay.Invoke(AlertFactory.Evaluate(DefaultValues.GetString(69503), alertCounter,
                             ConstantResolver.ReadInt32(24944), ConstantResolver.ReadInt32(24948),
@@ -62,7 +62,7 @@ namespace TelvoLio.Dispositions
         /// Resets flags, input fields, the combos, the radio button, the date picker, the buttons
         /// and the report table, then reloads the detail data into the cleared form.
         /// </summary>
-        private void LoadSettings()
+        private void ResetForm()
         {
             this.DisplayMode = ConstantResolver.ReadInt32(24980);
             this.isNewRecord = ConstantResolver.ReadInt32(24984) != 0;
@@ -133,7 +133,7 @@ namespace TelvoLio.Dispositions
 
             // The vendor combo is enabled after this call, so the state set below is the one that
             // holds.
-            LoadSettings();
+            ResetForm();
 
             ButtonEnabler.Invoke(this.vendorComboBox, ConstantResolver.ReadInt32(25040) != 0);
             ResourceToken25.Invoke(this.vendorComboBox, ConstantResolver.ReadInt32(25044) != 0);

@@ -12,7 +12,7 @@ namespace TelvoLio.Dispositions
 		/// Mode and layout are fixed here before any grid is bound, because the column setup and
 		/// LoadDetailData below both branch on isExtendedMode.
 		/// </summary>
-		private void HandleLoad2(object sender, EventArgs e)
+		private void HandleLoadLayout(object sender, EventArgs e)
 		{
 			// isExtendedMode changes only when both this settings check and the row-count check
 			// below pass; otherwise it keeps its current value.

@@ -224,7 +224,7 @@ namespace TelvoLio.Dispositions
                         // uses currentId as it stands.
                         InstanceHolder1244.Invoke(dbConnection, DefaultValues.GetString(53386), ConstantResolver.ReadInt32(27048), currentId, "", "", "");
 
-                        LoadSettings();
+                        ResetForm();
                         return;
                     }
 

@@ -15,7 +15,7 @@ namespace TelvoLio.Dispositions
 {
     public partial class FFLDispose : UserControl
     {
-        bool SaveDisposition2()
+        bool LoadVendorStore()
         {
             vendorComboBox.ShowUpdown = ConstantResolver.ReadInt32(25052) != 0;
             isNewRecord = ConstantResolver.ReadInt32(25056) != 0;

@@ -129,11 +129,11 @@ namespace TelvoLio.Dispositions
                     return;
                 }
                 Sentinel141.Invoke(vendorComboBox, num);
-                // SaveDisposition2 runs only when the reselected combo box shows empty text.
+                // LoadVendorStore runs only when the reselected combo box shows empty text.
                 // NotesBox is acted on only if that call returns true.
                 if (InstanceHolder0122.Get(ControlValueReader.Invoke(vendorComboBox), string.Empty))
                 {
-                    if (SaveDisposition2())
+                    if (LoadVendorStore())
                     {
                         Holder131.Invoke(NotesBox);
                     }

@@ -90,7 +90,7 @@ namespace TelvoLio.Dispositions
                 TelvoLio.Vendors.VendorDialog vendorDialog = ResourceToken33.Call(InstanceHolder1282.Call(), Sentinel041.Invoke(PrintCheckSwitch), ConstantResolver.ReadInt32(25376) != 0);
                 try
                 {
-                    LoadSettings();
+                    ResetForm();
                     DialogPresenter.Invoke(vendorDialog);
                     Holder050.Invoke(vendorComboBox);
                     // The index is raised before each row is tested, so after a break it refers to
@@ -134,8 +134,8 @@ namespace TelvoLio.Dispositions
                         // With no match the selection is reset as for "no vendor" instead of being
                         // set past the last row.
                         Sentinel141.Invoke(vendorComboBox, found ? vendorIndex : ConstantResolver.ReadInt32(25388));
-                        // Focus moves to the notes only when SaveDisposition2 returns true.
-                        if (SaveDisposition2())
+                        // Focus moves to the notes only when LoadVendorStore returns true.
+                        if (LoadVendorStore())
                         {
                             Holder131.Invoke(NotesBox);
                         }
@@ -152,7 +152,7 @@ namespace TelvoLio.Dispositions
             }
             else if (InstanceHolder0122.Call(ControlValueReader.Invoke(vendorComboBox), string.Empty))
             {
-                if (SaveDisposition2())
+                if (LoadVendorStore())
                 {
                     Holder131.Invoke(NotesBox);
                 }

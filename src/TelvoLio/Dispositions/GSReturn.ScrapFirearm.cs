@@ -18,7 +18,7 @@ namespace TelvoLio.Dispositions
 			string error = string.Empty;
 			// Only a dialog result whose name is "Permanent" records anything; any other choice
 			// falls through to the reset and reload below.
-			if (TaskDialog.Show(getTaskDialog()).ToString() == "Permanent")
+			if (TaskDialog.Show(CreateScrapDialog()).ToString() == "Permanent")
 			{
 				string cat = "Inventory";
 				string desc32 = "Item Scrapped";
@@ -162,7 +162,7 @@ namespace TelvoLio.Dispositions
 			}
 		}
 
-		private TaskDialogInfo getTaskDialog()
+		private TaskDialogInfo CreateScrapDialog()
 		{
 			eTaskDialogButton b = (eTaskDialogButton)ConstantResolver.ReadInt32(35912);
 			b |= (eTaskDialogButton)ConstantResolver.ReadInt32(35916);

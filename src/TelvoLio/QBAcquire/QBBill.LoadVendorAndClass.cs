@@ -56,7 +56,7 @@ namespace TelvoLio.QBAcquire
       {
         // Removing a handler that was never attached does nothing, and it is attached again at the
         // end, so repeated loads never subscribe it twice.
-        TermsCombo.DropDownClosed -= comboBoxEx1_AfterSelect;
+        TermsCombo.DropDownClosed -= OnTermsComboClosed;
       }
       catch
       {
@@ -116,7 +116,7 @@ namespace TelvoLio.QBAcquire
           TermsCombo.SelectedIndex = -1;
         }
       }
-      TermsCombo.DropDownClosed += comboBoxEx1_AfterSelect;
+      TermsCombo.DropDownClosed += OnTermsComboClosed;
     }
 
     private void setDueDate()
@@ -134,7 +134,7 @@ namespace TelvoLio.QBAcquire
       BillDateInput.Text = dueDate.ToShortDateString();
     }
 
-    void comboBoxEx1_AfterSelect(object Sender, EventArgs e)
+    void OnTermsComboClosed(object Sender, EventArgs e)
     {
       if (TermsCombo.SelectedValue != null)
         setDueDate();

@@ -94,12 +94,12 @@ namespace TelvoLio.Core.UI
                     {
                         // The cast assumes every entry in OpenForms is a Form, which holds for
                         // that collection.
-                        Form oF = (Form)enumerator.Current;
+                        Form openForm = (Form)enumerator.Current;
                         // Exact type match, so a subclass of Import does not count as already
                         // open.
-                        if (oF.GetType() == typeof(Import))
+                        if (openForm.GetType() == typeof(Import))
                         {
-                            clsFormsActiveMethods.SetFocus(oF);
+                            clsFormsActiveMethods.SetFocus(openForm);
                             // Returning inside try still runs the finally block, so the enumerator
                             // is disposed on both exits.
                             return;
@@ -139,12 +139,12 @@ namespace TelvoLio.Core.UI
                 {
                     while (enumerator.MoveNext())
                     {
-                        Form oF = (Form)enumerator.Current;
+                        Form openForm = (Form)enumerator.Current;
                         // Only a form whose runtime type is exactly BaseForm matches; forms
                         // derived from BaseForm are skipped and a new one is created.
-                        if (oF.GetType() == typeof(BaseForm))
+                        if (openForm.GetType() == typeof(BaseForm))
                         {
-                            clsFormsActiveMethods.SetFocus(oF);
+                            clsFormsActiveMethods.SetFocus(openForm);
                             return;
                         }
                     }
@@ -182,10 +182,10 @@ namespace TelvoLio.Core.UI
                 {
                     while (enumerator.MoveNext())
                     {
-                        Form oF = (Form)enumerator.Current;
-                        if (oF.GetType() == typeof(F4473Seller))
+                        Form openForm = (Form)enumerator.Current;
+                        if (openForm.GetType() == typeof(F4473Seller))
                         {
-                            clsFormsActiveMethods.SetFocus(oF);
+                            clsFormsActiveMethods.SetFocus(openForm);
                             return;
                         }
                     }
