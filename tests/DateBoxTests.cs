@@ -3,7 +3,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // 012: the 4473 date boxes (ComboBoxDate) of the seller window.
+    // The 4473 date boxes (ComboBoxDate) of the seller window.
     public class DateBoxTests
     {
         // A month box lists "01".."12"; choosing February gives 28 days, which a day box then lists.

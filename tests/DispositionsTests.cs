@@ -9,7 +9,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // Jobs of the dispositions part (008) through the program's own classes.
+    // Jobs of the dispositions part through the program's own classes.
     public class DispositionsTests
     {
         // The PDF writer (CreatePDF) names every form it saves through CleanFileName: slashes in dates and

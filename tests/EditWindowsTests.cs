@@ -9,7 +9,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // The main window's edit windows (005 FireamEdit, Shipping) as the ribbon opens them, shown under Xvfb against the
+    // The main window's edit windows (FireamEdit, Shipping) as the ribbon opens them, shown under Xvfb against the
     // SQL Server stand-in: find, edit in the grid, save, read back.
     public class EditWindowsTests
     {

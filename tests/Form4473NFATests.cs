@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // Jobs of the 4473 seller and NFA parts (015, 018) through the program's own classes.
+    // Jobs of the 4473 seller and NFA parts through the program's own classes.
     public class Form4473NFATests
     {
         // The seller wizard loads the ATF firearm types when it opens (LoadIntervalAndTypes) through

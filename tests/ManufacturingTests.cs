@@ -9,7 +9,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // The manufacturing part (010) against the SQL Server stand-in with the shipped schema.
+    // The manufacturing part against the SQL Server stand-in with the shipped schema.
     public class ManufacturingTests
     {
         static void AddFirearm(SqlConnection con, string sku, string manufacturer, string model)

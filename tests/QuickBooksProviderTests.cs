@@ -12,7 +12,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // The 019 provider's own customer record talks to the QuickBooks stand-in (stubs/QuickBooksHost) over HTTP.
+    // The provider's own customer record talks to the QuickBooks stand-in (stubs/QuickBooksHost) over HTTP.
     public class QuickBooksProviderTests
     {
         static object Call(object target, string method, params object[] args)

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // 014: the state background-check windows (TelvoLio.LEEP).
+    // The state background-check windows (TelvoLio.LEEP).
     public class StateChecksTests
     {
         // The closed days the Commercial Vendor window counts a state waiting period around: the federal

@@ -1,7 +1,7 @@
 namespace DataAccess
 {
     // Helper call: whether the date entered stays for the next record (Global._StickyDate), as
-    // 003's SingletonHolder0292 in the same switch-panel check of the acquisition windows.
+    // SingletonHolder0292 in the same switch-panel check of the acquisition windows.
     internal static class Singleton033
     {
         public static bool Call() => TelvoLio.Global._StickyDate;

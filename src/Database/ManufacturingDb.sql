@@ -79,7 +79,7 @@ BEGIN
 END
 GO
 
--- The manufactured firearms the manufacturing drop-downs (010's ComboBoxMan, through the statements of
+-- The manufactured firearms the manufacturing drop-downs (ComboBoxMan, through the statements of
 -- DataAccess.COM) list: Sku, manufacturer, model, type, caliber or gauge and description; Disposed is 0 until
 -- the firearm is disposed of.
 CREATE TABLE dbo.[ManufacturedFirearms] (
@@ -93,7 +93,7 @@ CREATE TABLE dbo.[ManufacturedFirearms] (
 );
 GO
 
--- The received outside-process items (010's ReceiveOutsideProcess: SqlDataAccess.SaveLinks writes one row a
+-- The received outside-process items (ReceiveOutsideProcess: SqlDataAccess.SaveLinks writes one row a
 -- received item, UpdateMode stamps the rows of one receipt with its key).
 CREATE TABLE dbo.[Mfg_ReceivedLinks] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -102,7 +102,7 @@ CREATE TABLE dbo.[Mfg_ReceivedLinks] (
 );
 GO
 
--- The acquisition batches saved (010's ManufactureAcquire: SqlDataAccess.SetRecordFlag, one row a saved batch key).
+-- The acquisition batches saved (ManufactureAcquire: SqlDataAccess.SetRecordFlag, one row a saved batch key).
 CREATE TABLE dbo.[Mfg_SavedBatches] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [BatchID] int NULL,
@@ -110,7 +110,7 @@ CREATE TABLE dbo.[Mfg_SavedBatches] (
 );
 GO
 
--- The assembly disposition reports saved (010's AssemblyDisposition.SaveReport: one row a report, read empty for
+-- The assembly disposition reports saved (AssemblyDisposition.SaveReport: one row a report, read empty for
 -- its columns and written through SqlDataAccess.SaveRow).
 CREATE TABLE dbo.[DisposalReport] (
     [ReportId] int NULL,

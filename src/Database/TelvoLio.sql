@@ -43,7 +43,7 @@ CREATE TABLE dbo.[Acquire_type] (
 );
 GO
 
--- The manufacturer's acquisitions (003 AcquireManUC: DB.acquisitions_master; its firearms go to [Acquisitions]).
+-- The manufacturer's acquisitions (AcquireManUC: DB.acquisitions_master; its firearms go to [Acquisitions]).
 CREATE TABLE dbo.[acquisitions_master] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [ffl] nvarchar(255) NULL,
@@ -294,7 +294,7 @@ CREATE TABLE dbo.[dbFFLAcq_Core] (
 );
 GO
 
--- The dispose window's ATF import queue (008 FFLDispose: DBConnect.DEAQueueATFImport adds a firearm, NFAFirearmData
+-- The dispose window's ATF import queue (FFLDispose: DBConnect.DEAQueueATFImport adds a firearm, NFAFirearmData
 -- completes its model, caliber and holder).
 CREATE TABLE dbo.[DEAQueueMasterList] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -349,7 +349,7 @@ CREATE TABLE dbo.[DOCUMENTS] (
 );
 GO
 
--- The firearms a multiple-handgun sale report was made for (008 Electronic4473: DataAccess.InsertDocument).
+-- The firearms a multiple-handgun sale report was made for (Electronic4473: DataAccess.InsertDocument).
 CREATE TABLE dbo.[FirearmDocuments] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [firearm_id] int NULL,
@@ -374,7 +374,7 @@ CREATE TABLE dbo.[eighteeng_acquire_types] (
 );
 GO
 
--- The DYMO label templates the label window (012 DYMO/AddLabel) uploads: AlertService.addLabel.
+-- The DYMO label templates the label window (DYMO/AddLabel) uploads: AlertService.addLabel.
 CREATE TABLE dbo.[DymoLabels] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [LabelName] nvarchar(255) NULL,
@@ -465,7 +465,7 @@ CREATE TABLE dbo.[Event] (
 );
 GO
 
--- for EventEditForm (005 Core/UI): the event log it lists and edits, key event_logid
+-- for EventEditForm (Core/UI): the event log it lists and edits, key event_logid
 CREATE TABLE dbo.[event_log_table] (
     [event_logid] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [subject] nvarchar(255) NULL,
@@ -1158,7 +1158,7 @@ CREATE TABLE dbo.[ffl_firearm_images] (
 );
 GO
 
--- Deletes one firearm picture (012 ImageUC's Delete: DBConnect.Delete_Image).
+-- Deletes one firearm picture (ImageUC's Delete: DBConnect.Delete_Image).
 CREATE PROCEDURE dbo.[proc_images_delete]
     @image_id int
 AS
@@ -1419,7 +1419,7 @@ CREATE TABLE dbo.[firearms] (
 );
 GO
 
--- A firearm's history entries (005 EditFirearmForm fills DBConnect.CreateTable's new entry: the user, the action, the
+-- A firearm's history entries (EditFirearmForm fills DBConnect.CreateTable's new entry: the user, the action, the
 -- date, the note and the firearm).
 CREATE TABLE dbo.[firearms_history] (
     [acquire_ellavan_id] int NULL,
@@ -1610,7 +1610,7 @@ CREATE TABLE dbo.[identificationtype] (
     [tabsort] int NULL,
     [hasexpiration] nvarchar(255) NULL,
     [nics_id] int NULL,
-    -- Y or N: whether a state or a country issues it (015 IDTypeDialog, DBConnect.updateFreeTextValues).
+    -- Y or N: whether a state or a country issues it (IDTypeDialog, DBConnect.updateFreeTextValues).
     [stateissued] nvarchar(1) NULL,
     [countryissued] nvarchar(1) NULL
 );
@@ -1698,7 +1698,7 @@ CREATE TABLE dbo.[ManModelsFirearms] (
 );
 GO
 
--- The suppliers the Vendors window (012 Vendors/VendorEditForm) lists and loads (DBConnect.GetVendorInfo): the grid
+-- The suppliers the Vendors window (Vendors/VendorEditForm) lists and loads (DBConnect.GetVendorInfo): the grid
 -- reads the id first and the name second; VendorID is the id, by which VendorDB reads the on-hold flag.
 CREATE TABLE dbo.[Manufacturers] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1770,7 +1770,7 @@ CREATE TABLE dbo.[NFA_Disposal] (
 );
 GO
 
--- The acquisition windows' form records (003 AcquireManUC: DataAccess.Save of an NFA_Forms_Model).
+-- The acquisition windows' form records (AcquireManUC: DataAccess.Save of an NFA_Forms_Model).
 CREATE TABLE dbo.[NFA_Forms] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Form_Type] int NULL,
@@ -1831,7 +1831,7 @@ CREATE TABLE dbo.[qb_api_diagnostic] (
 );
 GO
 
--- The QuickBooks options' service list (011 QBOptionsUC): each row's no-change flag, written back by its MainData
+-- The QuickBooks options' service list (QBOptionsUC): each row's no-change flag, written back by its MainData
 -- key (DataAccess.SaveRow).
 CREATE TABLE dbo.[lupLastService] (
     [MainData] nvarchar(255) NULL,
@@ -1894,7 +1894,7 @@ CREATE TABLE dbo.[remote_backup_MAC] (
 GO
 
 -- for DataAccess.SaveResponsiblePerson (the Form 4 responsible persons, Responsible_Person_Model)
--- The gunsmith return log the Gunsmith Returns window (012 Tools/GunsmithReturnRecords) lists, edits
+-- The gunsmith return log the Gunsmith Returns window (Tools/GunsmithReturnRecords) lists, edits
 -- (DBConnect.SqlUpdateDataTable on RETURNLOG) and reopens (SENT = 'N' by RV_SERNUM).
 CREATE TABLE dbo.[RETURNLOG] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -2471,7 +2471,7 @@ BEGIN
 END
 GO
 
--- The bound book, every transaction (004 ReportEllavan, "ALL"): one line a firearm in the book, in the order
+-- The bound book, every transaction (ReportEllavan, "ALL"): one line a firearm in the book, in the order
 -- acquired, with its acquisition and disposition. The report's DBConnect sends its five values.
 CREATE PROCEDURE dbo.[getEllavanAllTransactions]
     @para_int_1 int = 0,
@@ -2493,7 +2493,7 @@ BEGIN
 END
 GO
 
--- The bound books the trace window lists (004 TraceForm): one line a book number of the book's firearms (BoundBookNo) as
+-- The bound books the trace window lists (TraceForm): one line a book number of the book's firearms (BoundBookNo) as
 -- OldFilename, the book's first date (BB_Date) as Date, with [Year(Date)] and Store (the store's name), the two
 -- columns the window sorts on.
 CREATE PROCEDURE dbo.[DBEllavansParent]
@@ -2508,7 +2508,7 @@ BEGIN
 END
 GO
 
--- The electronic 4473's form sequence (008 Electronic4473): with no value it gives the last number kept
+-- The electronic 4473's form sequence (Electronic4473): with no value it gives the last number kept
 -- (0 at first); with one (DataAccess.Execute) it keeps that number. Kept in Setting as FormSequence.
 CREATE PROCEDURE dbo.[proFindFormSequence]
     @para_string_1 nvarchar(255) = NULL
@@ -2524,7 +2524,7 @@ BEGIN
 END
 GO
 
--- The printer program of the user (008 CreatePDF.ProcessPDF through DataAccess.ReturnSingleString): the users
+-- The printer program of the user (CreatePDF.ProcessPDF through DataAccess.ReturnSingleString): the users
 -- row's printer, when one is set.
 CREATE PROCEDURE dbo.[spTelvoLioUserTable_PrinterSelect_byID_Valid]
     @para_int_1 int
@@ -3179,9 +3179,9 @@ BEGIN
 END
 GO
 
--- The scrap (destruction) disposition forms the dispositions window's Scrap list shows (008 Scrap: procedure
+-- The scrap (destruction) disposition forms the dispositions window's Scrap list shows (Scrap: procedure
 -- Masterdisp), the firearms of each form (Config.SelItemDisp), the licence holders of the Class 5 scrap manager and
--- their scrap records (008 ScrapManager: spScrapCustomers_Filter, spScrapForm_Get; GSReturn writes scraps too).
+-- their scrap records (ScrapManager: spScrapCustomers_Filter, spScrapForm_Get; GSReturn writes scraps too).
 -- The Scrap list's filters read SW, Approved and Dispositor, and match approvedDate with LIKE: it is kept as text.
 CREATE TABLE dbo.[DispositionForms] (
     [SoldBy] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -3261,7 +3261,7 @@ BEGIN
 END
 GO
 
--- The NFA (Form 4) information of a 4473 (018 NFAForm4Data2020 reads it by the 4473's F4473_ID; CreatePDF.createForm4
+-- The NFA (Form 4) information of a 4473 (NFAForm4Data2020 reads it by the 4473's F4473_ID; CreatePDF.createForm4
 -- and createForm23 fill the Form 4 and its responsible-person forms from it) and the law enforcement officers (CLEO)
 -- it names by Responsible_Person_ID (Leos, by Leo_Id). Columns: those the callers read (NFA_Info_Model, Leos_Model).
 CREATE TABLE dbo.[NFA_Info] (
@@ -3311,7 +3311,7 @@ CREATE TABLE dbo.[Leos] (
 );
 GO
 
--- The electronic 4473 and export disposition windows (008): sales records of disposed firearms, dispositions made
+-- The electronic 4473 and export disposition windows: sales records of disposed firearms, dispositions made
 -- under the security override, the addresses reviewed in the multiple handgun prompt, the export rows, the locks a
 -- window holds on a 4473, and the e-mail status of a 4473's sale.
 CREATE TABLE dbo.[SalesHistory] (
@@ -3370,7 +3370,7 @@ CREATE TABLE dbo.[EmailStatus] (
 );
 GO
 
--- The 008 disposition windows' records (DBConnect.Dispositions): a disposition record (GSReturn/GunsmithReturn make one
+-- The disposition windows' records (DBConnect.Dispositions): a disposition record (GSReturn/GunsmithReturn make one
 -- through PageInserter; FFLDispose closes, completes or marks it NFA pending) and the firearms put on it (PageSaver,
 -- SaveDispositionItem); the windows' history and audit lines; the gunsmith returns' transactions; the dispose screen's
 -- bookings (PCDispose); the manufacturers whose firearms go to the ATF import queue.
@@ -3443,7 +3443,7 @@ CREATE TABLE dbo.[IgnoredManufacturers] (
 );
 GO
 
--- A lost-and-stolen report (005 LostandStolen: DBConnect.InsertLostStolen starts it, SaveLostStolen saves it).
+-- A lost-and-stolen report (LostandStolen: DBConnect.InsertLostStolen starts it, SaveLostStolen saves it).
 CREATE TABLE dbo.[LostStolenReport] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Zip] nvarchar(255) NULL,
@@ -3461,7 +3461,7 @@ CREATE TABLE dbo.[LostStolenReport] (
 );
 GO
 
--- The dashboard's reviews (012 QuickView: DBConnect.GetQuickViewData filters them on Schoolwide and HighRisk).
+-- The dashboard's reviews (QuickView: DBConnect.GetQuickViewData filters them on Schoolwide and HighRisk).
 CREATE TABLE dbo.[QuickView] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Facility] nvarchar(255) NULL,
@@ -3474,7 +3474,7 @@ CREATE TABLE dbo.[QuickView] (
 );
 GO
 
--- The dashboard's two counts (012 QuickView, with two empty values): the licensees (Facility) reviewed, and those
+-- The dashboard's two counts (QuickView, with two empty values): the licensees (Facility) reviewed, and those
 -- whose last login failed (LastLoginFailed 'Y').
 CREATE PROCEDURE dbo.[TotalLicenseeReviewed]
     @para_string_1 nvarchar(255) = '',
@@ -3496,7 +3496,7 @@ BEGIN
 END
 GO
 
--- A manual (paper) 4473 (015 Manual4473: DBConnect.SaveManual4473, in the order of DBConnect.Paper4473Create's Paper4473Create) as an
+-- A manual (paper) 4473 (Manual4473: DBConnect.SaveManual4473, in the order of DBConnect.Paper4473Create) as an
 -- F4473 record: the names the 4473 form filler reads (F4473Controller) and those the transfer report reads (CTFirearm);
 -- check boxes come as True/False, birth and ID expiry dates as month, day and year. Returns the record's id.
 CREATE PROCEDURE dbo.[NewPaper4473Create]

@@ -1,5 +1,5 @@
 -- Schema of the `manufacturing` catalog: DBConnect.checkDupFFL switches to it ("USE manufacturing;")
--- and looks a dealer up by licence number; 010's SKU description window reads its rows here. Batches are separated by
+-- and looks a dealer up by licence number; SKU description window reads its rows here. Batches are separated by
 -- GO lines.
 
 CREATE TABLE dbo.[fflDealers] (
@@ -8,7 +8,7 @@ CREATE TABLE dbo.[fflDealers] (
 );
 GO
 
--- The SKU descriptions (010 ManSKUDescEdit: its load runs SQL.ManSKUDescription after switching to this catalog; its
+-- The SKU descriptions (ManSKUDescEdit: its load runs SQL.ManSKUDescription after switching to this catalog; its
 -- save names the table ManSKUDescEdit): a SKU, its description, and the SKU2, MDSKU, NDC and NDCNo columns the
 -- window's copy buttons fill.
 CREATE TABLE dbo.[ManSKUDescEdit] (

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Moves a control. Written from the callers in 005 (core005b).
+    /// Moves a control.
     /// </summary>
     internal static partial class BramblHolder
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Shows a task dialog and returns the answer. Written from the callers in 005 (core005b).
+    /// Shows a task dialog and returns the answer.
     /// </summary>
     internal static partial class DialogRunner
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The length of a text. Written from the callers in 005 (core005b).
+    /// The length of a text.
     /// </summary>
     internal static partial class Garnet
     {

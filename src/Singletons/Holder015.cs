@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// A part of a text (start, length). Written from the callers in 005 (core005b).
+    /// A part of a text (start, length).
     /// </summary>
     internal static partial class Holder015
     {

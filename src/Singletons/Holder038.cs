@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Sets the text colour of a control. Written from the callers in 005 (core005b).
+    /// Sets the text colour of a control.
     /// </summary>
     internal static partial class Holder038
     {

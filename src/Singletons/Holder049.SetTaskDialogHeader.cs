@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Sets the header of a task dialog. Written from the callers in 005 (core005b).
+    /// Sets the header of a task dialog.
     /// </summary>
     internal static partial class Holder049
     {

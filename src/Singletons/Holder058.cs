@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Whether a list holds a text. Written from the callers in 005 (core005b).
+    /// Whether a list holds a text.
     /// </summary>
     internal static partial class Holder058
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// A text without leading and trailing white space. Written from the callers in 005 (core005b).
+    /// A text without leading and trailing white space.
     /// </summary>
     internal static partial class Holder067
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Adds a control to child controls. Written from the callers in 005 (core005b).
+    /// Adds a control to child controls.
     /// </summary>
     internal static partial class Holder132
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Fills the store table; returns the rows read. Written from the callers in 005 (core005b).
+    /// Fills the store table; returns the rows read.
     /// </summary>
     internal static partial class InstanceHolder0012
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// What a chart shows at a position. Written from the callers in 005 (core005b).
+    /// What a chart shows at a position.
     /// </summary>
     internal static partial class InstanceHolder0024
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The zips table of the city data set. Written from the callers in 005 (core005b).
+    /// The zips table of the city data set.
     /// </summary>
     internal static partial class InstanceHolder0096
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// A value as a whole number. Written from the callers in 005 (core005b).
+    /// A value as a whole number.
     /// </summary>
     internal static partial class InstanceHolder0132
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Shows or hides a control. Written from the callers in 005 (core005b).
+    /// Shows or hides a control.
     /// </summary>
     internal static partial class InstanceHolder0144
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The point of a series at an index. Written from the callers in 005 (core005b).
+    /// The point of a series at an index.
     /// </summary>
     internal static partial class InstanceHolder0183
     {

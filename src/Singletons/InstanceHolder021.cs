@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Selects a part of the text of a text box (start, length). Written from the callers in 005 (core005b).
+    /// Selects a part of the text of a text box (start, length).
     /// </summary>
     internal static partial class InstanceHolder021
     {

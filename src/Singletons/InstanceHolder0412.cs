@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Whether a text contains another. Written from the callers in 005 (core005b).
+    /// Whether a text contains another.
     /// </summary>
     internal static partial class InstanceHolder0412
     {

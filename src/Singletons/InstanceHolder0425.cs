@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Adds an item to the items of a list box. Written from the callers in 005 (core005b).
+    /// Adds an item to the items of a list box.
     /// </summary>
     internal static partial class InstanceHolder0425
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Whether a check box is checked. Written from the callers in 005 (core005b).
+    /// Whether a check box is checked.
     /// </summary>
     internal static partial class InstanceHolder0476
     {

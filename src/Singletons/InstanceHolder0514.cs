@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// An enumerator over a collection. Written from the callers in 005 (core005b).
+    /// An enumerator over a collection.
     /// </summary>
     internal static partial class InstanceHolder0514
     {

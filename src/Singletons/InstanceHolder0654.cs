@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// A desktop alert (text, id, seconds shown, delay in ms, colour, corner). Written from the callers in 005 (core005b).
+    /// A desktop alert (text, id, seconds shown, delay in ms, colour, corner).
     /// </summary>
     internal static partial class InstanceHolder0654
     {

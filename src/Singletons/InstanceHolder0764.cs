@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The title of a chart with a name. Written from the callers in 005 (core005b).
+    /// The title of a chart with a name.
     /// </summary>
     internal static partial class InstanceHolder0764
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The child controls of a control. Written from the callers in 005 (core005b).
+    /// The child controls of a control.
     /// </summary>
     internal static partial class InstanceHolder0773
     {

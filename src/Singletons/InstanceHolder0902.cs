@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Sets the text of a control. Written from the callers in 005 (core005b).
+    /// Sets the text of a control.
     /// </summary>
     internal static partial class InstanceHolder0902
     {

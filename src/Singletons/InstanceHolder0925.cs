@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The tab at an index. Written from the callers in 005 (core005b).
+    /// The tab at an index.
     /// </summary>
     internal static partial class InstanceHolder0925
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Selects the item of a combo box at an index. Written from the callers in 005 (core005b).
+    /// Selects the item of a combo box at an index.
     /// </summary>
     internal static partial class InstanceHolder0952
     {

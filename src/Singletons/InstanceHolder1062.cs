@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The selected item of a list box. Written from the callers in 005 (core005b).
+    /// The selected item of a list box.
     /// </summary>
     internal static partial class InstanceHolder1062
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The points of a chart series. Written from the callers in 005 (core005b).
+    /// The points of a chart series.
     /// </summary>
     internal static partial class InstanceHolder11310
     {

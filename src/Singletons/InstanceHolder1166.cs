@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The series of a chart at an index. Written from the callers in 005 (core005b).
+    /// The series of a chart at an index.
     /// </summary>
     internal static partial class InstanceHolder1166
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Sets a date from year, month and day. Written from the callers in 005 (core005b).
+    /// Sets a date from year, month and day.
     /// </summary>
     internal static partial class InstanceHolder1246
     {

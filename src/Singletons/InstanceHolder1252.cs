@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Moves the focus to the next control of a container (forward, tab stops only, nested, wrap). Written from the callers in 005 (core005b).
+    /// Moves the focus to the next control of a container (forward, tab stops only, nested, wrap).
     /// </summary>
     internal static partial class InstanceHolder1252
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// An enumerator over the points of a series. Written from the callers in 005 (core005b).
+    /// An enumerator over the points of a series.
     /// </summary>
     internal static partial class InstanceHolder1258
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Sets the text of a task dialog. Written from the callers in 005 (core005b).
+    /// Sets the text of a task dialog.
     /// </summary>
     internal static partial class InstanceHolder1272
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// A text with every occurrence of one part replaced by another. Written from the callers in 005 (core005b).
+    /// A text with every occurrence of one part replaced by another.
     /// </summary>
     internal static partial class InstanceHolder1327
     {

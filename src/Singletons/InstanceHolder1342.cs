@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Adds an item to the items of a combo box. Written from the callers in 005 (core005b).
+    /// Adds an item to the items of a combo box.
     /// </summary>
     internal static partial class InstanceHolder1342
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Takes a row out of the rows of a table (the import drops its template row and the rows without a serial number). Written from the callers in 005 (core005b).
+    /// Takes a row out of the rows of a table (the import drops its template row and the rows without a serial number).
     /// </summary>
     internal static partial class InstanceHolder163
     {

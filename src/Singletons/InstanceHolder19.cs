@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The X position of a mouse event. Written from the callers in 005 (core005b).
+    /// The X position of a mouse event.
     /// </summary>
     internal static partial class InstanceHolder19
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Keeps the key of a key event from the control. Written from the callers in 005 (core005b).
+    /// Keeps the key of a key event from the control.
     /// </summary>
     internal static partial class InstanceHolder272
     {

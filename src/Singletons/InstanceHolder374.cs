@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Binds a grid to a table. Written from the callers in 005 (core005b).
+    /// Binds a grid to a table.
     /// </summary>
     internal static partial class InstanceHolder374
     {

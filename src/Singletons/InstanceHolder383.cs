@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The key of a key event. Written from the callers in 005 (core005b).
+    /// The key of a key event.
     /// </summary>
     internal static partial class InstanceHolder383
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Lets the window process its pending messages. Written from the callers in 005 (core005b).
+    /// Lets the window process its pending messages.
     /// </summary>
     internal static partial class InstanceHolder52
     {

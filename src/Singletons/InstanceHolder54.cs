@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The point index a chart hit test found. Written from the callers in 005 (core005b).
+    /// The point index a chart hit test found.
     /// </summary>
     internal static partial class InstanceHolder54
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// An application setting (DBConnect.GetSetting). Written from the callers in 005 (core005b).
+    /// An application setting (DBConnect.GetSetting).
     /// </summary>
     internal static partial class InstanceHolder574
     {

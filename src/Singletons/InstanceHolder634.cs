@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// A text split at the given characters. Written from the callers in 005 (core005b).
+    /// A text split at the given characters.
     /// </summary>
     internal static partial class InstanceHolder634
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The text of a yes/no value. Written from the callers in 005 (core005b).
+    /// The text of a yes/no value.
     /// </summary>
     internal static partial class InstanceHolder642
     {

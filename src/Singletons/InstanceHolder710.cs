@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The users table of the users data set. Written from the callers in 005 (core005b).
+    /// The users table of the users data set.
     /// </summary>
     internal static partial class InstanceHolder710
     {

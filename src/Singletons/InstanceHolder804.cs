@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// An application setting (DBConnect.GetSetting: created with the default when create is set). Written from the callers in 005 (core005b).
+    /// An application setting (DBConnect.GetSetting: created with the default when create is set).
     /// </summary>
     internal static partial class InstanceHolder804
     {

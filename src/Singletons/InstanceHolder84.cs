@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Marks a key event handled. Written from the callers in 005 (core005b).
+    /// Marks a key event handled.
     /// </summary>
     internal static partial class InstanceHolder84
     {

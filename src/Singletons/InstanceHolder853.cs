@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Checks or clears a check box. Written from the callers in 005 (core005b).
+    /// Checks or clears a check box.
     /// </summary>
     internal static partial class InstanceHolder853
     {

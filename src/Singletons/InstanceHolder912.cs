@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Binds a combo box to a table. Written from the callers in 005 (core005b).
+    /// Binds a combo box to a table.
     /// </summary>
     internal static partial class InstanceHolder912
     {

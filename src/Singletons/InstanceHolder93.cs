@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The value of a slider. Written from the callers in 005 (core005b).
+    /// The value of a slider.
     /// </summary>
     internal static partial class InstanceHolder93
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The tabs of a tab control. Written from the callers in 005 (core005b).
+    /// The tabs of a tab control.
     /// </summary>
     internal static partial class InstanceHolder934
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// A text in title case. Written from the callers in 005 (core005b).
+    /// A text in title case.
     /// </summary>
     internal static partial class InstanceHolder98
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Empties the items of a list box. Written from the callers in 005 (core005b).
+    /// Empties the items of a list box.
     /// </summary>
     internal static partial class ListClearer
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Shows a message box (text, caption, buttons, icon). Written from the callers in 005 (core005b).
+    /// Shows a message box (text, caption, buttons, icon).
     /// </summary>
     internal static partial class MesaHolder
     {

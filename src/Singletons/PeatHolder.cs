@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The series of a chart. Written from the callers in 005 (core005b).
+    /// The series of a chart.
     /// </summary>
     internal static partial class PeatHolder
     {

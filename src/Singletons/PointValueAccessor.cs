@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The label of a chart point. Written from the callers in 005 (core005b).
+    /// The label of a chart point.
     /// </summary>
     internal static partial class PointValueAccessor
     {

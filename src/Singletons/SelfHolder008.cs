@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Shows a desktop alert. Written from the callers in 005 (core005b).
+    /// Shows a desktop alert.
     /// </summary>
     internal static partial class SelfHolder008
     {

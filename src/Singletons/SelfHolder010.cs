@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The value of an enumeration with a name. Written from the callers in 005 (core005b).
+    /// The value of an enumeration with a name.
     /// </summary>
     internal static partial class SelfHolder010
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Sets the text of a chart title. Written from the callers in 005 (core005b).
+    /// Sets the text of a chart title.
     /// </summary>
     internal static partial class SelfHolder114
     {

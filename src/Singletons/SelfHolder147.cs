@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Waits the given milliseconds. Written from the callers in 005 (core005b).
+    /// Waits the given milliseconds.
     /// </summary>
     internal static partial class SelfHolder147
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Stores an application setting (DBConnect.SaveSetting). Written from the callers in 005 (core005b).
+    /// Stores an application setting (DBConnect.SaveSetting).
     /// </summary>
     internal static partial class SettingWriter
     {

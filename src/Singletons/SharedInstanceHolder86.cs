@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The number of tabs. Written from the callers in 005 (core005b).
+    /// The number of tabs.
     /// </summary>
     internal static partial class SharedInstanceHolder86
     {

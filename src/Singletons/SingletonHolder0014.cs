@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The current item of an enumerator. Written from the callers in 005 (core005b).
+    /// The current item of an enumerator.
     /// </summary>
     internal static partial class SingletonHolder0014
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Whether a text is null or empty. Written from the callers in 005 (core005b).
+    /// Whether a text is null or empty.
     /// </summary>
     internal static partial class SingletonHolder0036
     {

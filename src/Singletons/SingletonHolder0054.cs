@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Fills the local authority table with the zips starting with a code (FillBy). Written from the callers in 005 (core005b).
+    /// Fills the local authority table with the zips starting with a code (FillBy).
     /// </summary>
     internal static partial class SingletonHolder0054
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Binds the points of a series to X values and Y value lists. Written from the callers in 005 (core005b).
+    /// Binds the points of a series to X values and Y value lists.
     /// </summary>
     internal static partial class SingletonHolder0184
     {

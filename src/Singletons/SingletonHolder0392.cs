@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The kind of chart element a hit test found. Written from the callers in 005 (core005b).
+    /// The kind of chart element a hit test found.
     /// </summary>
     internal static partial class SingletonHolder0392
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Sets a custom attribute of a series. Written from the callers in 005 (core005b).
+    /// Sets a custom attribute of a series.
     /// </summary>
     internal static partial class SingletonHolder0416
     {

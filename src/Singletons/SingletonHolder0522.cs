@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The number of items of a list. Written from the callers in 005 (core005b).
+    /// The number of items of a list.
     /// </summary>
     internal static partial class SingletonHolder0522
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// An application setting as a table (DBConnect.GetSettingsInfo). Written from the callers in 005 (core005b).
+    /// An application setting as a table (DBConnect.GetSettingsInfo).
     /// </summary>
     internal static partial class SingletonHolder0525
     {

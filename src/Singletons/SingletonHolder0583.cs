@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Fills the state table with the zips starting with a code (FillBy); returns the rows read. Written from the callers in 005 (core005b).
+    /// Fills the state table with the zips starting with a code (FillBy); returns the rows read.
     /// </summary>
     internal static partial class SingletonHolder0583
     {

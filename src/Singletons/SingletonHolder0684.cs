@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The value of a switch. Written from the callers in 005 (core005b).
+    /// The value of a switch.
     /// </summary>
     internal static partial class SingletonHolder0684
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The text of a number. Written from the callers in 005 (core005b).
+    /// The text of a number.
     /// </summary>
     internal static partial class SingletonHolder078
     {

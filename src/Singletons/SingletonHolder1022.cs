@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The store table of the store data set. Written from the callers in 005 (core005b).
+    /// The store table of the store data set.
     /// </summary>
     internal static partial class SingletonHolder1022
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// A new row of a table. Written from the callers in 005 (core005b).
+    /// A new row of a table.
     /// </summary>
     internal static partial class SingletonHolder1035
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The text of a tab. Written from the callers in 005 (core005b).
+    /// The text of a tab.
     /// </summary>
     internal static partial class SingletonHolder1063
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Sets the hatch style of a chart point. Written from the callers in 005 (core005b).
+    /// Sets the hatch style of a chart point.
     /// </summary>
     internal static partial class SingletonHolder1083
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The selected value of a combo box. Written from the callers in 005 (core005b).
+    /// The selected value of a combo box.
     /// </summary>
     internal static partial class SingletonHolder1205
     {

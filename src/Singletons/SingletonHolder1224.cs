@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Sets the chart type of a series. Written from the callers in 005 (core005b).
+    /// Sets the chart type of a series.
     /// </summary>
     internal static partial class SingletonHolder1224
     {

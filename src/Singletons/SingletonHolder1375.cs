@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Shows a message (text, caption). Written from the callers in 005 (core005b).
+    /// Shows a message (text, caption).
     /// </summary>
     internal static partial class SingletonHolder1375
     {

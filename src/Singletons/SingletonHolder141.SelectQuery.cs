@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The rows of a query (DBConnect.Select with its optional values). Written from the callers in 005 (core005b).
+    /// The rows of a query (DBConnect.Select with its optional values).
     /// </summary>
     internal static partial class SingletonHolder141
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Sets the value of a row in a column. Written from the callers in 005 (core005b).
+    /// Sets the value of a row in a column.
     /// </summary>
     internal static partial class SingletonHolder1443
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Names a table (the database table its changes are written to). Written from the callers in 005 (core005b).
+    /// Names a table (the database table its changes are written to).
     /// </summary>
     internal static partial class StaticHolder070
     {

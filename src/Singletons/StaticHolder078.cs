@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The year of a date. Written from the callers in 005 (core005b).
+    /// The year of a date.
     /// </summary>
     internal static partial class StaticHolder078
     {

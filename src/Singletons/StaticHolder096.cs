@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Writes a table's changes to the database (DBConnect.SqlUpdateDataTable). Written from the callers in 005 (core005b).
+    /// Writes a table's changes to the database (DBConnect.SqlUpdateDataTable).
     /// </summary>
     internal static partial class StaticHolder096
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Whether two texts are equal. Written from the callers in 005 (core005b).
+    /// Whether two texts are equal.
     /// </summary>
     internal static partial class StringEquality
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Shows a window as a dialog. Written from the callers in 005 (core005b).
+    /// Shows a window as a dialog.
     /// </summary>
     internal static partial class Upland
     {

@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// The value of an input control (a check box: checked; a date input: its date). Written from the callers in 005 (core005b).
+    /// The value of an input control (a check box: checked; a date input: its date).
     /// </summary>
     internal static partial class ValueReader
     {

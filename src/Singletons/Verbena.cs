@@ -3,7 +3,7 @@ using System;
 namespace Singletons
 {
     /// <summary>
-    /// Whether the database has a table (DBConnect.CheckForTable). Written from the callers in 005 (core005b).
+    /// Whether the database has a table (DBConnect.CheckForTable).
     /// </summary>
     internal static partial class Verbena
     {

@@ -10,8 +10,8 @@ namespace TelvoLio
 {
     /// <summary>
     /// What the electronic 4473 disposition asks of the PDF writer besides the 4473 itself: the multiple sale report
-    /// of the handguns sold to one buyer (shown or printed), and the names the transfer receipt (005's
-    /// createTransferReceipt) gives the library and its last step.
+    /// of the handguns sold to one buyer (shown or printed), and the names the transfer receipt
+    /// (createTransferReceipt) gives the library and its last step.
     /// </summary>
     public partial class CreatePDF
     {

@@ -8,7 +8,7 @@ using Singletons;
 namespace TelvoLio
 {
     /// <summary>
-    /// Members the 012 dashboard, inquiry and generator windows call on DBConnect (written from their callers).
+    /// Members the dashboard, inquiry and generator windows call on DBConnect (written from their callers).
     /// </summary>
     public partial class DBConnect
     {

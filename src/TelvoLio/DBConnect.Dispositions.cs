@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 namespace TelvoLio
 {
     /// <summary>
-    /// Statements of the 008 disposition windows (FFLDispose, PCDispose, GunsmithReturn/GSReturn, Manual4473), written
+    /// Statements of the disposition windows (FFLDispose, PCDispose, GunsmithReturn/GSReturn, Manual4473), written
     /// from their callers. A disposition record (DispositionRecord) holds the firearms put on it (DispositionItems);
     /// the windows' history and audit lines go to TransactionHistory, the gunsmith returns' transactions to
     /// DispositionTransactions, their scraps to scraps, the dispose screen's bookings to Bookings.
@@ -247,7 +247,7 @@ namespace TelvoLio
         }
 
         /// <summary>
-        /// Records the disposition of a manual name or surname entry (008 Manual4473: the day, the name as reported, street,
+        /// Records the disposition of a manual name or surname entry (Manual4473: the day, the name as reported, street,
         /// second street line, city, state, zip, the acquisition record, the transaction number and the entry type) on the
         /// book's firearm of that acquisition record. True when the firearm was there.
         /// </summary>

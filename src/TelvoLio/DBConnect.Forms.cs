@@ -6,7 +6,7 @@ using Singletons;
 
 namespace TelvoLio
 {
-    // Members the 4473 and NFA windows (015, 018) call on DBConnect.
+    // Members the 4473 and NFA windows call on DBConnect.
     public partial class DBConnect
     {
         /// <summary>

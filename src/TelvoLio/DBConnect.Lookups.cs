@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 namespace TelvoLio
 {
     /// <summary>
-    /// Small reads and writes the 009/011/012 windows call (written from their callers).
+    /// Small reads and writes the options, QuickBooks and tools windows call (written from their callers).
     /// </summary>
     public partial class DBConnect
     {

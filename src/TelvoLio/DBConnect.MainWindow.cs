@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 namespace TelvoLio
 {
     /// <summary>
-    /// Statements of the 005 main window, lost-and-stolen and firearm editing windows (written from their callers). A
+    /// Statements of the main window, lost-and-stolen and firearm editing windows (written from their callers). A
     /// lost-and-stolen report is a LostStolenReport row; its firearms are the list the add dialog keeps under its id
     /// (TempFirearm's current4473id, as for a 4473).
     /// </summary>

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 
 namespace TelvoLio
 {
-    // Members the manual 4473 window (015 TelvoLio.Form4473.Manual4473) calls on DBConnect.
+    // Members the manual 4473 window (TelvoLio.Form4473.Manual4473) calls on DBConnect.
     public partial class DBConnect
     {
         /// <summary>The ATF firearm type of a firearm code (the same lookup as DataAccess.GetATFFirearmType).</summary>
@@ -78,7 +78,7 @@ namespace TelvoLio
         }
 
         /// <summary>
-        /// Stores the disposition of a manual 4473 or sequence entry (008 Manual4473: the day, the report description, the
+        /// Stores the disposition of a manual 4473 or sequence entry (Manual4473: the day, the report description, the
         /// run sequence, street, second street line, city, state, zip, the acquisition record and the transaction number)
         /// on the book's firearm of that acquisition record: the run sequence is its disposition number and "4473" its type.
         /// The transaction number is the one the window completes afterwards; it is not stored here. True when stored.

@@ -4,12 +4,12 @@ using System.Data;
 namespace TelvoLio
 {
     /// <summary>
-    /// Calls of the 011 QuickBooks windows that no file of the tree holds (written from their callers).
+    /// Calls of the QuickBooks windows that no file of the tree holds (written from their callers).
     /// </summary>
     public partial class DBConnect
     {
         /// <summary>
-        /// Points this connection at the named catalog (011 QBOptionsUC.LoadOptionTables: new DBConnect("DRIVERS").Open("RECORDS")), as the
+        /// Points this connection at the named catalog (QBOptionsUC.LoadOptionTables: new DBConnect("DRIVERS").Open("RECORDS")), as the
         /// constructor does with its catalog; the queries still open the program's server connection, as every DBConnect does.
         /// </summary>
         public void Open(string para_string_1)
@@ -19,7 +19,7 @@ namespace TelvoLio
         }
 
         /// <summary>
-        /// Rows of a query (011 QBComboBox: ("od", its select, its display column)) as a table of the given name whose default
+        /// Rows of a query (QBComboBox: ("od", its select, its display column)) as a table of the given name whose default
         /// view is sorted by the given column; empty fields are kept.
         /// </summary>
         public DataTable OpenTable(string para_string_1, string para_string_2, string para_string_3)
@@ -34,7 +34,7 @@ namespace TelvoLio
         }
 
         /// <summary>
-        /// Links a name the program uses for an item (011 QBBill: a bill line's class; the FFL invoice: an order's item) to
+        /// Links a name the program uses for an item (QBBill: a bill line's class; the FFL invoice: an order's item) to
         /// the QuickBooks item found for it (QBItemsxRef, keyed by sku, as GetQBItemID reads it): the link already kept for
         /// the name is updated, else a new one is made, so matching a name again adds no second link.
         /// </summary>
@@ -52,7 +52,7 @@ namespace TelvoLio
         }
 
         /// <summary>
-        /// Stores a customer's ship-to row (011 ShipToAddress: a row of the table named CustomerShipTo, keyed by the QuickBooks
+        /// Stores a customer's ship-to row (ShipToAddress: a row of the table named CustomerShipTo, keyed by the QuickBooks
         /// id QBShipToId): the row's columns update the stored row with that id, or make a new one when there is none. All
         /// values go as parameters.
         /// </summary>
@@ -111,7 +111,7 @@ namespace TelvoLio
         }
 
         /// <summary>
-        /// Keeps a QuickBooks list just read (011 QbResultWriter: the customers with their standardized addresses) in the
+        /// Keeps a QuickBooks list just read (QbResultWriter: the customers with their standardized addresses) in the
         /// local copy of that list, the table named as the list (TableName): each row updates the stored row with its ID or
         /// makes a new one (Update(DataRow)). True once every row is handed on.
         /// </summary>

@@ -4,7 +4,7 @@ using System.Data;
 namespace TelvoLio
 {
     /// <summary>
-    /// Reads of the 004 report windows (written from their callers).
+    /// Reads of the report windows (written from their callers).
     /// </summary>
     public partial class DBConnect
     {

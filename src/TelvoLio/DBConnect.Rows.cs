@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 namespace TelvoLio
 {
     /// <summary>
-    /// Row and connection calls of the 008/011/012 windows (written from their callers).
+    /// Row and connection calls of the disposition, QuickBooks and tools windows (written from their callers).
     /// </summary>
     public partial class DBConnect
     {

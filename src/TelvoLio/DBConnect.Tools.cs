@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 namespace TelvoLio
 {
     /// <summary>
-    /// Statements of the 004/009/010/012 report, acquisition and tool windows (written from their callers).
+    /// Statements of the report, acquisition and tool windows (written from their callers).
     /// </summary>
     public partial class DBConnect
     {
@@ -31,7 +31,7 @@ namespace TelvoLio
         }
 
         /// <summary>
-        /// Records a dealer found by the FFL search (012 Mainform.CellButtonEditor: licence name, business name, an always empty value,
+        /// Records a dealer found by the FFL search (Mainform.CellButtonEditor: licence name, business name, an always empty value,
         /// premises street, city, state, zip, FFL number, licence expiry, check time, FFL type) in Vendor: the row with that
         /// FFL number is updated, or added when there is none. The third value's column is not shown by the caller and is not
         /// stored.
@@ -86,7 +86,7 @@ namespace TelvoLio
             return Convert.ToInt32(ScalarWith("SELECT COUNT(*) FROM [" + (para_string_1 ?? string.Empty).Replace("]", "]]") + "] WHERE [type] = @type", "@type", para_int_1) ?? 0);
         }
 
-        /// <summary>A value the FFL search window keeps between sessions (012 MainForm.RefreshResults/Mainform: "infobar" and others): the application setting of that name.</summary>
+        /// <summary>A value the FFL search window keeps between sessions (MainForm.RefreshResults/Mainform: "infobar" and others): the application setting of that name.</summary>
         public string GetLPT3(string para_string_1)
         {
             return GetSetting(para_string_1);
@@ -110,7 +110,7 @@ namespace TelvoLio
         }
 
         /// <summary>
-        /// Stores a window's flag (012 MainForm.MapMarkers: ("Dashboard", "Y"/"N", "Search")): the value under the name in the section,
+        /// Stores a window's flag (MainForm.MapMarkers: ("Dashboard", "Y"/"N", "Search")): the value under the name in the section,
         /// as SaveSetting(name, value, section) does. True when stored.
         /// </summary>
         public bool ReconcileRecordandGetErrMessage(string para_string_1, string para_string_2, string para_string_3)
@@ -118,7 +118,7 @@ namespace TelvoLio
             return SaveSetting(para_string_3, para_string_2, para_string_1);
         }
 
-        /// <summary>Stores a value GetLPT3 reads back (012 MainForm.RefreshResults: the typed address): the application setting of that name. True when stored.</summary>
+        /// <summary>Stores a value GetLPT3 reads back (MainForm.RefreshResults: the typed address): the application setting of that name. True when stored.</summary>
         public bool SetLPT3(string para_string_1, string para_string_2)
         {
             return SaveSetting(para_string_1, para_string_2);

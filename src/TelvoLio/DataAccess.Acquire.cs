@@ -7,7 +7,7 @@ using TelvoLio.Models;
 namespace TelvoLio
 {
     /// <summary>
-    /// Calls of the 003 acquisition windows (written from their callers).
+    /// Calls of the acquisition windows (written from their callers).
     /// </summary>
     public partial class DataAccess
     {

@@ -8,7 +8,7 @@ using TelvoLio.Models;
 namespace TelvoLio
 {
     /// <summary>
-    /// Calls of the 008 disposition windows (written from their callers).
+    /// Calls of the disposition windows (written from their callers).
     /// </summary>
     public partial class DataAccess
     {

@@ -8,7 +8,7 @@ using TelvoLio.Models;
 namespace TelvoLio
 {
     /// <summary>
-    /// The statements of the electronic 4473 and export disposition windows (008), written from their callers:
+    /// The statements of the electronic 4473 and export disposition windows, written from their callers:
     /// the writes of a disposition's save run in the transaction the caller began (StartTransaction), the others on
     /// a connection of their own.
     /// </summary>

@@ -9,7 +9,7 @@ using TelvoLio.Models;
 namespace TelvoLio
 {
     /// <summary>
-    /// Calls of the 005 main window and 011 options (written from their callers).
+    /// Calls of the main window and options (written from their callers).
     /// </summary>
     public partial class DataAccess
     {

@@ -8,7 +8,7 @@ using TelvoLio.Models;
 namespace TelvoLio
 {
     /// <summary>
-    /// Calls of the 015 4473 seller window (written from its callers).
+    /// Calls of the 4473 seller window (written from its callers).
     /// </summary>
     public partial class DataAccess
     {

@@ -9,7 +9,7 @@ using TelvoLio.Models;
 namespace TelvoLio
 {
     /// <summary>
-    /// Calls of the 014 state background-check (LEEP, state hold) windows, written from their callers.
+    /// Calls of the state background-check (LEEP, state hold) windows, written from their callers.
     /// </summary>
     public partial class DataAccess
     {

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 namespace TelvoLio
 {
     /// <summary>
-    /// Vendor calls of the FFL number box (012 TextBoxFFLValidator), written from their callers.
+    /// Vendor calls of the FFL number box (TextBoxFFLValidator), written from their callers.
     /// </summary>
     public partial class DataAccess
     {

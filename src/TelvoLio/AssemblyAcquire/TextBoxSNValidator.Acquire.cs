@@ -3,7 +3,7 @@ using System.Data;
 namespace TelvoLio.AssemblyAcquire
 {
     /// <summary>
-    /// What the acquisition windows (003 AcquireUC, AcquireManUC) read from the serial number box.
+    /// What the acquisition windows (AcquireUC, AcquireManUC) read from the serial number box.
     /// </summary>
     public partial class TextBoxSNValidator : TelvoLio.Controls.TextBoxBase
     {

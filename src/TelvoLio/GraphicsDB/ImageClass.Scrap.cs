@@ -4,7 +4,7 @@ using System.Drawing;
 namespace TelvoLio.GraphicsDB
 {
     /// <summary>
-    /// The names the scrap dialog (010 ManScrap/ScrapDialog) uses for ImageClass's image calls.
+    /// The names the scrap dialog (ManScrap/ScrapDialog) uses for ImageClass's image calls.
     /// </summary>
     public partial class ImageClass
     {

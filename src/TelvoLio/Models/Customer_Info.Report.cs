@@ -1,6 +1,6 @@
 namespace TelvoLio.Models
 {
-    /// <summary>The values the PDF exporter (014 PdfTableExporter) prints on a customer's payment report.</summary>
+    /// <summary>The values the PDF exporter (PdfTableExporter) prints on a customer's payment report.</summary>
     public partial class Customer_Info
     {
         /// <summary>The customer's name as printed on the report (FullName).</summary>

@@ -4,7 +4,7 @@ using TelvoLio.Signing;
 namespace TelvoLio.Models
 {
     /// <summary>
-    /// The names the state background-check windows (014: LEEP, state hold) read and write on a 4473. Where a window
+    /// The names the state background-check windows (LEEP, state hold) read and write on a 4473. Where a window
     /// names a field the record already holds, the name stands for that field.
     /// </summary>
     public partial class F4473

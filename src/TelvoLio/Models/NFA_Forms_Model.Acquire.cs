@@ -3,7 +3,7 @@ using System;
 namespace TelvoLio.Models
 {
     /// <summary>
-    /// The names the acquisition windows (003 AcquireUC, AcquireManUC) save an acquisition's form under.
+    /// The names the acquisition windows (AcquireUC, AcquireManUC) save an acquisition's form under.
     /// </summary>
     public partial class NFA_Forms_Model
     {

@@ -6,7 +6,7 @@ namespace App.Payments.Receipts
     {
         /// <summary>
         /// Prints the FFL to FFL packing slip of a transfer: its items, the header row of the receiving licensee and
-        /// the customer, and the record's number, through the slip's writer (014's PdfTableExporter.ExportTables,
+        /// the customer, and the record's number, through the slip's writer (PdfTableExporter.ExportTables,
         /// which takes the same tables, number and flag).
         /// </summary>
         public void Print(DataTable items, DataTable header, int recordId, bool omitLastColumn)

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace TelvoLio.Core.UI
 {
-    /// <summary>Program-wide values and steps the 005 windows call (written from their callers).</summary>
+    /// <summary>Program-wide values and steps the windows call (written from their callers).</summary>
     internal static class Program
     {
         /// <summary>The program's name, under which its windows open their database connection.</summary>
