@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class Global
     {
         public static void ShowStyledMessageBox(string text, string caption, int buttons) => MessageBox.Show(text, caption, (MessageBoxButtons)buttons);

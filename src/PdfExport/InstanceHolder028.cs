@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class InstanceHolder028
     {
         public static int Call(PDFLibrary pdf, double left, double top, double width, double height) => pdf.DrawImage(left, top, width, height);

@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class InstanceHolder0362
     {
         public static void Invoke(ProcessStartInfo startInfo, string arguments) => startInfo.Arguments = arguments;

@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class SelfHolder109
     {
         public static bool Invoke(DBConnect db, DataTable table, bool manufacturing) => db.SqlUpdateDataTable(table, manufacturing);

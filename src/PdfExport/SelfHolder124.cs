@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class SelfHolder124
     {
         public static int Invoke(PDFLibrary pdf, int page) => pdf.SelectPage(page);

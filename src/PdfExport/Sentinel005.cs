@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class Sentinel005
     {
         public static string Invoke(TelvoLio.DataAccess dataAccess, string machineId, string setting) => dataAccess.GetMachineSetting(machineId, setting);

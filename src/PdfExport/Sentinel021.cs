@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class Sentinel021
     {
         public static byte[] Invoke(DBConnect db, int a, int b) => db.GetImageData(a, b);

@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter and the state check windows: written from its callers in PdfTableExporter and TelvoLio.LEEP.
+    // Helper call of the PDF exporter and the state check windows (PdfTableExporter, TelvoLio.LEEP).
     internal static class Sentinel088
     {
         public static DateTime Call() => DateTime.Now;

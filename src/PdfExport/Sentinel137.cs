@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class Sentinel137
     {
         public static int Call(PDFLibrary pdf, int a, int b, int c, int d, int e, int f, int g, int h) => pdf.EncodePermissions(a, b, c, d, e, f, g, h);

@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class SharedHolder012
     {
         public static int Invoke(PDFLibrary pdf, double left, double top, double width, double height, int options) => pdf.DrawBox(left, top, width, height, options);

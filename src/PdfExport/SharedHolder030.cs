@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class SharedHolder030
     {
         public static int Call(PDFLibrary pdf, string ownerPassword, string userPassword, int strength, int permissions) => pdf.Encrypt(ownerPassword, userPassword, strength, permissions);

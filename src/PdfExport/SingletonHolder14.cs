@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class SingletonHolder14
     {
         public static int Call(PDFLibrary pdf, string title, string value) => pdf.SetFormFieldValueByTitle(title, value);

@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class SingletonHolder792
     {
         public static string Call(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);

@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class SingletonHolder96
     {
         public static double Call(PDFLibrary pdf) => pdf.ImageHeight();

@@ -12,7 +12,7 @@ using TelvoLio;
 
 namespace PdfExport
 {
-    // Helper call of the PDF exporter: written from its callers in PdfTableExporter.
+    // Helper call of the PDF exporter (PdfTableExporter).
     internal static class SingletonHolder98
     {
         public static byte[] Call(DBConnect db, int a, int b) => db.GetImageData(a, b);

@@ -1,4 +1,4 @@
-// helper call class, written from its call sites (argument and result types): the progress indicator's spinning, set with its Visible and Enabled as the sales invoice window sets them.
+// Helper call class: the progress indicator's spinning, set with its Visible and Enabled as the sales invoice window sets them.
 namespace Singletons
 {
     internal static partial class InstanceHolder0562

@@ -1,4 +1,4 @@
-// helper call class, written from its call sites (argument and result types).
+// Helper call class.
 namespace Singletons
 {
     internal static partial class InstanceHolder115

@@ -1,4 +1,4 @@
-// Helper call on the QuickBooks provider (System.Data.CData.QuickBooks): written from the calls in QuickBooksGateway.
+// Helper call on the QuickBooks provider (System.Data.CData.QuickBooks), called by QuickBooksGateway.
 using System.Data;
 using System.Data.CData.QuickBooks;
 

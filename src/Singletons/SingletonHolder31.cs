@@ -1,4 +1,4 @@
-// generated-helper: helper call class, written from its call sites (argument and result types): the QuickBooks item
+// Helper call class: the QuickBooks item
 // field the windows match the program's SKUs against (the QBItemName of the QuickBooks settings, Global._QuickBooksItem).
 namespace Singletons
 {

@@ -1,4 +1,4 @@
-// helper call class, written from its call sites (argument and result types); in designer code, the property of that control type that takes the value, in the order sibling designers set them.
+// Helper call class of designer code: sets the property of the control type that takes the value.
 namespace Singletons
 {
     internal static partial class SingletonHolder37

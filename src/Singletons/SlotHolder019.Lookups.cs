@@ -1,4 +1,4 @@
-// generated-helper: helper call class, written from its call sites (argument and result types); the address lookup window's overloads.
+// Helper call class: the address lookup window's overloads.
 namespace Singletons
 {
     internal static partial class SlotHolder019

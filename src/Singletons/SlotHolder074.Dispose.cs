@@ -1,4 +1,4 @@
-// generated-helper: helper call class, written from its call sites (argument and result types); the disposition windows' overloads.
+// Helper call class: the disposition windows' overloads.
 namespace Singletons
 {
     internal static partial class SlotHolder074

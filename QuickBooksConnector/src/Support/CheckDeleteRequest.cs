@@ -129,7 +129,7 @@ namespace QuickBooksConnector
         public string XZ(int index) { return ChildRef(Lines, index, "ItemGroup", false); }
         public string Z(int index) { return ChildRef(Expenses, index, "Account", false); }
 
-        // ---- written from the calls the generator could not read ----
+        // ---- the remaining calls ----
         public void HE(int index, string value) { SetChildValue(Lines, index, "Quantity", value); }
         public void HO(int index, string value) { SetChildValue(Lines, index, "UnitOfMeasure", value); }
         public void Hb(int index, string value) { SetChildRef(Lines, index, "Item", false, value); }

@@ -128,7 +128,7 @@ namespace QuickBooksConnector
         public void y(string value) { SetValue("AccountName", value); }
         public string Z() { return Value("PayeeId"); }
 
-        // ---- written from the calls the generator could not read ----
+        // ---- the remaining calls ----
         public void @as(int index, string value) { SetChildRef(Lines, index, "Customer", true, value); }
     }
 }

@@ -129,6 +129,6 @@ namespace QuickBooksConnector
         public void x(int index, string value) { SetChildValue(Expenses, index, "LineId", value); }
         public void y(string value) { SetValue("AccountId", value); }
 
-        // ---- written from the calls the generator could not read ----
+        // ---- the remaining calls ----
     }
 }

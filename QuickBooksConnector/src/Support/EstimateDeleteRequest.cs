@@ -120,7 +120,7 @@ namespace QuickBooksConnector
         public void y(int index, string value) { SetChildRef(Lines, index, "Item", false, value); }
         public void Z(int index, string value) { SetChildRef(Lines, index, "SalesTaxCode", false, value); }
 
-        // ---- written from the calls the generator could not read ----
+        // ---- the remaining calls ----
         public string A(int index) { return ChildXml(Lines, index); }
         public void k(int index, string xml) { SetChildXml(Lines, index, xml); }
         public string Cd(int index) { return ChildValue(Lines, index, "MarkupRate"); }

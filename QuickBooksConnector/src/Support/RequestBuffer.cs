@@ -142,7 +142,7 @@ namespace QuickBooksConnector
         public string Z(int index) { return ChildRef(Expenses, index, "SalesTaxCode", true); }
         public void Z(int index, string value) { SetChildRef(Lines, index, "Item", true, value); }
 
-        // ---- written from the calls the generator could not read ----
+        // ---- the remaining calls ----
         public void O(int index, string value) { SetChildRef(Expenses, index, "SalesTaxCode", false, value); }
         public string A() { return Value("TotalAmount"); }
     }

@@ -143,7 +143,7 @@ namespace QuickBooksConnector
         public void xx(int index, string value) { SetChildRef(Lines, index, "Customer", true, value); }
         public void xY(int index, string value) { SetChildRef(Lines, index, "Customer", false, value); }
 
-        // ---- written from the calls the generator could not read ----
+        // ---- the remaining calls ----
         public string HP(int index) { return ChildValue(Lines, index, "Rate"); }
             public void y(int index) { RemoveChild(Lines, index); }
         public void b(int index, string value) { SetChildRef(Lines, index, "Class", true, value); }

@@ -142,6 +142,6 @@ namespace QuickBooksConnector
         public void yW(string value) { SetValue("TransactionDate", value); }
         public string yy(int index) { return ChildValue(Linked, index, "TxnId"); }
 
-        // ---- written from the calls the generator could not read ----
+        // ---- the remaining calls ----
     }
 }

@@ -11,7 +11,7 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: written from its callers in F4473Seller.
+    // Helper call of the 4473 seller window (F4473Seller).
     internal static class JoinHolder
     {
         public static string Call(string format, object arg0, object arg1, object arg2) => string.Format(format, arg0, arg1, arg2);

@@ -11,7 +11,7 @@ using TelvoLio.Models;
 
 namespace TelvoLio.Seller
 {
-    // Helper call of the 4473 seller window: written from its callers in F4473Seller.
+    // Helper call of the 4473 seller window (F4473Seller).
     internal static class SingletonHolder072
     {
         public static void Invoke(ComboBox box, int index) => box.SelectedIndex = index;
