@@ -14,7 +14,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // The QuickBooks windows of reach QuickBooks through provider; here against the host stand-in.
+    // The QuickBooks windows reach QuickBooks through the provider; here against the host stand-in.
     public class QuickBooksWindowsTests
     {
         // The options window's connection test (QBTestingDialog's worker). The dialog's designer reads its .resx

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace TelvoLio.Tests
 {
-    // Jobs of the shared tool windows of through the program's own classes, against the SQL Server stand-in.
+    // Jobs of the shared tool windows through the program's own classes, against the SQL Server stand-in.
     public class ToolsTests
     {
         static object Run(object target, string method)

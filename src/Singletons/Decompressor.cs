@@ -1,6 +1,6 @@
 namespace Singletons
 {
-    // Helper call: reads a compressed resource stream to its end and returns the inflated bytes (the twin in names it
+    // Helper call: reads a compressed resource stream to its end and returns the inflated bytes (the twin in the manufacturing part names it
     // StreamDecoder.ReadAll); the first argument is a format key whose meaning the callers do not show, and is not used.
     internal static partial class Decompressor
     {

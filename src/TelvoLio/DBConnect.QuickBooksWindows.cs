@@ -2,7 +2,7 @@ using System.Data;
 
 namespace TelvoLio
 {
-    /// <summary>The calls the QuickBooks windows of make on DBConnect that no file of the tree holds, written from their callers.</summary>
+    /// <summary>The calls the QuickBooks windows make on DBConnect that no file of the tree holds, written from their callers.</summary>
     public partial class DBConnect
     {
         /// <summary>The rows of a query with its parameter values (the FFL invoice window reloading the QuickBooks item list), as Select gives them.</summary>

@@ -4,7 +4,7 @@ namespace TelvoLio
 {
     /// <summary>
     /// Members the main window and the Welcome window call on classes of the tools part that lack them and are
-    /// not partial (Permissions, LicenseInfo, Properties.Settings, Resources, Inquiry) and on Strings. They are written here, from the
+    /// not partial (Permissions, LicenseInfo, Properties.Settings, Resources, Inquiry) and on the QuickBooks windows' Strings. They are written here, from the
     /// callers and each class's own data, as extension members, so the classes' files stay as they are.
     /// </summary>
     internal static class MainWindowOtherPartsMembers

@@ -3,7 +3,7 @@ using System.Text;
 
 namespace QuickBooksHost
 {
-    /// <summary>CRC-32 (IEEE) of the request's UTF-8 bytes, as a signed int: the same value Checksum sends.</summary>
+    /// <summary>CRC-32 (IEEE) of the request's UTF-8 bytes, as a signed int: the same value the provider's Checksum sends.</summary>
     public static class Crc32
     {
         private static readonly uint[] Table = BuildTable();
