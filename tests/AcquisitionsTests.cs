@@ -48,6 +48,13 @@ namespace TelvoLio.Tests
                     Assert.Equal("2", ((Control)window.GetType().GetField("countBox", Private).GetValue(window)).Text);
                     // The entry boxes are emptied for the next run.
                     Assert.Equal("", ((Control)window.GetType().GetField("textBoxStart", Private).GetValue(window)).Text);
+
+                    // The allow-blanks switch is kept as a program setting (SetAppSetting: added, then changed).
+                    var allowBlanks = (DevComponents.DotNetBar.Controls.SwitchButton)window.GetType().GetField("switchUsePrefix", Private).GetValue(window);
+                    allowBlanks.Value = true;
+                    Assert.Equal("True", data.GetAppSetting("AllowBlanks", "AllowBlanks", false));
+                    allowBlanks.Value = false;
+                    Assert.Equal("False", data.GetAppSetting("AllowBlanks", "AllowBlanks", false));
                 }
             }
         }

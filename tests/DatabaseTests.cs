@@ -27,6 +27,13 @@ namespace TelvoLio.Tests
                 Assert.Equal("61602", vendor.Rows[0]["ZipCode"]);
                 Assert.Equal(expires, vendor.Rows[0]["ExpireDate"]);
                 Assert.Empty(db.VendorInfo(second + 10).Rows);
+
+                // A vendor saved from the disposition window (UpdateVendor): a stored one is changed in place, one not
+                // yet stored is added and its new id returned.
+                Assert.Equal(first, db.UpdateVendor(first, "Acme Arms", "5 Main St", "", "Springfield", "IL", "62701", "555-0100", "3-36-012-01-2F-12345", expires, verified));
+                Assert.Equal("5 Main St", db.VendorInfo(first).Rows[0]["Street1"]);
+                Assert.Equal(second + 1, db.UpdateVendor(0, "Cole Arms", "3 Elm St", "", "Joliet", "IL", "60431", "555-0102", "3-36-012-01-2F-24680", expires, verified));
+                Assert.Equal("60431", db.VendorInfo(second + 1).Rows[0]["ZipCode"]);
             }
         }
 

@@ -308,8 +308,8 @@ namespace TelvoLio.Tests
             }
         }
 
-        // The image window's check for a stored picture or scrap image counts the images of that type the firearms'
-        // image table holds (where InsertImage stores them).
+        // The image window's check for a stored picture or scrap image counts the firearm's images of that type in the
+        // firearms' image table (where InsertImage stores them).
         [Fact]
         public void TheImageWindowFindsStoredImagesOfAType()
         {
@@ -317,10 +317,17 @@ namespace TelvoLio.Tests
             using (var db = new DBConnect())
             {
                 var images = new TelvoLio.GraphicsDB.ImageClass();
-                Assert.False(images.ImageExists(TelvoLio.GraphicsDB.ImageTypeEnum.Scrap));
+                Assert.False(images.ImageExists(5, TelvoLio.GraphicsDB.ImageTypeEnum.Scrap));
                 db.InsertImage(5, 1, new byte[] { 1, 2 });
-                Assert.True(images.ImageExists(TelvoLio.GraphicsDB.ImageTypeEnum.Scrap));
-                Assert.False(images.ImageExists(TelvoLio.GraphicsDB.ImageTypeEnum.Normal));
+                Assert.True(images.ImageExists(5, TelvoLio.GraphicsDB.ImageTypeEnum.Scrap));
+                Assert.False(images.ImageExists(5, TelvoLio.GraphicsDB.ImageTypeEnum.Normal));
+                Assert.False(images.ImageExists(6, TelvoLio.GraphicsDB.ImageTypeEnum.Scrap));
+
+                // Replacing one firearm's scrap image leaves the other firearms' images of that type as they are.
+                db.InsertImage(6, 1, new byte[] { 3, 4 });
+                Assert.True(db.UpdateImage(5, 1, new byte[] { 9 }));
+                Assert.Equal(new byte[] { 9 }, db.GetImage(5, 1));
+                Assert.Equal(new byte[] { 3, 4 }, db.GetImage(6, 1));
             }
         }
 

@@ -2668,7 +2668,7 @@ CREATE PROCEDURE dbo.[sp_Insert_Setting]
 AS
 BEGIN
     SET NOCOUNT ON;
-    INSERT INTO dbo.[Setting] ([Name], [Value]) VALUES (@name, @value_obj);
+    INSERT INTO dbo.[settings] ([name], [setting], [value], [setting_value]) VALUES (@name, @name, @value_obj, @value_obj);
 END
 GO
 
@@ -2678,7 +2678,11 @@ CREATE PROCEDURE dbo.[sp_Update_Setting]
 AS
 BEGIN
     SET NOCOUNT ON;
-    UPDATE dbo.[Setting] SET [Value] = @value_obj WHERE [Name] = @name;
+    -- A setting not yet stored is added (the main window saves its missing options' defaults through this).
+    IF EXISTS (SELECT 1 FROM dbo.[settings] WHERE [setting] = @name)
+        UPDATE dbo.[settings] SET [value] = @value_obj, [setting_value] = @value_obj WHERE [setting] = @name;
+    ELSE
+        INSERT INTO dbo.[settings] ([name], [setting], [value], [setting_value]) VALUES (@name, @name, @value_obj, @value_obj);
 END
 GO
 
@@ -3091,7 +3095,7 @@ CREATE PROCEDURE dbo.[usp_Update_Vendor]
     @vendorID int
 AS
 BEGIN
-    SET NOCOUNT ON;
+    -- The row count reaches the caller (UpdateVendor adds the vendor when no row changed).
     UPDATE dbo.[Vendor] SET [Name] = @vendorName, [FFLNumber] = @fflNumber, [Street1] = @street1, [Street2] = @street2, [City] = @city, [State] = @state, [ZipCode] = @zip, [phone] = @phone, [ExpireDate] = @expirationdate, [verifiedDate] = @lastverifieddate
     WHERE [VendorID] = @vendorID;
 END

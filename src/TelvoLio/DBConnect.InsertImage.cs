@@ -321,24 +321,24 @@ namespace TelvoLio
             return retVal;
         }
 
-        public bool UpdateImage(int type, byte[] image)
+        public bool UpdateImage(int firearm_id, int type, byte[] image)
         {
             bool retVal = false;
 
-            // The filter is on type alone, so every image of this type is overwritten, across all
-            // firearms.
-            string SQL = "UPDATE ffl_firearm_images SET image = @image WHERE type = @type";
+            // Only this firearm's image of this type is overwritten.
+            string SQL = "UPDATE ffl_firearm_images SET image = @image WHERE firearm_id = @firearm_id AND type = @type";
 
             if (TryOpen())
             {
                 try
                 {
                     SqlCommand cmd = new SqlCommand(SQL, connection);
+                    cmd.Parameters.AddWithValue(@"firearm_id", firearm_id);
                     cmd.Parameters.AddWithValue(@"type", type);
                     cmd.Parameters.Add("@image", SqlDbType.Image).Value = image;
                     int ret = cmd.ExecuteNonQuery();
 
-                    // The result is false when no row has this type, as well as on any error.
+                    // The result is false when the firearm has no image of this type, as well as on any error.
                     if (ret > 0)
                         retVal = true;
                 }

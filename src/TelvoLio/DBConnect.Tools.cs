@@ -78,12 +78,12 @@ namespace TelvoLio
         }
 
         /// <summary>
-        /// How many rows of the image table hold images of that type (ImageClass.ImageExists: the table and the type); the
-        /// other values the caller passes (0, empty texts, false) narrow nothing and are not used.
+        /// How many rows of the image table hold images of that type for that firearm (ImageClass.ImageExists: the table,
+        /// the type and the firearm); the other values the caller passes (empty texts, false) narrow nothing and are not used.
         /// </summary>
         public int GetCountFromDBTable(string para_string_1, int para_int_1, int para_int_2, string para_string_2, string para_string_3, string para_string_4, bool para_bool_1)
         {
-            return Convert.ToInt32(ScalarWith("SELECT COUNT(*) FROM [" + (para_string_1 ?? string.Empty).Replace("]", "]]") + "] WHERE [type] = @type", "@type", para_int_1) ?? 0);
+            return Convert.ToInt32(ScalarWith("SELECT COUNT(*) FROM [" + (para_string_1 ?? string.Empty).Replace("]", "]]") + "] WHERE [type] = @type AND [firearm_id] = @firearm_id", "@type", para_int_1, "@firearm_id", para_int_2) ?? 0);
         }
 
         /// <summary>A value the FFL search window keeps between sessions (MainForm.RefreshResults/Mainform: "infobar" and others): the application setting of that name.</summary>

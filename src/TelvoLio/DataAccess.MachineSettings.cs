@@ -15,7 +15,7 @@ namespace TelvoLio
         public void InsertSetting(Setting_Model record)
         {
             var p = new DynamicParameters();
-            // Parameter names must match the placeholders in the command text.
+            // Parameter names must match the procedure's parameters.
             p.Add("name", record.name);
             p.Add("value_obj", record.value);
             using (IDbConnection db = new SqlConnection(ConnectString))
@@ -24,7 +24,7 @@ namespace TelvoLio
                 {
                     // Errors are caught and dropped, so callers cannot tell whether the setting
                     // was added; UpdateSetting lets them through.
-                    db.Execute("call sp_Insert_Setting(@name,@value_obj)", p, commandType: CommandType.StoredProcedure);
+                    db.Execute("sp_Insert_Setting", p, commandType: CommandType.StoredProcedure);
                 }
                 catch { }
             }
@@ -36,7 +36,7 @@ namespace TelvoLio
             p.Add("value_obj", record.value);
             using (IDbConnection db = new SqlConnection(ConnectString))
             {
-                db.Execute("call sp_Update_Setting(@name,@value_obj)", p, commandType: CommandType.StoredProcedure);
+                db.Execute("sp_Update_Setting", p, commandType: CommandType.StoredProcedure);
             }
         }
         public void UpdateSetting(string name, string value)
@@ -46,7 +46,7 @@ namespace TelvoLio
             p.Add("value_obj", value);
             using (IDbConnection db = new SqlConnection(ConnectString))
             {
-                int rows = db.Execute("call sp_Update_Setting(@name,@value_obj)", p, commandType: CommandType.StoredProcedure);
+                int rows = db.Execute("sp_Update_Setting", p, commandType: CommandType.StoredProcedure);
             }
         }
         public List<MachineSetting_Model> GetMachineSettings()
@@ -120,7 +120,7 @@ namespace TelvoLio
             p.Add("setting_value", record.setting_value);
             using (IDbConnection db = new SqlConnection(ConnectString))
             {
-                db.Execute("call sp_Insert_MachineSetting(@machine_id,@setting,@setting_value)", p, commandType: CommandType.StoredProcedure);
+                db.Execute("sp_Insert_MachineSetting", p, commandType: CommandType.StoredProcedure);
             }
         }
         public void InsertMachineSetting(string machine_id, string setting, string setting_value)
@@ -131,7 +131,7 @@ namespace TelvoLio
             p.Add("setting_value", setting_value);
             using (IDbConnection db = new SqlConnection(ConnectString))
             {
-                db.Execute("call sp_Insert_MachineSetting(@machine_id,@setting,@setting_value)", p, commandType: CommandType.StoredProcedure);
+                db.Execute("sp_Insert_MachineSetting", p, commandType: CommandType.StoredProcedure);
             }
         }
         public void UpdateMachineSetting(MachineSetting_Model record)
@@ -142,7 +142,7 @@ namespace TelvoLio
             p.Add("setting_value", record.setting_value);
             using (IDbConnection db = new SqlConnection(ConnectString))
             {
-                db.Execute("call sp_Update_MachineSetting(@machine_id,@setting,@setting_value)", p, commandType: CommandType.StoredProcedure);
+                db.Execute("sp_Update_MachineSetting", p, commandType: CommandType.StoredProcedure);
             }
         }
         public void UpdateMachineSetting(string machine_id, string setting, string setting_value)
@@ -153,7 +153,7 @@ namespace TelvoLio
             p.Add("setting_value", setting_value);
             using (IDbConnection db = new SqlConnection(ConnectString))
             {
-                int rows = db.Execute("call sp_Update_MachineSetting(@machine_id,@setting,@setting_value)", p, commandType: CommandType.StoredProcedure);
+                int rows = db.Execute("sp_Update_MachineSetting", p, commandType: CommandType.StoredProcedure);
             }
         }
 

@@ -186,7 +186,7 @@ public partial class SKUDescEdit : OfficeForm
     }
 
     /// <summary>
-    /// Fills every selected cell with descBox's text before editing begins. Cells are written in
+    /// Fills every selected cell with descBox's text when its button is clicked. Cells are written in
     /// selection order until the first one outside the allowed column. The loop stops there with
     /// one message, so cells already filled keep the new text. The text box is cleared even when
     /// nothing was written.
@@ -245,7 +245,7 @@ public partial class SKUDescEdit : OfficeForm
     private void OnCellEditEnded(object sender, GridEditEventArgs e) { }
 
     /// <summary>
-    /// Does the same bulk copy as the editing-started handler, but uses codeBox. The same
+    /// Does the same bulk copy as the description button's handler, but uses codeBox. The same
     /// stop-at-first-wrong-column rule applies, and the box is always cleared afterwards.
     /// </summary>
     private void ValidateDescCells(object sender, EventArgs e)

@@ -133,11 +133,11 @@ namespace TelvoLio.GraphicsDB
 
 					if ((ConvertImageTypeToDbColumn(ImageType) == 0) || (ConvertImageTypeToDbColumn(ImageType) == 1))// Normal and Scrap
 					{
-						// ImageExists counts rows by type alone, so the update path depends on the
-						// type and not on firearm_id.
-						if (ImageExists(ImageType))
+						// ImageExists counts this firearm's rows of the type, so the update replaces
+						// the firearm's own image.
+						if (ImageExists(firearm_id, ImageType))
 						{
-							Result = myconnection.UpdateImage(ConvertImageTypeToDbColumn(ImageType), ImageData);
+							Result = myconnection.UpdateImage(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
 						}
 						else
 						{
@@ -214,9 +214,9 @@ namespace TelvoLio.GraphicsDB
 						// before and updates it, so only the last file of the batch is kept.
 						if ((ConvertImageTypeToDbColumn(ImageType) == 0) || (ConvertImageTypeToDbColumn(ImageType) == 1))// Normal and Scrap
 						{
-							if (ImageExists(ImageType))
+							if (ImageExists(firearm_id, ImageType))
 							{
-								Result = myconnection.UpdateImage(ConvertImageTypeToDbColumn(ImageType), ImageData);
+								Result = myconnection.UpdateImage(firearm_id, ConvertImageTypeToDbColumn(ImageType), ImageData);
 							}
 							else
 							{
@@ -261,13 +261,13 @@ namespace TelvoLio.GraphicsDB
 		/// Only Normal and Scrap are checked; every other type returns false, so callers always
 		/// insert those.
 		/// </summary>
-		public bool ImageExists(ImageTypeEnum ImageType)
+		public bool ImageExists(int firearm_id, ImageTypeEnum ImageType)
 		{
 			bool Exists = false;
 
 			if ((ConvertImageTypeToDbColumn(ImageType) == 0) || (ConvertImageTypeToDbColumn(ImageType) == 1))
 			{
-				if (myconnection.GetCountFromDBTable("ffl_firearm_images", ConvertImageTypeToDbColumn(ImageType), 0, "", "", "", false) > 0)
+				if (myconnection.GetCountFromDBTable("ffl_firearm_images", ConvertImageTypeToDbColumn(ImageType), firearm_id, "", "", "", false) > 0)
 				{
 					Exists = true;
 				}

@@ -158,7 +158,7 @@ namespace TelvoLio.ImportDated
             reportDataSource1.Name = "dsImportDated";
             reportDataSource1.Value = importedFirearmsBindingSource;
             reportViewer1.LocalReport.DataSources.Add(reportDataSource1);
-            reportViewer1.LocalReport.ReportEmbeddedResource = nameof(FormLoader) + ".ReportDailyListing.rdlc";
+            reportViewer1.LocalReport.ReportEmbeddedResource = typeof(FormLoader).Namespace + ".ReportDailyListing.rdlc";
             reportViewer1.Location = new System.Drawing.Point(0, 0);
             reportViewer1.Name = "rptViewerImportDated";
             reportViewer1.Size = new System.Drawing.Size(664, 797);

@@ -57,7 +57,8 @@ namespace TelvoLio.Core.UI
 		/// </summary>
 		private void LoadIdentificationData(object sender, EventArgs e)
 		{
-			// Cleared on entry, so it stays false even when loading fails below.
+			// Cleared on entry and set once the type is loaded, so the save updates it; it stays
+			// false when loading fails below.
 			RowClickFlag = false;
 			try
 			{
@@ -85,6 +86,7 @@ namespace TelvoLio.Core.UI
 					RemarkTextBox.Text = "A";
 				}
 				ExpiryTextBox.Focus();
+				RowClickFlag = true;
 			}
 			catch
 			{

@@ -54,9 +54,8 @@ public partial class RibbonFormMain : RibbonForm
         }
 
         // Unlike the options around it, this lookup has no Exists check and no default row. If no
-        // "LogForm4473" setting is present, Find returns null and reading value throws,
-        // which stops the rest of this method.
-        AppVars.LogForm4473 = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.name == "LogForm4473").value);
+        // "LogForm4473" setting is present, the option is off.
+        AppVars.LogForm4473 = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.name == "LogForm4473")?.value);
         if (MainSettings.Exists((Setting_Model x) => x.name == StringResources.GetString(199079)))
         {
             AppVars.FreeECellcase = ConvertUtil.ToBoolean(MainSettings.Find((Setting_Model x) => x.name == StringResources.GetString(199079)).value);

@@ -69,10 +69,8 @@ namespace TelvoLio.Core.UI
         private void OpenEllavan(object sender, EventArgs e)
         {
             BackgroundHelper.verifyImageStatus();
-            // The login check is only a count of open forms: more than one means some form besides
-            // the main window is open. The count includes this MDI child and any other child, so
-            // once any child is open the check passes.
-            if (Application.OpenForms.Count > 1)
+            // The login check: a user id of 0 means no one signed in.
+            if (Global._user_id != 0)
             {
                 foreach (Form form in Application.OpenForms)
                 {
@@ -101,9 +99,9 @@ namespace TelvoLio.Core.UI
         private void OpenEllavanWithResult(object sender, EventArgs e)
         {
             BackgroundHelper.verifyImageStatus();
-            // Same rule as OpenEllavan with the test inverted: one open form or fewer shows the
-            // warning and stops.
-            if (Application.OpenForms.Count <= 1)
+            // Same rule as OpenEllavan with the test inverted: no signed-in user shows the warning
+            // and stops.
+            if (Global._user_id == 0)
             {
                 DialogResult dialogResult = ControlHelper.ShowMessageBox("Need to be logged in to view this report.", "Warning!");
                 return;
@@ -126,7 +124,7 @@ namespace TelvoLio.Core.UI
         private void OpenEllavanWithPrompt(object sender, EventArgs e)
         {
             BackgroundHelper.verifyImageStatus();
-            if (Application.OpenForms.Count > 1)
+            if (Global._user_id != 0)
             {
                 foreach (Form form in Application.OpenForms)
                 {
@@ -149,7 +147,7 @@ namespace TelvoLio.Core.UI
         private void OpenEllavanWithConfirm(object sender, EventArgs e)
         {
             BackgroundHelper.verifyImageStatus();
-            if (Application.OpenForms.Count > 1)
+            if (Global._user_id != 0)
             {
                 foreach (Form form in Application.OpenForms)
                 {
@@ -177,7 +175,7 @@ namespace TelvoLio.Core.UI
         private void OpenDatedEllavan(object sender, EventArgs e)
         {
             BackgroundHelper.verifyImageStatus();
-            if (Application.OpenForms.Count > 1)
+            if (Global._user_id != 0)
             {
                 foreach (Form form in Application.OpenForms)
                 {

@@ -120,12 +120,13 @@ namespace TelvoLio.Gunsmith.Mail
             ServicePointManager.SecurityProtocol = SecurityProtocolType.SystemDefault;
             SmtpClient client = new SmtpClient(Server, Port);
 
-            // Credentials are set only when both username and password are non-empty; otherwise
-            // the client sends without logging in.
+            // Credentials are set only when both username and password are non-empty, and then over
+            // SSL; otherwise the client sends without logging in.
             if (!String.IsNullOrEmpty(Username))
             {
                 if (!String.IsNullOrEmpty(Password))
                 {
+                    client.EnableSsl = true;
                     client.Credentials = new NetworkCredential(Username, Password);
                 }
             }
