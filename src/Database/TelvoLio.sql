@@ -2682,7 +2682,7 @@ BEGIN
     IF EXISTS (SELECT 1 FROM dbo.[settings] WHERE [setting] = @name)
         UPDATE dbo.[settings] SET [value] = @value_obj, [setting_value] = @value_obj WHERE [setting] = @name;
     ELSE
-        INSERT INTO dbo.[settings] ([name], [setting], [value], [setting_value]) VALUES (@name, @name, @value_obj, @value_obj);
+        EXEC dbo.[sp_Insert_Setting] @name, @value_obj;
 END
 GO
 
