@@ -88,7 +88,8 @@ namespace TelvoLio.Tests
 
         // The seller window's record boxes (F4473Seller.HandleFieldValidated, wired to their Validated events by the designer part): the buyer's
         // name goes into the 4473, and for a record of type 1 the record's number becomes its serial number and fills the
-        // serial box; a blank stock number leaves the stored one.
+        // serial box; a blank stock number leaves the stored one; the issue date, city and serial boxes are stored by their
+        // own text while the base combo and second address line are empty.
         [Fact]
         public void SellerWindowStoresTheValidatedBuyerNameAndCopiesTheNumberToTheSerial()
         {
@@ -108,6 +109,16 @@ namespace TelvoLio.Tests
                 Assert.Equal("N-77", form.SerialNumber);
                 Assert.Equal("N-77", box("serialNumberBox").Text);
                 Assert.Equal("S1", form.StockNumber);
+
+                box("issueDateBox").Text = new DateTime(2020, 3, 15).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.CurrentCulture);
+                validated.Invoke(box("issueDateBox"), new object[] { EventArgs.Empty });
+                box("cityBox").Text = " Dover ";
+                validated.Invoke(box("cityBox"), new object[] { EventArgs.Empty });
+                box("serialNumberBox").Text = " SN-9 ";
+                validated.Invoke(box("serialNumberBox"), new object[] { EventArgs.Empty });
+                Assert.Equal(new DateTime(2020, 3, 15), form.IssueDate);
+                Assert.Equal("Dover", form.City);
+                Assert.Equal("SN-9", form.SerialNumber);
             }
         }
 

@@ -115,6 +115,55 @@ namespace TelvoLio.Tests
             }
         }
 
+        // The mapping window's item panel (QBitemsUC): every read-only field of the stocked item has a visible row, and
+        // clearing the panel for the next item (CleanUserControl) leaves the mapping of the item it showed as it was.
+        [Fact]
+        public void ItemPanelShowsEveryFieldAndClearsWithoutChangingTheMapping()
+        {
+            DataTable savedSettings = Globals.SettingsTable;
+            using (var sql = new SqlServerStandIn())
+            using (var db = new DBConnect())
+            using (var form = new System.Windows.Forms.Form { ClientSize = new System.Drawing.Size(400, 180) })
+            {
+                try
+                {
+                    db.InsertQBItemxRef("G17", "42", "Glock 17 Pistol");
+                    int xref = Convert.ToInt32(sql.Scalar("SELECT id FROM QBItemsxRef WHERE sku = 'G17'"));
+                    var settings = new DataTable();
+                    settings.Columns.Add("RefreshMappingGrid", typeof(int));
+                    settings.Columns.Add("uid", typeof(int));
+                    settings.Rows.Add(0, 1);
+                    Globals.SettingsTable = settings;
+                    var panel = new QBitemsUC { Dock = System.Windows.Forms.DockStyle.Fill };
+                    form.Controls.Add(panel);
+                    form.Show();
+                    panel.Controls[0].PerformLayout();
+                    var fields = new System.Windows.Forms.Control[] { panel.textBoxType, panel.textBoxCaliberGauge, panel.textBoxModel, panel.textBoxManufacturer, panel.textBoxSku };
+                    for (int i = 1; i < fields.Length; i++)
+                        Assert.True(fields[i - 1].Bottom <= fields[i].Top && fields[i].Height > 10, fields[i - 1].Name + " " + fields[i - 1].Bounds + ", " + fields[i].Name + " " + fields[i].Bounds);
+
+                    var items = new DataTable();
+                    items.Columns.Add("ListID");
+                    items.Columns.Add("Description");
+                    items.Rows.Add("42", "Glock 17 Pistol");
+                    panel.qbComboBoxItem.DataSource = items;
+                    panel.qbComboBoxItem.DisplayMember = "Description";
+                    panel.textBoxSku.Text = "G17";
+                    panel.qbItem_Id = "42";
+                    panel.xrefid = xref;
+                    panel.qbComboBoxItem.SelectedIndex = 0;
+                    panel.CleanUserControl();
+
+                    Assert.Equal(-1, panel.qbComboBoxItem.SelectedIndex);
+                    Assert.Equal("Glock 17 Pistol", sql.Scalar("SELECT qbitem FROM QBItemsxRef WHERE id = " + xref));
+                }
+                finally
+                {
+                    Globals.SettingsTable = savedSettings;
+                }
+            }
+        }
+
         // Adding a customer as the customer windows (AddQBCustomer, AddQBInvCustomer) send it, and the invoice's lookup of it.
         // No path of the program reaches QuickBooks without a hidden table: the windows' designers, QuickBooksGateway's
         // constructor (its connection string is a setting named in one) and SaveRow's statement texts read them. So the

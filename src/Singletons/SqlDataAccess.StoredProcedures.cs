@@ -240,6 +240,7 @@ namespace Singletons
                     var cmdRetrieveData = new SqlDataAdapter();
 
                     cmdRetrieveData.SelectCommand = new SqlCommand(sStoredProc, _oDBConn);
+                    cmdRetrieveData.SelectCommand.CommandType = CommandType.StoredProcedure;
 
                     cmdRetrieveData.SelectCommand.Parameters.AddWithValue("@iPageNum", iPageNum);
 
@@ -285,6 +286,7 @@ namespace Singletons
                 try
                 {
                     var cmd = new SqlCommand(sStoredProc, _oDBConn);
+                    cmd.CommandType = CommandType.StoredProcedure;
 
                     cmd.Parameters.AddWithValue("@iPageNum", iPageNum);
 
@@ -322,6 +324,7 @@ namespace Singletons
                 try
                 {
                     var cmd = new SqlCommand(sStoredProc, _oDBConn);
+                    cmd.CommandType = CommandType.StoredProcedure;
 
                     cmd.Parameters.AddWithValue("@iPageNum", iPageNum);
 
@@ -418,6 +421,7 @@ namespace Singletons
                 try
                 {
                     var cmd = new SqlCommand(sStoredProc, _oDBConn);
+                    cmd.CommandType = CommandType.StoredProcedure;
 
                     cmd.Parameters.AddWithValue("@iPageNum", iPageNum);
 
@@ -451,6 +455,7 @@ namespace Singletons
                 try
                 {
                     var cmd = new SqlCommand(sStoredProc, _oDBConn);
+                    cmd.CommandType = CommandType.StoredProcedure;
 
                     cmd.Parameters.AddWithValue("@Param1", sParameter1);
 
@@ -490,6 +495,7 @@ namespace Singletons
                 try
                 {
                     var cmd = new SqlCommand(sStoredProc, _oDBConn);
+                    cmd.CommandType = CommandType.StoredProcedure;
 
                     cmd.Parameters.AddWithValue("@iPageNum", iPageNum);
 
@@ -554,6 +560,7 @@ namespace Singletons
                 try
                 {
                     var cmd = new SqlCommand(sStoredProc, _oDBConn);
+                    cmd.CommandType = CommandType.StoredProcedure;
 
                     cmd.Parameters.AddWithValue("@iPageNum", iPageNum);
 

@@ -637,10 +637,10 @@ namespace TelvoLio.Controls
             text = "User.SelectAll";
             ComboDataDT = db.Select(text, 0, 0, "", "", "", true);
             text = "Customer.Visits.Count";
-            // Merge adds the visit-count rows into the same table, which is why duplicates by
+            // Merge adds the visit-count rows into the customer table, which is why duplicates by
             // CUSTOMER_ID can appear.
-            ComboDataDT.Merge(db.Select(text, 0, 0, "", "", "", true));
-            ComboDataDT = RemoveDuplicateRows(ComboDataDT, "CUSTOMER_ID");
+            dataTable.Merge(db.Select(text, 0, 0, "", "", "", true));
+            ComboDataDT = RemoveDuplicateRows(dataTable, "CUSTOMER_ID");
             for (int i = 0; i < ComboDataDT.Rows.Count; i++)
             {
                 // A DBNull ID also gives an empty string here, so rows with no ID are deleted too.

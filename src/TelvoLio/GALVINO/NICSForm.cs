@@ -30,28 +30,29 @@ public partial class NICSForm : OfficeForm
 
             default:
             {
-                if (CaptureSignatures())
-                    if (DataAccess.SearchNICSDetailsRefID(dataAccess, transId, 30, "yyyy-MM-dd 23:59:59",
-                            DateTime.Now))
-                    {
-                        alertCount += 1000;
-                        NotificationPopupManager.CreateStandardPopup(
-                            "This NICS has expired. Please generate a new 4473 and new NICS\nrefID: " + transId +
-                            "\n", alertCount, 500, 6000, eDesktopAlertColor.Red, eAlertPosition.TopRight).Show();
-                        // Remat is set only when SearchNICSDetailsRefID returns true.
-                        currentForm.Remat = 1;
-                    }
-                    else
-                    {
-                        alertCount += 1000;
-                        NotificationPopupManager.CreateStandardPopup(
-                            "This NICS has expired and hasn\'t been found in the database yet.\nPlease run the NICS tool, get a new NICS, create a new 4473 from the 4473_Maker, and try tagging as Remat again.\nrefID: " +
-                            transId + "\n", alertCount, 500, 6000, eDesktopAlertColor.Red,
-                            eAlertPosition.TopRight).Show();
-                    }
+                // Without captured signatures nothing is recorded as transferred.
+                if (!CaptureSignatures())
+                    break;
+                if (DataAccess.SearchNICSDetailsRefID(dataAccess, transId, 30, "yyyy-MM-dd 23:59:59",
+                        DateTime.Now))
+                {
+                    alertCount += 1000;
+                    NotificationPopupManager.CreateStandardPopup(
+                        "This NICS has expired. Please generate a new 4473 and new NICS\nrefID: " + transId +
+                        "\n", alertCount, 500, 6000, eDesktopAlertColor.Red, eAlertPosition.TopRight).Show();
+                    // Remat is set only when SearchNICSDetailsRefID returns true.
+                    currentForm.Remat = 1;
+                }
+                else
+                {
+                    alertCount += 1000;
+                    NotificationPopupManager.CreateStandardPopup(
+                        "This NICS has expired and hasn\'t been found in the database yet.\nPlease run the NICS tool, get a new NICS, create a new 4473 from the 4473_Maker, and try tagging as Remat again.\nrefID: " +
+                        transId + "\n", alertCount, 500, 6000, eDesktopAlertColor.Red,
+                        eAlertPosition.TopRight).Show();
+                }
 
-                // This stamp and save run in every non-true branch, even when CaptureSignatures()
-                // returns false.
+                // This stamp and save run once the signatures were captured, whichever alert was shown.
                 var f4473 = currentForm;
                 var value = DateTime.Now;
                 f4473.F99DateTimeTransferToBhanger = value.ToString();

@@ -55,8 +55,8 @@ namespace TelvoLio.GALVINO
                     currentRecord.NicsStatus = ResourceBlob.ReadInt32(13788);
                     using (ProceedDate frmProceed = new ProceedDate(StringTable.Get(14835)))
                     {
-                        frmProceed.ShowDialog();
-                        currentRecord.ExpirationDate = frmProceed.dateTimeInputProceed.Value;
+                        if (frmProceed.ShowDialog() == DialogResult.OK)
+                            currentRecord.ExpirationDate = frmProceed.dateTimeInputProceed.Value;
                     }
                 }
 

@@ -89,8 +89,9 @@ namespace TelvoLio.GALVINO
                     {
                         var proceedResult = proceedDate.ShowDialog();
 
-                        // The picked date is read whatever result the dialog returns, so a
-                        // cancelled dialog still hands on the control's current value.
+                        // A dialog that isn't confirmed stops the step: nothing is saved or locked.
+                        if (proceedResult != DialogResult.OK)
+                            return;
                         proceedDtTm = proceedDate.dateTimeInputProceed.Value;
                     }
 

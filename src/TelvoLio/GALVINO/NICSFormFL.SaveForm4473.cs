@@ -115,9 +115,9 @@ namespace TelvoLio.GALVINO
 							using (ProceedDate ProceedDatePop = new ProceedDate("Proceed Date"))
 							{
 								var result = ProceedDatePop.ShowDialog();
-								// The picked date is stored whatever the dialog returned, so a
-								// cancelled dialog still writes the control's current value.
-								currentRecord.BackgroundCheckProceedDate = ProceedDatePop.dateTimeInputProceed.Value;
+								// The picked date is stored only when the dialog is confirmed.
+								if (result == DialogResult.OK)
+									currentRecord.BackgroundCheckProceedDate = ProceedDatePop.dateTimeInputProceed.Value;
 							}
 						}
 						F4473DAL.Upsert(dataAccess,currentRecord);

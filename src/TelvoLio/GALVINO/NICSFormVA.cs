@@ -61,7 +61,8 @@ namespace TelvoLio.GALVINO
                     try
                     {
                         DialogResult result = date.ShowDialog();
-                        currentRecord.ProceedDate = date.dateTimeInputProceed.Value;
+                        if (result == DialogResult.OK)
+                            currentRecord.ProceedDate = date.dateTimeInputProceed.Value;
                     }
                     finally
                     {

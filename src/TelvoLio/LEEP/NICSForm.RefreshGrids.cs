@@ -128,11 +128,11 @@ namespace TelvoLio.LEEP
 					{
 						case SortOrder.Ascending:
 							dataGrid.Sort(dataGrid.Columns["DateRequested"],
-								ListSortDirection.Descending);
+								ListSortDirection.Ascending);
 							break;
 						case SortOrder.Descending:
 							dataGrid.Sort(dataGrid.Columns["DateRequested"],
-								ListSortDirection.Ascending);
+								ListSortDirection.Descending);
 							break;
 						case SortOrder.None:
 							break;
@@ -142,11 +142,11 @@ namespace TelvoLio.LEEP
 					{
 						case SortOrder.Ascending:
 							detailGrid.Sort(detailGrid.Columns["DateTime"],
-								ListSortDirection.Descending);
+								ListSortDirection.Ascending);
 							break;
 						case SortOrder.Descending:
 							detailGrid.Sort(detailGrid.Columns["DateTime"],
-								ListSortDirection.Ascending);
+								ListSortDirection.Descending);
 							break;
 						case SortOrder.None:
 							break;

@@ -92,21 +92,21 @@ namespace TelvoLio.LEEP
                     refreshPanel.buttonRefreshGrid.Enabled = false;
                     try
                     {
-                        // Re-applies the grid's current sort before reloading and stores the
-                        // opposite direction in sortOrder. For example, an Ascending grid is
-                        // re-sorted ascending now and by Expiration descending after the reload.
-                        // An unsorted grid ends up ascending.
+                        // Re-applies the grid's current sort before reloading and stores its
+                        // direction in sortOrder. For example, an Ascending grid is re-sorted
+                        // ascending now and by Expiration ascending after the reload. An unsorted
+                        // grid ends up ascending.
                         switch (grid.SortOrder)
                         {
                             case SortOrder.None:
                                 sortOrder = SortOrder.Ascending;
                                 break;
                             case SortOrder.Ascending:
-                                sortOrder = SortOrder.Descending;
+                                sortOrder = SortOrder.Ascending;
                                 grid.Sort(grid.SortedColumn, ListSortDirection.Ascending);
                                 break;
                             case SortOrder.Descending:
-                                sortOrder = SortOrder.Ascending;
+                                sortOrder = SortOrder.Descending;
                                 grid.Sort(grid.SortedColumn, ListSortDirection.Descending);
                                 break;
                         }

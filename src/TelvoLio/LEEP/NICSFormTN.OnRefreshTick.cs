@@ -48,20 +48,19 @@ namespace TelvoLio.LEEP
                     //sort the grid without updating
                     try
                     {
-                        // so is set to the direction opposite the grid's current one and is
-                        // applied to the key column after LoadStatuses. An unsorted grid gets
-                        // Ascending.
+                        // so keeps the grid's current direction and is applied to the key
+                        // column after LoadStatuses. An unsorted grid gets Ascending.
                         switch (dataGrid.SortOrder)
                         {
                             case SortOrder.None:
                                 so = SortOrder.Ascending;
                                 break;
                             case SortOrder.Ascending:
-                                so = SortOrder.Descending;
+                                so = SortOrder.Ascending;
                                 dataGrid.Sort(dataGrid.SortedColumn, ListSortDirection.Ascending);
                                 break;
                             case SortOrder.Descending:
-                                so = SortOrder.Ascending;
+                                so = SortOrder.Descending;
                                 dataGrid.Sort(dataGrid.SortedColumn, ListSortDirection.Descending);
                                 break;
 

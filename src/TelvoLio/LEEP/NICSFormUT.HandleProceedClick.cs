@@ -36,7 +36,7 @@ namespace TelvoLio.LEEP
                     if (Mapper.Delete<F4473>(dataAccess, id))
                     {
                         errorCount += 1;
-                        new DesktopAlertMessage(string.Concat("Record ", id.ToString(), " - No response at this time.  Will retry again shortly...!"), errorCount, 3000, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
+                        new DesktopAlertMessage(string.Concat("Record ", id.ToString(), " was processed."), errorCount, 3000, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
                     }
                     else
                     {
@@ -82,7 +82,7 @@ namespace TelvoLio.LEEP
                 if (Mapper.Delete<F4473>(dataAccess, id))
                 {
                     errorCount += 1;
-                    new DesktopAlertMessage(string.Concat("Record ", id.ToString(), " - No response at this time.  Will retry again shortly...!"), errorCount, 3000, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
+                    new DesktopAlertMessage(string.Concat("Record ", id.ToString(), " was processed."), errorCount, 3000, 0, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();
                 }
                 else
                 {

@@ -39,7 +39,7 @@ namespace TelvoLio.LEEP
             int ID = Convert.ToInt32(dataGridViewTwo.Rows[dataGridViewTwo.SelectedRows[0].Index].Cells[3].Value);
             if (MessageBox.Show(dataGridViewTwo.Rows[dataGridViewTwo.SelectedRows[0].Index].Cells[3].Value.ToString() + "Are you sure to Delete this record?", "Pistol Driver", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                if (dataAccess.db_PistollLetterValidate(ID))
+                if (dataAccess.DeleteNICS(ID, 0, "", DateTime.Now))
                 {
                     accumulatedTotal += 20000L;
                     new AlertNotification("Letter " + ID.ToString() + " deleted successfully.", accumulatedTotal, 5, 50, eDesktopAlertColor.Green, eAlertPosition.BottomRight).Show();

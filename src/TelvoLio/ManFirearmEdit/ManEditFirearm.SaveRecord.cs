@@ -9,9 +9,9 @@ namespace TelvoLio.ManFirearmEdit
   public partial class ManEditFirearm : OfficeForm
   {
     /// <summary>
-    /// Writes the edited firearm details back into the row of HistoryTable at rowIndex and logs a
-    /// dated note in NoteTable. When no record exists for recordId, nothing is written and the
-    /// starting value of saved is returned.
+    /// Writes the edited firearm details back into the row of HistoryTable at rowIndex (a new row
+    /// when creating) and logs a dated note in NoteTable. When no record exists for recordId,
+    /// nothing is written and the starting value of saved is returned.
     /// </summary>
     private bool SaveRecord(int rowIndex)
     {
@@ -33,9 +33,9 @@ namespace TelvoLio.ManFirearmEdit
         // even if the history update later fails.
         this.NoteTable.Rows.Add(noteRow);
         SingletonHolder1083.Invoke(this.NoteTable);
-        // This indexes an existing row rather than adding one, so rowIndex must be within
-        // HistoryTable.Rows or an IndexOutOfRangeException is thrown.
-        DataRow historyRow = this.HistoryTable.Rows[rowIndex];
+        // When creating, HistoryTable starts with no rows (a clone of ReferenceTable), so each saved
+        // record adds its row; otherwise the loaded row at rowIndex is updated.
+        DataRow historyRow = this.IsCreating ? this.HistoryTable.Rows.Add() : this.HistoryTable.Rows[rowIndex];
         historyRow[ResourceStrings.Get(46983)] = recordId;
         historyRow[ResourceStrings.Get(7472)] = ConfigValues.Get(23952);
         historyRow[ResourceStrings.Get(9692)] = reference;

@@ -100,7 +100,7 @@ namespace TelvoLio.OutsideProcesses
                 return;
             }
             alertTotal += ConfigValues.GetValue(11144);
-            new DesktopNotice(string.Format(ResourceStrings.GetText(52627), selectedProcessName, SingletonHolder048.Call()), alertTotal, ConfigValues.GetValue(11148), ConfigValues.GetValue(11152), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ConfigValues.GetValue(11156), (DevComponents.DotNetBar.Controls.eAlertPosition)ConfigValues.GetValue(11160));
+            new DesktopNotice(string.Format(ResourceStrings.GetText(52627), selectedProcessName, SingletonHolder048.Call()), alertTotal, ConfigValues.GetValue(11148), ConfigValues.GetValue(11152), (DevComponents.DotNetBar.Controls.eDesktopAlertColor)ConfigValues.GetValue(11156), (DevComponents.DotNetBar.Controls.eAlertPosition)ConfigValues.GetValue(11160)).Show();
         }
 
         private void ConfirmExit(object sender, EventArgs e)

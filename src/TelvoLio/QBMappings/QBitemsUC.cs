@@ -97,6 +97,9 @@ namespace TelvoLio.QBMappings
         public void CleanUserControl()
         {
             Globals.SettingsTable.Rows[0]["RefreshMappingGrid"] = 0;
+            // Cleared first: emptying the combo below raises its selection handler, which with an
+            // item id still set would update that mapping from an empty selection.
+            qbItem_Id = string.Empty;
             foreach (Control ctrl in this.tableLayoutPanel2.Controls)
             {
                 ctrl.Text = string.Empty;
@@ -104,7 +107,6 @@ namespace TelvoLio.QBMappings
             qbComboBoxItem.Text = string.Empty;
             // Clearing Text alone keeps the previous selection; -1 also clears the selected item.
             this.qbComboBoxItem.SelectedIndex = -1;
-            qbItem_Id = string.Empty;
             importer = string.Empty;
             description = string.Empty;
             xrefid = 0;

@@ -50,7 +50,7 @@ namespace TelvoLio.Seller
                     currentForm.BaseType = baseComboBox.Text.Trim();
                     return;
                 case nameof(issueDateBox):
-                    if (string.IsNullOrWhiteSpace(baseComboBox.Text))
+                    if (string.IsNullOrWhiteSpace(issueDateBox.Text))
                         break;
                     if (DateTime.TryParseExact(
                             issueDateBox.Text ?? "", format,
@@ -87,7 +87,7 @@ namespace TelvoLio.Seller
                     issueDateBox.Focus();
                     return;
                 case nameof(cityBox):
-                    if (string.IsNullOrWhiteSpace(baseComboBox.Text))
+                    if (string.IsNullOrWhiteSpace(cityBox.Text))
                         break;
                     currentForm.City = cityBox.Text.Trim();
                     return;
@@ -186,7 +186,7 @@ namespace TelvoLio.Seller
                         eAlertPosition.Top));
                     return;
                 case nameof(serialNumberBox):
-                    if (string.IsNullOrWhiteSpace(addressBox2.Text))
+                    if (string.IsNullOrWhiteSpace(serialNumberBox.Text))
                         break;
                     // Editing this box overrides the serial number copied in when the buyer name
                     // was left with Type 1.

@@ -257,9 +257,13 @@ namespace TelvoLio.Tools
 
         private void saveFileDialogExport_FileOk(object sender, CancelEventArgs e)
         {
-            // This cast needs a contract to have been picked, so that the grid's DataSource holds
-            // the DataTable set by PopulateOrderRequested.
+            // The grid's DataSource holds the DataTable set by PopulateOrderRequested once a
+            // contract has been picked; before that there is nothing to export.
             System.Data.DataTable dtblForExport = (System.Data.DataTable)superGridControlRequested.PrimaryGrid.DataSource;
+            if (dtblForExport == null)
+            {
+                return;
+            }
 
             // The clone holds no rows. Only its column names are changed, so the Excel header row
             // shows readable captions while the data values stay the same.
