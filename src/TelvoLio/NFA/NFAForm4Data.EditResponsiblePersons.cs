@@ -116,6 +116,9 @@ namespace TelvoLio.NFA
             try
             {
                 var r = responsiblePersonCount.ShowDialog();
+                if ( r != DialogResult.OK ) {
+                    return;
+                }
 
                 // 添加Leo起草风险表信息
                 this.responsiblePersonsTable.Columns.Add ( "leoid" ,Type.GetType("System.String")   );

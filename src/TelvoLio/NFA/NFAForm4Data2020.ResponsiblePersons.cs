@@ -27,9 +27,12 @@ namespace TelvoLio.NFA
             ResponsiblePersonCount values = new ResponsiblePersonCount();
             try
             {
-                // The dialog result is never checked, so cancelling still adds the first person
-                // and copies the trust name.
+                // Cancelling the dialog adds no person and leaves the trust name as it was.
                 DialogResult dialogResult = values.ShowDialog();
+                if (dialogResult != DialogResult.OK)
+                {
+                    return;
+                }
                 List<Responsible_Person_Model> list = responsiblePersons;
                 Responsible_Person_Model item = new Responsible_Person_Model();
                 item.Name = report.Name;
