@@ -311,6 +311,45 @@ namespace TelvoLio.Tests
             });
         }
 
+        // ATN2 gives the angle of a point in any quadrant: (1, -1) in the second, (-1, -1) in the third.
+        [Fact]
+        public void Atn2GivesTheAngleOfNegativeCoordinates()
+        {
+            object atn2 = Activator.CreateInstance(typeof(QuickBooksConnection).Assembly.GetType("QuickBooksConnector.Atn2Function", true), true);
+            Assert.Equal(Math.Atan2(1, -1) + "", Call(atn2, "Evaluate", (object)new[] { "1", "-1" }));
+            Assert.Equal(Math.Atan2(-1, -1) + "", Call(atn2, "Evaluate", (object)new[] { "-1", "-1" }));
+        }
+
+        // The deleted-item search asks for each item type in turn; maxresults bounds the rows of all of them together.
+        [Fact]
+        public void DeletedItemSearchReturnsNoMoreThanMaxResultsOverAllItemTypes()
+        {
+            WithOpenConnection(conn =>
+            {
+                foreach (string values in new[] { "'G19', 'Inventory', 'Sales', 'Cost of Goods Sold'", "'Cleaning', 'Service', 'Sales', NULL" })
+                {
+                    object id = new QuickBooksCommand("INSERT INTO Items (Name, Type, Account, CogsAccount) VALUES (" + values + ")", conn).ExecuteScalar();
+                    Assert.Equal(1, new QuickBooksCommand("DELETE FROM Items WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
+                }
+                Assembly provider = typeof(QuickBooksConnection).Assembly;
+                object ado = typeof(QuickBooksConnection).BaseType.GetField("ado", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(conn);
+                Func<string, object> search = max =>
+                {
+                    object inputs = Activator.CreateInstance(provider.GetType("QuickBooksConnector.RequestParams", true), true);
+                    Call(inputs, "Ho", "conn", (string)Call(ado, "BuildConnectorString"));
+                    Call(inputs, "Ho", "querytype", "Item");
+                    Call(inputs, "Ho", "maxresults", max);
+                    object context = Activator.CreateInstance(provider.GetType("QuickBooksConnector.RequestContext3", true), inputs);
+                    object operation = Activator.CreateInstance(provider.GetType("QuickBooksConnector.DeletedEntitySearch", true), true);
+                    Call(context, "ApplyDefaults", Call(operation, "BuildDescription"));
+                    Call(operation, "Run", context);
+                    return context.GetType().GetProperty("Rows").GetValue(context);
+                };
+                Assert.Equal(2, ((System.Collections.ICollection)search("")).Count);
+                Assert.Single((System.Collections.IEnumerable)search("1"));
+            });
+        }
+
         // The entity and deleted-record searches take their query type by name; the number is the one SearchQuery reads
         // (9 checks, 12 customers, 18 items, 34 deleted list records, 38 deleted transactions).
         [Fact]

@@ -19,16 +19,10 @@ namespace QuickBooksConnector
       double[] temp_double = new double[1];
       if (!ConversionUtilities.TryParseDouble(args[0], temp_double))
         ConversionUtilities.ThrowInvalidDouble("ATN2", args[0]);
-      // Both coordinates must be non-negative, so only angles in the first quadrant, 0 to π/2, can
-      // be produced.
-      if (temp_double[0] < 0)
-        ConversionUtilities.ThrowNegativeValue("ATN2", args[0]);
       double x = temp_double[0];
 
       if (!ConversionUtilities.TryParseDouble(args[1], temp_double))
         ConversionUtilities.ThrowInvalidDouble("ATN2", args[1]);
-      if (temp_double[0] < 0)
-        ConversionUtilities.ThrowNegativeValue("ATN2", args[1]);
       // The first argument is the y-coordinate and goes first into Math.Atan2(y, x). Example:
       // ATN2(1, 1) gives about 0.785.
       double y = temp_double[0];

@@ -56,7 +56,7 @@ namespace QuickBooksConnector {
 					{
 						Context.Hf("id", (index + 1) + "");
 						Context.Hf("rowtype", rowType);
-						for (int column = 0; column < row.b("column_value"); column++)
+						for (int column = 0; column < row.b("qb:column_value"); column++)
 						{
 							Context.Hf("ColumnValue" + (column + 1), row.h("qb:column_value", column + 1));
 						}

@@ -593,6 +593,7 @@ namespace QuickBooksConnector
                 }
                 ApplyDefaultConnectionSettings(zlVarInst, rgs);
                 string queryType = zlVarInst.jq("querytype");
+                this.counter = 0;
                 if (queryType.ToLower().Equals("item"))
                 {
                     for (int i = 0; i < this.ItemTypes.Length; i++)
@@ -613,7 +614,6 @@ namespace QuickBooksConnector
 
         private void  SearchDeletionType(RequestContext3 classParam, ResultBuffer rgs, string str, int pageVlue)
         {
-            int counter = 0;
             rgs.Jh("DeletionType=" + str);
             rgs.F();
             for (int i = 0; (i < rgs.m()) && ((this.MaxResults <= 0) || (counter < this.MaxResults)); i++)
@@ -639,6 +639,9 @@ namespace QuickBooksConnector
         // Summary:
         //     The maximum number of results to return from the query.
         internal int MaxResults;
+        // Summary:
+        //     The number of results returned so far, over all the item types searched.
+        private int counter;
         // Fields
         private string[] ItemTypes = new string[] { "ItemDiscount", "ItemFixedAsset", "ItemGroup", "ItemInventory", "ItemInventoryAssembly", "ItemNonInventory", "ItemOtherCharge", "ItemPayment", "ItemSalesTax", "ItemSalesTaxGroup", "ItemService", "ItemSubtotal" };
     }

@@ -569,11 +569,11 @@ namespace QuickBooksConnector
             }
             else if (name.StartsWith("%"))
             {
-                retVal = "STARTSWITH";
+                retVal = "ENDSWITH";
             }
             else if (name.EndsWith("%"))
             {
-                retVal = "ENDSWITH";
+                retVal = "STARTSWITH";
             }
             else
                 retVal = "EXACT";

@@ -483,6 +483,11 @@ namespace QuickBooksHost
             bool txn = IsTxn(kind);
             IEnumerable<XElement> rows = store.OfKind(KindFilter(kind));
             rows = txn ? FilterTxns(rq, rows) : FilterList(rq, rows);
+            if (kind == "ListDeleted" || kind == "TxnDeleted")
+            {
+                string delType = kind == "ListDeleted" ? "ListDelType" : "TxnDelType";
+                rows = rows.Where(r => rq.Elements(delType).Any(t => t.Value == (string)r.Element(delType)));
+            }
             List<XElement> all = rows.Select(r => Shape(rq, r)).ToList();
             if (iterator != null && iterator.Value == "Start")
             {
@@ -655,6 +660,8 @@ namespace QuickBooksHost
             XElement rs = new XElement(txn ? "TxnDelRs" : "ListDelRs",
                 new XElement(txn ? "TxnDelType" : "ListDelType", kind), new XElement(idName, id), new XElement("TimeDeleted", Now()));
             if (!txn) rs.Add(new XElement("FullName", (string)ret.Element("FullName")));
+            // The deleted record is kept for ListDeletedQuery/TxnDeletedQuery, as QuickBooks does.
+            store.Add(txn ? "TxnDeleted" : "ListDeleted", new XElement(txn ? "TxnDeletedRet" : "ListDeletedRet", rs.Elements()));
             return Status(rs, 0, "Info", "Status OK");
         }
 
