@@ -256,6 +256,20 @@ namespace TelvoLio.Tests
             });
         }
 
+        // A credit memo line given by its item group's id sends that id as the group's ListID (the group name stays empty).
+        [Fact]
+        public void InsertsACreditMemoLineGivenByItsItemGroupId()
+        {
+            WithOpenConnection(conn =>
+            {
+                new QuickBooksCommand("INSERT INTO Customers (Name) VALUES ('Returns Inc')", conn).ExecuteNonQuery();
+                object id = new QuickBooksCommand("INSERT INTO CreditMemoLineItems (CustomerName, ItemGroupId, ItemQuantity) VALUES ('Returns Inc', '80000001-1234', 1)", conn).ExecuteScalar();
+                var lines = new DataTable();
+                new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ItemGroup, ItemGroupId FROM CreditMemoLineItems WHERE ID = '" + id + "'", conn)).Fill(lines);
+                Assert.Equal(new object[] { "", "80000001-1234" }, lines.Rows[0].ItemArray);
+            });
+        }
+
         // An update naming one of a deposit's two lines, with deleteabsentlines, removes the other line.
         [Fact]
         public void UpdatingADepositWithDeleteAbsentLinesRemovesTheLinesNotNamed()

@@ -403,7 +403,7 @@ namespace QuickBooksConnector
 					}
 					if (! StringHelpers.mj(itemGroupId))
 					{
-						creditMemo.dE(index, itemGroupId);
+						creditMemo.dG(index, itemGroupId);
 					}
 				}
 				else

@@ -58,7 +58,7 @@ namespace QuickBooksConnector
 			builder.XI("<rsb:info                          desc='Generic update, applicable to all objects in your Quickbooks account.'>");
 			builder.XI(QbXmlBuilder.NamespaceDeclaration);
 			builder.XI(QbXmlBuilder.CommonInputSpec);
-			builder.XI("<rsb:input name=objectname    desc='The name of the object being added. It must be exactly as found in the QuickBooks SDK documentation. For instance: Customer, ItemService etc.'/>" + "<rsb:input name=objecttype    desc='The type of the object being added. List for list items, or Txn for transaction items. Note that the name of the object's Id property determines the object type: List items have a ListID property, and transaction items have a TxnID property.' Values='List, Txn' def='List'/>");
+			builder.XI("<rsb:input name=objectname    desc='The name of the object being added. It must be exactly as found in the QuickBooks SDK documentation. For instance: Customer, ItemService etc.'/>" + "<rsb:input name=objecttype    desc='The type of the object being added. List for list items, or Txn for transaction items. Note that the name of the object Id property determines the object type: List items have a ListID property, and transaction items have a TxnID property.' Values='List, Txn' def='List'/>");
 			builder.XI("<rsb:input  name=id                desc='The id of the object to update.'/>");
 			builder.XI("<rsb:input  name=property#         desc='The name of the property to update.' />");
 			builder.XI("<rsb:input  name=propertyvalue#    desc='The value of the property to update.' />");

@@ -85,8 +85,8 @@ namespace QuickBooksConnector
             infoBuilder.XI( "<output name='ein'                   desc='The EIN of the company.'/>" );
             infoBuilder.XI( "<output name='email'                 desc='Company email address.'/>" );
             infoBuilder.XI( "<output name='fax'                   desc='Company fax number.'/>" );
-            infoBuilder.XI( "<output name='firstmonthfiscal'      desc='The first month in the company\'s fiscal year.'/>" );
-            infoBuilder.XI( "<output name='firsmonthtax'          desc='The first month in the company\'s tax year.'/>" );
+            infoBuilder.XI( "<output name='firstmonthfiscal'      desc='The first month in the company fiscal year.'/>" );
+            infoBuilder.XI( "<output name='firsmonthtax'          desc='The first month in the company tax year.'/>" );
 	    infoBuilder.XI( "<output name='legaladdress'         desc='Full legal address of the company.'/>" );
 	    infoBuilder.XI( QbXmlBuilder.BuildAddressOutputXml("legal", "Company", "legal ") );
             infoBuilder.XI( "<output name='legalname'            desc='Legal company name.'/>" );

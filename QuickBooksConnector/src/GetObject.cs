@@ -44,7 +44,7 @@ namespace QuickBooksConnector
 
             infoBuilder.XI( "<rsb:info                          desc='Generic get, applicable to all objects in your Quickbooks account.'>" );
             infoBuilder.XI( "<rsb:input name=objectname    desc='The name of the object being added. It must be exactly as found in the QuickBooks SDK documentation. For instance: Customer, ItemService etc.'/>" +
-                    "<rsb:input name=objecttype    desc='The type of the object being added. List for list items, or Txn for transaction items. Note that the name of the object's Id property determines the object type: List items have a ListID property, and transaction items have a TxnID property.' Values='List, Txn' def='List'/>");
+                    "<rsb:input name=objecttype    desc='The type of the object being added. List for list items, or Txn for transaction items. Note that the name of the object Id property determines the object type: List items have a ListID property, and transaction items have a TxnID property.' Values='List, Txn' def='List'/>");
             infoBuilder.XI( QbXmlBuilder.NamespaceDeclaration );
             infoBuilder.XI( QbXmlBuilder.CommonInputSpec );
 	    infoBuilder.XI( "<rsb:input name=id                 desc='The id of the object to get.'/>" );

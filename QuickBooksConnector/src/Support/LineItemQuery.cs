@@ -116,6 +116,7 @@ namespace QuickBooksConnector
         public string eU(int index) { return ChildRef(Lines, index, "ItemGroup", false); }
         public void dE(int index, string value) { SetChildRef(Lines, index, "ItemGroup", false, value); }
         public string ep(int index) { return ChildRef(Lines, index, "ItemGroup", true); }
+        public void dG(int index, string value) { SetChildRef(Lines, index, "ItemGroup", true, value); }
         public string ee(int index) { return ChildValue(Lines, index, "Desc"); }
         public void k(int index, string value) { SetChildValue(Lines, index, "Desc", value); }
         public string eS(int index) { return ChildValue(Lines, index, "Quantity"); }
