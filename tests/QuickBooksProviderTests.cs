@@ -364,6 +364,52 @@ namespace TelvoLio.Tests
             });
         }
 
+        // A table's search operation run with the inputs given (name, value, ...); the ids and next-page tokens of its rows.
+        static string[][] Search(QuickBooksConnection conn, string table, params string[] nameValues)
+        {
+            Assembly provider = typeof(QuickBooksConnection).Assembly;
+            object inputs = Activator.CreateInstance(provider.GetType("QuickBooksConnector.RequestParams", true), true);
+            object ado = typeof(QuickBooksConnection).BaseType.GetField("ado", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(conn);
+            Call(inputs, "Ho", "conn", (string)Call(ado, "BuildConnectorString"));
+            for (int i = 0; i < nameValues.Length; i += 2)
+                Call(inputs, "Ho", nameValues[i], nameValues[i + 1]);
+            object operations = provider.GetType("QuickBooksConnector.OperationTable", true).GetMethod("Find").Invoke(null, new object[] { table });
+            var rows = (System.Collections.IEnumerable)Call(operations.GetType().GetField("Search").GetValue(operations), "Run", inputs);
+            return rows.Cast<object>().Select(r => new[] { (string)Call(r, "Xj", "id"), (string)Call(r, "Xj", "rows@next") }).ToArray();
+        }
+
+        // Deposits are found by their reference number; a search with a page size under a new connection guid answers one
+        // page and the next page under that guid (deposits and invoices).
+        [Fact]
+        public void SearchesFindDepositsByReferenceNumberAndPageDepositsAndInvoices()
+        {
+            WithOpenConnection(conn =>
+            {
+                foreach (string memo in new[] { "first", "second" })
+                    new QuickBooksCommand("INSERT INTO DepositLineItems (DepositToAccount, ItemAccount, ItemAmount, ItemMemo) VALUES ('Checking', 'Sales', 10, '" + memo + "')", conn).ExecuteNonQuery();
+                var deposits = new DataTable();
+                new QuickBooksDataAdapter(new QuickBooksCommand("SELECT ID, TxnNumber FROM Deposits", conn)).Fill(deposits);
+                Assert.Equal(2, deposits.Rows.Count);
+                // The stand-in gives a deposit its transaction number as its reference number.
+                string[][] found = Search(conn, "Deposits", "referencenumber", (string)deposits.Rows[1]["TxnNumber"], "referencenumbermatchtype", "EXACT");
+                Assert.Equal(new[] { deposits.Rows[1]["ID"] }, found.Select(r => r[0]).ToArray());
+
+                new QuickBooksCommand("INSERT INTO Customers (Name) VALUES ('Paging Co')", conn).ExecuteNonQuery();
+                foreach (string number in new[] { "INV-1", "INV-2" })
+                    new QuickBooksCommand("INSERT INTO InvoiceLineItems (CustomerName, ReferenceNumber, ItemName, ItemQuantity, ItemRate) VALUES ('Paging Co', '" + number + "', 'Targets', 1, 5)", conn).ExecuteNonQuery();
+                foreach (string table in new[] { "Deposits", "Invoices" })
+                {
+                    string guid = Guid.NewGuid().ToString();
+                    string[][] first = Search(conn, table, "connectionguid", guid, "pagesize", "1");
+                    Assert.Single(first);
+                    Assert.Equal("1", first[0][1]);
+                    string[][] next = Search(conn, table, "connectionguid", guid, "pagesize", "1", "rows@next", "1");
+                    Assert.Single(next);
+                    Assert.NotEqual(first[0][0], next[0][0]);
+                }
+            });
+        }
+
         // The entity and deleted-record searches take their query type by name; the number is the one SearchQuery reads
         // (9 checks, 12 customers, 18 items, 34 deleted list records, 38 deleted transactions).
         [Fact]

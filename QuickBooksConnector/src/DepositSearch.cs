@@ -18,7 +18,7 @@ namespace QuickBooksConnector
             QbXmlBuilder.SplitIntoList(includeRetElements, retElementsList);
             try
             {
-                string requestXMLVersion = d.jq("requestxmlversion");
+                string requestXMLVersion = d.jq("qbxmlversion");
                 int neededRows = 0;
 
                 int maxResults = 0;
@@ -71,7 +71,7 @@ namespace QuickBooksConnector
 					ApplyConnectionSettings(d, querier, connectionGuid);
 					
 					querier.c(20);
-					string refnumber = d.jq("refnumber");
+					string refnumber = d.jq("referencenumber");
 
 				    string entity = d.jq("entity");
 				    string entityid = d.jq("entityid");

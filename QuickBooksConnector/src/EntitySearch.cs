@@ -29,7 +29,7 @@ namespace QuickBooksConnector
 					} 
 				}
 
-				double version = ParseAmountOrMinusOne(d.jq("requestxmlversion"));
+				double version = ParseAmountOrMinusOne(d.jq("qbxmlversion"));
 				
 				if (version<5.0)
 					neededRows = 0;

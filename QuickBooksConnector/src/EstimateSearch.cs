@@ -66,7 +66,7 @@ namespace QuickBooksConnector
                     {
                         throw ErrorFactory.CreateError("500", "Unable to retrieve next page of results from a closed connection.", new object[0]);
                     }
-                    if (!StringHelpers.isEmpty(conGuid) && !OpenConnections.ContainsKey(conGuid))
+                    if (!StringHelpers.isEmpty(conGuid) && OpenConnections.ContainsKey(conGuid))
                     {
                         throw ErrorFactory.CreateError("500", "Attempted to retrieve next page of results without a starting point.", new object[0]);
                     }
