@@ -66,6 +66,17 @@ namespace TelvoLio.Tests
             return record;
         }
 
+        /// <summary>An operation's inputs on the open connection (its connector string), with the inputs given (name, value, ...).</summary>
+        static object Inputs(QuickBooksConnection conn, params string[] nameValues)
+        {
+            object inputs = Activator.CreateInstance(typeof(QuickBooksConnection).Assembly.GetType("QuickBooksConnector.RequestParams", true), true);
+            object ado = typeof(QuickBooksConnection).BaseType.GetField("ado", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(conn);
+            Call(inputs, "Ho", "conn", (string)Call(ado, "BuildConnectorString"));
+            for (int i = 0; i < nameValues.Length; i += 2)
+                Call(inputs, "Ho", nameValues[i], nameValues[i + 1]);
+            return inputs;
+        }
+
         [Fact]
         public void AddsACustomerAndReadsItBackByName()
         {
@@ -305,17 +316,13 @@ namespace TelvoLio.Tests
                 Assert.Equal(3, lines.Rows.Count);
 
                 // Two rows of line inputs, as the check update operation takes them: DELETE the first line, UPDATE the third.
-                Assembly provider = typeof(QuickBooksConnection).Assembly;
-                object inputs = Activator.CreateInstance(provider.GetType("QuickBooksConnector.RequestParams", true), true);
-                object ado = typeof(QuickBooksConnection).BaseType.GetField("ado", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(conn);
-                Call(inputs, "Ho", "conn", (string)Call(ado, "BuildConnectorString"));
-                Call(inputs, "Ho", "id", (string)id);
+                object inputs = Inputs(conn, "id", (string)id);
                 Call(inputs, "D", "item_behavior", "DELETE", 0);
                 Call(inputs, "D", "itemlineid", (string)lines.Rows[0]["ItemLineId"], 0);
                 Call(inputs, "D", "item_behavior", "UPDATE", 1);
                 Call(inputs, "D", "itemlineid", (string)lines.Rows[2]["ItemLineId"], 1);
                 Call(inputs, "D", "itemdescription", "three changed", 1);
-                object checks = provider.GetType("QuickBooksConnector.OperationTable", true).GetMethod("Find").Invoke(null, new object[] { "Checks" });
+                object checks = typeof(QuickBooksConnection).Assembly.GetType("QuickBooksConnector.OperationTable", true).GetMethod("Find").Invoke(null, new object[] { "Checks" });
                 object update = checks.GetType().GetField("Update").GetValue(checks);
                 Call(update, "Run", inputs);
 
@@ -346,13 +353,9 @@ namespace TelvoLio.Tests
                     Assert.Equal(1, new QuickBooksCommand("DELETE FROM Items WHERE ID = '" + id + "'", conn).ExecuteNonQuery());
                 }
                 Assembly provider = typeof(QuickBooksConnection).Assembly;
-                object ado = typeof(QuickBooksConnection).BaseType.GetField("ado", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(conn);
                 Func<string, object> search = max =>
                 {
-                    object inputs = Activator.CreateInstance(provider.GetType("QuickBooksConnector.RequestParams", true), true);
-                    Call(inputs, "Ho", "conn", (string)Call(ado, "BuildConnectorString"));
-                    Call(inputs, "Ho", "querytype", "Item");
-                    Call(inputs, "Ho", "maxresults", max);
+                    object inputs = Inputs(conn, "querytype", "Item", "maxresults", max);
                     object context = Activator.CreateInstance(provider.GetType("QuickBooksConnector.RequestContext3", true), inputs);
                     object operation = Activator.CreateInstance(provider.GetType("QuickBooksConnector.DeletedEntitySearch", true), true);
                     Call(context, "ApplyDefaults", Call(operation, "BuildDescription"));
@@ -367,13 +370,8 @@ namespace TelvoLio.Tests
         // A table's search operation run with the inputs given (name, value, ...); the ids and next-page tokens of its rows.
         static string[][] Search(QuickBooksConnection conn, string table, params string[] nameValues)
         {
-            Assembly provider = typeof(QuickBooksConnection).Assembly;
-            object inputs = Activator.CreateInstance(provider.GetType("QuickBooksConnector.RequestParams", true), true);
-            object ado = typeof(QuickBooksConnection).BaseType.GetField("ado", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(conn);
-            Call(inputs, "Ho", "conn", (string)Call(ado, "BuildConnectorString"));
-            for (int i = 0; i < nameValues.Length; i += 2)
-                Call(inputs, "Ho", nameValues[i], nameValues[i + 1]);
-            object operations = provider.GetType("QuickBooksConnector.OperationTable", true).GetMethod("Find").Invoke(null, new object[] { table });
+            object inputs = Inputs(conn, nameValues);
+            object operations = typeof(QuickBooksConnection).Assembly.GetType("QuickBooksConnector.OperationTable", true).GetMethod("Find").Invoke(null, new object[] { table });
             var rows = (System.Collections.IEnumerable)Call(operations.GetType().GetField("Search").GetValue(operations), "Run", inputs);
             return rows.Cast<object>().Select(r => new[] { (string)Call(r, "Xj", "id"), (string)Call(r, "Xj", "rows@next") }).ToArray();
         }
