@@ -416,5 +416,39 @@ namespace TelvoLio.Tests
             object search = Activator.CreateInstance(typeof(QuickBooksConnection).Assembly.GetType("QuickBooksConnector.DeletedSearchBase", true), true);
             Assert.Equal(new object[] { 9, 12, 18, 34, 38 }, new[] { "Check", "Customer", "Item", "ListDeleted", "TxnDeleted" }.Select(name => Call(search, "x", name)).ToArray());
         }
+
+        // A report request is well-formed qbXML: the report query stands in its closed message set.
+        [Fact]
+        public void AReportRequestIsWellFormedQbXml()
+        {
+            object report = Activator.CreateInstance(typeof(QuickBooksConnection).Assembly.GetType("QuickBooksConnector.AgingReport", true), true);
+            var request = new System.Xml.XmlDocument();
+            request.LoadXml((string)Call(report, "BuildRequestXml", "13.0"));
+            Assert.NotNull(request.SelectSingleNode("/QBXML/QBXMLMsgsRq/AgingReportQueryRq"));
+        }
+
+        // A request cancelled ("interrupt") while it waits for its answer fails with the cancellation's error 12345.
+        [Fact]
+        public void InterruptingAWaitingRequestFailsWithTheCancellationError()
+        {
+            var silent = new TcpListener(IPAddress.Loopback, 0); // takes the request and never answers
+            silent.Start();
+            try
+            {
+                Type customer = Type.GetType("QuickBooksConnector.CustomerRecord, System.Data.CData.QuickBooks", true);
+                object record = NewCustomer(customer, ((IPEndPoint)silent.LocalEndpoint).Port, "qbpassword");
+                Exception error = null;
+                var request = new Thread(() => { try { Call(record, "GetByName", "Range Day LLC"); } catch (TargetInvocationException e) { error = e.InnerException; } });
+                request.Start();
+                Thread.Sleep(1500);
+                Call(record, "SetRequestXml", "interrupt");
+                Assert.True(request.Join(10000));
+                Assert.Equal(12345, Call(error, "ErrorCode"));
+            }
+            finally
+            {
+                silent.Stop();
+            }
+        }
 }
 }

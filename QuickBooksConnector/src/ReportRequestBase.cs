@@ -146,7 +146,7 @@ namespace QuickBooksConnector {
                 reportBasis.WriteTo(builder);
             }
             builder.Append("</" + this.RequestName() + "Rq>");
-            builder.Append("");
+            builder.Append("</QBXMLMsgsRq>");
             builder.Append("</QBXML>");
             string xml = builder.ToString();
             return xml;

@@ -60,7 +60,7 @@ namespace QuickBooksConnector
 				{
 					break;
 				}
-				sVaLUe = StringHelper.O(sVaLUe, 0, sVaLUe.Length - 1);
+				sVaLUe = StringHelper.O(sVaLUe, 1, sVaLUe.Length);
 			}
 			if (sVaLUe.Length > 0)
 			{

@@ -260,9 +260,8 @@ internal sealed class SyncSession : IServerService
         postUrl = targetUrl;
         StartWorker();
         pendingAction = 5;
-        WaitForResult();
+        string response = WaitForResult();
         running = false;
-        string response = result;
         return response;
     }
     public string SendAccountSyncRequest(string request, int interaction, string targetUrl, string userName, string userPassword, int timeoutSeconds, string applicationId, string applicationName, string companyFileName, int mode, int closeDelay, string version, byte[] certificate, bool acceptAny) {
@@ -283,9 +282,8 @@ internal sealed class SyncSession : IServerService
         acceptAnyCertificate = acceptAny;
         StartWorker();
         pendingAction = 2;
-        WaitForResult();
+        string response = WaitForResult();
         running = false;
-        string response = result;
         return response;
     }
 
@@ -315,11 +313,10 @@ internal sealed class SyncSession : IServerService
         } else {
             pendingAction = 1;
         }
-        WaitForResult();
+        response = WaitForResult();
         if (sessionTicket.Equals("")) {
             running = false;
         }
-        response = result;
         return response;
     }
     public void CancelRequest() {
