@@ -80,13 +80,13 @@ namespace TelvoLio.Tests
                     DateTimeStart = day, DateTimeFinish = day, EffectiveDate = day, PermitExpireDate = day.AddYears(2), F2ManuImpoDate = day, PurchaseDate = day,
                     FFL = "1-23-456-07-8A-90123", DocketNumber = "D-1", PrintedName = "Pat Doe"
                 };
-                Assert.False(data.InsertUpdateCT4473(form));
+                Assert.True(data.InsertUpdateCT4473(form));
                 Assert.Equal(1, data.GetLastDocketFFL("1-23-456-07-8A-90123", 2026));
                 Assert.Equal(0, data.GetLastDocketFFL("1-23-456-07-8A-90123", 2025));
 
                 // The upsert finds the same form again: the docket count stays.
                 form.PrintedName = "Pat Q. Doe";
-                Assert.False(data.InsertUpdateCT4473(form, Update: true));
+                Assert.True(data.InsertUpdateCT4473(form, Update: true));
                 Assert.Equal(1, data.GetLastDocketFFL("1-23-456-07-8A-90123", 2026));
 
                 // A form not finished yet (no finish time) is stored too.
@@ -95,8 +95,38 @@ namespace TelvoLio.Tests
                     DateTimeStart = day, EffectiveDate = day, PermitExpireDate = day.AddYears(2), F2ManuImpoDate = day, PurchaseDate = day,
                     FFL = "1-23-456-07-8A-90123", DocketNumber = "D-2", PrintedName = "Lee Roe"
                 };
+                Assert.True(data.InsertUpdateCT4473(unfinished));
+                Assert.Equal(2, data.GetLastDocketFFL("1-23-456-07-8A-90123", 2026));
+
+                // A form whose effective date was never set is refused for its date: nothing is stored.
+                unfinished.DocketNumber = "D-3";
+                unfinished.EffectiveDate = DateTime.MinValue;
                 Assert.False(data.InsertUpdateCT4473(unfinished));
                 Assert.Equal(2, data.GetLastDocketFFL("1-23-456-07-8A-90123", 2026));
+            }
+        }
+
+        [Fact]
+        public void CheckTableReadsAQueryWithNoRowsAsFalse()
+        {
+            using (new SqlServerStandIn())
+            using (var db = new DBConnect())
+            {
+                Assert.True(db.checkTable("SELECT 1"));
+                Assert.False(db.checkTable("SELECT 1 WHERE 1 = 0"));
+                Assert.False(db.checkIdentity("SELECT 1 WHERE 1 = 0"));
+            }
+        }
+
+        [Fact]
+        public void UseIntegrationFollowsTheStoreSettingsRow()
+        {
+            using (var sql = new SqlServerStandIn())
+            {
+                sql.Scalar("INSERT INTO [ellatra-business-store-management-product-v1-016.SAC_Settings_TBL] (UseIntegration) VALUES ('True')");
+                Assert.True(Global._UseIntegration);
+                sql.Scalar("UPDATE [ellatra-business-store-management-product-v1-016.SAC_Settings_TBL] SET UseIntegration = 'False'");
+                Assert.False(Global._UseIntegration);
             }
         }
     }

@@ -8,8 +8,8 @@ namespace Singletons
         private DebenuPDFLibraryDLL1011.PDFLibrary pdfLibrary;
 
         /// <summary>
-        /// Writes rows start..end-1 of dtCart as one page each and returns the target path, whether
-        /// or not a file was saved.
+        /// Writes rows start..end-1 of dtCart as one page each and returns the saved file's path, or
+        /// null when the template did not load and no file was saved.
         /// </summary>
         public string WriteTableToPdf(int start, int end, int numCopy, DataTable dtCart, string FileName)
         {
@@ -28,7 +28,7 @@ namespace Singletons
             // combined with the temp folders.
             string filePath = DefaultHolder119.Invoke(personalTempFolder, pdfTempFolder, CleanFileName(StringJoiner.Invoke(nameParts)));
             // Rows are written only when the template load returns the expected code; otherwise no
-            // file is saved, yet the path is still returned.
+            // file is saved and null is returned.
             if (SharedHolder22.Call(pdfLibrary, path, ResourceStrings.GetString(4813)) == EmbeddedBlob.ReadInt32(1352))
             {
                 int count = start;
@@ -64,8 +64,9 @@ namespace Singletons
                 }
                 InstanceHolder51.Call(pdfLibrary, ResourceStrings.GetString(4819), ResourceStrings.GetString(4813), EmbeddedBlob.ReadInt32(1400), InstanceHolder09.Call(pdfLibrary, EmbeddedBlob.ReadInt32(1404), EmbeddedBlob.ReadInt32(1408), EmbeddedBlob.ReadInt32(1412), EmbeddedBlob.ReadInt32(1416), EmbeddedBlob.ReadInt32(1420), EmbeddedBlob.ReadInt32(1424), EmbeddedBlob.ReadInt32(1428), EmbeddedBlob.ReadInt32(1432)));
                 SelfInstanceHolder035.Call(pdfLibrary, filePath);
+                return filePath;
             }
-            return filePath;
+            return null;
         }
 
         /// <summary>

@@ -183,7 +183,7 @@ namespace TelvoLio
                 }
                 try
                 {
-                    count = Convert.ToBoolean(new SqlCommand(query, this.connection).ExecuteScalar() ?? String.Empty);
+                    count = Convert.ToBoolean(new SqlCommand(query, this.connection).ExecuteScalar() ?? false);
                 }
                 catch (SqlException ex)
                 {
@@ -208,7 +208,7 @@ namespace TelvoLio
                 }
                 try
                 {
-                    count = Convert.ToBoolean(new SqlCommand(query, this.connection).ExecuteScalar() ?? String.Empty);
+                    count = Convert.ToBoolean(new SqlCommand(query, this.connection).ExecuteScalar() ?? false);
                 }
                 catch (SqlException ex)
                 {

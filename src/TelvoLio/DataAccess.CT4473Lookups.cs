@@ -31,11 +31,12 @@ namespace TelvoLio
         /// <summary>
         /// Saves a transfer form through a stored procedure and changes the passed record on the
         /// way: it fills in DocketNumber when that is null and may set DateTimeFinish, so the
-        /// caller sees both values afterwards.
+        /// caller sees both values afterwards. Returns true once saved, false when a value does not
+        /// fit its SQL type.
         /// </summary>
         public bool InsertUpdateCT4473(CT4473 record, bool Update = false)
         {
-            bool result = false;
+            bool result = true;
             var parameters = new DynamicParameters();
             parameters.Add("@DateTimeStart", record.DateTimeStart);
             parameters.Add("@TheSale", record.TheSale);
@@ -119,7 +120,7 @@ namespace TelvoLio
             catch (System.Data.SqlTypes.SqlTypeException ex)
             {
                 Console.WriteLine(ex.Message);
-                result = true;
+                result = false;
             }
 
             return result;

@@ -106,8 +106,8 @@ namespace TelvoLio
     }
 
     /// <summary>
-    /// Reads UseIntegration into _UseIntegrationValue. The value returned comes from
-    /// _IntegrationValue, which is set by the lines below.
+    /// Reads UseIntegration into _UseIntegrationValue and returns it; a refused connection reads
+    /// as true and any other socket failure as false.
     /// </summary>
     public static bool _UseIntegration
     {
@@ -118,6 +118,7 @@ namespace TelvoLio
           using (DBConnect dbconnect = new DBConnect("DefaultConnection"))
             _UseIntegrationValue = SQL.GetBoolean(dbconnect,
                                           "select UseIntegration from \"ellatra-business-store-management-product-v1-016.SAC_Settings_TBL\" where ID = 1");
+          return _UseIntegrationValue;
         }
         catch (SocketException sex)
         {

@@ -53,10 +53,10 @@ namespace TelvoLio.Core.UI
 
             try
             {
-                // Convert.ToBoolean throws on text other than "True"/"False" (any case); the catch
-                // then swallows it, DebugMode keeps its old value and every later step in this
-                // method is skipped.
-                ApplicationConfiguration.Instance.DebugMode = Convert.ToBoolean(debugSetting);
+                // A missing setting (empty) reads as false. Convert.ToBoolean throws on other text
+                // than "True"/"False" (any case); the catch then swallows it, DebugMode keeps its
+                // old value and every later step in this method is skipped.
+                ApplicationConfiguration.Instance.DebugMode = debugSetting != string.Empty && Convert.ToBoolean(debugSetting);
 
                 if (ApplicationConfiguration.Instance.DebugMode)
                 {

@@ -49,8 +49,8 @@ namespace TelvoLio.DBUpdate.Classes
 
         private void LoadUpdates()
         {
-            // Any failure here, including an unparsable version or a missing file, stops the
-            // remaining updates without reporting.
+            // A failure to read the list stops here without reporting; a row that fails (a missing
+            // file, an unparsable version, a database error) is logged and the next row still runs.
             try
             {
                 dt_Updates = SQLServer.GetTable(StringTable.Get(8092), 0, 1, FFLAcctDB.String(), "");
@@ -61,14 +61,21 @@ namespace TelvoLio.DBUpdate.Classes
                 {
                     foreach (DataRow dr_Update in dt_Updates.Rows)
                     {
-                        string _FileVersion = FileVersionInfo.GetVersionInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dr_Update[StringTable.Get(6249)].ToString())).FileVersion;
-
-                        // The update is applied only when the installed file's version, with the
-                        // given text removed, is at least the row's required number. For example,
-                        // 120 against a required 115 runs it.
-                        if (Convert.ToInt32(_FileVersion.Replace(StringTable.Get(6228), "")) >= Convert.ToInt32(dr_Update[StringTable.Get(6231)]))
+                        try
                         {
-                            CheckBlock(dr_Update);
+                            string _FileVersion = FileVersionInfo.GetVersionInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dr_Update[StringTable.Get(6249)].ToString())).FileVersion;
+
+                            // The update is applied only when the installed file's version, with the
+                            // given text removed, is at least the row's required number. For example,
+                            // 120 against a required 115 runs it.
+                            if (Convert.ToInt32(_FileVersion.Replace(StringTable.Get(6228), "")) >= Convert.ToInt32(dr_Update[StringTable.Get(6231)]))
+                            {
+                                CheckBlock(dr_Update);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            StringUtil.WriteEvent("Update not applied", ex.Message);
                         }
                     }
                 }
