@@ -276,9 +276,10 @@ namespace TelvoLio.Dispositions
                     db.CommitTransaction();
                     success = Convert.ToBoolean(ConstantResolver.SettingValue(16836));
                 }
-                catch
+                catch (Exception ex)
                 {
                     db.RollbackTransaction();
+                    MessageBox.Show(ex.Message);
                 }
             }
             if (success)

@@ -27,8 +27,13 @@ namespace TelvoLio.Dispositions
                     lastRefreshTicks += 100;
                     string sString = "Duplicate Entry Found for item: " + Convert.ToString(dr["ItemNo"]) + " in Inventory!";
                     FFLExceptionHandler.DesktopAlert(FFLMessageHandler.FormatTextStringHard(sString, lastRefreshTicks, 11, 13, DevComponents.DotNetBar.Controls.eDesktopAlertColor.Blue, DevComponents.DotNetBar.Controls.eAlertPosition.BottomLeft));
-                    // Returns without clearing the inputs, so the user can correct them. Rows
-                    // handled earlier in this loop are not undone here.
+                    // Returns without clearing the inputs, so the user can correct them. The rows
+                    // marked disposed earlier in this loop are unmarked again, so the corrected save
+                    // takes them with their user records and history entry.
+                    foreach (DataRow done in changedTable.Rows.Cast<DataRow>().TakeWhile(row => row != dr))
+                    {
+                        connection.ExecuteWithValues("UPDATE dbo.[firearms] SET [dispositiondate] = NULL WHERE [id] = @id", new { id = Convert.ToInt32(done["InventoryKeyID"]) });
+                    }
                     return;
                 }
 

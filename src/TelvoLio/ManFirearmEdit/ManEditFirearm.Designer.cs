@@ -19,7 +19,8 @@ namespace TelvoLio.ManFirearmEdit
             SingletonHolder58.Invoke(NoteTable, ResourceStrings.Get(82846));
             HistoryTable = Repository.FillPagedTable(ResourceStrings.Get(82976), recordId, ConfigValues.Get(24012), "", "", ConfigValues.Get(24016) != 0);
             SingletonHolder58.Invoke(HistoryTable, ResourceStrings.Get(82883));
-            if (TrySaveFirearm(ConfigValues.Get(24020)))
+            bool saved = TrySaveFirearm(ConfigValues.Get(24020));
+            if (saved)
             {
                 message = TextFormatter.Concat(message, ResourceStrings.Get(83791));
             }
@@ -27,7 +28,8 @@ namespace TelvoLio.ManFirearmEdit
             {
                 message = ResourceStrings.Get(82947);
             }
-            if (!HasChanges())
+            // A record that was not saved writes no history or notes.
+            if (saved && !HasChanges())
             {
                 SingletonHolder0072.Invoke(SingletonHolder0282.Invoke(Singleton023.Invoke(HistoryTable), ConfigValues.Get(24024)), ResourceStrings.Get(7472), (object)recordId);
                 SingletonHolder0072.Invoke(SingletonHolder0282.Invoke(Singleton023.Invoke(HistoryTable), ConfigValues.Get(24028)), ResourceStrings.Get(46983), RowFieldReader.Invoke(SingletonHolder0282.Invoke(Singleton023.Invoke(sourceTable), ConfigValues.Get(24032)), ResourceStrings.Get(46983)));
@@ -35,7 +37,7 @@ namespace TelvoLio.ManFirearmEdit
                 SingletonHolder1083.Invoke(HistoryTable);
                 Repository.WriteRowTextChunks(SingletonHolder0282.Invoke(Singleton023.Invoke(HistoryTable), ConfigValues.Get(24044)), ResourceStrings.Get(7472));
             }
-            else
+            else if (saved)
             {
                 Repository.BulkCopyTable(HistoryTable);
                 Repository.BulkCopyTable(NoteTable);

@@ -71,7 +71,8 @@ namespace TelvoLio.ManFirearmEdit
                 {
                     HistoryTable = Repository.FillPagedTable(Resources.M_82976, recordId, 0, "", "", false);
                     DataTableFunctions.AddColumnToTable(HistoryTable, Resources.M_82883);
-                    if (SaveRecord(0))
+                    bool saved = SaveRecord(0);
+                    if (saved)
                     {
                         message = string.Concat(message, Resources.M_83067);
                     }
@@ -80,9 +81,10 @@ namespace TelvoLio.ManFirearmEdit
                         message = Resources.M_82947;
                     }
 
-                    // With no changes, the first history row is updated in place by id instead of
+                    // As when creating, a record that was not saved writes no history or notes. With
+                    // no changes, the first history row is updated in place by id instead of
                     // inserting new history and notes.
-                    if (!HasChanges())
+                    if (saved && !HasChanges())
                     {
                         HistoryTable.Rows[0][Resources.M_7472] = recordId;
                         HistoryTable.Rows[0][Resources.M_46983] = sourceTable.Rows[0][Resources.M_46983];
@@ -90,7 +92,7 @@ namespace TelvoLio.ManFirearmEdit
                         HistoryTable.AcceptChanges();
                         Repository.WriteRowTextChunks(HistoryTable.Rows[0], Resources.M_7472);
                     }
-                    else
+                    else if (saved)
                     {
                         Repository.BulkCopyTable(HistoryTable);
                         Repository.BulkCopyTable(NoteTable);
