@@ -139,6 +139,40 @@ namespace TelvoLio.Tests
             }
         }
 
+        // The scrap manager keeps the typed filter when it is activated again (the user comes back from another window),
+        // and a name with a quote is matched as typed. The list's load purges its rows through a hidden table, so the
+        // licence holders are added to the table that the grid shows.
+        [Fact]
+        public void ScrapManagerKeepsItsFilterWhenActivatedAgainAndMatchesAQuote()
+        {
+            using (var sql = new SqlServerStandIn())
+            using (var window = new TelvoLio.Scrap.ScrapManager(1))
+            {
+                var grid = (DataGridViewX)Field(window, "dgListCustomers");
+                Func<string> shown = () =>
+                {
+                    var view = (DataView)grid.DataSource;
+                    if (view.Table.Rows.Count == 0)
+                    {
+                        foreach (string name in new[] { "O'Brien Arms", "Orchard Guns" })
+                        {
+                            DataRow row = view.Table.NewRow();
+                            row["TradeName"] = name;
+                            view.Table.Rows.Add(row);
+                        }
+                    }
+                    return string.Join(",", view.Cast<DataRowView>().Select(r => r["TradeName"]));
+                };
+                Run(window, "Manager_Activated");
+                window.textBoxFilter.Text = "Orch";
+                Assert.Equal("Orchard Guns", shown());
+                Run(window, "Manager_Activated");
+                Assert.Equal("Orchard Guns", shown());
+                window.textBoxFilter.Text = "O'B";
+                Assert.Equal("O'Brien Arms", shown());
+            }
+        }
+
         // The newer inquiry window, which the ribbon opens under the AcquireIndividual setting and the 4473 window by
         // kind, is the inquiry window OldInquiry: it opens as OldInquiry does and stops where it stops, at the hidden
         // table its connection name is read from.

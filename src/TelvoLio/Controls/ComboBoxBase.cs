@@ -206,8 +206,12 @@ namespace TelvoLio.Controls
                 ComboDataDT.Rows.InsertAt(dataRow, 0);
                 ComboDataDT.AcceptChanges();
                 // The blank row is selected and the text cleared, so the control starts with
-                // nothing shown rather than the first data row.
-                SelectedIndex = 0;
+                // nothing shown rather than the first data row. On a first load the list holds no
+                // items yet; the binding that follows then starts on the blank row itself.
+                if (Items.Count > 0)
+                {
+                    SelectedIndex = 0;
+                }
                 Text = string.Empty;
             }
         }

@@ -44,12 +44,12 @@ namespace TelvoLio.LEEP
             {
                 errorCount += ResourceBlob.ReadInt32(13564);
                 SelfHolder051.Invoke(InstanceHolder128.Call(StringTable.Get(38735), errorCount, ResourceBlob.ReadInt32(13568), ResourceBlob.ReadInt32(13572), (eDesktopAlertColor)ResourceBlob.ReadInt32(13576), (eAlertPosition)ResourceBlob.ReadInt32(13580)));
-                // Cancelling the close keeps the form open while the detail grid has no selected
-                // rows, so the user is never left without a record in context.
+                // Cancelling keeps the detail grid's context menu (alertContextMenu.Opening) shut
+                // while the detail grid has no selected rows, so it never acts without a record.
                 SelfHolder058.Invoke(e, ResourceBlob.ReadInt32(13584) != 0);
                 return;
             }
-            // The alert timer is only handled once closing is allowed; a cancelled close leaves it
+            // The alert timer is only handled once the menu may open; a refused menu leaves it
             // untouched.
             SingletonHolder1110.Invoke(alertTimer);
         }

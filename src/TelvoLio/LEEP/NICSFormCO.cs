@@ -165,8 +165,8 @@ namespace TelvoLio.LEEP
 
         private void OnFormClosing(object sender, CancelEventArgs e)
         {
-            // Closing is refused while nothing in the pending grid is selected; the alert timer
-            // keeps running in that case.
+            // The pending grid's context menu (gridContextMenu.Opening) opens only over a selected
+            // cell; while it is refused the alert timer keeps running.
             if (recordGrid.SelectedCells.Count == 0)
             {
                 // Every alert adds one to errorCount, which is passed to the alert each time it is
@@ -177,7 +177,7 @@ namespace TelvoLio.LEEP
                 e.Cancel = true;
                 return;
             }
-            // The alert timer is stopped only once the close is allowed to go ahead.
+            // The alert timer is stopped while the menu is open; OnMenuClosing starts it again.
             alertTimer.Stop();
         }
 

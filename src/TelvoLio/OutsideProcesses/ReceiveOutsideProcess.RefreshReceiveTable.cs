@@ -132,9 +132,8 @@ namespace TelvoLio.OutsideProcesses
                         // the joined filter has no leading separator.
                         if (filterCount == 0)
                         {
-                            // Box name and typed text are placed into the filter as they are, so
-                            // the names must match columns of OwnersTable and text that breaks the
-                            // filter syntax makes RowFilter throw.
+                            // The box name is placed into the filter as it is, so the names must
+                            // match columns of OwnersTable; the typed text has its quotes doubled.
                             sbFilter.Append(string.Format(ResourceStrings.Get(39856), any.Name, any.Text.Replace("'", "''")));
                             filterCount += ConfigValues.GetInt(6588);
                         }

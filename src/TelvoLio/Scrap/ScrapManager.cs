@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -57,7 +58,7 @@ namespace TelvoLio.Scrap
 
         /// <summary>
         /// Runs on every activation, including when the modal scrap form closes. Each call builds a
-        /// new DataView, which starts with no RowFilter.
+        /// new DataView, which takes over the old view's RowFilter, so the typed filter stays applied.
         /// </summary>
         private void Manager_Activated(object sender, EventArgs e)
         {
@@ -87,7 +88,8 @@ namespace TelvoLio.Scrap
         {
             string cmdTxt = sCustomerListProc;
 
-            customers = new DataView(Utility.GetCustomers(dbConnect, cmdTxt, 0, 0, "", "", "", true));
+            customers = new DataView(Utility.GetCustomers(dbConnect, cmdTxt, 0, 0, "", "", "", true),
+                customers == null ? string.Empty : customers.RowFilter, string.Empty, DataViewRowState.CurrentRows);
             dgListCustomers.DataSource = customers;
         }
 
@@ -183,24 +185,27 @@ namespace TelvoLio.Scrap
                 customers.RowFilter = string.Empty;
                 return;
             }
+            // Quotes are doubled and the LIKE wildcards and brackets are bracketed, so typed text
+            // such as O'Brien or 5*7 is matched as written.
+            string text = Regex.Replace(textBoxFilter.Text, @"[\[\]*%]", "[$0]").Replace("'", "''");
             switch (sFilterType)
             {
                 case "Name":
                     // The trailing * makes a prefix match: typing "Sm" keeps rows whose column
                     // starts with "Sm".
-                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_LASTNAME, textBoxFilter.Text);
+                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_LASTNAME, text);
                     break;
                 case "License No":
-                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_FFLNO, textBoxFilter.Text);
+                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_FFLNO, text);
                     break;
                 case "Certificate Type":
-                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_FFLTYPEDESC, textBoxFilter.Text);
+                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_FFLTYPEDESC, text);
                     break;
                 case "Address":
-                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_ADDRESS, textBoxFilter.Text);
+                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_ADDRESS, text);
                     break;
                 case "Description":
-                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_FFLNAME, textBoxFilter.Text);
+                    customers.RowFilter = string.Format("{0} LIKE '{1}*'", Constants.FILTER_FFLNAME, text);
                     break;
                 default:
                     break;
